@@ -1,0 +1,219 @@
+using System;
+using System.Runtime.Serialization;
+using Persistence;
+using ServiceLocator;
+
+namespace App.Fias.HouseVersions
+{
+	[Serializable()]
+	public partial class HouseVersionEntity : EntityBase
+	{		
+		/// <summary>
+		/// Bound to "FIAS.HOUSES", which is a different stored object from "FIAS.HOUSE" in
+		/// HouseEntity; Create and CreateFrom below must use the same name.
+		/// </summary>
+		public HouseVersionEntity() : base( "FIAS.HOUSES") {}
+        #region Extended Constructors
+
+        protected HouseVersionEntity(String DataName) : base(DataName) { }
+
+        protected HouseVersionEntity(ObjectDefinition od, Session apartment, Object pkValue) : base(od, apartment, pkValue) { }
+
+        /// <summary>
+        /// Serialization constructor, needed because the class is marked Serializable.
+        /// </summary>
+        protected HouseVersionEntity(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        #endregion
+        #region Extended Methods
+
+        /// <summary>
+        /// Creates the criteria for loading a record by its key.
+        /// </summary>
+        protected override Criteria LoadEntity(ObjectDefinition od, Session session, object pkValue)
+        {
+            // Builds the query that loads one version by pkValue through the given session.
+            Criteria req = HouseVersionCriteriaFactory.Create(od, session, pkValue);
+            return req;
+        }
+
+        /// <summary>
+        /// Creates a data request for the current record.
+        /// </summary>
+        protected override Criteria CreateSelectOneDataRequest()
+        {
+            // Reloads the current instance by its own key.
+            return HouseVersionKeyCriteriaFactory.Create(DeferredTaskQueue.CreateKey(this));
+        }
+
+        #endregion
+		#region Column Definitions
+
+		public IntValue RecordId
+		{
+			get
+            {
+                // Stored column names here are upper case ("ID", "OBJECTID"), except "PostalCode",
+                // which keeps mixed case; each string must match its stored column.
+                return (IntValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ID" );
+			}
+		}
+		public IntValue ObjectId
+		{
+			get
+            {
+                return (IntValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OBJECTID" );
+			}
+		}
+		public GuidValue ObjectGuid
+		{
+			get
+            {
+                return (GuidValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OBJECTGUID" );
+			}
+		}
+		public TextValue HouseNum
+		{
+			get
+            {
+                // Reads "HOUSENUM", while HouseEntity.HouseNum reads "HouseNum"; the two types do
+                // not share column names.
+                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HOUSENUM" );
+			}
+		}
+		public TextValue AddNum1
+		{
+			get
+            {
+                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDNUM1" );
+			}
+		}
+		public TextValue AddNum2
+		{
+			get
+            {
+                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDNUM2" );
+			}
+		}
+		public StatusValue HouseType
+		{
+			get
+            {
+                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HOUSETYPE" );
+			}
+		}
+		public StatusValue AddType1
+		{
+			get
+            {
+                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDTYPE1" );
+			}
+		}
+		public StatusValue AddType2
+		{
+			get
+            {
+                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDTYPE2" );
+			}
+		}
+		public StatusValue OperTypeId
+		{
+			get
+            {
+                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OPERTYPEID" );
+			}
+		}
+		public DateValue UpdateDate
+		{
+			get
+            {
+                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "UPDATEDATE" );
+			}
+		}
+		public DateValue StartDate
+		{
+			get
+            {
+                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "STARTDATE" );
+			}
+		}
+		public DateValue EndDate
+		{
+			get
+            {
+                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ENDDATE" );
+			}
+		}
+		public FlagValue IsActual
+		{
+			get
+            {
+                return (FlagValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ISACTUAL" );
+			}
+		}
+		public FlagValue IsActive
+		{
+			get
+            {
+                return (FlagValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ISACTIVE" );
+			}
+		}
+		public TextValue PostalCode
+		{
+			get
+            {
+                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "PostalCode" );
+			}
+		}
+
+		#endregion
+		#region Static Properties
+
+		/// <summary>
+		/// With a null session the record is found by name; otherwise it is built inside the given
+		/// session. The flag f is passed unchanged.
+		/// </summary>
+		public static HouseVersionEntity Create( Boolean f = true, Session session = null )
+		{
+			if ( session == null )
+			    return (HouseVersionEntity)EntityFinder.Find( "FIAS.HOUSES", f );
+			return (HouseVersionEntity)KeyedQueryFactory.Create( session, "FIAS.HOUSES", f );
+		}
+
+		/// <summary>
+		/// Loads one version by primary key pk, in the given session when one is supplied.
+		/// </summary>
+		public static HouseVersionEntity CreateFrom( Object pk, Session session = null )
+		{
+			if ( session == null )
+			    return (HouseVersionEntity)EntityLocator.Locate( "FIAS.HOUSES", pk );
+			return (HouseVersionEntity)KeyedRecordLookup.Lookup( session, "FIAS.HOUSES", pk );
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Runs once per type. Every name must stay equal to the string read by the matching
+		/// property, e.g. RecordIdColumn and RecordId both use "ID".
+		/// </summary>
+		static HouseVersionEntity()
+		{
+			RecordIdColumn = ColumnFactory.Create( "ID" );
+			ObjectIdColumn = ColumnFactory.Create( "OBJECTID" );
+			ObjectGuidColumn = ColumnFactory.Create( "OBJECTGUID" );
+			HouseNumColumn = ColumnFactory.Create( "HOUSENUM" );
+			AddNum1Column = ColumnFactory.Create( "ADDNUM1" );
+			AddNum2Column = ColumnFactory.Create( "ADDNUM2" );
+			HouseTypeColumn = ColumnFactory.Create( "HOUSETYPE" );
+			AddType1Column = ColumnFactory.Create( "ADDTYPE1" );
+			AddType2Column = ColumnFactory.Create( "ADDTYPE2" );
+			OperTypeIdColumn = ColumnFactory.Create( "OPERTYPEID" );
+			UpdateDateColumn = ColumnFactory.Create( "UPDATEDATE" );
+			StartDateColumn = ColumnFactory.Create( "STARTDATE" );
+			EndDateColumn = ColumnFactory.Create( "ENDDATE" );
+			IsActualColumn = ColumnFactory.Create( "ISACTUAL" );
+			IsActiveColumn = ColumnFactory.Create( "ISACTIVE" );
+			PostalCodeColumn = ColumnFactory.Create( "PostalCode" );
+		}
+    }
+}

@@ -1,0 +1,504 @@
+namespace Fias
+{
+	using System;
+	using System.Runtime.Serialization;
+	using Persistence;
+	using FiasNormDocs;
+	using ServiceLocator;
+
+	
+	[Serializable]
+	public partial class AddressObject : EntityBase
+	{
+		/// <summary>
+		/// The parameterless constructor always binds the entity to the "FIAS.ADDROBJ" object name,
+		/// the same name the static factory methods use.
+		/// </summary>
+		public AddressObject() : base("FIAS.ADDROBJ")
+		{
+		}
+		#region Constructors
+			
+		/// <summary>
+		/// Lets derived types bind to another object name while reusing these property mappings.
+		/// </summary>
+		protected AddressObject( string DataName ) : base( DataName )
+		{
+
+		}
+		
+		/// <summary>
+		/// Binds to an existing key within a given session; the base class decides when the record
+		/// is actually read.
+		/// </summary>
+		protected AddressObject( ObjectDefinition dataObjectName, Session dataApartmentName, object pkValue ) 
+			: base( dataObjectName, dataApartmentName, pkValue)
+		{	
+		}
+		/// <summary>
+		/// Needed for [Serializable] so that deserialization can rebuild the entity through the
+		/// base class state.
+		/// </summary>
+		protected AddressObject( SerializationInfo info, StreamingContext context ) : base(info, context)
+		{
+
+		}
+			
+		#endregion
+		#region eProps
+		
+		/// <summary>
+		/// Called by the base class to build the record lookup for a key; it passes the definition,
+		/// session and key through unchanged.
+		/// </summary>
+		protected override Criteria CreateRecordFromKey( ObjectDefinition dataObjectName, 
+			Session dataApartmentName, object pkValue)
+		{
+			return RecordFactory.Create( dataObjectName, dataApartmentName, pkValue);
+		}
+		
+		/// <summary>
+		/// Builds the sample used for enumeration from a queue wrapping this instance, so the
+		/// sample reflects this entity's current state.
+		/// </summary>
+		protected override Criteria CreateEnumerationSample()
+		{
+			return RecordConverter.Create( DeferredTaskQueue.From( this ) );
+		}
+		
+		
+		#region Property Members
+		
+		
+		public GuidValue AoGuid
+		{
+			get
+			{
+				// Each getter resolves the columns and loads the named value on every access;
+				// nothing is cached in this class, so repeated reads repeat the lookup.
+				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOGUID");
+			}
+		}
+		
+		public TextValue FormalName
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "FORMALNAME");
+			}
+		}
+		
+		public TextValue RegionCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "REGIONCODE");
+			}
+		}
+		
+		public TextValue AutoCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AUTOCODE");
+			}
+		}
+		
+		public TextValue AreaCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AREACODE");
+			}
+		}
+		
+		public TextValue CityCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CITYCODE");
+			}
+		}
+		
+		public TextValue CtarCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CTARCODE");
+			}
+		}
+		
+		public TextValue PlaceCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PLACECODE");
+			}
+		}
+		
+		public TextValue PlanCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PLANCODE");
+			}
+		}
+		
+		public TextValue StreetCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "STREETCODE");
+			}
+		}
+		
+		public TextValue ExtrCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "EXTRCODE");
+			}
+		}
+		
+		public TextValue SextCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "SEXTCODE");
+			}
+		}
+		
+		public TextValue OffName
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OFFNAME");
+			}
+		}
+		
+		public TextValue PostalCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "POSTALCODE");
+			}
+		}
+		
+		public TextValue IfnsFl
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IFNSFL");
+			}
+		}
+		
+		public TextValue IfnsUl
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IFNSUL");
+			}
+		}
+		
+		public TextValue TerrIfnsFl
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "TERRIFNSFL");
+			}
+		}
+		
+		public TextValue TerrIfnsUl
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "TERRIFNSUL");
+			}
+		}
+		
+		public TextValue Okato
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OKATO");
+			}
+		}
+		
+		public TextValue Oktmo
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OKTMO");
+			}
+		}
+		
+		public DateValue UpdateDate
+		{
+			get
+			{
+				return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "UPDATEDATE");
+			}
+		}
+		
+		public TextValue ShortName
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "SHORTNAME");
+			}
+		}
+		
+		/// <summary>
+		/// AOLEVEL and the three status columns below are typed StatusValue, while ACTSTATUS,
+		/// LIVESTATUS and DIVTYPE use CodeValue; the cast must match what the loader returns for
+		/// that column.
+		/// </summary>
+		public StatusValue AoLevel
+		{
+			get
+			{
+				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOLEVEL");
+			}
+		}
+		
+		public GuidValue ParentGuid
+		{
+			get
+			{
+				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PARENTGUID");
+			}
+		}
+		
+		public GuidValue AoId
+		{
+			get
+			{
+				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOID");
+			}
+		}
+		
+		public GuidValue PrevId
+		{
+			get
+			{
+				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PREVID");
+			}
+		}
+		
+		public GuidValue NextId
+		{
+			get
+			{
+				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "NEXTID");
+			}
+		}
+		
+		public TextValue Code
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CODE");
+			}
+		}
+		
+		public TextValue PlainCode
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PLAINCODE");
+			}
+		}
+		
+		public StatusValue CentStatus
+		{
+			get
+			{
+				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CENTSTATUS");
+			}
+		}
+		
+		public StatusValue OperStatus
+		{
+			get
+			{
+				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OPERSTATUS");
+			}
+		}
+		
+		public StatusValue CurrStatus
+		{
+			get
+			{
+				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CURRSTATUS");
+			}
+		}
+		
+		public DateValue StartDate
+		{
+			get
+			{
+				return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "STARTDATE");
+			}
+		}
+		
+		public DateValue EndDate
+		{
+			get
+			{
+				return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "ENDDATE");
+			}
+		}
+		
+		public TextValue CadNum
+		{
+			get
+			{
+				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CADNUM");
+			}
+		}
+		
+		public FlagValue IsDelete
+		{
+			get
+			{
+				// Column name kept in mixed case to match the handle created in the static
+				// constructor.
+				return (FlagValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IsDelete");
+			}
+		}
+		
+		public CodeValue ActStatus
+		{
+			get
+			{
+				return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "ACTSTATUS");
+			}
+		}
+		
+		public CodeValue LiveStatus
+		{
+			get
+			{
+				return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "LIVESTATUS");
+			}
+		}
+		
+		public CodeValue DivType
+		{
+			get
+			{
+				return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DIVTYPE");
+			}
+		}
+		
+		/// <summary>
+		/// The only property with a setter; the value goes through helper calls both ways rather
+		/// than being cast directly like the other columns.
+		/// </summary>
+		public NormDoc NormDoc
+		{
+			get
+			{
+				// The stored column value is passed through ArchiveHelper.GetValue before the
+				// cast, so the getter yields a NormDoc object, not the raw column wrapper the
+				// other properties return.
+				return (NormDoc)ArchiveHelper.GetValue(DeferredLoader.Load(ColumnResolver.Resolve(this), "NORMDOC"));
+			}
+			set
+			{
+				// Writes through the same "NORMDOC" column handle the getter loads, so both must
+				// keep using the same column name.
+				ReservedHelperThree.SetValue(DeferredLoader.Load(ColumnResolver.Resolve(this), "NORMDOC"), value);
+			}
+		}
+		
+		#endregion
+		
+		#endregion
+		
+			
+
+			#region operators and init
+			/// <summary>
+			/// Without a session the new record comes from EntityFinder; with one it is created
+			/// through KeyedQueryFactory in that session. Both paths cast the result to
+			/// AddressObject, so the "FIAS.ADDROBJ" name must resolve to this class or the cast
+			/// throws InvalidCastException.
+			/// </summary>
+			public static AddressObject CreateQuery(bool init = true, Session dataApartment = null )
+			{
+				if (dataApartment == null)
+					return (AddressObject)EntityFinder.CreateNew( "FIAS.ADDROBJ", init);
+				return (AddressObject)KeyedQueryFactory.CreateNew( dataApartment, "FIAS.ADDROBJ", init);
+			}
+			
+			/// <summary>
+			/// Reads a stored record by primary key, choosing EntityLocator when no session is
+			/// given and KeyedRecordLookup inside the given session. The result is cast to
+			/// AddressObject, so a name mapped to another type throws instead of returning null.
+			/// </summary>
+			public static AddressObject CreateQueryByKey( object pkValue, Session dataApartment = null )
+			{
+				if (dataApartment == null)
+					return (AddressObject)EntityLocator.ReadPersistent( "FIAS.ADDROBJ", pkValue);
+				return (AddressObject)KeyedRecordLookup.ReadPersistent( dataApartment, "FIAS.ADDROBJ", pkValue);
+			}
+		#endregion
+
+		#region Scripting
+
+		/// <summary>
+		/// Builds one column handle per mapped field when the type is first used. Each name here
+		/// matches the string its property passes to DeferredLoader.Load; renaming one side alone
+		/// breaks that pairing.
+		/// </summary>
+		static AddressObject()
+		{
+			PROP_AOGUID = ColumnFactory.Create("AOGUID");
+			PROP_FORMALNAME = ColumnFactory.Create("FORMALNAME");
+			PROP_REGIONCODE = ColumnFactory.Create("REGIONCODE");
+			PROP_AUTOCODE = ColumnFactory.Create("AUTOCODE");
+			PROP_AREACODE = ColumnFactory.Create("AREACODE");
+			PROP_CITYCODE = ColumnFactory.Create("CITYCODE");
+			PROP_CTARCODE = ColumnFactory.Create("CTARCODE");
+			PROP_PLACECODE = ColumnFactory.Create("PLACECODE");
+			PROP_PLANCODE = ColumnFactory.Create("PLANCODE");
+			PROP_STREETCODE = ColumnFactory.Create("STREETCODE");
+			PROP_EXTRCODE = ColumnFactory.Create("EXTRCODE");
+			PROP_SEXTCODE = ColumnFactory.Create("SEXTCODE");
+			PROP_OFFNAME = ColumnFactory.Create("OFFNAME");
+			PROP_POSTALCODE = ColumnFactory.Create("POSTALCODE");
+			PROP_IFNSFL = ColumnFactory.Create("IFNSFL");
+			PROP_IFNSUL = ColumnFactory.Create("IFNSUL");
+			PROP_TERRIFNSFL = ColumnFactory.Create("TERRIFNSFL");
+			PROP_TERRIFNSUL = ColumnFactory.Create("TERRIFNSUL");
+			PROP_OKATO = ColumnFactory.Create("OKATO");
+			PROP_OKTMO = ColumnFactory.Create("OKTMO");
+			PROP_UPDATEDATE = ColumnFactory.Create("UPDATEDATE");
+			PROP_SHORTNAME = ColumnFactory.Create("SHORTNAME");
+			PROP_AOLEVEL = ColumnFactory.Create("AOLEVEL");
+			PROP_PARENTGUID = ColumnFactory.Create("PARENTGUID");
+			PROP_AOID = ColumnFactory.Create("AOID");
+			PROP_PREVID = ColumnFactory.Create("PREVID");
+			PROP_NEXTID = ColumnFactory.Create("NEXTID");
+			PROP_CODE = ColumnFactory.Create("CODE");
+			PROP_PLAINCODE = ColumnFactory.Create("PLAINCODE");
+			PROP_CENTSTATUS = ColumnFactory.Create("CENTSTATUS");
+			PROP_OPERSTATUS = ColumnFactory.Create("OPERSTATUS");
+			PROP_CURRSTATUS = ColumnFactory.Create("CURRSTATUS");
+			PROP_STARTDATE = ColumnFactory.Create("STARTDATE");
+			PROP_ENDDATE = ColumnFactory.Create("ENDDATE");
+			PROP_CADNUM = ColumnFactory.Create("CADNUM");
+			// The only column name in mixed case; the property getter uses the same spelling, so
+			// both must change together if either does.
+			PROP_IsDelete = ColumnFactory.Create("IsDelete");
+			PROP_ACTSTATUS = ColumnFactory.Create("ACTSTATUS");
+			PROP_LIVESTATUS = ColumnFactory.Create("LIVESTATUS");
+			PROP_DIVTYPE = ColumnFactory.Create("DIVTYPE");
+			PROP_NORMDOC = ColumnFactory.Create("NORMDOC");
+		}
+
+		#endregion
+
+	}
+}

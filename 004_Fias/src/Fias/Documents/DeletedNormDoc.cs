@@ -1,0 +1,144 @@
+using System;
+using System.Runtime.Serialization;
+using Persistence;
+using ServiceLocator;
+
+
+namespace Fias.Documents
+{
+	/// <summary>
+	/// Entity over the "FIAS.DEL_NORMDOC" data set; properties load columns by string name, which
+	/// must match the constants below.
+	/// </summary>
+	[Serializable]
+	public class DeletedNormDoc : EntityBase
+	{
+		#region Constructors
+		public DeletedNormDoc()
+			: base("FIAS.DEL_NORMDOC")
+		{
+		}
+		#region Only for inherit Entity features
+		protected DeletedNormDoc(string DataName) : base(DataName)
+		{
+		}
+		#endregion
+		#region Constructor by Primary Key
+		protected DeletedNormDoc(ObjectDefinition od, Session apartment, object pkValue)
+			: base(od, apartment, pkValue)
+		{
+		}
+		#endregion
+		#region Serialization & deserialization constructor
+		/// <summary>
+		/// Required so the [Serializable] entity can be rebuilt; the base class restores its state.
+		/// </summary>
+		protected DeletedNormDoc(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+		}
+		#endregion
+		#endregion
+		#region Query builders
+		protected override Criteria BuildSelectQuery(ObjectDefinition f, Session @as, object by)
+		{
+			return DeletedNormDocSelectQuery.Create(f, @as, by);
+		}
+
+		protected override Criteria BuildKeyQuery()
+		{
+			// Key criteria come from the key the deferred task queue stores for this instance.
+			return DeletedNormDocKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+		}
+		#endregion
+		#region Properties
+		public GuidValue NormDocId
+		{
+			get { return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "NormDocID"); }
+		}
+
+		public TextValue DocName
+		{
+			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocName"); }
+		}
+
+		public DateValue DocDate
+		{
+			get { return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocDate"); }
+		}
+
+		public TextValue DocNum
+		{
+			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocNum"); }
+		}
+
+		public StatusValue DocType
+		{
+			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocType"); }
+		}
+
+		/// <summary>
+		/// The image identifier is typed as StatusValue, the same type as DocType.
+		/// </summary>
+		public StatusValue DocImgId
+		{
+			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocIMGID"); }
+		}
+
+		public FlagValue IsDeleted
+		{
+			get { return (FlagValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IsDelete"); }
+		}
+		#endregion
+		#region Constructor static methods
+		#region Create new instance
+		/// <summary>
+		/// The session is optional: null uses the session-less GetNew overload, otherwise the new
+		/// record belongs to that session.
+		/// </summary>
+		public static DeletedNormDoc CreateNew(bool f = true, Session @as = null)
+		{
+			if (@as == null)
+			{
+				return (DeletedNormDoc)GetNew("FIAS.DEL_NORMDOC", f);
+			}
+			else
+			{
+				return (DeletedNormDoc)GetNew(@as, "FIAS.DEL_NORMDOC", f);
+			}
+		}
+		#endregion
+		#region Get instance by primary key
+		/// <summary>
+		/// Looks up the document by key f, in the given session when one is supplied.
+		/// </summary>
+		public static DeletedNormDoc CreateFromKey(object f, Session @as = null)
+		{
+			if (@as == null)
+			{
+				return (DeletedNormDoc)GetObject("FIAS.DEL_NORMDOC", f);
+			}
+			else
+			{
+				return (DeletedNormDoc)GetObject(@as, "FIAS.DEL_NORMDOC", f);
+			}
+		}
+		#endregion
+		#endregion
+		#region Fields name constants
+		public static readonly SbName normDocIdColumn = New<SbName>("NormDocID");
+
+		public static readonly SbName docNameColumn = New<SbName>("DocName");
+
+		public static readonly SbName docDateColumn = New<SbName>("DocDate");
+
+		public static readonly SbName docNumColumn = New<SbName>("DocNum");
+
+		public static readonly SbName docTypeColumn = New<SbName>("DocType");
+
+		public static readonly SbName docImgIdColumn = New<SbName>("DocIMGID");
+
+		public static readonly SbName isDeleteColumn = New<SbName>("IsDelete");
+		#endregion
+	}
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Runtime.Serialization;
+using Persistence;
+
+namespace Fias.ObjectLevels
+{
+	#region ENTITY OBJECT_LEVELS
+	[Serializable]
+	public partial class ObjectLevel : EntityBase
+	{
+		#region Constructors
+		// 새로운 Entity를 정의할 때 Constructor
+		public ObjectLevel() : base( "FIAS.OBJECT_LEVELS" ) { }
+
+		// 기존의 Entity에서 상속받을 때 Constructor
+		protected ObjectLevel( string DataName ) : base( DataName ) { }
+
+		// DataObject로 Ownership을 설정하는 경우, Constructor
+		protected ObjectLevel( ObjectDefinition od, Session apartment, object pkValue ) : base( od, apartment, pkValue ) {	}
+
+		// Serialize 처리를 위한 Constructor
+		protected ObjectLevel( SerializationInfo info, StreamingContext context ) : base( info, context ) { }
+		#endregion
+
+		#region EntityBase 초기화 함수
+		/// <summary>
+		/// Called by the base class to build a key-owned instance, so each subclass must return its
+		/// own type here or loaded records would come back as the wrong entity.
+		/// </summary>
+		protected override Criteria LoadEntity( ObjectDefinition od, Session apartment, object by )
+		{
+			return new ObjectLevel( od, apartment, by );
+		}
+
+		/// <summary>
+		/// Builds the criteria object for this entity from whatever the deferred task queue
+		/// resolves for this instance.
+		/// </summary>
+		protected override Criteria new_Apartment()
+		{
+			return ServiceLocator.ObjectLevelCriteriaFactory.Create( ServiceLocator.DeferredTaskQueue.Resolve( this ) );
+		}
+		#endregion
+
+		#region Instance Properties
+		/// <summary>
+		/// Every accessor loads its column lazily by name, so the string must match the column
+		/// created in the static constructor exactly.
+		/// </summary>
+		public StatusValue Level() { return (StatusValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "LEVEL" ); }
+		
+		public TextValue Name() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "NAME" ); }
+		
+		public TextValue ShortName() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "SHORTNAME" ); }
+		
+		public DateValue UpdateDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "UPDATEDATE" ); }
+		
+		public DateValue StartDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "STARTDATE" ); }
+		
+		public DateValue EndDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ENDDATE" ); }
+		
+		public FlagValue IsActive() { return (FlagValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ISACTIVE" ); }
+		
+		#endregion Instance Properties
+		
+		#region Static Methods
+		
+		/// <summary>
+		/// With no session the lookup goes through the shared finder; with a session it builds a
+		/// keyed query bound to that session instead, so results stay within it.
+		/// </summary>
+		public static ObjectLevel Find( bool flag = true, Session apartment = null ) {
+			if( apartment == null ) return (ObjectLevel)ServiceLocator.EntityFinder.Find( "FIAS.OBJECT_LEVELS", flag );
+			else return (ObjectLevel)ServiceLocator.KeyedQueryFactory.Create( apartment, "FIAS.OBJECT_LEVELS", flag );
+		}
+		
+		/// <summary>
+		/// The key is passed through untyped; a key of the wrong type for the table is not checked
+		/// here.
+		/// </summary>
+		public static ObjectLevel FindByKey( object pk, Session apartment = null ) {
+			if( apartment == null ) return (ObjectLevel)ServiceLocator.EntityLocator.Locate( "FIAS.OBJECT_LEVELS", pk );
+			else return (ObjectLevel)ServiceLocator.KeyedRecordLookup.Lookup( apartment, "FIAS.OBJECT_LEVELS", pk );
+		}
+		#endregion Static Methods
+		
+		#region Static Constructor
+		/// <summary>
+		/// Column objects are created once per type before first use; adding a property means
+		/// adding its column here under the same name.
+		/// </summary>
+		static ObjectLevel()
+		{
+			levelColumn = ServiceLocator.ColumnFactory.Create( "LEVEL" );
+			nameColumn = ServiceLocator.ColumnFactory.Create( "NAME" );
+			shortNameColumn = ServiceLocator.ColumnFactory.Create( "SHORTNAME" );
+			updateDateColumn = ServiceLocator.ColumnFactory.Create( "UPDATEDATE" );
+			startDateColumn = ServiceLocator.ColumnFactory.Create( "STARTDATE" );
+			endDateColumn = ServiceLocator.ColumnFactory.Create( "ENDDATE" );
+			isActiveColumn = ServiceLocator.ColumnFactory.Create( "ISACTIVE" );
+		}
+		#endregion Static Constructor
+	}
+	#endregion ENTITY OBJECT_LEVELS
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Runtime.Serialization;
+using Persistence;
+
+namespace Fias.OperationTypes
+{
+	#region ENTITY OPERATION_TYPES
+	[Serializable]
+	public partial class OperationType : EntityBase
+	{
+		#region Constructors
+		// 새로운 Entity를 정의할 때 Constructor
+		public OperationType() : base( "FIAS.OPERATION_TYPES" ) { }
+
+		// 기존의 Entity에서 상속받을 때 Constructor
+		protected OperationType( string DataName ) : base( DataName ) { }
+
+		// DataObject로 Ownership을 설정하는 경우, Constructor
+		protected OperationType( ObjectDefinition od, Session apartment, object pkValue ) : base( od, apartment, pkValue ) {	}
+
+		// Serialize 처리를 위한 Constructor
+		protected OperationType( SerializationInfo info, StreamingContext context ) : base( info, context ) { }
+		#endregion
+
+		#region EntityBase 초기화 함수
+		/// <summary>
+		/// Called by the base class to build a key-owned instance; returning any other type would
+		/// make cast results in FindByKey fail.
+		/// </summary>
+		protected override Criteria LoadEntity( ObjectDefinition od, Session apartment, object by )
+		{
+			return new OperationType( od, apartment, by );
+		}
+
+		/// <summary>
+		/// Criteria come from the operation type factory, fed by the deferred task queue's
+		/// resolution of this instance.
+		/// </summary>
+		protected override Criteria new_Apartment()
+		{
+			return ServiceLocator.OperationTypeCriteriaFactory.Create( ServiceLocator.DeferredTaskQueue.Resolve( this ) );
+		}
+		#endregion
+
+		#region Instance Properties
+		/// <summary>
+		/// Column names are looked up as strings at each call, so "ID" here must match the name
+		/// registered in the static constructor.
+		/// </summary>
+		public StatusValue Id() { return (StatusValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ID" ); }
+		
+		public TextValue Name() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "NAME" ); }
+		
+		public TextValue ShortName() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "SHORTNAME" ); }
+		
+		/// <summary>
+		/// The description is stored under the column name "DESC", not "DESCRIPTION"; both this
+		/// accessor and the static constructor depend on that spelling.
+		/// </summary>
+		public TextValue Description() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "DESC" ); }
+		
+		public DateValue UpdateDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "UPDATEDATE" ); }
+		
+		public DateValue StartDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "STARTDATE" ); }
+		
+		public DateValue EndDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ENDDATE" ); }
+		
+		public FlagValue IsActive() { return (FlagValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ISACTIVE" ); }
+		
+		#endregion Instance Properties
+		
+		#region Static Methods
+		
+		/// <summary>
+		/// A null session uses the shared finder; a non-null session builds a keyed query inside
+		/// that session, so callers in a transaction should pass it.
+		/// </summary>
+		public static OperationType Find( bool flag = true, Session apartment = null ) {
+			if( apartment == null ) return (OperationType)ServiceLocator.EntityFinder.Find( "FIAS.OPERATION_TYPES", flag );
+			else return (OperationType)ServiceLocator.KeyedQueryFactory.Create( apartment, "FIAS.OPERATION_TYPES", flag );
+		}
+		
+		/// <summary>
+		/// Lookup by primary key, scoped to the given session when one is supplied.
+		/// </summary>
+		public static OperationType FindByKey( object pk, Session apartment = null ) {
+			if( apartment == null ) return (OperationType)ServiceLocator.EntityLocator.Locate( "FIAS.OPERATION_TYPES", pk );
+			else return (OperationType)ServiceLocator.KeyedRecordLookup.Lookup( apartment, "FIAS.OPERATION_TYPES", pk );
+		}
+		#endregion Static Methods
+		
+		/// <summary>
+		/// Only this entity overrides Unlock; it clears the held resource flag for this instance's
+		/// state by setting it to false.
+		/// </summary>
+		protected override void Unlock()
+		{
+			ServiceLocator.ResourceHolder.Set( ServiceLocator.StateAccessor.Get( this ), false );
+		}
+		
+		#region Static Constructor
+		/// <summary>
+		/// Runs once before first use of the type and registers every column the accessors read,
+		/// including "DESC" for Description.
+		/// </summary>
+		static OperationType()
+		{
+			idColumn = ServiceLocator.ColumnFactory.Create( "ID" );
+			nameColumn = ServiceLocator.ColumnFactory.Create( "NAME" );
+			shortNameColumn = ServiceLocator.ColumnFactory.Create( "SHORTNAME" );
+			descriptionColumn = ServiceLocator.ColumnFactory.Create( "DESC" );
+			updateDateColumn = ServiceLocator.ColumnFactory.Create( "UPDATEDATE" );
+			startDateColumn = ServiceLocator.ColumnFactory.Create( "STARTDATE" );
+			endDateColumn = ServiceLocator.ColumnFactory.Create( "ENDDATE" );
+			isActiveColumn = ServiceLocator.ColumnFactory.Create( "ISACTIVE" );
+		}
+		#endregion Static Constructor
+	}
+	#endregion ENTITY OPERATION_TYPES
+}

@@ -1,0 +1,131 @@
+namespace Fias2 {
+    [System.Serializable()]
+    public partial class AddHouseType : Persistence.EntityBase {
+        
+        /// <summary>
+        /// Binds the entity to the FIAS.ADDHOUSE_TYPES table; GetAll and GetByKey use the same
+        /// name.
+        /// </summary>
+        public AddHouseType() : 
+                base("FIAS.ADDHOUSE_TYPES") {
+        }
+        
+        /// <summary>
+        /// Lets a derived type map onto a table other than the default one.
+        /// </summary>
+        protected AddHouseType(string DataName) : 
+                base(DataName) {
+        }
+        
+        protected AddHouseType(ObjectDefinition od, Session apartment, object pkValue) : 
+                base(od, apartment, pkValue) {
+        }
+        
+        protected AddHouseType(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                base(info, context) {
+        }
+        
+        /// <summary>
+        /// Builds the query for one record from its definition, the caller's session and the key,
+        /// so the load runs inside that session.
+        /// </summary>
+        protected override Criteria SelectWithSession(ObjectDefinition definition, Session session, object key) {
+            return ServiceLocator.KeyCriteriaBuilder.Create(definition, session, key);
+        }
+        
+        /// <summary>
+        /// Identifies this instance by the key held for it in the deferred task queue, not by
+        /// reading the ID column.
+        /// </summary>
+        protected override Criteria GetSelfCriteria() {
+            return ServiceLocator.EntityCriteriaBuilder.Create(ServiceLocator.DeferredTaskQueue.GetKey(this));
+        }
+        
+        /// <summary>
+        /// SpecialName marks each accessor for tools; every getter casts whatever the loader
+        /// returns for its column, so a column holding another value type throws
+        /// InvalidCastException here.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName()]
+        public StatusValue Id() {
+            return ((StatusValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public TextValue Name() {
+            return ((TextValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "NAME")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public TextValue ShortName() {
+            return ((TextValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "SHORTNAME")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public TextValue Description() {
+            return ((TextValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DESC")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public DateValue UpdateDate() {
+            return ((DateValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public DateValue StartDate() {
+            return ((DateValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public DateValue EndDate() {
+            return ((DateValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE")));
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName()]
+        public FlagValue IsActive() {
+            return ((FlagValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE")));
+        }
+        
+        /// <summary>
+        /// Without a session the lookup goes through the shared finder; with one it runs inside
+        /// that session. The load flag is handed on as given, and the result is cast to a single
+        /// AddHouseType.
+        /// </summary>
+        public static AddHouseType GetAll(bool load = true, Session session = null) {
+            if ((session == null)) {
+                return ((AddHouseType)(ServiceLocator.EntityFinder.GetAll("FIAS.ADDHOUSE_TYPES", load)));
+            }
+            else {
+                return ((AddHouseType)(ServiceLocator.KeyedQueryFactory.GetAll(session, "FIAS.ADDHOUSE_TYPES", load)));
+            }
+        }
+        
+        /// <summary>
+        /// Same split as GetAll: a null session uses the shared locator, otherwise the record is
+        /// found within the given session.
+        /// </summary>
+        public static AddHouseType GetByKey(object key, Session session = null) {
+            if ((session == null)) {
+                return ((AddHouseType)(ServiceLocator.EntityLocator.Find("FIAS.ADDHOUSE_TYPES", key)));
+            }
+            else {
+                return ((AddHouseType)(ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.ADDHOUSE_TYPES", key)));
+            }
+        }
+        
+        /// <summary>
+        /// Column names here must match the names the getters pass to the loader, so renaming one
+        /// means changing both.
+        /// </summary>
+        static AddHouseType() {
+            idColumn = ServiceLocator.ColumnFactory.Create("ID");
+            nameColumn = ServiceLocator.ColumnFactory.Create("NAME");
+            shortNameColumn = ServiceLocator.ColumnFactory.Create("SHORTNAME");
+            descriptionColumn = ServiceLocator.ColumnFactory.Create("DESC");
+            updateDateColumn = ServiceLocator.ColumnFactory.Create("UPDATEDATE");
+            startDateColumn = ServiceLocator.ColumnFactory.Create("STARTDATE");
+            endDateColumn = ServiceLocator.ColumnFactory.Create("ENDDATE");
+            isActiveColumn = ServiceLocator.ColumnFactory.Create("ISACTIVE");
+        }
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+
+namespace FiasHouseParams
+{
+    /// <summary>
+    /// Entity for one row of FIAS.HOUSES_PARAMS; each accessor reads one column by name, so the
+    /// names here must match the table exactly.
+    /// </summary>
+    [Serializable]
+    public class HouseParams : Persistence.EntityBase
+    {
+        #region Constructors
+        /// <summary>
+        /// The table name passed here must stay equal to the one used by Load and FindByKey, or the
+        /// same entity would be bound to two different tables.
+        /// </summary>
+        public HouseParams() : base("FIAS.HOUSES_PARAMS") { }
+
+        protected HouseParams(string DataName) : base(DataName) { }
+
+        /// <summary>
+        /// Used when the persistence layer materializes a row for a given session and primary key
+        /// value.
+        /// </summary>
+        protected HouseParams(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : base(od, apartment, pkValue) { }
+
+        /// <summary>
+        /// Required for [Serializable] types with custom serialization; the base restores the
+        /// state.
+        /// </summary>
+        protected HouseParams(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
+        #endregion
+
+        /// <summary>
+        /// Builds the criteria that select rows for a key within a session; the factory is specific
+        /// to this entity type.
+        /// </summary>
+        protected override __n365e4eef631cc1819c3f51f6.Criteria SelectRecords(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition definition, __n117788bb47c7d991dc84cf97.Session session, object key) { return ServiceLocator.HouseParamsCriteriaFactory.Create(definition, session, key); }
+
+        /// <summary>
+        /// Default criteria are built around a deferred wrapper of this instance, so the query is
+        /// tied to this entity rather than run at construction.
+        /// </summary>
+        protected override __n365e4eef631cc1819c3f51f6.Criteria CreateDefaultCriteria() { return ServiceLocator.HouseParamsDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
+
+        
+        #region Attributes
+        public b4346174ed8b4285a75ffc64e76fd730.IntValue Id()
+        {
+            // The cast must match the value type the column resolves to; a mismatch throws
+            // InvalidCastException at the first read, not at load.
+            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
+        }
+
+        public b4346174ed8b4285a75ffc64e76fd730.IntValue ObjectId()
+        {
+            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
+        }
+
+        /// <summary>
+        /// TYPEID is read as a status value, not as an integer like ID and OBJECTID.
+        /// </summary>
+        public __n7ba29619150a1f8d4c2a7b7a.StatusValue TypeId()
+        {
+            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "TYPEID");
+        }
+
+        public __n6635a5f16e5f1860186ba393.TextValue Value()
+        {
+            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "VALUE");
+        }
+
+        public __n69ee75e1b2054b4093de1d40.DateValue UpdateDate()
+        {
+            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE");
+        }
+
+        public __n69ee75e1b2054b4093de1d40.DateValue StartDate()
+        {
+            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE");
+        }
+
+        public __n69ee75e1b2054b4093de1d40.DateValue EndDate()
+        {
+            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE");
+        }
+
+        #endregion
+
+        #region Selections
+
+        /// <summary>
+        /// With no session the global finder is used; with a session the load runs inside it. The
+        /// flag is passed through unchanged in both branches.
+        /// </summary>
+        public static HouseParams Load(bool flag = true, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (HouseParams)ServiceLocator.EntityFinder.Load("FIAS.HOUSES_PARAMS", flag) : (HouseParams)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.HOUSES_PARAMS", flag); }
+
+        /// <summary>
+        /// Returns the entity for the key either globally or within the given session; the cast
+        /// assumes the lookup returns a HouseParams for this table.
+        /// </summary>
+        public static HouseParams FindByKey(object key, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (HouseParams)ServiceLocator.EntityLocator.Find("FIAS.HOUSES_PARAMS", key) : (HouseParams)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.HOUSES_PARAMS", key); }
+        #endregion
+        #region Field Names
+        /// <summary>
+        /// These column names repeat the literals in the accessors above; renaming one side alone
+        /// makes queries and reads disagree.
+        /// </summary>
+        public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");
+        public static readonly string ObjectIdField = ServiceLocator.ColumnFactory.Create("OBJECTID");
+        public static readonly string TypeIdField = ServiceLocator.ColumnFactory.Create("TYPEID");
+        public static readonly string ValueField = ServiceLocator.ColumnFactory.Create("VALUE");
+        public static readonly string UpdateDateField = ServiceLocator.ColumnFactory.Create("UPDATEDATE");
+        public static readonly string StartDateField = ServiceLocator.ColumnFactory.Create("STARTDATE");
+        public static readonly string EndDateField = ServiceLocator.ColumnFactory.Create("ENDDATE");
+
+        #endregion
+    }
+}

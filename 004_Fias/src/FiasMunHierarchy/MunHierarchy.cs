@@ -1,0 +1,134 @@
+using System;
+
+namespace FiasMunHierarchy
+{
+    /// <summary>
+    /// Entity for one row of FIAS.MUN_HIERARCHY, linking an address object to its parent in the
+    /// municipal hierarchy.
+    /// </summary>
+    [Serializable]
+    public class MunHierarchy : Persistence.EntityBase
+    {
+        #region Constructors
+        /// <summary>
+        /// Keep this table name in step with Load and FindByKey.
+        /// </summary>
+        public MunHierarchy() : base("FIAS.MUN_HIERARCHY") { }
+
+        protected MunHierarchy(string DataName) : base(DataName) { }
+
+        /// <summary>
+        /// Used when a row is materialized for a session and primary key value.
+        /// </summary>
+        protected MunHierarchy(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : base(od, apartment, pkValue) { }
+
+        /// <summary>
+        /// Deserialization constructor required by [Serializable].
+        /// </summary>
+        protected MunHierarchy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
+        #endregion
+
+        /// <summary>
+        /// Rows for a key are selected through this type's own criteria factory.
+        /// </summary>
+        protected override __n365e4eef631cc1819c3f51f6.Criteria SelectRecords(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition definition, __n117788bb47c7d991dc84cf97.Session session, object key) { return ServiceLocator.MunHierarchyCriteriaFactory.Create(definition, session, key); }
+
+        /// <summary>
+        /// Default criteria are built around a deferred wrapper of this instance.
+        /// </summary>
+        protected override __n365e4eef631cc1819c3f51f6.Criteria CreateDefaultCriteria() { return ServiceLocator.MunHierarchyDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
+
+        
+        #region Attributes
+        public __n7ba29619150a1f8d4c2a7b7a.StatusValue Id()
+        {
+            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
+        }
+
+        public b4346174ed8b4285a75ffc64e76fd730.IntValue ObjectId()
+        {
+            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
+        }
+
+        /// <summary>
+        /// PARENTOBJID refers to another object's OBJECTID, so walking up the hierarchy means
+        /// finding the row whose ObjectId equals this value.
+        /// </summary>
+        public b4346174ed8b4285a75ffc64e76fd730.IntValue ParentObjId()
+        {
+            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "PARENTOBJID");
+        }
+
+        /// <summary>
+        /// OKTMO is held as text, so leading zeros in the code are kept.
+        /// </summary>
+        public __n6635a5f16e5f1860186ba393.TextValue Oktmo()
+        {
+            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OKTMO");
+        }
+
+        public __n69ee75e1b2054b4093de1d40.DateValue UpdateDate()
+        {
+            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE");
+        }
+
+        public __n69ee75e1b2054b4093de1d40.DateValue StartDate()
+        {
+            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE");
+        }
+
+        public __n69ee75e1b2054b4093de1d40.DateValue EndDate()
+        {
+            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE");
+        }
+
+        /// <summary>
+        /// A row can carry dates and still be inactive; filters for current links read this flag.
+        /// </summary>
+        public __ne568a49607848fb8e27d16db.FlagValue IsActive()
+        {
+            return (__ne568a49607848fb8e27d16db.FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
+        }
+
+        /// <summary>
+        /// PATH is a text column holding the hierarchy as a string; it is read as is, without
+        /// parsing here.
+        /// </summary>
+        public __n6635a5f16e5f1860186ba393.TextValue Path()
+        {
+            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "PATH");
+        }
+
+        #endregion
+
+        #region Selections
+
+        /// <summary>
+        /// Null session uses the global finder; a given session scopes the load. The flag is passed
+        /// through unchanged.
+        /// </summary>
+        public static MunHierarchy Load(bool flag = true, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityFinder.Load("FIAS.MUN_HIERARCHY", flag) : (MunHierarchy)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.MUN_HIERARCHY", flag); }
+
+        /// <summary>
+        /// The cast assumes the lookup for this table returns a MunHierarchy.
+        /// </summary>
+        public static MunHierarchy FindByKey(object key, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityLocator.Find("FIAS.MUN_HIERARCHY", key) : (MunHierarchy)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.MUN_HIERARCHY", key); }
+        #endregion
+        #region Field Names
+        public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");
+        public static readonly string ObjectIdField = ServiceLocator.ColumnFactory.Create("OBJECTID");
+        /// <summary>
+        /// Must match the column read by ParentObjId.
+        /// </summary>
+        public static readonly string ParentObjIdField = ServiceLocator.ColumnFactory.Create("PARENTOBJID");
+        public static readonly string OktmoField = ServiceLocator.ColumnFactory.Create("OKTMO");
+        public static readonly string UpdateDateField = ServiceLocator.ColumnFactory.Create("UPDATEDATE");
+        public static readonly string StartDateField = ServiceLocator.ColumnFactory.Create("STARTDATE");
+        public static readonly string EndDateField = ServiceLocator.ColumnFactory.Create("ENDDATE");
+        public static readonly string IsActiveField = ServiceLocator.ColumnFactory.Create("ISACTIVE");
+        public static readonly string PathField = ServiceLocator.ColumnFactory.Create("PATH");
+
+        #endregion
+    }
+}

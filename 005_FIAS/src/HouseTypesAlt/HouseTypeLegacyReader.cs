@@ -1,0 +1,125 @@
+using System.Xml;
+using Fias.Internal.Support;
+using XmlRows;
+namespace HouseTypesAlt
+{
+    /// <summary>
+    /// Second reader for HOUSETYPES rows, with the same field count, column order and conversions
+    /// as HouseTypeReader. Changes to one usually need matching changes to the other.
+    /// </summary>
+    public class HouseTypeLegacyReader : XmlRowReader
+    {
+        public HouseTypeLegacyReader(XmlReader xmlReader) : base(xmlReader, 8, "HOUSETYPES")
+        {
+        }
+        /// <summary>
+        /// Reads one field of the current element. ID goes through AttributeValues.Required. Text
+        /// fields give null when absent, dates are converted only when present, and ISACTIVE
+        /// defaults to false.
+        /// </summary>
+        public override object GetValue(int f)
+        {
+            switch (f)
+            {
+                case 0:
+                    // ID is the only value here passed through AttributeValues.Required. All
+                    // others may be absent.
+                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ID"))));
+                case 1:
+                    var nameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("NAME"));
+                    // An absent NAME gives null rather than an empty string, and SHORTNAME and
+                    // DESC below do the same.
+                    if (nameAttribute is null)
+                        return default;
+                    return AttributeValues.Text(nameAttribute);
+                case 2:
+                    var shortNameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("SHORTNAME"));
+                    if (shortNameAttribute is null)
+                        return default;
+                    return AttributeValues.Text(shortNameAttribute);
+                case 3:
+                    var descAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("DESC"));
+                    if (descAttribute is null)
+                        return default;
+                    return AttributeValues.Text(descAttribute);
+                case 4:
+                    var isActiveAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ISACTIVE"));
+                    string isActiveText;
+                    if (isActiveAttribute is null)
+                    {
+                        isActiveText = default;
+                    }
+                    else
+                    {
+                        isActiveText = AttributeValues.Text(isActiveAttribute);
+                    }
+                    var isActive = isActiveText;
+                    // "1" and "true" give true, and "0" and "false" give false, without calling
+                    // BooleanParser. Any other text goes to BooleanParser.Parse. The && operators
+                    // bind tighter than ||, so the negations guard only that call.
+                    if (isActive is { })
+                    {
+                        return StringComparison.IsEqual(isActive, "1") || StringComparison.IsEqual(isActive, "true") || !(StringComparison.IsEqual(isActive, "0")) && !(StringComparison.IsEqual(isActive, "false")) && BooleanParser.Parse(isActive);
+                    }
+                    // An absent ISACTIVE gives false rather than null.
+                    return false;
+                case 5:
+                    var updateDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("UPDATEDATE"));
+                    string updateDateText;
+                    if (updateDateAttribute is null)
+                    {
+                        updateDateText = default;
+                    }
+                    else
+                    {
+                        updateDateText = AttributeValues.Text(updateDateAttribute);
+                    }
+                    var updateDate = updateDateText;
+                    // Only present text is converted, so a missing UPDATEDATE, STARTDATE or
+                    // ENDDATE is stored as null. Empty text still reaches DateConverter.
+                    if (updateDate is { })
+                    {
+                        return DateConverter.ToDate(updateDate);
+                    }
+                    return default;
+                case 6:
+                    var startDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("STARTDATE"));
+                    string startDateText;
+                    if (startDateAttribute is null)
+                    {
+                        startDateText = default;
+                    }
+                    else
+                    {
+                        startDateText = AttributeValues.Text(startDateAttribute);
+                    }
+                    var startDate = startDateText;
+                    if (startDate is { })
+                    {
+                        return DateConverter.ToDate(startDate);
+                    }
+                    return default;
+                case 7:
+                    var endDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ENDDATE"));
+                    string endDateText;
+                    if (endDateAttribute is null)
+                    {
+                        endDateText = default;
+                    }
+                    else
+                    {
+                        endDateText = AttributeValues.Text(endDateAttribute);
+                    }
+                    var endDate = endDateText;
+                    if (endDate is { })
+                    {
+                        return DateConverter.ToDate(endDate);
+                    }
+                    return default;
+                default:
+                    // Indexes beyond 7 are reported as errors rather than mapped to null.
+                    throw Errors.UnknownField();
+            }
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+
+using VCLib.Common;
+using VCLib.Expressions;
+using VCLib.Entities;
+using VCLib.Server;
+
+using FIAS.Entities;
+using System.Data;
+using System.Data.SqlClient;
+using System.Threading;
+
+namespace NumberGeneration
+{
+	/// <summary>
+	/// Serves two processes, "ServerConfigurationProcess" and "GenerateNumberProcess"; any other
+	/// handler name is ignored.
+	/// </summary>
+	internal class NumberProcessHandler : __nac6c57e7914f959ff5d7346f.ImporterBase
+	{
+		public override List<__n3ef11cb58b95898ea406906b.ImportTask> GetRequiredProcesses()
+		{
+			var fList = Fias.Internal.Support.ax.lv(this);
+			fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("ServerConfigurationProcess", null));
+			fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("GenerateNumberProcess", null));
+			return fList;
+		}
+
+		public override void ComputeOutput(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
+		{
+			string fHandlerName = Fias.Internal.Support.av.lp(f);
+
+			if (!Fias.Internal.Support.StringComparison.ls(fHandlerName, "GenerateNumberProcess")
+			&& !Fias.Internal.Support.StringComparison.ls(fHandlerName, "ServerConfigurationProcess"))
+			{
+				return;
+			}
+
+			// Number generation only gets a flag set here; the number itself is produced in
+			// RunNumberGeneration.
+			if (Fias.Internal.Support.StringComparison.ls(fHandlerName, "GenerateNumberProcess"))
+			{
+				Fias.Internal.Support.ey.sq(f, true);
+				return;
+			}
+
+			// The command is read with "as string", so a non-string value gives null and the
+			// lookup runs on null.
+			var fCommand = Fias.Internal.Support.au.ln(f) as string;
+			var fKind = Fias.Internal.Support.fa.st(Fias.Internal.Support.ez.dfff859d9c3c47ddaef755e55f5047b0(), fCommand);
+
+			// "GetDateTime" returns the server time instead of the looked-up value, which is still
+			// computed first.
+			if (Fias.Internal.Support.StringComparison.ls(fCommand, "GetDateTime"))
+			{
+				Fias.Internal.Support.fb.sv(@as, f, Fias.Internal.Support.bt.a63fdbbfb4164f42a492a251980eb5bb());
+			}
+			else
+			{
+				Fias.Internal.Support.fb.sv(@as, f, fKind);
+			}
+		}
+
+		public override void RunNumberGeneration(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
+		{
+			if (Fias.Internal.Support.StringComparison.ls(Fias.Internal.Support.av.lp(f), "GenerateNumberProcess"))
+			{
+				// EntityID and NumberName are hard casts and throw if they are missing or of the
+				// wrong type; Count is optional.
+				var fEntityID = (int)Fias.Internal.Support.ba.e89451b65a29482fa78502e0d07caa02(f, "EntityID");
+				var fNumberName = (string)Fias.Internal.Support.ba.e89451b65a29482fa78502e0d07caa02(f, "NumberName");
+				var fCount = Fias.Internal.Support.ba.e89451b65a29482fa78502e0d07caa02(f, "Count");
+
+				// A default token never signals cancellation, so this execution cannot be
+				// cancelled.
+				CancellationToken fCancellationToken = new CancellationToken();
+				var fTransaction = Fias.Internal.Support.fc.sx(ref fCancellationToken);
+				using (var fCmd = Fias.Internal.Support.fe.tb(Fias.Internal.Support.fd.sz()))
+				{
+					Fias.Internal.Support.fg.tf(fCmd, Fias.Internal.Support.ff.td(fTransaction));
+					Fias.Internal.Support.fh.th(fCmd, fTransaction);
+					Fias.Internal.Support.fi.fe7eb755ae134544957328acc8b6ff14(fCmd, "sp_GenerateNumber");
+					Fias.Internal.Support.fj.a4763a90a00d4970abbfe279f8467d4e(fCmd, CommandType.StoredProcedure);
+
+					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@EntityID", fEntityID));
+					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@NumberName", fNumberName));
+					// @count is sent only when Count is present, so the procedure's own default
+					// applies otherwise.
+					if (fCount != null)
+					{
+						Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@count", (int)fCount));
+					}
+
+					// The return value is read from this parameter after execution; a null value
+					// would make the int cast throw.
+					var fResultParameter = Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("Result", null);
+					Fias.Internal.Support.fn.e5dcb48be13f4292904b37da0449f919(fResultParameter, ParameterDirection.ReturnValue);
+					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), fResultParameter);
+
+					Fias.Internal.Support.fo.tq(fCmd, __ncdc2dac7d56e533f83b6e2e5.__nf115742466a7f4cf845ebe75.ExecuteNonQuery, fCancellationToken, null);
+
+					var fResult = (int)Fias.Internal.Support.fp.ts(fResultParameter);
+
+					// -1 marks a procedure failure and records an error on the process, but the -1
+					// is still written to the output below.
+					if (fResult == -1)
+					{
+						Fias.Internal.Support.fq.a505495ac0f6408e92ecf3f9d710ea64(f, "Ошибка выполнения процедуры 'sp_GenerateNumber'.");
+					}
+
+					Fias.Internal.Support.fb.sv(@as, f, fResult);
+				}
+			}
+		}
+	}
+}

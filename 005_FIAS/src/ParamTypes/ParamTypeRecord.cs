@@ -1,0 +1,70 @@
+using System;
+using Fias.Internal.Support;
+using XmlRows;
+
+namespace ParamTypes
+{
+    /// <summary>
+    /// Класс "ParamType"
+    /// </summary>
+    public class ParamTypeRecord : XmlRowReader
+    {
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        /// <param name="xmlReader">Источник данных</param>
+        public ParamTypeRecord(System.Xml.XmlReader xmlReader) : base(xmlReader, 8, "PARAMTYPES")
+        {
+        }
+
+        /// <summary>
+        /// Получить атрибут по Id.
+        /// </summary>
+        /// <param name="id">Код атрибута. ID - 0, NAME - 1, CODE - 2, DESC - 3, UPDATEDATE - 4, STARTDATE - 5, ENDDATE - 6, ISACTIVE - 7</param>
+        /// <returns>Значение атрибута</returns>
+        public override object GetValue(int id)
+        {
+            // Cases 0 to 7 must match the summary order and the field count 8 passed to the base
+            // constructor.
+            switch (id)
+            {
+                case 0:
+                    // ID is converted unconditionally; only this attribute is treated as required.
+                    return ValueConverter.Get((string)Xd.Attribute("ID"));
+                case 1:
+                    return Xd.Attribute("NAME") == null ? null : (string)Xd.Attribute("NAME");
+                case 2:
+                    // CODE is returned as raw text with no conversion, the same as NAME and DESC.
+                    return Xd.Attribute("CODE") == null ? null : (string)Xd.Attribute("CODE");
+                case 3:
+                    return Xd.Attribute("DESC") == null ? null : (string)Xd.Attribute("DESC");
+                case 4:
+                    // Dates reach DateConverter only when present, so a missing one stays null.
+                    var updateDate = Xd.Attribute("UPDATEDATE") == null ? null : (string)Xd.Attribute("UPDATEDATE");
+                    if (updateDate != null)
+                        return DateConverter.Get(updateDate);
+                    return null;
+                case 5:
+                    var startDate = Xd.Attribute("STARTDATE") == null ? null : (string)Xd.Attribute("STARTDATE");
+                    if (startDate != null)
+                        return DateConverter.Get(startDate);
+                    return null;
+                case 6:
+                    var endDate = Xd.Attribute("ENDDATE") == null ? null : (string)Xd.Attribute("ENDDATE");
+                    if (endDate != null)
+                        return DateConverter.Get(endDate);
+                    return null;
+                case 7:
+                    var isActive = Xd.Attribute("ISACTIVE") == null ? null : (string)Xd.Attribute("ISACTIVE");
+                    // Known literals skip parsing; other values go to BooleanParser.Parse, and an
+                    // absent ISACTIVE gives false.
+                    if (isActive != null)
+                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && BooleanParser.Parse(isActive);
+                    return false;
+                default:
+                    // Indices outside 0 to 7 throw.
+                    throw Errors.Get();
+            }
+        }
+    }
+}

@@ -1,0 +1,110 @@
+namespace Rooms.Readers {
+    
+    
+    public class RoomReader : XmlRows.XmlRowReader {
+        
+        public RoomReader(System.Xml.XmlReader xmlReader) : 
+                base(xmlReader, 17, "Rooms") {
+        }
+        
+        public override object GetValue(int f) {
+            switch (f) {
+                case 0:
+                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMID"))));
+                case 1:
+                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMGUID")) == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMGUID"))));
+                case 2:
+                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("HOUSEGUID")) == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("HOUSEGUID"))));
+                case 3:
+                    System.Xml.Linq.XAttribute regionCodeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("REGIONCODE"));
+                    if ((regionCodeAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(regionCodeAttribute);
+                case 4:
+                    System.Xml.Linq.XAttribute flatNumberAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("FLATNUMBER"));
+                    if ((flatNumberAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(flatNumberAttribute);
+                case 5:
+                    System.Xml.Linq.XAttribute flatTypeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("FLATTYPE"));
+                    if ((flatTypeAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(flatTypeAttribute);
+                case 6:
+                    System.Xml.Linq.XAttribute roomNumberAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMNUMBER"));
+                    if ((roomNumberAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(roomNumberAttribute);
+                case 7:
+                    System.Xml.Linq.XAttribute roomTypeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMTYPE"));
+                    if ((roomTypeAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(roomTypeAttribute);
+                case 8:
+                    System.Xml.Linq.XAttribute cadNumAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("CADNUM"));
+                    if ((cadNumAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(cadNumAttribute);
+                case 9:
+                    System.Xml.Linq.XAttribute postalCodeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("POSTALCODE"));
+                    if ((postalCodeAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(postalCodeAttribute);
+                case 10:
+                    System.Xml.Linq.XAttribute updateDateAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("UPDATEDATE"));
+                    if ((updateDateAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(updateDateAttribute);
+                case 11:
+                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("PREVID")) == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("PREVID"))));
+                case 12:
+                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NEXTID")) == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NEXTID"))));
+                case 13:
+                    System.Xml.Linq.XAttribute startDateAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("STARTDATE"));
+                    if ((startDateAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(startDateAttribute);
+                case 14:
+                    System.Xml.Linq.XAttribute endDateAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ENDDATE"));
+                    if ((endDateAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(endDateAttribute);
+                case 15:
+                    System.Xml.Linq.XAttribute liveStatusAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("LIVESTATUS"));
+                    if ((liveStatusAttribute == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.AttributeValues.AsValue(liveStatusAttribute);
+                case 16:
+                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NORMDOC")) == null)) {
+                        return null;
+                    }
+                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NORMDOC"))));
+                default:
+                    throw Fias.Internal.Support.Errors.FieldOutOfRange();
+            }
+        }
+    }
+}

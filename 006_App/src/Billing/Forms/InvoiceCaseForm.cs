@@ -1,0 +1,274 @@
+using System;
+using System.ComponentModel;
+using System.Text;
+using System.Windows.Forms;
+using GEst.UI;
+using DataLayer;
+
+namespace Billing.Forms
+{
+    public partial class InvoiceCaseForm : PolicyLookup.FindPolicyForm
+    {
+        private IContainer components;
+        private GroupBox groupBox1;
+        private Button editButton;
+        private ErrorProvider errorProvider1;
+        private Label label1;
+        private DbcTextBox txtComment;
+        private Button editAddressButton;
+        private Label label2;
+        private DbcLinkBox2 lbeFundAdr;
+        private Label label3;
+
+        /// <summary>
+        /// The constructor turns off the base form's type setup, series setup and search on Enter,
+        /// so this form keeps only its own edit behaviour.
+        /// </summary>
+        public InvoiceCaseForm()
+        {
+            FitMode.eaace7d45e1442f6863a23fbb0e493fc(this);
+            Singleton152.kmv(errorProvider1, SeriesBox, -23);
+            SkipTypeSetup = true;
+            SkipSeriesSetup = true;
+            SkipSearchOnEnter = true;
+        }
+
+        /// <summary>
+        /// The attribute set is built on the base form's set, and the paths added here must cover
+        /// every control bound in OnCurrentItemChanged, or those controls may show no data.
+        /// </summary>
+        public override __n799251cb9052bd1c2a4a0346.AttributeSet GetRequiredAttributes(__n1a68225687350a0b83e0f256.AttributeContext e)
+        {
+            __n799251cb9052bd1c2a4a0346.AttributeSet result = bgh.e89c1ba823904c018d46d087e12c0f2b(this, e);
+
+            ColorBlindMode.gow(result, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed, 
+                                                       __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nea40fae3c4813bff3e3f786d }));
+            AnnotationKind.kob(gridSignedPersons, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed, 
+                                                       __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a }));
+            qb.goq(result, bho.kod(gridSignedPersons, e));
+            bhe.f526a94c9dc44f65bd555a414e559c39(gridSignedPersons, __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a);
+            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhq.koh(SeriesBox, e));
+            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhq.koh(NameBox, e));
+            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhr.koj(TypeCombo, e));
+            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhq.koh(txtComment, e));
+            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhs.kol(lbeFundAdr, e));
+
+            return result;
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Return, Escape and Delete are handled here and every other key goes to the base
+            // handler; returning true marks a key as consumed.
+            switch (keyData)
+            {
+                case Keys.Return:
+                    if (pc.bfa7c52ae3a7449cbc14a076b44d0ebc(gridSignedPersons))
+                    {
+                        LegendLayout.hdd(this);
+                    }
+                    else
+                    {
+                        // When the grid does not take Return, the key is passed on with four true
+                        // flags, and the form still reports the key as handled.
+                        bgk.bedd6845cf4b415fad8c0a7ce2464b8f(this, Singleton443.kkz(this), true, true, true, true);
+                    }
+
+                    return true;
+
+                case Keys.Escape:
+                    // Escape is consumed only when the grid reports the check on line 72 as true;
+                    // otherwise false lets the key reach the form's default handling.
+                    if (bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons))
+                    {
+                        bht.kop(gridSignedPersons);
+                        bht.koq(gridSignedPersons);
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
+
+                case Keys.Delete:
+                    // Delete acts only when all three checks on the grid hold and its current row
+                    // is not null; the row's field is set to null, not removed.
+                    if (pc.bfa7c52ae3a7449cbc14a076b44d0ebc(gridSignedPersons) && !bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons) && bhu.kot(gridSignedPersons) != null)
+                    {
+                        // The form is then refreshed and the grid redrawn, in the same order as in
+                        // OnCaseRowValidated.
+                        uh.gze(bhu.kot(gridSignedPersons), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, null);
+                        DateDisplayKind.kdh(this);
+                        Singleton096.gai(gridSignedPersons);
+                        return true;
+                    }
+
+                    return false;
+
+                default:
+                    return bgl.klc(this, ref msg, keyData);
+
+            }
+        }
+
+        /// <summary>
+        /// Every bound control is rebound on each current-item change, and cleared with null when
+        /// nothing is selected, so no control keeps values from the previous case.
+        /// </summary>
+        private void OnCurrentItemChanged(object sender, EventArgs e)
+        {
+            // Warnings pile up in one builder and end up in a single error-provider message on
+            // SeriesBox, so city and street notes appear together.
+            StringBuilder warnings = BrushKind.kow();
+
+            if (pp.gnm(bgf.kkq(this)) != null)
+            {
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 s = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(bfq.kix(this)), pp.gnm(bgf.kkq(this)));
+
+                bhw.koy(gridSignedPersons, s);
+                bhx.kpa(SeriesBox, s);
+                bhx.kpa(NameBox, s);
+                bhy.kpc(TypeCombo, s);
+                bhx.kpa(txtComment, s);
+                bhz.kpe(lbeFundAdr, s);
+
+                // A null lookup result means the city was typed freely, not picked from a
+                // reference; this is only a warning and does not block saving.
+                if (bia.kpg(bgt.kly(s)) == null)
+                {
+                    SpinnerKind.c6068bbc90064876bd6fc4804f7f47f6(warnings, "Поле \"Город\" заполнено в свободной форме.");
+                }
+
+                if (bic.kpj(bgt.kly(s)) == null)
+                {
+                    SpinnerKind.c6068bbc90064876bd6fc4804f7f47f6(warnings, "Поле \"Улица\" заполнено в свободной форме.");
+                }
+            }
+            else
+            {
+                bhw.koy(gridSignedPersons, null);
+                bhx.kpa(SeriesBox, null);
+                bhx.kpa(NameBox, null);
+                bhy.kpc(TypeCombo, null);
+                bhx.kpa(txtComment, null);
+                bhz.kpe(lbeFundAdr, null);
+            }
+
+            // This runs on both branches, so with no selection the warning text is empty and any
+            // old warning on SeriesBox is replaced.
+            Singleton153.gkv(errorProvider1, SeriesBox, ImageFormat.gbj(warnings));
+            FitMode.kmt(this);
+            LegendMarker.kmy(SeriesBox);
+            LegendMarker.kmy(NameBox);
+            SelectionColor.kna(TypeCombo);
+            LegendMarker.kmy(txtComment);
+            AnchorPoint.gqq(lbeFundAdr);
+        }
+
+        private void OnCaseRowValidated(object sender, EventArgs e)
+        {
+            // The sender is cast without a check, so this handler must be attached only to a
+            // control of that type; any other sender throws InvalidCastException.
+            __naf497c5ddf62bd6864542ee1.__n891ca702de5f369fb55e9a52 s = (__naf497c5ddf62bd6864542ee1.__n891ca702de5f369fb55e9a52)sender;
+
+            // The field is filled only when the row has a value and the lookup finds nothing, so a
+            // value already set is never overwritten.
+            if (bie.kpn(s) != null && BlendMode.gqg(bie.kpn(s), bif.c590192dce834e8cb0523bf100a5a6b6(s)) == null)
+            {
+                uh.gze(bie.kpn(s), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, 
+                                                            akm.ilp(akl.iln(bie.kpn(s)), "RENVIFEN.SCHET_SLUCH_TAX", true));
+                ToastPosition.gqi(bie.kpn(s), sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, 
+                                                       f212940c4bad4f458e0b4ba7ec962133.b1923b21a9dd4f56a29401fd0a814e14.__nba82aa9c055e71bb6b92156a }),
+                                                       rz.gtp(bie.kpn(s), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__nc776c946fea806156e0230a1));
+                DateDisplayKind.kdh(this);
+                AutoSaveInterval.kpq(s);
+                Singleton096.gai(gridSignedPersons);
+            }
+        }
+
+        /// <summary>
+        /// The editor works on a copy made by vv.hcx, and the copy is written back with Replace
+        /// only when the dialog returns a non-null result, so a cancel leaves the record unchanged.
+        /// </summary>
+        private void OnEditDocument(object sender, EventArgs e)
+        {
+            if (pp.gnm(bgf.kkq(this)) != null)
+            {
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 servSID = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(bfq.kix(this)), pp.gnm(bgf.kkq(this)));
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 s = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)vv.hcx(servSID);
+                s = PointerDevice.jtq(s, true, "EditDocument", this, pv.goc(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed)) as __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91;
+
+                if (s != null)
+                {
+                    bih.kps(servSID, s, __n3871f74f8d2cbcede656d667.PersistMode.Replace, null);
+
+                    __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95 by = bgv.kmj(servSID);
+
+                    // Bit 2 is ORed into the state flags; bits already set stay set. OnEditAddress
+                    // sets bit 1 the same way, so after both edits the flags include 3.
+                    ExportPreset.iin(by, TextRun.itu(by) | 2);
+                    DateDisplayKind.kdh(this);
+                    TooltipDelay.kpu(this, this, aab.hnz());
+                }
+            }
+        }
+
+        private void OnEditAddress(object sender, EventArgs e)
+        {
+            if (pp.gnm(bgf.kkq(this)) != null)
+            {
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 servSID = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(bfq.kix(this)), pp.gnm(bgf.kkq(this)));
+                // The address sub-object is copied and edited apart from the case record, then
+                // written back into it on confirm.
+                __n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4 attr = (__n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4)vv.hcx(bgt.kly(servSID));
+                GEst.Expression.Path path = sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed, 
+                                                       __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9ede0cd3f49fe59df4189652 });
+
+                attr = PointerDevice.jtq(attr, true, JustifyMode.gxa(this), this, path) as __n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4;
+
+                if (attr != null)
+                {
+                    bih.kps(bgt.kly(servSID), attr, __n3871f74f8d2cbcede656d667.PersistMode.Replace, null);
+
+                    __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95 state = bgv.kmj(servSID);
+
+                    // Bit 1 marks an address edit, separate from the document edit's bit 2.
+                    ExportPreset.iin(state, TextRun.itu(state) | 1);
+                    DateDisplayKind.kdh(this);
+                    TooltipDelay.kpu(this, this, aab.hnz());
+                }
+            }
+        }
+
+        private void OnGridItemsChanged(object sender, EventArgs e)
+        {
+            // The call on line 210 uses the first item at index 0, so it is guarded by the count
+            // check; an empty grid is left as it is.
+            if (DragEffect.kpy(bij.kpw(gridSignedPersons)) > 0)
+            {
+                Singleton135.kqg(gridSignedPersons, bin.kqe(bim.kqc(bil.kqa(bij.kpw(gridSignedPersons), 0)), 6));
+            }
+        }
+
+        private void UpdateButtonStates()
+        {
+            // Both edit buttons are enabled only when a case is selected, which matches the null
+            // checks in the handlers.
+            Singleton097.fef22c1abdd84e328ecfef70e9d2205c(editButton, pp.gnm(bgf.kkq(this)) != null);
+            Singleton097.fef22c1abdd84e328ecfef70e9d2205c(editAddressButton, pp.gnm(bgf.kkq(this)) != null);
+            CursorKind.knw(gridSignedPersons, bhu.kou(gridSignedPersons) == null);
+            MenuSeparatorKind.kqi(gridSignedPersons);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                Singleton046.f3617befba334435a465e52826d2a4e0(components);
+            }
+
+            Singleton370.kls(this, disposing);
+    
+        }
+    }
+}

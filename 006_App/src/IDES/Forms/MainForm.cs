@@ -1,0 +1,56 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Ides.Forms
+{
+    public class MainForm : __n628ff6c6c9bbded4cf45fa24.__ndc0e169f86579ec66b1918b7
+    {
+        public MainForm()
+        {
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
+            base.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            base.Name = "IDESMainForm";
+            base.Text = "IDES";
+        }
+
+        protected override void RefreshCaption()
+        {
+            DataLayer.SlicerStyle.ica(this);
+            if (DataLayer.agj.icc() != null)
+            {
+                Text = string.Format("ДМС Эксперт™ - {0} СК «{1}» - {2}", new object[] { DataLayer.agj.icc(), DataLayer.agk.ice(), DataLayer.agl.icg() });
+            }
+            else if (DataLayer.agn.icj(DataLayer.agl.icg()) != null)
+            {
+                Text = string.Format("ДМС Эксперт™ - {0} - {1}", new object[] { DataLayer.agn.icj(DataLayer.agl.icg()), DataLayer.agl.icg() });
+            }
+            else
+            {
+                Text = string.Format("ДМС Эксперт™ - {0}", new object[] { DataLayer.agl.icg() });
+            }
+            DataLayer.Singleton158.hzw(this);
+        }
+
+        protected override void InitializeContent()
+        {
+            using (ab.c04a6daa96394857a46278126d5559b8 scope = DataLayer.agp.icm())
+            {
+                DataLayer.agq.ico(scope, this);
+            }
+        }
+
+        public ToolStripStatusLabel CreateStatusLabel(int width, string labelName)
+        {
+            ToolStripStatusLabel label = new ToolStripStatusLabel();
+            label.Name = labelName;
+            label.Font = new Font(label.Font, FontStyle.Bold);
+            label.Width = DataLayer.la.fze(width, 19);
+            label.BorderSides = ToolStripStatusLabelBorderSides.All;
+            label.BorderStyle = Border3DStyle.SunkenOuter;
+            label.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            DataLayer.Singleton279.idj(DataLayer.vg.f3a93735811e41be913eff24fc4fdc6a(d101838b3d39483f93807af5732c2be5), 1, label);
+            return label;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace LpuItems
+{
+    using App.Base;
+    using System;
+
+    public class ReestrSelectForm : DataFormBase
+    {
+        private struct LpuEntry
+        {
+            private LpuInfo lpu;
+
+            public LpuEntry(LpuInfo lpu)
+            {
+                this.lpu = lpu;
+            }
+
+            public override string ToString()
+            {
+                return Convert.ToString(lpu.Name);
+            }
+        }
+    }
+}

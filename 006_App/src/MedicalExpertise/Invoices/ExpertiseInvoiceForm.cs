@@ -1,0 +1,566 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using App.Base;
+using App.Controls;
+using Data.Columns;
+using Data.Metadata;
+using Data.Metadata.Calculated;
+using Data.Paths;
+using Data.Queries;
+using Data.Queries.Base;
+using DataLayer;
+using Entities.Cases;
+using Entities.Categories;
+using Entities.Contracts;
+using Entities.Invoices;
+using Entities.Items;
+using Entities.Metadata;
+using Entities.Organizations;
+using Entities.Services;
+using UI.Lists;
+using UI.Lists.Controls;
+using UI.Processes;
+
+namespace MedicalExpertise.Invoices
+{
+    public partial class ExpertiseInvoiceForm : DataFormBase
+    {
+        bool isFirstShow = true;
+        bool isCheckingItems = false;
+        private IContainer components;
+        private ImageList imageList1;
+        private Label label1;
+        private SplitContainer splitContainer1;
+        private GEst.UI.DbcListView2 itemsListView;
+        private SplitContainer splitContainer2;
+        private DesignModeCheckedListBox itemsCheckedListBox;
+        private RadioButton radioButton5;
+        private RadioButton radioButton6;
+        private LinkLabel linkLabel1;
+        private Panel panel1;
+        private RadioButton radioButton1;
+        private Label label2;
+        private RadioButton radioButton3;
+        private Label label3;
+        private RadioButton radioButton2;
+        private Label label4;
+        private Button button1;
+        private Button button2;
+        private Label label5;
+        private TextBox textBox1;
+        private LinkLabel linkLabel2;
+        private RadioButton radioButton4;
+
+        public ExpertiseInvoiceForm()
+        {
+            ModelEntityIds = new SortedList<Guid, ExpertiseItem>();
+            existingItems = new SortedList<Guid, ExpertiseItem>();
+            ImageQuality.InitializeComponent(this);
+        }
+
+        private ExpertiseInvoice Invoice
+        {
+            get { return (ExpertiseInvoice)FormEntities.GetEntity(this); }
+        }
+
+        protected override void CustomInitControls()
+        {
+            CommandPriority.SetupControl(itemsListView, PathFactory.Create(ExpertiseInvoice.Details));
+            FormBinder.BindList(this, itemsListView);
+        }
+
+        public override AttributeSet GetRequiredAttributes(AttributeContext context)
+        {
+            AttributeSet attributes = base.GetRequiredAttributes(context);
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Contract,
+                Contract.Customer,
+                Organization.Name }));
+            return attributes;
+        }
+
+        /// <summary>
+        /// Rebuilds ModelEntityIds, keyed by case id, from this invoice's items. It then collects
+        /// items of other invoices in the same period into existingItems, one item per case.
+        /// </summary>
+        private void LoadItems()
+        {
+            ModelEntityIds.Clear();
+
+            AttributeSet attributes = AttributeSets.Create();
+            GEst.Expression.Path servicePath = PathFactory.Create(ServiceEntity.Items);
+
+            AttributePaths.Create(new AttributeDef[] { Contract.Invoice, ExpertiseInvoice.Items });
+
+            PathCollection columnPaths = ColumnPaths.GetPaths(ListColumns.GetColumns(itemsListView, null));
+            EntityMetadata metadata = MetadataCatalog.Find("RENVIFEN.MEDICAL_EXPERTISE_SCHET");
+
+            // For each column path, every tail of the path that starts at an element named as an
+            // attribute of the invoice metadata is added under the service path. Stored calculated
+            // attributes are skipped. For a three-element path whose element at index 1 matches,
+            // the slice from 1 to 2 is added.
+            foreach (GEst.Expression.Path columnPath in columnPaths)
+            {
+                for (int i = 0; i < ScrollBarState.GetLength(columnPath); i++)
+                {
+                    PathElement element = (PathElement)PathElements.GetAt(columnPath, i);
+                    if (AttributeLookup.Contains(MetadataAttributes.GetAttributes(metadata), SortKeyKind.GetName(element)))
+                    {
+                        AttributeDescription description = AttributeIndexer.Get(MetadataAttributes.GetAttributes(metadata), SortKeyKind.GetName(element));
+                        if (!(description is CalculatedAttribute) || !AttributeChecks.IsStored(description))
+                        {
+                            ColorBlindMode.Add(attributes, PathJoiner.Join(servicePath, true, new GEst.Expression.Path[] {
+                                PathSlicer.Slice(columnPath, i, ScrollBarState.GetLength(columnPath) - 1) }));
+                        }
+                    }
+                }
+            }
+
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Contract, Contract.Customer, Organization.Name }));
+            ColorBlindMode.Add(attributes, PathFactory.Create(ExpertiseInvoice.Period));
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Items, ExpertiseItem.Case }));
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Code }));
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Name }));
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Category, ItemCategory.Code }));
+            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
+
+            EntityLoader.Load(CurrentEntities.Get(this), attributes);
+            EntityRefresher.Refresh(CurrentEntities.Get(this), false, true);
+
+            foreach (ExpertiseItem item in InvoiceItems.GetItems(CurrentEntities.Get(this)))
+            {
+                // Add throws if two items of this invoice share one case, so a case must appear at
+                // most once per invoice.
+                ModelEntityIds.Add(GuidConverter.ToGuid(EntityIds.GetId(ItemCases.GetCase(item))), item);
+            }
+
+            EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+            query.IsReadOnly = true;
+            ((QueryBase)query).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
+
+            AttributeSet queryAttributes = AttributeSets.Create();
+            ColorBlindMode.Add(queryAttributes, PathFactory.Create(ExpertiseItem.Case));
+            ColorBlindMode.Add(queryAttributes, PathFactory.Create(ExpertiseItem.Invoice));
+            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseItem.Service, ListItem.Code }));
+            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseItem.Service, ListItem.Name }));
+            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseItem.Service, ListItem.Category, ItemCategory.Code }));
+            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+                ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
+            QueryAttributes.Set(query, queryAttributes);
+
+            DataSession conditions = ConditionGroups.Create();
+            // The period id and the current invoice id are used as filter values, so the invoice
+            // must already have a period.
+            ConditionGroupItems.Add(conditions, Conditions.Equal(
+                AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Period, SchetEntity.Id }),
+                ConditionValues.Create((object)GuidConverter.ToGuid(PeriodIds.GetId(InvoicePeriods.GetPeriod(CurrentEntities.Get(this)))))));
+            ConditionGroupItems.Add(conditions, ComparisonConditions.Create(
+                AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Id }),
+                ConditionValues.Create((object)GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this)))),
+                true));
+            ((QueryBase)query).Condition = conditions;
+
+            foreach (ExpertiseItem item in QueryExecutor.Execute(query))
+            {
+                // Only the first item met for a case is kept. Later items for the same case are
+                // ignored instead of throwing.
+                if (!existingItems.ContainsKey(GuidConverter.ToGuid(EntityIds.GetId(ItemCases.GetCase(item)))))
+                {
+                    existingItems.Add(GuidConverter.ToGuid(EntityIds.GetId(ItemCases.GetCase(item))), item);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The list setup runs on the first show only, and CompleteShow runs on every show.
+        /// </summary>
+        public override void OnFormShown()
+        {
+            if (isFirstShow)
+            {
+                isFirstShow = false;
+                Singleton341.SetOwner(itemsCheckedListBox, GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this))));
+
+                DictionaryItem settings = ListSettings.Create();
+                ((TableBinding)settings).TableName = "RENVIFEN.SCHET_SLUCH";
+                // The "meditem" template is used only when the linked value is non-empty and
+                // converts to 1. Any other value, an empty one included, gives "ambmeditem".
+                if (!ValueChecks.IsEmpty(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) &&
+                    SessionToken.ToInt32(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) == 1)
+                {
+                    ((TableBinding)settings).TemplateName = "meditem";
+                }
+                else
+                {
+                    ((TableBinding)settings).TemplateName = "ambmeditem";
+                }
+                settings.CheckBoxes = true;
+                settings.FullRowSelect = true;
+                settings.ColorType = "COLOR_TYPE2";
+
+                LexemBuilder builder = LexemBuilders.Create();
+                Singleton344.SetSource(builder, "RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+                ((QueryBase)builder).MaxRows = -1;
+                ((QueryBase)builder).Condition = ConditionWrappers.Wrap(Conditions.Equal(
+                    PathFactory.Create(ExpertiseItem.Invoice),
+                    ContextValues.GetValue(CurrentEntities.Get(this), null)));
+                BuilderOrdering.AddOrder(builder, PathFactory.Create(ExpertiseCase.Number));
+                settings.Query = builder;
+
+                Singleton409.Apply(ListViews.GetModel(invoiceListView), settings);
+                Singleton406.Refresh(ListViews.GetModel(invoiceListView));
+                SortField.SetEnabled(ListViews.GetModel(invoiceListView), true);
+                Singleton391.Attach(invoiceListView);
+                ImageQuality.UpdateLinks(this);
+            }
+            Singleton315.CompleteShow(this);
+        }
+
+        private void ResetControls()
+        {
+            TouchFeedback.Apply(this, null);
+        }
+
+        /// <summary>
+        /// Clears the item list, code box and replace link first, so that when the selection is
+        /// empty or spans several cases nothing from an earlier case stays on screen.
+        /// </summary>
+        private void OnSelectionChanged(object sender, EventArgs e)
+        {
+            ListViewModel model = ListViews.GetModel((EntityListView)sender);
+
+            Singleton181.Clear(Singleton428.GetItems(itemsCheckedListBox));
+            Singleton110.SetText(textBox1, string.Empty);
+            Singleton097.SetVisible(textBox1, false);
+            Singleton097.SetVisible(linkLabel2, false);
+
+            if (BoxStyle.GetSelectedCount(model) == 1)
+            {
+                SelectedGroup selection = ListSelections.GetSelected(model, true);
+
+                EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+                ((QueryBase)query).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
+
+                AttributeSet attributes = AttributeSets.Create();
+                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    ExpertiseItem.Service, ServiceEntity.Title }));
+                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    ExpertiseItem.Service, ListItem.Name }));
+                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    ExpertiseItem.Service, ListItem.Category, ItemCategory.Code }));
+                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
+                AttributeSetKeys.SetKey(attributes, ExpertiseItem.Invoice);
+                QueryAttributes.Set(query, attributes);
+
+                ((QueryBase)query).Condition = Conditions.Equal(
+                    AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }),
+                    ConditionValues.Create(ScaleMode.GetKey((ExpertiseCase)ResultItems.GetAt(selection, 0))));
+
+                foreach (ExpertiseItem item in QueryExecutor.Execute(query))
+                {
+                    foreach (ListItem listItem in ItemListItems.GetListItems(item))
+                    {
+                        // The flag is raised only around this programmatic check, so OnItemCheck
+                        // lets the stored state through even for items that belong to other
+                        // invoices.
+                        int index = AlertKind.Add(Singleton428.GetItems(itemsCheckedListBox), listItem);
+                        isCheckingItems = true;
+                        Singleton070.SetItemChecked(itemsCheckedListBox, index, StateFlags.IsChecked(ListItemStates.GetState(listItem)));
+                        isCheckingItems = false;
+                    }
+                }
+
+                if (TimerMode.GetCount(Singleton428.GetItems(itemsCheckedListBox)) > 0)
+                {
+                    // Selecting the first item runs OnSelectedItemChanged, which fills the code
+                    // box for it.
+                    Singleton183.SetSelectedItem(itemsCheckedListBox,
+                        HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), 0));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Items of the current invoice write the new check state back to their entity and mark it
+        /// changed. For items of other invoices a user click is undone by restoring the current
+        /// value. Only the load in OnSelectionChanged, which raises isCheckingItems, may set their
+        /// state.
+        /// </summary>
+        private void OnItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (LogLevel.GetIndex(e) >= 0)
+            {
+                ListItem checkedItem = (ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), LogLevel.GetIndex(e));
+                ListItem item = (ListItem)ItemResolver.Resolve(checkedItem, null);
+
+                if (GuidComparer.AreEqual(
+                    GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(checkedItem)))),
+                    GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this)))))
+                {
+                    // The state goes to the resolved item first and is then copied back to the
+                    // list entry, so both hold the same value before the entity is marked changed.
+                    ArrowDirection.SetChecked(ListItemStates.GetState(item), Singleton427.GetNewValue(e) == CheckState.Checked);
+                    ArrowDirection.SetChecked(
+                        ListItemStates.GetState((ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), LogLevel.GetIndex(e))),
+                        StateFlags.IsChecked(ListItemStates.GetState(item)));
+                    ChangeTracker.MarkChanged(ListItemEntities.GetEntity(item));
+                    return;
+                }
+
+                if (!isCheckingItems)
+                {
+                    Singleton174.SetNewValue(e, Singleton427.GetCurrentValue(e));
+                    return;
+                }
+                // The flag is cleared here as well as by the caller, so one programmatic check
+                // cannot let a later user click through.
+                isCheckingItems = false;
+            }
+        }
+
+        /// <summary>
+        /// A "SelectItem" for a case already in this invoice checks all its list items. For a new
+        /// case it adds the case to the invoice. An "UnSelectItem" unchecks and deletes the
+        /// invoice's item for that case, but only when exactly one such item is found. Both kinds
+        /// mark the event handled.
+        /// </summary>
+        private void OnProcessesExecuted(object sender, ProcessEventArgs e)
+        {
+            int changedItems = 0;
+            int addedItems = 0;
+            foreach (VCLib.Common.Process process in e.Processes)
+            {
+                if (TextComparer.Matches(ImageCompression.GetName(process), "SelectItem") &&
+                    DigestAlgorithm.GetValue(process) is ExpertiseCase)
+                {
+                    ExpertiseItem item;
+                    if (ModelEntityIds.TryGetValue(
+                        GuidConverter.ToGuid(EntityIds.GetId((ExpertiseCase)DigestAlgorithm.GetValue(process))), out item))
+                    {
+                        foreach (ListItem listItem in ItemListItems.GetListItems(item))
+                        {
+                            ArrowDirection.SetChecked(ListItemStates.GetState(listItem), true);
+                        }
+                    }
+                    else
+                    {
+                        InvoiceItemFactory.AddCase(CurrentEntities.Get(this),
+                            (ExpertiseCase)DigestAlgorithm.GetValue(process),
+                            ReplaceScope.GetSelection(invoiceListView));
+                        addedItems++;
+                    }
+                    // This counts existing and newly added cases alike. After an add, both blocks
+                    // below therefore run, and LoadItems runs twice.
+                    changedItems++;
+                    Singleton003.SetHandled(e, true);
+                }
+                else if (TextComparer.Matches(ImageCompression.GetName(process), "UnSelectItem") &&
+                    DigestAlgorithm.GetValue(process) is ExpertiseCase)
+                {
+                    EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+                    ((QueryBase)query).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
+
+                    AttributeSet attributes = AttributeSets.Create();
+                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                        ExpertiseItem.Service, ServiceEntity.Title }));
+                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                        ExpertiseItem.Service, ListItem.Name }));
+                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                        ExpertiseItem.Service, ListItem.Code }));
+                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                        ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
+                    AttributeSetKeys.SetKey(attributes, ExpertiseItem.Invoice);
+                    QueryAttributes.Set(query, attributes);
+
+                    DataSession conditions = ConditionGroups.Create();
+                    ConditionGroupItems.Add(conditions, Conditions.Equal(
+                        AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }),
+                        ConditionValues.Create((object)GuidConverter.ToGuid(EntityIds.GetId((ExpertiseCase)DigestAlgorithm.GetValue(process))))));
+                    ConditionGroupItems.Add(conditions, Conditions.Equal(
+                        AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Id }),
+                        ConditionValues.Create(ScaleMode.GetKey(CurrentEntities.Get(this)))));
+                    ((QueryBase)query).Condition = conditions;
+
+                    SelectedGroup found = QueryExecutor.Execute(query);
+                    // With zero matches, or with more than one, nothing is deleted or counted, but
+                    // the process is still marked handled.
+                    if (EdgeStyle.GetCount(found) == 1)
+                    {
+                        foreach (ListItem listItem in ItemListItems.GetListItems((ExpertiseItem)ResultItems.GetAt(found, 0)))
+                        {
+                            ArrowDirection.SetChecked(ListItemStates.GetState(listItem), false);
+                        }
+                        changedItems++;
+                        EntityRemoval.Delete(ResultItems.GetAt(found, 0));
+                    }
+                    Singleton003.SetHandled(e, true);
+                }
+            }
+            // Added cases need a rebuild rather than a refresh before the item maps are reloaded
+            // and the selected case is redrawn.
+            if (addedItems > 0)
+            {
+                SymbolSet.Rebuild(this);
+                LoadItems();
+                OnSelectionChanged(invoiceListView, null);
+            }
+            if (changedItems > 0)
+            {
+                SymbolSet.Refresh(this);
+                LoadItems();
+                OnSelectionChanged(invoiceListView, null);
+            }
+        }
+
+        private void OnItemChecked(object sender, ItemCheckedEventArgs e)
+        {
+            ImageQuality.UpdateLinks(this);
+        }
+
+        private void OnListChanged(object sender, System.EventArgs e)
+        {
+            ImageQuality.UpdateLinks(this);
+        }
+
+        // Выбрать все
+        private void OnSelectAllClicked(object sender, EventArgs e)
+        {
+            // Only entries whose state differs are changed, so ItemCheck fires just for the
+            // entries that actually flip.
+            for (int i = 0; i < TimerMode.GetCount(Singleton428.GetItems(itemsCheckedListBox)); i++)
+            {
+                if (!StateFlags.IsChecked(ListItemStates.GetState((ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), i))))
+                {
+                    Singleton070.SetItemChecked(itemsCheckedListBox, i, true);
+                }
+            }
+        }
+
+        // Не отмечать
+        private void OnUnselectAllClicked(object sender, EventArgs e)
+        {
+            // Only checked entries are changed, so ItemCheck fires just for entries that flip to
+            // unchecked.
+            for (int i = 0; i < TimerMode.GetCount(Singleton428.GetItems(itemsCheckedListBox)); i++)
+            {
+                if (StateFlags.IsChecked(ListItemStates.GetState((ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), i))))
+                {
+                    Singleton070.SetItemChecked(itemsCheckedListBox, i, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The buttons are tested in order 1 to 4, so the first checked one wins. It returns 0 when
+        /// none is checked.
+        /// </summary>
+        private int GetSelectedMode()
+        {
+            if (RadioStates.IsChecked(radioButton1))
+            {
+                return 1;
+            }
+            if (RadioStates.IsChecked(radioButton2))
+            {
+                return 2;
+            }
+            if (RadioStates.IsChecked(radioButton3))
+            {
+                return 3;
+            }
+            if (RadioStates.IsChecked(radioButton4))
+            {
+                return 4;
+            }
+            return 0;
+        }
+
+        private void OnSelectedItemChanged(object sender, System.EventArgs e)
+        {
+            // With no selected item the box and the link keep their current state.
+            if (CompressionKind.GetSelectedItem(itemsCheckedListBox) != null)
+            {
+                ListItem item = (ListItem)CompressionKind.GetSelectedItem(itemsCheckedListBox);
+
+                // An item with no code and error code "426" shows the error message in place of a
+                // code. It returns before the tag is set.
+                if (ValueChecks.IsEmpty(ListItemValues.GetCode(item)) &&
+                    TextComparer.AreEqual(ThemeAccent.ToText(ErrorInfo.GetCode(ListItemErrors.GetError(item))), "426"))
+                {
+                    Singleton110.SetText(textBox1, ThemeAccent.ToText(ErrorInfo.GetMessage(ListItemErrors.GetError(item))));
+                    Singleton097.SetVisible(textBox1, true);
+                    Singleton097.SetVisible(linkLabel2, true);
+                    return;
+                }
+
+                Singleton109.SetTag(textBox1, item);
+                Singleton110.SetText(textBox1, ThemeAccent.ToText(ListItemValues.GetCode(item)));
+
+                // The replace link follows CanReplace, but it is hidden again below for items that
+                // do not belong to this invoice.
+                if (ListItemChecks.CanReplace(item))
+                {
+                    Singleton097.SetVisible(linkLabel2, true);
+                }
+                else
+                {
+                    Singleton097.SetVisible(linkLabel2, false);
+                }
+
+                // The code box stays visible only for items owned by the current invoice.
+                if (GuidComparer.AreEqual(
+                    GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(item)))),
+                    GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this)))))
+                {
+                    Singleton097.SetVisible(textBox1, true);
+                    return;
+                }
+
+                Singleton097.SetVisible(textBox1, false);
+                Singleton097.SetVisible(linkLabel2, false);
+            }
+        }
+
+        private void OnDeleteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // The tag holds the item last shown with a code. With no tag there is nothing to
+            // delete.
+            if (PageOrder.GetTag(textBox1) != null)
+            {
+                ChartTrendKind.Delete((ListItem)PageOrder.GetTag(textBox1));
+                Singleton097.SetVisible(linkLabel2, false);
+            }
+        }
+
+        private void OnReplaceClicked(object sender, System.EventArgs e)
+        {
+            if (PageOrder.GetTag(textBox1) != null)
+            {
+                // The item's current code and the text typed in the box are both passed to
+                // Replace.
+                Singleton368.Replace(
+                    ListItemValues.GetCode((ListItem)PageOrder.GetTag(textBox1)),
+                    PageBreakKind.GetText(textBox1));
+                Singleton097.SetVisible(linkLabel2, true);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,79 @@
+namespace ReportExport {
+	
+    public partial class ReportExportForm: App.Base.DataFormBase
+    {
+		private System.ComponentModel.IContainer components;
+        private GEst.UI.VCLibDateBox dateBox;
+        private GEst.UI.VCLibLinkBox linkBox1;
+        private GEst.UI.DbcTextBox textBox;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.LinkLabel exportLinkLabel;
+        private System.Windows.Forms.Button applyButton;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.DateTimePicker datePicker;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private GEst.UI.VCLibLinkBox linkBox2;
+
+		private ReportExportRecord GetRecord()
+		{
+			return ((ReportExportRecord)(DataLayer.avn.jkq(this)));
+		}
+
+        public ReportExportForm()
+		{
+			DataLayer.ReminderLead.jzl(this);
+		}
+		
+        protected override void CustomInitControls()
+        {
+			DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(this.dateBox, ReportExportRecord.__nd204d03ab6b1a53a7376a19a);
+			DataLayer.avq.jkw(this, this.dateBox);
+			DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(this.linkBox1, ReportExportRecord.__n522efb97ba0cffc37da996eb);
+			DataLayer.avq.jkw(this, this.linkBox1);
+			DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(linkBox2, ReportExportRecord.__n5475584a0db9c73c4bf12dcc);
+			DataLayer.avq.jkw(this, linkBox2);
+			DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(this.textBox, ReportExportRecord.b5714724a31a4082b7cff95964fa9943);
+			DataLayer.avq.jkw(this, this.textBox);
+			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dim, ReportExportRecord.b929ed6033ae4b4b9677eca1b7c87763);
+			DataLayer.avq.jkw(this, this.dim);
+			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dit, ReportExportRecord.f11d60da78404d15bd9ce748b2d77652);
+			DataLayer.avq.jkw(this, this.dit);
+			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.diu, ReportExportRecord.__n20e6b69294b74dbe22c863cb);
+			DataLayer.avq.jkw(this, this.diu);
+        }
+
+        public override AttributeSet GetRequiredAttributes(AttributeContext e)
+        {
+			AttributeSet f = DataLayer.ayi.e89c1ba823904c018d46d087e12c0f2b(this, e);
+			DataLayer.pz.gok(f, ReportExportRecord.__nb391901c40052be7b9dac3a8);
+			DataLayer.pz.gok(f, ReportExportRecord.__n8ed99161fba790ba8733cd36);
+			return f;
+		}
+		
+		private void exportLinkLabel_LinkClicked(System.Object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs f)
+		{
+			if (!DataLayer.amd.iph(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this)))) {
+				DataLayer.ReminderKind.jzu(DataLayer.FileFilter.fui(DataLayer.bbr.fa0d23f97e724c40b88a05a55149a59e().ToString(), ".csv"), DataLayer.bbt.b131cee2d4854926b735c5140beeba50(DataLayer.ReminderScope.jzr(), DataLayer.ThemeAccent.gpj(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this)))), null, true, false);
+			}
+		}
+		
+		private void applyButton_Click(System.Object e, System.EventArgs f)
+		{
+			DataLayer.ThemeSource.jzw(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this), DataLayer.pd.gmh(this.datePicker).Date);
+			DataLayer.SymbolSet.f2615ca2ea3b42a28860d8303fb85cd6(this);
+		}
+
+        protected override void Dispose(bool e)
+        {
+			if ((e && (this.components != null))) {
+				DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+			}
+			DataLayer.Singleton316.jlb(this, e);
+		}
+	}
+}

@@ -1,0 +1,160 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using GEst.UI;
+using DataLayer;
+
+namespace Settings2
+{
+    public partial class ProfileForm : App.Base.DataFormBase
+    {
+        private IContainer components;
+        private Label label1;
+        private DbcLinkBox2 lbeOwner;
+        private Label label2;
+        private Panel panel1;
+        private TabControl tabControl1;
+        private TabPage tabPage1;
+        private TabPage tabPage2;
+        private ExceptionConditions.ExceptionConditionForm panImpl;
+        private ExceptionConditions.ExceptionConditionForm panCmdSet;
+        private DbcTextBox txtExpression;
+        private Label label3;
+        private VCLibDateBox nmrValidDate;
+        private Label label4;
+        private VCLibDateBox nmrInvalidDate;
+        private Label label5;
+        private DbcCheckBox chbAutoIncreased;
+        private TabPage tabPage3;
+        private DbcListView2 dlvFields;
+        private Label label6;
+        private DbcLinkBox2 pulImplOwner;
+        private Label label7;
+        private DbcBitCheckedListBox chkTables;
+        private DbcCheckBox chkOnlyAutoIncreased;
+        private TabPage tabPage4;
+        private ExceptionConditions.ExceptionConditionForm lbeTables;
+
+        public ProfileForm()
+        {
+            Singleton403.krk(this);
+        }
+
+        private f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b CurrentProfile
+        {
+            get { return (f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b)avn.jkq(this); }
+        }
+
+        protected override void CustomInitControls()
+        {
+            // linkImpl is bound and registered like the fields declared here, so it must be a
+            // control of the form.
+            awc.f526a94c9dc44f65bd555a414e559c39(linkImpl, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__nedb247eb92c3b1ea4b4d0882);
+            avq.jkw(this, linkImpl);
+            awb.f526a94c9dc44f65bd555a414e559c39(lbeOwner, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8);
+            avq.jkw(this, lbeOwner);
+            bjg.f526a94c9dc44f65bd555a414e559c39(panImpl, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n7b5c4216e487b5dc8ad3e39d);
+            avq.jkw(this, panImpl);
+            bjg.f526a94c9dc44f65bd555a414e559c39(panCmdSet, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.d38f61085cdb4a9abfded97a2b9d3099);
+            avq.jkw(this, panCmdSet);
+            bjg.f526a94c9dc44f65bd555a414e559c39(lbeTables, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.e01c34ebc53148bd95823874dbdb1210);
+            avq.jkw(this, lbeTables);
+            avp.f526a94c9dc44f65bd555a414e559c39(txtExpression, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n46bbf4951b07e35deca6c0ad);
+            avq.jkw(this, txtExpression);
+            axy.f526a94c9dc44f65bd555a414e559c39(nmrValidDate, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n276b9df60d3d8f948563f3eb);
+            avq.jkw(this, nmrValidDate);
+            axy.f526a94c9dc44f65bd555a414e559c39(nmrInvalidDate, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n4745aef2aa606323f75c65e7);
+            avq.jkw(this, nmrInvalidDate);
+            axz.f526a94c9dc44f65bd555a414e559c39(chbAutoIncreased, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.b127febd2ba3443bb2192cfa82392175);
+            avq.jkw(this, chbAutoIncreased);
+            CommandPriority.kgi(dlvFields, pv.goc(f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__naf85dd3b9013026932d44355));
+            avq.jkw(this, dlvFields);
+            awb.f526a94c9dc44f65bd555a414e559c39(pulImplOwner, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.fc200a6b9a5b4f098fbb5da1bfc4567b);
+            avq.jkw(this, pulImplOwner);
+            bjh.f526a94c9dc44f65bd555a414e559c39(chkTables, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n8448d0937e19ae43523b3594);
+            avq.jkw(this, chkTables);
+            axz.f526a94c9dc44f65bd555a414e559c39(chkOnlyAutoIncreased, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n59e2981da5f4200fcc09f162);
+            avq.jkw(this, chkOnlyAutoIncreased);
+        }
+
+        public override __n799251cb9052bd1c2a4a0346.AttributeSet GetRequiredAttributes(__n1a68225687350a0b83e0f256.AttributeContext e)
+        {
+            __n799251cb9052bd1c2a4a0346.AttributeSet result = ayi.e89c1ba823904c018d46d087e12c0f2b(this, e);
+
+            // The owner path is added first, and then the field-list path is joined under the
+            // owner entry so both load in one request.
+            ColorBlindMode.gow(result, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8, 
+                                    __ne1af2be30c9db8a407863250.__n7041fad43f2a1427a15e4d8b.__n03ffa4ed06b777d601055df7 }));
+            qb.goq(bhp.kof(result, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8), 
+                                    aut.jjb(result, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__naf85dd3b9013026932d44355, 
+                                    d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8 })));
+
+            return result;
+        }
+
+        /// <summary>
+        /// The base refresh runs before the tab rebuild, so the tabs see the updated state.
+        /// </summary>
+        public override void RefreshTabStates()
+        {
+            Singleton315.jqj(this);
+            Singleton403.ef500c29c6b24b26b9adbf899ee9deca(this);
+        }
+
+        private void OnFirstCommand(object sender, EventArgs e)
+        {
+            bjk.kry(bji.kro(this), bjj.krs(bji.kro(this)));
+        }
+
+        private void OnSecondCommand(object sender, EventArgs e)
+        {
+            bjk.krz(bji.kro(this), bjj.krt(bji.kro(this)));
+        }
+
+        private void OnThirdCommand(object sender, EventArgs e)
+        {
+            bjk.ksa(bji.kro(this), bjj.kru(bji.kro(this)));
+        }
+
+        private void OnRefreshTabs(object sender, EventArgs e)
+        {
+            Singleton403.ef500c29c6b24b26b9adbf899ee9deca(this);
+        }
+
+        private void OnOwnerKindChanged(object sender, EventArgs e)
+        {
+            // The flag is true only when the owner record exists, its kind value is present, and
+            // that value equals 2; a null owner or an empty kind gives false.
+            ArrowDirection.ivm(bjl.ksc(bji.kro(this)), bjm.kse(bji.kro(this)) != null && !amd.iph(bjn.ksg(bjm.kse(bji.kro(this)))) && TextRun.itu(bjn.ksg(bjm.kse(bji.kro(this)))) == 2);
+            ListBulletStyle.ksi(chkOnlyAutoIncreased);
+        }
+
+        private void UpdateConditionPanels()
+        {
+            // With no profile loaded the panels are left untouched.
+            if (bji.kro(this) != null)
+            {
+                // Bits 2 and 4 of the profile flags control the two panels separately; the panel
+                // calls get true when its bit is clear. For flags 6 both get false, and for 0 both
+                // get true.
+                ColorScheme.hek(panImpl, (TextRun.itu(bjp.ksk(bji.kro(this))) & 2) == 0);
+                ColorScheme.hek(panCmdSet, (TextRun.itu(bjp.ksk(bji.kro(this))) & 4) == 0);
+                SymbolSet.jub(panImpl);
+                SymbolSet.jub(panCmdSet);
+            }
+        }
+
+        /// <summary>
+        /// Освобождение памяти
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            // The components are disposed only on an explicit dispose, and base disposal always
+            // runs.
+            if (disposing && (components != null))
+                Singleton046.f3617befba334435a465e52826d2a4e0(components);
+            Singleton316.jlb(this, disposing);
+        }
+    }
+}

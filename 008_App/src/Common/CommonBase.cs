@@ -1,0 +1,9 @@
+namespace Common
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class CommonBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Shared
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class SharedBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Support
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class SupportBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Utilities
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class UtilityBase
+    {
+    }
+}

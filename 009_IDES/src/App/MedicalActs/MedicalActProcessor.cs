@@ -1,0 +1,421 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using VCLib.Common;
+
+namespace App.MedicalActs
+{
+    /// <summary>
+    /// Handles the OpenOrCloseMedicalActProcess process for two entity types. A single MedicalAct
+    /// has its amounts moved. A MainMedicalAct is handled by running the same process on each of
+    /// its acts.
+    /// </summary>
+    internal class MedicalActProcessor : ProcessHandlerBase
+    {
+        /// <summary>
+        /// f supplies the process name, entity and parameters. s is not used by this method.
+        /// </summary>
+        public override void ProcessMedicalAct(Process f, ProcessOutput s)
+        {
+            MedicalAct act;
+            string mode;
+            DateTime confirmDate;
+            AttributeCollector collector;
+            Hashtable parameters;
+            IEnumerator<AddressElement> cases;
+            // The process name must match and the entity must be a MedicalAct. Otherwise the
+            // main-act branch is tried.
+            if (ServiceLocator.TextCompare.AreEqual(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess") && ServiceLocator.ProcessEntity.Get(f) is MedicalAct)
+            {
+                act = (MedicalAct)ServiceLocator.ProcessEntity.Get(f);
+                mode = (string)ServiceLocator.ProcessParameter.Get(f, "IDES.MEDICAL_ACT");
+                confirmDate = (DateTime)ServiceLocator.ProcessParameter.Get(f, "DateConfirm");
+                // A missing confirmation date arrives as DateTime.MinValue and is replaced by the
+                // current time. The main act passes MinValue on open for this reason.
+                if (ServiceLocator.DateCompare.AreEqual(confirmDate, DateTime.MinValue))
+                {
+                    confirmDate = ServiceLocator.Clock.GetNow();
+                }
+
+                // Any mode other than Close or Open does nothing: nothing is loaded, locked, or
+                // recalculated.
+                if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") || ServiceLocator.TextCompare.AreEqual(mode, "OpenMedicalActProcess"))
+                {
+                    collector = ServiceLocator.ModelContext.CreateCollector();
+                    ServiceLocator.AttributeList.Add(collector, ProcessFlags.FlagsKey);
+                    ServiceLocator.AttributeList.Add(collector, MedicalAct.ContractKey);
+                    // Every attribute path read or written below must be in this collector. A path
+                    // left out here is not loaded together with the act.
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, ProcessFlags.FlagsKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, ProcessFlags.FlagsKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.ActCaseKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.StatusKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.BilledKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.PayableKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.DeductionKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.RetentionKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.ActCaseKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.BilledKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.PayableKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.DeductionKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.RetentionKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.StatusKey }));
+                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.LinkedCaseKey }));
+                    ServiceLocator.RequestRepository.Load(act, collector);
+                    // The lock is taken after loading but before any amount changes. All reads of
+                    // billed and payable values below depend on the loaded paths listed above.
+                    ServiceLocator.TransactionManager.Lock(act, true, true, System.Data.IsolationLevel.ReadUncommitted);
+                    if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess"))
+                    {
+                        // The state and close date are set before the cases are processed. A limit
+                        // failure later throws out of the method after these setters have run.
+                        ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MedicalActState.Get(act), true);
+                        ServiceLocator.CloseDateSetter.Set(ServiceLocator.MedicalActDocument.Get(act), confirmDate);
+                    }
+                    else if (ServiceLocator.TextCompare.AreEqual(mode, "OpenMedicalActProcess"))
+                    {
+                        ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MedicalActState.Get(act), false);
+                        // Opening clears the closed flag and sets the open flag. The close date is
+                        // not touched.
+                        ServiceLocator.OpenFlagSetter.Set(ServiceLocator.MedicalActDocument.Get(act), true);
+                    }
+
+                    // Every case enumerator is released in a finally block, so an exception from a
+                    // limit check still disposes it before propagating.
+                    cases = ServiceLocator.EnumeratorFactory.Create((CaseList)ServiceLocator.RelatedItems.Get(act, MedicalAct.CasesKey));
+                    try
+                    {
+                        while (ServiceLocator.EnumeratorStep.MoveNext(cases))
+                        {
+                            MedicalActCase actCase = (MedicalActCase)(object)cases.Current;
+                            IEnumerator<AddressElement> services;
+                            // The act kind chooses which amount is moved: 0 uses deductions and 1
+                            // uses retentions. Any other value leaves cases untouched, but
+                            // statuses and the invoice recalculation still run.
+                            if (ServiceLocator.EnumValue.ToInt32(ServiceLocator.MedicalActKind.Get(act)) == 0)
+                            {
+                                // Close applies the act's deduction only when it is present and
+                                // positive. A null or zero deduction on close falls through to the
+                                // reversal path, the same as on open.
+                                if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)), decimal.Zero))
+                                {
+                                    // A deduction may not exceed the amount currently payable on
+                                    // the case record. Otherwise the whole process is aborted with
+                                    // the case number. For example, deduction 1200 against payable
+                                    // 1000 throws, while 1000 against 1000 passes.
+                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)), ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
+                                    {
+                                        throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                    }
+
+                                    // Copy the act-level deduction onto the case record, then
+                                    // recompute payable as billed minus that deduction. For
+                                    // example, billed 1000 and deduction 300 give payable 700.
+                                    // Payable is rebuilt from billed, not from its previous value,
+                                    // so repeating a close gives the same result.
+                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)));
+                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                    // The mode is always Close inside this branch, so the record
+                                    // is linked to this act's case.
+                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") ? actCase : null);
+                                    // Status 2 is set when the deduction consumes the whole billed
+                                    // sum (payable exactly zero). Any remainder gives status 3.
+                                    if (ServiceLocator.DecimalCompare.Equal(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))), decimal.Zero))
+                                    {
+                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 2);
+                                    }
+                                    else
+                                    {
+                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                    }
+
+                                    services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
+                                    try
+                                    {
+                                        while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                        {
+                                            MedicalActService service = (MedicalActService)(object)services.Current;
+                                            // The same limit is applied per service, against the
+                                            // service detail's payable. The message reports the
+                                            // number of the case record that the detail belongs
+                                            // to.
+                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)), ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
+                                            {
+                                                throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
+                                            }
+
+                                            // Per service detail, payable is rebuilt as billed
+                                            // minus the copied deduction. For example, billed 250
+                                            // and deduction 50 give payable 200.
+                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)));
+                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetBilled(ServiceLocator.MedicalActServiceDetail.Get(service))), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                        }
+                                        // Ends this case's iteration, so the reversal steps below
+                                        // run only when the close branch above was not taken: on
+                                        // open, or on close when the case carries no positive
+                                        // deduction.
+                                        continue;
+                                    }
+                                    finally
+                                    {
+                                        if (services != null)
+                                        {
+                                            ServiceLocator.EnumeratorRelease.Dispose(services);
+                                        }
+                                    }
+                                }
+
+                                // Reversal for kind 0: the deduction is added back into the
+                                // payable amount, then cleared. For example, payable 700 with
+                                // deduction 300 becomes payable 1000 with deduction 0. Null
+                                // deductions count as zero.
+                                ClaimEntity claim = ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase));
+                                ServiceLocator.AmountSetter.Set(claim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(claim), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                // Clear the deduction only after it has been added back. Clearing
+                                // it first would add zero, and the deducted sum would be lost from
+                                // payable.
+                                ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)), decimal.Zero);
+                                // Deduction was zeroed on the line above, so this test depends
+                                // only on the retention. A positive retention gives status 3.
+                                // Otherwise the status is 1.
+                                if (ServiceLocator.DecimalCompare.Greater(ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))), decimal.Zero))
+                                {
+                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                }
+                                else
+                                {
+                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 1);
+                                }
+
+                                // Detach the case record only when its linked case is this act's
+                                // case. A record that now points at another act's case keeps that
+                                // link.
+                                if (ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)) != null && ServiceLocator.IdCompare.AreEqual(ServiceLocator.EntityId.Get(ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.EntityId.Get(actCase)))
+                                {
+                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), null);
+                                }
+
+                                services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
+                                try
+                                {
+                                    while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                    {
+                                        MedicalActService service = (MedicalActService)(object)services.Current;
+                                        ClaimEntity serviceClaim = ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service));
+                                        ServiceLocator.AmountSetter.Set(serviceClaim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(serviceClaim), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                        ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)), decimal.Zero);
+                                    }
+                                    // Skips the kind 1 block for this case. Kind 0 and kind 1 are
+                                    // handled as separate, exclusive paths over the same cases.
+                                    continue;
+                                }
+                                finally
+                                {
+                                    if (services != null)
+                                    {
+                                        ServiceLocator.EnumeratorRelease.Dispose(services);
+                                    }
+                                }
+                            }
+
+                            if (ServiceLocator.EnumValue.ToInt32(ServiceLocator.MedicalActKind.Get(act)) == 1)
+                            {
+                                // Kind 1 acts work on retentions instead of deductions, with the
+                                // same checks, copying and status rules as kind 0.
+                                if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)), decimal.Zero))
+                                {
+                                    // A retention greater than the record's current payable aborts
+                                    // the process with the case number.
+                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)), ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
+                                    {
+                                        throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                    }
+
+                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)));
+                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") ? actCase : null);
+                                    if (ServiceLocator.DecimalCompare.Equal(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))), decimal.Zero))
+                                    {
+                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 2);
+                                    }
+                                    else
+                                    {
+                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                    }
+
+                                    services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
+                                    try
+                                    {
+                                        while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                        {
+                                            MedicalActService service = (MedicalActService)(object)services.Current;
+                                            // A per-service retention may not exceed the detail's
+                                            // payable. The check and the copy happen in the same
+                                            // pass, so details handled before a failing one are
+                                            // already changed when the error is thrown.
+                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)), ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
+                                            {
+                                                throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
+                                            }
+
+                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)));
+                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetBilled(ServiceLocator.MedicalActServiceDetail.Get(service))), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                        }
+                                        // Ends this case's iteration, so the retention reversal
+                                        // below runs only when the close branch above was not
+                                        // taken: on open, or on close when the case carries no
+                                        // positive retention.
+                                        continue;
+                                    }
+                                    finally
+                                    {
+                                        if (services != null)
+                                        {
+                                            ServiceLocator.EnumeratorRelease.Dispose(services);
+                                        }
+                                    }
+                                }
+
+                                // Reversal for kind 1 mirrors kind 0 but uses the retention. For
+                                // example, payable 800 with retention 200 becomes payable 1000
+                                // with retention 0.
+                                ClaimEntity claim = ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase));
+                                ServiceLocator.AmountSetter.Set(claim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(claim), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), decimal.Zero);
+                                // Retention was zeroed just above, so this test depends only on
+                                // the deduction left on the case record.
+                                if (ServiceLocator.DecimalCompare.Greater(ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))), decimal.Zero))
+                                {
+                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                }
+                                else
+                                {
+                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 1);
+                                }
+
+                                // Same rule as for kind 0: clear the link only when it points at
+                                // this act's case.
+                                if (ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)) != null && ServiceLocator.IdCompare.AreEqual(ServiceLocator.EntityId.Get(ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.EntityId.Get(actCase)))
+                                {
+                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), null);
+                                }
+
+                                services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
+                                try
+                                {
+                                    while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                    {
+                                        MedicalActService service = (MedicalActService)(object)services.Current;
+                                        ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), decimal.Zero);
+                                        ClaimEntity serviceClaim = ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service));
+                                        ServiceLocator.AmountSetter.Set(serviceClaim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(serviceClaim), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                    }
+                                }
+                                finally
+                                {
+                                    if (services != null)
+                                    {
+                                        ServiceLocator.EnumeratorRelease.Dispose(services);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (cases != null)
+                        {
+                            ServiceLocator.EnumeratorRelease.Dispose(cases);
+                        }
+                    }
+
+                    // The act is registered only when something changed, including changes in
+                    // related entities.
+                    if (ServiceLocator.ChangeTracker.HasChanges(act, true))
+                    {
+                        ServiceLocator.CacheRegistry.Register(act);
+                    }
+
+                    // The linked invoice is recalculated on every open or close of a single act,
+                    // even when nothing changed. The act must have an invoice, because its id is
+                    // read unconditionally.
+                    parameters = ServiceLocator.HashtableFactory.Create();
+                    ServiceLocator.ParameterTable.Add(parameters, "@SchetID", ServiceLocator.EntityId.Get(ServiceLocator.MedicalActSchet.Get(act)));
+                    ServiceLocator.CommandRunner.Execute(ServiceLocator.StoredProcedures2.Create("sp_SchetRecalc", parameters));
+                    return;
+                }
+            }
+            else if (ServiceLocator.TextCompare.AreEqual(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess") && ServiceLocator.ProcessEntity.Get(f) is MainMedicalAct)
+            {
+                // Main acts read their mode from a different parameter key than single acts. Any
+                // value other than Open is treated as Close.
+                string mainMode = (string)ServiceLocator.ProcessParameter.Get(f, "IDES.MAIN_MEDICAL_ACT");
+                DateTime pc = (DateTime)ServiceLocator.ProcessParameter.Get(f, "DateConfirm");
+                if (ServiceLocator.DateCompare.AreEqual(pc, DateTime.MinValue))
+                {
+                    pc = ServiceLocator.Clock.GetNow();
+                }
+
+                MainMedicalAct mainAct = (MainMedicalAct)ServiceLocator.ProcessEntity.Get(f);
+                // The acts list must be added to the collector before loading, or the enumeration
+                // below sees no acts.
+                ServiceLocator.AttributeList.Add(ServiceLocator.MainMedicalActCollector.Get(mainAct), MainMedicalAct.ActsKey);
+                ServiceLocator.MainMedicalActLoader.Load(mainAct);
+                if (ServiceLocator.TextCompare.AreEqual(mainMode, "OpenMedicalActProcess"))
+                {
+                    cases = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MainMedicalActActs.Get(mainAct));
+                    try
+                    {
+                        while (ServiceLocator.EnumeratorStep.MoveNext(cases))
+                        {
+                            // Child acts are opened with DateTime.MinValue as the date, so each
+                            // child falls back to the current time itself.
+                            ServiceLocator.MedicalActProcessRunner.Run((MedicalAct)(object)cases.Current, "OpenMedicalActProcess", DateTime.MinValue);
+                        }
+                    }
+                    finally
+                    {
+                        if (cases != null)
+                        {
+                            ServiceLocator.EnumeratorRelease.Dispose(cases);
+                        }
+                    }
+                    // The main act is reopened only after every child act has been opened without
+                    // an exception.
+                    ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MainMedicalActState.Get(mainAct), false);
+                    ServiceLocator.OpenFlagSetter.Set(ServiceLocator.MainMedicalActDocument.Get(mainAct), true);
+                }
+                else
+                {
+                    cases = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MainMedicalActActs.Get(mainAct));
+                    try
+                    {
+                        while (ServiceLocator.EnumeratorStep.MoveNext(cases))
+                        {
+                            // Each child act is closed with the main act's confirmation date, so
+                            // all children share one close date.
+                            ServiceLocator.MedicalActProcessRunner.Run((MedicalAct)(object)cases.Current, "CloseMedicalActProcess", pc);
+                        }
+                    }
+                    finally
+                    {
+                        if (cases != null)
+                        {
+                            ServiceLocator.EnumeratorRelease.Dispose(cases);
+                        }
+                    }
+                    // The main act is marked closed only after every child act has passed its
+                    // limit checks.
+                    ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MainMedicalActState.Get(mainAct), true);
+                    ServiceLocator.CloseDateSetter.Set(ServiceLocator.MainMedicalActDocument.Get(mainAct), pc);
+                    // On close, Commit is called here and again after the if/else. On open, it is
+                    // called once.
+                    ServiceLocator.SchetCommitter.Commit(mainAct);
+                }
+
+                // Runs for both modes after the child acts have been processed.
+                ServiceLocator.SchetCommitter.Commit(mainAct);
+            }
+        }
+    }
+}

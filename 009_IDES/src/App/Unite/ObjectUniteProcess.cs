@@ -1,0 +1,66 @@
+namespace App.Unite
+{
+    internal class ObjectUniteProcess : e2c230aa4779431ba0d21e0d495c16cd.ProcessHandlerBase
+    {
+        
+        private System.TimeSpan lockTimeout = ServiceLocator.TimeSpanFactory.Create(10d);
+        
+        static System.Collections.Generic.SortedList<int, System.Threading.ReaderWriterLockSlim> locks = new System.Collections.Generic.SortedList<int, System.Threading.ReaderWriterLockSlim>();
+        
+        public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
+        {
+            if (ServiceLocator.StringEquality.AreEqual(ServiceLocator.ProcessNames.GetName(request), "UniteObjectsServerProcessName"))
+            {
+                int objectId = (int)(ServiceLocator.ProcessData.GetData(request));
+                ServiceLocator.ProcessOptions.SetExclusive(request, true);
+                if (!TryEnterLock(objectId, lockTimeout))
+                {
+                    ServiceLocator.ProcessResults.SetResult(output, request, false);
+                    return;
+                }
+                try
+                {
+                    VCLib.Common.Process process = ServiceLocator.ProcessFactory.CreateProcess("BLANK_PROCESS");
+                    ServiceLocator.ProcessOutput2.AddChild(process, ServiceLocator.ProcessChildren.GetChild(request, 0));
+                    ServiceLocator.ProcessParameterSetter.SetParameter(process, "UniteSaveProcessParam", true);
+                    VCLib.Common.ProcessOutput result = ServiceLocator.ProcessRunner.Run(process);
+                    ServiceLocator.ProcessOutputMerger.Merge(output, result);
+                    ServiceLocator.ProcessResults.SetResult(output, request, true);
+                }
+                finally
+                {
+                    ExitLock(objectId);
+                }
+            }
+        }
+        
+        private bool TryEnterLock(int objectId, System.TimeSpan timeout)
+        {
+            System.Threading.ReaderWriterLockSlim rw;
+            System.Collections.Generic.SortedList<int, System.Threading.ReaderWriterLockSlim> syncRoot = locks;
+            bool lockTaken = false;
+            try
+            {
+                ServiceLocator.MonitorLock.Enter(syncRoot, ref lockTaken);
+                if (!locks.TryGetValue(objectId, out rw))
+                {
+                    rw = ServiceLocator.LockFactory.Create();
+                    locks.Add(objectId, rw);
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    ServiceLocator.MonitorUnlock.Exit(syncRoot);
+                }
+            }
+            return ServiceLocator.WriteLocks.TryEnter(rw, timeout);
+        }
+        
+        private void ExitLock(int objectId)
+        {
+            ServiceLocator.WriteLockRelease.Exit(locks[objectId]);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using IDES.Server.Common;
+using VCLib.Common;
+
+namespace ContractSubjectProcesses
+{
+
+    /// <summary>
+    /// Clears the data tied to the contract subject of an insurance program, through a stored
+    /// procedure.
+    /// </summary>
+    internal class ClearContractSubjectProcess : ProcessBase
+    {
+
+        public override void Execute(Process f, ProcessOutput s)
+        {
+            InsuranceProgram program = Core.ParamReader.GetValue(f) as InsuranceProgram;
+            // The procedure needs a contract subject id, so a missing program is reported before
+            // any database call.
+            if (program == null)
+            {
+                Core.ProcessErrors.Raise(f, "Необходимо указать программу страхования");
+            }
+
+            var param = Core.HashtableFactory.Create();
+            Core.HashtableMembers.Add(param, "@ContractSubjectID", Core.NullableGuid.GetValue(Core.InsuranceProgramMembers.GetContractSubjectId(program)));
+
+            var spName = "sp_ClearContractSubject";
+
+            Core.Database.ExecuteProcedure(spName, param);
+        }
+    }
+
+}

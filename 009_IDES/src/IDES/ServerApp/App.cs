@@ -1,0 +1,29 @@
+using IDES.Entities;
+
+namespace IDES.ServerApp
+{
+    public static partial class App
+    {
+        public static void Start()
+        {
+            TracerHelper.InitializeTrace();
+            ModuleStarter.StarterProvider = GetStarter;
+            starter = new ModuleStarter(true);
+            starter.AddModule(new ProcessingModule(starter));
+            starter.AddModule(new CardProcessingModule(starter));
+            starter.AddModule(new ProjectModule(starter));
+            starter.AddModule(new CallCenterModule(starter));
+            starter.StartModules();
+        }
+
+        public static ModuleStarter GetStarter()
+        {
+            return starter;
+        }
+
+        public static void Stop()
+        {
+            if (starter != null) starter.StopModules();
+        }
+    }
+}

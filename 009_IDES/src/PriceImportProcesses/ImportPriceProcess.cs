@@ -1,0 +1,116 @@
+using IDES.Server.Converters;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Threading;
+using VCLib.Common;
+using VCLib.Server;
+using VCLib.Tools;
+
+namespace PriceImportProcesses
+{
+    /// <summary>
+    /// Imports a clinic price list or a medical service catalogue from a spreadsheet, in two
+    /// phases: Execute stages the file and queues the load procedures, and ConvertAndLoadFile bulk
+    /// copies the sheet into tables.
+    /// </summary>
+    internal class ImportPriceProcess : ProcessBase
+    {
+
+        public override void Execute(Process f, ProcessOutput s)
+        {
+            string processName = Core.ProcessNames.Get(f);
+
+            if (Core.StringOps.AreEqual(processName, "ImportLpuPriceProcess"))
+            {
+                var fileAsBytes = Core.ParamReader.GetValue(f) as byte[];
+                if (fileAsBytes != null)
+                {
+                    // The uploaded bytes are written to a temporary file and the process parameter
+                    // is replaced by its path, which ConvertAndLoadFile then reads.
+                    var filePath = Core.TempFiles.GetPath();
+                    Core.FileOps.WriteAllBytes(filePath, fileAsBytes);
+                    Core.ParamWriter.SetValue(f, filePath);
+                    var param = Core.HashtableFactory.Create();
+                    var lpuPrice = Core.NamedParamReader.GetValue(f, "LpuPriceID") as Guid?;
+                    var medicalServiceGroup = Core.NamedParamReader.GetValue(f, "IDES.MEDICAL_SERVICE_GROUP") as Guid?;
+                    // Without a price list id a new Guid is used, so the loaded rows are tied to a
+                    // fresh price list.
+                    Core.HashtableMembers.SetItem(param, "@LpuPrice", lpuPrice ?? Core.GuidProvider.Get());
+                    Core.HashtableMembers.SetItem(param, "@CurrentDateTime", Core.Clock.Now());
+                    Core.HashtableMembers.SetItem(param, "@MedicalServiceGroup", medicalServiceGroup);
+                    // The prepare procedure is added before the load procedure, so it runs first.
+                    Core.ProcessChildren.Add(f, Core.DbProcesses.Create("sp_PrepareLoadXLSPrice", null));
+                    Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSLpuPrice", param));
+                    // Marks the process so ConvertAndLoadFile runs to fill the staging tables.
+                    Core.ProcessFlags.SetConvertFlag(f, true);
+                }
+            }
+            else if (Core.StringOps.AreEqual(processName, "ImportMedicalServicesProcess"))
+            {
+                var fileAsBytes = Core.ParamReader.GetValue(f) as byte[];
+                if (fileAsBytes != null)
+                {
+                    var filePath = Core.TempFiles.GetPath();
+                    Core.FileOps.WriteAllBytes(filePath, fileAsBytes);
+                    Core.ParamWriter.SetValue(f, filePath);
+                    var param = Core.HashtableFactory.Create();
+                    // Direct cast: a missing or non-Guid MedicalServiceGroupID throws here, unlike
+                    // the nullable read in the price branch.
+                    var medicalServiceGroup = (Guid)Core.NamedParamReader.GetValue(f, "MedicalServiceGroupID");
+                    Core.HashtableMembers.SetItem(param, "@MedicalServiceGroup", medicalServiceGroup);
+                    Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSMedicalServices", param));
+                    Core.ProcessFlags.SetConvertFlag(f, true);
+                }
+            }
+        }
+
+        public override void ConvertAndLoadFile(Process f, ProcessOutput s)
+        {
+            if (Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportLpuPriceProcess")
+            || Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportMedicalServicesProcess"))
+            {
+                var filePath = Core.ParamReader.GetValue(f) as string;
+                if (!Core.PathChecks.IsEmpty(filePath))
+                {
+                    CancellationToken cancellationToken = default(CancellationToken);
+                    IDbTransaction transaction = Core.TransactionProvider.Get(ref cancellationToken);
+                    var param = Core.XlsConverterParamFactory.Create();
+                    // Staging tables are dropped and recreated on each import, so a previous
+                    // import's rows do not remain.
+                    param.DropExistingTables = true;
+                    if (Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportLpuPriceProcess"))
+                    {
+                        // The table name must match what the load procedure reads.
+                        param.FilePaths = new List<FileToSQLItem> { Core.FileToSqlItemFactory.Create(filePath, "LPU_PRICE") };
+                    }
+                    else
+                    {
+                        param.FilePaths = new List<FileToSQLItem> { Core.FileToSqlItemFactory.Create(filePath, "MEDICAL_SERVICES") };
+                    }
+                    param.IsBulkLoad = true;
+                    Core.ConverterSettings.Apply(param, false);
+                    param.SQLSchemaName = "idb";
+                    // The bulk load joins the same transaction, and the database name is taken
+                    // from that transaction's connection.
+                    param.Transaction = transaction;
+                    param.SQLDbName = Core.ConnectionMembers.GetDatabase(Core.TransactionMembers.GetConnection(transaction));
+                    var converter = Core.XlsConverterFactory.Create(param);
+                    try
+                    {
+                        Core.ConverterRunner.Run(converter);
+                    }
+                    finally
+                    {
+                        if (Core.PathChecks.Exists(filePath))
+                        {
+                            Core.FileRemoval.Delete(filePath);
+                        }
+                    }
+                }
+            }
+        }
+    }
+
+}

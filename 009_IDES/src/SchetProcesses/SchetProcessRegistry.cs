@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using VCLib.Common;
+using ServiceLocator;
+using __ncdf77035742cce890ab22133;
+
+namespace SchetProcesses
+{
+    /// <summary>
+    /// Контроллер процессов
+    /// </summary>
+    public class SchetProcessRegistry : Runtime2.RecordMap<System.Guid, VCLib.Common.Process>
+    { 
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public SchetProcessRegistry()
+        {
+            ServiceLocator.ed.awj(this, "");
+            this.innerHashtable = new System.Collections.Generic.Dictionary<System.Guid, VCLib.Common.Process>();
+            this.ajo = this;
+        }
+
+        /// <summary>
+        ///  Идентификаторы процессов для создания записей журнала при предварительной проверке.
+        /// </summary>
+        /// <returns>Список идентификаторов процессов</returns>
+        public override List<ProcessDefinition> GetSchetProcesses()
+        {
+            List<ProcessDefinition> processes; 
+            processes = base.GetSchetProcesses();
+            processes.Add(ev.ayd("AcceptDBFSchetProcess", "IDES.SCHET"));
+            processes.Add(ev.ayd("AcceptSchetProcess", "IDES.SCHET"));
+            processes.Add(ev.ayd("DeleteSchetProcess", "IDES.SCHET"));
+            return processes;
+        }
+
+        /// <summary>
+        ///  Идентификаторы процессов для создания записей журнала при выполнении процесса.
+        /// </summary>
+        /// <returns>Список идентификаторов процессов</returns>
+        public override List<ProcessDefinition> __n21bf87b2dadb2a7642e5ccbe()
+        {
+            List<ProcessDefinition> processes;
+            processes = base.__n21bf87b2dadb2a7642e5ccbe();
+            processes.Add(ev.ayd("SumMovementProcess", null));
+            return processes;
+        }
+
+        public override void __ne2beee64e0d58207e175499c(__n3b6f4a19a2f7adfcea97e6ce.ProcessStage stage, Process process, ProcessOutput output)
+        {
+            Process sourceProcess;
+            sourceProcess = gf.bbl(process);
+            if (stage == __n3b6f4a19a2f7adfcea97e6ce.ProcessStage.Executed && cb.cea7badfff7b4f11a5a2a8325ca7de69(ca.aqy(process), "SumMovementProcess"))
+            {
+                Int32 movementCount;
+                movementCount = cf.art(sourceProcess, "MovementCountParam") ?? 0;
+                if (movementCount > 0)
+                {
+                    Int32 movementCounter;
+                    movementCounter = cf.art(sourceProcess, "MovementCounterParam") ?? 0;
+                    Decimal percent;
+                    percent = gi.eaf4ef10ebc0410c955d4a15840420da(dx.e1ce7a1b3542473cb5c182019209f716(dx.avp(gg.bbn(movementCounter), gg.bbn(movementCount)), gh.bbp(100)), 1);
+                    if (gj.bbu(dx.fece4656f8894403972918faa4d5b4a3(percent, decimal.One), decimal.Zero))
+                    {
+                        String comment;
+                        comment = "Списание средств.";
+                        if (cb.cea7badfff7b4f11a5a2a8325ca7de69(ca.aqy(sourceProcess), "DeleteSchetProcess"))
+                        {
+                            comment = "Возврат средств.";
+                        }
+                        gl.bby(sourceProcess, gk.f777ba2aa4744be7b71845f3ef8e84ce(percent), comment);
+                    }
+                    ec.a01e65a06b9346869533655706bb90a2(sourceProcess, "MovementCounterParam", ++movementCounter);
+                }
+                
+            }
+        }
+    }
+}
