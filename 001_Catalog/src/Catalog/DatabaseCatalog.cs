@@ -10,6 +10,7 @@ using Views;
 
 namespace Catalog
 {
+    using Database = DatabaseModel.Database;
     /// <summary>
     /// Holds any number of databases. Lookups return the first match in list order, so duplicates
     /// after it are never found.

@@ -183,15 +183,14 @@ namespace DatabaseModel
         }
 
         /// <summary>
-        /// Looks up by Connection.Name but builds the new table from SchemaName and TableName. If
-        /// the built table's Name differs from Connection.Name, each call adds another entry, and a
-        /// second such call throws on the duplicate key.
+        /// Looks up by Connection.Name and builds a missing table from TableName and SchemaName,
+        /// whose full name is that same Name.
         /// </summary>
         public TableDefinition GetOrAddTable(VCLib.clsMSSqlReader Connection)
         {
             if (!Tables.TryGetValue(Connection.Name, out var value))
             {
-                value = new TableDefinition(Connection.SchemaName, Connection.TableName);
+                value = new TableDefinition(Connection.TableName, Connection.SchemaName);
                 AddTable(value);
             }
             return value;

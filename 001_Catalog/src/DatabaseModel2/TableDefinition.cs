@@ -45,7 +45,7 @@ public class TableDefinition : Persistence.SerializableObject {
 		return schema;
 	}
 
-	private void SetSchema(string value) {
+	internal void SetSchema(string value) {
 		schema = value;
 	}
 
@@ -57,11 +57,11 @@ public class TableDefinition : Persistence.SerializableObject {
 		return name;
 	}
 
-	private void SetName(string value) {
+	internal void SetName(string value) {
 		name = value;
 	}
 
-	private TableDefinition() {
+	internal TableDefinition() {
 	}
 
 	/// <summary>
@@ -160,8 +160,13 @@ public class TableDefinition : Persistence.SerializableObject {
 				continue;
 			ChangeAppender.Add(table.CheckConstraints, checkConstraint);
 		}
-		// Nothing here reads DropForeignKeys, although ToXmlNode writes them, so a table read back
-		// from XML has that list empty.
+		path = "DropForeignKeys/ForeignKey";
+		foreach (XmlNode child in HolderTwenty.SelectNodes(node, path)) {
+			ForeignKey dropForeignKey = NameResolver.ReadForeignKey(child);
+			if (dropForeignKey == null)
+				continue;
+			ChangeAppender.Add(table.DropForeignKeys, dropForeignKey);
+		}
 		path = "UniqueConstraints/UniqueConstraint";
 		foreach (XmlNode child in HolderTwenty.SelectNodes(node, path)) {
 			UniqueConstraint uniqueConstraint = HolderThirtyEight.ReadUniqueConstraint(child);

@@ -31,7 +31,7 @@ namespace DbColumns
         /// <summary>
         /// For DropAttribute only the name is kept and the column later serializes as a bare Name
         /// element. Only AddAttribute and AlterAttribute on a non-nullable column get a type-based
-        /// DefaultValue; AddColumn gets none.
+        /// DefaultValue; CreateTable gets none.
         /// </summary>
         public ColumnDef(string columnName, string columnType, bool isNullable, string comment, DBStructure.AttributeUpdType updType, bool isIdentity = false)
         {
@@ -41,7 +41,7 @@ namespace DbColumns
                 DropColumn = true;
                 return;
             }
-            if (updType == AttributeUpdType.AddColumn)
+            if (updType == AttributeUpdType.CreateTable)
             {
                 ColumnType = columnType;
                 IsNullable = isNullable;
@@ -140,7 +140,7 @@ namespace DbColumns
             // If several DefaultConstraint children exist, the last one wins.
             foreach (XmlNode refNode in node.SelectNodes("DefaultConstraint"))
             {
-                col.DefaultConstraint = DefaultConstraint.CreateFromXml(refNode);
+                col.DefaultConstraint = DefaultConstraint.FromXml(refNode);
             }
             col.LoadAttributes(node);
             return col;

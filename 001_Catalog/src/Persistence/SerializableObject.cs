@@ -43,6 +43,12 @@ namespace Persistence
             }
         }
 
+        internal static string GetAttributeValue(XmlNode xmlNode, string attrName) => ReadAttribute(xmlNode, attrName);
+
+        internal static void SetAttributeValue(XmlNode xmlNode, string attrName, object attrValue) => WriteAttribute(xmlNode, attrName, attrValue);
+
+        internal static void AppendTextElement(XmlNode xmlNode, string tagName, object tagValue) => WriteValue(xmlNode, tagName, tagValue);
+
         internal static XmlElement AddElement(XmlNode xmlNode, string tagName)
         {
             return (XmlElement)xmlNode.AppendChild(xmlNode.OwnerDocument.CreateElement(tagName));

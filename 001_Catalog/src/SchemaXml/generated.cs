@@ -9,7 +9,7 @@ using DatabaseModel2;
 using DBStructure;
 using DbColumns;
 using DbRefTables;
-using Entities;
+using Definitions;
 using InverseReferences;
 using References;
 using ScalarAttributes;
@@ -17,6 +17,7 @@ using Singletons;
 using Tables;
 
 namespace SchemaXml {
+    using Database = DatabaseModel.Database;
     
     
     public static class StructureXmlBuilder {
@@ -354,7 +355,7 @@ namespace SchemaXml {
         /// decimal with precision 18 and scale -1 gets "18" and "10". Other types get no size
         /// facets.
         /// </summary>
-        private static void ApplySize(ColumnDef column, ScalarAttribute attribute) {
+        internal static void ApplySize(ColumnDef column, ScalarAttribute attribute) {
             if (Singletons.StringComparer.AreEqual(ColumnTypeGetter.Get(attribute), "varchar")
                 || Singletons.StringComparer.AreEqual(ColumnTypeGetter.Get(attribute), "string")
                 || Singletons.StringComparer.AreEqual(ColumnTypeGetter.Get(attribute), "char")) {
@@ -369,13 +370,13 @@ namespace SchemaXml {
         }
         
         /// <summary>
-        /// Keeps a table's primary key as exactly one column. Kind is set to 1 only when the key is
-        /// first created.
+        /// Keeps a table's primary key as exactly one column. It is made clustered only when the key
+        /// is first created.
         /// </summary>
-        private static void SetPrimaryKey(TableDefinition table, ColumnDef column) {
+        internal static void SetPrimaryKey(TableDefinition table, ColumnDef column) {
             if (table.PrimaryKeyDef == null) {
                 table.PrimaryKeyDef = SequenceFactory.Create();
-                table.PrimaryKeyDef.Kind = 1;
+                table.PrimaryKeyDef.IsClustered = 1;
             }
             // If the key already consists of exactly this one column, it is left alone. Otherwise
             // it is rebuilt from scratch, and any earlier columns, including those of a composite
@@ -395,7 +396,7 @@ namespace SchemaXml {
         /// Builds a single-column unique constraint named after the table and column. It is added
         /// only if an equivalent constraint is not already present, so repeated calls are harmless.
         /// </summary>
-        private static void AddUniqueConstraint(TableDefinition table, string columnName, string keyColumn, bool isColumnNullable) {
+        internal static void AddUniqueConstraint(TableDefinition table, string columnName, string keyColumn, bool isColumnNullable) {
             UniqueConstraint constraint = HolderForty.Create();
             IndexColumn column = HolderTwentyFour.Create();
             column.Name = columnName;
@@ -539,11 +540,18 @@ namespace Protect_System {
     }
 }
 namespace Singletons {
+    using System.Xml;
+    using Definitions;
+    using ScalarAttributes;
+    using References;
+    using InverseReferences;
     
     
     internal sealed class ViewCache {
         
         internal static ViewCache Instance;
+        
+        internal static Persistence.SerializableObject FindByName(System.Collections.ICollection items, string name) { return Persistence.SerializableObject.FindByName(items, name); }
     }
     
     internal sealed class ProcCache {
@@ -554,6 +562,8 @@ namespace Singletons {
     internal sealed class XmlDocBuilder {
         
         internal static XmlDocBuilder Instance;
+        
+        internal static Catalog.DatabaseCatalog Create() { return new Catalog.DatabaseCatalog(); }
     }
     
     internal sealed class ConnectionPool {
@@ -579,6 +589,8 @@ namespace Singletons {
     internal sealed class ValueFormatter {
         
         internal static ValueFormatter Instance;
+        
+        internal static DefaultConstraints.DefaultConstraint Create(string name, string value) { return new DefaultConstraints.DefaultConstraint(name, value); }
     }
     
     internal sealed class KeyResolver {
@@ -589,6 +601,8 @@ namespace Singletons {
     internal sealed class RelationReader {
         
         internal static RelationReader Instance;
+        
+        internal static Views.ViewDefinition Create() { return new Views.ViewDefinition(); }
     }
     
     internal sealed class SchemaLoader {
@@ -604,6 +618,8 @@ namespace Singletons {
     internal sealed class NameResolver {
         
         internal static NameResolver Instance;
+        
+        internal static ForeignKeys.ForeignKey ReadForeignKey(XmlNode node) { return ForeignKeys.ForeignKey.FromXml(node); }
     }
     
     internal sealed class AttributeMatcher {
@@ -611,6 +627,10 @@ namespace Singletons {
         internal static AttributeMatcher Primary;
         
         internal static AttributeMatcher Secondary;
+        
+        internal static ForeignKeys.ForeignKey FindForeignKey(DatabaseModel2.TableDefinition table, string principalTable, string principalColumn, string foreignKeyColumn) { return table.FindForeignKey(principalTable, principalColumn, foreignKeyColumn); }
+        
+        internal static ForeignKeys.ForeignKey FindDropForeignKey(DatabaseModel2.TableDefinition table, string principalTable, string principalColumn, string foreignKeyColumn) { return table.FindDropForeignKey(principalTable, principalColumn, foreignKeyColumn); }
     }
     
     internal sealed class ConstraintBuilder {
@@ -621,16 +641,22 @@ namespace Singletons {
     internal sealed class ChangeFactory {
         
         internal static ChangeFactory Instance;
+        
+        internal static ForeignKeys.ForeignKey Create(string name, string table, string tableSchema, string tableColumn, string column, bool isForDrop) { return new ForeignKeys.ForeignKey(name, table, tableSchema, tableColumn, column, isForDrop); }
     }
     
     internal sealed class DefaultValueReader {
         
         internal static DefaultValueReader Instance;
+        
+        internal static DbColumns.ColumnDef ReadColumn(XmlNode node) { return DbColumns.ColumnDef.FromXml(node); }
     }
     
     internal sealed class ElementFinder {
         
         internal static ElementFinder Instance;
+        
+        internal static DbColumns.ColumnDef FindColumn(DatabaseModel2.TableDefinition table, string columnName) { return table.FindColumn(columnName); }
     }
     
     internal sealed class SqlNameBuilder {
@@ -641,31 +667,43 @@ namespace Singletons {
     internal sealed class AttributeFactory {
         
         internal static AttributeFactory Instance;
+        
+        internal static DbColumns.ColumnDef Create(string name, string type, bool isNullable, string comment, DBStructure.AttributeUpdType updType, bool isIdentity) { return new DbColumns.ColumnDef(name, type, isNullable, comment, updType, isIdentity); }
     }
     
     internal sealed class ColumnFactory {
         
         internal static ColumnFactory Instance;
+        
+        internal static DbColumns.ColumnDef Create(string name, string type, bool isNullable, string comment, bool isIdentity) { return new DbColumns.ColumnDef(name, type, isNullable, comment, isIdentity); }
     }
     
     internal sealed class TableFinder {
         
         internal static TableFinder Instance;
+        
+        internal static PrimaryKeys.PrimaryKeyDefinition ReadPrimaryKey(XmlNode node) { return PrimaryKeys.PrimaryKeyDefinition.FromXml(node); }
     }
     
     internal sealed class SequenceFactory {
         
         internal static SequenceFactory Instance;
+        
+        internal static PrimaryKeys.PrimaryKeyDefinition Create() { return new PrimaryKeys.PrimaryKeyDefinition(); }
     }
     
     internal sealed class LinkBuilder {
         
         internal static LinkBuilder Instance;
+        
+        internal static DbRefTables.ConvertToRefTableDef ReadConvertToRefTable(XmlNode node) { return DbRefTables.ConvertToRefTableDef.FromXml(node); }
     }
     
     internal sealed class ReferenceFactory {
         
         internal static ReferenceFactory Instance;
+        
+        internal static DbRefTables.ConvertToRefTableDef Create() { return new DbRefTables.ConvertToRefTableDef(); }
     }
     
     internal sealed class ColumnCollector {
@@ -676,11 +714,15 @@ namespace Singletons {
     internal sealed class TableCollector {
         
         internal static TableCollector Instance;
+        
+        internal static bool IsMatch(ColumnModels.IndexColumn column, ColumnModels.IndexColumn other) { return column.IsMatch(other); }
     }
     
     internal sealed class IdentityReader {
         
         internal static IdentityReader Instance;
+        
+        internal static bool IsNullOrEmpty(string value) { return string.IsNullOrEmpty(value); }
     }
     
     internal sealed class StringComparer {
@@ -690,6 +732,14 @@ namespace Singletons {
         internal static StringComparer IgnoreCase;
         
         internal static StringComparer Invariant;
+        
+        internal static bool AreEqual(object first, object second) { return object.Equals(first, second); }
+        
+        internal static bool Matches(string first, string second) { return string.Equals(first, second); }
+        
+        internal static bool Differs(string first, string second) { return !string.Equals(first, second); }
+        
+        internal static bool NotEqual(string first, string second) { return !string.Equals(first, second); }
     }
     
     internal sealed class PrimaryKeyReader {
@@ -700,11 +750,15 @@ namespace Singletons {
     internal sealed class NullabilityChecker {
         
         internal static NullabilityChecker Instance;
+        
+        internal static bool IsMatch(Constraints.UniqueConstraint constraint, Constraints.UniqueConstraint other) { return constraint.IsMatch(other); }
     }
     
     internal sealed class ComputedChecker {
         
         internal static ComputedChecker Instance;
+        
+        internal static bool Check(Attributes.AttributeDefinition attribute) { return attribute.IsComputed; }
     }
     
     internal sealed class AttributeKindChecker {
@@ -726,21 +780,45 @@ namespace Singletons {
         internal static AttributeKindChecker IsUnique;
         
         internal static AttributeKindChecker IsComputed;
+        
+        internal static bool ShouldSkip(Attributes.AttributeDefinition attribute) { return attribute == null; }
+        
+        internal static bool HasColumn(Attributes.AttributeDefinition attribute) { return !string.IsNullOrEmpty(attribute.ColumnName); }
+        
+        internal static bool IsCalculated(Attributes.AttributeDefinition attribute) { return attribute.IsCalculated; }
+        
+        internal static bool IsVirtual(Attributes.AttributeDefinition attribute) { return attribute.IsVirtual; }
+        
+        internal static bool IsScalar(Attributes.AttributeDefinition attribute) { return attribute is ScalarAttribute; }
+        
+        internal static bool IsEntityReference(Attributes.AttributeDefinition attribute) { return attribute is ReferenceAttribute; }
+        
+        internal static bool IsEnumValue(Attributes.AttributeDefinition attribute) { return attribute is Attributes.EnumAttribute; }
+        
+        internal static bool IsInverseReference(Attributes.AttributeDefinition attribute) { return attribute is InverseReferenceAttribute; }
+        
+        internal static bool IsKeyAttribute(Attributes.AttributeDefinition attribute) { return attribute.Entity != null && attribute.Entity.KeyAttribute == attribute; }
     }
     
     internal sealed class DefaultResolver {
         
         internal static DefaultResolver Instance;
+        
+        internal static bool IsIdentity(ScalarAttribute attribute) { return attribute.IsIdentity; }
     }
     
     internal sealed class ValueComparer {
         
         internal static ValueComparer Instance;
+        
+        internal static bool Contains(Attributes.AttributeCollection attributes, string name) { return attributes.Contains(name); }
     }
     
     internal sealed class ForeignKeyReader {
         
         internal static ForeignKeyReader Instance;
+        
+        internal static bool IsMatch(ForeignKeys.ForeignKey foreignKey, string principalTable, string principalColumn, string foreignKeyColumn) { return foreignKey.MatchesColumns(principalTable, principalColumn, foreignKeyColumn); }
     }
     
     internal sealed class ColumnKindTable {
@@ -757,26 +835,36 @@ namespace Singletons {
     internal sealed class ColumnNameReader {
         
         internal static ColumnNameReader Instance;
+        
+        internal static bool HasName(DbColumns.ColumnDef column, string name) { return column.NameContains(name); }
     }
     
     internal sealed class NullChecker {
         
         internal static NullChecker Instance;
+        
+        internal static bool IsNull(object value) { return value == null; }
     }
     
     internal sealed class TableExistsChecker {
         
         internal static TableExistsChecker Instance;
+        
+        internal static bool Check(EntityDefinition entity) { return entity != null && entity.Table != null; }
     }
     
     internal sealed class ReadOnlyChecker {
         
         internal static ReadOnlyChecker Instance;
+        
+        internal static bool IsRequired(Attributes.AttributeDefinition attribute) { return attribute.IsRequired; }
     }
     
     internal sealed class EnumeratorAdvancer {
         
         internal static EnumeratorAdvancer Instance;
+        
+        internal static bool MoveNext(System.Collections.IEnumerator enumerator) { return enumerator.MoveNext(); }
     }
     
     internal sealed class IndexReader {
@@ -794,6 +882,8 @@ namespace Singletons {
     internal sealed class TypeNameReader {
         
         internal static TypeNameReader Instance;
+        
+        internal static bool HasFullName(DatabaseModel2.TableDefinition table, string fullName) { return table.HasFullName(fullName); }
     }
     
     internal sealed class DdlFormatter {
@@ -804,11 +894,15 @@ namespace Singletons {
     internal sealed class UniqueKeyReader {
         
         internal static UniqueKeyReader Instance;
+        
+        internal static System.Collections.ArrayList Create() { return new System.Collections.ArrayList(); }
     }
     
     internal sealed class IntegerBoxer {
         
         internal static IntegerBoxer Instance;
+        
+        internal static System.Collections.ArrayList Create(int capacity) { return new System.Collections.ArrayList(capacity); }
     }
     
     internal sealed class ViewReader {
@@ -839,6 +933,8 @@ namespace Singletons {
     internal sealed class ConstraintReader {
         
         internal static ConstraintReader Instance;
+        
+        internal static int ParseInt(string value) { return Persistence.StringExtensions.ToInt(value); }
     }
     
     internal sealed class SizeReader {
@@ -853,21 +949,35 @@ namespace Singletons {
         internal static SizeFacetReader Precision;
         
         internal static SizeFacetReader Scale;
+        
+        internal static int GetLength(ScalarAttribute attribute) { return attribute.Length; }
+        
+        internal static int GetPrecision(ScalarAttribute attribute) { return attribute.Precision; }
+        
+        internal static int GetScale(ScalarAttribute attribute) { return attribute.Scale; }
     }
     
     internal sealed class CommentReader {
         
         internal static CommentReader Instance;
+        
+        internal static int Count(System.Collections.Generic.ICollection<EntityDefinition> entities) { return entities.Count; }
     }
     
     internal sealed class IdentityChecker {
         
         internal static IdentityChecker Instance;
+        
+        internal static int Count(System.Collections.ICollection items) { return items.Count; }
+        
+        internal static int GetCount(System.Collections.ICollection items) { return items.Count; }
     }
     
     internal sealed class ChangeAppender {
         
         internal static ChangeAppender Instance;
+        
+        internal static int Add(System.Collections.IList items, object item) { return items.Add(item); }
     }
     
     internal sealed class OptionBuilder {
@@ -885,11 +995,15 @@ namespace Singletons {
     internal sealed class DefaultValueChecker {
         
         internal static DefaultValueChecker Instance;
+        
+        internal static object GetDefaultValue(ScalarAttribute attribute) { return attribute.DefaultValue; }
     }
     
     internal sealed class StringBoxer {
         
         internal static StringBoxer Instance;
+        
+        internal static object GetAt(System.Collections.IList items, int index) { return items[index]; }
     }
     
     internal sealed class PathReader {
@@ -900,11 +1014,15 @@ namespace Singletons {
     internal sealed class NameTrimmer {
         
         internal static NameTrimmer Instance;
+        
+        internal static string Trim(string tableName) { return PrimaryKeys.PrimaryKeyDefinition.BuildName(tableName); }
     }
     
     internal sealed class OwnerReader {
         
         internal static OwnerReader Instance;
+        
+        internal static string Format(string format, object first, object second) { return string.Format(format, first, second); }
     }
     
     internal sealed class ReferenceNamer {
@@ -914,6 +1032,10 @@ namespace Singletons {
         internal static ReferenceNamer Secondary;
         
         internal static ReferenceNamer Tertiary;
+        
+        internal static string BuildDefaultName(string tableName, string columnName) { return DefaultConstraints.DefaultConstraint.BuildName(tableName, columnName); }
+        
+        internal static string BuildUniqueName(string tableName, string columnName) { return Constraints.UniqueConstraint.BuildConstraintName(tableName, columnName); }
     }
     
     internal sealed class RelationNamer {
@@ -921,26 +1043,36 @@ namespace Singletons {
         internal static RelationNamer Primary;
         
         internal static RelationNamer Secondary;
+        
+        internal static string BuildName(string tableName, string referencedTableName, string columnName) { return ForeignKeys.ForeignKey.BuildName(tableName, referencedTableName, columnName); }
     }
     
     internal sealed class ChangeWriter {
         
         internal static ChangeWriter Instance;
+        
+        internal static string Concat(string first, string second, string third, string fourth) { return string.Concat(first, second, third, fourth); }
     }
     
     internal sealed class EntityLookup {
         
         internal static EntityLookup Instance;
+        
+        internal static string GetAttribute(XmlNode node, string name) { return Persistence.SerializableObject.ReadAttribute(node, name); }
     }
     
     internal sealed class ColumnNameGetter {
         
         internal static ColumnNameGetter Instance;
+        
+        internal static string Get(Attributes.AttributeDefinition attribute) { return attribute.ColumnName; }
     }
     
     internal sealed class ColumnTypeGetter {
         
         internal static ColumnTypeGetter Instance;
+        
+        internal static string Get(ScalarAttribute attribute) { return attribute.DataType; }
     }
     
     internal sealed class SqlTypeMap {
@@ -965,26 +1097,40 @@ namespace Singletons {
         internal static NameReader Secondary;
         
         internal static NameReader Tertiary;
+        
+        internal static string GetId(Tables.TableInfo table) { return table.Name; }
+        
+        internal static string GetName(Tables.TableInfo table) { return table.TableName; }
+        
+        internal static string GetSchema(Tables.TableInfo table) { return table.SchemaName; }
     }
     
     internal sealed class TableRefReader {
         
         internal static TableRefReader Instance;
+        
+        internal static int GetId(EntityDefinition entity) { return entity.Id; }
     }
     
     internal sealed class ColumnRefReader {
         
         internal static ColumnRefReader Instance;
+        
+        internal static string Get(Attributes.AttributeDefinition attribute) { return attribute.Name; }
     }
     
     internal sealed class XmlNodeConverter {
         
         internal static XmlNodeConverter Instance;
+        
+        internal static string ToText(object value) { return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
     }
     
     internal sealed class TypeChecker {
         
         internal static TypeChecker Instance;
+        
+        internal static string NormalizeName(string name) { return name.ToUpper(); }
     }
     
     internal sealed class AliasReader {
@@ -1004,6 +1150,10 @@ namespace Singletons {
         internal static ColumnRoles Foreign;
         
         internal static ColumnRoles Identity;
+        
+        internal static string GetNodeName(XmlNode node) { return node.Name; }
+        
+        internal static string GetText(XmlNode node) { return node.InnerText; }
     }
     
     internal sealed class ReferenceResolver {
@@ -1015,6 +1165,14 @@ namespace Singletons {
         internal static ReferenceResolver Owner;
         
         internal static ReferenceResolver Key;
+        
+        internal static string GetName(DatabaseModel2.TableDefinition table) { return table.GetName(); }
+        
+        internal static string GetSchema(DatabaseModel2.TableDefinition table) { return table.GetSchema(); }
+        
+        internal static string ReadName(DatabaseModel2.TableDefinition table) { return table.GetName(); }
+        
+        internal static string ReadSchema(DatabaseModel2.TableDefinition table) { return table.GetSchema(); }
     }
     
     internal sealed class IdentityNamer {
@@ -1027,16 +1185,24 @@ namespace Singletons {
         internal static ConstraintKinds Primary;
         
         internal static ConstraintKinds Unique;
+        
+        internal static void SetAttribute(XmlNode node, string name, object value) { Persistence.SerializableObject.WriteAttribute(node, name, value); }
+        
+        internal static void AppendTextElement(XmlNode node, string name, object value) { Persistence.SerializableObject.WriteValue(node, name, value); }
     }
     
     internal sealed class ChangeListAdder {
         
         internal static ChangeListAdder Instance;
+        
+        internal static void SetPrimaryKey(DatabaseModel2.TableDefinition table, DbColumns.ColumnDef column) { SchemaXml.StructureXmlBuilder.SetPrimaryKey(table, column); }
     }
     
     internal sealed class ValueSetter {
         
         internal static ValueSetter Instance;
+        
+        internal static void AddUnique(DatabaseModel2.TableDefinition table, string columnName, string keyColumn, bool isColumnNullable) { SchemaXml.StructureXmlBuilder.AddUniqueConstraint(table, columnName, keyColumn, isColumnNullable); }
     }
     
     internal sealed class FlagReader {
@@ -1048,6 +1214,8 @@ namespace Singletons {
         internal static FlagReader Unique;
         
         internal static FlagReader Indexed;
+        
+        internal static void SetNullable(DbColumns.ColumnDef column, bool value) { column.IsNullable = value; }
     }
     
     internal sealed class TextFacetWriter {
@@ -1067,6 +1235,12 @@ namespace Singletons {
         internal static TextFacetWriter Precision3;
         
         internal static TextFacetWriter Precision4;
+        
+        internal static void SetLength(DbColumns.ColumnDef column, string value) { column.Length = value; }
+        
+        internal static void SetPrecision(DbColumns.ColumnDef column, string value) { column.Precision = value; }
+        
+        internal static void SetScale(DbColumns.ColumnDef column, string value) { column.Scale = value; }
     }
     
     internal sealed class TableFlagReader {
@@ -1077,6 +1251,8 @@ namespace Singletons {
     internal sealed class EnumeratorDisposer {
         
         internal static EnumeratorDisposer Instance;
+        
+        internal static void Dispose(System.IDisposable enumerator) { enumerator.Dispose(); }
     }
     
     internal sealed class FieldReader {
@@ -1113,6 +1289,14 @@ namespace Singletons {
         internal static ItemKindReader Tertiary;
         
         internal static ItemKindReader Quaternary;
+        
+        internal static void SetName(DatabaseModel2.TableDefinition table, string name) { table.SetName(name); }
+        
+        internal static void SetSchema(DatabaseModel2.TableDefinition table, string schema) { table.SetSchema(schema); }
+        
+        internal static void AssignName(DatabaseModel2.TableDefinition table, string name) { table.SetName(name); }
+        
+        internal static void AssignSchema(DatabaseModel2.TableDefinition table, string schema) { table.SetSchema(schema); }
     }
     
     internal sealed class ModuleReader {

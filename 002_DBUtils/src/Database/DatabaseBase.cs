@@ -23,11 +23,17 @@ namespace Database
 		/// <summary>
 		/// Name of SQL dialect for this instance: 'MSSQL2000' or 'POSTGRE'. Must be implemented in sub classes!
 		/// </summary>
-		public abstract string GetSchemaSql { get; }
+		public abstract string DialectName { get; }
 
-		public abstract string GetTableSql { get; }
+		/// <summary>
+		/// Prefix of parameter names in this dialect's command texts
+		/// </summary>
+		public abstract string ParameterPrefix { get; }
 
-		public abstract string GetColumnSql { get; }
+		/// <summary>
+		/// Command that updates a record if it exists, else inserts it: {0} table, {1} condition, {2} update, {3} insert
+		/// </summary>
+		public abstract string CreateIfMissingTemplate { get; }
 
 		/// <summary>
 		/// Database to connect to when creating, dropping or looking up other databases
@@ -37,7 +43,7 @@ namespace Database
 		/// <summary>
 		/// Query counting databases with the name given as "{0}"
 		/// </summary>
-		public abstract string GetInsertSql { get; }
+		public abstract string DatabaseExistsQuery { get; }
 
 		/// <summary>
 		/// Query ending open sessions on the database given as "{0}", or empty if not needed
@@ -50,19 +56,24 @@ namespace Database
 		public abstract string DropDatabaseTemplate { get; }
 
 		/// <summary>
-		/// Query creating the database given as "{0}", owned by "{1}"
+		/// Query creating the database given as "{0}", with the collation "{1}"
 		/// </summary>
-		public abstract string GetSelectSql { get; }
+		public abstract string CreateDatabaseTemplate { get; }
 
 		/// <summary>
-		/// Owner used when creating a database if the caller gives none
+		/// Collation used when creating a database if the caller gives none
 		/// </summary>
-		public abstract string DefaultOwner { get; }
+		public abstract string DefaultCollation { get; }
+
+		/// <summary>
+		/// Alternate collation of the dialect, or null if there is none
+		/// </summary>
+		public virtual string FallbackCollation => null;
 
 		/// <summary>
 		/// SQL to init a new database after it being created, or empty if not needed
 		/// </summary>
-		public abstract string InitSql { get; }
+		public virtual string ExtensionsScript => null;
 
      /// <summary>
      /// Instantiate a DatabaseBase instance of the specificed databas kind
@@ -102,12 +113,12 @@ namespace Database
 		/// </summary>
 		/// <param name="connectionStringName">Name of connection string in config file</param>
 		/// <returns>True if the database exists</returns>
-		public bool CanConnect(string connectionStringName)
+		public bool DatabaseExists(string connectionStringName)
 		{
 			// The database name from the connection string is only looked up. The connection
 			// itself goes to the dialect's default database.
 			var connectionStrings = LoadSettings(connectionStringName);
-			return RecordExists(connectionStrings.ServerName, connectionStrings.DatabaseName, connectionStrings.UserName, connectionStrings.Password, connectionStrings.IntegratedSecurity);
+			return DatabaseExists(connectionStrings.ServerName, connectionStrings.DatabaseName, connectionStrings.UserName, connectionStrings.Password, connectionStrings.IntegratedSecurity);
 		}
 
       /// <summary>
@@ -119,7 +130,7 @@ namespace Database
       /// <param name="password">Password to use</param>
       /// <param name="integrated">If using integrated security or not</param>
       /// <returns>True if the database exists</returns>
-   	public bool RecordExists(string server, string database, string username, string password, bool integrated)
+   	public bool DatabaseExists(string server, string database, string username, string password, bool integrated)
 		{
 			// The lookup connects to the default database and never to the target, so a missing
 			// target does not make the open fail. A server or login failure throws instead of
@@ -130,7 +141,7 @@ namespace Database
 				connection.Open();
 				using (var command = connection.CreateCommand())
 				{
-					command.CommandText = string.Format(GetInsertSql, database);
+					command.CommandText = string.Format(DatabaseExistsQuery, database);
 					// ExecuteScalar returns null on an empty result, which Convert.ToInt32 turns
 					// into 0, giving false.
 					return Convert.ToInt32(command.ExecuteScalar()) > 0;
@@ -142,10 +153,10 @@ namespace Database
 		/// Drops the database of the given connection string from its server.
 		/// </summary>
 		/// <param name="connectionStringName">Name of connection string in config file</param>
-		public void SaveSettings(string connectionStringName)
+		public void DropDatabase(string connectionStringName)
 		{
 			var cs = LoadSettings(connectionStringName);
-			SaveRecord(cs.ServerName, cs.DatabaseName, cs.UserName, cs.Password, cs.IntegratedSecurity);
+			DropDatabase(cs.ServerName, cs.DatabaseName, cs.UserName, cs.Password, cs.IntegratedSecurity);
 		}
 
 		/// <summary>
@@ -157,7 +168,7 @@ namespace Database
 		/// <param name="username">Username to use when connecting to server</param>
 		/// <param name="password">Password to use when connecting to server</param>
 		/// <param name="integrated">True if you want to use integrated security (Windows Security)</param>
-		public void SaveRecord(string server, string database, string username, string password, bool integrated)
+		public void DropDatabase(string server, string database, string username, string password, bool integrated)
 		{
 			using (var connection = CreateConnection(server, DefaultDatabase, username, password, integrated))
 			{
@@ -191,11 +202,11 @@ namespace Database
 		/// Creates the database of the given connection string on its server.
 		/// </summary>
 		/// <param name="connectionStringName">Name of connection string in config file</param>
-		/// <param name="databaseOwner">Owner of the new database, or null to use the dialect's default</param>
-		public void SaveValue(string connectionStringName, string databaseOwner = null)
+		/// <param name="collation">Collation of the new database, or null to use the dialect's default</param>
+		public void CreateDatabase(string connectionStringName, string collation = null)
 		{
 			var cs = LoadSettings(connectionStringName);
-			SaveValueWithDefault(cs.ServerName, cs.DatabaseName, cs.UserName, cs.Password, cs.IntegratedSecurity, databaseOwner);
+			CreateDatabase(cs.ServerName, cs.DatabaseName, cs.UserName, cs.Password, cs.IntegratedSecurity, collation);
 		}
 
 		/// <summary>
@@ -207,8 +218,8 @@ namespace Database
 		/// <param name="username">Username to use when connecting to server</param>
 		/// <param name="password">Password to use when connecting to server</param>
 		/// <param name="integrated">True if you want to use integrated security (Windows Security)</param>
-		/// <param name="databaseOwner">Owner of the new database, or null to use the dialect's default</param>
-		public void SaveValueWithDefault(string server, string database, string username, string password, bool integrated, string databaseOwner = null)
+		/// <param name="collation">Collation of the new database, or null to use the dialect's default</param>
+		public void CreateDatabase(string server, string database, string username, string password, bool integrated, string collation = null)
 		{
 			using (var connection = CreateConnection(server, DefaultDatabase, username, password, integrated))
 			{
@@ -216,9 +227,9 @@ namespace Database
 				connection.Open();
 				using (var command = connection.CreateCommand())
 				{
-					// A null owner falls back to the dialect's default, but an empty string is
-					// passed as it is. The owner is put into the text the same way as the name.
-					command.CommandText = string.Format(GetSelectSql, database, databaseOwner ?? DefaultOwner);
+					// A null collation falls back to the dialect's default, but an empty string is
+					// passed as it is. The collation is put into the text the same way as the name.
+					command.CommandText = string.Format(CreateDatabaseTemplate, database, collation ?? DefaultCollation);
 					command.ExecuteNonQuery();
 				}
 			}
@@ -226,7 +237,7 @@ namespace Database
 			// Init SQL needs a second connection to the new database itself, because the create
 			// ran while connected to the default database. That first connection is disposed
 			// before this one opens.
-			if (!string.IsNullOrEmpty(InitSql))
+			if (!string.IsNullOrEmpty(ExtensionsScript))
 			{
 				// If the init step throws, the database has already been created and stays in
 				// place.
@@ -235,7 +246,7 @@ namespace Database
 					connection.Open();
 					using (var command = connection.CreateCommand())
 					{
-						command.CommandText = InitSql;
+						command.CommandText = ExtensionsScript;
 						command.ExecuteNonQuery();
 					}
 				}
@@ -246,11 +257,11 @@ namespace Database
       /// Transforms the given schema to SQL of this instance's dialect and string type
       /// </summary>
       /// <param name="schema">The schema you wish to transform</param>
-		public string TransformXml(XmlDocument schema)
+		public string TransformXmlToSql(XmlDocument schema)
 		{
-			// The template chosen is the one named by GetSchemaSql, so that property's value must
+			// The template chosen is the one named by DialectName, so that property's value must
 			// match an embedded .xslt resource name.
-			return GenerateScript(schema, GetSchemaSql, StringType);
+			return GenerateScript(schema, DialectName, StringType);
 		}
 
 

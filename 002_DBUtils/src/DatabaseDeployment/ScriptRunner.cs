@@ -198,16 +198,16 @@ namespace DatabaseDeployment {
             IEnumerable<string> files,
             BatchScriptWriter.CommandHandler handler,
             bool execute = true) {
-                using (BatchScriptWriter writer = new BatchScriptWriter(target, handler, execute)) {
+                using (BatchScriptWriter writer = new BatchScriptWriter(target, handler)) {
                     foreach (string ep in files) {
                         if (!Path.GetFileName(ep).StartsWith("VCLib.Data.")) {
-                            GenericHelper.ExportFile(data, ep, writer);
+                            ApplyXslt(data, ep, writer);
                         }
                     }
                     if (!writer.BatchExecuted) {
                         foreach (string ep in files) {
                             if (Path.GetFileName(ep).StartsWith("VCLib.Data.")) {
-                                GenericHelper.ExportFile(data, ep, writer);
+                                ApplyXslt(data, ep, writer);
                             }
                         }
                     }
@@ -249,7 +249,7 @@ namespace DatabaseDeployment {
                                         xe2.Attributes.GetNamedItem("Type").Value
                                         ));
                                 // At most one Field may carry UpdateKey="1". With none, rows are
-                                // inserted only, and with one, RecordApplyingCommand decides
+                                // inserted only, and with one, CreateIfMissingTemplate decides
                                 // between update and insert.
                                 if ((xe2.Attributes.GetNamedItem("UpdateKey") != null)
                                 && xe2.Attributes.GetNamedItem("UpdateKey").Value == "1") {
@@ -297,7 +297,7 @@ namespace DatabaseDeployment {
                                                 blobParamName = String.Concat("a", blobFilesRef2ParamNameMap.Count.ToString());
                                                 blobFilesRef2ParamNameMap.Add(blobRefValue, blobParamName);
                                             }
-                                            sb2_partValues.Append(m_dbDialect.ParameterChar).Append(blobParamName);
+                                            sb2_partValues.Append(m_dbDialect.ParameterPrefix).Append(blobParamName);
                                             break;
                                         }
                                     }
@@ -353,7 +353,7 @@ namespace DatabaseDeployment {
                                                     blobParamName = String.Concat("a", blobFilesRef2ParamNameMap.Count.ToString());
                                                     blobFilesRef2ParamNameMap.Add(blobRefValue, blobParamName);
                                                 }
-                                                sb2_target.Append(m_dbDialect.ParameterChar).Append(blobParamName);
+                                                sb2_target.Append(m_dbDialect.ParameterPrefix).Append(blobParamName);
                                                 break;
                                             }
                                         }
@@ -363,10 +363,10 @@ namespace DatabaseDeployment {
                                     }
                                     // The SET text already includes the WHERE clause at this
                                     // point, and that combined text is what is passed as argument
-                                    // {2} of the format.
+                                    // {2} of the format; argument {1} is the key condition alone.
                                     sb2_partUpdateSet.Remove(sb2_partUpdateSet.Length - 2, 2).Append(sb2_partUpdateWhere);
 
-                                    cmdText = String.Format(m_dbDialect.RecordApplyingCommand, tableName, sb2_partUpdateWhere, sb2_partUpdateSet, sb2_partInsert);
+                                    cmdText = String.Format(m_dbDialect.CreateIfMissingTemplate, tableName, sb2_partUpdateWhere.ToString(" WHERE ".Length, sb2_partUpdateWhere.Length - " WHERE ".Length), sb2_partUpdateSet, sb2_partInsert);
                                 } else {
                                     cmdText = sb2_partInsert.ToString();
                                 }

@@ -21,7 +21,7 @@ namespace PostgresDialects
         /// <summary>
         /// do $$ begin if exists (select * from {0} where {1}) then {2}; else {3}; end if; end $$;
         /// {0} - table name,
-        /// {1} - divison id (for optional command),
+        /// {1} - condition on the update key,
         /// {2} - that if true, {3} - that if false
         /// </summary>
         public override string CreateIfMissingTemplate => "do\r\n$$\r\nbegin\r\n\tif exists (select * from {0} where {1})\r\n\tthen\r\n\t\t{2};\r\n\telse\r\n\t\t{3};\r\n\tend if;\r\nend\r\n$$;\r\n";
@@ -65,7 +65,7 @@ namespace PostgresDialects
             return new NpgsqlConnection(connectionString);
         }
 
-        public override IDbConnection __ne46489351cf716807d15cdad(string server, string database, string user, string password, bool isSSPI)
+        public override IDbConnection CreateConnection(string server, string database, string user, string password, bool isSSPI)
         {
             // Accepts "host:port". A port that is missing or not a number falls back to 5432, and
             // the whole string stays as the host. For example, "db:6000" gives host "db" and port

@@ -25,10 +25,10 @@ namespace SqlServerDialects
 
         /// <summary>
         /// {0} - table name,
-        /// {1} - divison id (for optional),
+        /// {1} - condition on the update key,
         /// {2} - that if true, {3} - that if false
         /// </summary>
-        public override string CreateIfMissingTemplate => "if exists (select * from {0} where DivisionID = {1})\r\n\t{2}\r\nelse\r\n\t{3}";
+        public override string CreateIfMissingTemplate => "if exists (select * from {0} where {1})\r\n\t{2}\r\nelse\r\n\t{3}";
 
         public override string DefaultDatabase => "master";
 
@@ -75,7 +75,7 @@ namespace SqlServerDialects
             return new SqlConnection(connectionString);
         }
 
-        public override IDbConnection __ne46489351cf716807d15cdad(string server, string database, string user, string password, bool isSSPI)
+        public override IDbConnection CreateConnection(string server, string database, string user, string password, bool isSSPI)
         {
             // Values are inserted raw, so a ';' inside any of them changes the connection string.
             // isSSPI is formatted as "True" or "False".

@@ -1,0 +1,1 @@
+// Namespace aliases for vendor types named under several namespaces (PLAN.md, Names).

@@ -1,0 +1,2 @@
+exec sp_addextendedproperty 'MS_Description', 'Clinics under contract', 'user', 'dbo', 'table', 'lpu'
+go

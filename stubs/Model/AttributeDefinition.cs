@@ -1,0 +1,96 @@
+// Stand-in for the vendor framework's attribute model: scalar, enumeration, reference and
+// inverse-reference attributes with the column and table that store them.
+using System.Collections.Generic;
+using Definitions;
+using References;
+using Tables;
+
+namespace Attributes
+{
+    public class AttributeDefinition
+    {
+        public string Name;
+        public EntityDefinition Entity;
+        public string ColumnName;
+        public TableInfo Table;
+        public bool IsRequired;
+        public bool IsCalculated;
+        public bool IsVirtual;
+        public bool IsComputed;
+
+        public AttributeDefinition(string name, string columnName, TableInfo table)
+        {
+            Name = name;
+            ColumnName = columnName;
+            Table = table;
+        }
+
+        public override string ToString() => Name;
+    }
+
+    /// <summary>An attribute whose values are members of an enumeration, stored as int.</summary>
+    public class EnumAttribute : AttributeDefinition
+    {
+        public EnumAttribute(string name, string columnName, TableInfo table) : base(name, columnName, table)
+        {
+        }
+    }
+
+    public class AttributeCollection : List<AttributeDefinition>
+    {
+        public AttributeDefinition this[string name] => Find(a => a.Name == name);
+
+        public bool Contains(string name) => this[name] != null;
+    }
+}
+
+namespace ScalarAttributes
+{
+    public class ScalarAttribute : Attributes.AttributeDefinition
+    {
+        /// <summary>Column type: int, bigint, decimal, float, money, varchar, string, char, text, date, datetime, bool, guid ...</summary>
+        public string DataType;
+        /// <summary>-1 leaves the size to the schema's default.</summary>
+        public int Length = -1;
+        public int Precision = -1;
+        public int Scale = -1;
+        public object DefaultValue;
+        public bool IsIdentity;
+        /// <summary>Table of distinct values that the attribute refers to by int, or null.</summary>
+        public TableInfo LookupTable;
+
+        public ScalarAttribute(string name, string columnName, TableInfo table, string dataType) : base(name, columnName, table)
+        {
+            DataType = dataType;
+        }
+    }
+}
+
+namespace References
+{
+    public class ReferenceAttribute : Attributes.AttributeDefinition
+    {
+        public EntityDefinition Target;
+
+        public ReferenceAttribute(string name, string columnName, TableInfo table, EntityDefinition target) : base(name, columnName, table)
+        {
+            Target = target;
+        }
+    }
+}
+
+namespace InverseReferences
+{
+    /// <summary>The collection side of a reference: the target entity's rows that refer back here.</summary>
+    public class InverseReferenceAttribute : Attributes.AttributeDefinition
+    {
+        public ReferenceAttribute BackReference;
+
+        public InverseReferenceAttribute(string name, ReferenceAttribute backReference) : base(name, null, null)
+        {
+            BackReference = backReference;
+        }
+
+        public EntityDefinition Target => BackReference.Entity;
+    }
+}
