@@ -1,5 +1,6 @@
 // Stand-in for the vendor framework's attribute model: scalar, enumeration, reference and
 // inverse-reference attributes with the column and table that store them.
+using System;
 using System.Collections.Generic;
 using Definitions;
 using References;
@@ -7,7 +8,7 @@ using Tables;
 
 namespace Attributes
 {
-    public class AttributeDefinition
+    public partial class AttributeDefinition
     {
         public string Name;
         public EntityDefinition Entity;
@@ -17,6 +18,8 @@ namespace Attributes
         public bool IsCalculated;
         public bool IsVirtual;
         public bool IsComputed;
+        /// <summary>The class of the value object (a DataValue) that reads and writes the attribute.</summary>
+        public Type ValueType;
 
         public AttributeDefinition(string name, string columnName, TableInfo table)
         {
@@ -29,14 +32,14 @@ namespace Attributes
     }
 
     /// <summary>An attribute whose values are members of an enumeration, stored as int.</summary>
-    public class EnumAttribute : AttributeDefinition
+    public partial class EnumAttribute : AttributeDefinition
     {
         public EnumAttribute(string name, string columnName, TableInfo table) : base(name, columnName, table)
         {
         }
     }
 
-    public class AttributeCollection : List<AttributeDefinition>
+    public partial class AttributeCollection : List<AttributeDefinition>
     {
         public AttributeDefinition this[string name] => Find(a => a.Name == name);
 
@@ -46,7 +49,7 @@ namespace Attributes
 
 namespace ScalarAttributes
 {
-    public class ScalarAttribute : Attributes.AttributeDefinition
+    public partial class ScalarAttribute : Attributes.AttributeDefinition
     {
         /// <summary>Column type: int, bigint, decimal, float, money, varchar, string, char, text, date, datetime, bool, guid ...</summary>
         public string DataType;
@@ -68,7 +71,7 @@ namespace ScalarAttributes
 
 namespace References
 {
-    public class ReferenceAttribute : Attributes.AttributeDefinition
+    public partial class ReferenceAttribute : Attributes.AttributeDefinition
     {
         public EntityDefinition Target;
 
@@ -82,7 +85,7 @@ namespace References
 namespace InverseReferences
 {
     /// <summary>The collection side of a reference: the target entity's rows that refer back here.</summary>
-    public class InverseReferenceAttribute : Attributes.AttributeDefinition
+    public partial class InverseReferenceAttribute : Attributes.AttributeDefinition
     {
         public ReferenceAttribute BackReference;
 

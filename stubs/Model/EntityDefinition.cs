@@ -1,5 +1,6 @@
 // Stand-in for the vendor framework's entity model: an entity's name, id, base entity, table,
 // key and attributes, and the model that holds every entity of the program.
+using System;
 using System.Collections.Generic;
 using Attributes;
 using ScalarAttributes;
@@ -7,7 +8,7 @@ using Tables;
 
 namespace Definitions
 {
-    public class EntityDefinition
+    public partial class EntityDefinition
     {
         public int Id;
         public string Name;
@@ -15,6 +16,8 @@ namespace Definitions
         public TableInfo Table;
         public ScalarAttribute KeyAttribute;
         public readonly AttributeCollection Attributes = new AttributeCollection();
+        /// <summary>The class that the program registered for the entity's rows.</summary>
+        public Type ClrType;
 
         public EntityDefinition(string name, TableInfo table)
         {
@@ -30,6 +33,9 @@ namespace Definitions
             return attribute;
         }
 
+        /// <summary>An attribute of this entity or of its base entities, or null.</summary>
+        public AttributeDefinition GetAttribute(string name) => Attributes[name] ?? BaseEntity?.GetAttribute(name);
+
         public static EntityDefinition Get(string name) => EntityModel.Current.Find(name);
 
         public static EntityDefinition GetById(int id) => EntityModel.Current.Entities.Find(e => e.Id == id);
@@ -37,9 +43,37 @@ namespace Definitions
         public override string ToString() => Name;
     }
 
-    public class EntityModel
+    public partial class EntityModel
     {
-        public static EntityModel Current = new EntityModel();
+        private static EntityModel current;
+
+        /// <summary>
+        /// The program's model. On first use it runs the entity registries that appSettings
+        /// "EntityRegistries" names ("Namespace.Class.Method, Assembly; ..."), each given a
+        /// VirtualClinic.IntegratedDataLayer over this model.
+        /// </summary>
+        public static EntityModel Current
+        {
+            get
+            {
+                if (current == null)
+                {
+                    current = new EntityModel();
+                    string registries = System.Configuration.ConfigurationManager.AppSettings["EntityRegistries"];
+                    foreach (string entry in (registries ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] parts = entry.Split(',');
+                        string method = parts[0].Trim();
+                        Type type = Type.GetType(method.Substring(0, method.LastIndexOf('.')) + "," + parts[1], true);
+                        type.GetMethod(method.Substring(method.LastIndexOf('.') + 1)).Invoke(null, new object[] { new VirtualClinic.IntegratedDataLayer(current) });
+                    }
+                }
+                return current;
+            }
+            set { current = value; }
+        }
+
+        public readonly HashSet<System.Reflection.Assembly> LoadedAssemblies = new HashSet<System.Reflection.Assembly>();
 
         public readonly List<EntityDefinition> Entities = new List<EntityDefinition>();
 
@@ -53,5 +87,7 @@ namespace Definitions
         }
 
         public EntityDefinition Find(string name) => Entities.Find(e => e.Name == name);
+
+        public EntityDefinition Find(Type type) => Entities.Find(e => e.ClrType == type) ?? (type.BaseType == null ? null : Find(type.BaseType));
     }
 }

@@ -2,7 +2,7 @@
 // the schema and name of the table that an entity or attribute is stored in.
 namespace VCLib
 {
-    public class clsMSSqlReader
+    public partial class clsMSSqlReader
     {
         public string SchemaName;
         public string TableName;
@@ -22,7 +22,7 @@ namespace VCLib
 
 namespace Tables
 {
-    public class TableInfo : VCLib.clsMSSqlReader
+    public partial class TableInfo : VCLib.clsMSSqlReader
     {
         public TableInfo(string schemaName, string tableName) : base(schemaName, tableName)
         {

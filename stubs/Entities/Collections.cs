@@ -1,0 +1,45 @@
+// Stand-in for the vendor framework's inverse-reference collections: the rows of another entity
+// whose reference column points at this record.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Definitions;
+using InverseReferences;
+using VCLib.Entities;
+
+namespace Acts
+{
+    [Serializable]
+    public partial class EntityCollection : DataValue, IEnumerable<EntityData>
+    {
+        private InverseReferenceAttribute Attribute => (InverseReferenceAttribute)Record.Definition.GetAttribute(Column);
+
+        public EntityDefinition ItemDefinition => Attribute.BackReference.Entity;
+
+        public List<EntityData> Items
+        {
+            get
+            {
+                if (Record.Key == null)
+                    return new List<EntityData>();
+                return Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key));
+            }
+        }
+
+        public int Count => Items.Count;
+
+        public EntityData this[int index] => Items[index];
+
+        public IEnumerator<EntityData> GetEnumerator() => Items.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    [Serializable] public class ActCollection : EntityCollection { }
+    [Serializable] public class EntityList : EntityCollection { }
+    [Serializable] public class RecordCollection : EntityCollection { }
+    [Serializable] public class ObjectList : EntityCollection { }
+    [Serializable] public class ChildCollection : EntityCollection { }
+    [Serializable] public class EntitySet : EntityCollection { }
+    [Serializable] public class LinkedItems : EntityCollection { }
+}

@@ -1,0 +1,126 @@
+// Stand-in for the vendor's metadata loading: reads an entity model file (Model/Entity/Attribute)
+// into EntityModel.Current, and the data layer that binds each data name to the class that the
+// program registers for it.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
+using Attributes;
+using Definitions;
+using InverseReferences;
+using References;
+using ScalarAttributes;
+using Tables;
+
+namespace VCLib.Entities
+{
+    public static class ModelLoader
+    {
+        private static readonly string[][] DataTypes =
+        {
+            new[] { "Quantities.TextValue", "varchar" }, new[] { "Identifiers.IdValue", "bigint" },
+            new[] { "Identifiers.IntValue", "int" }, new[] { "Identifiers.GuidValue", "guid" },
+            new[] { "Dates.DateValue", "datetime" }, new[] { "Amounts.MoneyValue", "money" },
+            new[] { "ActCatalog.CodeValue", "varchar" }, new[] { "ActCatalog.StatusValue", "int" },
+            new[] { "Flags.BoolValue", "bool" }, new[] { "Changesets.ChangesetValue", "text" },
+        };
+
+        public static Type FindType(string name)
+        {
+            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
+                ?? throw new ArgumentException("Unknown value type " + name);
+        }
+
+        /// <summary>
+        /// Entity elements carry Name, Table ("schema.table"), Key and Base; Attribute elements carry
+        /// Name, Type (the value class), Column, Required, and Target (an entity) for references
+        /// and collections, with BackReference (the target's reference attribute) for collections.
+        /// </summary>
+        public static void Load(EntityModel model, XmlDocument document)
+        {
+            var inverses = new System.Collections.Generic.List<Tuple<InverseReferenceAttribute, XmlElement>>();
+            foreach (XmlElement e in document.DocumentElement.SelectNodes("Entity"))
+            {
+                string[] table = (e.GetAttribute("Table") == "" ? e.GetAttribute("Name") : e.GetAttribute("Table")).Split('.');
+                var info = new TableInfo(table.Length > 1 ? table[0] : "", table[table.Length - 1]);
+                EntityDefinition entity = model.Find(e.GetAttribute("Name")) ?? model.Add(new EntityDefinition(e.GetAttribute("Name"), info));
+                foreach (XmlElement a in e.SelectNodes("Attribute"))
+                {
+                    string column = a.GetAttribute("Column") == "" ? a.GetAttribute("Name") : a.GetAttribute("Column");
+                    Type type = FindType(a.GetAttribute("Type"));
+                    AttributeDefinition attribute;
+                    if (typeof(Acts.EntityCollection).IsAssignableFrom(type))
+                    {
+                        var inverse = new InverseReferenceAttribute(a.GetAttribute("Name"), null);
+                        inverses.Add(Tuple.Create(inverse, a));
+                        attribute = inverse;
+                    }
+                    else if (type == typeof(ReferenceValue))
+                        attribute = new ReferenceAttribute(a.GetAttribute("Name"), column, info, null);
+                    else
+                        attribute = new ScalarAttribute(a.GetAttribute("Name"), column, info,
+                            DataTypes.FirstOrDefault(d => d[0] == type.FullName)?[1] ?? "varchar");
+                    attribute.ValueType = type;
+                    attribute.IsRequired = a.GetAttribute("Required") == "1";
+                    entity.Add(attribute);
+                }
+                if (e.GetAttribute("Key") != "")
+                    entity.KeyAttribute = (ScalarAttribute)entity.Attributes[e.GetAttribute("Key")];
+            }
+            foreach (XmlElement e in document.DocumentElement.SelectNodes("Entity"))
+            {
+                EntityDefinition entity = model.Find(e.GetAttribute("Name"));
+                if (e.GetAttribute("Base") != "")
+                {
+                    entity.BaseEntity = model.Find(e.GetAttribute("Base"));
+                    entity.KeyAttribute = entity.KeyAttribute ?? entity.BaseEntity.KeyAttribute;
+                }
+                foreach (XmlElement a in e.SelectNodes("Attribute[@Target]"))
+                    if (entity.Attributes[a.GetAttribute("Name")] is ReferenceAttribute reference)
+                        reference.Target = model.Find(a.GetAttribute("Target"));
+            }
+            foreach (var inverse in inverses)
+            {
+                EntityDefinition target = model.Find(inverse.Item2.GetAttribute("Target"));
+                inverse.Item1.BackReference = (ReferenceAttribute)target.GetAttribute(inverse.Item2.GetAttribute("BackReference"));
+            }
+        }
+
+        /// <summary>Loads the model resources (names ending in "EntityModel.xml") of an assembly, once.</summary>
+        public static void LoadResources(EntityModel model, Assembly assembly)
+        {
+            if (!model.LoadedAssemblies.Add(assembly))
+                return;
+            foreach (string name in assembly.GetManifestResourceNames().Where(n => n.EndsWith("EntityModel.xml")))
+                using (Stream stream = assembly.GetManifestResourceStream(name))
+                {
+                    XmlDocument document = new XmlDocument();
+                    document.Load(stream);
+                    Load(model, document);
+                }
+        }
+    }
+}
+
+namespace VirtualClinic
+{
+    /// <summary>Binds the program's entity classes to the data names of the model.</summary>
+    public class IntegratedDataLayer
+    {
+        public EntityModel Model { get; }
+
+        public IntegratedDataLayer(EntityModel model)
+        {
+            Model = model;
+        }
+
+        public void RegisterMetadata(string dataName, Type type)
+        {
+            VCLib.Entities.ModelLoader.LoadResources(Model, type.Assembly);
+            EntityDefinition entity = Model.Find(dataName)
+                ?? Model.Add(new EntityDefinition(dataName, new TableInfo(dataName.Split('.')[0], dataName.Split('.').Last())));
+            entity.ClrType = type;
+        }
+    }
+}
