@@ -20,7 +20,7 @@ namespace Acts
         {
             get
             {
-                if (Record.Key == null)
+                if (Record.Key == null || Attribute.BackReference == null)
                     return new List<EntityData>();
                 return Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key));
             }

@@ -163,6 +163,14 @@ namespace VCLib.Entities
 
         public void Write(Record record)
         {
+            // A new entity that a reference column holds is saved first, so the column keeps its key.
+            foreach (string column in record.Columns.ToList())
+                if (record.Get(column) is EntityData referenced)
+                {
+                    if (referenced.Key == null)
+                        referenced.Save();
+                    record.Set(column, referenced.Key);
+                }
             if (record.Key == null)
                 record.Key = NextKey(record.Definition);
             record.Key = NormalizeKey(record.Key);

@@ -11,12 +11,13 @@ namespace VCLib.Entities
         {
         }
 
-        /// <summary>The value of a calculated field, computed by the entity's rule.</summary>
+        /// <summary>The value of a calculated field, computed by the entity's rule into the field or the arguments.</summary>
         public object ComputeField(string name)
         {
             var args = new Visits.ContextArgs(this);
-            ComputeFieldValue(new Rules2.FieldDescriptor(name), args);
-            return args.Value;
+            var field = new Rules2.FieldDescriptor(name);
+            ComputeFieldValue(field, args);
+            return field.Value ?? args.Value;
         }
 
         /// <summary>Defines the commands that a list of the entity offers.</summary>

@@ -51,7 +51,7 @@ namespace VCLib.Entities
         }
 
         public object Key => Record.Key;
-        public bool IsNew => Record.IsNew;
+        public bool IsNew() => Record.IsNew;
         public string DataName => Definition.Name;
 
         /// <summary>Creates the entity that the program registered for the data name.</summary>
@@ -128,19 +128,34 @@ namespace VCLib.Entities
         {
         }
 
-        /// <summary>The attributes that a request of the entity needs read.</summary>
+        /// <summary>
+        /// The attributes that a request of the entity needs. For a validation these are the
+        /// attributes that must have a value: those the model marks required.
+        /// </summary>
         public virtual Attributes.AttributeSet GetRequiredAttributes(Requests.AttributeRequest request)
         {
-            return new Attributes.AttributeSet();
+            Attributes.AttributeSet set = new Attributes.AttributeSet();
+            if (request is ValidationContext)
+                for (EntityDefinition definition = Definition; definition != null; definition = definition.BaseEntity)
+                    foreach (Attributes.AttributeDefinition attribute in definition.Attributes)
+                        if (attribute.IsRequired && !set.Contains(attribute.Name))
+                            set.Add(attribute.Name);
+            return set;
         }
 
-        /// <summary>Checks the entity: each required attribute must have a value.</summary>
+        /// <summary>
+        /// Checks the attributes that the validation reads against the model: each one that the
+        /// model marks required must have a value.
+        /// </summary>
         protected virtual ValidationResult Validate(ValidationContext context)
         {
             ValidationResult result = new ValidationResult();
-            foreach (Attributes.AttributeDefinition attribute in Definition.Attributes)
-                if (attribute.IsRequired && Record.GetValue(attribute.Name).IsEmpty)
-                    result.Add(this, attribute.Name, "Обязательное поле");
+            foreach (string name in System.Linq.Enumerable.Distinct(GetRequiredAttributes(context)))
+            {
+                Attributes.AttributeDefinition attribute = Definition.GetAttribute(name);
+                if (attribute != null && attribute.IsRequired && Record.GetValue(name).IsNull)
+                    result.Add(this, name, "Обязательное поле");
+            }
             return result;
         }
 

@@ -37,10 +37,11 @@ namespace VCLib.Entities
         /// Name, Type (the value class), Column, Required, and Target (an entity) for references
         /// and collections, with BackReference (the target's reference attribute) for collections.
         /// </summary>
-        public static void Load(EntityModel model, XmlDocument document)
+        public static void Load(EntityModel model, params XmlDocument[] documents)
         {
             var inverses = new System.Collections.Generic.List<Tuple<InverseReferenceAttribute, XmlElement>>();
-            foreach (XmlElement e in document.DocumentElement.SelectNodes("Entity"))
+            var entities = documents.SelectMany(d => d.DocumentElement.SelectNodes("Entity").Cast<XmlElement>()).ToList();
+            foreach (XmlElement e in entities)
             {
                 string[] table = (e.GetAttribute("Table") == "" ? e.GetAttribute("Name") : e.GetAttribute("Table")).Split('.');
                 var info = new TableInfo(table.Length > 1 ? table[0] : "", table[table.Length - 1]);
@@ -68,7 +69,7 @@ namespace VCLib.Entities
                 if (e.GetAttribute("Key") != "")
                     entity.KeyAttribute = (ScalarAttribute)entity.Attributes[e.GetAttribute("Key")];
             }
-            foreach (XmlElement e in document.DocumentElement.SelectNodes("Entity"))
+            foreach (XmlElement e in entities)
             {
                 EntityDefinition entity = model.Find(e.GetAttribute("Name"));
                 if (e.GetAttribute("Base") != "")
@@ -82,23 +83,26 @@ namespace VCLib.Entities
             }
             foreach (var inverse in inverses)
             {
+                // A collection over an entity that the model doesn't hold stays empty.
                 EntityDefinition target = model.Find(inverse.Item2.GetAttribute("Target"));
-                inverse.Item1.BackReference = (ReferenceAttribute)target.GetAttribute(inverse.Item2.GetAttribute("BackReference"));
+                inverse.Item1.BackReference = target?.GetAttribute(inverse.Item2.GetAttribute("BackReference")) as ReferenceAttribute;
             }
         }
 
-        /// <summary>Loads the model resources (names ending in "EntityModel.xml") of an assembly, once.</summary>
+        /// <summary>Loads the model resources (names ending in "EntityModel.xml") of an assembly together, once.</summary>
         public static void LoadResources(EntityModel model, Assembly assembly)
         {
             if (!model.LoadedAssemblies.Add(assembly))
                 return;
+            var documents = new System.Collections.Generic.List<XmlDocument>();
             foreach (string name in assembly.GetManifestResourceNames().Where(n => n.EndsWith("EntityModel.xml")))
                 using (Stream stream = assembly.GetManifestResourceStream(name))
                 {
                     XmlDocument document = new XmlDocument();
                     document.Load(stream);
-                    Load(model, document);
+                    documents.Add(document);
                 }
+            Load(model, documents.ToArray());
         }
     }
 }
@@ -124,3 +128,4 @@ namespace VirtualClinic
         }
     }
 }
+namespace VirtualClinic.IDES { }

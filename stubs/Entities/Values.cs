@@ -35,54 +35,77 @@ namespace VCLib.Entities
     [Serializable]
     public partial class ReferenceValue : DataValue
     {
+        /// <summary>A saved entity is kept by its key; a new one is kept itself until the record is saved.</summary>
         protected override object Normalize(object value)
         {
             if (value is EntityData entity)
-                return entity.Key;
+                return entity.Key ?? (object)entity;
             return base.Normalize(value);
         }
 
         public Definitions.EntityDefinition Target => ((References.ReferenceAttribute)Record.Definition.GetAttribute(Column)).Target;
 
         /// <summary>The referenced entity, or null when the column is empty.</summary>
-        public EntityData Entity => Value == null ? null : Record.Store.Find(Target, Value);
+        public EntityData Entity => Value == null ? null : Value as EntityData ?? Record.Store.Find(Target, Value);
     }
 }
 
 namespace Quantities
 {
-    [Serializable] public class TextValue : DataValue { }
+    [Serializable] public partial class TextValue : DataValue { }
 }
 
 namespace Identifiers
 {
-    [Serializable] public class IdValue : DataValue { }
-    [Serializable] public class GuidValue : DataValue { }
-    [Serializable] public class IntValue : DataValue { }
+    [Serializable] public partial class IdValue : DataValue { }
+    [Serializable] public partial class GuidValue : DataValue { }
+    [Serializable] public partial class IntValue : DataValue { }
 }
 
 namespace Dates
 {
-    [Serializable] public class DateValue : DataValue { }
+    [Serializable]
+    public partial class DateValue : DataValue
+    {
+        /// <summary>The date; an empty column reads as DateTime.MinValue.</summary>
+        public new DateTime Value
+        {
+            get { return base.Value == null ? DateTime.MinValue : Convert.ToDateTime(base.Value, CultureInfo.InvariantCulture); }
+            set { base.Value = value; }
+        }
+
+        public bool IsValueEmpty => IsEmpty;
+    }
 }
 
 namespace Amounts
 {
-    [Serializable] public class MoneyValue : DataValue { }
+    [Serializable]
+    public partial class MoneyValue : DataValue
+    {
+        /// <summary>The amount; an empty column reads as 0.</summary>
+        public new decimal Value
+        {
+            get { return base.Value == null ? 0m : Convert.ToDecimal(base.Value, CultureInfo.InvariantCulture); }
+            set { base.Value = value; }
+        }
+
+        public bool IsValueEmpty => IsEmpty;
+    }
 }
 
 namespace ActCatalog
 {
-    [Serializable] public class CodeValue : DataValue { }
-    [Serializable] public class StatusValue : DataValue { }
+    [Serializable] public partial class CodeValue : DataValue { }
+    [Serializable] public partial class StatusValue : DataValue { }
 }
 
 namespace Flags
 {
-    [Serializable] public class BoolValue : DataValue { }
+    [Serializable] public partial class BoolValue : DataValue { }
 }
 
 namespace Changesets
 {
-    [Serializable] public class ChangesetValue : DataValue { }
+    [Serializable] public partial class ChangesetValue : DataValue { }
 }

@@ -86,7 +86,17 @@ namespace Definitions
             return entity;
         }
 
-        public EntityDefinition Find(string name) => Entities.Find(e => e.Name == name);
+        /// <summary>
+        /// The entity of a data name. The program names its tables under the IDES prefix and under
+        /// the older RENVIFEN prefix: both find the same entity.
+        /// </summary>
+        public EntityDefinition Find(string name)
+        {
+            EntityDefinition entity = Entities.Find(e => e.Name == name);
+            if (entity == null && name != null && name.StartsWith("RENVIFEN."))
+                entity = Entities.Find(e => e.Name == "IDES." + name.Substring("RENVIFEN.".Length));
+            return entity;
+        }
 
         public EntityDefinition Find(Type type) => Entities.Find(e => e.ClrType == type) ?? (type.BaseType == null ? null : Find(type.BaseType));
     }

@@ -11,13 +11,18 @@ using Xunit;
 
 namespace Tests.Catalog
 {
+    [Collection("EntityModel")]
     public class StructureXmlBuilderTests
     {
         private static readonly EntityModel Model = new EntityModel();
 
-        static StructureXmlBuilderTests()
+        public StructureXmlBuilderTests()
         {
             EntityModel.Current = Model;
+        }
+
+        static StructureXmlBuilderTests()
+        {
             var lpuTable = new TableInfo("dbo", "T_LPU");
             var lpu = Model.Add(new EntityDefinition("TEST.LPU", lpuTable));
             lpu.KeyAttribute = lpu.Add(new ScalarAttribute("Id", "Id", lpuTable, "int") { IsIdentity = true });

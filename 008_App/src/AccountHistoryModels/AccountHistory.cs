@@ -55,7 +55,7 @@ namespace AccountHistoryModels
 		/// Both layers are built by the Account_history helper from the B namespace, not by a
 		/// shared common helper.
 		/// </summary>
-		protected override QueryResult CreateEntityLayer (EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery (EntityDefinition od, Partition apartment, object pkValue)
 		{
             return new Account_history().CreateEntityLayer(od, apartment, pkValue);
 		}
@@ -64,7 +64,7 @@ namespace AccountHistoryModels
 		/// The current instance is passed so the helper can build the ambient layer for this
 		/// specific history entry.
 		/// </summary>
-		protected override QueryResult AmbientLayer ()
+		protected override QueryResult CreateIdentityQuery ()
 		{
 			return new Account_history().AmbientLayer(this);
 		}

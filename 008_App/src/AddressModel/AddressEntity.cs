@@ -8,7 +8,7 @@ namespace AddressModel
 	using VCLib.Common;
 	using VCLib.Expressions;
 	using VCLib.Entities;
-	using VCLib.Attributes;
+	using Attributes;
 	using VCLib.SDProcessing;
 	using Persistence;
 	using Definitions;
@@ -17,8 +17,8 @@ namespace AddressModel
 	using Identifiers;
 	using Quantities;
 	using Dates;
-	using AddressCodes;
-	using IdesCity;
+	using AddressKeys;
+	using RenvifenCity;
 	using Addressing.Streets;
 	using Rules2;
 	using Visits;
@@ -352,7 +352,7 @@ namespace AddressModel
 		/// </summary>
 		/// <param name="field">Описание заполняемого поля</param>
 		/// <param name="args">Параметры контекста</param>
-		protected override void PopulateAddressText(FieldDescriptor field, ContextArgs args)
+		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args)
 		{
 			// Fills the computed "Address" and "OCATO" fields from the linked city and street. Any
 			// other field goes to the default population at the end. The field is chosen by

@@ -6,7 +6,7 @@ namespace AlterNamesModel
 	using VCLib.Common;
 	using VCLib.Expressions;
 	using VCLib.Entities;
-	using VCLib.Attributes;
+	using Attributes;
 	using VCLib.SDProcessing;
 	using Persistence;
 	using Definitions;

@@ -11,9 +11,9 @@ using VCLib.Entities.PreparedData;
 using VCLib.Entities.PreparedData.ParameterValues;
 using VCLib.Entities.Interactions;
 using VCLib.Entities.Transactions;
-using VCLib.Entities.Attributes;
+using Attributes;
 using VCLib.Entities.AttributeValues;
-using VCLib.Attributes;
+using Attributes;
 using VCLib.Exceptions;
 using VCLib.Security;
 using Core.Holders;
@@ -56,12 +56,12 @@ namespace Billing
         /// </summary>
         protected MedicalRequestItem(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
-        protected override QueryResult GetNativeEsvPropMapping(EntityDefinition f, Partition a, object by)
+        protected override QueryResult CreateQuery(EntityDefinition f, Partition a, object by)
         {
             return MedicalRequestItemDataESV.GetPropMapping(f, a, by);
         }
 
-        protected override QueryResult GetNativeExpressionPropMapping()
+        protected override QueryResult CreateIdentityQuery()
         {
             return MedicalRequestItemDataQL.GetPropMapping(Context.GetIdentity(this));
         }
@@ -119,9 +119,9 @@ namespace Billing
         /// </summary>
         public EntityCollection MedicalRequestSubitems { get { return (EntityCollection)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "MedicalReqestSubitems"); } }
 
-        protected override void OnCreated()
+        protected override void InitializeDefaults()
         {
-            base.OnCreated();
+            base.InitializeDefaults();
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Billing
         /// check and there are no medical errors; PURPLE whenever any error exists; otherwise null,
         /// meaning no colour.
         /// </summary>
-        public override string GetFieldColor(string propertyName, string value)
+        public override string GetCustomAttribute(string propertyName, string value)
         {
             if (propertyName == "COLOR_TYPE")
             {
@@ -166,14 +166,14 @@ namespace Billing
                     return null;
             }
             else
-                return base.GetFieldColor(propertyName, value);
+                return base.GetCustomAttribute(propertyName, value);
         }
 
         /// <summary>
         /// Fills computed fields by name; any name not handled here falls through to the base
         /// calculation.
         /// </summary>
-        protected override void CalculateCosts(FieldDescriptor field, ContextArgs args)
+        protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args)
         {
             var name = Reader.ReadString(Names.GetName(field));
             switch (name)
@@ -215,7 +215,7 @@ namespace Billing
                     }
                     break;
                 default:
-                    base.CalculateCosts(field, args);
+                    base.ComputeFieldValue(field, args);
                     break;
             }
         }

@@ -59,7 +59,7 @@ namespace Billing2
         /// <param name="securityApartment">Программный объект ограничения.</param>
         /// <param name="by">Атрибут выборки.</param>
         /// <returns>Команда выборки.</returns>
-        protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition ds, Sessions.Partition securityApartment, object by)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition ds, Sessions.Partition securityApartment, object by)
         {
             // The query for a given attribute is delegated with the same definition and partition
             // it was called with.
@@ -70,7 +70,7 @@ namespace Billing2
         /// Формирует команду выборки по умолчанию.
         /// </summary>
         /// <returns>Команда выборки.</returns>
-        protected override Collections2.QueryResult GetSelectQueryBy()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // The default select is built from this object's identity in the current context.
             return Core.Holders.DefaultSelectQueries.Build(Core.Holders.Context.GetIdentity(this));
@@ -198,7 +198,7 @@ namespace Billing2
         /// </summary>
         /// <param name="dataBindingName">Property descriptor given.</param>
         /// <param name="accumulatorResult">Accumulator arguments.</param>
-        protected override void ComputeDerivedValue(Rules2.FieldDescriptor dataBindingName, Visits.ContextArgs accumulatorResult)
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor dataBindingName, Visits.ContextArgs accumulatorResult)
         {
             // The derived value is picked by a tag in the binding's label. A label with neither
             // tag writes nothing here and falls through to the base call. SluchCount adds up the
@@ -226,7 +226,7 @@ namespace Billing2
             }
             // The base runs after the branches above, for every binding, including those already
             // written here.
-            base.ComputeDerivedValue(dataBindingName, accumulatorResult);
+            base.ComputeFieldValue(dataBindingName, accumulatorResult);
         }
 #endregion service entity members
         

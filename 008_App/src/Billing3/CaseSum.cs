@@ -46,12 +46,12 @@ namespace Billing3
         /// <summary>
         /// Loads a row by key within the given partition; the query itself lives in CaseSumQueries.
         /// </summary>
-        protected override QueryResult BuildQuery(EntityDefinition definition, Partition partition, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
         {
             return CaseSumQueries.Select(definition, partition, key);
         }
 
-        protected override QueryResult BuildIdentityQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return CaseSumQueries.Select(Context.GetIdentity(this));
         }

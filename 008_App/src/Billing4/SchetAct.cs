@@ -63,7 +63,7 @@ namespace Billing4
         /// <param name="apartment">Область памяти для метаданных экземпляра.</param>
         /// <param name="pkValue">Значение первичного ключа.</param>
         /// <returns>Экземпляр сущности типа  _SCHET_ACT.</returns>
-        protected override Collections2.QueryResult CreateExecution(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue)
         {
             // The per-instance object is built by SchetActFactory from the given definition,
             // partition and key. Overriders must keep the same argument order.
@@ -76,7 +76,7 @@ namespace Billing4
         /// </para>
         /// </summary>
         /// <returns>Созданная область памяти для данных экземпляра сущности типа «Счет ТФОМС».</returns>
-        protected override Collections2.QueryResult CreateODMethod()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // The data area is created for this instance's identity from the context.
             return SchetActDataFactory.Create(Context.GetIdentity(this));
@@ -186,8 +186,8 @@ namespace Billing4
 
                 // Loads only the insurance company ids that occur in the subquery, so companies
                 // with no records on this invoice are never passed.
-                Bindings.Binding binding = BindingFactory.Create("IDES.INSURANCE_COMPANY", InConditionFactory.Create(Insurance6.InsuranceCompany.insuranceCompanyIdKey, selectStatement, Comparisons.CompareMode.In));
-                BindingSetup.AddColumn(binding, ColumnFactory.Create(Insurance6.InsuranceCompany.insuranceCompanyIdKey));
+                Bindings.Binding binding = BindingFactory.Create("IDES.INSURANCE_COMPANY", InConditionFactory.Create(Insurance6.InsuranceCompany.InsuranceCompanyIdKey, selectStatement, Comparisons.CompareMode.In));
+                BindingSetup.AddColumn(binding, ColumnFactory.Create(Insurance6.InsuranceCompany.InsuranceCompanyIdKey));
 
                 Results.ResultList request = QueryRunner.Execute(binding);
 
@@ -200,7 +200,7 @@ namespace Billing4
                     {
                         Searches.SearchRequest search = SearchRequestFactory.Create();
                         ((SearchRequests.SearchRequestImpl)search).EntityName = "IDES.INSURANCE_COMPANY";
-                        search.Condition = InConditionFactory.Create(Insurance6.InsuranceCompany.insuranceCompanyIdKey, selectStatement, Comparisons.CompareMode.In);
+                        search.Condition = InConditionFactory.Create(Insurance6.InsuranceCompany.InsuranceCompanyIdKey, selectStatement, Comparisons.CompareMode.In);
                         request = SearchRunner.Execute(search);
                     }
 

@@ -37,12 +37,12 @@ namespace BillingHistory
         {
         }
 
-        protected override QueryResult BuildQuery(EntityDefinition definition, Partition partition, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
         {
             return CaseSumHistoryQueries.Select(definition, partition, key);
         }
 
-        protected override QueryResult BuildIdentityQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return CaseSumHistoryQueries.Select(Context.GetIdentity(this));
         }
@@ -95,9 +95,9 @@ namespace BillingHistory
         /// New entries start with the current time and user and all four amounts at zero, so an
         /// unset amount reads as zero.
         /// </summary>
-        protected override void SetDefaults()
+        protected override void InitializeDefaults()
         {
-            base.SetDefaults();
+            base.InitializeDefaults();
             // EditDateTime must be set before any read of the computed fields below, since they
             // look up data as of this date.
             DateWriter.Write(EditDateTime, Clock.Now());
@@ -117,7 +117,7 @@ namespace BillingHistory
         /// Two computed fields are resolved from the case's policy and contract program as of
         /// EditDateTime; every other field goes to the base reader.
         /// </summary>
-        protected override void ReadField(FieldDescriptor field, ContextArgs args)
+        protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args)
         {
             string name = Reader.ReadString(Names.GetName(field));
             if (Strings.AreEqual(name, "PolicyLinkContractProgram"))
@@ -142,7 +142,7 @@ namespace BillingHistory
             }
             else
             {
-                base.ReadField(field, args);
+                base.ComputeFieldValue(field, args);
             }
         }
 

@@ -63,7 +63,7 @@ namespace BillingItems
         /// <param name="apartment">Область памяти для метаданных экземпляра.</param>
         /// <param name="pkValue">Значение первичного ключа.</param>
         /// <returns>Экземпляр сущности типа  SCHET_ACT_ITEM.</returns>
-        protected override Collections2.QueryResult CreateExecution(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue)
         {
             // The instance is created through SchetActItemFactory with the given definition,
             // partition and key.
@@ -76,7 +76,7 @@ namespace BillingItems
         /// </para>
         /// </summary>
         /// <returns>Созданная область памяти для данных экземпляра сущности типа «Элемент счета ФАО».</returns>
-        protected override Collections2.QueryResult CreateODMethod()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // The data area is bound to this instance's identity from the context.
             return SchetActItemDataFactory.Create(Context.GetIdentity(this));
@@ -186,7 +186,7 @@ namespace BillingItems
         /// </summary>
         /// <param name="error">Поле, для которого формируется текст ошибки</param>
         /// <param name="a">Контекст формирования ошибки</param>
-        protected override void CollectErrorText(Rules2.FieldDescriptor error, Visits.ContextArgs a)
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor error, Visits.ContextArgs a)
         {
             // Only the "ErrorText" field is built here. Every other field keeps the base
             // behaviour, so the name must match exactly (ordinal, case-sensitive comparison).
@@ -209,7 +209,7 @@ namespace BillingItems
             else
             {
                 // Fields other than ErrorText are left to the base class.
-                base.CollectErrorText(error, a);
+                base.ComputeFieldValue(error, a);
             }
         }
         

@@ -39,12 +39,12 @@ namespace BillingTax
         {
         }
 
-        protected override QueryResult BuildQuery(EntityDefinition definition, Partition partition, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
         {
             return CaseTaxQueries.Select(definition, partition, key);
         }
 
-        protected override QueryResult BuildIdentityQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return CaseTaxQueries.Select(Context.GetIdentity(this));
         }
@@ -75,9 +75,9 @@ namespace BillingTax
         /// Order matters: TaxDate is derived from CreationDateTime, so the creation time must be
         /// written first.
         /// </summary>
-        protected override void SetDefaults()
+        protected override void InitializeDefaults()
         {
-            base.SetDefaults();
+            base.InitializeDefaults();
             SetCreatedUser(UserSession.GetCurrentUser());
             DateWriter.Write(CreationDateTime, Clock.Now());
             // TaxDate takes only the date part of the creation time, e.g. a record created at

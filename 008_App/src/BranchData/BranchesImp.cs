@@ -28,12 +28,12 @@ namespace BranchData
             : base(info, context)
         { }
 
-        protected override QueryResult CreateSelectCommand(EntityDefinition definition, Partition apartment, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition apartment, object key)
         {
             return BranchSelect.Create(definition, apartment, key);
         }
 
-        protected override QueryResult CreateDefaultSelectCommand()
+        protected override QueryResult CreateIdentityQuery()
         {
             return BranchDefaultSelect.Create(Context.GetIdentity(this));
         }

@@ -1,7 +1,7 @@
 namespace ChangeHistory {
 	using System;
 	using System.Runtime.Serialization;
-	using VCLib.Class;
+	using DataModel;
 	using VCLib.Common;
 	using VCLib.Expressions.DataModel.Accessories;
 	using VCLib.Expressions.DataModel.Queries;
@@ -44,7 +44,7 @@ namespace ChangeHistory {
 		/// same metadata, partition and key, so the loaded record reads its data through that
 		/// class.
 		/// </summary>
-		protected override DataSource CreateLink(ObjectMetadata od, Partition apartment, object pkValue){
+		protected override DataSource CreateQuery(ObjectMetadata od, Partition apartment, object pkValue){
             return new Changeset(od, apartment, pkValue);
 		}
 		
@@ -52,7 +52,7 @@ namespace ChangeHistory {
 		/// A record made with the parameterless constructor gets a ChangesetType_Changeset bound to
 		/// this object as its data source.
 		/// </summary>
-		protected override DataSource CreateDefaultSource() {
+		protected override DataSource CreateIdentityQuery() {
             return new ChangesetType_Changeset(this);
 		}
 		

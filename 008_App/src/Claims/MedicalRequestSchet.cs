@@ -10,9 +10,9 @@ using VCLib.Entities.PreparedData;
 using VCLib.Entities.PreparedData.ParameterValues;
 using VCLib.Entities.Interactions;
 using VCLib.Entities.Transactions;
-using VCLib.Entities.Attributes;
+using Attributes;
 using VCLib.Entities.AttributeValues;
-using VCLib.Attributes;
+using Attributes;
 using VCLib.Exceptions;
 using VCLib.Security;
 using Core.Holders;
@@ -45,12 +45,12 @@ namespace Claims
         /// </summary>
         protected MedicalRequestSchet(SerializationInfo info, StreamingContext context)
             : base(info, context) { }
-        protected override QueryResult GetNativeEsvPropMapping(EntityDefinition f, Partition a, object by)
+        protected override QueryResult CreateQuery(EntityDefinition f, Partition a, object by)
         {
             return MedicalRequestSchetDataESV.GetPropMapping(f, a, by);
         }
 
-        protected override QueryResult GetNativeExpressionPropMapping()
+        protected override QueryResult CreateIdentityQuery()
         {
             return MedicalRequestSchetDataQL.GetPropMapping(Context.GetIdentity(this));
         }

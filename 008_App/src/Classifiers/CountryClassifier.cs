@@ -38,7 +38,7 @@ namespace Classifiers
 		/// Supplies the backing record for a definition, partition and key through this class's own
 		/// holder.
 		/// </summary>
-		protected override Collections2.QueryResult CreateRecord(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
 		{
 			return Core.Holders.anu.c6d04d55cd7c403a86cc8a524ac4b5c8(definition, partition, key);
 		}
@@ -46,7 +46,7 @@ namespace Classifiers
 		/// <summary>
 		/// Returns this instance's record, looked up by its context identity.
 		/// </summary>
-		protected override Collections2.QueryResult __n2a76d491a6dd06519eadaf67()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.anv.c6d04d55cd7c403a86cc8a524ac4b5c8(Core.Holders.Context.GetIdentity(this));
 		}

@@ -88,14 +88,14 @@ namespace ContractProgramMovements
             return dk;
         }
 
-        public override void DefineCommands(Commands.CommandBuilder cc, Collections2.QueryResult sc, string cm, Conditions.CommandContext cons)
+        public override void DefineCommands(Commands.CommandBuilder cc, Collections2.QueryResult sc, string cm, CommandContexts.CommandContext cons)
         {
             BaseCommands.Define(this, cc, sc, cm, cons);
             // Update and delete are removed after the base commands are defined, so a movement
             // record can be created but not edited or deleted through these commands. Reordering
             // these lines would let BaseCommands add them back.
-            CommandSet.Exclude(cc, Collections2.QueryResult.UpdateCommand);
-            CommandSet.Exclude(cc, Collections2.QueryResult.DeleteCommand);
+            Core.Holders.CommandSet.Exclude(cc, Collections2.QueryResult.UpdateCommand);
+            Core.Holders.CommandSet.Exclude(cc, Collections2.QueryResult.DeleteCommand);
         }
 
         #endregion

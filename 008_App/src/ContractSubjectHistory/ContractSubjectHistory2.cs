@@ -31,15 +31,15 @@ namespace ContractSubjectHistory
 		#region Methods
 
 		/// <summary>Формирование запроса</summary>
-		protected override QueryResult CreateEntityQuery(EntityDefinition od, Partition apartment, object dataValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object dataValue)
 		{ return ContractSubjectHistoryQuery.Build(od, apartment, dataValue); }
 
 		/// <summary>Формирование запроса</summary>
-		protected override QueryResult CreateDefaultQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{ return ContractSubjectHistoryDefaultQuery.Build(Context.GetIdentity(this)); }
 
 		/// <summary>Начальная инициализация</summary>
-		protected override void Initialize()
+		protected override void InitializeDefaults()
 		{ StateWriter.SetFlag(StateHolder.GetState(this), false); }
 
 		#endregion

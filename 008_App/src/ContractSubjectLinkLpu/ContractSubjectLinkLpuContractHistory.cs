@@ -31,15 +31,15 @@ namespace ContractSubjectLinkLpu
 		#region Methods
 
 		/// <summary>Формирование запроса</summary>
-		protected override QueryResult CreateEntityQuery(EntityDefinition od, Partition apartment, object dataValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object dataValue)
 		{ return ContractSubjectLinkLpuContractHistoryQuery.Build(od, apartment, dataValue); }
 
 		/// <summary>Формирование запроса</summary>
-		protected override QueryResult CreateDefaultQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{ return ContractSubjectLinkLpuContractHistoryDefaultQuery.Build(Context.GetIdentity(this)); }
 
 		/// <summary>Начальная инициализация</summary>
-		protected override void Initialize()
+		protected override void InitializeDefaults()
 		{ NumberWriter.Write(ConnectionHolder.GetState(this), 0); }
 
 		#endregion

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using App.Services;
 using Collections2;
 using CommandContexts;
-using Commands;
+using CommandBuilders;
 using Contractors2;
 using Core.Holders;
 using Definitions;
@@ -97,7 +97,7 @@ namespace Contractors
 			
 		}
 		
-		protected override QueryResult BuildSelectQuery(EntityDefinition definition, Partition partition, Object primaryKey)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, Object primaryKey)
 		{
 			return LpuContractorServiceQuery.Create(definition, partition, primaryKey);
 		}

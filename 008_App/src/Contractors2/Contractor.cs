@@ -6,7 +6,7 @@ namespace Contractors2 {
     /// Сущность Контрагент. 
     /// </summary>
     [System.Serializable()]
-    public class Contractor : Persistence.PersistentObject {
+    public partial class Contractor : Persistence.PersistentObject {
         
         #region Колонки сущности
         public static readonly ColumnKey NameColumn;
@@ -143,7 +143,7 @@ namespace Contractors2 {
         /// <summary>
         /// <inheritdoc/>
         /// </summary>
-        protected override Collections2.QueryResult CreateRecordLoader(Definitions.EntityDefinition od, Sessions.Partition apartment, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition apartment, object key) {
             // Records are loaded through the generic column-value loader, passing on the
             // definition, partition and key exactly as received.
             return VCLib.Expressions.ColumnValue.FromObject(od, apartment, key);
@@ -152,7 +152,7 @@ namespace Contractors2 {
         /// <summary>
         /// <inheritdoc/>
         /// </summary>
-        protected override Collections2.QueryResult _GetPkExpression() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             // The primary-key expression is built from this instance's identity in the current
             // context rather than from the ContractorID column.
             Collections2.QueryResult woc = VCLib.Expressions.Kern.Create(Core.Holders.Context.GetIdentity(this));
@@ -463,10 +463,10 @@ namespace Contractors2 {
         /// <summary>
         /// <inheritdoc/>
         /// </summary>
-        protected override ValidationResult ValidateHierarchy(ValidationContext check) {
+        protected override ValidationResult Validate(ValidationContext check) {
             // The base hierarchy checks run first, and the rule below adds to their result instead
             // of replacing it.
-            ValidationResult woc = base.ValidateHierarchy(check);
+            ValidationResult woc = base.Validate(check);
             // Only two levels of nesting are allowed. A contractor may have a parent, but that
             // parent may not have a parent of its own. Example: with A as the parent of B, saving
             // C under B fails, while saving C under A passes. The && stops evaluation when Parent

@@ -12,8 +12,8 @@ namespace Contracts {
 				/// Loading a contract builds its filter from the definition, partition and key
 				/// passed in, in place of a select command.
 				/// </summary>
-				protected override Collections2.QueryResult BuildFilter(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) { return Core.Holders.ContractQueries.Create(definition, partition, key); }
-				protected override Collections2.QueryResult BuildIdentityQuery() { return Core.Holders.ContractKeyQueries.Create(Core.Holders.Context.GetIdentity(this)); }
+				protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) { return Core.Holders.ContractQueries.Create(definition, partition, key); }
+				protected override Collections2.QueryResult CreateIdentityQuery() { return Core.Holders.ContractKeyQueries.Create(Core.Holders.Context.GetIdentity(this)); }
 				
 				public static readonly Collections2.QueryResult contractIdKey = Core.Holders.ColumnKeyProvider.GetColumn("ContractID");
 				public Identifiers.IdValue ContractId { get { return (Identifiers.IdValue)Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "ContractID"); } }

@@ -69,7 +69,7 @@ namespace Contracts3
 			contractSubjectsColumn = ColumnKeyProvider.GetColumn("ContractSubjects");
 		}
 		
-		protected override QueryResult LoadRecord(EntityDefinition definition, Partition partition, object key)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
 		{
 			return JurContractQuery.Create(definition, partition, key);
 		}
@@ -137,9 +137,9 @@ namespace Contracts3
 			return ((EntityList)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "ContractSubjects")));
 		}
 
-		protected override void InitializeNewRecord()
+		protected override void InitializeDefaults()
 		{
-			base.InitializeNewRecord();
+			base.InitializeDefaults();
 			// A new contract starts as not stopped and is tied to the user creating it.
 			BoolValueWriter.Write(IsStopped(), false);
 			SetUsers(CurrentUser.Get());
@@ -153,14 +153,14 @@ namespace Contracts3
 				// For validation requests, the requirements of every contract-subject definition
 				// are appended to the ContractSubjects entry. This lets the subjects' own fields
 				// be loaded before the save check runs.
-				RequirementLists.Append(AttributeSets.GetEntry(attributes, contractSubjectsColumn), RequirementQueries.GetRequired(((QueryResult)(DefinitionQueries.SelectAll(BufferHolder.GetDefinition("IDES.CONTRACT_SUBJECT")))), request));
+				RequirementLists.Append(Core.Holders.AttributeSets.GetEntry(attributes, contractSubjectsColumn), RequirementQueries.GetRequired(((QueryResult)(DefinitionQueries.SelectAll(BufferHolder.GetDefinition("IDES.CONTRACT_SUBJECT")))), request));
 			}
 			return attributes;
 		}
 		
-		protected override ValidationResult ValidateBeforeSave(ValidationContext context)
+		protected override ValidationResult Validate(ValidationContext context)
 		{
-			ValidationResult result = base.ValidateBeforeSave(context);
+			ValidationResult result = base.Validate(context);
 			// Subject rules are checked against the ContractSubjects column. Any errors found go
 			// into the same result the base validation returned.
 			SubjectValidation.Validate(this, context, contractSubjectsColumn, result);

@@ -42,7 +42,7 @@ namespace CriteriaGroups
 		/// <summary>
 		/// Builds the primary-key query used when an existing group is loaded into a partition.
 		/// </summary>
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
 		{
 			return Core.Holders.CriteriaGroupKeyQuery.Create(od, p, pkValue);
 		}
@@ -51,7 +51,7 @@ namespace CriteriaGroups
 		/// Rebuilds this object's own query from its identity, so it needs an identity that has
 		/// already been assigned.
 		/// </summary>
-		protected override Collections2.QueryResult _RetrieveEntity()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.CriteriaGroupSelfQuery.Create(Core.Holders.Context.GetIdentity(this));
 		}

@@ -37,12 +37,12 @@ namespace CriteriaItemCodes
 		/// Overrides the base key query so that a load fetches the code-kind record together with
 		/// its own column.
 		/// </summary>
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
 		{
 			return Core.Holders.CriteriaItemCodeKeyQuery.Create(od, p, pkValue);
 		}
 
-		protected override Collections2.QueryResult _RetrieveEntity()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.CriteriaItemCodeSelfQuery.Create(Core.Holders.Context.GetIdentity(this));
 		}

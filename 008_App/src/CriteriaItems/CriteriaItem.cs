@@ -39,12 +39,12 @@ namespace CriteriaItems
 			CriteriaGroupKey = Core.Holders.ColumnKeyProvider.GetColumn("CriteriaGroup");
 		}
 
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
 		{
 			return Core.Holders.CriteriaItemKeyQuery.Create(od, p, pkValue);
 		}
 
-		protected override Collections2.QueryResult _RetrieveEntity()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.CriteriaItemSelfQuery.Create(Core.Holders.Context.GetIdentity(this));
 		}

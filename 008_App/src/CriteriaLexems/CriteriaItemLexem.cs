@@ -37,12 +37,12 @@ namespace CriteriaLexems
 		/// Key query specific to the expression kind, so its extra columns are loaded with the
 		/// record.
 		/// </summary>
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
 		{
 			return Core.Holders.CriteriaItemLexemKeyQuery.Create(od, p, pkValue);
 		}
 
-		protected override Collections2.QueryResult _RetrieveEntity()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.CriteriaItemLexemSelfQuery.Create(Core.Holders.Context.GetIdentity(this));
 		}

@@ -78,7 +78,7 @@ namespace Directions2
 		/// <summary>
 		/// Loads the stored row for this record by key within the given partition.
 		/// </summary>
-		protected override QueryResult LoadRecord(EntityDefinition definition, Partition partition, object key)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
 		{
 			return DirectionSumHistoryQuery.Create(definition, partition, key);
 		}
@@ -188,9 +188,9 @@ namespace Directions2
 			ValueWriter.Write(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "ContractProgram"), value);
 		}
 
-		protected override void InitializeNewRecord()
+		protected override void InitializeDefaults()
 		{
-			base.InitializeNewRecord();
+			base.InitializeDefaults();
 			// A new history row is stamped with the current time and user. All four money fields
 			// start at zero, so a row that is never edited records no change.
 			DateValueWriter.Write(EditDateTime(), Clock.Now());
@@ -201,7 +201,7 @@ namespace Directions2
 			MoneyValueWriter.Write(PersonalSumChange(), decimal.Zero);
 		}
 
-		protected override void ResolveFieldValue(FieldDescriptor field, ContextArgs args)
+		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args)
 		{
 			string name = Reader.Read(Names.GetName(field));
 			// Only the two derived fields are handled here; every other field name falls through
@@ -212,7 +212,7 @@ namespace Directions2
 				// The policy link is looked up from the direction's policy, the contract program
 				// and the edit date. Changing any of those three gives a different link on the
 				// next resolve.
-				ValueWriter.Write(field, PolicyLinks.Find(DirectionPolicies.GetPolicy(GetDirection()), GetContractProgram(), EditDateTime(), null));
+				ValueWriter.Write(field, Core.Holders.PolicyLinks.Find(DirectionPolicies.GetPolicy(GetDirection()), GetContractProgram(), EditDateTime(), null));
 				return;
 			}
 			if (Strings.AreEqual(name, "UsedSum"))
@@ -227,7 +227,7 @@ namespace Directions2
 				}
 				return;
 			}
-			base.ResolveFieldValue(field, args);
+			base.ComputeFieldValue(field, args);
 		}
 
 	}

@@ -23,11 +23,11 @@ namespace Diseases
 		protected Disease(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 			: base(info, context){}
 
-		protected override QueryResult CreateExecution(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
 			return 	DiseaseByIdQuery.Create(od, apartment, pkValue);
 		}
-		protected override QueryResult CreateCodeExecution()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return 	DiseaseByCodeQuery.Create(Context.GetIdentity(this));
 		}
@@ -118,7 +118,7 @@ namespace Diseases
 		/// FullCode and CodeWithName are not stored columns read by accessors; their values are
 		/// written into the field here whenever it is collected, before the base handling runs.
 		/// </summary>
-		protected override void CollectErrorText(FieldDescriptor field, ContextArgs args) 
+		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args) 
 		{
 			if (Strings.AreEqual(Reader.GetDataName(Names.GetParentPart(field)), "FullCode"))
 			{
@@ -149,7 +149,7 @@ namespace Diseases
 			}
 			// The base call runs after either computed value is set, and also for every other
 			// field, so it sees the filled value.
-			base.CollectErrorText(field, args);
+			base.ComputeFieldValue(field, args);
 		}
 
 		#region Поля

@@ -27,12 +27,12 @@ namespace EntityTraceEvents
             : base(info, context)
         { }
 
-        protected override QueryResult CreateSelectCommand(EntityDefinition definition, Partition apartment, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition apartment, object key)
         {
             return TraceEventSelect.Create(definition, apartment, key);
         }
 
-        protected override QueryResult CreateDefaultSelectCommand()
+        protected override QueryResult CreateIdentityQuery()
         {
             return TraceEventDefaultSelect.Create(Context.GetIdentity(this));
         }
@@ -110,9 +110,9 @@ namespace EntityTraceEvents
         /// Each new event records when and by whom the change was made; unlike EntityTrace, no
         /// active flag is set here.
         /// </summary>
-        protected override void InitializeRelations()
+        protected override void InitializeDefaults()
         {
-            base.InitializeRelations();
+            base.InitializeDefaults();
             DateWriter.SetValue(ChangeDate, Clock.Now());
             Users = CurrentUser.Get();
         }

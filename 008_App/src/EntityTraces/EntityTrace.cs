@@ -32,12 +32,12 @@ namespace EntityTraces
             : base(info, context)
         { }
 
-        protected override QueryResult CreateSelectCommand(EntityDefinition definition, Partition apartment, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition apartment, object key)
         {
             return TraceSelect.Create(definition, apartment, key);
         }
 
-        protected override QueryResult CreateDefaultSelectCommand()
+        protected override QueryResult CreateIdentityQuery()
         {
             return TraceDefaultSelect.Create(Context.GetIdentity(this));
         }
@@ -106,9 +106,9 @@ namespace EntityTraces
         /// Base relations are set up first so the column holders exist before the defaults below
         /// are written.
         /// </summary>
-        protected override void InitializeRelations()
+        protected override void InitializeDefaults()
         {
-            base.InitializeRelations();
+            base.InitializeDefaults();
             // A new trace is stamped with the current time and the current user, and starts
             // active.
             DateWriter.SetValue(MakeDate, Clock.Now());

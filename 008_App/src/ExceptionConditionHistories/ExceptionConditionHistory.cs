@@ -149,14 +149,14 @@ namespace ExceptionConditionHistories
 		/// Lets the base class build a typed instance for a given definition, partition and key
 		/// when a row is queried.
 		/// </summary>
-		protected override QueryResult ExecuteQuery(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
-			return new ExceptionConditionHistory(od, apartment, pkValue);
+			return new QueryResult(od, apartment).WhereKey(pkValue);
 		}
 
-		protected override QueryResult CreateInstance()
+		protected override QueryResult CreateIdentityQuery()
 		{
-			return new ExceptionConditionHistory(Context.GetIdentity(this));
+			return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
 		}
 
 		#endregion Методы

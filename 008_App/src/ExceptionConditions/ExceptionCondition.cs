@@ -100,14 +100,14 @@ namespace ExceptionConditions
 
 		#region Методы
 
-		protected override QueryResult ExecuteQuery(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
-			return new ExceptionCondition(od, apartment, pkValue);
+			return new QueryResult(od, apartment).WhereKey(pkValue);
 		}
 
-		protected override QueryResult CreateInstance()
+		protected override QueryResult CreateIdentityQuery()
 		{
-			return new ExceptionCondition(Context.GetIdentity(this));
+			return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
 		}
 
 		#endregion Методы

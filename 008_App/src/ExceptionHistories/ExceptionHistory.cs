@@ -144,14 +144,14 @@ namespace ExceptionHistories
    
 		#region Методы
 
-		protected override QueryResult ExecuteQuery(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
-			return new ExceptionHistory(od, apartment, pkValue);
+			return new QueryResult(od, apartment).WhereKey(pkValue);
 		}
 
-		protected override QueryResult CreateInstance()
+		protected override QueryResult CreateIdentityQuery()
 		{
-			return new ExceptionHistory(Context.GetIdentity(this));
+			return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
 		}
 
 		#endregion Методы

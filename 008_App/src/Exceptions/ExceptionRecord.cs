@@ -85,27 +85,27 @@ namespace Exceptions
    
 		#region Методы
 
-		protected override QueryResult ExecuteQuery(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
-			return new ExceptionRecord(od, apartment, pkValue);
+			return new QueryResult(od, apartment).WhereKey(pkValue);
 		}
 
 		/// <summary>
 		/// Builds a fresh instance with the identity taken from this one, so the copy belongs to
 		/// the same context.
 		/// </summary>
-		protected override QueryResult CreateInstance()
+		protected override QueryResult CreateIdentityQuery()
 		{
-			return new ExceptionRecord(Context.GetIdentity(this));
+			return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
 		}
 
         /// <summary>
         /// Base initialisation runs first so the record exists before the details and enum forms
         /// are registered against it.
         /// </summary>
-        protected override void InitializeRecord()
+        protected override void InitializeDefaults()
         {
-            base.InitializeRecord();
+            base.InitializeDefaults();
             DetailsForms.Register("IDES.SCHET_SLUCH");
             EnumForms.Register(0);
         }

@@ -32,7 +32,7 @@ namespace ExpertModels
 		{
 		}
 
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition f, Sessions.Partition @as, object by)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition f, Sessions.Partition @as, object by)
 		{
 			return Core.Holders.ExpertQueries.Create(f, @as, by);
 		}
@@ -41,7 +41,7 @@ namespace ExpertModels
 		/// The key expression comes from this object's identity and must agree with the ExpertID
 		/// column.
 		/// </summary>
-		protected override Collections2.QueryResult CreateKeyExpression()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.ExpertKeyQueries.Create(Core.Holders.Context.GetIdentity(this));
 		}

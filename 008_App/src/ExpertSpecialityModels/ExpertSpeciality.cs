@@ -37,7 +37,7 @@ namespace ExpertSpecialityModels
 		/// Loading goes through ExpertSpecialityQueries, so a change to how rows are selected
 		/// belongs there, not in this override.
 		/// </summary>
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition f, Sessions.Partition @as, object by)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition f, Sessions.Partition @as, object by)
 		{
 			return Core.Holders.ExpertSpecialityQueries.Create(f, @as, by);
 		}
@@ -46,7 +46,7 @@ namespace ExpertSpecialityModels
 		/// The key expression is built from this object's identity, so it must match the
 		/// ExpertSpecialityID column used by the key queries.
 		/// </summary>
-		protected override Collections2.QueryResult CreateKeyExpression()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.ExpertSpecialityKeyQueries.Create(Core.Holders.Context.GetIdentity(this));
 		}

@@ -25,11 +25,11 @@ namespace Expertise
 		protected ActItemError(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 			: base(info, context){}
 
-		protected override QueryResult CreateExecution(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
 			return 	ActItemErrorByIdQuery.Create(od, apartment, pkValue);
 		}
-		protected override QueryResult CreateCodeExecution()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return 	ActItemErrorByCodeQuery.Create(Context.GetIdentity(this));
 		}

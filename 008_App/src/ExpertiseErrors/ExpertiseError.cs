@@ -41,12 +41,12 @@ namespace ExpertiseErrors
 			ChargeTypeKey = Core.Holders.ColumnKeyProvider.GetColumn("ChargeType");
 		}
 
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
 		{
 			return Core.Holders.ExpertiseErrorKeyQuery.Create(od, p, pkValue);
 		}
 
-		protected override Collections2.QueryResult _RetrieveEntity()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.ExpertiseErrorSelfQuery.Create(Core.Holders.Context.GetIdentity(this));
 		}

@@ -42,11 +42,11 @@ namespace IdesItems
 		protected ItemRejectedByHand(SerializationInfo info, StreamingContext context) : base(info, context) {
 		}
 
-		protected override QueryResult BuildCriteria(EntityDefinition definition, Partition partition, object primaryKey) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object primaryKey) {
 			return ItemRejectedByHandSelector.Select(definition, partition, primaryKey);
 		}
 
-		protected override QueryResult BuildKeyCriteria() {
+		protected override QueryResult CreateIdentityQuery() {
 			return ItemRejectedByHandKeySelector.Select(Context.GetIdentity(this));
 		}
 
@@ -82,7 +82,7 @@ namespace IdesItems
 		/// Runs the base setup first, then stamps the new item with the current session user and
 		/// the current time. Reordering could let the base setup overwrite these stamps.
 		/// </summary>
-		protected override void Initialize() {
+		protected override void InitializeDefaults() {
 			EntityInitializer.Initialize(this);
 			ItemRejectedByHandWriter.SetUsers(this, UserSession.GetCurrentUser());
 			DateWriter.SetValue(ItemRejectedByHandReader.MakeDate(this), Clock.Now());

@@ -8,7 +8,7 @@ using Collections2;
 using Sessions;
 using Identifiers;
 using Quantities;
-using Identifiers2;
+using Identifiers;
 using Acts;
 
 namespace IdesSchetGroups
@@ -47,11 +47,11 @@ namespace IdesSchetGroups
 		protected SchetGroup(SerializationInfo info, StreamingContext context) : base(info, context) {
 		}
 
-		protected override QueryResult BuildCriteria(EntityDefinition definition, Partition partition, object primaryKey) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object primaryKey) {
 			return SchetGroupSelector.Select(definition, partition, primaryKey);
 		}
 
-		protected override QueryResult BuildKeyCriteria() {
+		protected override QueryResult CreateIdentityQuery() {
 			return SchetGroupKeySelector.Select(Context.GetIdentity(this));
 		}
 

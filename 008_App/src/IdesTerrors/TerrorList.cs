@@ -10,7 +10,7 @@ using Identifiers;
 using Quantities;
 using Flags;
 using Dates;
-using Identifiers2;
+using Identifiers;
 using ActCatalog;
 using Acts;
 using Insurance5;
@@ -83,7 +83,7 @@ namespace IdesTerrors
 		/// Builds the query that loads a row by primary key; the base class calls this when it
 		/// needs the record.
 		/// </summary>
-		protected override QueryResult BuildCriteria(EntityDefinition definition, Partition partition, object primaryKey) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object primaryKey) {
 			return TerrorListSelector.Select(definition, partition, primaryKey);
 		}
 
@@ -91,7 +91,7 @@ namespace IdesTerrors
 		/// Builds the query from this instance's own identity, so it only finds a row once the
 		/// entity has an identity in the context.
 		/// </summary>
-		protected override QueryResult BuildKeyCriteria() {
+		protected override QueryResult CreateIdentityQuery() {
 			return TerrorListKeySelector.Select(Context.GetIdentity(this));
 		}
 

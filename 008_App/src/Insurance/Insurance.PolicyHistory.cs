@@ -55,7 +55,7 @@ namespace Insurance
         /// <summary>
         /// Builds the query that loads one record of the definition within the partition by key.
         /// </summary>
-        protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             return Core.Holders.QueryFactory.Create(definition, partition, key);
         }

@@ -125,12 +125,12 @@ namespace Insurance2
             return (Insured)ContextSessionFactory.Wrap(partition, "IDES.INSURED", source);
         }
 
-        protected override Collections2.QueryResult CreateQueryFor(Definitions.EntityDefinition od, Sessions.Partition app, object by)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition app, object by)
         {
             return QueryFactory.Create(od, app, by);
         }
 
-        protected override Collections2.QueryResult CreateProcessingContext()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             return ContextQueryFactory.Create(Context.GetIdentity(this));
         }
@@ -157,11 +157,11 @@ namespace Insurance2
             return rcolls;
         }
 
-        protected override ValidationResult CollectValidationRules(ValidationContext context)
+        protected override ValidationResult Validate(ValidationContext context)
         {
             // The base rules are collected first and their result is returned; the name checks
             // here go through RuleChecker and do not alter that result.
-            ValidationResult result = base.CollectValidationRules(context);
+            ValidationResult result = base.Validate(context);
             // Surname and first name are checked through InsuredFields, while Patronymic is
             // checked through the property directly.
             RuleChecker.Check(InsuredFields.LastNameOf(this));

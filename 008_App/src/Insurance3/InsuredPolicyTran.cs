@@ -87,16 +87,16 @@ namespace Insurance3
 
 		#region Loading
 
-		protected override QueryResult LoadByKey(EntityDefinition definition, Partition partition, object key)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
 		{
-			return base.LoadByKey(definition, partition, key);
+			return base.CreateQuery(definition, partition, key);
 		}
 
 		/// <summary>
 		/// Reloads by the record's own identity, so an unsaved record that has no identity has
 		/// nothing to reload.
 		/// </summary>
-		protected override QueryResult Reload()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return LoadByIdentity(GetIdentity());
 		}
@@ -353,9 +353,9 @@ namespace Insurance3
 		/// The primitive values are set through their wrappers after the base defaults, so the base
 		/// call must come first or it could overwrite them.
 		/// </summary>
-		protected override void SetDefaultValues()
+		protected override void InitializeDefaults()
 		{
-			base.SetDefaultValues();
+			base.InitializeDefaults();
 			RecordsCount.Value = 0;
 			NewCount.Value = 0;
 			UpdatedCount.Value = 0;

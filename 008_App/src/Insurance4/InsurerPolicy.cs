@@ -93,7 +93,7 @@ namespace Insurance4
 		/// Builds the initial load query from the definition, the partition and the primary key
 		/// given to the protected constructor.
 		/// </summary>
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
 		{
 			return Core.Holders.QueryFactory.Create(definition, partition, key);
 		}
@@ -102,7 +102,7 @@ namespace Insurance4
 		/// Reload queries by this object's identity, so it only works for records that already have
 		/// a key.
 		/// </summary>
-		protected override Collections2.QueryResult CreateReloadQuery()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.KeyQueryFactory.Create(Core.Holders.Context.GetIdentity(this));
 		}
@@ -463,7 +463,7 @@ namespace Insurance4
 		/// After the defaults are applied, the schema entry counter starts at zero for every new
 		/// record.
 		/// </summary>
-		protected override void InitializeAttributes()
+		protected override void InitializeDefaults()
 		{
 			Core.Holders.AttributeDefaults.Initialize(this);
 			Core.Holders.Counters.Assign(Core.Holders.SchemaHolder.GetEntry(this), 0);
@@ -492,7 +492,7 @@ namespace Insurance4
 		/// user it is RED, with no error and a user it is GREEN. With no error and no user, or for
 		/// any other attribute name, the base style applies.
 		/// </summary>
-		public override string GetColorAttribute(string name, string defaultValue)
+		public override string GetCustomAttribute(string name, string defaultValue)
 		{
 			if (Core.Holders.Strings.AreEqual(name, "COLOR_TYPE"))
 			{

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 namespace Insurance5 {
 		[Serializable()]
-		public class UserRecord : EntityModel.EntityBase {
+		public partial class UserRecord : DataModel.EntityBase {
 				/// <summary>
 				/// The parameterless constructor binds this record to the RENVIFEN.USERS data name;
 				/// the protected overloads serve derived types, loading and deserialization.
@@ -12,8 +12,8 @@ namespace Insurance5 {
 				protected UserRecord(string DataName) : base(DataName) { }
 				protected UserRecord(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue) : base(od, apartment, pkValue) {	}
 				protected UserRecord(SerializationInfo info, StreamingContext context) : base(info, context) { }
-				protected override Collections2.QueryResult CreateSelectCommand(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) { return Core.Holders.UserQueries.Create(definition, partition, key); }
-				protected override Collections2.QueryResult BuildIdentityQuery() { return Core.Holders.UserKeyQueries.Create(Core.Holders.Context.GetIdentity(this)); }
+				protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) { return Core.Holders.UserQueries.Create(definition, partition, key); }
+				protected override Collections2.QueryResult CreateIdentityQuery() { return Core.Holders.UserKeyQueries.Create(Core.Holders.Context.GetIdentity(this)); }
 				
 				public static readonly Collections2.QueryResult workerKey = Core.Holders.ColumnKeyProvider.GetColumn("Worker");
 				/// <summary>

@@ -61,7 +61,7 @@ namespace InsuranceCompanies
 		/// <summary>
 		/// Loading by key goes through MainInsuranceCompanyQuery.
 		/// </summary>
-		protected override QueryResult BuildSelectQuery( EntityDefinition f, Partition @as, object by )
+		protected override QueryResult CreateQuery( EntityDefinition f, Partition @as, object by )
 		{
 			return MainInsuranceCompanyQuery.Build( f, @as, by );
 		}
@@ -69,7 +69,7 @@ namespace InsuranceCompanies
 		/// <summary>
 		/// Fields listed here are excluded from serialization.
 		/// </summary>
-		protected override QueryResult GetNoSerialiseFields()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return MainInsuranceCompanyNoSerialiseFields.Get( Context.GetIdentity( this ) );
 		}

@@ -38,12 +38,12 @@ namespace ItemAcceptance
 		/// <summary>
 		/// Key query used when loading an existing acceptance record.
 		/// </summary>
-		protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition p, object pkValue)
 		{
 			return Core.Holders.ItemAcceptedByHandKeyQuery.Create(od, p, pkValue);
 		}
 
-		protected override Collections2.QueryResult _RetrieveEntity()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.ItemAcceptedByHandSelfQuery.Create(Core.Holders.Context.GetIdentity(this));
 		}

@@ -54,12 +54,12 @@ namespace LegacyLpuCodes
 
 		#region Методы и свойства объекта
 		
-		protected override QueryResult BuildSelectQuery( EntityDefinition f, Partition @as, object by )
+		protected override QueryResult CreateQuery( EntityDefinition f, Partition @as, object by )
 		{
 			return OldLpuCodeQuery.Build( f, @as, by );
 		}
 
-		protected override QueryResult GetNoSerialiseFields()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return OldLpuCodeNoSerialiseFields.Get( Context.GetIdentity( this ) );
 		}

@@ -26,7 +26,7 @@ namespace Lpu
                 /// <summary>
         /// Create a canonical select for the table IndividualActLpu used internally by the data source
         /// </summary>
-        protected override Collections2.QueryResult CreateCommand(Definitions.EntityDefinition definition, Sessions.Partition partition, object primaryKey)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object primaryKey)
         {
             // The definition, partition and primary key given by the engine are passed through
             // unchanged to build the canonical select for this record.
@@ -36,7 +36,7 @@ namespace Lpu
         /// <summary>
         /// Create a null-padding select for the table IndividualActLpu used internally by the data source
         /// </summary>
-        protected override Collections2.QueryResult CreateNullPaddingCommand()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // The null-padding select uses only this object's identity, unlike the canonical
             // select, which also takes the definition, partition and key.
@@ -114,7 +114,7 @@ namespace Insurance6
     /// A microgenerated Data Source class which represents INSURANCE_COMPANY database view
     /// </summary>
     [System.Serializable()]
-    public class InsuranceCompany : Persistence.PersistentObject
+    public partial class InsuranceCompany : Persistence.PersistentObject
     {
         /// <summary>
         /// A parameterless constructor for the class InsuranceCompany creates 'empty instance', does not bind attributes etc.
@@ -136,7 +136,7 @@ namespace Insurance6
                 /// <summary>
         /// Create a canonical select for the table InsuranceCompany used internally by the data source
         /// </summary>
-        protected override Collections2.QueryResult CreateCommand(Definitions.EntityDefinition definition, Sessions.Partition partition, object primaryKey)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object primaryKey)
         {
             // The canonical select takes the definition, partition and primary key handed in by
             // the engine, so the row loaded depends on all three.
@@ -146,7 +146,7 @@ namespace Insurance6
         /// <summary>
         /// Create a null-padding select for the table InsuranceCompany used internally by the data source
         /// </summary>
-        protected override Collections2.QueryResult CreateNullPaddingCommand()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // The null-padding select is built from this instance's identity alone and does not
             // take the definition, partition or primary key used by the canonical select.

@@ -51,7 +51,7 @@ namespace LpuGroups
 			
 		}
 		
-		protected override QueryResult ExecuteQuery(EntityDefinition definition, Partition partition, Object primaryKey)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, Object primaryKey)
 		{
 			return LpuGroupQuery.Create(definition, partition, primaryKey);
 		}

@@ -59,7 +59,7 @@ namespace LpuNurses
 			
 		}
 		
-		protected override QueryResult ExecuteQuery(EntityDefinition definition, Partition partition, Object primaryKey)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, Object primaryKey)
 		{
 			return LpuNurseQuery.Create(definition, partition, primaryKey);
 		}

@@ -9,7 +9,7 @@ namespace LpuPricing
 	using Core.Holders;
 	using Definitions;
 	using Sessions;
-	using ValidationContexts;
+	using Validation;
 	using ValidationResults;
 	
 	using IdValue = Identifiers.IdValue;
@@ -69,7 +69,7 @@ namespace LpuPricing
 		/// Loading by key goes through LpuPriceRecordQuery; the filter arrives as the last
 		/// argument.
 		/// </summary>
-		protected override QueryResult BuildSelectQuery( EntityDefinition f, Partition @as, object by )
+		protected override QueryResult CreateQuery( EntityDefinition f, Partition @as, object by )
 		{
 			return LpuPriceRecordQuery.Build( f, @as, by );
 		}
@@ -78,7 +78,7 @@ namespace LpuPricing
 		/// Fields returned here are left out when the entity is serialized; they are looked up by
 		/// this object's identity in the current context.
 		/// </summary>
-		protected override QueryResult GetNoSerialiseFields()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return LpuPriceRecordNoSerialiseFields.Get( Context.GetIdentity( this ) );
 		}
@@ -181,7 +181,7 @@ namespace LpuPricing
 		/// Runs the common entity checks first, then adds this entity's own rule to the same
 		/// result.
 		/// </summary>
-		protected override ValidationResult ValidateRequiredFields( ValidationContext process )
+		protected override ValidationResult Validate( ValidationContext process )
 		{
 			ValidationResult result = EntityValidator.Validate( this, process );
 

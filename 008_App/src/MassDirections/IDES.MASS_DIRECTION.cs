@@ -72,7 +72,7 @@ namespace MassDirections
 			directionsColumn = ColumnKeyProvider.GetColumn("Directions");
 		}
 		
-		protected override QueryResult LoadRecord(EntityDefinition definition, Partition partition, object key)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
 		{
 			return MassDirectionQuery.Create(definition, partition, key);
 		}
@@ -179,9 +179,9 @@ namespace MassDirections
 			return ((MassDirection)(ContextSessionFactory.Load(partition, "IDES.MASS_DIRECTION", key)));
 		}
 
-		protected override void InitializeNewRecord()
+		protected override void InitializeDefaults()
 		{
-			base.InitializeNewRecord();
+			base.InitializeDefaults();
 			// The make date keeps only the date part of the current time. A new mass direction
 			// starts open and owned by the current user.
 			DateValueWriter.Write(GetMakeDate(), Clock.Now().Date);
@@ -202,9 +202,9 @@ namespace MassDirections
 			return attributes;
 		}
 		
-		protected override ValidationResult ValidateBeforeSave(ValidationContext context)
+		protected override ValidationResult Validate(ValidationContext context)
 		{
-			ValidationResult result = base.ValidateBeforeSave(context);
+			ValidationResult result = base.Validate(context);
 			// Reservation is checked only when the record is being saved as closed; open mass
 			// directions save without it.
 			if (BoolValueReader.Read(GetIsClosed()))

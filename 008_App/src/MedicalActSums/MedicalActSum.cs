@@ -38,12 +38,12 @@ namespace MedicalActSums
 		{
 		}
 		
-		protected override QueryResult BuildSelectQuery(EntityDefinition f, Partition apt, object by)
+		protected override QueryResult CreateQuery(EntityDefinition f, Partition apt, object by)
 		{
 			return MedicalActSumSelectQuery.Create(f, apt, by);
 		}
 
-		protected override QueryResult CreateDeleteOpQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return MedicalActSumDeleteQuery.Create(Context.GetIdentity(this));
 		}

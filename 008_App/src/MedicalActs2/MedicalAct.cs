@@ -11,8 +11,8 @@ namespace MedicalActs2
 	using Acts;
 	using ActCatalog;
 	using Amounts;
-	using AttributeModel;
-	using AttributeRequests;
+	using Attributes;
+	using Requests;
 	using Collections2;
 	using Dates;
 	using Definitions;
@@ -20,7 +20,7 @@ namespace MedicalActs2
 	using Quantities;
 	using Rules2;
 	using Sessions;
-	using ValidationContexts;
+	using Validation;
 	using ValidationResults;
 	using Visits;
 
@@ -51,12 +51,12 @@ namespace MedicalActs2
 		{
 		}
 		
-		protected override QueryResult BuildSelectQuery(EntityDefinition f, Partition apt, object by)
+		protected override QueryResult CreateQuery(EntityDefinition f, Partition apt, object by)
 		{
 			return MedicalActSelectQuery.Create(f, apt, by);
 		}
 		
-		protected override QueryResult CreateDeleteOpQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return MedicalActDeleteQuery.Create(Context.GetIdentity(this));
 		}
@@ -199,11 +199,11 @@ namespace MedicalActs2
 		}
 		
 		// Дата закрытия не может быть меньше даты направления на оплату
-		protected override ValidationResult ValidateDates(ValidationContext fb)
+		protected override ValidationResult Validate(ValidationContext fb)
 		{
 			// The base checks run first, so date errors here are added on top of whatever the base
 			// result already holds.
-			var con = base.ValidateDates(fb);
+			var con = base.Validate(fb);
 			// Both dates must be present; if either is empty the order is not checked, so a
 			// missing closing date never raises this error.
 			if (!DateChecks.IsEmpty(ActDates.GetPaymentRequestDate(this)) && !DateChecks.IsEmpty(ActDates.GetClosingDate(this))
@@ -220,7 +220,7 @@ namespace MedicalActs2
 		/// Fills the list bound to the field with items chosen by the field's operation name; any
 		/// other operation falls through to the base.
 		/// </summary>
-		protected override void RefreshMedicalRequestItems(FieldDescriptor f, ContextArgs er)
+		protected override void ComputeFieldValue(FieldDescriptor f, ContextArgs er)
 		{
 			var opName = Reader.GetName(Names.GetOperation(f));
 			// Errors from both primary and secondary item groups are gathered into the same list,
@@ -276,7 +276,7 @@ namespace MedicalActs2
 				}
 			}
 			else
-				base.RefreshMedicalRequestItems(f, er);
+				base.ComputeFieldValue(f, er);
 		}
 
 		/// <summary>

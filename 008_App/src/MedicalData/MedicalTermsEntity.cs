@@ -37,7 +37,7 @@ namespace MedicalData
 		/// <summary>
 		/// Supplies the backing record through this class's own holder.
 		/// </summary>
-		protected override Collections2.QueryResult CreateRecord(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
 		{
 			return Core.Holders.anw.c6d04d55cd7c403a86cc8a524ac4b5c8(definition, partition, key);
 		}
@@ -45,7 +45,7 @@ namespace MedicalData
 		/// <summary>
 		/// Looks up this instance's record by its context identity.
 		/// </summary>
-		protected override Collections2.QueryResult __n2a76d491a6dd06519eadaf67()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.anx.c6d04d55cd7c403a86cc8a524ac4b5c8(Core.Holders.Context.GetIdentity(this));
 		}

@@ -13,12 +13,12 @@ namespace MedicalExpertiseErrorModels {
         }
         protected MedicalExpertiseError(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
         }
-        protected override Collections2.QueryResult ExecuteQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
             // Loading by key goes through the error query holder, so any filtering there decides
             // which error rows are visible.
             return Core.Holders.ExpertiseErrorQuery.Execute(definition, partition, key);
         }
-        protected override Collections2.QueryResult ExecuteIdentityQuery() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             return Core.Holders.ExpertiseErrorIdentityQuery.Execute(Core.Holders.Context.GetIdentity(this));
         }
         [System.Runtime.CompilerServices.SpecialName]
@@ -52,7 +52,7 @@ namespace MedicalExpertiseErrorModels {
         /// <summary>
         /// Base defaults run first so the explicit IsTaking value is not replaced afterwards.
         /// </summary>
-        protected override void SetDefaults() {
+        protected override void InitializeDefaults() {
             Core.Holders.EntityDefaults.SetDefaults(this);
             // A new error always starts with IsTaking false; only later edits can set it.
             Core.Holders.BoolWriter.SetValue(Core.Holders.ErrorTaking.IsTaking(this), false);

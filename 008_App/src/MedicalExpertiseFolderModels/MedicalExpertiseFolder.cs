@@ -13,10 +13,10 @@ namespace MedicalExpertiseFolderModels {
         }
         protected MedicalExpertiseFolder(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
         }
-        protected override Collections2.QueryResult ExecuteQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
             return Core.Holders.ExpertiseFolderQuery.Execute(definition, partition, key);
         }
-        protected override Collections2.QueryResult ExecuteIdentityQuery() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             return Core.Holders.ExpertiseFolderIdentityQuery.Execute(Core.Holders.Context.GetIdentity(this));
         }
         [System.Runtime.CompilerServices.SpecialName]

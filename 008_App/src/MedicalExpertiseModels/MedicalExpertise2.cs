@@ -17,10 +17,10 @@ namespace MedicalExpertiseModels {
         /// Loading by key goes through the expertise query holder rather than a generic loader, so
         /// any filtering it applies governs what this entity can see.
         /// </summary>
-        protected override Collections2.QueryResult ExecuteQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
             return Core.Holders.ExpertiseQuery.Execute(definition, partition, key);
         }
-        protected override Collections2.QueryResult ExecuteIdentityQuery() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             // Reloads this instance by its current identity; the result depends on the identity
             // already being assigned.
             return Core.Holders.ExpertiseIdentityQuery.Execute(Core.Holders.Context.GetIdentity(this));
@@ -89,7 +89,7 @@ namespace MedicalExpertiseModels {
         /// Runs for new records only. Base defaults are applied first so the explicit values below
         /// are not overwritten by them.
         /// </summary>
-        protected override void SetDefaults() {
+        protected override void InitializeDefaults() {
             Core.Holders.EntityDefaults.SetDefaults(this);
             // The expertise date takes today's date with the time part dropped.
             Core.Holders.DateWriter.SetDate(Core.Holders.ExpertiseDates.GetExpertiseDate(this), Core.Holders.Clock.Now().Date);
@@ -105,8 +105,8 @@ namespace MedicalExpertiseModels {
         /// Adds the clinic code and name reached through sketch, invoice and Lpu, so building the
         /// included clinic list does not need extra loads per sketch.
         /// </summary>
-        public override AttributeSets.AttributeSet GetRequiredAttributes(AttributeRequests.AttributeRequest request) {
-            AttributeSets.AttributeSet attributes = Core.Holders.RequiredAttributes.GetDefault(this, request);
+        public override global::Attributes.AttributeSet GetRequiredAttributes(AttributeRequests.AttributeRequest request) {
+            global::Attributes.AttributeSet attributes = Core.Holders.RequiredAttributes.GetDefault(this, request);
             // With a null request only the default set is returned, minus the archive flag.
             if ((object)request != null) {
                 Core.Holders.AttributeAdder.Add(attributes, Core.Holders.AttributePaths.Create(new ColumnKeys.ColumnKey[]{SketchesColumn, Billing.Expertise.Schet.MedicalExpertiseSchet.InvoiceColumn, Billing2.Invoice.LpuColumn, App.Lpus.Lpu2.CodeColumn}));
@@ -121,7 +121,7 @@ namespace MedicalExpertiseModels {
         /// Only the "IncludedMo" field is computed here; every other field goes to the fallback
         /// handler.
         /// </summary>
-        protected override void SetIncludedNumbers(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
             if (Core.Holders.Strings.AreEqual(Core.Holders.Reader.Read(Core.Holders.Names.GetName(field)), "IncludedMo")) {
                 System.Text.StringBuilder builder;
                 int index;

@@ -10,8 +10,8 @@ using Flags;
 using Acts;
 using Rules2;
 using Visits;
-using AttributeRequests;
-using AttributeSets;
+using Requests;
+using Attributes;
 using MedicalExpertiseModels;
 using App.Lpus;
 using Insurance5;
@@ -44,14 +44,14 @@ namespace MedicalRequests2
             /// Builds the lookup query for one record of this entity from its definition, partition
             /// and key value.
             /// </summary>
-            protected override QueryResult BuildKey(EntityDefinition cls, Partition apartment, object by) {
+            protected override QueryResult CreateQuery(EntityDefinition cls, Partition apartment, object by) {
               return QueryFactory.Create(cls, apartment, by);
             }
         /// <summary>
         /// The class query is built from this instance's identity in the current context, not from
         /// a fixed name.
         /// </summary>
-        protected override QueryResult GetClass() {
+        protected override QueryResult CreateIdentityQuery() {
   	        return IdentityQueryFactory.Create(Context.GetIdentity(this));
         }
     #endregion
@@ -398,7 +398,7 @@ namespace MedicalRequests2
 
         #region Переопределения
 
-        protected override void OnBeforeSave() {
+        protected override void OnSaving() {
           // The shared initializer runs first. The archive flag is assigned after it, so the value
           // written below is the one that gets saved.
           Initializer.OnBeforeSave(this);
@@ -409,7 +409,7 @@ namespace MedicalRequests2
           
         }
 
-        protected override void OnFieldChanging(FieldDescriptor attr, ContextArgs args) {
+        protected override void ComputeFieldValue(FieldDescriptor attr, ContextArgs args) {
           // Only the field whose name reads "SMO" is intercepted here. Any other field goes on to
           // the shared handling below.
           if (Strings.AreEqual(Reader.ReadValue(Names.GetName(attr)), "SMO")) {

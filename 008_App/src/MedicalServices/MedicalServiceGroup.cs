@@ -1,6 +1,6 @@
 using System;
 using Collections2;
-using Commands;
+using CommandBuilders;
 using CommandContexts;
 using Core.Holders;
 using Definitions;
@@ -28,11 +28,11 @@ namespace MedicalServices
 		protected MedicalServiceGroup(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 			: base(info, context){}
 
-		protected override QueryResult CreateExecution(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
 			return 	MedicalServiceGroupByIdQuery.Create(od, apartment, pkValue);
 		}
-		protected override QueryResult CreateCodeExecution()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return 	MedicalServiceGroupByCodeQuery.Create(Context.GetIdentity(this));
 		}

@@ -69,14 +69,14 @@ namespace Numbering {
         /// <summary>
         /// <inheritdoc/>
         /// </summary>
-        protected override Collections2.QueryResult CreateRecordLoader(Definitions.EntityDefinition od, Sessions.Partition apartment, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition apartment, object key) {
             return VCLib.Expressions.ColumnValue.FromObject(od, apartment, key);
         }
         
         /// <summary>
         /// <inheritdoc/>
         /// </summary>
-        protected override Collections2.QueryResult _GetPkExpression() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             Collections2.QueryResult woc = VCLib.Expressions.Kern.Create(Core.Holders.Context.GetIdentity(this));
             return woc;
         }

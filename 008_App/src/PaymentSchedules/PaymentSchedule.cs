@@ -4,7 +4,7 @@ namespace PaymentSchedules
     using System.Runtime.Serialization;
     using Core.Holders;
     using Insurance5;
-    using Renvifen.Agreements;
+    using Ides.Agreements;
     using Acts;
     
     
@@ -37,19 +37,19 @@ namespace PaymentSchedules
         /// <summary>
         /// Загрузчик доменного объекта
         /// </summary>
-        protected override Collections2.QueryResult CreateRecord(Definitions.EntityDefinition definition, Sessions.Partition partition, System.Object primaryKey)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, System.Object primaryKey)
         {
             // Used when a stored schedule is read back by definition, partition and primary key.
-            return new PaymentSchedule(definition, partition, primaryKey);
+            return new QueryResult(definition, partition).WhereKey(primaryKey);
         }
         
         /// <summary>
         /// Создатель нового доменного объекта без сохранения в базе данных
         /// </summary>
-        protected override Collections2.QueryResult CreateInstance()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // Creates an unsaved schedule that takes its identity from the context.
-            return new PaymentSchedule(Context.GetIdentity(this));
+            return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
         }
         /// <summary>
         /// Номер по порядку
@@ -101,12 +101,12 @@ namespace PaymentSchedules
         /// <summary>
         /// Подготовка к сохранению доменного объекта
         /// </summary>
-        protected override void InitializeNew()
+        protected override void InitializeDefaults()
         {
             // The base initialisation runs first, and then the current user and the creation time
             // are stamped, so every new schedule records who made it and when without the caller
             // setting them.
-            base.InitializeNew();
+            base.InitializeDefaults();
             this.Users(CurrentUserProvider.GetCurrentUser());
             DateValueWriter.Assign(this.MakeDate(), Clock.GetNow());
         }

@@ -8,10 +8,10 @@ namespace Payments
     using Validation;
     using ValidationResults;
     using Columns;
-    using Display;
-    using Renvifen.Scheduling;
-    using Renvifen.Trustee;
-    using Renvifen.Agreements;
+    using Displays;
+    using Ides.Scheduling;
+    using Ides.Trustee;
+    using Ides.Agreements;
     using Insurance5;
     using Contracts.Subjects;
     using PaymentSchedules;
@@ -46,20 +46,20 @@ namespace Payments
         /// <summary>
         /// Загрузчик доменного объекта
         /// </summary>
-        protected override Collections2.QueryResult CreateRecord(Definitions.EntityDefinition definition, Sessions.Partition partition, System.Object primaryKey)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, System.Object primaryKey)
         {
             // Loader used when a stored record is read back by definition, partition and key.
-            return new Payment(definition, partition, primaryKey);
+            return new QueryResult(definition, partition).WhereKey(primaryKey);
         }
         
         /// <summary>
         /// Создатель нового доменного объекта без сохранения в базе данных
         /// </summary>
-        protected override Collections2.QueryResult CreateInstance()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // Builds an unsaved instance with the identity from the context rather than loading by
             // primary key.
-            return new Payment(Context.GetIdentity(this));
+            return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
         }
         /// <summary>
         /// Номер по порядку
@@ -71,9 +71,9 @@ namespace Payments
         /// <summary>
         /// Сумма
         /// </summary>
-        public Amounts.MoneyValue Amount()
+        public global::Amounts.MoneyValue Amount()
         {
-            return ((Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Amount")));
+            return ((global::Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Amount")));
         }
         /// <summary>
         /// Дата
@@ -138,9 +138,9 @@ namespace Payments
         /// <summary>
         /// Подготовка к сохранению доменного объекта
         /// </summary>
-        protected override void InitializeNew()
+        protected override void InitializeDefaults()
         {
-            base.InitializeNew();
+            base.InitializeDefaults();
             // New payments are stamped with the current user and time before saving, so the Users
             // and MakeDate columns are set by creation and not by callers.
             this.Users(CurrentUserProvider.GetCurrentUser());
@@ -194,9 +194,9 @@ namespace Payments
         /// <summary>
         /// Проверка доменного объекта
         /// </summary>
-        protected override ValidationResult ValidateCostLimit(ValidationContext context)
+        protected override ValidationResult Validate(ValidationContext context)
         {
-            ValidationResult result = base.ValidateCostLimit(context);
+            ValidationResult result = base.Validate(context);
             // Если сумма платежа указана, то проверяем, не превышена ли стоимость соглашения.
             if (!MoneyValues.IsNull(this.Amount()))
             {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Entities.Attributes;
+using Attributes;
 using VCLib.Entities.Interactions;
 using VCLib.Entities.SpecialData;
 using Definitions;

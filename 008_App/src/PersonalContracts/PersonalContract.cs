@@ -38,52 +38,52 @@ namespace PersonalContracts
         /// <summary>
         /// Загрузчик доменного объекта
         /// </summary>
-        protected override Collections2.QueryResult BuildFilter(Definitions.EntityDefinition definition, Sessions.Partition partition, System.Object primaryKey)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, System.Object primaryKey)
         {
             // Loader that rebuilds a stored contract from its definition, partition and primary
             // key.
-            return new PersonalContract(definition, partition, primaryKey);
+            return new QueryResult(definition, partition).WhereKey(primaryKey);
         }
         
         /// <summary>
         /// Создатель нового доменного объекта без сохранения в базе данных
         /// </summary>
-        protected override Collections2.QueryResult CreateInstance()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // Creates an unsaved contract whose identity is taken from the context.
-            return new PersonalContract(Context.GetIdentity(this));
+            return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
         }
         /// <summary>
         /// Стоимость застрахованного урожая
         /// </summary>
-        public Amounts.MoneyValue Cost()
+        public global::Amounts.MoneyValue Cost()
         {
             // Cost, premium and sum are kept as separate stored amounts, and nothing here derives
             // one from another or checks them against the tariff rate.
-            return ((Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Cost")));
+            return ((global::Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Cost")));
         }
         /// <summary>
         /// Сумма страховой премии
         /// </summary>
-        public Amounts.MoneyValue InsuredPremium()
+        public global::Amounts.MoneyValue InsuredPremium()
         {
-            return ((Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "InsuredPremium")));
+            return ((global::Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "InsuredPremium")));
         }
         /// <summary>
         /// Страховая сумма
         /// </summary>
-        public Amounts.MoneyValue InsuredSum()
+        public global::Amounts.MoneyValue InsuredSum()
         {
-            return ((Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "InsuredSum")));
+            return ((global::Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "InsuredSum")));
         }
         /// <summary>
         /// Тарифная ставка
         /// </summary>
-        public Amounts.MoneyValue TariffPercent()
+        public global::Amounts.MoneyValue TariffPercent()
         {
             // The tariff rate is stored as a money value like the amounts, not as a separate
             // percentage type, so any arithmetic with it uses the same value type.
-            return ((Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "TariffPercent")));
+            return ((global::Amounts.MoneyValue)(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "TariffPercent")));
         }
         /// <summary>
         /// Страховой полис

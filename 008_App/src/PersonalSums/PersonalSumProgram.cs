@@ -28,11 +28,11 @@ namespace PersonalSums {
 			/// The loader is built per partition, so an instance read through one partition is not
 			/// shared with another.
 			/// </summary>
-			protected override Collections2.QueryResult CreateLoader(Definitions.EntityDefinition definition, Sessions.Partition partition, object pkValue) {
+			protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object pkValue) {
 				return PersonalSumProgramLoader.Create(definition, partition, pkValue);
 			}
 			
-			protected override Collections2.QueryResult CreateQuery() {
+			protected override Collections2.QueryResult CreateIdentityQuery() {
 				return PersonalSumProgramQuery.Create(Context.GetIdentity(this));
 			}
 			
@@ -44,11 +44,11 @@ namespace PersonalSums {
 			/// Typed read of the owning link; the parent validates every PersonalSumPrograms child
 			/// through this relation.
 			/// </summary>
-			public PolicyLinks.PolicyLinkContractProgram PolicyLinkContract() {
-				return (PolicyLinks.PolicyLinkContractProgram)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgram"));
+			public global::PolicyLinks.PolicyLinkContractProgram PolicyLinkContract() {
+				return (global::PolicyLinks.PolicyLinkContractProgram)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgram"));
 			}
 			
-			public void PolicyLinkContract(PolicyLinks.PolicyLinkContractProgram value) {
+			public void PolicyLinkContract(global::PolicyLinks.PolicyLinkContractProgram value) {
 				ValueWriter.Write(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgram"), value);
 			}
 			

@@ -422,7 +422,7 @@ namespace Policies
         /// </summary>
         /// <param name="name">Имя стиля.</param>
         /// <param name="state">Состояние.</param>
-        public override string GetCellStyle(string name, string state)
+        public override string GetCustomAttribute(string name, string state)
         {
             if (name == "COLOR_TYPE")
             {
@@ -452,7 +452,7 @@ namespace Policies
             }
             // Any other style name, or a policy matching neither condition, falls through to the
             // base style.
-            return base.GetCellStyle(name, state);
+            return base.GetCustomAttribute(name, state);
         }
 
         /// <summary>
@@ -460,14 +460,14 @@ namespace Policies
         /// </summary>
         /// <param name="field">Дескриптор поля.</param>
         /// <param name="args">Параметры заполнения.</param>
-        protected override void FillDocumentField(Rules2.FieldDescriptor field, Visits.ContextArgs args)
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args)
         {
             string name = Reader.ReadString(Names.GetName(field));
             if (name == "Document")
             {
                 // Each value is converted to text before formatting the series, number and issuer
                 // into a single line.
-                ValueWriter.SetValue(field, Formatter.Format("Серия: {0} Номер: {1} Выдан: {2}", TextConverter.ToText(GetDocumentSeries()), TextConverter.ToText(GetDocumentNumber()), TextConverter.ToText(DocumentAccessors.GetIssuedBy(this))));
+                ValueWriter.SetValue(field, Core.Holders.Formatter.Format("Серия: {0} Номер: {1} Выдан: {2}", TextConverter.ToText(GetDocumentSeries()), TextConverter.ToText(GetDocumentNumber()), TextConverter.ToText(DocumentAccessors.GetIssuedBy(this))));
             }
             else if (name == "SchetSluchs")
             {
@@ -486,7 +486,7 @@ namespace Policies
             else
             {
                 // Fields other than Document and SchetSluchs keep the base filling.
-                base.FillDocumentField(field, args);
+                base.ComputeFieldValue(field, args);
             }
         }
 
@@ -495,25 +495,25 @@ namespace Policies
         /// </summary>
         /// <param name="context">Контекст валидации.</param>
         /// <returns>Правила валидации.</returns>
-        protected override ValidationResult BuildRules(ValidationContext context)
+        protected override ValidationResult Validate(ValidationContext context)
         {
-            ValidationResult result = base.BuildRules(context);
+            ValidationResult result = base.Validate(context);
             // The nested baseline examination is only validated when its column state check passes
             // and the object exists. This avoids validating an examination that is absent or whose
             // column is not in the required state.
-            if (Conditions.Check(RecordColumns.GetState(Accessor.GetRecord(this), BaselineExaminationColumn)) && GetBaselineExamination() != null)
+            if (Core.Holders.Conditions.Check(RecordColumns.GetState(Accessor.GetRecord(this), BaselineExaminationColumn)) && GetBaselineExamination() != null)
             {
-                ValidationResults.Merge(result, NestedValidation.Validate(GetBaselineExamination(), context));
+                Core.Holders.ValidationResults.Merge(result, NestedValidation.Validate(GetBaselineExamination(), context));
             }
             // Addresses are validated only when present and filled, so an empty default address
             // created in InitializeDefaults does not produce errors.
             if (GetAddressLegal() != null && AddressChecks.IsFilled(GetAddressLegal(), true))
             {
-                ValidationResults.Merge(result, NestedValidation.Validate(GetAddressLegal(), context));
+                Core.Holders.ValidationResults.Merge(result, NestedValidation.Validate(GetAddressLegal(), context));
             }
             if (GetAddressReal() != null && AddressChecks.IsFilled(GetAddressReal(), true))
             {
-                ValidationResults.Merge(result, NestedValidation.Validate(GetAddressReal(), context));
+                Core.Holders.ValidationResults.Merge(result, NestedValidation.Validate(GetAddressReal(), context));
             }
             // The document number becomes required only for a non-empty, non-zero document type.
             // Type 0, which InitializeDefaults sets, never requires a number; for example, type 0
@@ -559,7 +559,7 @@ namespace Policies
                 // their linked policy program, and the loop returns the first match in that order.
                 // Changing the sort column or its direction flag changes which link is picked when
                 // several links start before the date.
-                CollectionSorter.Sort(policy.GetPersonalSumPrograms(), SortColumns.Create(new ColumnKey[] { ColumnPaths.Create(new ColumnKey[] { PersonalSums.PersonalSumProgram.PolicyLinkContractProgramColumn, PolicyLinks.PolicyLinkContractProgram.DateBeginColumn }) }), new bool[] { true });
+                CollectionSorter.Sort(policy.GetPersonalSumPrograms(), SortColumns.Create(new ColumnKey[] { new ColumnKey(ColumnPaths.Create(new ColumnKey[] { PersonalSums.PersonalSumProgram.PolicyLinkContractProgramColumn, PolicyLinks.PolicyLinkContractProgram.DateBeginColumn })) }), new bool[] { true });
                 foreach (Collections2.QueryResult item in policy.GetPersonalSumPrograms())
                 {
                     PersonalSums.PersonalSumProgram sumProgram = (PersonalSums.PersonalSumProgram)item;

@@ -40,7 +40,7 @@ namespace Policy
 		/// Supplies the record backing this entity for a definition, partition and key; each entity
 		/// class routes this through its own holder.
 		/// </summary>
-		protected override Collections2.QueryResult CreateRecord(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
 		{
 			return Core.Holders.anr.c6d04d55cd7c403a86cc8a524ac4b5c8(definition, partition, key);
 		}
@@ -48,7 +48,7 @@ namespace Policy
 		/// <summary>
 		/// Returns the record for this instance using the identity the context holds for it.
 		/// </summary>
-		protected override Collections2.QueryResult __n2a76d491a6dd06519eadaf67()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.ans.c6d04d55cd7c403a86cc8a524ac4b5c8(Core.Holders.Context.GetIdentity(this));
 		}
@@ -271,7 +271,7 @@ namespace Policy
 		/// <summary>
 		/// Passes false to reset the change flag of this instance's state.
 		/// </summary>
-		protected override void ClearChangeFlag()
+		protected override void ResetChanges()
 		{
 			Core.Holders.rl.egy(Core.Holders.ant.f6f0cef458f148278556a0d6a2584d5d(this), false);
 		}

@@ -25,11 +25,11 @@ namespace PolicyAmounts {
 			protected PolicyAmountHistory(SerializationInfo info, StreamingContext context): base(info, context) {
 			}
 			
-			protected override Collections2.QueryResult CreateLoader(Definitions.EntityDefinition definition, Sessions.Partition partition, object pkValue) {
+			protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object pkValue) {
 				return PolicyAmountHistoryLoader.Create(definition, partition, pkValue);
 			}
 			
-			protected override Collections2.QueryResult CreateQuery() {
+			protected override Collections2.QueryResult CreateIdentityQuery() {
 				return PolicyAmountHistoryQuery.Create(Context.GetIdentity(this));
 			}
 			
@@ -41,19 +41,19 @@ namespace PolicyAmounts {
 				return (Dates.DateValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "IntroductionDate");
 			}
 			
-			public Amounts.MoneyValue AmountValue() {
-				return (Amounts.MoneyValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Amount");
+			public global::Amounts.MoneyValue AmountValue() {
+				return (global::Amounts.MoneyValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Amount");
 			}
 			
 			public Quantities.TextValue ReasonValue() {
 				return (Quantities.TextValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Reason");
 			}
 			
-			public PolicyLinks.PolicyLinkContractProgram PolicyLink() {
-				return (PolicyLinks.PolicyLinkContractProgram)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgram"));
+			public global::PolicyLinks.PolicyLinkContractProgram PolicyLink() {
+				return (global::PolicyLinks.PolicyLinkContractProgram)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgram"));
 			}
 			
-			public void PolicyLink(PolicyLinks.PolicyLinkContractProgram value) {
+			public void PolicyLink(global::PolicyLinks.PolicyLinkContractProgram value) {
 				ValueWriter.Write(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgram"), value);
 			}
 			
@@ -63,13 +63,13 @@ namespace PolicyAmounts {
 			/// </summary>
 			public override Attributes.AttributeSet GetRequiredAttributes(Requests.AttributeRequest request) {
 				Attributes.AttributeSet attributes = RequiredAttributeDefaults.Get(this, request);
-				if (request is Validation.ValidationContext) {
-					AttributeSets.Add(attributes, AttributeGroups.Create(new Columns.ColumnKey[]{PolicyLinkContractProgramColumn, PolicyLinks.PolicyLinkContractProgram.SumRestColumn, SumRestModels.SumRest.RestColumn}));
+				if (request is global::Validation.ValidationContext) {
+					AttributeSets.Add(attributes, AttributeGroups.Create(new Columns.ColumnKey[]{PolicyLinkContractProgramColumn, global::PolicyLinks.PolicyLinkContractProgram.SumRestColumn, SumRestModels.SumRest.RestColumn}));
 				}
 				return attributes;
 			}
 			
-			protected override Results.ValidationResult ValidateEntity(Validation.ValidationContext context) {
+			protected override Results.ValidationResult Validate(global::Validation.ValidationContext context) {
 				Results.ValidationResult result = BaseValidation.Validate(this, context);
 				// Business checks run only for changed rows that passed base validation, so stored
 				// history with past dates is not rejected on later saves.

@@ -18,11 +18,11 @@ namespace PolicyLinks {
 		protected PolicyLinkContractProgram(SerializationInfo info, StreamingContext context): base(info, context) {
 		}
 		
-		protected override Collections2.QueryResult CreateLoader(Definitions.EntityDefinition definition, Sessions.Partition partition, object pkValue) {
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object pkValue) {
 			return PolicyLinkContractProgramLoader.Create(definition, partition, pkValue);
 		}
 		
-		protected override Collections2.QueryResult CreateQuery() {
+		protected override Collections2.QueryResult CreateIdentityQuery() {
 			return PolicyLinkContractProgramQuery.Create(Context.GetIdentity(this));
 		}
 		
@@ -34,16 +34,16 @@ namespace PolicyLinks {
 			return (Identifiers.IdValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "PolicyLinkContractProgramID");
 		}
 		
-		public Amounts.MoneyValue Amount() {
-			return (Amounts.MoneyValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Amount");
+		public global::Amounts.MoneyValue Amount() {
+			return (global::Amounts.MoneyValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Amount");
 		}
 		
 		public Dates.DateValue EffectiveDate() {
 			return (Dates.DateValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "EffectiveDate");
 		}
 		
-		public Flags.BoolValue SoftPersonalSum() {
-			return (Flags.BoolValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "SoftPersonalSum");
+		public global::Flags.BoolValue SoftPersonalSum() {
+			return (global::Flags.BoolValue)ModelHolder.GetColumnValue(Accessor.GetRecord(this), "SoftPersonalSum");
 		}
 		
 		public ActCatalog.CodeValue UsedSum() {
@@ -123,7 +123,7 @@ namespace PolicyLinks {
 		/// </summary>
 		public override Attributes.AttributeSet GetRequiredAttributes(Requests.AttributeRequest request) {
 			Attributes.AttributeSet attributes = RequiredAttributeDefaults.Get(this, request);
-			if (request is Validation.ValidationContext) {
+			if (request is global::Validation.ValidationContext) {
 				AttributeSets.Add(attributes, SingleAttributes.Create(EffectiveDateColumn));
 				AttributeSets.Add(attributes, AttributeGroups.Create(new Columns.ColumnKey[]{PolicyColumn, Policies.Policy2.IssueDateColumn}));
 				AttributeChildren.Assign(AttributeSetChildren.Get(attributes, PersonalSumProgramsColumn), ChildAttributeRequests.Create("RENVIFEN.PERSONAL_SUM_PROGRAM", request));
@@ -136,9 +136,9 @@ namespace PolicyLinks {
 		/// Only the computed "PersonalRest" field is handled here; every other field goes to the
 		/// fallback calculation.
 		/// </summary>
-		protected override void ApplyPersonalRest(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
+		protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
 			if (Strings.AreEqual(Reader.ReadName(Names.GetName(field)), "PersonalRest")) {
-				Amounts.MoneyValue personalRest = (Amounts.MoneyValue)field;
+				global::Amounts.MoneyValue personalRest = (global::Amounts.MoneyValue)field;
 				// Starts from the SumRest remainder; a null SumRest is not guarded against here.
 				MoneyWriter.Set(personalRest, Values.GetDecimal(RestAmountAccessor.Get(SumRestAccessor.Get(this))));
 				// The null check on the policy program comes first because the program comparison
@@ -156,7 +156,7 @@ namespace PolicyLinks {
 			}
 		}
 		
-		protected override Results.ValidationResult ValidateEntity(Validation.ValidationContext context) {
+		protected override Results.ValidationResult Validate(global::Validation.ValidationContext context) {
 			Results.ValidationResult result = BaseValidation.Validate(this, context);
 			// The start-date check is skipped when the effective date is empty.
 			if (!DateChecks.IsEmpty(EffectiveDateAccessor.Get(this))) {

@@ -76,17 +76,17 @@ namespace SpReplace
 		/// Called by the base class on query to get a typed instance for the given definition,
 		/// partition and key.
 		/// </summary>
-		protected override QueryResult ExecuteQuery(EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object pkValue)
 		{
-			return new SpReplace2(od, apartment, pkValue);
+			return new QueryResult(od, apartment).WhereKey(pkValue);
 		}
 
 		/// <summary>
 		/// The new instance shares this one's identity from the context.
 		/// </summary>
-		protected override QueryResult CreateInstance()
+		protected override QueryResult CreateIdentityQuery()
 		{
-			return new SpReplace2(Context.GetIdentity(this));
+			return new QueryResult(Definition, Partition).WhereKey(Context.GetIdentity(this));
 		}
 
 		#endregion Методы

@@ -63,7 +63,7 @@ namespace SumRestModels
 		/// The data layer for this entity is always built by the shared Soltanix Common helper, so
 		/// loading by key goes through that helper.
 		/// </summary>
-		protected override QueryResult CreateEntityLayer (EntityDefinition od, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery (EntityDefinition od, Partition apartment, object pkValue)
 		{
 			return new IDES_Soltanix.Common.Common().CreateEntityLayer (od, apartment, pkValue);
 		}
@@ -71,7 +71,7 @@ namespace SumRestModels
 		/// <summary>
 		/// The ambient layer is also built by the shared helper, which receives this instance.
 		/// </summary>
-		protected override QueryResult AmbientLayer ()
+		protected override QueryResult CreateIdentityQuery ()
 		{
 			return new IDES_Soltanix.Common.Common().AmbientLayer (this);
 		}
@@ -213,9 +213,9 @@ namespace SumRestModels
 		/// meets an unset value on a fresh object. Base defaults are applied first, and these zeros
 		/// then override anything base set for the same fields.
 		/// </summary>
-		protected override void SetDefaultValuesOnNewObject ()
+		protected override void InitializeDefaults ()
 		{
-            base.SetDefaultValuesOnNewObject();
+            base.InitializeDefaults();
             CommonSum.SetValue(0.0M);
             PersonalSum.SetValue(0.0M);
             CommonSumReserve.SetValue(0.0M);
@@ -227,14 +227,14 @@ namespace SumRestModels
 		/// set to PersonalSum minus PersonalSumReserve, e.g. 1000.00 - 250.00 = 750.00. Every other
 		/// field goes to the base handling.
 		/// </summary>
-		protected override void AfterRun (FieldDescriptor field, ContextArgs args)
+		protected override void ComputeFieldValue (FieldDescriptor field, ContextArgs args)
 		{
 		    // The field is matched by its definition name, so renaming the column breaks this
 		    // branch without any compile error.
 		    if (field.Definition.Name == "PersonalAvailableSum")
 		        setValue(field, PersonalSum.GetValue<decimal>() - PersonalSumReserve.GetValue<decimal>());
 		    else
-		        base.AfterRun(field, args);
+		        base.ComputeFieldValue(field, args);
 		}
 		#endregion
 	}

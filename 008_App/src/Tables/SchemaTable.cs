@@ -129,7 +129,7 @@ namespace Tables
 			public void BuildInsertCommand(List<OleDbCommand> commands)
 			{
 				StringBuilder text = BuilderFactory.Create();
-				BuilderWriter.Append(BuilderWriter.Append(BuilderWriter.Append(text, "insert into "), TableInfo.GetName(table)), " (");
+				BuilderWriter.Append(BuilderWriter.Append(BuilderWriter.Append(text, "insert into "), Core.Holders.TableInfo.GetName(table)), " (");
 
 				string separator = "";
 				foreach (string column in Keys)

@@ -58,7 +58,7 @@ namespace WarrantyProgramPolicies
 		/// <summary>
 		/// Loading by key goes through WarrantyProgramPolicyCategoryServiceQuery.
 		/// </summary>
-		protected override QueryResult BuildSelectQuery( EntityDefinition f, Partition @as, object by )
+		protected override QueryResult CreateQuery( EntityDefinition f, Partition @as, object by )
 		{
 			return WarrantyProgramPolicyCategoryServiceQuery.Build( f, @as, by );
 		}
@@ -66,7 +66,7 @@ namespace WarrantyProgramPolicies
 		/// <summary>
 		/// Fields listed here are kept out of the serialized form.
 		/// </summary>
-		protected override QueryResult GetNoSerialiseFields()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return WarrantyProgramPolicyCategoryServiceNoSerialiseFields.Get( Context.GetIdentity( this ) );
 		}

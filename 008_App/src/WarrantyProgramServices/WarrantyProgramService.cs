@@ -4,7 +4,7 @@ using Acts;
 using App.MedicalServices;
 using Collections2;
 using CommandContexts;
-using Commands;
+using CommandBuilders;
 using Core.Holders;
 using Dates;
 using Definitions;
@@ -108,7 +108,7 @@ namespace WarrantyProgramServices
         {
             return QueryProvider.GetQuery(definition, partition, key);
         }
-        protected override QueryResult CreateUpdateQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return UpdateQueryProvider.GetQuery(Context.GetIdentity(this));
         }

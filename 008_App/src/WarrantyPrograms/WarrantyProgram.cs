@@ -60,12 +60,12 @@ namespace WarrantyPrograms
 
 		#region Методы и свойства объекта
 		
-		protected override QueryResult BuildSelectQuery( EntityDefinition f, Partition @as, object by )
+		protected override QueryResult CreateQuery( EntityDefinition f, Partition @as, object by )
 		{
 			return WarrantyProgramQuery.Build( f, @as, by );
 		}
 
-		protected override QueryResult GetNoSerialiseFields()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return WarrantyProgramNoSerialiseFields.Get( Context.GetIdentity( this ) );
 		}

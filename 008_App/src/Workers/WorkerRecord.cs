@@ -8,8 +8,8 @@ namespace Workers {
 				protected WorkerRecord(string DataName) : base(DataName) { }
 				protected WorkerRecord(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue) : base(od, apartment, pkValue) {	}
 				protected WorkerRecord(SerializationInfo info, StreamingContext context) : base(info, context) { }
-				protected override Collections2.QueryResult CreateSelectCommand(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) { return Core.Holders.WorkerQueries.Create(definition, partition, key); }
-				protected override Collections2.QueryResult BuildIdentityQuery() { return Core.Holders.WorkerKeyQueries.Create(Core.Holders.Context.GetIdentity(this)); }
+				protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) { return Core.Holders.WorkerQueries.Create(definition, partition, key); }
+				protected override Collections2.QueryResult CreateIdentityQuery() { return Core.Holders.WorkerKeyQueries.Create(Core.Holders.Context.GetIdentity(this)); }
 				
 				public static readonly Collections2.QueryResult firstNameKey = Core.Holders.ColumnKeyProvider.GetColumn("FirstName");
 				public Quantities.TextValue FirstName { get { return (Quantities.TextValue)Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "FirstName"); } }
@@ -72,7 +72,7 @@ namespace Workers {
 				/// first name is null. An empty father name leaves a trailing space, for example
 				/// "Ivanov Ivan ".
 				/// </summary>
-				protected override void UpdateFullName(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
+				protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
 						// FIO_TP uses the LastName_TP form of the surname, while FIO uses
 						// LastName. Any other field name goes to the fallback.
 						if(Core.Holders.Strings.AreEqual(Core.Holders.Reader.ReadText(Core.Holders.Names.GetName(field)), "FIO_TP")) {
@@ -91,7 +91,7 @@ namespace Workers {
 				/// The base validation runs first and its errors are kept, with SNILS errors
 				/// appended to the same result.
 				/// </summary>
-				protected override ValidationResults.ValidationResult ValidateSnils(ValidationContexts.ValidationContext context) {
+				protected override ValidationResults.ValidationResult Validate(ValidationContexts.ValidationContext context) {
 						ValidationResults.ValidationResult result = Core.Holders.ValidationBase.Validate(this, context);
 						// A value made only of dashes and spaces counts as empty and adds no
 						// error, so the field stays optional.

@@ -14,12 +14,12 @@ namespace bg
     using Definitions;
     using Rules2;
     using Visits;
-    using a3169876081748a99e817335213d3c27;
-    using b99438ccb4d24f9fa9e06ee8a1abfd69;
-    using e316718afea1432f9464ccc6145b4e15;
-    using ee0618dded5d47d79da14572450c5230;
-    using __n03c00bd52382089bf71981a9;
-    using __n0b2868b312abf9b1afafa887;
+    using Requests;
+    using Attributes;
+    using Validation;
+    using ValidationResults;
+    using Columns;
+    using Requests;
     using App.Billing.Claims;
     using App.Insurance.Directions;
     using BillingItems;
@@ -28,7 +28,7 @@ namespace bg
     /// Данные записи реестра для оказанной медицинской помощи
     /// </summary>
     [Serializable()]
-    public class BillingRecord : Persistence.PersistentObject
+    public partial class BillingRecord : Persistence.PersistentObject
     {
         
         #region Свойства
@@ -258,7 +258,7 @@ namespace bg
         /// <param name="definition">Описание сущности</param>
         /// <param name="partition">Сессия данных</param>
         /// <param name="key">Условие выбора</param>
-        protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             return Core.Holders.QueryFactory.Create(definition, partition, key);
         }
@@ -276,7 +276,7 @@ namespace bg
         /// </summary>
         /// <param name="field">Вычисляемое поле</param>
         /// <param name="args">Контекст вычисления</param>
-        protected override void ComputeDerivedValue(Rules2.FieldDescriptor field, Visits.ContextArgs args)
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args)
         {
             // Only SluchSum is computed here. Every other field falls through to the base
             // computation at the end.
@@ -361,7 +361,7 @@ namespace bg
         /// </summary>
         /// <param name="context">Контекст проверки</param>
         /// <returns>Список ошибок</returns>
-        protected override ee0618dded5d47d79da14572450c5230.ValidationResult ValidateRecord(e316718afea1432f9464ccc6145b4e15.ValidationContext context)
+        protected override ee0618dded5d47d79da14572450c5230.ValidationResult Validate(e316718afea1432f9464ccc6145b4e15.ValidationContext context)
         {
             // Base validation runs first, and the record-specific errors are appended to its
             // result.
@@ -462,7 +462,7 @@ namespace bg
         /// <param name="fieldName">Поле, для которого запрашивается иконка</param>
         /// <param name="status">Значение статуса для этого столбца</param>
         /// <returns>Описание изображения</returns>
-        public override string GetColorType(string fieldName, string status)
+        public override string GetCustomAttribute(string fieldName, string status)
         {
             // Only the COLOR_TYPE field is computed from the cases. Every other field goes
             // straight to the default.

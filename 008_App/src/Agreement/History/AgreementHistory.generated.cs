@@ -36,7 +36,7 @@ namespace Agreement.History
 			// the value in "by".
 			return AgreementHistoryQueries.Create(definition, partition, by);
 		}
-		protected override Collections2.QueryResult CreateDefaultQuery()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			// The default query is keyed by this instance's identity, so it needs an identity to
 			// exist first.

@@ -3,7 +3,7 @@ namespace App.ContractSubjectAddInfo
 	using System;
 	using Acts;
 	using Collections2;
-	using Contracts.Subjects;
+	using global::Contracts.Subjects;
 	using Core.Holders;
 	using Dates;
 	using Definitions;
@@ -82,12 +82,12 @@ namespace App.ContractSubjectAddInfo
         /// Loading uses the same LPU user-id query as the contract subject units, for single
         /// records and master lists alike.
         /// </summary>
-        protected override QueryResult CreateRecordSet(EntityDefinition od, Partition apartment, object by)
+        protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
         {
             return Db.Ctx.LpuUserIDExpr(od, apartment, by);
         }
 
-        protected override QueryResult CreateAllMasterExpr()
+        protected override QueryResult CreateIdentityQuery()
         {
             return Db.Ctx.LpuUserIDExpr(ObjectDef);
         }
@@ -95,9 +95,9 @@ namespace App.ContractSubjectAddInfo
         /// <summary>
         /// New records get today's date from the session clock, with the time part dropped.
         /// </summary>
-        protected override void InitializeRelations()
+        protected override void InitializeDefaults()
         {
-            base.InitializeRelations();
+            base.InitializeDefaults();
             GetActualDate().Value = Session.Now.Date;
         }
 

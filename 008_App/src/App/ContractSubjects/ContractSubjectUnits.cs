@@ -6,7 +6,7 @@ namespace App.ContractSubjects
 	using App.RestTypes;
 	using Collections2;
 	using Contractors2;
-	using Contracts.Subjects;
+	using global::Contracts.Subjects;
 	using Core.Holders;
 	using Definitions;
 	using Identifiers;
@@ -225,19 +225,19 @@ namespace App.ContractSubjects
 		/// Records are loaded through the LPU user-id query, which also serves CreateAllMasterExpr,
 		/// so both single loads and master lists share one filter.
 		/// </summary>
-		protected override QueryResult CreateRecordSet(EntityDefinition od, Partition apartment, object by)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
 		{
 			return Db.Ctx.LpuUserIDExpr(od, apartment, by);
 		}
 
-		protected override QueryResult CreateAllMasterExpr()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return Db.Ctx.LpuUserIDExpr(ObjectDef);
 		}
 
-		protected override void InitializeRelations()
+		protected override void InitializeDefaults()
 		{
-			base.InitializeRelations();
+			base.InitializeDefaults();
 			// New records default to the session's insurance company and user, so the branch check
 			// in Validate compares against the same company that a unit created in this session
 			// carries.
@@ -278,7 +278,7 @@ namespace App.ContractSubjects
 			ValidationResult cr = base.Validate(ctx);
 			// Only new units with a contractor are checked; existing records and units without a
 			// contractor pass unchecked.
-			if (IsNew && GetContractor() != null)
+			if (IsNew() && GetContractor() != null)
 			{
 				foreach (ContractSubjectUnit csu in ContractSubjectUnits.ByContractSubjectID(GetContractSubject()))
 				{

@@ -36,12 +36,12 @@ namespace App.Contracts
 		/// Key lookup goes through the OR mapping's object-id expression for this definition and
 		/// apartment.
 		/// </summary>
-		protected override Collections2.QueryResult LoadByKey(Definitions.EntityDefinition od, Sessions.Partition apartment, object by)
+		protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition od, Sessions.Partition apartment, object by)
 		{
 			return this.ORMap.Expressions.ObjectID(od,apartment,by);
 		}
 	
-		protected override Collections2.QueryResult __primaryKeyFilter()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			return this.ORMap.Expressions.PrimaryKeyFilter(this.OD);
 		}

@@ -40,7 +40,7 @@ namespace App.Denials {
         /// Builds the value holder for one entry from its definition, partition and key; the base
         /// class calls this, so the three arguments arrive in that order.
         /// </summary>
-        protected override Collections2.QueryResult CreateFieldValue(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             return Core.Holders.EntryFactory.BuildEntry(definition, partition, key);
         }
@@ -49,7 +49,7 @@ namespace App.Denials {
         /// The filter that selects this row is built from the entry's own identity, so it matches
         /// only this entry.
         /// </summary>
-        protected override Collections2.QueryResult CreateKeyFilter()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             return Core.Holders.KeyFilterFactory.BuildKeyFilter(Core.Holders.Context.GetIdentity(this));
         }

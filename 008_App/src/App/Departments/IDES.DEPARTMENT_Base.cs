@@ -63,7 +63,7 @@ namespace App.Departments
 		/// <param name="apartment">Квартира (клонирующий контекст)</param>
 		/// <param name="by">Дополнительный контекст</param>
 		/// <returns>Новая связанная коллекция</returns>
-		protected override QueryResult BuildQuery(EntityDefinition od, Partition apartment, object by)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
 		{
 			return DepartmentQueryFactory.Create(od, apartment, by);
 		}
@@ -72,7 +72,7 @@ namespace App.Departments
 		/// Создает пустую связанную коллекцию
 		/// </summary>
 		/// <returns>Новая связанная коллекция</returns>
-		protected override QueryResult BuildDefaultQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			// The default query is built from this instance's identity, while BuildQuery works
 			// from the definition and partition passed in by the caller.

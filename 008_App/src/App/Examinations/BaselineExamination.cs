@@ -71,12 +71,12 @@ namespace App.Examinations
 
         #region Свойства
 
-        protected override Collections2.QueryResult ReadValue(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             return QueryBuilder.Build(definition, partition, key);
         }
 
-        protected override Collections2.QueryResult CreateObjectValue()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             return IdentityQuery.Build(Context.GetIdentity(this));
         }
@@ -115,15 +115,15 @@ namespace App.Examinations
         /// <summary>
         /// Полис
         /// </summary>
-        public Policies.Policy2 GetPolicy()
+        public global::Policies.Policy2 GetPolicy()
         {
-            return (Policies.Policy2)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Policy"));
+            return (global::Policies.Policy2)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Policy"));
         }
 
         /// <summary>
         /// Полис
         /// </summary>
-        public void SetPolicy(Policies.Policy2 value)
+        public void SetPolicy(global::Policies.Policy2 value)
         {
             ValueWriter.Write(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "Policy"), value);
         }
@@ -147,15 +147,15 @@ namespace App.Examinations
         /// <summary>
         /// Программа контракта
         /// </summary>
-        public Insurance.ContractPrograms.ContractProgram GetContractProgram()
+        public global::Insurance.ContractPrograms.ContractProgram GetContractProgram()
         {
-            return (Insurance.ContractPrograms.ContractProgram)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "ContractProgram"));
+            return (global::Insurance.ContractPrograms.ContractProgram)Converter.ToEntity(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "ContractProgram"));
         }
 
         /// <summary>
         /// Программа контракта
         /// </summary>
-        public void SetContractProgram(Insurance.ContractPrograms.ContractProgram value)
+        public void SetContractProgram(global::Insurance.ContractPrograms.ContractProgram value)
         {
             ValueWriter.Write(ModelHolder.GetColumnValue(Accessor.GetRecord(this), "ContractProgram"), value);
         }
@@ -259,8 +259,8 @@ namespace App.Examinations
                             // A case is subtracted only when both its contract program and its
                             // contract link match this record's own by reference. A case that
                             // matches on just one of them leaves the rest unchanged.
-                            if (References.AreSame(ProgramReader.GetContractProgram(this), CasePrograms.GetContractProgram(billingCase)) &&
-                                References.AreSame(LinkReader.GetContractSubjectLinkLpuContract(this), CaseLinks.GetContractSubjectLinkLpuContract(billingCase)))
+                            if (Core.Holders.References.AreSame(ProgramReader.GetContractProgram(this), CasePrograms.GetContractProgram(billingCase)) &&
+                                Core.Holders.References.AreSame(LinkReader.GetContractSubjectLinkLpuContract(this), CaseLinks.GetContractSubjectLinkLpuContract(billingCase)))
                             {
                                 rest = Sums.Subtract(rest, Values.ToDecimal(CaseAmounts.GetAmount(billingCase)));
                             }
@@ -343,9 +343,9 @@ namespace App.Examinations
         /// </summary>
         /// <param name="fieldInfo">Запрос атрибутов</param>
         /// <returns>Список атрибутов, который необходимо добавить</returns>
-        public override AttributeSets.AttributeSet GetRequiredAttributes(AttributeRequests.AttributeRequest fieldInfo)
+        public override global::Attributes.AttributeSet GetRequiredAttributes(AttributeRequests.AttributeRequest fieldInfo)
         {
-            AttributeSets.AttributeSet attrs = BaseAttributes.GetRequiredAttributes(this, fieldInfo);
+            global::Attributes.AttributeSet attrs = BaseAttributes.GetRequiredAttributes(this, fieldInfo);
             // ValidateRules reads Sum and PolicyRest, so both are loaded whenever the request is a
             // validation context.
             if (fieldInfo is ValidationContexts.ValidationContext)
@@ -362,7 +362,7 @@ namespace App.Examinations
         /// </summary>
         /// <param name="fieldInfo">Информация о выполнении сохранения</param>
         /// <returns>Ошибки</returns>
-        protected override ValidationResults.ValidationResult ValidateRules(ValidationContexts.ValidationContext fieldInfo)
+        protected override ValidationResults.ValidationResult Validate(ValidationContexts.ValidationContext fieldInfo)
         {
             var errors = BaseValidation.ValidateRules(this, fieldInfo);
             // The limit check runs only for a new record or when Sum has been changed. Saving

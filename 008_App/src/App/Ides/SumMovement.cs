@@ -72,12 +72,12 @@ namespace App.Ides
 		/// Loading by primary key is delegated to the entity loader; the result carries the record
 		/// for the given partition.
 		/// </summary>
-		protected override QueryResult LoadEntity(EntityDefinition f, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition f, Partition apartment, object pkValue)
 		{
 			return SumMovementLoader.Load(f, apartment, pkValue);
 		}
 
-		protected override QueryResult RegisterEntityCore()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return SumMovementRegistrar.Register(Context.GetIdentity(this));
 		}
@@ -86,13 +86,13 @@ namespace App.Ides
 		/// Generic defaults are applied first, so the two values below override whatever they set
 		/// for the date and sum columns.
 		/// </summary>
-		protected override void SetDefaults()
+		protected override void InitializeDefaults()
 		{
 			EntityDefaults.SetDefaults(this);
             {
                 // The creation date defaults to the server clock rather than the client's, so
                 // movements created on different machines share one time source.
-                DateValueWriter.SetDefault(CreationDateAccessor.Get(this), ServerClock.Now());
+                DateValueWriter.SetDefault(CreationDateAccessor.Get(this), Core.Holders.ServerClock.Now());
                 // A new movement starts at a zero sum, never an empty value, so arithmetic on
                 // unsaved movements does not need a null check.
                 MoneyValueWriter.SetDefault(MovementSumAccessor.Get(this), decimal.Zero);

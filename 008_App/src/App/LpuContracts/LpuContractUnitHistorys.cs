@@ -100,12 +100,12 @@ namespace App.LpuContracts
 		/// <summary>
 		/// Loading uses the LPU user-id query, for single records and for master lists.
 		/// </summary>
-		protected override QueryResult CreateRecordSet(EntityDefinition od, Partition apartment, object by)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
 		{
 			return Db.Ctx.LpuUserIDExpr(od, apartment, by);
 		}
 
-		protected override QueryResult CreateAllMasterExpr()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return Db.Ctx.LpuUserIDExpr(ObjectDef);
 		}
@@ -114,9 +114,9 @@ namespace App.LpuContracts
 		/// Each history entry is stamped with the full session date and time and with the session
 		/// user, so the change is traceable to who made it and when.
 		/// </summary>
-		protected override void InitializeRelations()
+		protected override void InitializeDefaults()
 		{
-			base.InitializeRelations();
+			base.InitializeDefaults();
 			GetEditDateTime().Value = Session.Now;
 			SetUsers(Session.GetSessionUser());
 		}

@@ -64,7 +64,7 @@ namespace App.LpuDoctors
 		/// <param name="apartment">Квартира (клонирующий контекст)</param>
 		/// <param name="by">Дополнительный контекст</param>
 		/// <returns>Новая связанная коллекция</returns>
-		protected override QueryResult BuildQuery(EntityDefinition od, Partition apartment, object by)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
 		{
 			// Delegates to the doctor query factory with the caller's definition, partition and
 			// extra context.
@@ -75,7 +75,7 @@ namespace App.LpuDoctors
 		/// Создает пустую связанную коллекцию
 		/// </summary>
 		/// <returns>Новая связанная коллекция</returns>
-		protected override QueryResult BuildDefaultQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			// The default query is built from this instance's identity rather than from a
 			// definition and partition.

@@ -15,8 +15,8 @@ using Core.Holders;
 using Geo.Rajons;
 using LpuGroups;
 using Addressing.Regions;
-using a3169876081748a99e817335213d3c27;
-using b99438ccb4d24f9fa9e06ee8a1abfd69;
+using Requests;
+using Attributes;
 
 namespace App.Lpus
 {
@@ -71,7 +71,7 @@ namespace App.Lpus
 		/// <param name="apartment">Квартира (клонирующий контекст)</param>
 		/// <param name="by">Дополнительный контекст</param>
 		/// <returns>Новая связанная коллекция</returns>
-		protected override QueryResult BuildQuery(EntityDefinition od, Partition apartment, object by)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
 		{
 			return LpuQueryFactory.Create(od, apartment, by);
 		}
@@ -80,7 +80,7 @@ namespace App.Lpus
 		/// Создает пустую связанную коллекцию
 		/// </summary>
 		/// <returns>Новая связанная коллекция</returns>
-		protected override QueryResult BuildDefaultQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return LpuListFactory.Create(Core.Holders.Context.GetIdentity(this));
 		}
@@ -109,7 +109,7 @@ namespace App.Lpus
 		/// <param name="name"></param>
 		/// <param name="defaultColor"></param>
 		/// <returns></returns>
-		public override string GetRowStyle(string name, string defaultColor)
+		public override string GetCustomAttribute(string name, string defaultColor)
 		{
 			// A null or blank licence end date skips the check, and the row keeps the base style.
 			if ((!Runtime.IsAttributeNullOrWhiteSpace(this.LicenseDateEnd())))
@@ -131,7 +131,7 @@ namespace App.Lpus
 					return "RED";
 				}
 			}
-			return base.GetRowStyle(name, defaultColor);
+			return base.GetCustomAttribute(name, defaultColor);
 		}
 
 		/// <summary>

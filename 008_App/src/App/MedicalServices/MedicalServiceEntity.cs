@@ -86,7 +86,7 @@ namespace App.MedicalServices
         /// Row loading is delegated to MedicalServiceSelect, so the columns read above must match
         /// what that query returns.
         /// </summary>
-        protected override QueryResult BuildQuery(EntityDefinition f, Partition a, object o)
+        protected override QueryResult CreateQuery(EntityDefinition f, Partition a, object o)
         {
             return MedicalServiceSelect.Build(f, a, o);
         }
@@ -94,7 +94,7 @@ namespace App.MedicalServices
         /// <summary>
         /// The key query is built from the identity the context holds for this instance.
         /// </summary>
-        protected override QueryResult BuildKeyQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return MedicalServiceKeySelect.Build(Context.GetIdentity(this));
         }

@@ -26,12 +26,12 @@ namespace App.MovementTypes
       {
       }
 
-      protected override Collections2.QueryResult CreateFieldSource(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+      protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
       {
          return Core.Holders.MovementTypeFieldSource.Create(definition, partition, key);
       }
 
-      protected override Collections2.QueryResult CreateIdentitySource()
+      protected override Collections2.QueryResult CreateIdentityQuery()
       {
          return Core.Holders.MovementTypeIdentitySource.Create(Core.Holders.Context.GetIdentity(this));
       }
@@ -78,7 +78,7 @@ namespace App.MovementTypes
          return (Acts.ActCollection) Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "MovementInitiationEntitys");
       }
 
-      protected override void InitializeEntity()
+      protected override void InitializeDefaults()
       {
          Core.Holders.EntityInitializer.InitializeEntity(this);
          // A new movement type starts with EditType code 0.

@@ -26,12 +26,12 @@ namespace App.Movements
       {
       }
 
-      protected override Collections2.QueryResult CreateFieldSource(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+      protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
       {
          return Core.Holders.MovementInitiationFieldSource.Create(definition, partition, key);
       }
 
-      protected override Collections2.QueryResult CreateIdentitySource()
+      protected override Collections2.QueryResult CreateIdentityQuery()
       {
          return Core.Holders.MovementInitiationIdentitySource.Create(Core.Holders.Context.GetIdentity(this));
       }
@@ -78,7 +78,7 @@ namespace App.Movements
          return (Acts.ActCollection) Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "SumMovementRules");
       }
 
-      protected override void InitializeEntity()
+      protected override void InitializeDefaults()
       {
          Core.Holders.EntityInitializer.InitializeEntity(this);
          // A new rule starts with both paths empty and order 0. An empty path counts as "not
@@ -101,7 +101,7 @@ namespace App.Movements
          return attributes;
       }
 
-      protected override ValidationResults.ValidationResult ValidateEntity(Validation.ValidationContext context)
+      protected override ValidationResults.ValidationResult Validate(Validation.ValidationContext context)
       {
          ValidationResults.ValidationResult result = Core.Holders.EntityValidator.ValidateEntity(this, context);
          // An empty path is allowed. Only non-empty text must parse.

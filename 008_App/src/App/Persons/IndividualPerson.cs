@@ -42,12 +42,12 @@ namespace App.Persons
 		/// Individual persons override the record loader with their own id query instead of the
 		/// inherited contractor query, for both single loads and master lists.
 		/// </summary>
-		protected override QueryResult CreateRecordLoader(EntityDefinition od, Partition apartment, object by)
+		protected override QueryResult CreateQuery(EntityDefinition od, Partition apartment, object by)
 		{
 			return Db.Ctx.IndividualPersonIDExpr(od, apartment, by);
 		}
 
-		protected override QueryResult CreateAllMasterExpr()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return Db.Ctx.IndividualPersonIDExpr(ObjectDef);
 		}

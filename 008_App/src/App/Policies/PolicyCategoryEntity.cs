@@ -37,7 +37,7 @@ namespace App.Policies
         /// Row loading is delegated to PolicyCategorySelect, so the columns read below must match
         /// what that query returns.
         /// </summary>
-        protected override QueryResult BuildQuery(EntityDefinition f, Partition a, object o)
+        protected override QueryResult CreateQuery(EntityDefinition f, Partition a, object o)
         {
             return PolicyCategorySelect.Build(f, a, o);
         }
@@ -46,7 +46,7 @@ namespace App.Policies
         /// The key query is built from the identity the context holds for this instance, not from
         /// the PolicyCategoryId property.
         /// </summary>
-        protected override QueryResult BuildKeyQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return PolicyCategoryKeySelect.Build(Context.GetIdentity(this));
         }

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 using Acts;
 using App.Lpus;
-using AttributeModel;
+using Attributes;
 using Collections2;
 using Columns;
 using Core.Holders;
@@ -77,12 +77,12 @@ namespace App.Pricing
         protected LpuPrice(SerializationInfo info, StreamingContext context)
             : base(info, context)
         { }
-        protected override QueryResult BuildQuery(EntityDefinition f, Partition a, object o)
+        protected override QueryResult CreateQuery(EntityDefinition f, Partition a, object o)
         {
             return LpuPriceSelect.Build(f, a, o);
         }
 
-        protected override QueryResult BuildKeyQuery()
+        protected override QueryResult CreateIdentityQuery()
         {
             return LpuPriceKeySelect.Build(Context.GetIdentity(this));
         }
@@ -94,7 +94,7 @@ namespace App.Pricing
         protected override void OnSaving()
         {
             base.OnSaving();
-            DateWriter.Write(RecordDates.GetDate(this), ServerClock.Now().Date);
+            DateWriter.Write(RecordDates.GetDate(this), Core.Holders.ServerClock.Now().Date);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace App.Pricing
         /// Only "COLOR_TYPE" is handled here; every other color name falls through to the base
         /// class.
         /// </summary>
-        public override string GetColor(string name, string context)
+        public override string GetCustomAttribute(string name, string context)
         {
             if (name.Equals("COLOR_TYPE"))
             {
@@ -128,16 +128,16 @@ namespace App.Pricing
                 }
                 return result;
             }
-            return base.GetColor(name, context);
+            return base.GetCustomAttribute(name, context);
         }
 
         /// <summary>
         /// Besides the base checks, each entry in LpuServices is validated and its results are
         /// added to the same result; contractor services are not validated here.
         /// </summary>
-        protected override ValidationResult CreateSearchCriteria(ValidationContext f)
+        protected override ValidationResult Validate(ValidationContext f)
         {
-            var r = base.CreateSearchCriteria(f);
+            var r = base.Validate(f);
             ChildValidator.Validate(this, f, LpuServicesColumn, r);
             return r;
         }

@@ -25,12 +25,12 @@ namespace App.RestTypes
       {
       }
 
-      protected override Collections2.QueryResult CreateFieldSource(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+      protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
       {
          return Core.Holders.RestTypeFieldSource.Create(definition, partition, key);
       }
 
-      protected override Collections2.QueryResult CreateIdentitySource()
+      protected override Collections2.QueryResult CreateIdentityQuery()
       {
          return Core.Holders.RestTypeIdentitySource.Create(Core.Holders.Context.GetIdentity(this));
       }

@@ -27,12 +27,12 @@ namespace App.Security
       {
       }
 
-      protected override Collections2.QueryResult CreateFieldSource(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+      protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
       {
          return Core.Holders.RemoteUserFieldSource.Create(definition, partition, key);
       }
 
-      protected override Collections2.QueryResult CreateIdentitySource()
+      protected override Collections2.QueryResult CreateIdentityQuery()
       {
          return Core.Holders.RemoteUserIdentitySource.Create(Core.Holders.Context.GetIdentity(this));
       }
@@ -89,7 +89,7 @@ namespace App.Security
          Core.Holders.ValueWriter.Assign(Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "Users"), value);
       }
 
-      protected override void InitializeEntity()
+      protected override void InitializeDefaults()
       {
          // The order matters. Base initialization runs first, and the configured defaults are
          // applied next. MakeDate is written last so that no default can overwrite the creation

@@ -60,11 +60,11 @@ namespace App.Services
         /// This override is BuildSelectQuery, not BuildQuery as in the other entities, matching the
         /// LpuPriceRecord base.
         /// </summary>
-        protected override QueryResult BuildSelectQuery(EntityDefinition f, Partition a, object o)
+        protected override QueryResult CreateQuery(EntityDefinition f, Partition a, object o)
 		{
 			return LpuServiceSelect.Build(f, a, o);
 		}
-		protected override QueryResult BuildKeyQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return LpuServiceKeySelect.Build(Context.GetIdentity(this));
 		}

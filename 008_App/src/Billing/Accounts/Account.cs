@@ -47,14 +47,14 @@ namespace Billing.Accounts {
         /// <summary>
         /// Builds the view for an existing row identified by key.
         /// </summary>
-        protected override Collections2.QueryResult CreateView(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
             return Core.Holders.AccountLoader.Create(definition, partition, key);
         }
         
         /// <summary>
         /// Builds the view for a new entity from its identity.
         /// </summary>
-        protected override Collections2.QueryResult CreateDefaultView() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             return Core.Holders.AccountFactory.Create(Core.Holders.Context.GetIdentity(this));
         }
         
@@ -178,7 +178,7 @@ namespace Billing.Accounts {
         /// <summary>
 		/// Initializes this object to its default state.
 		/// </summary>
-        protected override void SetDefaults() {
+        protected override void InitializeDefaults() {
             // Base defaults must be applied first so that the values below override them and are
             // not overwritten.
             Core.Holders.BaseDefaults.SetDefaults(this);

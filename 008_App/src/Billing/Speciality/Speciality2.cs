@@ -47,14 +47,14 @@ namespace Billing.Speciality {
         /// <summary>
         /// Builds the view for an existing row identified by key.
         /// </summary>
-        protected override Collections2.QueryResult CreateView(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
             return Core.Holders.SpecialityLoader.Create(definition, partition, key);
         }
         
         /// <summary>
         /// Builds the view for a new entity from its identity.
         /// </summary>
-        protected override Collections2.QueryResult CreateDefaultView() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             return Core.Holders.SpecialityFactory.Create(Core.Holders.Context.GetIdentity(this));
         }
         

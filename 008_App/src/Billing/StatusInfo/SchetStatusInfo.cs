@@ -48,14 +48,14 @@ namespace Billing.StatusInfo {
         /// <summary>
         /// Builds the view for an existing row identified by key within the given partition.
         /// </summary>
-        protected override Collections2.QueryResult CreateView(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key) {
             return Core.Holders.SchetStatusInfoLoader.Create(definition, partition, key);
         }
         
         /// <summary>
         /// Builds the view for a new, unsaved entity from this object's identity.
         /// </summary>
-        protected override Collections2.QueryResult CreateDefaultView() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             return Core.Holders.SchetStatusInfoFactory.Create(Core.Holders.Context.GetIdentity(this));
         }
         

@@ -63,7 +63,7 @@ namespace Clinic.Medical
 			return Builder.Build(od, apartment, BY);
 		}
 
-		protected override QueryResult CreateKeyQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return Resolver.Resolve(Context.GetIdentity(this));	
 		}
@@ -191,7 +191,7 @@ namespace Clinic.Medical
 		/// from the child acts in Items.GetItems(this); any other column goes to
 		/// Fallback.FillRequestTotals.
 		/// </summary>
-		protected override void FillRequestTotals(FieldDescriptor c, ContextArgs args)
+		protected override void ComputeFieldValue(FieldDescriptor c, ContextArgs args)
 		{
 			string cn = Reader.Read(Names.GetName(c));
 
@@ -266,7 +266,7 @@ namespace Clinic.Medical
 				if (Decimals.AreEqual(actSum, decimal.Zero))
 				{
 					foreach (MedicalActs2.MedicalAct act in Items.GetItems(this))
-						actSum = Sums.Add(actSum, Values.ToDecimal(Amounts.GetTotal(act)));
+						actSum = Sums.Add(actSum, Values.ToDecimal(Core.Holders.Amounts.GetTotal(act)));
 					ValueWriter.Write(c, actSum);
 				}
 				else

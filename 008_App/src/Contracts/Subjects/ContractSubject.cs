@@ -17,11 +17,11 @@ namespace Contracts.Subjects {
                 base(info, context) {
         }
         
-        protected override Collections2.QueryResult BuildFilter(Definitions.EntityDefinition d, Sessions.Partition partition, object k) {
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition d, Sessions.Partition partition, object k) {
             return Core.Holders.KeyQueries.Create(d, partition, k);
         }
         
-        protected override Collections2.QueryResult BuildDefaultFilter() {
+        protected override Collections2.QueryResult CreateIdentityQuery() {
             return Core.Holders.IdentityQueries.Create(Core.Holders.Context.GetIdentity(this));
         }
         
@@ -126,7 +126,7 @@ namespace Contracts.Subjects {
         /// Computes the calculated fields "IsActual" and "cAgreement". Any other field name falls
         /// through to the base rules.
         /// </summary>
-        protected override void ApplyActualityRules(Rules2.FieldDescriptor f, Visits.ContextArgs args) {
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor f, Visits.ContextArgs args) {
             string b = Core.Holders.Reader.GetName(Core.Holders.Names.GetKey(f));
             if (Core.Holders.Strings.AreEqual(b, "IsActual")) {
                 // Defaults to today when no argument is given, or when the first argument is
@@ -166,7 +166,7 @@ namespace Contracts.Subjects {
                         // Passing a program leaves the date at today, and passing a date leaves
                         // the program key empty.
                         if ((kr is Insurance.ContractPrograms.ContractProgram)) {
-                            g = Core.Holders.Identifiers.ToGuid(Core.Holders.ContractProgramIds.GetId(((Insurance.ContractPrograms.ContractProgram)(kr))));
+                            g = Core.Holders.GuidConverter.ToGuid(Core.Holders.ContractProgramIds.GetId(((Insurance.ContractPrograms.ContractProgram)(kr))));
                         }
                         else if ((kr is Dates.DateValue)) {
                             da2 = Core.Holders.DateValues.GetDate(((Dates.DateValue)(kr)));
@@ -208,7 +208,7 @@ namespace Contracts.Subjects {
                 Core.Holders.Nulls.SetEmpty(f, true);
                 return;
             }
-            base.ApplyActualityRules(f, args);
+            base.ComputeFieldValue(f, args);
         }
         
         /// <summary>
@@ -233,7 +233,7 @@ namespace Contracts.Subjects {
         /// COLOR_TYPE gives green for actual and red for not actual. When IsActual is empty, it
         /// falls through to the default class.
         /// </summary>
-        public override string GetCellClass(string p, string v) {
+        public override string GetCustomAttribute(string p, string v) {
             if (Core.Holders.Strings.AreEqual(p, "COLOR_TYPE")) {
                 if (!Core.Holders.FieldChecks.IsEmpty(this.IsActual)) {
                     if ((bool)Core.Holders.Converter.GetValue(this.IsActual)) {
@@ -260,8 +260,8 @@ namespace Contracts.Subjects {
         /// DateEnd is only checked on modified records that have an end date. Unmodified or
         /// open-ended records skip the date rules.
         /// </summary>
-        protected override ValidationResult GetFieldRules(ValidationContext p) {
-            ValidationResult result = base.GetFieldRules(p);
+        protected override ValidationResult Validate(ValidationContext p) {
+            ValidationResult result = base.Validate(p);
             if ((Core.Holders.EntityStates.IsModified(this) 
                         && !Core.Holders.ValueChecks.IsNull(this.DateEnd))) {
                 // Copies DateEnd into the inherited valid-through field during validation, so the

@@ -8,8 +8,8 @@ using Identifiers;
 using Quantities;
 using ActCatalog;
 using AddressKeys;
-using AttributeSets;
-using AttributeRequests;
+using Attributes;
+using Requests;
 using Models;
 using Core.Holders;
 
@@ -82,7 +82,7 @@ namespace Geo.Districts
         /// Creates a staing table to bulk-update/insert records
         /// </summary>
         /// <returns>Staging properties</returns>
-        protected override QueryResult stagingTableBuilder()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The staging table is built from this instance, so its columns come from this
             // record's definition.

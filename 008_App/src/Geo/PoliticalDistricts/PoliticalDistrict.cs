@@ -73,7 +73,7 @@ namespace Geo.PoliticalDistricts
         /// Creates a staing table to bulk-update/insert records
         /// </summary>
         /// <returns>Staging properties</returns>
-        protected override QueryResult stagingTableBuilder()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The staging table is built from this instance's own definition.
             return StagingTableProperties.CreateStagingProperties(this);

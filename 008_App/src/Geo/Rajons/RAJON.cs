@@ -8,8 +8,8 @@ using Identifiers;
 using Quantities;
 using ActCatalog;
 using AddressKeys;
-using AttributeSets;
-using AttributeRequests;
+using Attributes;
+using Requests;
 using Models;
 using Addressing.Regions;
 using Core.Holders;
@@ -81,7 +81,7 @@ namespace Geo.Rajons
         /// Creates a staing table to bulk-update/insert records
         /// </summary>
         /// <returns>Staging properties</returns>
-        protected override QueryResult stagingTableBuilder()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The staging table is built from this instance's own definition.
             return StagingTableProperties.CreateStagingProperties(this);

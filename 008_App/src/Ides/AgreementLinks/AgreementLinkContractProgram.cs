@@ -13,7 +13,7 @@ namespace Ides.AgreementLinks
     using Amounts;
     using Exceptions;
     using Insurance5;
-    using Insurance.ContractPrograms;
+    using global::Insurance.ContractPrograms;
     using Ides.Agreements;
 	
     [Serializable]
@@ -28,7 +28,7 @@ namespace Ides.AgreementLinks
         /// collection type that Agreement2 iterates when it validates and sums programs.
         /// </summary>
         protected override QueryResult CreateQuery( EntityDefinition f, Partition apartment, object autoAdd ){return new AgreementLinkContractPrograms(f, apartment, autoAdd);}
-        protected override QueryResult CreateCollection(){return new AgreementLinkContractPrograms(GetIdentity());}
+        protected override QueryResult CreateIdentityQuery(){return new AgreementLinkContractPrograms(GetIdentity());}
         
         #region Свойства для доступа к атрибутам сущности и связанным с ней сущностям
 
@@ -96,11 +96,11 @@ namespace Ides.AgreementLinks
 
         #region Переопределенные методы
 
-        protected override void Initialize()
+        protected override void InitializeDefaults()
         {
             // Base initialization runs first, so the partition and attributes exist before the
             // defaults below are set.
-            base.Initialize();
+            base.InitializeDefaults();
 
             // Every new link gets its own exception record, created in the same partition as the
             // link so that both are saved together.

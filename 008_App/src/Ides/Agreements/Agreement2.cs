@@ -36,7 +36,7 @@ namespace Ides.Agreements
         /// for this class.
         /// </summary>
         protected override QueryResult CreateQuery( EntityDefinition f, Partition apartment, object autoAdd ){return new Agreements(f, apartment, autoAdd);}
-        protected override QueryResult CreateCollection(){return new Agreements(GetIdentity());}
+        protected override QueryResult CreateIdentityQuery(){return new Agreements(GetIdentity());}
         
         #region Свойства для доступа к атрибутам сущности и связанным с ней сущностям
 
@@ -109,16 +109,16 @@ namespace Ides.Agreements
                 // Validate reads the contract issue date and the previous agreement's begin and
                 // end dates through ContractSubject. They must be part of the validation set, or
                 // those checks run on values that were never loaded.
-                required.ApplyModify(new ColumnPath(new ColumnKey[] { ContractSubjectColumn, ContractRecord.issueDateKey }));
+                required.ApplyModify(new ColumnPath(new ColumnKey[] { ContractSubjectColumn, ContractRecord.issueDateKey.Column }));
                 required.ApplyModify(new ColumnPath(new ColumnKey[] { ContractSubjectColumn, ContractSubject.cAgreementKey, DateBeginColumn }));
                 required.ApplyModify(new ColumnPath(new ColumnKey[] { ContractSubjectColumn, ContractSubject.cAgreementKey, DateEndColumn }));
             }
             return required;
         }
 
-        public override string ResolveAttributeValue( string name, string value )
+        public override string GetCustomAttribute( string name, string value )
         {
-            return base.ResolveAttributeValue(name, value);
+            return base.GetCustomAttribute(name, value);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Ides.Agreements
         /// </summary>
         /// <param name="attribute"></param>
         /// <param name="context"></param>
-        protected override void ComputeTotalAmount(FieldDescriptor attribute, ContextArgs context)
+        protected override void ComputeFieldValue(FieldDescriptor attribute, ContextArgs context)
         {
             // Only "Amount" is computed here. Every other attribute goes to the base rule.
             if (attribute.Target.Name == "Amount")
@@ -210,7 +210,7 @@ namespace Ides.Agreements
                 }
                 attribute.Value = ss;
             }
-            else base.ComputeTotalAmount(attribute, context);
+            else base.ComputeFieldValue(attribute, context);
         }
         #endregion
 

@@ -32,10 +32,10 @@ namespace Ides.Insurance {
 		protected ProgramInfo(string DataName) : base(DataName) {}
 		protected ProgramInfo(EntityDefinition definition, Partition apartment, object pkValue) : base(definition, apartment, pkValue) {}
 		protected ProgramInfo(SerializationInfo info, StreamingContext context) : base(info, context) {}
-		protected override QueryResult LoadRecord(EntityDefinition definition, Partition partition, object key) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key) {
 			return ProgramInfoQueries.Load(definition, partition, key);
 		}
-		protected override QueryResult QueryByIdentity() {
+		protected override QueryResult CreateIdentityQuery() {
 			return ProgramInfoIdentityQueries.Load(Context.GetIdentity(this));
 		}
 		public IdValue ProgramInfoId() {
@@ -95,7 +95,7 @@ namespace Ides.Scheduling {
 	using Requests;
 	using Displays;
 	using Validation;
-	using Results;
+	using ValidationResults;
 	using Columns;
 	using Payments;
 	using PaymentSchedules;
@@ -120,10 +120,10 @@ namespace Ides.Scheduling {
 		protected ScheduledPayment(string DataName) : base(DataName) {}
 		protected ScheduledPayment(EntityDefinition definition, Partition apartment, object pkValue) : base(definition, apartment, pkValue) {}
 		protected ScheduledPayment(SerializationInfo info, StreamingContext context) : base(info, context) {}
-		protected override QueryResult LoadRecord(EntityDefinition definition, Partition partition, object key) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key) {
 			return ScheduledPaymentQueries.Load(definition, partition, key);
 		}
-		protected override QueryResult QueryByIdentity() {
+		protected override QueryResult CreateIdentityQuery() {
 			return ScheduledPaymentIdentityQueries.Load(Context.GetIdentity(this));
 		}
 		public IdValue ScheduledPaymentId() {
@@ -157,7 +157,7 @@ namespace Ides.Scheduling {
 		/// New entries record the current user and the current time as the make date; the base
 		/// defaults are applied first so these two values are not overwritten by them.
 		/// </summary>
-		protected override void SetDefaults() {
+		protected override void InitializeDefaults() {
 			EntityDefaults.Apply(this);
 			ScheduledPaymentUsers.SetUsers(this, CurrentUser.Get());
 			DateWriter.Write(ScheduledPaymentDates.GetMakeDate(this), Clock.Now());
@@ -167,7 +167,7 @@ namespace Ides.Scheduling {
 		/// payments, the earliest payment date against the due date yields 1 when equal, 2 when
 		/// earlier, 3 when later. Other fields go to the fallback.
 		/// </summary>
-		protected override void ComputeState(FieldDescriptor field, ContextArgs args) {
+		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args) {
 			if (Strings.AreEqual(Reader.Read(Names.GetName(field)), @"State")) {
 				if (Counts.Count(ScheduledPaymentLinks.GetPayments(this)) == 0) {
 					DateTime due = DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this));
@@ -227,7 +227,7 @@ namespace Ides.Scheduling {
 			}
 			return result;
 		}
-		public override string GetFieldValue(string fieldName, string attributeName) {
+		public override string GetCustomAttribute(string fieldName, string attributeName) {
 			// Highlights an entry as an error only while it has no payments and its due date is
 			// before today; once any payment exists the normal field value is used even if it was
 			// late.
@@ -243,7 +243,7 @@ namespace Ides.Scheduling {
 		/// not only this one, and flags this entry's amount when the total is greater than the
 		/// agreement amount. The check is skipped when this entry has no amount or no schedule.
 		/// </summary>
-		protected override ValidationResult ValidateAgreementCost(ValidationContext context) {
+		protected override ValidationResult Validate(ValidationContext context) {
 			ValidationResult result = EntityValidation.Validate(this, context);
 			if (!MoneyChecks.IsEmpty(ScheduledPaymentAmounts.GetAmount(this)) && ScheduleLookup.GetSchedule(this) != null) {
 				decimal paid = 0;
@@ -300,10 +300,10 @@ namespace Ides.Trustee {
 		/// <summary>
 		/// Overrides CreateRecord rather than the LoadRecord used by the other entities.
 		/// </summary>
-		protected override QueryResult CreateRecord(EntityDefinition definition, Partition partition, object key) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key) {
 			return TrusteePaymentQueries.Load(definition, partition, key);
 		}
-		protected override QueryResult QueryByIdentity() {
+		protected override QueryResult CreateIdentityQuery() {
 			return TrusteePaymentIdentityQueries.Load(Context.GetIdentity(this));
 		}
 		public Payment Payment2() {

@@ -33,7 +33,7 @@ namespace Ides.Insurance2
         /// related sets come back typed for this class.
         /// </summary>
         protected override QueryResult CreateQuery( EntityDefinition f, Partition apartment, object autoAdd ){return new InsuredContacts(f, apartment, autoAdd);}
-        protected override QueryResult CreateCollection(){return new InsuredContacts(GetIdentity());}
+        protected override QueryResult CreateIdentityQuery(){return new InsuredContacts(GetIdentity());}
         
         #region Свойства для доступа к атрибутам сущности и связанным с ней сущностям
 

@@ -47,13 +47,13 @@ public partial class ContractProgramHistory2 : DataModel.EntityBase
     /// Key lookups are sent to EntityLoader with the definition, partition and key passed
     /// unchanged.
     /// </summary>
-    protected override Collections2.QueryResult LoadByKey(Definitions.EntityDefinition definition,
+    protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition,
         Sessions.Partition partition, object key)
     {
         return EntityLoader.Load(definition, partition, key);
     }
 
-    protected override Collections2.QueryResult GetKeyQuery()
+    protected override Collections2.QueryResult CreateIdentityQuery()
     {
         // The key query is built from this instance's identity in the current context, so it
         // reflects whichever identity the context holds at call time.

@@ -8,8 +8,8 @@ using Dates;
 using Definitions;
 using Dependencies;
 using Identifiers;
-using Renvifen.AgreementLinks;
-using Renvifen.Agreements;
+using Ides.AgreementLinks;
+using Ides.Agreements;
 using Persistence;
 using Requests;
 using Rules2;
@@ -266,12 +266,12 @@ namespace Insurance.ContractPrograms
             agreementLinkFlagKey = ColumnKeyProvider.GetColumn("cAgreementLinkContractProgram");
         }
         
-        protected override QueryResult ResolveValue(EntityDefinition definition, Partition partition, object key)
+        protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key)
         {
             return ContractProgramResults.Create(definition, partition, key);
         }
         
-        protected override QueryResult CreateIdentityResult()
+        protected override QueryResult CreateIdentityQuery()
         {
             return IdentityResults.Create(Context.GetIdentity(this));
         }
@@ -296,7 +296,7 @@ namespace Insurance.ContractPrograms
             SumRestWriter.SetRestType(this.SumRest, ((App.RestTypes.RestType)((object)(ContextSessionFactory.Load(Partitions.GetPartition(this), "RENVIFEN.REST_TYPE", ((object)(KeyConverter.ToKey(BufferHolder.Lookup("RENVIFEN.CONTRACT_PROGRAM")))))))));
         }
         
-        protected override void SelectProgramForDate(FieldDescriptor field, ContextArgs args)
+        protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args)
         {
             // Only the agreement-link field is resolved here; every other field goes to the base
             // implementation.
@@ -362,7 +362,7 @@ namespace Insurance.ContractPrograms
                 // implementation is not called.
                 return;
             }
-            base.SelectProgramForDate(field, args);
+            base.ComputeFieldValue(field, args);
         }
         
         /// <summary>
@@ -390,7 +390,7 @@ namespace Insurance.ContractPrograms
         /// A program that has at least one sub-program is coloured blue; every other display value
         /// comes from the base class.
         /// </summary>
-        public override string GetDisplayValue(string name, string format)
+        public override string GetCustomAttribute(string name, string format)
         {
             if ((Strings.AreEqual(name, "COLOR_TYPE") 
                         && (Counts.GetCount(this.ContractPrograms) > 0)))
@@ -399,7 +399,7 @@ namespace Insurance.ContractPrograms
             }
             else
             {
-                return base.GetDisplayValue(name, format);
+                return base.GetCustomAttribute(name, format);
             }
         }
     }

@@ -75,7 +75,7 @@ namespace Lpu.Contracts
 		/// <summary>
 		/// Loads one contract by primary key within the given partition.
 		/// </summary>
-		protected override QueryResult ExecuteQuery(EntityDefinition definition, Partition partition, Object primaryKey)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, Object primaryKey)
 		{
 			return LpuContractQuery.Create(definition, partition, primaryKey);
 		}
@@ -203,7 +203,7 @@ namespace Lpu.Contracts
 		/// Runs for new records only; the base initialization must come first so the record exists
 		/// before defaults are written into it.
 		/// </summary>
-		protected override void InitializeRecord()
+		protected override void InitializeDefaults()
 		{
 			PersistentObjectCalls.InitializeRecord(this);
 			// A new contract starts active and begins today, using only the date part of the

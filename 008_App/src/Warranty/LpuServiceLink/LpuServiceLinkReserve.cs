@@ -92,7 +92,7 @@ namespace Warranty.LpuServiceLink
 		/// <summary>
 		/// Создает запрос для загрузки сущности.
 		/// </summary>
-		protected override QueryResult BuildQuery(EntityDefinition definition, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition apartment, object pkValue)
 		{
 			return LinkReserveQueryFactory.Create(definition, apartment, pkValue);
 		}
@@ -100,7 +100,7 @@ namespace Warranty.LpuServiceLink
 		/// <summary>
 		/// Создает запрос для набора сущностей.
 		/// </summary>
-		protected override QueryResult CreateCollProducer()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return LinkReserveSetFactory.Create(Context.GetIdentity(this));
 		}

@@ -65,7 +65,7 @@ namespace Warranty.ReserveExecute
 		/// <summary>
 		/// Создает запрос для загрузки сущности.
 		/// </summary>
-		protected override QueryResult BuildQuery(EntityDefinition definition, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition apartment, object pkValue)
 		{
 			return ReserveInfoQueryFactory.Create(definition, apartment, pkValue);
 		}
@@ -73,7 +73,7 @@ namespace Warranty.ReserveExecute
 		/// <summary>
 		/// Создает запрос для набора сущностей.
 		/// </summary>
-		protected override QueryResult CreateCollProducer()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return ReserveInfoSetFactory.Create(Context.GetIdentity(this));
 		}

@@ -34,7 +34,7 @@ namespace Agreement.LinkContractProgram.History
 		{
 			return AgreementLinkContractProgramHistoryQueries.Create(definition, partition, by);
 		}
-		protected override Collections2.QueryResult CreateDefaultQuery()
+		protected override Collections2.QueryResult CreateIdentityQuery()
 		{
 			// The default query is keyed by this instance's identity taken from the context.
 			return AgreementLinkContractProgramHistoryIdentityQueries.Create(Context.GetIdentity(this));

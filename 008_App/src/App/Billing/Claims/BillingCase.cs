@@ -10,8 +10,8 @@ namespace App.Billing.Claims
 		protected BillingCase(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 		#region Attributes & Operations
 
-		protected override global::Collections2.QueryResult LoadData(global::Definitions.EntityDefinition definition, global::Sessions.Partition partition, object key){return Core.Holders.CaseQueries.Create(definition,partition,key);}
-		protected override global::Collections2.QueryResult GetSchemeQuery()
+		protected override global::Collections2.QueryResult CreateQuery(global::Definitions.EntityDefinition definition, global::Sessions.Partition partition, object key){return Core.Holders.CaseQueries.Create(definition,partition,key);}
+		protected override global::Collections2.QueryResult CreateIdentityQuery()
 		{
 			return Core.Holders.SchemeQueries.Create(Core.Holders.Context.GetIdentity(this));
 		}	
@@ -25,9 +25,9 @@ namespace App.Billing.Claims
             get { return (global::Identifiers.IdValue)Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "SchetSluchID"); }
         }
 
-        public global::Identifiers2.IdValue IDCASE
+        public Identifiers2.IdValue IDCASE
         {
-            get { return (global::Identifiers2.IdValue)Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "IDCASE"); }
+            get { return (Identifiers2.IdValue)Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "IDCASE"); }
         }
 
 		public global::Quantities.TextValue NHISTORY
@@ -146,9 +146,9 @@ namespace App.Billing.Claims
 		#endregion  Атрибуты
 		#region Ассоциации
 	
-		public global::BillingRecords.BillingRecord SchetZap
+		public BillingRecords.BillingRecord SchetZap
 		{
-			get { return (global::BillingRecords.BillingRecord)Core.Holders.Converter.ToEntity(Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "SchetZap")); }
+			get { return (BillingRecords.BillingRecord)Core.Holders.Converter.ToEntity(Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "SchetZap")); }
 			set { Core.Holders.ValueWriter.SetValue(Core.Holders.ModelHolder.GetColumnValue(Core.Holders.Accessor.GetRecord(this), "SchetZap"), value); }
 		}
 
@@ -300,7 +300,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 		/// Works out the computed fields PolicyRest, PolicyLinkContractProgram and UsedSum. Any
 		/// other field goes to the fallback.
 		/// </summary>
-		protected override void ComputePolicyValue(global::Rules2.FieldDescriptor field, global::Visits.ContextArgs args)
+		protected override void ComputeFieldValue(global::Rules2.FieldDescriptor field, global::Visits.ContextArgs args)
 		{
 			string fieldName = Core.Holders.Reader.ReadName(Core.Holders.Names.GetName(field));
 			if(!Core.Holders.Strings.AreEqual(fieldName, "PolicyRest"))
@@ -385,10 +385,10 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 			}
 		}
 
-		public override global::AttributeModel.AttributeSet GetRequiredAttributes(global::Requests.AttributeRequest command)
+		public override AttributeModel.AttributeSet GetRequiredAttributes(global::Requests.AttributeRequest command)
 		{
-			global::AttributeModel.AttributeSet res = Core.Holders.BaseAttributes.GetRequiredAttributes(this, command);
-			if(command is global::Commands.AddCommand)
+			AttributeModel.AttributeSet res = Core.Holders.BaseAttributes.GetRequiredAttributes(this, command);
+			if(command is Commands.AddCommand)
 			{
 				// Adding a case needs the invoice's OKPO loaded up front, reached through the
 				// Schet link.
@@ -406,7 +406,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 					// expertise item, so both paths must be loaded with the set.
 					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.ISCHS}));
 					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseSchetKey, global::Billing.Expertise.Schet.MedicalExpertiseSchet.ExpertiseTypeKey}));
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, global::BillingRecords.BillingRecord.SchetKey}));
+					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.SchetKey}));
 					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseErrorKey, global::MedicalExpertiseErrorModels.MedicalExpertiseError.StateKey}));
 					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseErrorKey, global::MedicalExpertiseErrorModels.MedicalExpertiseError.ExpertiseErrorKey, global::ExpertiseErrors.ExpertiseError.NameKey}));
 				}
@@ -427,7 +427,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 			// mode flags, and the personal contract's policy.
 			if(command is global::Validation.ValidationContext)
 			{
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, global::BillingRecords.BillingRecord.SchetKey, global::Billing2.Invoice.OKPO}));
+				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.SchetKey, global::Billing2.Invoice.OKPO}));
 				Core.Holders.AttributeKeys.Add(res, date1Name);
 				Core.Holders.AttributeKeys.Add(res, date2Name);
 				Core.Holders.AttributeKeys.Add(res, sumvName);
@@ -438,7 +438,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{directionName, global::App.Insurance.Directions.Direction.SummaName}));
 				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{directionName, global::App.Insurance.Directions.Direction.SpentSumName}));
 				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractSubjectLinkLpuContractName, global::ContractSubjectLinks.ContractSubjectLinkLpuContract.AcceptModeKey}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, global::BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.ContractSubjectUnitColumn}));
+				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.ContractSubjectUnitColumn}));
 				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractProgramName, global::Insurance.ContractPrograms.ContractProgram.contractSubjectUnitKey}));
 				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractSubjectLinkLpuContractName, global::ContractSubjectLinks.ContractSubjectLinkLpuContract.ContractSubjectKey}));
 				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{personalContractName, global::PersonalContracts.PersonalContract.policyKey}));
@@ -446,7 +446,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				// number, so only that context loads the number and the duplicate marker.
 				if(Core.Holders.Strings.AreEqual(((global::Validation.ValidationContext)command).ContextName, "LpuSendValidationContext"))
 				{
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, global::BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.NumberColumn}));
+					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.NumberColumn}));
 					Core.Holders.AttributeKeys.Add(res, schetSluchDuplicateName);
 				}
 			}
@@ -458,7 +458,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 		/// Checks a case by the kind of its invoice. Only kinds 1 and 2 have rules here; every
 		/// other kind returns whatever the base validation produced.
 		/// </summary>
-		protected override global::ValidationResults.ValidationResult ValidateCase(global::Validation.ValidationContext context)
+		protected override global::ValidationResults.ValidationResult Validate(global::Validation.ValidationContext context)
 		{
 			global::ValidationResults.ValidationResult message = Core.Holders.BaseValidation.ValidateCase(this, context);
 			switch(Core.Holders.Numbers.ToInt32(Core.Holders.InvoiceKinds.GetKind(Core.Holders.RecordInvoices.GetInvoice(Core.Holders.CaseRecords.GetSchetZap(this)))))
@@ -582,7 +582,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 		/// Picks a cell colour for the three colour fields. Whenever a rule below does not decide,
 		/// the base colour is used.
 		/// </summary>
-		public override string GetCellColor(string field, string value)
+		public override string GetCustomAttribute(string field, string value)
 		{
 			if(Core.Holders.Strings.AreEqual(field, "COLOR_TYPE"))
 			{

@@ -63,17 +63,17 @@ namespace App.Ides.Rules
 
 		#region Виртуальные методы
 
-		protected override QueryResult LoadEntity(EntityDefinition f, Partition apartment, object pkValue)
+		protected override QueryResult CreateQuery(EntityDefinition f, Partition apartment, object pkValue)
 		{
 			return SumMovementRuleLoader.Load(f, apartment, pkValue);
 		}
 
-		protected override QueryResult RegisterEntityCore()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return SumMovementRuleRegistrar.Register(Context.GetIdentity(this));
 		}
 
-		protected override void SetDefaults()
+		protected override void InitializeDefaults()
 		{
 			// Generic defaults first; the rule is then created inactive and with activation order
 			// zero until set explicitly.

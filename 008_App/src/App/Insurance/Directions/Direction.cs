@@ -289,11 +289,11 @@ namespace App.Insurance.Directions {
 				base(info, context) {
 		}
 
-		protected override QueryResult ResolveAccess(EntityDefinition definition, Partition partition, object key) {
+		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key) {
 			return EntityQueries.Create(definition, partition, key);
 		}
 
-		protected override QueryResult CreateKeyQuery() {
+		protected override QueryResult CreateIdentityQuery() {
 			return IdentityQueries.Create(Context.GetIdentity(this));
 		}
 
@@ -302,8 +302,8 @@ namespace App.Insurance.Directions {
 		/// format takes the issue date as argument {1}. A referral issued in 2024 gets "24" in its
 		/// number.
 		/// </summary>
-		protected override void SetDefaults() {
-			base.SetDefaults();
+		protected override void InitializeDefaults() {
+			base.InitializeDefaults();
 			IssueDate.Value = DateTime.Now.Date;
 			Summa.Value = decimal.Zero;
 			MakeDate.Value = DateTime.Now;
@@ -320,7 +320,7 @@ namespace App.Insurance.Directions {
 		/// Fills the calculated fields that have no column of their own. Any name not handled here
 		/// falls through to the base class.
 		/// </summary>
-		protected override void ComputeField(FieldDescriptor field, ContextArgs args) {
+		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args) {
 			string fieldName = Reader.GetName(Names.GetKey(field));
 			switch (fieldName) {
 				case "PolicyRest":
@@ -339,7 +339,7 @@ namespace App.Insurance.Directions {
 								// SumRest instead. The two sources are never added together.
 								if (usedSum == 1 || usedSum == 2) {
 									if (link != null) {
-										rest = Sums.Add(rest, Values.ToDecimal(link.SumRest.Rest));
+										rest = Sums.Add(rest, Values.ToDecimal(link.SumRest().Rest));
 									}
 								} else if (usedSum == 0) {
 									rest = Sums.Add(rest, Values.ToDecimal(ContractProgram.SumRest.Balance));
@@ -376,7 +376,7 @@ namespace App.Insurance.Directions {
 					break;
 
 				default:
-					base.ComputeField(field, args);
+					base.ComputeFieldValue(field, args);
 					break;
 			}
 		}
@@ -416,8 +416,8 @@ namespace App.Insurance.Directions {
 		/// Errors are collected, not thrown, so one save can report several problems at once. An
 		/// empty Summa skips every amount check.
 		/// </summary>
-		protected override ValidationResult ValidateEntity(ValidationContext context) {
-			ValidationResult result = base.ValidateEntity(context);
+		protected override ValidationResult Validate(ValidationContext context) {
+			ValidationResult result = base.Validate(context);
 			// Zero counts as invalid. Only a strictly positive sum passes.
 			if (!Summa.IsNull && Decimals.IsLessOrEqual(Values.ToDecimal(Summa), decimal.Zero)) {
 				result.AddError(this, SummaName, "Сумма направления должна быть больше нуля");
@@ -425,7 +425,7 @@ namespace App.Insurance.Directions {
 
 			// The account, the LPU contract link and the program must all point to the same
 			// contract subject as ContractSubjectUnit. A link that is left empty is not checked.
-			if (Account != null && Account.ContractSubject != null && !Equals(Account.ContractSubject, ContractSubjectUnit.ContractSubject)) {
+			if (Account != null && Account.ContractSubject() != null && !Equals(Account.ContractSubject(), ContractSubjectUnit.GetContractSubject())) {
 				result.AddError(this, AccountName, "Неверно установлен счет направления");
 			}
 
@@ -455,7 +455,7 @@ namespace App.Insurance.Directions {
 				result.Merge(Account.GetValidationResult(context));
 				// The account balance is checked only when the referral is created. Later edits to
 				// Summa are limited by the spent amount instead.
-				if (IsNew() && !Summa.IsNull && Decimals.IsGreater(Values.ToDecimal(Summa), Values.ToDecimal(Account.Balance))) {
+				if (IsNew() && !Summa.IsNull && Decimals.IsGreater(Values.ToDecimal(Summa), Values.ToDecimal(Account.Balance()))) {
 					result.AddError(this, SummaName, "Превышен остаток по счету");
 				}
 			}
@@ -476,7 +476,7 @@ namespace App.Insurance.Directions {
 				// first or last month is accepted. A contract from 15 March to 10 June accepts an
 				// issue date of 2 March or 30 June, but not 28 February. An empty issue date is
 				// always an error here.
-				if (IssueDate.IsNull || ContractSubjectLinkLpuContract.LpuContract.BeginDate.MonthStart > IssueDate.MonthStart || ContractSubjectLinkLpuContract.LpuContract.EndDate.MonthStart < IssueDate.MonthStart) {
+				if (IssueDate.IsNull || ContractSubjectLinkLpuContract.LpuContract().BeginDate.MonthStart > IssueDate.MonthStart || ContractSubjectLinkLpuContract.LpuContract().EndDate.MonthStart < IssueDate.MonthStart) {
 					result.AddError(this, ContractSubjectLinkLpuContractName, "Дата начала действия направления не соответствует сроку действия договора с ЛПУ");
 				}
 			}

@@ -49,7 +49,7 @@ namespace App.Medical.Errors
 		/// <param name="definition">Фабрика для создания новых подобъектов</param>
 		/// <param name="partition">Пространство имен для создания объектов</param>
 		/// <param name="key">Описание объекта в домене</param>
-		protected override Collections2.QueryResult SpecializedCollectionEntityCreate( Definitions.EntityDefinition definition,
+		protected override Collections2.QueryResult CreateQuery( Definitions.EntityDefinition definition,
 				Sessions.Partition partition,
 				object key )
 		{
@@ -60,7 +60,7 @@ namespace App.Medical.Errors
 		/// <summary>
 		/// Создание фильтра
 		/// </summary>
-		protected override Collections2.QueryResult SpecializedFilterCreate( )
+		protected override Collections2.QueryResult CreateIdentityQuery( )
 		{
 			// The filter is keyed by this object's identity, which binds it to this instance.
 			return Core.Holders.MedicalErrorFilterFactory.Create( Core.Holders.Context.GetIdentity( this ) );

@@ -42,7 +42,7 @@ namespace Billing.Expertise.Group
         /// Создает дополнительный критерии отборки
         /// 
         /// </summary>
-        protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             // Per-key query is delegated entirely to the group query factory, so selection rules
             // live there, not in this class.
@@ -54,7 +54,7 @@ namespace Billing.Expertise.Group
         /// Создает критерии отборки по умолчанию
         /// 
         /// </summary>
-        protected override Collections2.QueryResult BuildDefaultQuery()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // Default query is keyed by this instance's identity, so it depends on the identity
             // resolved from the current context.

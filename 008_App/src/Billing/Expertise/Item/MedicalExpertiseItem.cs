@@ -36,7 +36,7 @@ namespace Billing.Expertise.Item
         /// Создает дополнительный критерии отборки
         /// 
         /// </summary>
-        protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             // Per-key selection rules come from the item query factory.
             return Core.Holders.ItemQueryFactory.Create(definition, partition, key);
@@ -47,7 +47,7 @@ namespace Billing.Expertise.Item
         /// Создает критерии отборки по умолчанию
         /// 
         /// </summary>
-        protected override Collections2.QueryResult BuildDefaultQuery()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // Default query is built from this instance's identity.
             return Core.Holders.ItemDefaultQueryFactory.Create(Core.Holders.Context.GetIdentity(this));
@@ -113,7 +113,7 @@ namespace Billing.Expertise.Item
         /// Обработка устанавливаемого свойства
         /// 
         /// </summary>
-        protected override void CheckTakingItems(Rules2.FieldDescriptor field, Visits.ContextArgs args)
+        protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args)
         {
             // Only the IsTaking field gets special handling; every other field goes to the
             // fallback processor.

@@ -36,7 +36,7 @@ namespace Billing.Expertise.Schet
         /// Создает дополнительный критерии отборки
         /// 
         /// </summary>
-        protected override Collections2.QueryResult BuildQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
+        protected override Collections2.QueryResult CreateQuery(Definitions.EntityDefinition definition, Sessions.Partition partition, object key)
         {
             // Per-key selection rules come from the schet query factory.
             return Core.Holders.SchetQueryFactory.Create(definition, partition, key);
@@ -47,7 +47,7 @@ namespace Billing.Expertise.Schet
         /// Создает критерии отборки по умолчанию
         /// 
         /// </summary>
-        protected override Collections2.QueryResult BuildDefaultQuery()
+        protected override Collections2.QueryResult CreateIdentityQuery()
         {
             // Default query is keyed by this instance's identity.
             return Core.Holders.SchetDefaultQueryFactory.Create(Core.Holders.Context.GetIdentity(this));

@@ -1,0 +1,7 @@
+namespace App.Pricing
+{
+    public partial class LpuPrice
+    {
+        public static Columns.ColumnKey LpuField => LpuColumn;
+    }
+}

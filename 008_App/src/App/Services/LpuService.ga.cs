@@ -1,0 +1,7 @@
+namespace App.Services
+{
+    public partial class LpuService
+    {
+        public static Columns.ColumnKey ContractorServicesField => LpuContractorServicesColumn;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class AgreementHistoryIdentityQueries
+    {
+        /// <summary>The query that reads the IDES.AGREEMENT_HISTORY of the identity (Context.GetIdentity) again.</summary>
+        public static QueryResult Create(object identity) => StoreLookup.ByIdentity("IDES.AGREEMENT_HISTORY", identity);
+    }
+}

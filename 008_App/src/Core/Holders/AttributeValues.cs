@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class AttributeValues
+    {
+        /// <summary>The entity that the entity's reference column points at, or null.</summary>
+        public static EntityData GetReference(EntityData entity, global::Columns.ColumnKey column) => ((ReferenceValue)entity.Record.GetValue(column.Name)).Entity;
+
+        /// <summary>The value of the entity's column (an amount reads as decimal, an empty one as 0).</summary>
+        public static object GetValue(EntityData entity, global::Columns.ColumnKey column)
+        {
+            object value = entity.Record.GetValue(column.Name).Value;
+            return value == null || value is IConvertible && !(value is string) && !(value is DateTime) && !(value is bool) ? (object)Convert.ToDecimal(value ?? 0m) : value;
+        }
+    }
+}

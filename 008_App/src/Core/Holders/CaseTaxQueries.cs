@@ -1,0 +1,9 @@
+namespace Core.Holders
+{
+    public static partial class CaseTaxQueries
+    {
+        public static global::Collections2.QueryResult Select(global::Definitions.EntityDefinition definition, global::Sessions.Partition partition, object key) => new global::Collections2.QueryResult(definition, partition).WhereKey(key);
+
+        public static global::Collections2.QueryResult Select(object identity) => StoreLookup.ByIdentity("IDES.SCHET_SLUCH_TAX", identity);
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class CityFields
+    {
+        public static global::Quantities.TextValue GetTypeName(global::RenvifenCity.City entity) => entity.GetCityType();
+
+        public static global::Quantities.TextValue GetName(global::RenvifenCity.City entity) => entity.GetName();
+
+        public static global::Quantities.TextValue GetOcato(global::RenvifenCity.City entity) => entity.GetOkato();
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class ColumnPathAttributes
+    {
+        /// <summary>The path of attributes through the columns ("Column.Column.Column").</summary>
+        public static string Create(ColumnKey[] columns) => string.Join(".", columns.Select(c => c.Name));
+    }
+}

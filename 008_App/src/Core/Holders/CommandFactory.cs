@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class CommandFactory
+    {
+        public static global::CommandItems.CommandItem Create(string name, System.Action<object> handler) => new global::CommandItems.CommandItem(name, handler);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Core.Holders
+{
+    public static partial class ConditionFactory
+    {
+        /// <summary>The condition that the column holds the value.</summary>
+        public static global::Conditions.Condition CreateEquals(global::Columns.ColumnKey column, object value) =>
+            new global::Conditions.ValueCondition(new[] { column }, value, global::Comparisons.CompareMode.Equal);
+    }
+}

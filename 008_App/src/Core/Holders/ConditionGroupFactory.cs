@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class ConditionGroupFactory
+    {
+        public static global::Conditions.ConditionGroup Create() => new global::Conditions.ConditionGroup();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class CurrentUserProvider
+    {
+        public static global::Insurance5.UserRecord GetCurrentUser() => CurrentUser.Get();
+    }
+}

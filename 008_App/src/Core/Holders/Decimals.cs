@@ -1,0 +1,13 @@
+namespace Core.Holders
+{
+    public static partial class Decimals
+    {
+        public static bool IsLessOrEqual(decimal a, decimal b) => a <= b;
+
+        public static bool IsGreater(decimal a, decimal b) => a > b;
+
+        public static bool IsLess(decimal a, decimal b) => a < b;
+
+        public static bool AreEqual(decimal a, decimal b) => a == b;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class DefaultSelectQueries
+    {
+        public static global::Collections2.QueryResult Build(object identity) => StoreLookup.ByIdentity("IDES.SCHET", identity);
+    }
+}

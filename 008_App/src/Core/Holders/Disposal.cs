@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class Disposal
+    {
+        public static void Dispose(System.IDisposable item) => item.Dispose();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class Errors
+    {
+        public static void Add(global::ValidationResults.ValidationResult result, global::VCLib.Entities.EntityData entity, global::Columns.ColumnKey column, string text) => result.Add(entity, column.Name, text);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Core.Holders
+{
+    public static partial class FieldStates
+    {
+        /// <summary>Marks the field as calculated without a value.</summary>
+        public static void SetFlag(global::Rules2.FieldDescriptor field, bool flag) => field.IsCalculated = flag;
+    }
+}

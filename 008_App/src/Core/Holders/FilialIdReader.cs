@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class FilialIdReader
+    {
+        public static object GetId(global::VCLib.Entities.EntityData filial) => filial.Key;
+    }
+}

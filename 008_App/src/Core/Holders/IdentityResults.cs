@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class IdentityResults
+    {
+        /// <summary>The query that reads the entity of the identity (Context.GetIdentity) again.</summary>
+        public static QueryResult Create(object identity) => StoreLookup.ByIdentity(null, identity);
+    }
+}

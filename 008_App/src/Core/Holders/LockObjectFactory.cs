@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class LockObjectFactory
+    {
+        public static object Create() => new object();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Core.Holders
+{
+    public static partial class LpuPriceRecordQuery
+    {
+        /// <summary>The query that reads the row of the entity with the key.</summary>
+        public static global::Collections2.QueryResult Build(global::Definitions.EntityDefinition definition, global::Sessions.Partition partition, object key) => new global::Collections2.QueryResult(definition, partition).WhereKey(key);
+    }
+}

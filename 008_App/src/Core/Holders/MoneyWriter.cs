@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class MoneyWriter
+    {
+        /// <summary>Writes the amount; into a computed field's value object (FieldDescriptor.AsValue) it becomes the field's value.</summary>
+        public static void Set(global::Amounts.MoneyValue target, decimal value)
+        {
+            target.Value = value;
+            global::Rules2.FieldDescriptor field = global::Rules2.FieldDescriptor.Of(target);
+            if (field != null)
+                field.Value = value;
+        }
+
+        public static void SetAmount(global::Amounts.MoneyValue target, decimal value) => Set(target, value);
+    }
+}

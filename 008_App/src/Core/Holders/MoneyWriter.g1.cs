@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class MoneyWriter
+    {
+        public static void SetValue(global::Amounts.MoneyValue target, decimal value) => target.Value = value;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class PolicyLinkAccessor
+    {
+        public static global::PolicyLinks.PolicyLinkContractProgram Get(PolicyAmounts.PolicyAmountHistory history) => history.PolicyLink();
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class ProgramComparer
+    {
+        /// <summary>Whether both name the same stored entity (same entity, same key).</summary>
+        public static bool AreSame(EntityData a, EntityData b) => a != null && b != null && a.Definition == b.Definition && Equals(a.Key, b.Key);
+    }
+}

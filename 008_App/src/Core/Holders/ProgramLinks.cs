@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class ProgramLinks
+    {
+        /// <summary>The policy's link to the program in force on the date (the date value, else the date).</summary>
+        public static global::PolicyLinks.PolicyLinkContractProgram Find(global::Policies.Policy2 policy, global::Insurance.ContractPrograms.ContractProgram program, DateValue dateValue, DateTime? date) =>
+            global::Policies.Policy2.FindOrCreate(policy, program, dateValue, date);
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class RestTypeWriter
+    {
+        public static void Set(global::SumRestModels.SumRest entity, global::App.RestTypes.RestType value) => entity.RestType = value;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class RowReader
+    {
+        public static object GetFirstValue(object[] row) => row[0];
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class ScheduleAgreements
+    {
+        public static global::Ides.Agreements.Agreement2 GetAgreement(global::PaymentSchedules.PaymentSchedule entity) => entity.Agreement();
+    }
+}

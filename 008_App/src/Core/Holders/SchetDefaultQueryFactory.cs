@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class SchetDefaultQueryFactory
+    {
+        /// <summary>The query that reads the IDES.MEDICAL_EXPERTISE_SCHET of the identity (Context.GetIdentity) again.</summary>
+        public static QueryResult Create(object identity) => StoreLookup.ByIdentity("IDES.MEDICAL_EXPERTISE_SCHET", identity);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class SearchRequestFactory
+    {
+        public static global::Searches.SearchRequest Create() => new global::SearchRequests.SearchRequestImpl();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Core.Holders
+{
+    public static partial class ServerClock
+    {
+        /// <summary>The time of the server, which in the stand-in runs in the calling program.</summary>
+        public static System.DateTime Now() => System.DateTime.Now;
+    }
+}

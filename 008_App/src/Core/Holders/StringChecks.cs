@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class StringChecks
+    {
+        public static bool IsNullOrEmpty(string text) => string.IsNullOrEmpty(text);
+    }
+}

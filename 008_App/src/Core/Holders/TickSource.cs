@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class TickSource
+    {
+        public static int GetTickCount() => System.Environment.TickCount;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class Trimmer
+    {
+        public static string Trim(string text) => text.Trim();
+    }
+}

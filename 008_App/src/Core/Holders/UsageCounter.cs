@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace Core.Holders
+{
+    public static partial class UsageCounter
+    {
+        /// <summary>The code of the policy's link to the program on the date, if the policy's program mode gives one.</summary>
+        public static bool TryGetUsed(global::Policies.Policy2 policy, global::Insurance.ContractPrograms.ContractProgram program, DateValue dateValue, out int used, DateTime? date) =>
+            global::Policies.Policy2.TryGetIndex(policy, program, dateValue, out used, date);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Core.Holders
+{
+    public static partial class ValueChecks
+    {
+        /// <summary>Whether a flag value is set (true).</summary>
+        public static bool Check(global::VCLib.Entities.DataValue value) => value.Value is bool flag && flag;
+    }
+}

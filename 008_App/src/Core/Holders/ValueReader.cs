@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class ValueReader
+    {
+        public static object GetValue(global::VCLib.Entities.EntityData entity, global::Columns.ColumnKey column) => entity.Record.GetValue(column.Name).Value;
+    }
+}

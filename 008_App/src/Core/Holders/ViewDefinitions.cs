@@ -1,0 +1,8 @@
+namespace Core.Holders
+{
+    public static partial class ViewDefinitions
+    {
+        /// <summary>The attributes that an entity of the data name needs read for the request.</summary>
+        public static global::Attributes.AttributeSet Create(string dataName, global::Requests.AttributeRequest request) => StoreLookup.Create(null, dataName, false).GetRequiredAttributes(request);
+    }
+}

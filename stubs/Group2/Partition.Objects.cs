@@ -1,0 +1,16 @@
+// Stand-in for the vendor framework's partitions: new entities created inside one.
+using VCLib.Entities;
+
+namespace Sessions
+{
+    public partial class Partition
+    {
+        /// <summary>A new entity of the data name in this partition; with initialize its defaults are set.</summary>
+        public EntityData CreateObject(string dataName, bool initialize)
+        {
+            EntityData entity = EntityData.Create(dataName, initialize);
+            entity.Partition = this;
+            return entity;
+        }
+    }
+}
