@@ -109,6 +109,24 @@ namespace Tests.Entities
         }
 
         [Fact]
+        public void InvoiceSumsTheSanctionsOfItsCases()
+        {
+            Invoice invoice = (Invoice)ObjectFactory.Create("IDES.SCHET", true);
+            ValueWriter.Write(invoice.Record.GetValue("Status"), 3);
+            invoice.Save();
+            foreach (decimal? sanction in new decimal?[] { 100.50m, null, 20m })
+            {
+                var sluch = (App.Billing.Claims.BillingCase)ObjectFactory.Create("IDES.SCHET_SLUCH", true);
+                ValueWriter.Write(sluch.Record.GetValue("Schet"), invoice);
+                if (sanction != null)
+                    ValueWriter.Write(sluch.SANK_MEK, sanction.Value);
+                sluch.Record.Store.Write(sluch.Record);
+            }
+
+            Assert.Equal(120.50m, invoice.ComputeField("SluchSum"));
+        }
+
+        [Fact]
         public void LpuRowTurnsRedWithinAMonthOfItsLicenceEnd()
         {
             Lpu2 lpu = (Lpu2)ObjectFactory.Create("IDES.LPU", true);

@@ -202,24 +202,24 @@ namespace Billing2
         {
             // The derived value is picked by a tag in the binding's label. A label with neither
             // tag writes nothing here and falls through to the base call. SluchCount adds up the
-            // group counts of every item in Cases, so two cases with 3 and 2 groups give 5. It
-            // walks Cases, while SluchSum below walks SchetRecords.
+            // case counts of every invoice record, so two records with 3 and 2 cases give 5. It
+            // walks SchetRecords, while SluchSum below walks Cases.
             if (Core.Holders.Strings.HasTag(Core.Holders.Reader.ReadText(Core.Holders.Names.GetLabel(dataBindingName)), "SluchCount"))
             {
                 int sluchCount = 0;
-                foreach (BillingRecords.BillingRecord si in this.Cases)
+                foreach (BillingRecords.BillingRecord si in this.SchetRecords)
                  sluchCount += Core.Holders.Counts.Count(Core.Holders.RecordGroups.Get(si));
                 Core.Holders.ValueWriter.Write(dataBindingName, sluchCount);
             }
             else
             if (Core.Holders.Strings.HasTag(Core.Holders.Reader.ReadText(Core.Holders.Names.GetLabel(dataBindingName)), "SluchSum"))
             {
-                // The sum starts at zero, so a record list with no sanctions writes 0 rather than
+                // The sum starts at zero, so a case list with no sanctions writes 0 rather than
                 // leaving the value empty.
                 decimal sluchSum = 0;
-                // A record whose sanction is null is skipped rather than counted as zero. For
+                // A case whose sanction is null is skipped rather than counted as zero. For
                 // example, sanctions of 100.50, null and 20 give 120.50.
-                foreach (App.Billing.Claims.BillingCase si in this.SchetRecords)
+                foreach (App.Billing.Claims.BillingCase si in this.Cases)
                  if (!Core.Holders.NullChecks.IsNull(Core.Holders.CaseSanctions.Get(si))) sluchSum = Core.Holders.Sums.Add(sluchSum, Core.Holders.Values.ToDecimal(Core.Holders.CaseSanctions.Get(si)));
                 Core.Holders.ValueWriter.Write(dataBindingName, sluchSum);
 

@@ -31,12 +31,12 @@ namespace App.Changesets
 		protected ChangesetCommands(SerializationInfo info, StreamingContext context): base(info, context) {}
 
 
-		protected override RecordSet CreateRowSet(ObjectDefinition f, Apartment @as, object by) {
+		protected override RecordSet CreateQuery(ObjectDefinition f, Apartment @as, object by) {
 
 		    return BinaryExpression.Equals(f, @as, by);
 		}
 
-		protected override RecordSet GetCurrentRecord() {
+		protected override RecordSet CreateIdentityQuery() {
 
 		    // Selects only the record identified by this object's own id, so the row set holds
 		    // this single change-log entry.
