@@ -87,12 +87,13 @@ namespace Definitions
         }
 
         /// <summary>
-        /// The entity of a data name. The program names its tables under the IDES prefix and under
-        /// the older RENVIFEN prefix: both find the same entity.
+        /// The entity of a data name, or of the name of the class registered for it. The program
+        /// names its tables under the IDES prefix and under the older RENVIFEN prefix: both find
+        /// the same entity.
         /// </summary>
         public EntityDefinition Find(string name)
         {
-            EntityDefinition entity = Entities.Find(e => e.Name == name);
+            EntityDefinition entity = Entities.Find(e => e.Name == name) ?? Entities.Find(e => e.ClrType != null && e.ClrType.FullName == name);
             if (entity == null && name != null && name.StartsWith("RENVIFEN."))
                 entity = Entities.Find(e => e.Name == "IDES." + name.Substring("RENVIFEN.".Length));
             return entity;

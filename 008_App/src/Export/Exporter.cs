@@ -27,7 +27,7 @@ namespace Export
             // Each registered table contributes one attribute to the binding before the list is
             // fetched.
             foreach (SchemaTable table in d84389162590436ea34f1a04d2c098f5)
-                attributes.Add(table.GetAttribute(null));
+                attributes.AddRange(table.GetRequiredAttributes(null));
             binding.__n37b301ec9d238af2a1c66772 = true;
             // Every table is prepared once on the connection before any record is exported.
             return ExportAll(binding.GetList(), connection, state);
@@ -36,7 +36,7 @@ namespace Export
         public ExportResult ExportAll(IList records, OleDbConnection connection, object state)
         {
             foreach (SchemaTable table in d84389162590436ea34f1a04d2c098f5)
-                table.Prepare(connection);
+                table.LoadSchema(connection);
             
             ExportResult result = new ExportResult();
             result.Total = records.Count;

@@ -38,7 +38,7 @@ namespace ImportCore
             this.LogSummary();
             // Saving happens only after RunImport returns; if RegisterError throws, nothing is
             // saved and the summary is not logged.
-            this.Job.Save(report);
+            this.Job.Commit(report);
         }
 
         //Выполняет непосредственный импорт
@@ -51,7 +51,7 @@ namespace ImportCore
             this.Log = report.GetLogWriter();
             // Reuses the ambient saver when one exists, so several imports can queue records into
             // one save.
-            this.Job = ProcessSaverBase.Current ?? new ProcessSaverBase();
+            this.Job = (ProcessSaverBase)ProcessSaving.ThreadScoped.ThreadScopedProcessSaver.GetCurrent() ?? new ProcessSaving.Direct.DirectProcessSaver();
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace ImportCore
             // so derived code must count it.
             if (record.IsChanged)
             {
-                this.Job.Add(record);
+                this.Job.Save(record);
 
                 if (record.IsNew)
                     this.Statistics.Added++;

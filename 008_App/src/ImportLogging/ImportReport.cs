@@ -12,7 +12,7 @@ namespace ImportLogging
     /// Для ипользования в заливателях
     /// </summary>
     [Serializable]
-    public class ImportReport
+    public partial class ImportReport
     {
         /// <summary>
         /// May be null when the parameterless constructor is used; callers check for null before

@@ -74,7 +74,7 @@ namespace ProcessSaving.Direct
                     while (entries.MoveNext())
                     {
                         KeyValuePair<int, ImportTotals> entry = entries.Current;
-                        Core.Holders.ot.ebo(Core.Holders.kv.dur(report, entry.Key).b72e50456bca452d8ea694adcf20e112, entry.Value);
+                        Core.Holders.ot.ebo(Core.Holders.kv.dur(report, entry.Key).Totals, entry.Value);
                     }
                 }
                 finally

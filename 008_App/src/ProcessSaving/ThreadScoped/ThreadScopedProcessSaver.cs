@@ -122,7 +122,7 @@ namespace ProcessSaving.ThreadScoped
                             while (entries.MoveNext())
                             {
                                 KeyValuePair<int, ImportTotals> entry = entries.Current;
-                                Core.Holders.ot.ebo(Core.Holders.kv.dur(reportEntry.Key, entry.Key).b72e50456bca452d8ea694adcf20e112, entry.Value);
+                                Core.Holders.ot.ebo(Core.Holders.kv.dur(reportEntry.Key, entry.Key).Totals, entry.Value);
                             }
                         }
                         finally

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class ars
+    {
+        public static int gbs(string text) => int.Parse(text);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Holders
+{
+    public static partial class oq
+    {
+        public static string ebi(global::VCLib.Common.Process process) => process.Name;
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the vendor framework's kernel: the save processes that it runs itself, whatever
+// modules a program starts.
+namespace VCLib.Common
+{
+    public static partial class ProcessRegistry
+    {
+        static ProcessRegistry()
+        {
+            Register("KERNEL_INSERT", typeof(KernelSaveHandler));
+            Register("KERNEL_UPDATE", typeof(KernelSaveHandler));
+        }
+    }
+}
