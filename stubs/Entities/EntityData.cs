@@ -168,5 +168,18 @@ namespace VCLib.Entities
         {
             return string.Format("{0} {1}", Definition.Name, Key);
         }
+
+        /// <summary>Two instances over the same stored row (data name and key) are the same entity.</summary>
+        public override bool Equals(object obj)
+        {
+            if (ReferenceEquals(this, obj))
+                return true;
+            return obj is EntityData other && Key != null && other.Definition == Definition && Equals(Key, other.Key);
+        }
+
+        public override int GetHashCode()
+        {
+            return Key == null ? base.GetHashCode() : Definition.Name.GetHashCode() ^ Key.GetHashCode();
+        }
     }
 }

@@ -45,12 +45,23 @@ namespace VCLib.Common
             handlers[name] = () => (Processing.ProcessHandlerBase)Activator.CreateInstance(handlerType, true);
         }
 
+        /// <summary>Registers the handler that runs the processes of the name (for the entity of the data name, or any).</summary>
+        public static void Register(string name, string dataName, Processing.ProcessHandlerBase handler)
+        {
+            handlers[dataName == null ? name : name + "@" + dataName] = () => handler;
+            if (!handlers.ContainsKey(name))
+                handlers[name] = () => handler;
+        }
+
         public static bool IsRegistered(string name) => handlers.ContainsKey(name);
 
         /// <summary>Runs the process with its registered handler and returns the handler's output.</summary>
         public static ProcessOutput Run(Process process)
         {
-            if (!handlers.TryGetValue(process.Name, out var create))
+            string key = process.Name;
+            if (process["Argument"] is VCLib.Entities.EntityData entity && handlers.ContainsKey(key + "@" + entity.DataName))
+                key += "@" + entity.DataName;
+            if (!handlers.TryGetValue(key, out var create))
                 throw new InvalidOperationException("No handler is registered for the process " + process.Name);
             ProcessOutput output = new ProcessOutput();
             create().Execute(process, output);

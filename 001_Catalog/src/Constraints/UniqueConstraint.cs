@@ -17,11 +17,11 @@ public class UniqueConstraint : Persistence.SerializableObject {
   	if (node == null || Singletons.StringComparer.Differs(ColumnRoles.GetNodeName(node), "UniqueConstraint"))
   		return null;
   	UniqueConstraint constraint = HolderForty.Create();
-		constraint.Name = EntityLookup.GetAttribute(node, "Name");
-		constraint.KeyColumn = EntityLookup.GetAttribute(node, "KeyColumn");
+		constraint.Name = Singletons.EntityLookup.GetAttribute(node, "Name");
+		constraint.KeyColumn = Singletons.EntityLookup.GetAttribute(node, "KeyColumn");
 		// Only the value 1 means nullable; any other value, or a missing attribute, reads as
 		// false. ToXmlNode writes 1 or 0 to match this.
-		constraint.IsColumnNullable = ConstraintReader.ParseInt(EntityLookup.GetAttribute(node, "IsColumnNullable")) == 1;
+		constraint.IsColumnNullable = ConstraintReader.ParseInt(Singletons.EntityLookup.GetAttribute(node, "IsColumnNullable")) == 1;
 		foreach (XmlNode child in HolderTwenty.SelectNodes(node, "Column")) {
 			IndexColumn column = HolderTwentyThree.ReadIndexColumn(child);
 			if (column != null)

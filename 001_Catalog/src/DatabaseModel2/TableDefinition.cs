@@ -91,8 +91,8 @@ public class TableDefinition : Persistence.SerializableObject {
   	// The parameterless constructor is private, so a table with empty fields is only made here and
   	// then filled from the node's attributes and children.
   	TableDefinition table = HolderThirtySix.Create();
-		ItemKindReader.AssignName(table, EntityLookup.GetAttribute(node, "Name"));
-		ItemKindReader.AssignSchema(table, EntityLookup.GetAttribute(node, "Schema"));
+		ItemKindReader.AssignName(table, Singletons.EntityLookup.GetAttribute(node, "Name"));
+		ItemKindReader.AssignSchema(table, Singletons.EntityLookup.GetAttribute(node, "Schema"));
 		// The full name is rebuilt in the same "{0}.{1}" form as the public constructor, so a
 		// table read from XML and one built in code compare equal by HasFullName.
 		table.Name = OwnerReader.Format("{0}.{1}", ReferenceResolver.ReadSchema(table), ReferenceResolver.ReadName(table));

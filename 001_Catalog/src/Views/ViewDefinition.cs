@@ -10,7 +10,7 @@ public class ViewDefinition : Persistence.SerializableObject {
   	if (node == null || Singletons.StringComparer.Differs(ColumnRoles.GetNodeName(node), "View"))
   		return null;
   	ViewDefinition view = RelationReader.Create();
-		view.Name = EntityLookup.GetAttribute(node, "Name");
+		view.Name = Singletons.EntityLookup.GetAttribute(node, "Name");
 		// The view text is read from the node's first child, whatever its name. ToXmlNode writes a
 		// "Text" element, so that element has to stay the first child.
 		view.Text = ColumnRoles.GetText(HolderEighteen.GetItem(HolderNineteen.GetChildNodes(node), 0));

@@ -29,7 +29,7 @@ namespace AddressModel
 	/// Таблица в СУБД: IDES.ADDRESS
 	/// </summary>
 	[Serializable]
-	public class AddressEntity : PersistentObject
+	public partial class AddressEntity : PersistentObject
 	{
 		#region Коды атрибутов сущности
 

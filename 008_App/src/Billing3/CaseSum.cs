@@ -18,7 +18,7 @@ namespace Billing3
     /// one billing case, plus its tariff type.
     /// </summary>
     [Serializable]
-    public class CaseSum : PersistentObject
+    public partial class CaseSum : PersistentObject
     {
         public CaseSum() : base("RENVIFEN.SCHET_SLUCH_SUM")
         {

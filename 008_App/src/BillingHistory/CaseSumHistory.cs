@@ -22,7 +22,7 @@ namespace BillingHistory
     /// time and user.
     /// </summary>
     [Serializable]
-    public class CaseSumHistory : EntityBase
+    public partial class CaseSumHistory : EntityBase
     {
         public CaseSumHistory() : base("RENVIFEN.SCHET_SLUCH_SUM_HISTORY")
         {

@@ -18,7 +18,7 @@ namespace BillingTax
     /// Tax charged on a billing case, with creation time, tax date, author and referral.
     /// </summary>
     [Serializable]
-    public class CaseTax : PersistentObject
+    public partial class CaseTax : PersistentObject
     {
         public CaseTax() : base("RENVIFEN.SCHET_SLUCH_TAX")
         {

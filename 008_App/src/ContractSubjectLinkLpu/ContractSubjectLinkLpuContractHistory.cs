@@ -9,7 +9,7 @@ namespace ContractSubjectLinkLpu
 {
     /// <summary>Класс RENVIFEN.CONTRACT_SUBJECT_LINK_LPU_CONTRACT_HISTORY</summary>
     [Serializable]
-	public class ContractSubjectLinkLpuContractHistory : DataModel.EntityBase
+	public partial class ContractSubjectLinkLpuContractHistory : DataModel.EntityBase
 	{
         
 		#region Constructors

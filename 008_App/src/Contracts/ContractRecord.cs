@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 
 namespace Contracts {
 		[Serializable()]
-		public class ContractRecord : Persistence.PersistentObject {
+		public partial class ContractRecord : Persistence.PersistentObject {
 				public ContractRecord() : base("RENVIFEN.CONTRACT") { }
 				protected ContractRecord(string DataName) : base(DataName) { }
 				protected ContractRecord(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue) : base(od, apartment, pkValue) {	}

@@ -20,7 +20,7 @@ using Insurance5;
 namespace MedicalRequests2
 {
   [System.Serializable()]
-  public class MedicalRequest: PersistentObject
+  public partial class MedicalRequest: PersistentObject
   {
           /// <summary>
           /// The parameterless constructor binds the record to the "IDES.MEDICAL_REQUEST" data

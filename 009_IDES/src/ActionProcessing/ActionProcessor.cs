@@ -48,7 +48,7 @@ namespace ActionProcessing
 
                   List<String> req = new List<string>();
 
-                  foreach (var rr in resList.Items)
+                  foreach (var rr in resList.Resolvers)
                   {
                      List<Process> dependProc = new List<Process>();
 
@@ -56,11 +56,11 @@ namespace ActionProcessing
                      // For a LexemResolver a successful resolve adds its act id to req once; for
                      // other resolvers it only collects errorMsg text, which becomes the row
                      // comment.
-                     if (rr.resolver.Resolve(dataRow, out errorMsg, req, dependProc))
+                     if (rr.Resolver.Evaluate(dataRow, out errorMsg, req, dependProc))
                      {
-                        if (rr.resolver is IDES.Server.Resolver.LexemResolver)
+                        if (rr.Resolver is IDES.Server.Resolver.LexemResolver)
                         {
-                           String schetACT = ((IDES.Server.Resolver.LexemResolver)rr.resolver).Node.Schet_Act_Id.Value.ToString();
+                           String schetACT = ((IDES.Server.Resolver.LexemResolver)rr.Resolver).Node.Schet_Act_Id.Value.ToString();
                            if (!req.Contains(schetACT))
                               req.Add(schetACT);
                         }
@@ -109,7 +109,7 @@ namespace ActionProcessing
                            current.SetValue(SCHET_ACT_ITEM.Schet_ACT_DataPropertyName, ObjectConverter.Convert<SCHET_ACT>(schetAct, null));
 
                            current.Schet.Comment = error != null ? error.ToString() : null;
-                           current.State.ForTfoms = resList.EnabledForTFOMS == 1;
+                           current.State.ForTfoms = resList.Type == 1;
                            actItems.Add(dataRow.ID.Value, ObjectConverter.Convert<SCHET_ACT_ITEM>(current, null));
 
                            process.AddResult(current.IDesObject);
@@ -120,9 +120,9 @@ namespace ActionProcessing
                      {
                         ACT_ITEM_ERROR err = (ACT_ITEM_ERROR)SessionContext.Current.CreateInstance("IDES.ACT_ITEM_ERROR", true);
                         err.SetValue(ACT_ITEM_ERROR.ActItemPropertyID, ObjectConverter.Convert<SCHET_ACT_ITEM>(current, null));
-                        ColumnKey mek = ((Runtime2.RecordMap<string, ColumnKey>)ExpertiseErrorPage.ActMEKs).Find(reqMsg);
+                        ExpertiseError mek = ((Runtime2.RecordMap<string, ExpertiseError>)ExpertiseErrorPage.ActMEKs).Find(reqMsg);
 
-                        if (resList.EnabledForTFOMS == 1)
+                        if (resList.Type == 1)
                         {
                            // Sanction kind 0 is a percentage of SUMAV: SUMAV 1500 and SankValue 10
                            // add 15 * 10 = 150; kind 1 adds SankValue as a fixed amount; kind 2
@@ -160,7 +160,7 @@ namespace ActionProcessing
                            }
                         }
 
-                        err.TypeException = ObjectConverter.Convert<ColumnKey>(mek, null);
+                        err.TypeException = ObjectConverter.Convert<ExpertiseError>(mek, null);
 
                         lock (lockObj)
                         {

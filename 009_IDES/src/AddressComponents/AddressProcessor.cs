@@ -16,7 +16,7 @@ namespace AddressComponents
 		public override List<ProcessDefinition> GetHandledProcesses() => new List<ProcessDefinition> { new ProcessDefinition("UpdateAddressComponents", null), new ProcessDefinition("SaveFromAddrObj", null) };
 
 		// Collects the address components of the transaction's policies
-		public override void ExecuteAddressUpdate(Process f, ProcessOutput s)
+		public override void Execute(Process f, ProcessOutput s)
 		{
 			if (VCLib.Tools.Common.IsDevidedParameterEquals(f.Description, "UpdateAddressComponents"))
 			{
@@ -78,11 +78,11 @@ namespace AddressComponents
 				}
 			}
 
-			base.ExecuteAddressUpdate(f, s);
+			base.Execute(f, s);
 		}
 
 		// Saves an address component linked to its parent components
-		public override void ExecuteSaveAddressObject(Process f, ProcessOutput s)
+		public override void Complete(Process f, ProcessOutput s)
 		{
 			if (VCLib.Tools.Common.IsDevidedParameterEquals(f.Description, "SaveFromAddrObj"))
 			{
@@ -156,12 +156,12 @@ namespace AddressComponents
 				}
 			}
 
-			base.ExecuteSaveAddressObject(f, s);
+			base.Complete(f, s);
 		}
 
 		public Process[] ToProcesses(List<AddressElement> f)
 		{
-			return f.Select(new Func<AddressElement, Process>(ProcessFactory.CreateSaveProcess)).ToArray();
+			return f.Select(new Func<AddressElement, Process>(Processes.ProcessFactory.CreateSaveProcess)).ToArray();
 		}
 
 		// Links a created component to its parents and to its registry object

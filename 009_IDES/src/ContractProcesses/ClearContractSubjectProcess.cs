@@ -10,7 +10,7 @@ namespace ContractProcesses
 {
 	internal class ClearContractSubjectProcess : ProcessHandlerBase
 	{
-		public override void OnGroup(Process processobj, ProcessOutput groupinput)
+		public override void Execute(Process processobj, ProcessOutput groupinput)
 		{
 			ServiceKey key = processobj.Data as ServiceKey;
 			if(key == null)
@@ -18,7 +18,7 @@ namespace ContractProcesses
 				
 				System.Collections.Hashtable parameters = new System.Collections.Hashtable();
                 parameters.Add("@ContractSubjectID", DataConverter.ToDbValue(key.ID));
-				DataAccess.ExecuteProcedure("sp_ClearContractSubject", parameters);
+				VCLib.Server.DataAccess.ExecuteProcedure("sp_ClearContractSubject", parameters);
 		}
 	}
 }

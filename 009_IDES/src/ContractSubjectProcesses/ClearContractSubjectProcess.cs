@@ -8,7 +8,7 @@ namespace ContractSubjectProcesses
     /// Clears the data tied to the contract subject of an insurance program, through a stored
     /// procedure.
     /// </summary>
-    internal class ClearContractSubjectProcess : ProcessBase
+    internal class ClearContractSubjectProcess : Processing.ProcessHandlerBase
     {
 
         public override void Execute(Process f, ProcessOutput s)

@@ -8,7 +8,7 @@ namespace DirectionProcesses
     /// Links referrals to the main referral and moves their amounts into the matching treatment
     /// cases, then queues saves on the parent process.
     /// </summary>
-    internal class SetDirectionsProcess : ProcessBase
+    internal class SetDirectionsProcess : Processing.ProcessHandlerBase
     {
 
         public override void Execute(Process f, ProcessOutput s)

@@ -14,7 +14,7 @@ public EntityTraceCache()
   Instance = this;
 }
 
-protected override void OnUpdate(Dictionary<string, object> _context)
+protected override void LoadItems(Dictionary<string, object> _context)
 {
   _Configuration.BeginUpdate(this, _context);
   var entities = new Dictionary<string, TraceEntity>();
@@ -22,8 +22,8 @@ protected override void OnUpdate(Dictionary<string, object> _context)
   filter.Add(Condition.Equal(Condition.Field(TraceEntity.ACTIVE), Constant.Create(true)));
   DataQuery query = DataQuery.Create("IDES.ENTITY_TRACE", filter);
   query.Context = DataContext.From(DataContext.Current());
-  Relations.Add(query.Includes, RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESS, TraceFieldSet.ATTRIBUTES }));
-  Relations.Add(query.Includes, RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESS, TraceFieldSet.ENTITIES }));
+  ServiceLocator.Relations.Add(query.Includes, RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ATTRIBUTES }));
+  ServiceLocator.Relations.Add(query.Includes, RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ENTITIES }));
   foreach (TraceEntity et in query.Execute())
   {
     TraceEntity existing;
@@ -35,13 +35,13 @@ protected override void OnUpdate(Dictionary<string, object> _context)
   base.Fill(_context, entities);
 }
 
-protected override void ClearEntities()
+protected override void ClearItems()
 {
   innerHashtable.Clear();
   _Synchronizer.Free(this);
 }
 
-public override List<ProcessDefinition> GetCommands()
+public override List<ProcessDefinition> GetSubscriptions()
 {
   var cmds = _Port.GetCommands(this);
   foreach(var pr in innerHashtable)
@@ -54,7 +54,7 @@ public override List<ProcessDefinition> GetCommands()
   return cmds;
 }
 
-public override void BeforeRun(ProcessStage sender, Process process, ProcessOutput output)
+public override void OnProcess(ProcessStage sender, Process process, ProcessOutput output)
 {
   if(sender == ProcessStage.Initial)
   {

@@ -1,7 +1,7 @@
 using System;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Expressions;
+using IDES.Entities.Expressions;
 using VCLib.Server;
 using VCLib.Tools;
 using IDES.Entities;
@@ -12,7 +12,7 @@ namespace IdesExport
     {
         internal static readonly char[] WordSeparators;
 
-        public override void Execute(ProcessStage stage, Process process, ProcessOutput output)
+        public override void OnProcess(ProcessStage stage, Process process, ProcessOutput output)
         {
             Document document = (Document)GetDocument(process);
             if (stage != ProcessStage.Before)
@@ -26,14 +26,14 @@ namespace IdesExport
                 case "IDES.CONTRACT":
                 {
                     Contract contract = document as Contract;
-                    if (contract != null && contract.IsNew)
+                    if (contract != null && contract.IsNew())
                         contract.ActualEndDate.Value = contract.EndDate.Value;
                     break;
                 }
                 case "IDES.CONTRACTOR":
                 {
                     Contractor contractor = (Contractor)document;
-                    if ((contractor.IsNew && !contractor.Code.IsNull) || (contractor.Code.HasValue && contractor.Code.IsChanged))
+                    if ((contractor.IsNew() && !contractor.Code.IsNull) || (contractor.Code.HasValue && contractor.Code.IsChanged))
                     {
                         if (contractor.Code.Value.Length < 4)
                             contractor.Code.Value = contractor.Code.Value.PadLeft(4, '0');
@@ -51,10 +51,10 @@ namespace IdesExport
                 }
                 case "IDES.AGREEMENT":
                 {
-                    Agreement agreement = (Agreement)document;
+                    Ides.Agreements.Agreement2 agreement = (Ides.Agreements.Agreement2)document;
                     if (agreement.NewEndDate.IsChanged)
                     {
-                        agreement.Columns = new ColumnList(new ColumnPath(Agreement.ContractColumn, Contract.EndDateColumn));
+                        agreement.Columns = new ColumnList(new ColumnPath(Ides.Agreements.Agreement2.ContractColumn, Contract.EndDateColumn));
                         agreement.Reload(false);
                         if (agreement.Contract.EndDate.Value != agreement.NewEndDate.Value)
                             agreement.Contract.EndDate.Value = agreement.NewEndDate.Value;
@@ -64,7 +64,7 @@ namespace IdesExport
                 case "IDES.DIRECTION":
                 {
                     Direction direction = (Direction)document;
-                    if (!direction.IsNew)
+                    if (!direction.IsNew())
                     {
                         if (direction.Sum.IsChanged || direction.Fields[Direction.StateColumn].IsChanged)
                         {
@@ -75,13 +75,13 @@ namespace IdesExport
                             Order order = (Order)direction.Orders.AddNew();
                             order.PreviousSum.Value = original.Sum.Value;
                             if (direction.Sum.IsChanged)
-                                order.SumChange.Value = direction.Sum.Value - original.Sum.Value;
+                                order.SumChange().Value = direction.Sum.Value - original.Sum.Value;
                             order.PreviousState = original.State;
                         }
                     }
                     if (direction.Fields[Direction.ReferenceColumn].IsLoaded
                         && direction.Reference != null
-                        && ((direction.Reference.Number.IsChanged && direction.Reference.Number.IsNull)
+                        && ((direction.Reference.Number().IsChanged && direction.Reference.Number().IsNull)
                             || (direction.Reference.Date.IsChanged && direction.Reference.Date.IsNull)))
                     {
                         direction.Reference = null;
@@ -91,14 +91,14 @@ namespace IdesExport
                 case "IDES.SCHET_SLUCH":
                 {
                     MovementRecord record = (MovementRecord)document;
-                    if (record.IsNew || record.Sum.IsChanged || record.Fields[MovementRecord.AdditionColumn].IsChanged)
+                    if (record.IsNew() || record.Sum.IsChanged || record.Fields[MovementRecord.AdditionColumn].IsChanged)
                     {
-                        record.Columns = new ColumnList(new ColumnPath(MovementRecord.BillEntryColumn, BillEntry.BillColumn, Columns.StatusColumn));
+                        record.Columns = new ColumnList(new ColumnPath(MovementRecord.BillEntryColumn, BillEntry.BillColumn, Billing2.Invoice.StatusColumn));
                         record.Columns.Add(new ColumnPath(MovementRecord.SumColumn));
                         record.Reload(false);
                         decimal previousSum = default(decimal);
                         Addition addition = null;
-                        if (!record.IsNew)
+                        if (!record.IsNew())
                         {
                             MovementRecord original = (MovementRecord)record.CreateCopy();
                             original.Columns = new ColumnList(MovementRecord.SumColumn);
@@ -122,13 +122,13 @@ namespace IdesExport
                 case "IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT":
                 {
                     ContractSubject subject = (ContractSubject)document;
-                    if (subject.IsNew || subject.Sum.IsChanged)
+                    if (subject.IsNew() || subject.Sum.IsChanged)
                     {
                         subject.Columns = new ColumnList();
                         subject.Columns.Add(ContractSubject.SumRestColumn);
                         subject.Reload(false);
                         ContractSubject original = null;
-                        if (!subject.IsNew)
+                        if (!subject.IsNew())
                         {
                             original = (ContractSubject)subject.CreateCopy();
                             original.Columns = new ColumnList(ContractSubject.SumColumn);
@@ -160,11 +160,11 @@ namespace IdesExport
                 {
                     BillEntry entry = (BillEntry)document;
                     entry.Columns = new ColumnList();
-                    entry.Columns.Add(new ColumnPath(BillEntry.BillColumn, Columns.StatusColumn));
+                    entry.Columns.Add(new ColumnPath(BillEntry.BillColumn, Billing2.Invoice.StatusColumn));
                     entry.Columns.Add(new ColumnPath(BillEntry.RecordsColumn, MovementRecord.MovementsColumn));
                     entry.Reload(false);
                     entry.Records.Load(new ColumnList(new ColumnNameSet[] { MovementRecord.MovementsColumn }));
-                    if (entry.IsNew && entry.Bill.Status.Value != 1 && entry.Bill.Status.Value != 6)
+                    if (entry.IsNew() && entry.Bill.Status.Value != 1 && entry.Bill.Status.Value != 6)
                     {
                         ClientMessage message = new ClientMessage();
                         message.Kind = MessageKind.Ok;
@@ -178,7 +178,7 @@ namespace IdesExport
                 }
                 case "IDES.CONTRACT_SUBJECT":
                 {
-                    if (document.IsNew)
+                    if (document.IsNew())
                     {
                         Contract contract = (Contract)(object)document;
                         contract.ActualEndDate.Value = contract.EndDate.Value;
@@ -226,8 +226,8 @@ namespace IdesExport
                 }
                 case "IDES.POLICY":
                 {
-                    Policy policy = (Policy)document;
-                    if (policy.Series.IsChanged || policy.Number.IsChanged)
+                    Policies.Policy2 policy = (Policies.Policy2)document;
+                    if (policy.Series.IsChanged || policy.GetNumber().IsChanged)
                         policy.IsChecked.Value = false;
                     break;
                 }

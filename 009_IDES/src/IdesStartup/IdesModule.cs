@@ -17,7 +17,7 @@ namespace IdesStartup {
             c61ce8d2bdf44bef9253b36e1cb95973.wi.ckz(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv("VCLib",
                 "ParametersHolder"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(typeof(Parameters
                 .ParametersHolder).TypeHandle));
-            __n85d967d974e96ace3a37a6a9.__n059937d0acc95711b7e56cd6 objectProcess = c61ce8d2bdf44bef9253b36e1cb95973.wj.clb();
+            Processing.ProcessHandlerBase objectProcess = c61ce8d2bdf44bef9253b36e1cb95973.wj.clb();
             c61ce8d2bdf44bef9253b36e1cb95973.wk.cld(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "Save", null, objectProcess
             );
@@ -25,7 +25,7 @@ namespace IdesStartup {
             c61ce8d2bdf44bef9253b36e1cb95973.wk.cld(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "Delete", null, objectProcess
             );
-            i.ah configurationProcess = c61ce8d2bdf44bef9253b36e1cb95973.wm.clh();
+            App.SequenceNumbers.SequenceNumberProcess configurationProcess = c61ce8d2bdf44bef9253b36e1cb95973.wm.clh();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ServerConfigurationProcess", null, configurationProcess
             );
@@ -38,7 +38,7 @@ namespace IdesStartup {
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "OpenOrCloseMedicalActProcess", "IDES.MAIN_MEDICAL_ACT", c61ce8d2bdf44bef9253b36e1cb95973.wn.clj()
             );
-            __n87234378e4d7159a87db6f82.__n4b0f4874a0ff7e0bd086f2cd process = c61ce8d2bdf44bef9253b36e1cb95973.wo.cll();
+            Processing.ProcessHandlerBase process = c61ce8d2bdf44bef9253b36e1cb95973.wo.cll();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ExpireReserveServerOperation", null, process
             );
@@ -77,8 +77,8 @@ namespace IdesStartup {
                 "CreateMedicalRequestsProcess", "IDES.MEDICAL_EXPERTISE", process
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv("IDES",
-                "InsurerPolicysProcessHandler"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(typeof(b813f04318ef42919b1632193063a7c4
-                .d3c54ec6c00d4aeabdc6af4687ce7aa5).TypeHandle));
+                "InsurerPolicysProcessHandler"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(typeof(PolicyConversion
+                .PolicyConversionProcess).TypeHandle));
             process = c61ce8d2bdf44bef9253b36e1cb95973.wu.clx();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "UniteObjectsServerProcessName", null, process
@@ -90,25 +90,25 @@ namespace IdesStartup {
                     "StateDiagramHolder"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(typeof(baad6aedfcae422faabcfd32531a89a7.e798c3bd14f84e4db480c8da44576d5b
                     ).TypeHandle));
             }
-            bbbcbc221e09444583ab64889f557a95.z importInsuredsProcess = c61ce8d2bdf44bef9253b36e1cb95973.ww.cmb();
+            App.Imports.ImportInsuredsStep importInsuredsProcess = c61ce8d2bdf44bef9253b36e1cb95973.ww.cmb();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ImportInsuredsProcess", null, importInsuredsProcess
             );
-            n.fe04988009e24db78c4b8480e7b0ed84 importPriceProcess = c61ce8d2bdf44bef9253b36e1cb95973.wx.cmd();
+            PriceImportProcesses.ImportPriceProcess importPriceProcess = c61ce8d2bdf44bef9253b36e1cb95973.wx.cmd();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ImportLpuPriceProcess", null, importPriceProcess
             );
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ImportMedicalServicesProcess", null, importPriceProcess
             );
-            d.aa importSchetsProcess = c61ce8d2bdf44bef9253b36e1cb95973.wy.cmf();
+            ImportProcesses.SchetImportProcess importSchetsProcess = c61ce8d2bdf44bef9253b36e1cb95973.wy.cmf();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ImportDBFSchetsProcess", null, importSchetsProcess
             );
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ImportProfilakDBFSchetsProcess", null, importSchetsProcess
             );
-            b.an expertiseSchetProcess = c61ce8d2bdf44bef9253b36e1cb95973.wz.cmh();
+            ActionProcessing.ActionProcessor expertiseSchetProcess = c61ce8d2bdf44bef9253b36e1cb95973.wz.cmh();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "ExpertiseSchet", null, expertiseSchetProcess
             );
@@ -117,59 +117,59 @@ namespace IdesStartup {
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "ProgramRestProcessHandler"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(u.da71e913246d42448db14c3d97e9e864).TypeHandle)
+                .wh.ckx(typeof(Reserve.Processes.ReserveProcessHandler).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "UpdateAddressComponentsProcessHandler"),
-                c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(typeof(r.aw).TypeHandle)
+                c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(typeof(AddressComponents.AddressProcessor).TypeHandle)
             );
-            q.x directionsProcess = c61ce8d2bdf44bef9253b36e1cb95973.xc.cmn();
+            DirectionProcesses.SetDirectionsProcess directionsProcess = c61ce8d2bdf44bef9253b36e1cb95973.xc.cmn();
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "SetDirectionsProcess", "IDES.DIRECTION", directionsProcess
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "ProcessingSchetsHolder"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(ae4b006289094ce3bb8e8625852858e6.bb85768ea27e4bd2b85c7e1d789461e5).TypeHandle)
+                .wh.ckx(typeof(Billing.SchetProcessing.SchetProcessHandler).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "MovementTypesHolder"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(ae6d6ccea81c4bbd9dddaa63e823e3fe.c722f4b4e7944112851580c448c7eaed).TypeHandle)
+                .wh.ckx(typeof(MovementProcesses.MovementTypeProcesses).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "ExpertiseErrorsHolder"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(a52834cae8e54ba98881ed8ce6bf0881.c13b2f615b8846bd89236811100b46bf).TypeHandle)
+                .wh.ckx(typeof(Expertise.ExpertiseErrorPage).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "TraceHolder"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(
-                typeof(d6622ecb7bf24381b21f1c4fc719e562.am).TypeHandle)
+                typeof(EntityTrace.EntityTraceCache).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "SchetNumbersHolder"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(c.fc8d98fad0e84d8aa9c6267e48c0dd3a).TypeHandle)
+                .wh.ckx(typeof(IdesKernel.SequenceNumberRule).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "SPReplaceHolder"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(
-                typeof(k.al).TypeHandle)
+                typeof(StoredProcedures.StoredProcedureNameResolver).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "ExceptionConditionHolder"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(t.y).TypeHandle)
+                .wh.ckx(typeof(Restrictions.ExceptionRuleCache).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.xd.cmp(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "BadPassportsHolder"), c61ce8d2bdf44bef9253b36e1cb95973.wh.ckx(
-                typeof(ecc1cd69aad3484fba4e09fbec9ae5bc.adb8738e9ed14bc9ba29127c81180e72).TypeHandle), (f0642df46fdf4e67ad1b088a8bf87766.d93167edc4774ff89846d7f26401144a
+                typeof(PassportExpiry.ExpiredPassportChecker).TypeHandle), (f0642df46fdf4e67ad1b088a8bf87766.d93167edc4774ff89846d7f26401144a
                 )1
             );
             c61ce8d2bdf44bef9253b36e1cb95973.wt.clv(__n7746aa47160ab96c480a28b9, c61ce8d2bdf44bef9253b36e1cb95973.wg.ckv(
                 c61ce8d2bdf44bef9253b36e1cb95973.xb.cml(this), "UsedSumCheckNotifyHandler"), c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(d69d2c14868c4526bb5c6ea14d07fc3d.bb).TypeHandle)
+                .wh.ckx(typeof(Transactions.Processing.SaveTransactionStep).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.tn.cfe(__ncb0c8dc6b474c18fc608ab76.__na3cad5a338726ad84de30849.__n00c93ee7a84c349c1f44c5a0,
                 "GetServerVersion", null, c61ce8d2bdf44bef9253b36e1cb95973.xe.cmr()
             );
             c61ce8d2bdf44bef9253b36e1cb95973.xf.cmt(__n174194f50254f57d99b0aa59.__nca5d3b2baf51f4f63fd6457b.ce47ae00e5c54ec7afb8ddfb5d83d516,
                 "IDES.Server.Services.Policy.PolicyService", "Сервис получения информации по полисам", c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(IDES.Server.Services.Policy.PolicyService).TypeHandle)
+                .wh.ckx(typeof(RENVIFEN.Server.Services.Policy.PolicyService).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.xf.cmt(__n174194f50254f57d99b0aa59.__nca5d3b2baf51f4f63fd6457b.ce47ae00e5c54ec7afb8ddfb5d83d516,
                 "IDES.Server.Services.Schet.SchetService", "Сервис загрузки счетов реестров", c61ce8d2bdf44bef9253b36e1cb95973.wh
@@ -177,7 +177,7 @@ namespace IdesStartup {
             );
             c61ce8d2bdf44bef9253b36e1cb95973.xf.cmt(__n174194f50254f57d99b0aa59.__nca5d3b2baf51f4f63fd6457b.ce47ae00e5c54ec7afb8ddfb5d83d516,
                 "IDES.Server.Services.Reserve.ReserverService", "Сервис загрузки счетов реестров", c61ce8d2bdf44bef9253b36e1cb95973
-                .wh.ckx(typeof(IDES.Server.Services.Reserve.ReserverService).TypeHandle)
+                .wh.ckx(typeof(RENVIFEN.Server.Services.Reserve.ReserverService).TypeHandle)
             );
             c61ce8d2bdf44bef9253b36e1cb95973.xf.cmt(__n174194f50254f57d99b0aa59.__nca5d3b2baf51f4f63fd6457b.ce47ae00e5c54ec7afb8ddfb5d83d516,
                 "IDES.Server.Services.Applications.v1.ApplicationService", "Сервис загрузки заявок на создание полисов v1",

@@ -19,7 +19,7 @@ namespace Import
 {
 	internal class ImportProcess : ProcessHandlerBase
 	{
-		public override void OnGroup(Process processobj, ProcessOutput groupinput)
+		public override void Execute(Process processobj, ProcessOutput groupinput)
 		{
             string dataProviderName = processobj.DataProviderName;
             if (string.Equals(dataProviderName, "ImportLpuPriceProcess"))
@@ -69,7 +69,7 @@ namespace Import
             }
 		}
 
-        public override void OnGroupFinally(Process processobj, ProcessOutput groupinput)
+        public override void Complete(Process processobj, ProcessOutput groupinput)
         {
             string dataProviderName = processobj.DataProviderName;
             if (string.Equals(dataProviderName, "ImportLpuPriceProcess") ||
@@ -78,7 +78,7 @@ namespace Import
                 string tmpPath = processobj.Data as string;
                 if (!string.IsNullOrEmpty(tmpPath))
                 {
-                    IDbTransaction tran = DataAccess.GetTransaction();
+                    IDbTransaction tran = VCLib.Server.DataAccess.GetTransaction();
                     XLSConverterParam cfg = new XLSConverterParam();
                     cfg.DropExistingTables = true;
                     if (string.Equals(processobj.DataProviderName, "ImportLpuPriceProcess"))

@@ -35,7 +35,7 @@ namespace ImportProcesses
             LoadProfilakDBFSchet(process);
         }
 
-        public override void ImportSchet(Process process, ProcessOutput stats)
+        public override void Complete(Process process, ProcessOutput stats)
         {
             string processType = ProcessUtil.GetProcessType(process);
             if(!StringUtil.AreEqual(processType, "ImportDBFSchetsProcess")

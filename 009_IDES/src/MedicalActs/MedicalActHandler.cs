@@ -10,7 +10,7 @@ namespace MedicalActs
   {
 
     // создание медицинского акта
-    public override void ExecuteMedicalActProcess(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
+    public override void Execute(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
     {
       if (NameComparer.AreEqual(ProcessReader.GetName(process), "CreateMedicalActProcess") && ProcessEntityReader.GetEntity(process) is RequestEntity)
       {
@@ -19,24 +19,24 @@ namespace MedicalActs
         // are updated only for these two types.
         int actType = (int)ProcessParameters.GetValue(process, "ActType"); // 0 - МЭЭ, 1 - ЭКМП
         AttributeCollector collector = ModelContext.CreateCollector();
-        Relations.Add(collector, RelationPaths.Create(RequestEntity.Registers));
-        Relations.Add(collector, RelationPaths.Create(RequestEntity.Statuses));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Owner, LinkedEntity.Organization }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.Organization }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.ChildActs }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActs, MedicalAct.Organization }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActs, MedicalAct.Cases }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActs, MedicalAct.Schet, SchetEntity.Organization }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActs, MedicalAct.Sum }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActs, MedicalAct.Flags, ProcessFlags.Values }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Patient }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Service }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeSum }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpSum }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeAct }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpAct }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Record, CaseRecord.Container, ContainerEntity.Schet, SchetEntity.Organization }));
-        Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Flags, ProcessFlags.Values }));
+        ServiceLocator.Relations.Add(collector, RelationPaths.Create(RequestEntity.Registers));
+        ServiceLocator.Relations.Add(collector, RelationPaths.Create(RequestEntity.Statuses));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Owner, LinkedEntity.Organization }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.Organization }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.ChildActs }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Organization }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Cases }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.SchetColumn, SchetEntity.Organization }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Sum }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Flags, ProcessFlags.Values }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Patient }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Service }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeSum }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpSum }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeAct }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpAct }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.SchetSluchKey, CaseRecord.Container, ContainerEntity.SchetKey, SchetEntity.Organization }));
+        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Flags, ProcessFlags.Values }));
 
         RequestRepository.Load(request, collector);
         // The request is reloaded with read-uncommitted isolation so the existing acts and flags

@@ -1,4 +1,4 @@
-using e2c230aa4779431ba0d21e0d495c16cd;
+using Processing;
 using System;
 using System.Collections.Generic;
 using IDES.Server.Resolver;

@@ -103,7 +103,7 @@ namespace MedicalExpertise
                             var getProcesses = new List<Process>();
 
                             // Если комбинация исправилась.
-                            if (combination.Resolver.Resolve(row, out var message, strList, getProcesses))
+                            if (combination.Resolver.Evaluate(row, out var message, strList, getProcesses))
                                 // Если комбинация все-таки болезнь.
                                 if (combination.Resolver is LexemResolver lexemResolver)
                                     // Удаление элемента списка.
@@ -172,12 +172,12 @@ namespace MedicalExpertise
                                             pr.Children.Add(IDES.Server.Global.ObD(meError));
 
                                         // Проверка кода ошибки.
-                                        if (!((RecordMap<String, ColumnKey>)ExpertiseErrorPage.analyzeCollection).ContainsKey(s))
+                                        if (!((RecordMap<String, ExpertiseError>)ExpertiseErrorPage.analyzeCollection).ContainsKey(s))
                                             throw new InvalidOperationException("Критерия вернула неизвестный код ошибки.");
 
                                         // Добавление сообщения к описателю.
                                         lock (storeLock)
-                                            meError.MEE = ((RecordMap<String, ColumnKey>)ExpertiseErrorPage.analyzeCollection)[s];
+                                            meError.MEE = ((RecordMap<String, ExpertiseError>)ExpertiseErrorPage.analyzeCollection)[s];
                                     }
                                 }
                             }

@@ -14,7 +14,7 @@ namespace MedicalExpertise
 	/// <summary>
 	/// Процедура формирования экспертных заключений.
 	/// </summary>
-	internal class MedicalExpertiseWorker : ProcedureBase
+	internal partial class MedicalExpertiseWorker : ProcedureBase
 	{
 		private static readonly object resultLock;
 		private static readonly object itemLock;
@@ -65,7 +65,7 @@ namespace MedicalExpertise
 								// A resolver's own code is added only for a LexemResolver whose
 								// Resolve call returns true. Other resolvers can only contribute
 								// codes by writing into errorCodes themselves.
-								if (entry.Resolver.Resolve(row, out message, errorCodes, processes) && entry.Resolver is LexemResolver)
+								if (entry.Resolver.Evaluate(row, out message, errorCodes, processes) && entry.Resolver is LexemResolver)
 								{
 									errorCodes.Add(Convert.ToString(((LexemResolver)entry.Resolver).Lexem.Error.Code));
 								}

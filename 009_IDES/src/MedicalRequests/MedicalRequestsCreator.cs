@@ -117,7 +117,7 @@ namespace MedicalRequests
                             maintaindedRequest.PeriodEnd.Value = periodEnd;
                         }
 
-                        record.MedicalRequest = maintaindedRequest;
+                        record.MedicalRequest(maintaindedRequest);
 
                         MedicalRequestItem maintainedRequestItem;
 

@@ -36,9 +36,9 @@ namespace MovementProcesses
       return ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement));
     }
 
-    protected override AttributeCollector CreateAccessRules()
+    protected override AttributeCollector CreateRuleSet()
     {
-      AttributeCollector collector = base.CreateAccessRules();
+      AttributeCollector collector = base.CreateRuleSet();
       ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
@@ -88,14 +88,14 @@ namespace MovementProcesses
       return collector;
     }
 
-    public override List<ProcessDefinition> __n21bf87b2dadb2a7642e5ccbe()
+    public override List<ProcessDefinition> GetSubscriptions()
     {
-      List<ProcessDefinition> processes = base.__n21bf87b2dadb2a7642e5ccbe();
+      List<ProcessDefinition> processes = base.GetSubscriptions();
       processes.Add(ServiceLocator.ev.ayd("TRANSACTIONPROCESSES", null));
       return processes;
     }
 
-    public override List<ProcessDefinition> GetAdditionalProcesses()
+    public override List<ProcessDefinition> GetHandledProcesses()
     {
       List<ProcessDefinition> processes = ServiceLocator.eu.aya(this);
       processes.Add(ServiceLocator.ev.ayd("SumMovementProcess", null));
@@ -119,7 +119,7 @@ namespace MovementProcesses
       }
     }
 
-    public override void __ne2beee64e0d58207e175499c(ProcessStage stage, Process process, ProcessOutput output)
+    public override void OnProcess(ProcessStage stage, Process process, ProcessOutput output)
     {
       if (stage == ProcessStage.InternalEnd && ServiceLocator.cb.cea7badfff7b4f11a5a2a8325ca7de69(ServiceLocator.ca.aqy(process), "TRANSACTIONPROCESSES"))
       {
@@ -143,7 +143,7 @@ namespace MovementProcesses
             ServiceLocator.ProcessOutput2.asf(process, process3);
         }
       }
-      base.__ne2beee64e0d58207e175499c(stage, process, output);
+      base.OnProcess(stage, process, output);
     }
 
     internal List<Rule> GetMovementsByType(int levelId, int movementType)

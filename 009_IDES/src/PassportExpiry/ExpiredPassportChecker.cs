@@ -19,7 +19,7 @@ _ProcessRegistry.Register(ProcessTypes.Command, "CheckPolicysForExpiredPassports
 Instance = this;
 }
 
-protected override void OnUpdate(Dictionary<string, object> _context)
+protected override void LoadItems(Dictionary<string, object> _context)
 {
 if (string.IsNullOrWhiteSpace(_ConfigParameters.PassportExpiredPath))
 {
@@ -69,13 +69,13 @@ pes.Dispose();
 FileLastChange = dtFileVer;
 }
 
-protected override void Reset()
+public override void Reload()
 {
-base.Reset();
+base.Reload();
 FileLastChange = DateTime.MinValue;
 }
 
-public override void ExecuteCheck(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
+public override void Execute(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
 {
 if (ProcessHelper.GetProcessType(process) == "CheckPolicysForExpiredPassports")
 {

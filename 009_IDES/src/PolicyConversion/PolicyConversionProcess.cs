@@ -25,9 +25,9 @@ namespace PolicyConversion
         /// Child processes run in the listed order: convert policies, close service transactions,
         /// then close expired policies.
         /// </summary>
-        public override List<ProcessDefinition> GetChildProcesses()
+        public override List<ProcessDefinition> GetHandledProcesses()
         {
-            List<ProcessDefinition> childProcesses = base.GetChildProcesses();
+            List<ProcessDefinition> childProcesses = base.GetHandledProcesses();
             childProcesses.Add(new ProcessDefinition("ConvertInsurerPolicysProcess", null));
             childProcesses.Add(new ProcessDefinition("CloseServicePolicyTransactionsProcess", null));
             childProcesses.Add(new ProcessDefinition("CloseOldPolicysProcess", null));

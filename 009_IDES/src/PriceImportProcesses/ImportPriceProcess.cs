@@ -15,7 +15,7 @@ namespace PriceImportProcesses
     /// phases: Execute stages the file and queues the load procedures, and ConvertAndLoadFile bulk
     /// copies the sheet into tables.
     /// </summary>
-    internal class ImportPriceProcess : ProcessBase
+    internal class ImportPriceProcess : Processing.ProcessHandlerBase
     {
 
         public override void Execute(Process f, ProcessOutput s)
@@ -66,7 +66,7 @@ namespace PriceImportProcesses
             }
         }
 
-        public override void ConvertAndLoadFile(Process f, ProcessOutput s)
+        public override void Complete(Process f, ProcessOutput s)
         {
             if (Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportLpuPriceProcess")
             || Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportMedicalServicesProcess"))

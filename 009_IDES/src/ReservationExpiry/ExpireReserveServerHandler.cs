@@ -15,13 +15,13 @@ using Tools = VCLib.Tools;
 
 namespace ReservationExpiry
 {
-   internal class ExpireReserveServerHandler : ProcessBase
+   internal class ExpireReserveServerHandler : Processing.ProcessHandlerBase
    {
       
       #region Private Methods for ExpireReserveServerHandler
 
 
-		private void ExpireDirections (Common.Process proc, Common.ProcessOutput output)
+		private void ExpireDirections (VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
 		{
 			ExpireRequest request = new ExpireRequest ();
 
@@ -44,7 +44,7 @@ namespace ReservationExpiry
 		    
 
 
-      public override void Run(Common.Process proc, Common.ProcessOutput output)
+      public override void Execute(VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
       {
          // Run acts only when the process context name is exactly "ExpireReserveServerOperation";
          // any other name returns without querying.

@@ -97,9 +97,9 @@ namespace Restrictions
             collector = base.CreateRuleSet();
             dl.auh(collector, __naa32beb4ef8878565b8d6461.CaseRecord.__nd5491422c5f08f7e2dbab16a);
             dl.auh(collector, __naa32beb4ef8878565b8d6461.CaseRecord.__na5447cb78e9667bff61da6c4);
-            Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.cfec5f4442fe4f6cafccd3ff54f78fc4 }));
-            Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c }));
-            Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__n4e48f8f8bf025303f78041a0 }));
+            ServiceLocator.Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.cfec5f4442fe4f6cafccd3ff54f78fc4 }));
+            ServiceLocator.Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c }));
+            ServiceLocator.Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__n4e48f8f8bf025303f78041a0 }));
             return collector;
         }
 

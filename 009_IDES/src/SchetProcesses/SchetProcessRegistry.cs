@@ -9,7 +9,7 @@ namespace SchetProcesses
     /// <summary>
     /// Контроллер процессов
     /// </summary>
-    public class SchetProcessRegistry : Runtime2.RecordMap<System.Guid, VCLib.Common.Process>
+    public partial class SchetProcessRegistry : Runtime2.RecordMap<System.Guid, VCLib.Common.Process>
     { 
         /// <summary>
         /// Конструктор
@@ -25,10 +25,10 @@ namespace SchetProcesses
         ///  Идентификаторы процессов для создания записей журнала при предварительной проверке.
         /// </summary>
         /// <returns>Список идентификаторов процессов</returns>
-        public override List<ProcessDefinition> GetSchetProcesses()
+        public override List<ProcessDefinition> GetHandledProcesses()
         {
             List<ProcessDefinition> processes; 
-            processes = base.GetSchetProcesses();
+            processes = base.GetHandledProcesses();
             processes.Add(ev.ayd("AcceptDBFSchetProcess", "IDES.SCHET"));
             processes.Add(ev.ayd("AcceptSchetProcess", "IDES.SCHET"));
             processes.Add(ev.ayd("DeleteSchetProcess", "IDES.SCHET"));
@@ -39,15 +39,15 @@ namespace SchetProcesses
         ///  Идентификаторы процессов для создания записей журнала при выполнении процесса.
         /// </summary>
         /// <returns>Список идентификаторов процессов</returns>
-        public override List<ProcessDefinition> __n21bf87b2dadb2a7642e5ccbe()
+        public override List<ProcessDefinition> GetSubscriptions()
         {
             List<ProcessDefinition> processes;
-            processes = base.__n21bf87b2dadb2a7642e5ccbe();
+            processes = base.GetSubscriptions();
             processes.Add(ev.ayd("SumMovementProcess", null));
             return processes;
         }
 
-        public override void __ne2beee64e0d58207e175499c(__n3b6f4a19a2f7adfcea97e6ce.ProcessStage stage, Process process, ProcessOutput output)
+        public override void OnProcess(__n3b6f4a19a2f7adfcea97e6ce.ProcessStage stage, Process process, ProcessOutput output)
         {
             Process sourceProcess;
             sourceProcess = gf.bbl(process);

@@ -5,7 +5,7 @@ using Filters;
 using Mapping;
 using Models;
 using Querying;
-using Schema;
+using Insurance5;
 using Security;
 using System;
 
@@ -28,13 +28,13 @@ namespace Users
 			QueryFilter result = QueryFactory.Create(this);
 			// Each entry joins its conditions with And; login, password and display name each pair
 			// with Insert access.
-			Conditions.Add(result, Operators.And(new Condition[]{UserFields.Login, AccessTypes.Insert}));
-			Conditions.Add(result, Operators.And(new Condition[]{UserFields.Password, AccessTypes.Insert}));
+			Filters.Conditions.Add(result, Filters.Operators.And(new Condition[]{UserFields.Login, AccessTypes.Insert}));
+			Filters.Conditions.Add(result, Filters.Operators.And(new Condition[]{UserFields.Password, AccessTypes.Insert}));
 			// Password appears three times: alone, with the owner role, and with the editor role,
 			// each also requiring Insert.
-			Conditions.Add(result, Operators.And(new Condition[]{UserFields.Password, RoleFields.Owner, AccessTypes.Insert}));
-			Conditions.Add(result, Operators.And(new Condition[]{UserFields.Password, RoleFields.Editor, AccessTypes.Insert}));
-			Conditions.Add(result, Operators.And(new Condition[]{UserFields.DisplayName, AccessTypes.Insert}));
+			Filters.Conditions.Add(result, Filters.Operators.And(new Condition[]{UserFields.Password, RoleFields.Owner, AccessTypes.Insert}));
+			Filters.Conditions.Add(result, Filters.Operators.And(new Condition[]{UserFields.Password, RoleFields.Editor, AccessTypes.Insert}));
+			Filters.Conditions.Add(result, Filters.Operators.And(new Condition[]{UserFields.DisplayName, AccessTypes.Insert}));
 			return result;
 		}
 	}//UsersEntityMap

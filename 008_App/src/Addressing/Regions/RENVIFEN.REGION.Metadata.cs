@@ -18,7 +18,7 @@ namespace Addressing.Regions {
 	/// Объект данных "REGION"
 	/// </summary>
     [Serializable()]
-    public class RegionEntity : PersistentObject
+    public partial class RegionEntity : PersistentObject
     {
 		#region Поля класса
         

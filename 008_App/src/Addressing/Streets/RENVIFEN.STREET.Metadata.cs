@@ -20,7 +20,7 @@ namespace Addressing.Streets {
 	/// Объект данных "STREET"
 	/// </summary>
     [Serializable()]
-    public class StreetEntity : PersistentObject
+    public partial class StreetEntity : PersistentObject
     {
 		#region Поля класса
         

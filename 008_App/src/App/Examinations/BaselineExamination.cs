@@ -233,7 +233,7 @@ namespace App.Examinations
         /// <param name="args">контекст вычисления</param>
         protected override void ComputeFieldValue(Rules2.FieldDescriptor attribute, Visits.ContextArgs args)
         {
-            string AttributeCode = Reader.NotNull(Names.GetCode(attribute));
+            string AttributeCode = Reader.NotNull(global::Core.Holders.Names.GetCode(attribute));
             switch (AttributeCode)
             {
                 case "Rest":

@@ -5,7 +5,7 @@ namespace App.MovementTypes
    /// rules listed in MovementInitiationEntitys.
    /// </summary>
    [System.Serializable()]
-   public class MovementType : Persistence.PersistentObject
+   public partial class MovementType : Persistence.PersistentObject
    {
       public MovementType() : base("IDES.MOVEMENT_TYPE")
       {

@@ -5,7 +5,7 @@ namespace App.Movements
    /// holds its place in the sequence.
    /// </summary>
    [System.Serializable()]
-   public class MovementInitiation : Persistence.PersistentObject
+   public partial class MovementInitiation : Persistence.PersistentObject
    {
       public MovementInitiation() : base("IDES.MOVEMENT_INITIATION_ENTITY")
       {

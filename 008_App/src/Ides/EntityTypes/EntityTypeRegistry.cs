@@ -185,7 +185,7 @@ namespace Ides.EntityTypes
             idl.RegisterMetadata("IDES.DIRECTION", typeof(Direction));
             idl.RegisterMetadata("IDES.DIRECTION_SUM_HISTORY", typeof(DirectionSumHistory));
             idl.RegisterMetadata("IDES.DISTRICT", typeof(District));
-            idl.RegisterMetadata("IDES.ENTITY_TRACE", typeof(EntityTrace));
+            idl.RegisterMetadata("IDES.ENTITY_TRACE", typeof(EntityTraces.EntityTrace));
             idl.RegisterMetadata("IDES.ENTITY_TRACE_EVENT", typeof(EntityTraceEvent));
             idl.RegisterMetadata("IDES.EXCEPTION", typeof(ExceptionRecord));
             idl.RegisterMetadata("IDES.EXCEPTION_CONDITION", typeof(ExceptionCondition));

@@ -1,6 +1,6 @@
 using System.IO;
 using VCLib.Common;
-using VCLib.Common.Attributes;
+using Attributes;
 using VCLib.Expressions;
 using VCLib.Tools;
 using VCLib.Entities;

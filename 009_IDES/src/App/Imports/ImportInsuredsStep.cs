@@ -4,7 +4,7 @@ using System.Threading;
 using VCLib.Common;
 using VCLib.Tools;
 using VCLib.Expressions;
-using VCLib.Common.Attributes;
+using Attributes;
 using VCLib.Entities;
 using ICSharpCode.SharpZipLib.Zip;
 using FIAS.Server.VC.Activities.Core.FIAS;

@@ -4,7 +4,7 @@ namespace App.Mappings
 	using	VCLib.Expressions;
     using VCLib.Tools;
 
-	public class ExpertiseErrorMap : EntityKeyCollectionProvider<string, ExpertiseError>
+	public partial class ExpertiseErrorMap : EntityKeyCollectionProvider<string, ExpertiseError>
 	{
         public ExpertiseErrorMap()
         {

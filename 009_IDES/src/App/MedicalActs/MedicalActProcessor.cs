@@ -15,7 +15,7 @@ namespace App.MedicalActs
         /// <summary>
         /// f supplies the process name, entity and parameters. s is not used by this method.
         /// </summary>
-        public override void ProcessMedicalAct(Process f, ProcessOutput s)
+        public override void Execute(Process f, ProcessOutput s)
         {
             MedicalAct act;
             string mode;

@@ -8,11 +8,11 @@ namespace App.Resolving
     using System.Text;
     using System.Threading;
     using App.Mappings;
-    using RENVIFEN.Server.Resolver;
+    using IDES.Server.Resolver;
     using VCLib.Common;
     using VCLib.Tools;
 
-    internal class ResolverRunner : BatchServiceBase
+    internal partial class ResolverRunner : BatchServiceBase
     {
         private static void ProcessRows(object f)
         {
@@ -44,7 +44,7 @@ namespace App.Resolving
                         {
                             var processes = new List<Process>();
                             string edsId;
-                            if (resolver.Resolver.Resolve(act_item, out edsId, procStates, processes))
+                            if (resolver.Resolver.Evaluate(act_item, out edsId, procStates, processes))
                             {
                                 if (resolver.Resolver is LexemResolver)
                                 {
@@ -92,7 +92,7 @@ namespace App.Resolving
                                 ExpertiseError expertiseError = ((ErrorCatalog<string, ExpertiseError>)ExpertiseErrorMap.Instance).Find(procState);
                                 if (resolvers.Type == 1)
                                 {
-                                    switch (Convert.ToInt16(expertiseError.CorrectionType))
+                                    switch (System.Convert.ToInt16(expertiseError.CorrectionType))
                                     {
                                         case 0:
                                             var currv = act_item.Deduction;
@@ -116,7 +116,7 @@ namespace App.Resolving
                                         thread_process.Nested(act_item.Clone());
                                     }
                                 }
-                                lexem.ExpertiseError = EntityLink.Attach<ExpertiseError>(expertiseError, null);
+                                lexem.SetExpertiseError(EntityLink.Attach<ExpertiseError>(expertiseError, null));
                                 lock (lock_obj)
                                 {
                                     thread_process.Nested(lexem.Clone());

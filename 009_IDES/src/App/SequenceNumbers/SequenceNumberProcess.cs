@@ -28,7 +28,7 @@ namespace App.SequenceNumbers
             ServiceLocator.ProcessResults.SetResult(output, request, formatStr);
         }
         
-        public override void ExecuteWithTransaction(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
+        public override void Complete(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
             int entityID;
             string numberName;

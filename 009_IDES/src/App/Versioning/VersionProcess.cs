@@ -8,7 +8,7 @@ namespace App.Versioning
             ServiceLocator.ProcessOptions.SetTransactional(ServiceLocator.ProcessHierarchy.GetRoot(request), true);
         }
         
-        public override void ExecuteWithTransaction(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
+        public override void Complete(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
             System.Threading.CancellationToken token = default(System.Threading.CancellationToken);
             System.Data.IDbTransaction transaction = ServiceLocator.TransactionAccess.GetTransaction(ref token);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Billing.SchetProcessing
 {
-    public class SchetProcessHandler : ProcessCacheBase<Guid, VCLib.Common.Process>
+    public partial class SchetProcessHandler : ProcessCacheBase<Guid, VCLib.Common.Process>
     {        
 		public SchetProcessHandler()
 			: base("")
@@ -17,9 +17,9 @@ namespace Billing.SchetProcessing
 		/// <summary>
 		/// Получение списка запросов на выполнение процессов
 		/// </summary>
-		public override System.Collections.Generic.List<ProcessStep> GetSchetProcessSteps()
+		public override System.Collections.Generic.List<ProcessStep> GetHandledProcesses()
 		{
-			List<ProcessStep> tempList = base.GetSchetProcessSteps();
+			List<ProcessStep> tempList = base.GetHandledProcesses();
 
 			tempList.Add(new ProcessStep("AcceptDBFSchetProcess", "IDES.SCHET"));
 			tempList.Add(new ProcessStep("AcceptSchetProcess", "IDES.SCHET"));
@@ -30,9 +30,9 @@ namespace Billing.SchetProcessing
 		/// <summary>
 		/// Получение списка запросов для всех последующих процессов
 		/// </summary>
-		public override List<ProcessStep> GetSumProcessSteps()
+		public override List<ProcessStep> GetSubscriptions()
 		{
-			List<ProcessStep> tempList = base.GetSumProcessSteps();
+			List<ProcessStep> tempList = base.GetSubscriptions();
 
 			tempList.Add(new ProcessStep("SumMovementProcess", null));
 
@@ -43,9 +43,9 @@ namespace Billing.SchetProcessing
 		/// <summary>
 		/// Действие выполняемое для процесса
 		/// </summary>
-		public override void RunProcess(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
+		public override void Execute(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
 		{
-			Columns schet = ((Columns)VCLib.Common.ProcessHelper.CurrentSender(process));
+			Billing2.Invoice schet = ((Billing2.Invoice)VCLib.Common.ProcessHelper.CurrentSender(process));
 			bool isCurrentProcess = false;
 			bool isNewProcess = false;
 
@@ -69,7 +69,7 @@ namespace Billing.SchetProcessing
 				{
 					ProcessRequest condition = new ProcessRequest();
 					IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn }), IDES.Entities.Expressions.Expression.Value(VCLib.Tools.Convert.ToGuid(schet.dStamp))));
-                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Columns.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(6)));
+                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Billing2.Invoice.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(6)));
 
 					Command objectEntity = IDES.Entities.Access.ObjectEntityHelper.Create("IDES.SCHET_SLUCH", condition);
 					IDES.Entities.Expressions.ExpressionHelpers.SetProperty(objectEntity, MovementRecord.IDS_ZAP_PERSONProperty);
@@ -117,7 +117,7 @@ namespace Billing.SchetProcessing
                 {
                     ProcessRequest condition = new ProcessRequest();
                     IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn }), IDES.Entities.Expressions.Expression.Value(VCLib.Tools.Convert.ToGuid(schet.dStamp))));
-                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Columns.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(4)));
+                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Billing2.Invoice.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(4)));
                     
                     Command objectEntity = IDES.Entities.Access.ObjectEntityHelper.Create("IDES.SCHET_SLUCH", condition);
                     IDES.Entities.Expressions.ExpressionHelpers.SetProperty(objectEntity, MovementRecord.IDS_ZAP_PERSONProperty);
@@ -157,8 +157,8 @@ namespace Billing.SchetProcessing
                 {
                     ProcessRequest condition = new ProcessRequest();
                     IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.EqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn }), IDES.Entities.Expressions.Expression.Value(VCLib.Tools.Convert.ToGuid(schet.dStamp))));
-                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.NotEqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Columns.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(5), true));
-                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.NotEqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Columns.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(6), true));
+                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.NotEqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Billing2.Invoice.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(5), true));
+                    IDES.Entities.Expressions.ExpressionHelpers.AddCondition(condition, IDES.Entities.Expressions.Expression.NotEqualTo(IDES.Entities.Expressions.Expression.ColumnPath(new ColumnNameSet[] { MovementRecord.ZapPersonColumn, BillEntry.SchetColumn, Billing2.Invoice.ClearCodeFromCheckPersColumn }), IDES.Entities.Expressions.Expression.Value(6), true));
 
                     Command objectEntity = IDES.Entities.Access.ObjectEntityHelper.Create("IDES.SCHET_SLUCH", condition);
                     
@@ -197,7 +197,7 @@ namespace Billing.SchetProcessing
                     }
                     else
                     {
-						schet.ClearCodeFromCheckPers = IDES.Entities.ObjectEntityHelpers.GetDefaultValue(Columns.ClearCodeFromCheckPersColumn);
+						schet.ClearCodeFromCheckPers = IDES.Entities.ObjectEntityHelpers.GetDefaultValue(Billing2.Invoice.ClearCodeFromCheckPersColumn);
 						StorageService.Storage.KernelStorage.SaveAs(schet);
                     }
 
@@ -261,7 +261,7 @@ namespace Billing.SchetProcessing
 		/// <summary>
 		/// Действия с параметрами выполняемого процесса
 		/// </summary>
-		public override void UpdateMovementProgress(ProcessStage processOptions, VCLib.Common.Process outputProcess, VCLib.Common.ProcessOutput currentOutput)
+		public override void OnProcess(ProcessStage processOptions, VCLib.Common.Process outputProcess, VCLib.Common.ProcessOutput currentOutput)
 		{
 			VCLib.Common.Process process = VCLib.Common.ProcessHelper.GetProcessFromECSTracer(outputProcess);
 

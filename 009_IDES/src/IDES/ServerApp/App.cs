@@ -9,10 +9,7 @@ namespace IDES.ServerApp
             TracerHelper.InitializeTrace();
             ModuleStarter.StarterProvider = GetStarter;
             starter = new ModuleStarter(true);
-            starter.AddModule(new ProcessingModule(starter));
-            starter.AddModule(new CardProcessingModule(starter));
-            starter.AddModule(new ProjectModule(starter));
-            starter.AddModule(new CallCenterModule(starter));
+            starter.AddModule(new IdesStartup.IdesModule(starter));
             starter.StartModules();
         }
 

@@ -24,5 +24,12 @@ public enum AddressLevelKind {
         [System.Obsolete] AdditionalTerritory = 15,
         [System.Obsolete] AdditionalTerritoryObject = 16,
         ParkingSpace = 17,
+        /// <summary>
+        /// Names the address components use for levels listed above.
+        /// </summary>
+        AutonomousArea = AutonomousDistrict,
+        District = MunicipalDistrict,
+        CityTerritory = IntraCityTerritory,
+        House = Building,
 }
 }

@@ -16,7 +16,7 @@ namespace Reserve.Operations
     /// </summary>
     class ExpireReserveServerOperation : ProcessHandlerBase
     {
-		public override void ExecuteProcess (Process process, ProcessOutput passport)
+		public override void Execute (Process process, ProcessOutput passport)
 		{
             if (process.Name == "ExpireReserveServerOperation")
             {

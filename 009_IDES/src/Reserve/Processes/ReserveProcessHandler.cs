@@ -19,9 +19,9 @@ namespace Reserve.Processes
         /// These names must match the ones checked in ExecuteProcess, or the process reaches the
         /// base handler.
         /// </summary>
-        public override List<ProcessDefinition> GetChildProcesses()
+        public override List<ProcessDefinition> GetHandledProcesses()
         {
-            List<ProcessDefinition> l = base.GetChildProcesses();
+            List<ProcessDefinition> l = base.GetHandledProcesses();
 
             l.Add(new ProcessDefinition("ExpireReserveProcess", null));
             l.Add(new ProcessDefinition("AddPolicySumProgramsProcess", null));
@@ -30,7 +30,7 @@ namespace Reserve.Processes
             return l;
         }
 
-		public override void ExecuteProcess (Process process, ProcessOutput passport)
+		public override void Execute (Process process, ProcessOutput passport)
 		{
             string name = process.Name;
             if (name == "ExpireReserveProcess")
@@ -148,7 +148,7 @@ namespace Reserve.Processes
             else
             {
                 // Any process name not handled here goes to the base handler.
-                base.ExecuteProcess(process, passport);
+                base.Execute(process, passport);
             }
 		}
 

@@ -8,14 +8,14 @@ namespace Transactions.Processing {
 /// onto the record before saving.
 /// </summary>
 public class SaveTransactionStep : ProcessHandlerBase {
-        public override List<ProcessDefinition> GetProcessDefinitions() {
-            List<ProcessDefinition> definitions = base.GetProcessDefinitions();
+        public override List<ProcessDefinition> GetSubscriptions() {
+            List<ProcessDefinition> definitions = base.GetSubscriptions();
             definitions.Add(ev.ayd("Save", "IDES.DIRECTION"));
             definitions.Add(ev.ayd("Save", "IDES.BASELINE_EXAMINATION"));
             definitions.Add(ev.ayd("Save", "IDES.SCHET_SLUCH"));
             return definitions;
         }
-        public override void HandleStage(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
+        public override void OnProcess(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
             // Works only in the Before stage so the copied value is on the record when it is
             // written; other stages pass straight to the base handler.
             if (stage == ProcessStage.Before) {
@@ -46,7 +46,7 @@ public class SaveTransactionStep : ProcessHandlerBase {
                 }
             }
             // Always runs, whatever stage, so base processing is never skipped.
-            base.HandleStage(stage, process, output);
+            base.OnProcess(stage, process, output);
         }
     }
 }

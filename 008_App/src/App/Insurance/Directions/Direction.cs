@@ -38,7 +38,7 @@ namespace App.Insurance.Directions {
 	/// Класс сущности &quot;Направление&quot;
 	/// </summary>
 	[Serializable()]
-	public class Direction : PersistentObject {
+	public partial class Direction : PersistentObject {
 		public static readonly ColumnKey DirectionIdName;
 		public static readonly ColumnKey SummaName;
 		public static readonly ColumnKey IssueDateName;
@@ -321,7 +321,7 @@ namespace App.Insurance.Directions {
 		/// falls through to the base class.
 		/// </summary>
 		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args) {
-			string fieldName = Reader.GetName(Names.GetKey(field));
+			string fieldName = Reader.GetName(global::Core.Holders.Names.GetKey(field));
 			switch (fieldName) {
 				case "PolicyRest":
 					{

@@ -6,14 +6,14 @@ using VCLib.SDProcessing;
 using VCLib.Server;
 using IDES.Entities;
 using Restrictions;
-using PassportModel;
+using Policies;
 
 namespace IDES.Server.Resolver
 {
     /// <summary>
     /// Проверка исключений пользователя
     /// </summary>
-    public class UserExceptionsCheck : IResolver
+    public partial class UserExceptionsCheck : IResolver
     {
         #region IResolver
 

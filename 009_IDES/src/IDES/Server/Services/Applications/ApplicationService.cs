@@ -17,7 +17,7 @@ namespace IDES.Server.Services.Applications
     /// Реализация сервиса IApplicationsService
     /// </summary>
     [System.ServiceModel.ServiceBehavior(Namespace = "http://IDES.Server.Services/Applications")]
-    public class ApplicationService : IApplicationsService
+    public partial class ApplicationService : IApplicationsService
     {
         /// <summary>
         /// Status value written when GetTransaction opens a transaction; LoadApplications only
@@ -174,7 +174,7 @@ namespace IDES.Server.Services.Applications
         /// <summary>
         /// Прием заявок
         /// </summary>
-        public Result LoadApplications(Applications applications)
+        public Result LoadApplications(RENVIFEN.Server.Services.Applications.Applications applications)
         {
             try
             {
@@ -351,10 +351,10 @@ namespace IDES.Server.Services.Applications
                         ins.REGION.Value = anon.application.REGION;
                         ins.STREET_TYPE.Value = anon.application.STREET_TYPE;
 
-                        ins.Address = address;
-                        ins.Insured = wFirst;
-                        ins.Contractor = transaction.Contractor;
-                        ins.ContractSubjectUnit = transaction.ContractSubjectUnit;
+                        ins.SetAddressLegal(address);
+                        ins.SetInsured(wFirst);
+                        ins.SetContractor(transaction.Contractor);
+                        ins.SetContractSubjectUnit(transaction.ContractSubjectUnit);
                         ins.Transaction = transaction;
 
                         // An empty category code leaves PolicyCategory unset; an unknown code also
@@ -362,7 +362,7 @@ namespace IDES.Server.Services.Applications
                         if (!anon.application.DMS_POLICY_CATEGORY.IsNullOrEmpty())
                         {
                             // Доп проверка ПФО
-                            ins.PolicyCategory = c.Cast<PolicyCategory>().FirstOrDefault(anon.MatchesPolicyCategory);
+                            ins.SetPolicyCategory(c.Cast<PolicyCategory>().FirstOrDefault(anon.MatchesPolicyCategory));
                         }
 
                         // Доп проверка на гражданство

@@ -10,7 +10,7 @@ using IDES.Server.Services.Applications.v2;
 using PersonData;
 using VCLib.Common;
 using VCLib.Common.Logging;
-using VCLib.Expressions.Operands;
+using VCLib.Expressions;
 using VCLib.Server;
 using VCLib.Tools;
 

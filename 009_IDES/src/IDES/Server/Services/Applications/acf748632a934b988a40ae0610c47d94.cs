@@ -79,7 +79,7 @@ namespace IDES.Server.Services.Applications
         [MessageBodyMember]
         public string OKSM = null;
         [MessageBodyMember]
-        public PublicOfficial PublicOfficial = null;
+        public PublicOfficial? PublicOfficial = null;
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ namespace IDES.Server.Services.Applications
         Transaction GetTransaction(Selector selector);
 
         [OperationContract]
-        Result LoadApplications(Applications applications);
+        Result LoadApplications(RENVIFEN.Server.Services.Applications.Applications applications);
 
         [OperationContract]
         Result CloseTransaction(FinishedTransaction transaction);

@@ -6,7 +6,7 @@ using System.ServiceModel;
 namespace IDES.Server.Services.Reserve
 {
   [MessageContract]
-  public class Result
+  public partial class Result
   {
     [MessageBodyMember]
     public int Code;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 
-using VCLib.Entities;
+using IDES.Server.Services.Applications;
 
 namespace RENVIFEN.Server.Services.Applications
 {

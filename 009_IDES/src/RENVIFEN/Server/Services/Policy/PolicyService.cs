@@ -8,8 +8,8 @@ using System.Security.Cryptography;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Timers;
-using RENVIFEN.Server.RENVIFEN;
-using RENVIFEN.Server.Entities;
+using IDES.Server.Services.Policy;
+using VCLib.Common;
 using VCLib.Expressions;
 using VCLib.Common.Logging;
 using RENVIFEN.Server.Services.Policy;
@@ -17,7 +17,7 @@ using RENVIFEN.Entities;
 using VCLib.Entities;
 using RENVIFEN.Server.Services.ProduceRegister;
 using System.Data;
-using Policy2 = PassportModel.Policy2;
+using Policy2 = Policies.Policy2;
 
 namespace RENVIFEN.Server.Services.Policy
 {
@@ -110,7 +110,7 @@ namespace RENVIFEN.Server.Services.Policy
                     };
                 }
 
-                var policy = new Policy();
+                var policy = new IDES.Server.Services.Policy.Policy();
                 policy.FamilyName = source.Person.LastName?.Trim();
                 policy.NAME = source.Person.FirstName?.Trim();
                 policy.MiddleName = source.Person.MiddleName?.Trim();
@@ -128,7 +128,7 @@ namespace RENVIFEN.Server.Services.Policy
                 policy.ULIC = source.GetString(AttributePath.Of(Policy2.AddressKey, Address.StreetKey, HouseObject.NameKey));
                 policy.DOM = source.GetString(AttributePath.Of(Policy2.AddressKey, Address.HouseKey));
                 policy.KWAR = source.GetString(AttributePath.Of(Policy2.AddressKey, Address.FlatKey));
-                policy.DOKM = Convert.ToString(source.DocumentType);
+                policy.DOKM = Convert.ToInt32(source.DocumentType);
                 policy.DocumentSeries = source.Series?.Trim();
                 policy.NOMD = source.DocumentNumber?.Trim();
                 policy.IssuedBy = source.IssuedBy?.Trim();
@@ -163,7 +163,7 @@ namespace RENVIFEN.Server.Services.Policy
                 }
                 else
                 {
-                    policy.Gender = Convert.ToString(source.Gender);
+                    policy.Gender = Convert.ToInt32(source.Gender);
                     policy.TaxId = source.Person.TaxId?.Trim();
                     policy.D_POST = Convert.ToDateTime(source.HireDate);
                     policy.DismissalDate = source.GetValue(Policy2.DismissalDateKey) as DateTime?;

@@ -4,15 +4,15 @@ using System.Data;
 using System.Linq;
 using System.ServiceModel;
 using GEst.Expression;
-using PassportModel;
+using IDES.Server.Services.Reserve;
 using ReserveLinkNamespace;
-using Restrictions;
+using Policies;
 using VCLib.Common;
 
 namespace RENVIFEN.Server.Services.Reserve
 {
     [ServiceBehavior(Namespace = "http://RENVIFEN.Server.Services/Reserve")]
-    public class ReserverService : IReserverService
+    public partial class ReserverService : IReserverService
     {
         #region IReserverService Members
 
@@ -42,7 +42,7 @@ namespace RENVIFEN.Server.Services.Reserve
                 if (!String.IsNullOrEmpty(request.ContractNumber))
                 {
                     policyQr.Add(Criteria.Equal(
-                        new Path(Policy2.Contract, EntityRelation.Document, ServiceRelation.Number),
+                        new Path(Policy2.ContractLinkKey, EntityRelation.Document, ServiceRelation.Number),
                         Expr.Value(request.ContractNumber)));
                 }
 
@@ -51,18 +51,18 @@ namespace RENVIFEN.Server.Services.Reserve
 
                 // Квалификатор выборки полиса.
                 var policyQrView = new AttributeCollector();
-                policyQrView.Add(Policy2.Key);
+                policyQrView.Add(Policy2.IdKey);
                 // фамилию застрахованного..
                 policyQrView.Add(new Path(Policy2.Insured, TableColumns.LastName));
                 // .. имя..
                 policyQrView.Add(new Path(Policy2.Insured, TableColumns.FirstName));
                 // .. программы страхования договора..
-                policyQrView.Add(new Path(Policy2.Contract, EntityRelation.Programs, InsuranceProgram.Code));
-                policyQrView.Add(new Path(Policy2.Contract, EntityRelation.Programs, InsuranceProgram.Provider, LpuReference.Name));
-                policyQrView.Add(new Path(Policy2.Contract, EntityRelation.Programs, InsuranceProgram.Title));
+                policyQrView.Add(new Path(Policy2.ContractLinkKey, EntityRelation.Programs, InsuranceProgram.Code));
+                policyQrView.Add(new Path(Policy2.ContractLinkKey, EntityRelation.Programs, InsuranceProgram.Provider, LpuReference.Name));
+                policyQrView.Add(new Path(Policy2.ContractLinkKey, EntityRelation.Programs, InsuranceProgram.Title));
                 // .. договор..
-                policyQrView.Add(new Path(Policy2.Contract, EntityRelation.Document, ServiceKey.Name));
-                policyQrView.Add(new Path(Policy2.Contract, EntityRelation.Document, ServiceRelation.Number));
+                policyQrView.Add(new Path(Policy2.ContractLinkKey, EntityRelation.Document, ServiceKey.Name));
+                policyQrView.Add(new Path(Policy2.ContractLinkKey, EntityRelation.Document, ServiceRelation.Number));
                 // .. настройки договора.
                 policyQrView.Add(new Path(Policy2.Settings, ContractKey.UseSumRest));
 
@@ -109,13 +109,13 @@ namespace RENVIFEN.Server.Services.Reserve
 
                     // Организация:
                     linkQr.Add(Criteria.Equal(
-                        new Path(ServiceLink.LpuContract, RelationRoot.Lpu, LpuLink.Code),
+                        new Path(ServiceLink.LpuContractKey, RelationRoot.Lpu, LpuLink.Code),
                         Expr.Value(request.LpuCode)));
 
                     if (!String.IsNullOrEmpty(request.LpuContract))
                     {
                         linkQr.Add(Criteria.Equal(
-                            new Path(ServiceLink.LpuContract, RelationRoot.Number),
+                            new Path(ServiceLink.LpuContractKey, RelationRoot.Number),
                             Expr.Value(request.LpuContract)));
                     }
 
@@ -123,29 +123,29 @@ namespace RENVIFEN.Server.Services.Reserve
                     {
                         // Проверка остатка лимита по договору.
                         var sumRestQr = new Criteria(ProcessScope.Group);
-                        sumRestQr.Add(Criteria.Equal(ServiceLink.SumRest, Expr.Subquery("RENVIFEN.SUM_REST", null, null)));
+                        sumRestQr.Add(Criteria.Equal(ServiceLink.AttributeSumRest, Expr.Subquery("RENVIFEN.SUM_REST", null, null)));
                         sumRestQr.Add(Criteria.Compare(
-                            new Path(ServiceLink.SumRest, AmountField.Amount),
+                            new Path(ServiceLink.AttributeSumRest, AmountField.Amount),
                             Expr.Value(request.Sum), CompareKind.GreaterOrEqual));
                         linkQr.Add(sumRestQr);
                     }
 
                     // Прикрепленный договор: дата начала..
                     linkQr.Add(Criteria.Compare(
-                        new Path(ServiceLink.LpuContract, RelationRoot.BeginDate),
+                        new Path(ServiceLink.LpuContractKey, RelationRoot.BeginDate),
                         Expr.Value(DateTime.Now.Date), CompareKind.LessOrEqual));
                     // .. и дата окончания.
                     linkQr.Add(Criteria.Compare(
-                        new Path(ServiceLink.LpuContract, RelationRoot.EndDate),
+                        new Path(ServiceLink.LpuContractKey, RelationRoot.EndDate),
                         Expr.Value(DateTime.Now.Date), CompareKind.GreaterOrEqual));
 
                     var linkQuery = new DataQuery("RENVIFEN.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", linkQr);
 
                     var linkQrView = new AttributeCollector();
-                    linkQrView.Add(new Path(ServiceLink.SumRest, AmountField.Amount));
-                    linkQrView.Add(new Path(ServiceLink.LpuContract, RelationRoot.Number));
-                    linkQrView.Add(new Path(ServiceLink.LpuContract, RelationRoot.Lpu));
-                    linkQrView.Add(new Path(ServiceLink.Rules));
+                    linkQrView.Add(new Path(ServiceLink.AttributeSumRest, AmountField.Amount));
+                    linkQrView.Add(new Path(ServiceLink.LpuContractKey, RelationRoot.Number));
+                    linkQrView.Add(new Path(ServiceLink.LpuContractKey, RelationRoot.Lpu));
+                    linkQrView.Add(new Path(ServiceLink.AttributeServicePermissions));
 
                     linkQuery.Attributes = linkQrView;
                     ((CommandOptions)linkQuery).IsolationLevel = IsolationLevel.ReadUncommitted;
@@ -184,24 +184,24 @@ namespace RENVIFEN.Server.Services.Reserve
                 {
                     // Формирование пути к направлению.
                     var directionQr = new Criteria();
-                    directionQr.Add(Criteria.Equal(Direction.Number, Expr.Value(request.DirectionNumber)));
+                    directionQr.Add(Criteria.Equal(Direction.NumberName, Expr.Value(request.DirectionNumber)));
                     directionQr.Add(Criteria.Equal(
-                        new Path(Direction.Policy, Policy2.Number), Expr.Value(request.PolicyNumber)));
+                        new Path(Direction.PolicyName, Policy2.Number), Expr.Value(request.PolicyNumber)));
                     directionQr.Add(Criteria.Equal(
-                        new Path(Direction.Lpu, LpuLink.Code), Expr.Value(request.LpuCode)));
+                        new Path(Direction.LpuName, LpuLink.Code), Expr.Value(request.LpuCode)));
                     directionQr.Add(Criteria.Equal(new Path(Direction.CloseDate), Expr.Null(null)));
 
                     // Направление без услуг.
-                    var reserveLink = new ReserveLink("RENVIFEN.LPU_SERVICE_LINK_RESERVE", Direction.Services, null);
+                    var reserveLink = new ReserveLink("RENVIFEN.LPU_SERVICE_LINK_RESERVE", Direction.LpuServiceLinkReservesName, null);
                     reserveLink.Negated = true;
                     directionQr.Add(reserveLink);
 
                     var directionQuery = new DataQuery("RENVIFEN.DIRECTION", directionQr);
 
                     var directionQrView = new AttributeCollector();
-                    directionQrView.Add(new Path(Direction.Services, DirectionService.Count));
-                    directionQrView.Add(new Path(Direction.Services, DirectionService.Service, LpuPrice.Name));
-                    directionQrView.Add(new Path(Direction.ContractLink, ServiceLink.LpuContract, RelationRoot.Number));
+                    directionQrView.Add(new Path(Direction.LpuServiceLinkReservesName, DirectionService.ServiceCountKey));
+                    directionQrView.Add(new Path(Direction.LpuServiceLinkReservesName, DirectionService.LpuServiceKey, LpuPrice.Name));
+                    directionQrView.Add(new Path(Direction.ContractSubjectLinkLpuContractName, ServiceLink.LpuContractKey, RelationRoot.Number));
 
                     directionQuery.Attributes = directionQrView;
                     ((CommandOptions)directionQuery).LoadDepth = 1;
@@ -274,7 +274,7 @@ namespace RENVIFEN.Server.Services.Reserve
                 direction.Policy = ObjectConverter.ToReference<Policy2>(policy, null);
                 direction.Contract = ObjectConverter.ToReference<EntityRelation>(policy.Contract, null);
                 direction.ValidTo.Value = direction.CreateDate.Value.AddDays(ReserveSettings.DirectionLifetime());
-                direction.Lpu = ObjectConverter.ToReference<LpuLink>(serviceLink.LpuContract.Lpu, null);
+                direction.Lpu = ObjectConverter.ToReference<LpuLink>(serviceLink.LpuContract().Lpu, null);
                 direction.ContractLink = ObjectConverter.ToReference<ServiceLink>(serviceLink, null);
                 direction.Sum.Value = request.Sum;
 
@@ -352,7 +352,7 @@ namespace RENVIFEN.Server.Services.Reserve
 
                 result = Result.GetResult();
                 result.DIRECTION = directionNumber;
-                result.DOGOVOR = serviceLink.LpuContract.Number.ToString();
+                result.DOGOVOR = serviceLink.LpuContract().Number.ToString();
                 return Result.GetWCFResult(result);
             }
             catch (Exception ex)
@@ -385,13 +385,13 @@ namespace RENVIFEN.Server.Services.Reserve
 
                 // Формирование пути к направлению.
                 var directionQr = new Criteria();
-                directionQr.Add(Criteria.Equal(Direction.Number, Expr.Value(request.DirectionNumber)));
+                directionQr.Add(Criteria.Equal(Direction.NumberName, Expr.Value(request.DirectionNumber)));
                 directionQr.Add(Criteria.Equal(Direction.CloseDate, Expr.Null(null)));
 
                 var directionQuery = new DataQuery("RENVIFEN.DIRECTION", directionQr);
                 ((CommandOptions)directionQuery).LoadDepth = 1;
                 ((CommandOptions)directionQuery).IsolationLevel = IsolationLevel.ReadUncommitted;
-                directionQuery.OrderBy(Direction.CreateDate, true);
+                directionQuery.OrderBy(Direction.MakeDateName, true);
 
                 // Получение направления.
                 EntityCollection directionsList = null;
@@ -420,10 +420,10 @@ namespace RENVIFEN.Server.Services.Reserve
                 var direction = directionsList.Cast<Direction>().FirstOrDefault();
 
                 // Статистика.
-                var executeInfo = (ReserveExecuteInfo)direction.Context.Create("RENVIFEN.RESERVE_EXECUTE_INFO", true);
+                var executeInfo = (ReserveExecuteInfo)direction.Factory.Create("RENVIFEN.RESERVE_EXECUTE_INFO", true);
                 executeInfo.State.Value = 0;
                 executeInfo.Comment.Value = "Закрыто через сервис.";
-                executeInfo.User = (UserColumns)executeInfo.Context.Find(
+                executeInfo.User = (UserColumns)executeInfo.Factory.Find(
                     "RENVIFEN.USERS", new Guid("c1523a41-2755-434a-b649-cbf93089a94c"));
                 direction.ExecuteInfo = executeInfo;
                 direction.Save();
@@ -489,7 +489,7 @@ namespace RENVIFEN.Server.Services.Reserve
             {
                 foreach (ServiceLink item in lpuContractQr)
                 {
-                    ExceptionRuleCache.Instance.CollectAttributes(item.Rules, serviceQrView);
+                    ExceptionRuleCache.Instance.ApplyRules(item.Rules, serviceQrView);
                 }
             }
 

@@ -18,7 +18,7 @@ namespace IDES.Server.Services.Applications.v1
     /// Namespace must stay equal to the v1 ServiceBehavior namespace.
     /// </summary>
     [ServiceContract( Namespace = "http://IDES.Server.Services/Applications" )]
-    public interface IApplicationsService
+    public partial interface IApplicationsService
     {
         /// <summary>
         /// Failures are reported to clients as ServiceFault, while normal outcomes come back in

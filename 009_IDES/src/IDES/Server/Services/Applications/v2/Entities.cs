@@ -19,7 +19,7 @@ namespace IDES.Server.Services.Applications.v2
     /// Namespace must stay equal to the v2 ServiceBehavior namespace.
     /// </summary>
     [ServiceContract( Namespace = "http://IDES.Server.Services/Applications/v2" )]
-    public interface IApplicationsService
+    public partial interface IApplicationsService
     {
         [FaultContract( typeof( ServiceFault ) )]
         [OperationContract]

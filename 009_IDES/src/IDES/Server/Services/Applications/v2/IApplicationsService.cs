@@ -5,13 +5,10 @@ namespace IDES.Server.Services.Applications.v2
     /// <summary>
     /// Version 2 uses its own namespace so both versions can be hosted side by side.
     /// </summary>
-    [ServiceContract(Namespace = "http://IDES.Server.Services/Applications/v2")]
-    public interface IApplicationsService
+    public partial interface IApplicationsService
     {
         [OperationContract]
         Transaction GetTransaction(Selector selector);
-        [OperationContract]
-        Result LoadApplications(Applications applications);
         [OperationContract]
         Result CloseTransaction(FinishedTransaction transaction);
     }

@@ -1,0 +1,20 @@
+// Keys and values of ContractProgram under the names the IDES reserve service uses.
+namespace Insurance.ContractPrograms
+{
+    public partial class ContractProgram
+    {
+        /// <summary>The code of the program's warranty program.</summary>
+        public static readonly AttributeKey Code = new AttributeKey(new AttributeKey("WarrantyProgram"), new AttributeKey("Code"));
+        /// <summary>The warranty program the program provides.</summary>
+        public static readonly AttributeKey Provider = new AttributeKey("WarrantyProgram");
+        public static readonly AttributeKey Title = new AttributeKey(new AttributeKey("WarrantyProgram"), new AttributeKey("Name"));
+
+        /// <summary>The programs linked to this one.</summary>
+        public Acts.ActCollection Links => ContractPrograms;
+
+        /// <summary>The conditions a service must meet for the program; the model holds none, so every service does.</summary>
+        public object Conditions => null;
+
+        public object Parameters => null;
+    }
+}

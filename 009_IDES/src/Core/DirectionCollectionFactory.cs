@@ -1,0 +1,7 @@
+namespace Core
+{
+    public static partial class DirectionCollectionFactory
+    {
+        public static VCLib.Common.EntityCollection Create() => new VCLib.Common.EntityCollection();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core
+{
+    public static partial class GuidProvider
+    {
+        public static System.Guid Get() => System.Guid.NewGuid();
+    }
+}

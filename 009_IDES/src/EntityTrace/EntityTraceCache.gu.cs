@@ -1,0 +1,8 @@
+namespace EntityTrace
+{
+    public partial class EntityTraceCache
+    {
+        /// <summary>The holder the server made last.</summary>
+        public static EntityTraceCache Instance;
+    }
+}

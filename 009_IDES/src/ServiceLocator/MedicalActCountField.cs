@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace ServiceLocator
+{
+    public static partial class MedicalActCountField
+    {
+        /// <summary>The number of the act's cases (ItemsCount).</summary>
+        public static DataValue Get(MedicalActs2.MedicalAct act) => act.ItemsCount;
+    }
+}

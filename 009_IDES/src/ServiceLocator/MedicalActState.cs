@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace ServiceLocator
+{
+    public static partial class MedicalActState
+    {
+        /// <summary>The act's closed flag (IsConfirm).</summary>
+        public static DataValue Get(MedicalActs2.MedicalAct act) => act.IsConfirm;
+    }
+}

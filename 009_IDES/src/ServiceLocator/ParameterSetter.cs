@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace ServiceLocator
+{
+    public static partial class ParameterSetter
+    {
+        public static void Set(Hashtable table, string name, object value) => table[name] = value;
+    }
+}

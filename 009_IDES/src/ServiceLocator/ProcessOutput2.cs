@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace ServiceLocator
+{
+    public static partial class ProcessOutput2
+    {
+        /// <summary>Makes the entity the result of the process, saved with the process's queued operations.</summary>
+        public static void SetResult(VCLib.Common.Process process, EntityData result)
+        {
+            process["Result"] = result;
+            process.AddCommand(new IDES.Entities.Services.SaveOperation(result));
+        }
+
+        /// <summary>Adds the process as a sub-process of the other.</summary>
+        public static void asf(VCLib.Common.Process process, VCLib.Common.Process next) => process.AddSubprocess(next);
+    }
+}

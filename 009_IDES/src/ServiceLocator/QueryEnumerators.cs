@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace ServiceLocator
+{
+    public static partial class QueryEnumerators
+    {
+        public static IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> GetEnumerator(IEnumerable<EntityData> entities) => entities.ToList().GetEnumerator();
+    }
+}

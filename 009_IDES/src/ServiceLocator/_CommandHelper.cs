@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
+namespace ServiceLocator
+{
+    public static partial class _CommandHelper
+    {
+        public static VCLib.Common.ProcessDefinition Create(string name, string dataName) => new VCLib.Common.ProcessDefinition(name, dataName);
+    }
+}

@@ -1,0 +1,321 @@
+// Stand-in for the vendor framework's process helpers and definitions (VCLib.Common) that the 009_IDES
+// handlers and holders of group u use: the processes a handler runs or watches, the errors and
+// operations of a process, the helpers that read a process and build its run, the keys and context
+// of a query, holders' states, filter operators and entity commands.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Common;
+using VCLib.Entities;
+using __n311cf7ddb24ca552cab15fc6;
+using __n3b6f4a19a2f7adfcea97e6ce;
+
+namespace VCLib.Common
+{
+    /// <summary>What a process runs under: its name.</summary>
+    public partial class ProcessContext
+    {
+        public string Name { get; }
+
+        public ProcessContext(string name)
+        {
+            Name = name;
+        }
+    }
+
+    /// <summary>An error that stops a process.</summary>
+    [Serializable]
+    public partial class ProcessException : Exception
+    {
+        public Process Process { get; }
+
+        public ProcessException(Process process, string message) : base(message)
+        {
+            Process = process;
+        }
+    }
+
+    /// <summary>Names a process that a handler runs or watches: the process name, and the data name of its argument or null for any.</summary>
+    [Serializable]
+    public partial class ProcessDefinition
+    {
+        public string Name { get; }
+        public string DataName { get; }
+
+        public ProcessDefinition(string name, string dataName)
+        {
+            Name = name;
+            DataName = dataName;
+        }
+
+        /// <summary>Whether the process has the name and (where one is given) an argument of the data name.</summary>
+        public bool Matches(Process process)
+        {
+            if (!string.Equals(Name, process.Name, StringComparison.OrdinalIgnoreCase))
+                return false;
+            return DataName == null || string.Equals(DataName, ProcessRegistry.ArgumentDataName(process), StringComparison.OrdinalIgnoreCase);
+        }
+
+        public override string ToString() => DataName == null ? Name : Name + "@" + DataName;
+    }
+
+    /// <summary>A value that an expression or a process gives back as a reference: the entity (or object) it holds.</summary>
+    [Serializable]
+    public partial class EntityRef
+    {
+        public object Expression { get; }
+
+        public EntityRef(object expression)
+        {
+            Expression = expression;
+        }
+    }
+
+    public static partial class ProcessHelper
+    {
+        public static string GetProcessType(Process process) => process.Name;
+
+        /// <summary>The entity the process is run for (its argument, or the entity of its query).</summary>
+        public static object DeserializeCommand(Process process)
+        {
+            object argument = process["Argument"];
+            return argument is Collections2.QueryResult query && query.Entity != null ? query.Entity : argument;
+        }
+
+        /// <summary>The plain value of a value object (its value) or of an entity (its key).</summary>
+        public static object ToValue(object value)
+        {
+            if (value is DataValue cell)
+                value = cell.Value;
+            return value is EntityData entity ? entity.Key : value;
+        }
+
+        /// <summary>The entity the process is run for (its argument, or the entity of its query).</summary>
+        public static EntityData CurrentSender(Process process) => DeserializeCommand(process) as EntityData;
+
+        /// <summary>What the process asks for: its name as the server address of the request.</summary>
+        public static ProcessRequestInfo GetProcessRequest(Process process) => new ProcessRequestInfo(process.Name);
+
+        /// <summary>The process that traces the run: the first of the chain the process was added to, or itself.</summary>
+        public static Process GetProcessFromECSTracer(Process process, bool orSelf = true)
+        {
+            Process tracer = process;
+            while (tracer.Previous != null)
+                tracer = tracer.Previous;
+            return tracer;
+        }
+
+        /// <summary>Appends the process to the run that the tracer traces (nothing for no process).</summary>
+        public static void AppendProcessToECSTracer(Process tracer, Process process)
+        {
+            if (process != null)
+                tracer.AddSubprocess(process);
+        }
+
+        public static int GetECSTracerCount(Process tracer) => tracer.SubProcesses.Count;
+
+        /// <summary>The kernel process that stores the entity (KERNEL_INSERT for a new one, else KERNEL_UPDATE).</summary>
+        public static Process GetProcessFromCollectionFirstElement(object entity)
+        {
+            EntityData item = entity as EntityData ?? throw new ArgumentException("No entity to store");
+            return new Process(item.IsNew() ? "KERNEL_INSERT" : "KERNEL_UPDATE", new Collections2.QueryResult(item));
+        }
+
+        /// <summary>The process that follows the work on the entity: the one that stores it.</summary>
+        public static Process GetNextProcess(object entity) => GetProcessFromCollectionFirstElement(entity);
+
+        /// <summary>Says whether a client instance must restart the process (parameter "RequiredInstanceAppRestart" is the opposite of the value).</summary>
+        public static void ResetRequiredInstanceAppRestart(Process process, bool reset) => process["RequiredInstanceAppRestart"] = !reset;
+
+        /// <summary>Says that the process hands operations back in its output (parameter "OutputOperation").</summary>
+        public static void SetProcessOutputOperationOption(Process process, bool value) => process["OutputOperation"] = value;
+
+        public static void AddValueToProcess(Process process, string name, object value) => process[name] = value;
+
+        public static object GetValue(Process process, string name) => process[name];
+
+        /// <summary>The user the server works for (the operator of the entity's process).</summary>
+        public static Insurance5.UserRecord GetCurrentOperator(object entity) => Processing.ProcessHandlerBase.CurrentUser;
+    
+    }
+
+    /// <summary>A part of an entity's key: an attribute and its value.</summary>
+    [Serializable]
+    public partial class KeyPart
+    {
+        public string Attribute { get; }
+        public object Value { get; }
+
+        public KeyPart(string attribute, object value)
+        {
+            Attribute = attribute;
+            Value = value;
+        }
+    }
+
+    /// <summary>The context a query reads in: the session (partition) of the running program.</summary>
+    [Serializable]
+    public partial class DataContext
+    {
+        public Sessions.Partition Partition { get; }
+
+        public DataContext(Sessions.Partition partition)
+        {
+            Partition = partition;
+        }
+
+        public static DataContext Current() => new DataContext(Sessions.Partition.Default);
+
+        public static DataContext From(DataContext context) => new DataContext(context.Partition);
+    }
+
+    /// <summary>A registered entity of the model (its definition) as a trace names it: its caption (data name) and identifier.</summary>
+    public partial class TraceFieldSet
+    {
+        /// <summary>The attributes of the registered entity (a path a load brings along).</summary>
+        public static readonly __n311cf7ddb24ca552cab15fc6.AttributeKey ATTRIBUTES = new __n311cf7ddb24ca552cab15fc6.AttributeKey("Attributes");
+        public static readonly __n311cf7ddb24ca552cab15fc6.AttributeKey ENTITIES = new __n311cf7ddb24ca552cab15fc6.AttributeKey("Entities");
+
+        public Definitions.EntityDefinition Definition { get; }
+
+        public TraceFieldSet(Definitions.EntityDefinition definition)
+        {
+            Definition = definition;
+        }
+
+        public string CAPTION => Definition.Name;
+
+        public int ID => Definition.Id;
+    }
+
+    /// <summary>The progress of processes: the last percent and message reported for each, and who is told.</summary>
+    public static partial class ProcessProgress
+    {
+        /// <summary>Told of each report (process, percent, message).</summary>
+        public static event Action<Process, double, string> Changed;
+
+        public static void Report(Process process, double percent, string message)
+        {
+            process["ProgressPercent"] = percent;
+            process["ProgressMessage"] = message;
+            Changed?.Invoke(process, percent, message);
+        }
+    }
+
+    /// <summary>Work queued on a process (a stored procedure, a save), run after its handler.</summary>
+    public interface IProcessOperation
+    {
+        void Run(Process process);
+    }
+
+    /// <summary>A part of the server (a holder, a module) with its description.</summary>
+    public partial interface IComponent
+    {
+        ComponentInfo Info { get; }
+    }
+
+    public partial class ComponentInfo
+    {
+        public string Caption { get; }
+
+        public ComponentInfo(string caption)
+        {
+            Caption = caption;
+        }
+    }
+
+    /// <summary>The state of a holder.</summary>
+    public enum ProcessState
+    {
+        NotLoaded,
+        Loaded,
+        ProcessError,
+        ProcessRollBack,
+        ProcessOnRollBack,
+    }
+
+    /// <summary>How a handler is registered for a process.</summary>
+    public enum ProcessTypes
+    {
+        Command,
+        Subscription,
+    }
+
+    /// <summary>What a process asks for; its server address is the process name.</summary>
+    public partial class ProcessRequestInfo
+    {
+        public string ServerAddress { get; }
+
+        public ProcessRequestInfo(string serverAddress)
+        {
+            ServerAddress = serverAddress;
+        }
+    }
+
+    public static partial class ProcessHelpers
+    {
+        /// <summary>The process that runs the stored procedure with the parameters.</summary>
+        public static Process GetProcessByProcedure(string procedure, Dictionary<string, object> parameters)
+        {
+            Hashtable table = new Hashtable();
+            foreach (KeyValuePair<string, object> parameter in parameters)
+                table[parameter.Key] = parameter.Value;
+            return VCLib.Server.StoredProcedure.CreateProcess(procedure, table);
+        }
+    }
+
+    /// <summary>How a filter compares a field with its value.</summary>
+    public enum FilterOperator
+    {
+        Equal,
+        NotEqual,
+        LessThan,
+        LessOrEqual,
+        GreaterThan,
+        GreaterOrEqual,
+        In,
+    }
+
+    public static partial class FilterOperators
+    {
+        public static VCLib.Expressions.CompareKind ToCompareKind(FilterOperator op)
+        {
+            switch (op)
+            {
+                case FilterOperator.NotEqual: return VCLib.Expressions.CompareKind.NotEqual;
+                case FilterOperator.LessThan: return VCLib.Expressions.CompareKind.Less;
+                case FilterOperator.LessOrEqual: return VCLib.Expressions.CompareKind.LessOrEqual;
+                case FilterOperator.GreaterThan: return VCLib.Expressions.CompareKind.Greater;
+                case FilterOperator.GreaterOrEqual: return VCLib.Expressions.CompareKind.GreaterOrEqual;
+                case FilterOperator.In: return VCLib.Expressions.CompareKind.In;
+                default: return VCLib.Expressions.CompareKind.Equal;
+            }
+        }
+    }
+
+    /// <summary>Which attributes of an entity a collection takes: the stored ones (not the collections).</summary>
+    public partial class AttributeFilter
+    {
+        public virtual bool Accepts(Attributes.AttributeDefinition attribute) => !(attribute is InverseReferences.InverseReferenceAttribute);
+    }
+
+    /// <summary>A command on an entity that the kernel runs.</summary>
+    public partial interface IEntityCommand
+    {
+        void Execute();
+    }
+
+    /// <summary>Stores the entity (new or changed).</summary>
+    public partial class SaveEntityCommand : IEntityCommand
+    {
+        public VCLib.Entities.EntityData Entity { get; }
+
+        public SaveEntityCommand(VCLib.Entities.EntityData entity)
+        {
+            Entity = entity;
+        }
+
+        public void Execute() => Entity.Save();
+    }
+}
