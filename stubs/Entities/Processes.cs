@@ -55,17 +55,12 @@ namespace VCLib.Common
 
         public static bool IsRegistered(string name) => handlers.ContainsKey(name);
 
-        /// <summary>Runs the process with its registered handler and returns the handler's output.</summary>
+        /// <summary>Runs the process with its registered handler, through its stages (RunStaged), and returns the handler's output.</summary>
         public static ProcessOutput Run(Process process)
         {
-            string key = process.Name;
-            if (process["Argument"] is VCLib.Entities.EntityData entity && handlers.ContainsKey(key + "@" + entity.DataName))
-                key += "@" + entity.DataName;
-            if (!handlers.TryGetValue(key, out var create))
+            if (!handlers.ContainsKey(process.Name))
                 throw new InvalidOperationException("No handler is registered for the process " + process.Name);
-            ProcessOutput output = new ProcessOutput();
-            create().Execute(process, output);
-            return output;
+            return RunStaged(process);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void PolicyServiceAnswersThatAPolicyIsMissing()
+        public void ServerAnswersOverSoapAndRunsItsProcesses()
         {
             IDES.ServerApp.App.Start();
             try
@@ -35,6 +35,9 @@ namespace Tests.Server
                 Result empty = service.GetLimit(new Selector { Number = " " });
                 Assert.Equal("Не указан обязательный параметр - Номер полиса", empty.Message);
                 factory.Close();
+
+                int first = NumberGeneration.NumberService.GenerateNumber(7, "SCHET");
+                Assert.Equal(first + 1, NumberGeneration.NumberService.GenerateNumber(7, "SCHET"));
             }
             finally
             {
