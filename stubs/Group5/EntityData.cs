@@ -57,11 +57,9 @@ namespace VCLib.Entities
         /// </summary>
         public object GetCalculatedValue(string column)
         {
-            var field = new FieldDescriptor(column);
-            var args = new ContextArgs(this);
-            ComputeFieldValue(field, args);
-            if (field.Value != null || args.Value != null || Definition.GetAttribute(column) == null)
-                return field.Value ?? args.Value;
+            object computed = ComputeField(column);
+            if (computed != null || Definition.GetAttribute(column) == null)
+                return computed;
             DataValue value = Record.GetValue(column);
             return value is ReferenceValue reference ? reference.Entity : value.Value;
         }

@@ -6,17 +6,14 @@ using VCLib.Entities;
 namespace Core.Holders
 {
     /// <summary>
-    /// Finds entities and their rows in the store for the proxies: a data name given under the
-    /// RENVIFEN schema names the entity that the program registered under IDES.
+    /// Finds entities and their rows in the store for the proxies (the model finds a RENVIFEN data
+    /// name as the entity registered under IDES).
     /// </summary>
     internal static class StoreLookup
     {
         public static EntityDefinition Definition(string dataName)
         {
-            EntityDefinition definition = EntityDefinition.Get(dataName);
-            if (definition == null && dataName != null && dataName.StartsWith("RENVIFEN."))
-                definition = EntityDefinition.Get("IDES." + dataName.Substring("RENVIFEN.".Length));
-            return definition ?? throw new System.ArgumentException("Unknown entity " + dataName);
+            return EntityDefinition.Get(dataName) ?? throw new System.ArgumentException("Unknown entity " + dataName);
         }
 
         /// <summary>A new entity of the data name in the partition; with initialize its defaults are set.</summary>
@@ -31,7 +28,7 @@ namespace Core.Holders
         public static EntityData Load(Partition partition, string dataName, object key)
         {
             EntityDefinition definition = Definition(dataName);
-            if (key == null || DataStore.Current.Find(definition, key) == null)
+            if (key == null || DataStore.Current.Read(definition, key) == null)
                 return null;
             return EntityData.Load(definition, partition ?? Partition.Default, key);
         }
