@@ -45,7 +45,15 @@ namespace Collections2
             return value is int || value is short ? Convert.ToInt64(value) : value;
         }
 
-        public List<object> Keys() => DataStore.Current.Keys(Definition, Accepts);
+        /// <summary>The keys of the rows the query selects; a condition on the key reads that one row instead of the table.</summary>
+        public List<object> Keys()
+        {
+            var onKey = conditions.FirstOrDefault(c => Definition.KeyAttribute != null && c.Key == Definition.KeyAttribute.Name);
+            if (onKey.Key == null)
+                return DataStore.Current.Keys(Definition, Accepts);
+            Record row = DataStore.Current.Read(Definition, onKey.Value);
+            return row != null && Accepts(row) ? new List<object> { row.Key } : new List<object>();
+        }
 
         /// <summary>The first row that the query selects, or null.</summary>
         public Record ReadRecord()
