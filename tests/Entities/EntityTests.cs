@@ -23,11 +23,7 @@ namespace Tests.Entities
     {
         public EntityTests()
         {
-            EntityModel.Current = null;
-            DataStore.Current = null;
-            if (File.Exists(DataStore.Current.FilePath))
-                File.Delete(DataStore.Current.FilePath);
-            DataStore.Current.Load();
+            TestStore.Reset();
         }
 
         private static T Reload<T>(EntityData entity) where T : EntityData

@@ -23,11 +23,7 @@ namespace Tests.Entities
     {
         public InfrastructureTests()
         {
-            EntityModel.Current = null;
-            DataStore.Current = null;
-            if (File.Exists(DataStore.Current.FilePath))
-                File.Delete(DataStore.Current.FilePath);
-            DataStore.Current.Load();
+            TestStore.Reset();
         }
 
         [Fact]

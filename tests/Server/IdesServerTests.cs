@@ -13,11 +13,7 @@ namespace Tests.Server
     {
         public IdesServerTests()
         {
-            EntityModel.Current = null;
-            DataStore.Current = null;
-            if (File.Exists(DataStore.Current.FilePath))
-                File.Delete(DataStore.Current.FilePath);
-            DataStore.Current.Load();
+            TestStore.Reset();
         }
 
         [Fact]

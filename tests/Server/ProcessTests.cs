@@ -15,11 +15,7 @@ namespace Tests.Server
     {
         public ProcessTests()
         {
-            EntityModel.Current = null;
-            DataStore.Current = null;
-            if (File.Exists(DataStore.Current.FilePath))
-                File.Delete(DataStore.Current.FilePath);
-            DataStore.Current.Load();
+            TestStore.Reset();
             // The catalogue of expertise errors is read by its holder when the server starts.
             Put("IDES.EXPERTISE_ERROR", ("Code", "225"), ("Name", "Tariff exceeded"));
             IDES.ServerApp.App.Start();

@@ -19,11 +19,7 @@ namespace Tests.Server
     {
         public ServiceTests()
         {
-            EntityModel.Current = null;
-            DataStore.Current = null;
-            if (File.Exists(DataStore.Current.FilePath))
-                File.Delete(DataStore.Current.FilePath);
-            DataStore.Current.Load();
+            TestStore.Reset();
         }
 
         private static T Call<TService, T>(string service, Func<TService, T> call)
