@@ -34,7 +34,8 @@ namespace VCLib.Entities
 
         /// <summary>
         /// Entity elements carry Name, Table ("schema.table"), Key and Base; Attribute elements carry
-        /// Name, Type (the value class), Column, Required, and Target (an entity) for references
+        /// Name, Type (the value class), Column, Required, Sum (a sum that the database computes,
+        /// "Collection.Column"), and Target (an entity) for references
         /// and collections, with BackReference (the target's reference attribute) for collections.
         /// </summary>
         public static void Load(EntityModel model, params XmlDocument[] documents)
@@ -64,6 +65,7 @@ namespace VCLib.Entities
                             DataTypes.FirstOrDefault(d => d[0] == type.FullName)?[1] ?? "varchar");
                     attribute.ValueType = type;
                     attribute.IsRequired = a.GetAttribute("Required") == "1";
+                    attribute.SumOf = a.GetAttribute("Sum");
                     entity.Add(attribute);
                 }
                 if (e.GetAttribute("Key") != "")

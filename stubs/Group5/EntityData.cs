@@ -52,14 +52,21 @@ namespace VCLib.Entities
         }
 
         /// <summary>
-        /// The value of a field: the value that the entity's rule computes for it, or else the stored
-        /// value (the referenced entity for a reference).
+        /// The value of a field: the value that the entity's rule computes for it, the sum that the
+        /// database computes for it (the model's Sum), or else the stored value (the referenced
+        /// entity for a reference).
         /// </summary>
         public object GetCalculatedValue(string column)
         {
             object computed = ComputeField(column);
-            if (computed != null || Definition.GetAttribute(column) == null)
+            var attribute = Definition.GetAttribute(column);
+            if (computed != null || attribute == null)
                 return computed;
+            if (!string.IsNullOrEmpty(attribute.SumOf))
+            {
+                string[] path = attribute.SumOf.Split('.');
+                return System.Linq.Enumerable.Sum((Acts.EntityCollection)Record.GetValue(path[0]), item => Convert.ToDecimal(item.Record.Get(path[1]) ?? 0m));
+            }
             DataValue value = Record.GetValue(column);
             return value is ReferenceValue reference ? reference.Entity : value.Value;
         }

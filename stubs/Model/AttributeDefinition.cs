@@ -20,6 +20,8 @@ namespace Attributes
         public bool IsComputed;
         /// <summary>The class of the value object (a DataValue) that reads and writes the attribute.</summary>
         public Type ValueType;
+        /// <summary>For a column that the database computes as a sum: the collection and its column ("Collection.Column").</summary>
+        public string SumOf;
 
         public AttributeDefinition(string name, string columnName, TableInfo table)
         {

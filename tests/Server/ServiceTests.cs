@@ -147,6 +147,39 @@ namespace Tests.Server
         }
 
         [Fact]
+        public void ReserveServiceGrantsAReserveAndClosesIt()
+        {
+            Policies.Policy2 policy = MakePolicy(1000);
+            EntityData unit = EntityData.Load(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), null, policy.Record.Get("ContractSubjectUnit"));
+            EntityData lpu = Make("IDES.LPU", "Code", "L-1", "Name", "Clinic", "LicenseDateEnd", new DateTime(2030, 1, 1));
+            EntityData price = Make("IDES.LPU_PRICE", "Lpu", lpu, "Number", "P-1", "DateBegin", new DateTime(2026, 1, 1));
+            lpu.Record.Set("ActualLpuPrice", price);
+            lpu.Save();
+            EntityData medical = Make("IDES.MEDICAL_SERVICE", "Code", "M-1", "Name", "Consultation");
+            EntityData warranty = Make("IDES.WARRANTY_PROGRAM", "Name", "Outpatient");
+            Make("IDES.WARRANTY_PROGRAM_SERVICE", "WarrantyProgram", warranty, "MedicalService", medical);
+            Make("IDES.CONTRACT_PROGRAM", "ContractSubjectUnit", unit, "WarrantyProgram", warranty);
+            Make("IDES.LPU_SERVICE", "LpuPrice", price, "Code", "U-1", "Name", "Consultation", "MedicalService", medical, "Price", 10m);
+            EntityData lpuContract = Make("IDES.LPU_CONTRACT", "Lpu", lpu, "Number", "LC-1", "DateBegin", DateTime.Today.AddYears(-1), "DateEnd", DateTime.Today.AddYears(1));
+            Make("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", "AttachType", "4", "ContractSubjectUnit", unit, "LpuContract", lpuContract);
+            const string name = "IDES.Server.Services.Reserve.ReserverService";
+
+            var (reserve, close) = Run(() =>
+            {
+                Res.Result r = Call<Res.IReserverService, Res.Result>(name, s => s.TryGetReserve(new Res.ReserveRequest { PolicyNumber = "DMS-17", LpuCode = "L-1", UslCode = "U-1", UslCount = 1, Sum = 10 }));
+                return (r, Call<Res.IReserverService, Res.Result>(name, s => s.CloseReserve(new Res.CloseRequest { DirectionNumber = r.DIRECTION })));
+            });
+
+            Assert.Equal((0, "LC-1"), (reserve.Code, reserve.DOGOVOR));
+            Assert.Equal((0, "Success"), (close.Code, close.Message));
+            DataStore.Current.Load();
+            EntityDefinition direction = EntityDefinition.Get("IDES.DIRECTION");
+            EntityData granted = DataStore.Current.Find(direction, Assert.Single(DataStore.Current.Keys(direction, null)));
+            Assert.Equal((reserve.DIRECTION, 10m), ((string)granted.Record.Get("Number"), (decimal)granted.Record.Get("Summa")));
+            Assert.NotNull(granted.Record.Get("ReserveExecuteInfo"));
+        }
+
+        [Fact]
         public void ApplicationServiceOpensLoadsAndClosesATransaction()
         {
             EntityData contractor = Make("IDES.CONTRACTOR", "Code", "K-1", "Name", "Works");

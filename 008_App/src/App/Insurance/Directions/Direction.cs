@@ -429,7 +429,7 @@ namespace App.Insurance.Directions {
 				result.AddError(this, AccountName, "Неверно установлен счет направления");
 			}
 
-			if (ContractSubjectLinkLpuContract != null && !Equals(ContractSubjectLinkLpuContract.ContractSubjectUnit, ContractSubjectUnit)) {
+			if (ContractSubjectLinkLpuContract != null && !Equals(ContractSubjectLinkLpuContract.ContractSubjectUnit(), ContractSubjectUnit)) {
 				result.AddError(this, ContractSubjectLinkLpuContractName, "Неверно установлен договор с ЛПУ");
 			}
 
