@@ -47,6 +47,13 @@ namespace VCLib.Common
                 watchers.Add(Tuple.Create(definition, handler));
         }
 
+        /// <summary>Ends the watching of every handler (the modules that subscribed them have stopped).</summary>
+        public static void ClearWatchers()
+        {
+            lock (watchers)
+                watchers.Clear();
+        }
+
         public static void NotifyStage(ProcessStage stage, Process process, ProcessOutput output)
         {
             List<Processing.ProcessHandlerBase> list;
@@ -59,7 +66,7 @@ namespace VCLib.Common
         /// <summary>
         /// Runs the process with its stages: the watchers at Initial and Before, the handler (unless
         /// a watcher cancelled), Executed, the handler's second step (Complete, which acts on what
-        /// Execute left for it), the queued operations, InternalEnd, the sub-processes, Completed.
+        /// Execute left for it), the queued operations (each taken off the queue as it runs), InternalEnd, the sub-processes, Completed.
         /// </summary>
         public static ProcessOutput RunStaged(Process process)
         {
@@ -81,7 +88,9 @@ namespace VCLib.Common
                 NotifyStage(ProcessStage.Executed, process, output);
                 handler?.Complete(process, output);
                 foreach (object operation in process.Operations.ToArray())
-                    if (operation is IProcessOperation run)
+                    if (!process.Operations.Remove(operation))
+                        continue;
+                    else if (operation is IProcessOperation run)
                         run.Run(process);
                     else if (operation is Process next)
                         RunStaged(next);

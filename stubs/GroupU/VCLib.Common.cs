@@ -97,12 +97,23 @@ namespace VCLib.Common
         /// <summary>What the process asks for: its name as the server address of the request.</summary>
         public static ProcessRequestInfo GetProcessRequest(Process process) => new ProcessRequestInfo(process.Name);
 
-        /// <summary>The process that traces the run: the first of the chain the process was added to, or itself.</summary>
-        public static Process GetProcessFromECSTracer(Process process, bool orSelf = true)
+        /// <summary>
+        /// The request that the run traces (the first of the chain the process was added to, or
+        /// itself); with transaction, the transaction of kernel processes (TRANSACTIONPROCESSES)
+        /// that the request's handler fills, made at first use and run after the handler.
+        /// </summary>
+        public static Process GetProcessFromECSTracer(Process process, bool transaction = false)
         {
-            Process tracer = process;
-            while (tracer.Previous != null)
-                tracer = tracer.Previous;
+            Process request = process;
+            while (request.Previous != null)
+                request = request.Previous;
+            if (!transaction)
+                return request;
+            if (!(request["ECSTracer"] is Process tracer))
+            {
+                request["ECSTracer"] = tracer = new Process("TRANSACTIONPROCESSES") { Previous = request };
+                request.AddCommand(tracer);
+            }
             return tracer;
         }
 

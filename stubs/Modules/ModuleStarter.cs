@@ -86,6 +86,7 @@ namespace __nafee6276dd208e7b6fb413c3
             hosts.Clear();
             foreach (var module in modules)
                 module.OnShutdown();
+            VCLib.Common.ProcessRegistry.ClearWatchers();
         }
     }
 }

@@ -129,6 +129,30 @@ namespace Tests.Server
             DataStore.Current.Load();
             Assert.Equal(new DateTime(2026, 11, 1), ((Dates.DateValue)DataStore.Current.Find(zap.Definition, zap.Key).Record.GetValue("BasePeriod")).Value);
         }
+
+        [Fact]
+        public void AcceptedSchetMovesItsSumsByTheMovementRules()
+        {
+            // A movement type for the insured's record of a schet: on change, the contract unit's sum is written off by the record's cases.
+            EntityData movement = Put("IDES.MOVEMENT_TYPE", ("Name", "Write-off"), ("MovementTypeEntity", (long)EntityDefinition.Get("IDES.SCHET_ZAP").Id));
+            EntityData initiation = Put("IDES.MOVEMENT_INITIATION_ENTITY", ("MovementType", movement), ("ActivationOrder", 1L));
+            Put("IDES.SUM_MOVEMENT_RULE", ("MovementInitiationEntity", initiation), ("ActiveRule", true), ("EditType", "4"), ("ActivationOrder", 1L),
+                ("PathToEdit", "Policy.ContractSubjectUnit.SumRest.CommonSum"), ("AssignValueLexem", "Policy.ContractSubjectUnit.SumRest.CommonSum - SluchSum"));
+            EntityData rest = Put("IDES.SUM_REST", ("CommonSum", 10000m));
+            EntityData unit = Put("IDES.CONTRACT_SUBJECT_UNIT", ("SumRest", rest));
+            EntityData policy = Put("IDES.POLICY", ("ContractSubjectUnit", unit));
+            var schet = (Billing2.Invoice)Put("IDES.SCHET", ("Status", 4));
+            EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet), ("Policy", policy), ("SluchSum", 1500m));
+            Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("SUMV", 1500m), ("DATE_2", new DateTime(2026, 11, 30)));
+            // The movement types are read by their holder when the server starts.
+            IDES.ServerApp.App.Stop();
+            IDES.ServerApp.App.Start();
+
+            ProcessExecutor.Execute(AccountAcceptance.AcceptSchetJobs.CreateAcceptSchetProcess(schet));
+
+            DataStore.Current.Load();
+            Assert.Equal(8500m, DataStore.Current.Find(rest.Definition, rest.Key).Record.Get("CommonSum"));
+        }
     }
 }
 
