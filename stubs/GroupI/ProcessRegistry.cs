@@ -1,5 +1,5 @@
-// Stand-in for the vendor framework's kernel: the save processes that it runs itself, whatever
-// modules a program starts.
+// Stand-in for the vendor framework's kernel: the save processes and the runs of a database procedure
+// that it runs itself, whatever modules a program starts.
 namespace VCLib.Common
 {
     public static partial class ProcessRegistry
@@ -8,6 +8,7 @@ namespace VCLib.Common
         {
             Register("KERNEL_INSERT", typeof(KernelSaveHandler));
             Register("KERNEL_UPDATE", typeof(KernelSaveHandler));
+            Register("ExecStoredProcedureProcess", typeof(VCLib.Server.StoredProcedureHandler));
         }
     }
 }

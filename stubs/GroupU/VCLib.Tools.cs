@@ -154,7 +154,7 @@ namespace VCLib.Tools
         public static DataTable Read(string path, Encoding encoding)
         {
             DataTable table = new DataTable();
-            using (var reader = new NetTopologySuite.IO.Esri.Dbf.DbfReader(path, encoding))
+            using (var reader = new NetTopologySuite.IO.Esri.Dbf.DbfReader(File.OpenRead(path), encoding))
             {
                 foreach (var field in reader.Fields)
                     table.Columns.Add(field.Name, typeof(object));

@@ -153,6 +153,72 @@ namespace Tests.Server
             DataStore.Current.Load();
             Assert.Equal(8500m, DataStore.Current.Find(rest.Definition, rest.Key).Record.Get("CommonSum"));
         }
+
+        /// <summary>A workbook of one sheet whose rows are the given cells (numbers as numbers).</summary>
+        private static byte[] Workbook(params object[][] rows)
+        {
+            string Cell(object v) => v is string t ? "<c t=\"inlineStr\"><is><t>" + t + "</t></is></c>" : "<c><v>" + Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) + "</v></c>";
+            var parts = new System.Collections.Generic.Dictionary<string, string>
+            {
+                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"r1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Price\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"r1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + string.Concat(rows.Select(r => "<row>" + string.Concat(r.Select(Cell)) + "</row>")) + "</sheetData></worksheet>",
+            };
+            return Zip(parts.Select(p => (p.Key, System.Text.Encoding.UTF8.GetBytes(p.Value))).ToArray());
+        }
+
+        private static byte[] Zip(params (string Name, byte[] Data)[] entries)
+        {
+            using (var output = new MemoryStream())
+            {
+                using (var zip = new System.IO.Compression.ZipArchive(output, System.IO.Compression.ZipArchiveMode.Create))
+                    foreach (var (name, data) in entries)
+                        using (Stream stream = zip.CreateEntry(name).Open())
+                            stream.Write(data, 0, data.Length);
+                return output.ToArray();
+            }
+        }
+
+        [Fact]
+        public void LpuPriceImportStagesTheSheetAndStopsAtTheDatabaseProcedure()
+        {
+            EntityData price = Put("IDES.LPU_PRICE", ("Number", "P-1"));
+            byte[] sheet = Workbook(new object[] { "U-1", "Consultation", 1200 }, new object[] { "U-2", "X-ray", 850.5 });
+
+            var error = Assert.ThrowsAny<Exception>(() => ProcessExecutor.Execute(Pricing.LpuPriceJobs.CreateLpuPriceImportProcess(sheet, Identifiers.IdValue.ToGuid(price.Key), null)));
+
+            Assert.Contains("sp_PrepareLoadXLSPrice", error.Message);
+            EntityDefinition staged = EntityModel.Current.Find("idb.LPU_PRICE");
+            var rows = DataStore.Current.Keys(staged, null).Select(k => DataStore.Current.Read(staged, k)).OrderBy(r => r.Get("F1")).ToList();
+            Assert.Equal(new object[] { "U-1", "Consultation", 1200.0, "U-2", 850.5 }, new[] { rows[0].Get("F1"), rows[0].Get("F2"), rows[0].Get("F3"), rows[1].Get("F1"), rows[1].Get("F3") });
+        }
+
+        [Fact]
+        public void DbfSchetImportAddsTheRecordsOfTheFileToTheSchet()
+        {
+            EntityData schet = Put("IDES.SCHET", ("Status", 1));
+            string dbf = Path.Combine(Path.GetTempPath(), "schet.dbf");
+            var fields = new NetTopologySuite.IO.Esri.Dbf.Fields.DbfField[]
+            {
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("N_ZAP", 6, 0),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("FAM", 20),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("SUMV", 10, 2),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfDateField("DATE_2", 8),
+            };
+            using (var writer = new NetTopologySuite.IO.Esri.Dbf.DbfWriter(dbf, fields, System.Text.Encoding.GetEncoding(866)))
+                writer.Write(new System.Collections.Generic.Dictionary<string, object> { ["N_ZAP"] = 1m, ["FAM"] = "Петров", ["SUMV"] = 1500.25m, ["DATE_2"] = new DateTime(2026, 11, 30) });
+            byte[] upload = Zip(("SCHET.DBF", File.ReadAllBytes(dbf)));
+
+            ProcessExecutor.Execute(InvoiceImport.InvoiceImportOps.CreateImportInvoicesProcess(upload, Identifiers.IdValue.ToGuid(schet.Key)));
+
+            DataStore.Current.Load();
+            EntityDefinition zaps = EntityDefinition.Get("IDES.SCHET_ZAP"), cases = EntityDefinition.Get("IDES.SCHET_SLUCH");
+            VCLib.Entities.Record zap = DataStore.Current.Read(zaps, Assert.Single(DataStore.Current.Keys(zaps, null)));
+            VCLib.Entities.Record sluch = DataStore.Current.Read(cases, Assert.Single(DataStore.Current.Keys(cases, null)));
+            Assert.Equal(new object[] { "Петров", 1L, schet.Key }, new[] { zap.Get("FAM"), zap.Get("N_ZAP"), zap.Get("Schet") });
+            Assert.Equal(new object[] { 1500.25m, new DateTime(2026, 11, 30), zap.Key, schet.Key }, new[] { sluch.Get("SUMV"), sluch.Get("DATE_2"), sluch.Get("SchetZap"), sluch.Get("Schet") });
+        }
     }
 }
-

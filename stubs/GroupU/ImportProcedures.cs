@@ -1,0 +1,82 @@
+// Stand-in for the database procedures that load the table staged by the DBF schet import (schema idb,
+// filled by the DBF converter) into the program's entities: each staged row gives the entities of the
+// procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
+// SUMV, DATE_2 ...).
+using System;
+using System.Collections;
+using System.Data;
+using System.Globalization;
+using Definitions;
+using VCLib.Entities;
+
+namespace VCLib.Server
+{
+    public partial class StoredProcedure
+    {
+        static StoredProcedure()
+        {
+            // The converter drops and fills the staging table itself: nothing is left to prepare.
+            Register("sp_PrepareLoadDBFSchet", values => { });
+            // The records of a schet: a staged row of idb.DMS_SCHET is an insured's record of the schet @Schet and its case.
+            Register("sp_LoadDBFSchet", values =>
+            {
+                object schet = KeyOf(values["@Schet"]);
+                foreach (DataRow row in Staged("DMS_SCHET").Rows)
+                {
+                    EntityData zap = Load("IDES.SCHET_ZAP", row, ("Schet", schet));
+                    Load("IDES.SCHET_SLUCH", row, ("Schet", schet), ("SchetZap", zap.Key));
+                }
+            });
+        }
+
+        /// <summary>The key of the entity that a Guid names (IdValue.ToGuid the other way).</summary>
+        private static object KeyOf(object id) => id is Guid guid ? (object)BitConverter.ToInt64(guid.ToByteArray(), 0) : id;
+
+        private static DataTable Staged(string table)
+        {
+            var rows = new DataTable();
+            EntityDefinition staged = EntityModel.Current.Find("idb." + table);
+            if (staged == null)
+                return rows;
+            foreach (object key in DataStore.Current.Keys(staged, null))
+            {
+                Record record = DataStore.Current.Read(staged, key);
+                DataRow row = rows.NewRow();
+                foreach (var attribute in staged.Attributes)
+                {
+                    if (!rows.Columns.Contains(attribute.Name))
+                        rows.Columns.Add(attribute.Name, typeof(object));
+                    row[attribute.Name] = record.Get(attribute.Name) ?? DBNull.Value;
+                }
+                rows.Rows.Add(row);
+            }
+            return rows;
+        }
+
+        private static EntityData Load(string dataName, DataRow row, params (string Column, object Value)[] links)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (DataColumn column in row.Table.Columns)
+            {
+                var attribute = entity.Definition.GetAttribute(column.ColumnName);
+                if (attribute != null && attribute != entity.Definition.KeyAttribute && row[column] != DBNull.Value && attribute.ValueType != typeof(ReferenceValue))
+                    entity.Record.Set(attribute.Name, Typed(row[column], attribute.ValueType));
+            }
+            foreach (var (column, value) in links)
+                entity.Record.Set(column, value);
+            DataStore.Current.Write(entity.Record);
+            return entity;
+        }
+
+        private static object Typed(object value, Type valueType)
+        {
+            if (valueType == typeof(Amounts.MoneyValue))
+                return Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+            if (valueType == typeof(Dates.DateValue))
+                return Convert.ToDateTime(value, CultureInfo.InvariantCulture);
+            if (valueType == typeof(Identifiers.IdValue) || valueType == typeof(Identifiers.IntValue))
+                return Convert.ToInt64(value, CultureInfo.InvariantCulture);
+            return value is string ? value : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
