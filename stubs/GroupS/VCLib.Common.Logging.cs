@@ -10,7 +10,9 @@ namespace VCLib.Common.Logging
         Info,
         Warning,
         Error,
-        High
+        High,
+        Trace,
+        Debug
     }
 
     public static partial class Logger

@@ -39,12 +39,19 @@ namespace VCLib.Common
             Records.Add(record);
         }
 
-        /// <summary>Writes the records added to the process to the store, in order, and empties the list.</summary>
-        public void Execute()
+        /// <summary>
+        /// Writes the records added to the process to the store, in order, and empties the list;
+        /// then runs the process with the handler that a module registered under its name and
+        /// gives its output (null for a process that only saves its records).
+        /// </summary>
+        public ProcessOutput Execute()
         {
+            bool saves = Records.Count > 0;
             foreach (Record record in Records.ToArray())
                 record.Store.Write(record);
             Records.Clear();
+            // A process that only saves its records needs no handler; any other is run by its handler.
+            return saves && !ProcessRegistry.IsRegistered(Name) ? null : ProcessRegistry.Run(this);
         }
     }
 }

@@ -15,5 +15,11 @@ namespace __n3b6f4a19a2f7adfcea97e6ce
         InternalEnd,
         /// <summary>The process and its sub-processes are done.</summary>
         Completed,
+        /// <summary>The object of the process is made: the same point as Initial.</summary>
+        Create = Initial,
+        /// <summary>The process's data are written: the same point as Executed.</summary>
+        Update = Executed,
+        /// <summary>The process is saved with all it did: the same point as Completed.</summary>
+        Save = Completed,
     }
 }

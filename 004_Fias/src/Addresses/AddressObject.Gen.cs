@@ -2,6 +2,7 @@ using System;
 using Persistence;
 using FiasNormDocs;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace Addresses
 {
@@ -66,12 +67,12 @@ namespace Addresses
         /// <summary>
         /// Builds the query criteria from the definition, session and selector as given.
         /// </summary>
-        protected override Criteria BuildQuery(ObjectDefinition od, Session session, object by) { return new Criteria(od, session, by);}
+        protected override QueryResult CreateQuery(ObjectDefinition od, Session session, object by) { return new QueryResult(od, session).WhereKey(by);}
 
         /// <summary>
         /// The object's own identity is its ID alone.
         /// </summary>
-        protected override Criteria GetKeyObject() {return new Criteria(ID);}
+        protected override QueryResult CreateIdentityQuery() {return new QueryResult(ID);}
 
         /// <summary>
         /// Глоб. уникальный идентификатор объекта адресации

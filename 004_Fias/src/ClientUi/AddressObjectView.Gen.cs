@@ -1,4 +1,5 @@
 using System;
+using Session = Sessions.Partition;
 
 namespace ClientUi
 {
@@ -20,16 +21,16 @@ namespace ClientUi
         protected AddressObjectView(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)  : base(info, context){}
 
 
-        protected override Criteria BuildQuery(ObjectDefinition od, Session session, object by) { return new Criteria(od, session, by);}
+        protected override QueryResult CreateQuery(ObjectDefinition od, Session session, object by) { return new QueryResult(od, session).WhereKey(by);}
 
-        protected override Criteria GetKeyObject() {return new Criteria(ID);}
+        protected override QueryResult CreateIdentityQuery() {return new QueryResult(ID);}
 
         /// <summary>
         /// Commands are built one at a time through the single _item variable. Each item's settings
         /// must be applied before the variable is reassigned, since from then on it points to the
         /// next item.
         /// </summary>
-        public override void DefineCommands(CommandHost Page, Criteria SelectedObject, string DataName, CommandAction Settings)
+        public override void DefineCommands(CommandHost Page, QueryResult SelectedObject, string DataName, CommandAction Settings)
         {
             CommandItem _item = null;
 

@@ -1,3 +1,4 @@
+using Session = Sessions.Partition;
 namespace Fias
 {
 	using System;
@@ -51,7 +52,7 @@ namespace Fias
 		/// Called by the base class to build the record lookup for a key; it passes the definition,
 		/// session and key through unchanged.
 		/// </summary>
-		protected override Criteria CreateRecordFromKey( ObjectDefinition dataObjectName, 
+		protected override QueryResult CreateQuery( ObjectDefinition dataObjectName, 
 			Session dataApartmentName, object pkValue)
 		{
 			return RecordFactory.Create( dataObjectName, dataApartmentName, pkValue);
@@ -61,7 +62,7 @@ namespace Fias
 		/// Builds the sample used for enumeration from a queue wrapping this instance, so the
 		/// sample reflects this entity's current state.
 		/// </summary>
-		protected override Criteria CreateEnumerationSample()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return RecordConverter.Create( DeferredTaskQueue.From( this ) );
 		}

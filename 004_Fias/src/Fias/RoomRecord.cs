@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using Session = Sessions.Partition;
 
 namespace Fias
 {
@@ -33,7 +34,7 @@ namespace Fias
 			/// <summary>
 			/// Used to build a record for a given definition, session and primary-key value.
 			/// </summary>
-			protected RoomRecord(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : 
+			protected RoomRecord(ObjectDefinition od, Session apartment, object pkValue) : 
 					base(od, apartment, pkValue)
 			{
 			}
@@ -51,12 +52,12 @@ namespace Fias
 			/// The filter that picks out this record by key is built outside the class from the
 			/// definition, session and key value.
 			/// </summary>
-			protected override __n365e4eef631cc1819c3f51f6.Criteria BuildKeyFilter(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object by)
+			protected override QueryResult CreateQuery(ObjectDefinition od, Session apartment, object by)
 			{
 				return ServiceLocator.fn.b01b02ee8a6043d69056fe5780270672(od, apartment, by);
 			}
 			
-			protected override __n365e4eef631cc1819c3f51f6.Criteria CreateWhereOnParent()
+			protected override QueryResult CreateIdentityQuery()
 			{
 				// The parent filter is built from a value computed for this instance by the
 				// deferred task queue.
@@ -184,11 +185,11 @@ namespace Fias
 			/// <summary>
 			/// Признак действующего адресного объекта.
 			/// </summary>
-			public __ne568a49607848fb8e27d16db.FlagValue IsDeleted()
+			public FlagValue IsDeleted()
 			{
 				// The column name is "IsDelete", not "IsDeleted"; the string must stay as the
 				// column is named even though the method name differs.
-				return ((__ne568a49607848fb8e27d16db.FlagValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "IsDelete")));
+				return ((FlagValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "IsDelete")));
 			}
 			
 			/// <summary>
@@ -243,7 +244,7 @@ namespace Fias
 			/// </summary>
 			/// <param name="f">Поля для выборки</param>
 			/// <param name="apartment">Разделение</param>
-			public static Fias.Rooms.RoomRecord GetRoom(bool f = true, __n117788bb47c7d991dc84cf97.Session apartment = null)
+			public static Fias.Rooms.RoomRecord GetRoom(bool f = true, Session apartment = null)
 			{
 				if ((apartment == null))
 				{
@@ -260,7 +261,7 @@ namespace Fias
 			/// </summary>
 			/// <param name="f">Значение PK</param>
 			/// <param name="apartment">Разделение</param>
-			public static Fias.Rooms.RoomRecord GetRoomByKey(object f, __n117788bb47c7d991dc84cf97.Session apartment = null)
+			public static Fias.Rooms.RoomRecord GetRoomByKey(object f, Session apartment = null)
 			{
 				if ((apartment == null))
 				{

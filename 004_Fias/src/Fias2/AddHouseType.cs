@@ -1,3 +1,4 @@
+using Session = Sessions.Partition;
 namespace Fias2 {
     [System.Serializable()]
     public partial class AddHouseType : Persistence.EntityBase {
@@ -29,7 +30,7 @@ namespace Fias2 {
         /// Builds the query for one record from its definition, the caller's session and the key,
         /// so the load runs inside that session.
         /// </summary>
-        protected override Criteria SelectWithSession(ObjectDefinition definition, Session session, object key) {
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key) {
             return ServiceLocator.KeyCriteriaBuilder.Create(definition, session, key);
         }
         
@@ -37,7 +38,7 @@ namespace Fias2 {
         /// Identifies this instance by the key held for it in the deferred task queue, not by
         /// reading the ID column.
         /// </summary>
-        protected override Criteria GetSelfCriteria() {
+        protected override QueryResult CreateIdentityQuery() {
             return ServiceLocator.EntityCriteriaBuilder.Create(ServiceLocator.DeferredTaskQueue.GetKey(this));
         }
         

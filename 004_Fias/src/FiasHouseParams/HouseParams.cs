@@ -1,4 +1,5 @@
 using System;
+using Session = Sessions.Partition;
 
 namespace FiasHouseParams
 {
@@ -22,7 +23,7 @@ namespace FiasHouseParams
         /// Used when the persistence layer materializes a row for a given session and primary key
         /// value.
         /// </summary>
-        protected HouseParams(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected HouseParams(ObjectDefinition od, Session apartment, object pkValue) : base(od, apartment, pkValue) { }
 
         /// <summary>
         /// Required for [Serializable] types with custom serialization; the base restores the
@@ -36,26 +37,26 @@ namespace FiasHouseParams
         /// Builds the criteria that select rows for a key within a session; the factory is specific
         /// to this entity type.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria SelectRecords(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition definition, __n117788bb47c7d991dc84cf97.Session session, object key) { return ServiceLocator.HouseParamsCriteriaFactory.Create(definition, session, key); }
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key) { return ServiceLocator.HouseParamsCriteriaFactory.Create(definition, session, key); }
 
         /// <summary>
         /// Default criteria are built around a deferred wrapper of this instance, so the query is
         /// tied to this entity rather than run at construction.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria CreateDefaultCriteria() { return ServiceLocator.HouseParamsDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
+        protected override QueryResult CreateIdentityQuery() { return ServiceLocator.HouseParamsDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
 
         
         #region Attributes
-        public b4346174ed8b4285a75ffc64e76fd730.IntValue Id()
+        public IntValue Id()
         {
             // The cast must match the value type the column resolves to; a mismatch throws
             // InvalidCastException at the first read, not at load.
-            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
+            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
         }
 
-        public b4346174ed8b4285a75ffc64e76fd730.IntValue ObjectId()
+        public IntValue ObjectId()
         {
-            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
+            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
         }
 
         /// <summary>
@@ -94,13 +95,13 @@ namespace FiasHouseParams
         /// With no session the global finder is used; with a session the load runs inside it. The
         /// flag is passed through unchanged in both branches.
         /// </summary>
-        public static HouseParams Load(bool flag = true, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (HouseParams)ServiceLocator.EntityFinder.Load("FIAS.HOUSES_PARAMS", flag) : (HouseParams)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.HOUSES_PARAMS", flag); }
+        public static HouseParams Load(bool flag = true, Session session = null) { return session == null ? (HouseParams)ServiceLocator.EntityFinder.Load("FIAS.HOUSES_PARAMS", flag) : (HouseParams)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.HOUSES_PARAMS", flag); }
 
         /// <summary>
         /// Returns the entity for the key either globally or within the given session; the cast
         /// assumes the lookup returns a HouseParams for this table.
         /// </summary>
-        public static HouseParams FindByKey(object key, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (HouseParams)ServiceLocator.EntityLocator.Find("FIAS.HOUSES_PARAMS", key) : (HouseParams)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.HOUSES_PARAMS", key); }
+        public static HouseParams FindByKey(object key, Session session = null) { return session == null ? (HouseParams)ServiceLocator.EntityLocator.Find("FIAS.HOUSES_PARAMS", key) : (HouseParams)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.HOUSES_PARAMS", key); }
         #endregion
         #region Field Names
         /// <summary>

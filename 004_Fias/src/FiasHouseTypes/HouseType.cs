@@ -1,4 +1,5 @@
 using System;
+using Session = Sessions.Partition;
 
 namespace FiasHouseTypes
 {
@@ -20,7 +21,7 @@ namespace FiasHouseTypes
         /// <summary>
         /// Used when a row is materialized for a session and primary key value.
         /// </summary>
-        protected HouseType(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected HouseType(ObjectDefinition od, Session apartment, object pkValue) : base(od, apartment, pkValue) { }
 
         /// <summary>
         /// Deserialization constructor needed by [Serializable]; state is restored by the base.
@@ -32,13 +33,13 @@ namespace FiasHouseTypes
         /// <summary>
         /// Key selection goes through the factory for this type, not a shared one.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria SelectRecords(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition definition, __n117788bb47c7d991dc84cf97.Session session, object key) { return ServiceLocator.HouseTypeCriteriaFactory.Create(definition, session, key); }
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key) { return ServiceLocator.HouseTypeCriteriaFactory.Create(definition, session, key); }
 
         /// <summary>
         /// Default criteria wrap this instance in a deferred task, so the query is built later, not
         /// in the constructor.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria CreateDefaultCriteria() { return ServiceLocator.HouseTypeDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
+        protected override QueryResult CreateIdentityQuery() { return ServiceLocator.HouseTypeDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
 
         
         #region Attributes
@@ -87,9 +88,9 @@ namespace FiasHouseTypes
         /// ISACTIVE is read as a flag separate from the start and end dates; both may need checking
         /// for current types.
         /// </summary>
-        public __ne568a49607848fb8e27d16db.FlagValue IsActive()
+        public FlagValue IsActive()
         {
-            return (__ne568a49607848fb8e27d16db.FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
+            return (FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
         }
 
         #endregion
@@ -100,12 +101,12 @@ namespace FiasHouseTypes
         /// A null session means the global finder; otherwise the load is scoped to the session. The
         /// flag is passed through as is.
         /// </summary>
-        public static HouseType Load(bool flag = true, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (HouseType)ServiceLocator.EntityFinder.Load("FIAS.HOUSE_TYPES", flag) : (HouseType)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.HOUSE_TYPES", flag); }
+        public static HouseType Load(bool flag = true, Session session = null) { return session == null ? (HouseType)ServiceLocator.EntityFinder.Load("FIAS.HOUSE_TYPES", flag) : (HouseType)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.HOUSE_TYPES", flag); }
 
         /// <summary>
         /// The cast assumes the lookup for this table yields a HouseType.
         /// </summary>
-        public static HouseType FindByKey(object key, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (HouseType)ServiceLocator.EntityLocator.Find("FIAS.HOUSE_TYPES", key) : (HouseType)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.HOUSE_TYPES", key); }
+        public static HouseType FindByKey(object key, Session session = null) { return session == null ? (HouseType)ServiceLocator.EntityLocator.Find("FIAS.HOUSE_TYPES", key) : (HouseType)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.HOUSE_TYPES", key); }
         #endregion
         #region Field Names
         public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");

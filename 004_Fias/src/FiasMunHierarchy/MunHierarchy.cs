@@ -1,4 +1,5 @@
 using System;
+using Session = Sessions.Partition;
 
 namespace FiasMunHierarchy
 {
@@ -20,7 +21,7 @@ namespace FiasMunHierarchy
         /// <summary>
         /// Used when a row is materialized for a session and primary key value.
         /// </summary>
-        protected MunHierarchy(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected MunHierarchy(ObjectDefinition od, Session apartment, object pkValue) : base(od, apartment, pkValue) { }
 
         /// <summary>
         /// Deserialization constructor required by [Serializable].
@@ -32,12 +33,12 @@ namespace FiasMunHierarchy
         /// <summary>
         /// Rows for a key are selected through this type's own criteria factory.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria SelectRecords(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition definition, __n117788bb47c7d991dc84cf97.Session session, object key) { return ServiceLocator.MunHierarchyCriteriaFactory.Create(definition, session, key); }
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key) { return ServiceLocator.MunHierarchyCriteriaFactory.Create(definition, session, key); }
 
         /// <summary>
         /// Default criteria are built around a deferred wrapper of this instance.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria CreateDefaultCriteria() { return ServiceLocator.MunHierarchyDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
+        protected override QueryResult CreateIdentityQuery() { return ServiceLocator.MunHierarchyDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
 
         
         #region Attributes
@@ -46,18 +47,18 @@ namespace FiasMunHierarchy
             return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
         }
 
-        public b4346174ed8b4285a75ffc64e76fd730.IntValue ObjectId()
+        public IntValue ObjectId()
         {
-            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
+            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
         }
 
         /// <summary>
         /// PARENTOBJID refers to another object's OBJECTID, so walking up the hierarchy means
         /// finding the row whose ObjectId equals this value.
         /// </summary>
-        public b4346174ed8b4285a75ffc64e76fd730.IntValue ParentObjId()
+        public IntValue ParentObjId()
         {
-            return (b4346174ed8b4285a75ffc64e76fd730.IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "PARENTOBJID");
+            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "PARENTOBJID");
         }
 
         /// <summary>
@@ -86,9 +87,9 @@ namespace FiasMunHierarchy
         /// <summary>
         /// A row can carry dates and still be inactive; filters for current links read this flag.
         /// </summary>
-        public __ne568a49607848fb8e27d16db.FlagValue IsActive()
+        public FlagValue IsActive()
         {
-            return (__ne568a49607848fb8e27d16db.FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
+            return (FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
         }
 
         /// <summary>
@@ -108,12 +109,12 @@ namespace FiasMunHierarchy
         /// Null session uses the global finder; a given session scopes the load. The flag is passed
         /// through unchanged.
         /// </summary>
-        public static MunHierarchy Load(bool flag = true, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityFinder.Load("FIAS.MUN_HIERARCHY", flag) : (MunHierarchy)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.MUN_HIERARCHY", flag); }
+        public static MunHierarchy Load(bool flag = true, Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityFinder.Load("FIAS.MUN_HIERARCHY", flag) : (MunHierarchy)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.MUN_HIERARCHY", flag); }
 
         /// <summary>
         /// The cast assumes the lookup for this table returns a MunHierarchy.
         /// </summary>
-        public static MunHierarchy FindByKey(object key, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityLocator.Find("FIAS.MUN_HIERARCHY", key) : (MunHierarchy)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.MUN_HIERARCHY", key); }
+        public static MunHierarchy FindByKey(object key, Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityLocator.Find("FIAS.MUN_HIERARCHY", key) : (MunHierarchy)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.MUN_HIERARCHY", key); }
         #endregion
         #region Field Names
         public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");

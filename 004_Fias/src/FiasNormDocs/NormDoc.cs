@@ -1,4 +1,5 @@
 using System;
+using Session = Sessions.Partition;
 
 namespace FiasNormDocs
 {
@@ -19,7 +20,7 @@ namespace FiasNormDocs
         /// <summary>
         /// Used when a row is materialized for a session and primary key value.
         /// </summary>
-        protected NormDoc(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition od, __n117788bb47c7d991dc84cf97.Session apartment, object pkValue) : base(od, apartment, pkValue) { }
+        protected NormDoc(ObjectDefinition od, Session apartment, object pkValue) : base(od, apartment, pkValue) { }
 
         /// <summary>
         /// Deserialization constructor needed by [Serializable].
@@ -31,12 +32,12 @@ namespace FiasNormDocs
         /// <summary>
         /// Key selection uses this type's own criteria factory.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria SelectRecords(fb842bcd2d904baa9e8a3fb71944a381.ObjectDefinition definition, __n117788bb47c7d991dc84cf97.Session session, object key) { return ServiceLocator.NormDocCriteriaFactory.Create(definition, session, key); }
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key) { return ServiceLocator.NormDocCriteriaFactory.Create(definition, session, key); }
 
         /// <summary>
         /// Default criteria wrap this instance for deferred building.
         /// </summary>
-        protected override __n365e4eef631cc1819c3f51f6.Criteria CreateDefaultCriteria() { return ServiceLocator.NormDocDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
+        protected override QueryResult CreateIdentityQuery() { return ServiceLocator.NormDocDefaultCriteriaFactory.Create(ServiceLocator.DeferredTaskQueue.Wrap(this)); }
 
         
         #region Attributes
@@ -81,9 +82,9 @@ namespace FiasNormDocs
         /// Rows marked by IsDelete are still returned by the accessors; callers must check this
         /// flag themselves.
         /// </summary>
-        public __ne568a49607848fb8e27d16db.FlagValue IsDelete()
+        public FlagValue IsDelete()
         {
-            return (__ne568a49607848fb8e27d16db.FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "IsDelete");
+            return (FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "IsDelete");
         }
 
         #endregion
@@ -94,12 +95,12 @@ namespace FiasNormDocs
         /// Null session uses the global finder, otherwise the given session; the flag is passed
         /// through.
         /// </summary>
-        public static NormDoc Load(bool flag = true, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (NormDoc)ServiceLocator.EntityFinder.Load("FIAS.NORMDOC", flag) : (NormDoc)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.NORMDOC", flag); }
+        public static NormDoc Load(bool flag = true, Session session = null) { return session == null ? (NormDoc)ServiceLocator.EntityFinder.Load("FIAS.NORMDOC", flag) : (NormDoc)ServiceLocator.KeyedQueryFactory.Load(session, "FIAS.NORMDOC", flag); }
 
         /// <summary>
         /// The key is the NormDocID value; the cast assumes a NormDoc is returned.
         /// </summary>
-        public static NormDoc FindByKey(object key, __n117788bb47c7d991dc84cf97.Session session = null) { return session == null ? (NormDoc)ServiceLocator.EntityLocator.Find("FIAS.NORMDOC", key) : (NormDoc)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.NORMDOC", key); }
+        public static NormDoc FindByKey(object key, Session session = null) { return session == null ? (NormDoc)ServiceLocator.EntityLocator.Find("FIAS.NORMDOC", key) : (NormDoc)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.NORMDOC", key); }
         #endregion
         #region Field Names
         public static readonly string NormDocIdField = ServiceLocator.ColumnFactory.Create("NormDocID");

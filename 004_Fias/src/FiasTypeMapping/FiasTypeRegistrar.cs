@@ -9,7 +9,7 @@ namespace FiasTypeMapping
 		/// Инициализирует конфигурацию FIAS
 		/// </summary>
 		/// <param name="config">Конфигурация</param>
-		public static void RegisterFiasTypes(VCLib.Config.Config config)
+		public static void RegisterFiasTypes(VirtualClinic.IntegratedDataLayer config)
 		{
 			// Each key maps one register record type to its entity class; the keys must be unique
 			// and match those that the loader looks up.

@@ -1,4 +1,5 @@
 using System;
+using Session = Sessions.Partition;
 
 
 namespace Persistence

@@ -9,7 +9,7 @@ namespace AddressObjects
     /// </summary>
     public class AddressObjectReader : XmlRowReader
     {
-        public AddressObjectReader(XmlReader xmlReader) : base(xmlReader, 11, "ADDRESSOBJECTS")
+        public AddressObjectReader(XmlReader xmlReader) : base(xmlReader, 12, "ADDRESSOBJECTS")
         {
         }
         /// <summary>

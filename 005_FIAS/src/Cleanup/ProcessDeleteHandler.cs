@@ -1,8 +1,9 @@
+using VCLib.Common;
 namespace Cleanup
 {
     internal class ProcessDeleteHandler : ProcessEventHandlerBase
     {
-         public override void OnProcessFinished(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
+         public override void OnProcess(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
             // Only the Save stage triggers deletion; every other stage leaves the file in place.
             if (stage == ProcessStage.Save)

@@ -12,9 +12,9 @@ using FIAS.Entities;
 
 namespace FiasDatabase
 {
-	public class FiasModule : __n686c49d10d9ea8afa0820f8d.f2504a079baa40c88c25196cb3fa73b0
+	public class FiasModule : ab33956f00eb420fa2fe7fcb6a2715f1.__n5b0f23b68f5f446c1025979c
 	{
-		public FiasModule(Services2.__naeab093abc1abbd9827d0321 starter) : base(starter) { }
+		public FiasModule(__nafee6276dd208e7b6fb413c3.ModuleStarter starter) : base(starter) { }
 
 		public override String ModuleName
 		{
@@ -25,20 +25,20 @@ namespace FiasDatabase
 			}
 		}
 
-		public override void Initialize()
+		public override void RegisterEntities()
 		{
 			Fias.Internal.Support.fy.ul(this.__n31bae38a64d401378fb8e246);
 		}
 
-		public override void RegisterServices()
+		public override void RegisterProcesses()
 		{
 			Fias.Internal.Support.fz.un("FIAS.Server");
 
 			Fias.Internal.Support.gd.uu(this.__n31bae38a64d401378fb8e246, Fias.Internal.Support.gb.fc5b50de979d49b9a27774f4e18d3e7f(Fias.Internal.Support.ga.up(this), "LoadFIASProcessHandler"), Fias.Internal.Support.gc.us(typeof(FiasImport.FiasImporter).TypeHandle));
 		}
 
-		public override void OnStop() { }
-		public override void __n6a07a12abaca6667ff614d56() { }
+		public override void OnShutdown() { }
+		public override void OnReload() { }
 
 		/// <summary>
 		/// Takes the catalog name from the connection string, takes the database offline and

@@ -6,10 +6,10 @@ using XmlRows;
 
 namespace FiasImport
 {
-    internal class FiasImporter : ImporterBase
+    internal partial class FiasImporter : ImporterBase
     {    // получить перечень действий
-        public override List<ImportTask> GetImportTasks()
-        {   List<ImportTask> перечень = base.GetImportTasks();
+        public override List<ImportTask> GetHandledProcesses()
+        {   List<ImportTask> перечень = base.GetHandledProcesses();
             перечень.Add(new ImportTask("LoadFIASFiles", null)); // Загрузить файлы ФИАС в БД 
             перечень.Add(new ImportTask("LoadGARFIAS", null));
             return перечень;

@@ -17,9 +17,9 @@ namespace NumberGeneration
 	/// Serves two processes, "ServerConfigurationProcess" and "GenerateNumberProcess"; any other
 	/// handler name is ignored.
 	/// </summary>
-	internal class NumberProcessHandler : __nac6c57e7914f959ff5d7346f.ImporterBase
+	internal class NumberProcessHandler : ImporterBase
 	{
-		public override List<__n3ef11cb58b95898ea406906b.ImportTask> GetRequiredProcesses()
+		public override List<ImportTask> GetHandledProcesses()
 		{
 			var fList = Fias.Internal.Support.ax.lv(this);
 			fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("ServerConfigurationProcess", null));
@@ -27,7 +27,7 @@ namespace NumberGeneration
 			return fList;
 		}
 
-		public override void ComputeOutput(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
+		public override void Execute(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
 		{
 			string fHandlerName = Fias.Internal.Support.av.lp(f);
 
@@ -62,7 +62,7 @@ namespace NumberGeneration
 			}
 		}
 
-		public override void RunNumberGeneration(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
+		public override void Complete(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
 		{
 			if (Fias.Internal.Support.StringComparison.ls(Fias.Internal.Support.av.lp(f), "GenerateNumberProcess"))
 			{
@@ -98,7 +98,7 @@ namespace NumberGeneration
 					Fias.Internal.Support.fn.e5dcb48be13f4292904b37da0449f919(fResultParameter, ParameterDirection.ReturnValue);
 					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), fResultParameter);
 
-					Fias.Internal.Support.fo.tq(fCmd, __ncdc2dac7d56e533f83b6e2e5.__nf115742466a7f4cf845ebe75.ExecuteNonQuery, fCancellationToken, null);
+					Fias.Internal.Support.fo.tq(fCmd, __nfc0c06f2be9ed9605f2a1225.ExecuteKind.NonQuery, fCancellationToken, null);
 
 					var fResult = (int)Fias.Internal.Support.fp.ts(fResultParameter);
 

@@ -13,9 +13,9 @@ namespace ProcessHandlers
 	/// <summary>
 	/// Import handler that adds a single "Save" action to the base list of actions.
 	/// </summary>
-	internal class SaveProcess : __nac6c57e7914f959ff5d7346f.ImporterBase
+	internal class SaveProcess : ImporterBase
 	{
-		public override List<__n3ef11cb58b95898ea406906b.ImportTask> GetActions()
+		public override List<ImportTask> GetHandledProcesses()
 		{
 			var fList = Fias.Internal.Support.ax.d6538c0a817e4da78534ff6eafde65ea(this);
             fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("Save", null));
@@ -26,11 +26,11 @@ namespace ProcessHandlers
         /// On Create the result is fetched and cast but discarded; the hard cast throws if the
         /// value is not an ExecutionResult.
         /// </summary>
-        public override void OnStageCompleted(__n808595d2489390458a3a8822.ProcessStage f, VCLib.Common.Process @as, VCLib.Common.ProcessOutput by)
+        public override void OnProcess(__n808595d2489390458a3a8822.ProcessStage f, VCLib.Common.Process @as, VCLib.Common.ProcessOutput by)
 		{
 			if (f == __n808595d2489390458a3a8822.ProcessStage.Create)
 			{
-                _ = (__n365e4eef631cc1819c3f51f6.ExecutionResult)Fias.Internal.Support.au.ln(@as);
+                _ = (ExecutionResult)Fias.Internal.Support.au.ln(@as);
 
                 return;
             }
@@ -38,12 +38,12 @@ namespace ProcessHandlers
 			if (f == __n808595d2489390458a3a8822.ProcessStage.Update)
             {
                 // On Update a null or non-ExecutionResult value ends the method without throwing.
-                if ((Fias.Internal.Support.au.ln(@as) as __n365e4eef631cc1819c3f51f6.ExecutionResult) == null)
+                if ((Fias.Internal.Support.au.ln(@as) as ExecutionResult) == null)
                 {
                     return;
                 }
 
-                _ = Fias.Internal.Support.au.ln(@as) as __n365e4eef631cc1819c3f51f6.ExecutionResult;
+                _ = Fias.Internal.Support.au.ln(@as) as ExecutionResult;
             }
 		}
 	}

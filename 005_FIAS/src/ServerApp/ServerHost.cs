@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using CallCenter;
+using FIAS.Server;
 using VC.Products.CallCenter;
 using VCLib.Common;
 using VCLib.Common.Logging;

@@ -8,7 +8,7 @@ using VCLib.Common;
 namespace Versioning
 {
 	// Холдер версий
-	public partial class VersionRegistry : __n86e2bd43e34c5f78e76e5b84.b1762911863a4e6d8beb48621c006f3b<string, string>
+	public partial class VersionRegistry : Runtime2.RecordMap<string, string>
 	{
 		/// <summary>
 		/// groupedKeys maps a key to its tables and reverseIndex maps a table back to its keys;
@@ -90,11 +90,11 @@ namespace Versioning
 			}
 		}
 
-		public override void OnProcessCompleted(__n808595d2489390458a3a8822.ProcessStage f, VCLib.Common.Process @as, VCLib.Common.ProcessOutput by)
+		public override void OnProcess(__n808595d2489390458a3a8822.ProcessStage f, VCLib.Common.Process @as, VCLib.Common.ProcessOutput by)
 		{
 			if (f == __n808595d2489390458a3a8822.ProcessStage.Update)
 			{
-				var fEntity = Fias.Internal.Support.au.ln(@as) as __n365e4eef631cc1819c3f51f6.ExecutionResult;
+				var fEntity = Fias.Internal.Support.au.ln(@as) as ExecutionResult;
 
 				if (fEntity != null)
 				{
@@ -142,7 +142,7 @@ namespace Versioning
 		}
 
 
-		public override List<__n3ef11cb58b95898ea406906b.ImportTask> GetKernelActions()
+		public override List<ImportTask> GetSubscriptions()
 		{
 			// Adds insert, update and delete actions for every table of every key; a table listed
 			// under two keys is added twice.
@@ -161,9 +161,9 @@ namespace Versioning
 			return fList;
 		}
 
-		protected override void __nded4bff0d7e165c9578d728e(Dictionary<string, object> f)
+		protected override void LoadItems(Dictionary<string, object> f)
 		{
-			base.__nded4bff0d7e165c9578d728e(f);
+			base.LoadItems(f);
 
 			// Rebuilds the reverse index from groupedKeys and skips duplicate keys per table.
 			foreach (var pair in this.groupedKeys)
@@ -185,7 +185,7 @@ namespace Versioning
 			}
 		}
 
-		protected override void ResetIndex()
+		protected override void ClearItems()
 		{
 			Fias.Internal.Support.fs.fe57e030324e4002b3be39402782d49b(this);
 			this.reverseIndex.Clear();

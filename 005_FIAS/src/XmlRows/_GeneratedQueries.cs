@@ -13,7 +13,7 @@ namespace XmlRows
 	/// FieldCount and GetValue by ordinal work. Every other member throws NotSupportedException, so
 	/// a consumer must read columns by position through GetValue only.
 	/// </summary>
-	public abstract class XmlRowReader: IDataReader, System.Data.IDataRecord, System.IDisposable
+	public abstract partial class XmlRowReader: IDataReader, System.Data.IDataRecord, System.IDisposable
 	{
 		readonly string __rowElementName;
 		readonly int __fieldCount;

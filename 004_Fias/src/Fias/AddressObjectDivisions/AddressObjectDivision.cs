@@ -3,6 +3,7 @@ using VCLib.Expressions;
 using System.Runtime.Serialization;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace Fias.AddressObjectDivisions
 {
@@ -35,7 +36,7 @@ namespace Fias.AddressObjectDivisions
 		/// <summary>
 		/// Supplies the criteria used to fetch hierarchy rows for a key in the given session.
 		/// </summary>
-		protected override Criteria SelectRows(ObjectDefinition definition, Session session, object key)
+		protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key)
 		{
 			return AddressObjectDivisionRowsQuery.Create(definition, session, key);
 		}
@@ -43,7 +44,7 @@ namespace Fias.AddressObjectDivisions
 		/// <summary>
 		/// The default key is taken from DeferredTaskQueue for this instance.
 		/// </summary>
-		protected override Criteria LocalDefaultKey()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return AddressObjectDivisionKeyQuery.Create(DeferredTaskQueue.GetKey(this));
 		}

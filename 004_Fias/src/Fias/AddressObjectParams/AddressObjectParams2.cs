@@ -3,6 +3,7 @@ using VCLib.Expressions;
 using System.Runtime.Serialization;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace Fias.AddressObjectParams
 {
@@ -29,13 +30,13 @@ namespace Fias.AddressObjectParams
 		{
 		}
 		
-		protected override Criteria SelectRows(ObjectDefinition definition, Session session, object key)
+		protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key)
 		{
 			// Supplies the criteria used to fetch parameter rows for a key in the given session.
 			return AddressObjectParamsRowsQuery.Create(definition, session, key);
 		}
 		
-		protected override Criteria LocalDefaultKey()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			// The default key is taken from DeferredTaskQueue for this instance.
 			return AddressObjectParamsKeyQuery.Create(DeferredTaskQueue.GetKey(this));

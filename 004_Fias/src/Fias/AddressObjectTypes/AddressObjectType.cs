@@ -3,6 +3,7 @@ using VCLib.Expressions;
 using System.Runtime.Serialization;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace Fias.AddressObjectTypes
 {
@@ -34,7 +35,7 @@ namespace Fias.AddressObjectTypes
 		/// <summary>
 		/// Supplies the criteria used to fetch type rows for a key in the given session.
 		/// </summary>
-		protected override Criteria SelectRows(ObjectDefinition definition, Session session, object key)
+		protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key)
 		{
 			return AddressObjectTypeRowsQuery.Create(definition, session, key);
 		}
@@ -42,7 +43,7 @@ namespace Fias.AddressObjectTypes
 		/// <summary>
 		/// The default key is taken from DeferredTaskQueue for this instance.
 		/// </summary>
-		protected override Criteria LocalDefaultKey()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return AddressObjectTypeKeyQuery.Create(DeferredTaskQueue.GetKey(this));
 		}

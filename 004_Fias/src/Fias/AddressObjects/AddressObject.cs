@@ -3,6 +3,7 @@ using VCLib.Expressions;
 using System.Runtime.Serialization;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace Fias.AddressObjects
 {
@@ -44,7 +45,7 @@ namespace Fias.AddressObjects
 		/// <summary>
 		/// Supplies the criteria used to fetch this entity's rows for a key in the given session.
 		/// </summary>
-		protected override Criteria SelectRows(ObjectDefinition definition, Session session, object key)
+		protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key)
 		{
 			return AddressObjectRowsQuery.Create(definition, session, key);
 		}
@@ -53,7 +54,7 @@ namespace Fias.AddressObjects
 		/// The default key criteria come from the key that DeferredTaskQueue holds for this
 		/// instance, not from a column value.
 		/// </summary>
-		protected override Criteria LocalDefaultKey()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return AddressObjectKeyQuery.Create(DeferredTaskQueue.GetKey(this));
 		}

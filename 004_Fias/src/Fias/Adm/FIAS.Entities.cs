@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using __n117788bb47c7d991dc84cf97;
-using __n365e4eef631cc1819c3f51f6;
-using __n6635a5f16e5f1860186ba393;
-using b4346174ed8b4285a75ffc64e76fd730;
-using fb842bcd2d904baa9e8a3fb71944a381;
+using Session = Sessions.Partition;
+using Collections2;
+using Quantities;
+using Identifiers;
+using Definitions;
 using Persistence;
 using ServiceLocator;
 
@@ -47,7 +47,7 @@ namespace Fias.Adm
 		/// <summary>
 		/// Builds the criteria used to load this record by its key within the given session.
 		/// </summary>
-		protected override Criteria LoadRecord(ObjectDefinition definition, Session session, object key)
+		protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key)
 		{
 			return RowFactory.b01b02ee8a6043d69056fe5780270672(definition, session, key);
 		}
@@ -55,7 +55,7 @@ namespace Fias.Adm
 		/// <summary>
 		/// Builds key criteria from this instance's own state.
 		/// </summary>
-		protected override Criteria __n2a76d491a6dd06519eadaf67()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return KeyFactory.b01b02ee8a6043d69056fe5780270672(DeferredTaskQueue.b9edbd86618f4269a3c260692447592b(this));
 		}

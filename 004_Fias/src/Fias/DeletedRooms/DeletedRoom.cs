@@ -7,6 +7,7 @@ using App.Fias.Houses;
 using FiasNormDocs;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 
 #pragma warning disable 1591
@@ -44,12 +45,12 @@ namespace Fias.DeletedRooms
         {
         }
 
-        protected override Criteria FetchRecord(ObjectDefinition definition, Session apartment, object key)
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session apartment, object key)
         {
             return RoomCriteriaFactory.Create(definition, apartment, key);
         }
 
-        protected override Criteria CreateKeyCriteria()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The key criteria are built from the key that DeferredTaskQueue holds for this
             // instance, not from RoomId.

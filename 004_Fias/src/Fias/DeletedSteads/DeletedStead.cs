@@ -6,6 +6,7 @@ using System.Security;
 using FiasNormDocs;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 
 #pragma warning disable 1591
@@ -46,12 +47,12 @@ namespace Fias.DeletedSteads
         /// Fetch criteria are built by the stead-specific factory, so a stead key is never matched
         /// against the room layout.
         /// </summary>
-        protected override Criteria FetchRecord(ObjectDefinition definition, Session apartment, object key)
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session apartment, object key)
         {
             return SteadCriteriaFactory.Create(definition, apartment, key);
         }
 
-        protected override Criteria CreateKeyCriteria()
+        protected override QueryResult CreateIdentityQuery()
         {
             // Key criteria come from the key DeferredTaskQueue holds for this instance, not from
             // SteadId or SteadGuid.

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 
 namespace Fias.Documents
@@ -40,12 +41,12 @@ namespace Fias.Documents
 		#endregion
 		#endregion
 		#region Query builders
-		protected override Criteria BuildSelectQuery(ObjectDefinition f, Session @as, object by)
+		protected override QueryResult CreateQuery(ObjectDefinition f, Session @as, object by)
 		{
 			return DeletedNormDocSelectQuery.Create(f, @as, by);
 		}
 
-		protected override Criteria BuildKeyQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			// Key criteria come from the key the deferred task queue stores for this instance.
 			return DeletedNormDocKeyQuery.Create(DeferredTaskQueue.GetKey(this));

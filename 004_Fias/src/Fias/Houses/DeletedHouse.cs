@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using FiasNormDocs;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 
 namespace Fias.Houses
@@ -51,12 +52,12 @@ namespace Fias.Houses
 		/// Supplies the select criteria for this entity type; the definition, session and lookup
 		/// value are passed through unchanged.
 		/// </summary>
-		protected override Criteria BuildSelectQuery(ObjectDefinition f, Session @as, object by)
+		protected override QueryResult CreateQuery(ObjectDefinition f, Session @as, object by)
 		{
 			return DeletedHouseSelectQuery.Create(f, @as, by);
 		}
 
-		protected override Criteria BuildKeyQuery()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			// The key query is built from the key the deferred task queue holds for this instance,
 			// not from the HouseID property.

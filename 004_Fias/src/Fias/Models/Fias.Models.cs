@@ -1,3 +1,4 @@
+using Session = Sessions.Partition;
 namespace Fias.Models
 {
     using System;
@@ -114,7 +115,7 @@ namespace Fias.Models
         /// Builds the load criteria from the definition, session and key passed in, not from this
         /// instance's state.
         /// </summary>
-        protected override Criteria CreateCriteria(ObjectDefinition definition, Session session, object key)
+        protected override QueryResult CreateQuery(ObjectDefinition definition, Session session, object key)
         {
             return CriteriaBuilder.Create(definition,session,key);
         }
@@ -123,7 +124,7 @@ namespace Fias.Models
         /// Key criteria come from this instance's current key value, so they reflect the key at the
         /// time of the call.
         /// </summary>
-        protected override Criteria CreateKeyCriteria()
+        protected override QueryResult CreateIdentityQuery()
         {
             return KeyCriteriaBuilder.Create(DeferredTaskQueue.GetKeyValue(this));
         }

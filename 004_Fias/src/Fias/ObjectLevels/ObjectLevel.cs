@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using Persistence;
+using Session = Sessions.Partition;
 
 namespace Fias.ObjectLevels
 {
@@ -24,19 +25,19 @@ namespace Fias.ObjectLevels
 
 		#region EntityBase 초기화 함수
 		/// <summary>
-		/// Called by the base class to build a key-owned instance, so each subclass must return its
-		/// own type here or loaded records would come back as the wrong entity.
+		/// Called by the base class to build the query that reads the record with the key; the
+		/// record is loaded into this instance, so a loaded record is of this type.
 		/// </summary>
-		protected override Criteria LoadEntity( ObjectDefinition od, Session apartment, object by )
+		protected override QueryResult CreateQuery( ObjectDefinition od, Session apartment, object by )
 		{
-			return new ObjectLevel( od, apartment, by );
+			return new QueryResult( od, apartment ).WhereKey( by );
 		}
 
 		/// <summary>
 		/// Builds the criteria object for this entity from whatever the deferred task queue
 		/// resolves for this instance.
 		/// </summary>
-		protected override Criteria new_Apartment()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return ServiceLocator.ObjectLevelCriteriaFactory.Create( ServiceLocator.DeferredTaskQueue.Resolve( this ) );
 		}

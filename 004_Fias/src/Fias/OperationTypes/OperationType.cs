@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using Persistence;
+using Session = Sessions.Partition;
 
 namespace Fias.OperationTypes
 {
@@ -24,19 +25,19 @@ namespace Fias.OperationTypes
 
 		#region EntityBase 초기화 함수
 		/// <summary>
-		/// Called by the base class to build a key-owned instance; returning any other type would
-		/// make cast results in FindByKey fail.
+		/// Called by the base class to build the query that reads the record with the key into this
+		/// instance, so the casts in FindByKey hold.
 		/// </summary>
-		protected override Criteria LoadEntity( ObjectDefinition od, Session apartment, object by )
+		protected override QueryResult CreateQuery( ObjectDefinition od, Session apartment, object by )
 		{
-			return new OperationType( od, apartment, by );
+			return new QueryResult( od, apartment ).WhereKey( by );
 		}
 
 		/// <summary>
 		/// Criteria come from the operation type factory, fed by the deferred task queue's
 		/// resolution of this instance.
 		/// </summary>
-		protected override Criteria new_Apartment()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return ServiceLocator.OperationTypeCriteriaFactory.Create( ServiceLocator.DeferredTaskQueue.Resolve( this ) );
 		}
@@ -90,10 +91,10 @@ namespace Fias.OperationTypes
 		#endregion Static Methods
 		
 		/// <summary>
-		/// Only this entity overrides Unlock; it clears the held resource flag for this instance's
+		/// Only this entity overrides ResetChanges; it clears the held resource flag for this instance's
 		/// state by setting it to false.
 		/// </summary>
-		protected override void Unlock()
+		protected override void ResetChanges()
 		{
 			ServiceLocator.ResourceHolder.Set( ServiceLocator.StateAccessor.Get( this ), false );
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using Persistence;
+using Session = Sessions.Partition;
 
 namespace Fias.ParamTypes
 {
@@ -24,19 +25,19 @@ namespace Fias.ParamTypes
 
 		#region EntityBase 초기화 함수
 		/// <summary>
-		/// Called by the base class to materialise a key-owned record; must construct this type so
-		/// casts in the finders succeed.
+		/// Called by the base class to build the query that reads the key-owned record into this
+		/// instance, so casts in the finders succeed.
 		/// </summary>
-		protected override Criteria LoadEntity( ObjectDefinition od, Session apartment, object by )
+		protected override QueryResult CreateQuery( ObjectDefinition od, Session apartment, object by )
 		{
-			return new ParamType( od, apartment, by );
+			return new QueryResult( od, apartment ).WhereKey( by );
 		}
 
 		/// <summary>
 		/// Criteria are produced by the parameter type factory from the deferred queue's resolution
 		/// of this instance.
 		/// </summary>
-		protected override Criteria new_Apartment()
+		protected override QueryResult CreateIdentityQuery()
 		{
 			return ServiceLocator.ParamTypeCriteriaFactory.Create( ServiceLocator.DeferredTaskQueue.Resolve( this ) );
 		}

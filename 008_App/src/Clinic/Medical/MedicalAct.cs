@@ -203,7 +203,7 @@ namespace Clinic.Medical
 				if (medicalRequestItems == null)
 				{
 					medicalRequestItems = (EntityList)Converter.Convert(c);
-					foreach (MedicalActs2.MedicalAct act in Items.GetItems(this))
+					foreach (MedicalActs2.MedicalAct act in Core.Holders.Items.GetItems(this))
 					{
 						// The act type of this main act, not of each child, picks primary items
 						// when it is 0 and secondary items otherwise, so every child in one pass
@@ -236,7 +236,7 @@ namespace Clinic.Medical
 				if (medicalErrors == null)
 				{
 					medicalErrors = (EntityList)Converter.Convert(c);
-					foreach (MedicalActs2.MedicalAct act in Items.GetItems(this))
+					foreach (MedicalActs2.MedicalAct act in Core.Holders.Items.GetItems(this))
 					{
 						if (Numbers.ToInt32(CommandHolder.GetActType(this)) == 0)
 						{
@@ -265,7 +265,7 @@ namespace Clinic.Medical
 				// total zero is summed again on every request.
 				if (Decimals.AreEqual(actSum, decimal.Zero))
 				{
-					foreach (MedicalActs2.MedicalAct act in Items.GetItems(this))
+					foreach (MedicalActs2.MedicalAct act in Core.Holders.Items.GetItems(this))
 						actSum = Sums.Add(actSum, Values.ToDecimal(Core.Holders.Amounts.GetTotal(act)));
 					ValueWriter.Write(c, actSum);
 				}
@@ -278,7 +278,7 @@ namespace Clinic.Medical
 				// chosen group, the children are recounted each time.
 				if (itemsCount == 0)
 				{
-					foreach (MedicalActs2.MedicalAct act in Items.GetItems(this))
+					foreach (MedicalActs2.MedicalAct act in Core.Holders.Items.GetItems(this))
 					{
 						// Two children holding 3 and 4 items of the chosen group give itemsCount =
 						// 7, which is written to the column and kept for later requests.

@@ -1,3 +1,4 @@
+using Session = Sessions.Partition;
 namespace App.Data.Files
 {
     /// <summary>
@@ -33,14 +34,14 @@ namespace App.Data.Files
         {
         }
         #endregion
-        protected override Criteria LoadEntity(
+        protected override QueryResult CreateQuery(
             ObjectDefinition definition, Session session, object key)
         {
             // Load criteria for a single record are built from the definition, session and key;
             // the base class calls this when loading by key.
             return ServiceLocator.FiasFileLoadCriteria.Create(definition, session, key);
         }
-        protected override Criteria BuildOwnCriteria()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The entity itself is captured into the deferred task queue before its own criteria
             // are built, so the criteria refer to this instance.

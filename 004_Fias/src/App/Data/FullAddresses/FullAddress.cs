@@ -1,3 +1,4 @@
+using Session = Sessions.Partition;
 namespace App.Data.FullAddresses
 {
     /// <summary>
@@ -32,12 +33,12 @@ namespace App.Data.FullAddresses
         {
         }
         #endregion
-        protected override Criteria LoadEntity(
+        protected override QueryResult CreateQuery(
             ObjectDefinition definition, Session session, object key)
         {
             return ServiceLocator.FullAddressLoadCriteria.Create(definition, session, key);
         }
-        protected override Criteria BuildOwnCriteria()
+        protected override QueryResult CreateIdentityQuery()
         {
             return ServiceLocator.FullAddressOwnCriteria.Create
                 (ServiceLocator.DeferredTaskQueue.Capture(this));

@@ -1,3 +1,4 @@
+using Session = Sessions.Partition;
 namespace App.Data.FullAddresses2
 {
     /// <summary>
@@ -29,14 +30,14 @@ namespace App.Data.FullAddresses2
         {
         }
         #endregion
-        protected override Criteria LoadEntity(
+        protected override QueryResult CreateQuery(
             ObjectDefinition definition, Session session, object key)
         {
             // Builds the load criteria for a single record of this table from definition, session
             // and key.
             return ServiceLocator.FullAddress2LoadCriteria.Create(definition, session, key);
         }
-        protected override Criteria BuildOwnCriteria()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The instance is captured in the deferred task queue before its own criteria are
             // built.

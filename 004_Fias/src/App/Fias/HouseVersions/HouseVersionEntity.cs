@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace App.Fias.HouseVersions
 {
@@ -30,17 +31,17 @@ namespace App.Fias.HouseVersions
         /// <summary>
         /// Creates the criteria for loading a record by its key.
         /// </summary>
-        protected override Criteria LoadEntity(ObjectDefinition od, Session session, object pkValue)
+        protected override QueryResult CreateQuery(ObjectDefinition od, Session session, object pkValue)
         {
             // Builds the query that loads one version by pkValue through the given session.
-            Criteria req = HouseVersionCriteriaFactory.Create(od, session, pkValue);
+            QueryResult req = HouseVersionCriteriaFactory.Create(od, session, pkValue);
             return req;
         }
 
         /// <summary>
         /// Creates a data request for the current record.
         /// </summary>
-        protected override Criteria CreateSelectOneDataRequest()
+        protected override QueryResult CreateIdentityQuery()
         {
             // Reloads the current instance by its own key.
             return HouseVersionKeyCriteriaFactory.Create(DeferredTaskQueue.CreateKey(this));

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using FiasNormDocs;
 using Persistence;
 using ServiceLocator;
+using Session = Sessions.Partition;
 
 namespace App.Fias.Houses
 {
@@ -32,18 +33,18 @@ namespace App.Fias.Houses
         /// <summary>
         /// Creates the criteria for loading a record by its key.
         /// </summary>
-        protected override Criteria LoadEntity(ObjectDefinition od, Session session, object pkValue)
+        protected override QueryResult CreateQuery(ObjectDefinition od, Session session, object pkValue)
         {
             // Builds the query that loads one record by pkValue through the given session; it runs
             // when the base class loads by key.
-            Criteria req = HouseCriteriaFactory.Create(od, session, pkValue);
+            QueryResult req = HouseCriteriaFactory.Create(od, session, pkValue);
             return req;
         }
 
         /// <summary>
         /// Creates a data request for the current record.
         /// </summary>
-        protected override Criteria CreateSelectOneDataRequest()
+        protected override QueryResult CreateIdentityQuery()
         {
             // The key comes from the current instance, so this request reloads the record already
             // held rather than a record chosen by a caller.

@@ -1,37 +1,37 @@
 namespace Fias.Internal.Support {
-	internal sealed class StringComparison {
+	internal sealed partial class StringComparison {
 		internal static StringComparison First, Second;
 	}
 
-	internal sealed class Errors {
+	internal sealed partial class Errors {
 		internal static Errors Instance;
 	}
 
-	internal sealed class GuidConverter {
+	internal sealed partial class GuidConverter {
 		internal static GuidConverter Instance;
 	}
 
-	internal sealed class ProcessResults {
+	internal sealed partial class ProcessResults {
 		internal static ProcessResults Instance;
 	}
 
-	internal sealed class AttributeValues {
+	internal sealed partial class AttributeValues {
 		internal static AttributeValues First, Second;
 	}
 
-	internal sealed class ProcessNames {
+	internal sealed partial class ProcessNames {
 		internal static ProcessNames Instance;
 	}
 
-	internal sealed class AttributeLookup {
+	internal sealed partial class AttributeLookup {
 		internal static AttributeLookup Instance;
 	}
 
-	internal sealed class ElementAccess {
+	internal sealed partial class ElementAccess {
 		internal static ElementAccess Instance;
 	}
 
-	internal sealed class NameFactory {
+	internal sealed partial class NameFactory {
 		internal static NameFactory Instance;
 	}
 }

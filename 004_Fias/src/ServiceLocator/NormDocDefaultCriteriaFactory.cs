@@ -1,0 +1,8 @@
+namespace ServiceLocator
+{
+    public static partial class NormDocDefaultCriteriaFactory
+    {
+        /// <summary>The query that reads the entity's own row again.</summary>
+        public static Collections2.QueryResult Create(VCLib.Entities.EntityData entity) => FiasLookup.ByEntity(entity);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ServerApp
+{
+	public static partial class ServerHost
+	{
+		private static IStarter starter;
+	}
+}
