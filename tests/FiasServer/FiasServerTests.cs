@@ -58,11 +58,11 @@ namespace Tests.FiasServer
         [Fact]
         public void NumbersAndServerSettingsAnswer()
         {
-            var number = new Process("GenerateNumberProcess") { ["EntityID"] = 4, ["NumberName"] = "FIAS" };
-            int first = (int)ProcessRegistry.Run(number).Result;
-            Assert.Equal(first + 1, (int)ProcessRegistry.Run(new Process("GenerateNumberProcess") { ["EntityID"] = 4, ["NumberName"] = "FIAS" }).Result);
-            Assert.Equal("testdata", ProcessRegistry.Run(new Process("ServerConfigurationProcess", "DataFolder")).Result);
-            Assert.IsType<DateTime>(ProcessRegistry.Run(new Process("ServerConfigurationProcess", "GetDateTime")).Result);
+            // Through 004's launchers, as the FIAS client asks the server.
+            int first = Numbering.NumberGenerator.GenerateNumber(4, "FIAS");
+            Assert.Equal(first + 1, Numbering.NumberGenerator.GenerateNumber(4, "FIAS"));
+            Assert.Equal("testdata", ServerConfig.ServerConfigLoader.LoadServerConfiguration("DataFolder"));
+            Assert.IsType<DateTime>(ServerConfig.ServerConfigLoader.LoadServerConfiguration("GetDateTime"));
         }
 
         [Fact]
