@@ -154,6 +154,28 @@ namespace Tests.Server
             Assert.Equal(8500m, DataStore.Current.Find(rest.Definition, rest.Key).Record.Get("CommonSum"));
         }
 
+        [Fact]
+        public void PassportCheckMarksThePoliciesWhosePassportIsInTheBadList()
+        {
+            string list = Path.GetTempFileName();
+            File.WriteAllLines(list, new[] { "4501,123456", "45,1", "4502,654321" });
+            EntityData bad = Put("IDES.POLICY", ("IsActual", true), ("DocumentType", 21), ("DocumentSeries", "4501"), ("DocumentNumber", "123456"), ("DocumentFromExpiredList", false));
+            EntityData good = Put("IDES.POLICY", ("IsActual", true), ("DocumentType", 21), ("DocumentSeries", "4501"), ("DocumentNumber", "123457"), ("DocumentFromExpiredList", false));
+            IDES.Server.Configuration.BadPassportsFile = list;
+            try
+            {
+                ProcessExecutor.Execute(new Process("CheckPolicysForExpiredPassports"));
+            }
+            finally
+            {
+                IDES.Server.Configuration.BadPassportsFile = null;
+            }
+
+            DataStore.Current.Load();
+            Assert.Equal(true, DataStore.Current.Find(bad.Definition, bad.Key).Record.Get("DocumentFromExpiredList"));
+            Assert.Equal(false, DataStore.Current.Find(good.Definition, good.Key).Record.Get("DocumentFromExpiredList"));
+        }
+
         /// <summary>A workbook of one sheet whose rows are the given cells (numbers as numbers).</summary>
         private static byte[] Workbook(params object[][] rows)
         {

@@ -148,8 +148,11 @@ namespace Tests.Server
             Assert.Contains("D-404", close.ResponseXml);
         }
 
-        [Fact]
-        public void ReserveServiceGrantsAReserveAndClosesIt()
+        /// <summary>A reserve on a link whose service permissions allow all but the services that the filter takes (none where null).</summary>
+        [Theory]
+        [InlineData(null)]
+        [InlineData("Code = 'U-1'")]
+        public void ReserveServiceGrantsAReserveAndClosesItUnlessTheLinkForbidsTheService(string forbidden)
         {
             Policies.Policy2 policy = MakePolicy(1000);
             EntityData unit = EntityData.Load(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), null, policy.Record.Get("ContractSubjectUnit"));
@@ -163,7 +166,10 @@ namespace Tests.Server
             Make("IDES.CONTRACT_PROGRAM", "ContractSubjectUnit", unit, "WarrantyProgram", warranty);
             Make("IDES.LPU_SERVICE", "LpuPrice", price, "Code", "U-1", "Name", "Consultation", "MedicalService", medical, "Price", 10m);
             EntityData lpuContract = Make("IDES.LPU_CONTRACT", "Lpu", lpu, "Number", "LC-1", "DateBegin", DateTime.Today.AddYears(-1), "DateEnd", DateTime.Today.AddYears(1));
-            Make("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", "AttachType", "4", "ContractSubjectUnit", unit, "LpuContract", lpuContract);
+            EntityData link = Make("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", "AttachType", "4", "ContractSubjectUnit", unit, "LpuContract", lpuContract);
+            // The link's service permissions (made when it is saved) take a condition that excepts the service.
+            if (forbidden != null)
+                Make("IDES.EXCEPTION_CONDITION", "Exception", link.Record.Get("ServicePermissions"), "Name", "Needs approval", "Filter", forbidden);
             const string name = "IDES.Server.Services.Reserve.ReserverService";
 
             var (reserve, close) = Run(() =>
@@ -172,6 +178,11 @@ namespace Tests.Server
                 return (r, Call<Res.IReserverService, Res.Result>(name, s => s.CloseReserve(new Res.CloseRequest { DirectionNumber = r.DIRECTION })));
             });
 
+            if (forbidden != null)
+            {
+                Assert.Equal((1, "Для услуги с номером U-1 требуется согласование со страховой компанией"), (reserve.Code, reserve.Message));
+                return;
+            }
             Assert.Equal((0, "LC-1"), (reserve.Code, reserve.DOGOVOR));
             Assert.Equal((0, "Success"), (close.Code, close.Message));
             DataStore.Current.Load();
