@@ -1,3 +1,4 @@
+using VCLib.Client;
 /// <summary>
 /// Gives this module its own type under the "IDESClientCommandUIHandler" alias, with all behaviour
 /// from the base class.

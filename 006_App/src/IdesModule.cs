@@ -1,4 +1,5 @@
 using GEst.UI.ObjectList;
+using VCLib.Client;
 using Ides.Client.Billing;
 using Ides.Expertise;
 using Microsoft.Win32;
@@ -95,7 +96,7 @@ public class IdesModule : ClientModuleBase
 			// and the value is the bare file name.
 			privateFontCollection.AddFontFile(fileInfo.Name);
 			string text3 = privateFontCollection.Families[0].Name;
-			Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts", string.Concat(text3, " (TrueType)"), fileInfo.Name, RegistryValueKind.String);
+			Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts", string.Concat(text3, " (TrueType)"), fileInfo.Name, RegistryValueKind.String);
 			File.Delete(fileInfo.FullName);
 		}
 		// Message 29 is broadcast once after all fonts are added so running programs reload their

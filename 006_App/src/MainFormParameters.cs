@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using VCLib.Client;
 
 public class MainFormParameters : ParametersHolder
 {

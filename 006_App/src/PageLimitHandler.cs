@@ -1,4 +1,5 @@
 using System;
+using GEst.UI.ObjectList;
 
 /// <summary>
 /// Caps a list at three pages no matter what is typed into the page count box.

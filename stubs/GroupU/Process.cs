@@ -31,7 +31,7 @@ namespace VCLib.Common
 
         public string DataProviderName => Name;
 
-        public ProcessContext Context => new ProcessContext(Name);
+        public ProcessContext Context { get => this["Context"] as ProcessContext ?? new ProcessContext(Name); set => this["Context"] = value; }
 
         /// <summary>The process's values by name (the parameters).</summary>
         public Dictionary<string, object> Tag => Parameters;

@@ -1,7 +1,8 @@
 using GEst;
 using GEst.UI;
 using GEst.Expression;
-using GEst.Data;
+using ServiceLocator;
+using Condition = ServiceLocator.Condition;
 using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
@@ -180,7 +181,7 @@ namespace ContractForms
         /// Each address has a pick link and a clear link, and exactly one of the pair is visible.
         /// The pick link shows while the address is null, and the clear link shows once it is set.
         /// </summary>
-        public override void RefreshAddressLinks()
+        public override void RefreshState()
         {
             if (this.frmEntitySet().FIRST_ADDRESS == null)
             {

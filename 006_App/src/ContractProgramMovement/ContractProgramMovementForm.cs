@@ -10,7 +10,7 @@ using VCLib.WinForms.Controls;
 namespace ContractProgramMovement
 {
   using IDES.Entities;
-  using IDES.Entities.Main;
+  using ContractProgramMovement = ContractProgramMovements.ContractProgramMovement;
 
   public partial class ContractProgramMovementForm : DataFormBase
   {
@@ -70,7 +70,7 @@ namespace ContractProgramMovement
       return result;
     }
 
-    public override void ApplyInitialValues()
+    public override void OnFormLoaded()
     {
       if (this._DisplayMode_)
       {
@@ -90,7 +90,7 @@ namespace ContractProgramMovement
           this.IsReadOnly = true;
         }
       }
-      base.ApplyInitialValues();
+      base.OnFormLoaded();
     }
 
     protected override void Dispose(bool disposing)

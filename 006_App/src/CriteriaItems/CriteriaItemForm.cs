@@ -12,6 +12,7 @@ using App.Base;
 
 namespace CriteriaItems
 {
+    using Criteria = CriteriaGroups.CriteriaGroup;
 	public partial class CriteriaItemForm : DataFormBase
 	{
 		private System.ComponentModel.IContainer components;
@@ -91,7 +92,7 @@ namespace CriteriaItems
                 b51808ac9e5140a1b67eb8ab57cc3746.Visible = Convert.ToBoolean(Criteria.Type.Value);
         }
         
-        public override void RefreshControlsContent()
+        public override void RefreshState()
         {
             if (firstTime)
             {
@@ -99,7 +100,7 @@ namespace CriteriaItems
                     b51808ac9e5140a1b67eb8ab57cc3746.Visible = Convert.ToBoolean(Criteria.Type.Value);
                 firstTime = false;
             }
-            base.RefreshControlsContent();
+            base.RefreshState();
         }
  
         protected override void Dispose(bool disposing)

@@ -3,7 +3,7 @@ namespace ErrorDisplay
     using App.Base;
     using System;
 
-    public class RequestItemsForm : DataFormBase
+    public partial class RequestItemsForm : DataFormBase
     {
         private struct ErrorEntry
         {

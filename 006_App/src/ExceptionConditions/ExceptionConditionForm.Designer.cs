@@ -35,7 +35,7 @@ namespace ExceptionConditions
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.DelFilterLinkLabel = new System.Windows.Forms.LinkLabel();
             this.AddFilterLinkLabel = new System.Windows.Forms.LinkLabel();
-            this.ExceptionConditionsListView = new System.Windows.Forms.ListView();
+            this.ExceptionConditionsListView = new GEst.UI.DbcListView2();
             this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.SwitchOptionComboBox = new GEst.UI.DbcComboBoxTbl();
             ((System.ComponentModel.ISupportInitialize)(base.errorProvider)).BeginInit();

@@ -34,6 +34,7 @@ namespace FormTemplates
             this.AccountComboBox = new System.Windows.Forms.ComboBox();
             this.invoiceDateLabel1 = new System.Windows.Forms.Label();
             this.InvoiceNumberTextBox = new GEst.UI.DbcTextBox();
+            this.SharedCheckBox = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(base.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -51,6 +52,10 @@ namespace FormTemplates
             this.AccountComboBox.Name = "AccountComboBox";
             this.AccountComboBox.Size = new System.Drawing.Size(225, 21);
             this.AccountComboBox.TabIndex = 11;
+            this.AccountComboBox.TextChanged += new System.EventHandler(this.AccountComboBox_TextChanged);
+            this.SharedCheckBox.Location = new System.Drawing.Point(336, 31);
+            this.SharedCheckBox.Name = "SharedCheckBox";
+            this.SharedCheckBox.CheckedChanged += new System.EventHandler(this.SharedCheckBox_CheckedChanged);
             // 
             // invoiceDateLabel1
             // 
@@ -76,6 +81,7 @@ namespace FormTemplates
             this.Controls.Add(this.AccountComboBox);
             this.Controls.Add(this.invoiceDateLabel1);
             this.Controls.Add(this.InvoiceNumberTextBox);
+            this.Controls.Add(this.SharedCheckBox);
             this.Name = "InvoiceForm";
             this.Size = new System.Drawing.Size(391, 55);
             ((System.ComponentModel.ISupportInitialize)(base.errorProvider)).EndInit();

@@ -1,5 +1,6 @@
 using System;
 using App.Base;
+using GEst.Expression;
 
 namespace FormTemplates
 {

@@ -10,14 +10,14 @@ using Domain;
 
 namespace IdesClient
 {
-	internal class MedicalExpertiseModule : ClientModule, ICommandHandler
+	internal partial class MedicalExpertiseModule : ClientModule, ICommandHandler
 	{
 		public static bool IsModuleEnabled()
 		{
 			return ModuleRegistry.IsEnabled(ModuleRegistry.Find("IDES", "MedicalExpertiseClientModule"));
 		}
 
-		public override void BuildMenuItems(ItemGroup desk, Hashtable Context)
+		public override void RegisterDictionaries(ItemGroup desk, Hashtable Context)
 		{
 			ItemGroup tablegroup = desk.AddGroup("");
 
@@ -186,7 +186,7 @@ namespace IdesClient
 			CommandRegistry.Register(CommandScope.Client, "unloadSchetAct", "IDES.SCHET", this);
 		}
 
-		public override void ExecuteCommand(Process p, ProcessOutput o)
+		public override void ExecuteProcess(Process p, ProcessOutput o)
 		{
 			FormContext c = null;
 			if (p.GetInputObject() is FormContext)
@@ -782,7 +782,7 @@ namespace IdesClient
 			return false;
 		}
 
-		public override void ResolveOpenFormCommand(CommandStage stage, Process p, ProcessOutput o)
+		public override void HandleStepResult(CommandStage stage, Process p, ProcessOutput o)
 		{
 			if (stage == CommandStage.Before && p.GetProcessID() == "COMMAND_OPEN_FORM")
 			{

@@ -47,7 +47,7 @@ namespace IdesClient2
             }
         }
 
-        public override void Initialize(ItemGroup group, Hashtable prefs)
+        public override void RegisterDictionaries(ItemGroup group, Hashtable prefs)
         {
             canSendSchet = PrefsUtil.GetBool(prefs, "CanSendSchet");
             useModalForms = PrefsUtil.GetBool(prefs, "UseModalForms");
@@ -162,9 +162,9 @@ namespace IdesClient2
         /// <param name="state">состояние команды</param>
         /// <param name="cmd">команда</param>
         /// <param name="output">аргументы команды</param>
-        public override void HandleCommand(ProcessState state, Process cmd, ProcessOutput output)
+        public override void HandleStepResult(VCLib.Client.CommandStage state, Process cmd, ProcessOutput output)
         {
-            if (state == ProcessState.Executing && StringUtil.Equals(ProcessUtil.GetCommand(cmd), COMMAND_OPEN_FORM))
+            if (state == VCLib.Client.CommandStage.Executing && StringUtil.Equals(ProcessUtil.GetCommand(cmd), COMMAND_OPEN_FORM))
             {
                 string context = ProcessUtil.GetProperty(cmd, "Context") as string;
                 if (ProcessUtil.GetObject(cmd) is FormContext &&

@@ -1,6 +1,6 @@
 namespace InputDialogs {
 	
-    public class InputDialog: System.Windows.Forms.Form
+    public partial class InputDialog: System.Windows.Forms.Form
     {
 		private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label1;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using App.Base;
 using DataLayer;
-using EntityModel;
+using Definitions;
 using GEst.DataModel;
 using GEst.Expression;
 using PolicyModel;
@@ -10,7 +10,10 @@ using QueryModel;
 
 namespace InsuredSearch
 {
-  public class InsuredSearchForm : DataFormBase
+  using Policy = global::Policies.Policy2;
+  using Conditions = DataLayer.Conditions;
+  using Queries = DataLayer.Queries;
+  public partial class InsuredSearchForm : DataFormBase
   {
     protected bool PolicyLookupEnabled;
     protected bool SkipSearchOnEnter;

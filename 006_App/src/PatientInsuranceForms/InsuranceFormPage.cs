@@ -6,7 +6,7 @@ namespace PatientInsuranceForms
 {
     public partial class InsuranceFormPage : DynamicForm
     {
-        public override List<InsuranceFormField> BuildFieldList(string name, string dialog)
+        public override List<InsuranceFormField> GetDetailFields(string name, string dialog)
         {
             // The base fields come first; the insurance company and current institution fields are
             // appended after them, so they appear in this order after the base set.
@@ -16,7 +16,7 @@ namespace PatientInsuranceForms
             return l;
         }
 
-        protected override void InitializeFromContext(Dictionary<string, object> data)
+        protected override void LoadFilterValues(Dictionary<string, object> data)
         {
         	FormBinder.Bind(this, data);
             FormDataWriter.Fill (this, FieldNameResolver.Resolve(CurrentFolderKey), StringResolver.Resolve(SessionKeyProvider.GetKey(SessionContext.GetCurrent())));

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using App.Base;
 using GEst.UI;
 using IDES.Entities;
-using IDES.Entities.Main;
+using IntrMovementsJournal = Ides.Trustee.TrusteePayment;
 using VCLib.Common;
 using VCLib.Expressions;
 using VCLib.WinForms.Controls;
@@ -44,7 +44,7 @@ namespace Payments
       {
         currentPaymentObj.ExpCode.Value = iMovementObj.ExpCode.Value;
       }
-      currentPaymentObj.Date.Value = DateTime.Now.Date;
+      currentPaymentObj.Date().Value = DateTime.Now.Date;
       if (currentPaymentObj.OpenItem(true, Utility.GetMdiTopMostForm(this), this, null) != null)
       {
         this.Movement.Update(iMovementObj, null);

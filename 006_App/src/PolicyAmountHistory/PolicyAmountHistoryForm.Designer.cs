@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using PolicyAmountRecord = PolicyAmounts.PolicyAmountHistory;
 
 namespace PolicyAmountHistory
 {
@@ -35,13 +36,13 @@ namespace PolicyAmountHistory
             this.AddBoundControl(this.ReasonDbcTextBox);
         }
 
-        public override void OnLoad()
+        public override void OnFormLoaded()
         {
             if (!this.ParentEntity.IsNew)
             {
                 this.SetReadOnly(true);
             }
-            base.OnLoad();
+            base.OnFormLoaded();
         }
 
         protected override void Dispose(bool disposing)

@@ -38,7 +38,7 @@ namespace PolicyClient
 
         #region Override methods
 
-        public override void BuildPolicyViews(ItemGroup e, Hashtable f)
+        public override void RegisterDictionaries(ItemGroup e, Hashtable f)
         {
             WorkItemFormManager.RegisterForm(e[""], WorkItemFormManager.GetFormCaption("Поиск", "FindPolicyForm"), "IDES.Client", "IDES.Client.Resources.Policy.ico", FormPanelTitleMode.FormName);
             object ds = null;
@@ -87,7 +87,7 @@ namespace PolicyClient
             CommandManager.RegisterCommand(ApplicationShell.RootItem, "COMMAND_OPEN_FORM", "IDES.POLICY_AMOUNT_HISTORY", this);
         }
 
-        public override void ExecuteCommand(VCLib.Common.Process f, ProcessOutput g)
+        public override void ExecuteProcess(VCLib.Common.Process f, ProcessOutput g)
         {
             string commandName;
             FormContext be = (FormContext)ProcessManager.GetInputEntity(f);

@@ -9,6 +9,8 @@ using VCLib.Entities;
 using System.Collections;
 using System.Windows.Forms;
 using IDES.PolicyClientModule;
+using App.Policy.Forms;
+using PolicyLookup;
 
 namespace PolicyForms
 {
@@ -29,7 +31,7 @@ namespace PolicyForms
             return AppConfig.FindModule("IDES", "PolicyClientModule").Active;
         }
 
-        public override void BuildNavigation(CommandBar bar, Hashtable parameters)
+        public override void RegisterDictionaries(CommandBar bar, Hashtable parameters)
         {
             CommandManager.WriteCustomCommand(
                 bar.GetGroup(""),
@@ -91,7 +93,7 @@ namespace PolicyForms
         #endregion
 
         #region Helpers
-        public override void ExecuteCommand(Process o, ProcessOutput e)
+        public override void ExecuteProcess(Process o, ProcessOutput e)
         {
             CommandContext pi = Common.SDManager.GetProcessInfo(o);
             string messageName = MessageProcessor.GetMessageName(o);

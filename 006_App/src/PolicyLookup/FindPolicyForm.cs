@@ -4,6 +4,8 @@ using InsuredSearch;
 
 namespace PolicyLookup
 {
+	using GEst.Expression;
+	using Policy = global::Policies.Policy2;
 	public partial class FindPolicyForm : InsuredSearchForm
 	{
 		public FindPolicyForm()
@@ -44,7 +46,7 @@ namespace PolicyLookup
 				{
 					foreach (Policy policy in SelectedInsured.Policies)
 					{
-						if (policy.Number.ToString() == words[0])
+						if (policy.GetNumber().ToString() == words[0])
 						{
 							_lastpolicylink.Value = policy;
 							break;

@@ -1,13 +1,14 @@
 using System;
 using App.Base;
 using DataLayer;
-using EntityModel;
+using Definitions;
 using GEst.DataModel;
 using PolicyModel;
 
 namespace PolicyRecords
 {
-  public class PolicyDetailsForm : DataFormBase
+  using Policy = global::Policies.Policy2;
+  public partial class PolicyDetailsForm : DataFormBase
   {
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Label label1;

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
+using PoliticalDistrictFormModel = Geo.PoliticalDistricts.PoliticalDistrict;
 
 namespace PoliticalDistrictForms
 {

@@ -1,4 +1,5 @@
 namespace ProgramInfo {
+	using ProgramInfoRecord = Ides.Insurance.ProgramInfo;
 	
     public partial class ProgramInfoForm: App.Base.DataFormBase
     {
@@ -32,7 +33,7 @@ namespace ProgramInfo {
 			DataLayer.avq.jkw(this, servGroupSearchComboBox);
         }
 
-        public override void LoadData()
+        public override void RefreshState()
 		{
 			DataLayer.Singleton315.jqj(this);
 		}

@@ -4,7 +4,7 @@ namespace RestTypes
     using System.Windows.Forms;
     using App.Base;
     using GEst.UI;
-    using b23d257aa2274ed3b316cbb7b70426ff;
+    using RestTypeResources = App.RestTypes.RestType;
 
     public class RestTypeForm : DataFormBase
     {

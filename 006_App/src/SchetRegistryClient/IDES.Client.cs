@@ -21,7 +21,7 @@ namespace SchetRegistryClient
             return VCLibModuleLoadInfo.IsModuleLoadable(VCLibData.Instance.ModulesData.FindModuleLoadInfo("IDES", "SchetReestrClientModule"));
         }
 
-        public override void HandleProcessCommand(CommandSource source, Process process, ProcessOutput output)
+        public override void HandleStepResult(CommandSource source, Process process, ProcessOutput output)
         {
             // Only form-open requests with no command source are handled; every other process
             // passes through untouched.

@@ -51,11 +51,11 @@ namespace ServiceControls
             RegisterControl(tbxComment);
         }
 
-        public override void UpdateControlState()
+        public override void RefreshState()
         {
             linkEditCost.Enabled = !IsReadOnly;
             linkEditService.Enabled = !IsReadOnly;
-            base.UpdateControlState();
+            base.RefreshState();
         }
 
         #region Обработчики событий

@@ -5,6 +5,9 @@ using App.Base;
 using GEst.UI;
 using VCLib.Entities;
 using IDES.Entities;
+using DirectionFieldNames = cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames;
+using RecordFields = fc3d8eb7b61c41b583fdaa1027ada889.RecordFields;
+using AssignPersonModel = __n88e24e69242c0a6ee16d769a.AssignPersonModel;
 
 namespace ServiceListForms
 {

@@ -5,6 +5,8 @@ using VCLib.Common;
 using VCLib.Client;
 using VCLib.Entities;
 using RENVIFEN.Entities;
+using City = RenvifenCity.City;
+using Territory = Geo.Districts.District;
 
 namespace StreetLinks
 {

@@ -18,11 +18,11 @@ namespace SuperAdminClient
             return VCLibModuleLoadInfo.IsModuleLoadable(VCLibData.Instance.ModulesData.FindModuleLoadInfo("IDES", "SuperAdminClientModule"));
         }
 
-        public override void ApplyCommandSettings(ItemGroup sender, Hashtable parameters)
+        public override void RegisterDictionaries(ItemGroup sender, Hashtable parameters)
         {
         }
 
-        public override void OnProcessFinished(Process process, ProcessOutput output)
+        public override void ExecuteProcess(Process process, ProcessOutput output)
         {
         }
     }

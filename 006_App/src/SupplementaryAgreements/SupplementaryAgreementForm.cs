@@ -58,11 +58,11 @@ namespace SupplementaryAgreements
             DataLayer.azf.f526a94c9dc44f65bd555a414e559c39(this.dtq, __nc559df66f0621fe5fa39d1ef.__ne8ecc851a4e1c17127dfb915.__n46540b06bd3efa3db32464f9);
             DataLayer.ZoomEasing.jtb(this.dtq, addLinkLabel);
             DataLayer.ZoomEasing.jtc(this.dtq, removeLinkLabel);
-            ((__nbe01a1ebe76836ee96b26baf.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665 = DataLayer.azh.jsy();
-            DataLayer.rs.gsz(((__nbe01a1ebe76836ee96b26baf.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c, __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.__nfa38dfe776e9189ed633b311, __n214853680d742399bff7bbed.acca89e87f2b416aa3f08363ed67f80b.__n083e55fe6613f669317b10de }));
-            DataLayer.rs.gsz(((__nbe01a1ebe76836ee96b26baf.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c, __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.c8af520b33b346328dcb4dd169c5f5cc, __nd11cbb6546fc2b3366117888.AddressRecord.__n6d5c2485d49a9dd1b354e697 }));
-            DataLayer.rs.gsz(((__nbe01a1ebe76836ee96b26baf.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c, __n73371b1cb23c9ca966f34be8.FormContext.__nbc81404478f9749870526608 }));
-            DataLayer.rs.gsz(((__nbe01a1ebe76836ee96b26baf.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.pv.goc(d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__ne2ca4ab658d89aa0cb27bc59));
+            ((global::GEst.UI.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665 = DataLayer.azh.jsy();
+            DataLayer.rs.gsz(((global::GEst.UI.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c, __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.__nfa38dfe776e9189ed633b311, __n214853680d742399bff7bbed.acca89e87f2b416aa3f08363ed67f80b.__n083e55fe6613f669317b10de }));
+            DataLayer.rs.gsz(((global::GEst.UI.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c, __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.c8af520b33b346328dcb4dd169c5f5cc, __nd11cbb6546fc2b3366117888.AddressRecord.__n6d5c2485d49a9dd1b354e697 }));
+            DataLayer.rs.gsz(((global::GEst.UI.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c, __n73371b1cb23c9ca966f34be8.FormContext.__nbc81404478f9749870526608 }));
+            DataLayer.rs.gsz(((global::GEst.UI.ListViewSettings)this.dtq).__nb7d79eab9b0ea22442c3f665, DataLayer.pv.goc(d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__ne2ca4ab658d89aa0cb27bc59));
             DataLayer.Singleton197.kvb(this.dtq, null);
             DataLayer.avq.jkw(this, this.dtq);
             DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dtp, __nc559df66f0621fe5fa39d1ef.__ne8ecc851a4e1c17127dfb915.__n6012a08624cae2be6c3de834);
@@ -92,7 +92,7 @@ namespace SupplementaryAgreements
             DataLayer.Singleton315.jqj(this);
         }
 
-        public override string DisplayName
+        public override string Title
         {
             get
             {
@@ -112,7 +112,7 @@ namespace SupplementaryAgreements
             return f;
         }
 
-        public override void OnSaveCompleted(bool e)
+        protected override void Save()
         {
             if (!e && DataLayer.wa.hdo(DataLayer.blb.kvd(this)))
             {

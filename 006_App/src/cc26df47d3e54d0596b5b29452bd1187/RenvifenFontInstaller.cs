@@ -19,14 +19,14 @@ namespace cc26df47d3e54d0596b5b29452bd1187
         public RenvifenFontInstaller(AppEntry starter) : base(starter)
         {
         }
-        public override string ModuleCode
+        public override string ModuleName
         {
             get
             {
                 return "RENVIFEN";
             }
         }
-        public override void RegisterModule()
+        public override void RegisterModules()
         {
             InterfaceManager.InitializeOfCodeTemplate(Starter);
         }
@@ -55,7 +55,7 @@ namespace cc26df47d3e54d0596b5b29452bd1187
                         // The registry entry uses the family name read from the file, for example
                         // "Name (TrueType)", and points to the copied file name.
                         var CollectionFont = CollectionControl.Families[0].Name;
-                        Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts", CollectionFont + " (TrueType)", VCObjectFontFile.Name, RegistryValueKind.String);
+                        Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts", CollectionFont + " (TrueType)", VCObjectFontFile.Name, RegistryValueKind.String);
                         FontControls.RemoveFontResourse(VCObjectFontFile.FullName);
                     }
                 }
@@ -65,12 +65,12 @@ namespace cc26df47d3e54d0596b5b29452bd1187
             }
         }
 
-        public override void OnStarted()
+        public override void OnStartup()
         {
             
         }
 
-        public override void OnStopped()
+        public override void OnShutdown()
         {
             
         }

@@ -1,4 +1,4 @@
-using __n8f7cc6c8cc70150691bac9a7;
+using VCLib.Client;
 
 namespace f044bd7c289b49efa3b71160cf380851
 {

@@ -25,7 +25,7 @@ namespace ExceptionConditions
     /// parent ExceptionRecord.
     /// </summary>
     [Serializable]
-	public class ExceptionCondition: PersistentObject
+	public partial class ExceptionCondition: PersistentObject
     {
 		public const string SCHEMA_NAME = "IDES.EXCEPTION_CONDITION";
 

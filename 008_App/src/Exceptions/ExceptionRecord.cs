@@ -26,7 +26,7 @@ namespace Exceptions
     /// through Accessor.GetRecord, so values reflect the loaded row, not a cached copy.
     /// </summary>
     [Serializable]
-	public class ExceptionRecord: PersistentObject
+	public partial class ExceptionRecord: PersistentObject
     {
 		public const string SCHEMA_NAME = "IDES.EXCEPTION";
 

@@ -10,6 +10,7 @@ using ServiceLocator;
 
 namespace AddressComponents
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
 	internal class AddressProcessor : ProcessHandlerBase
 	{
 		// Processes handled by this class

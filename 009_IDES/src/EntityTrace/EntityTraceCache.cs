@@ -6,6 +6,7 @@ using VCLib.Expressions;
 
 namespace EntityTrace
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
 public partial class EntityTraceCache : Runtime2.RecordMap<string, TraceEntity>
 {
 public EntityTraceCache()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace MovementProcesses
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     public partial class MovementTypeProcesses
     {
         private static MovementTypeProcesses ruleSet;

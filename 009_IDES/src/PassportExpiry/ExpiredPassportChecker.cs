@@ -9,6 +9,7 @@ using VCLib.Expressions;
 
 namespace PassportExpiry
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
 public partial class ExpiredPassportChecker : Runtime2.RecordMap<int, HashSet<int>>
 {
 public ExpiredPassportChecker()

@@ -7,6 +7,8 @@ using VCLib.Entities;
 
 namespace ServiceLocator
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
+
     /// <summary>
     /// A read of the rows of a data name (a table or view of the server's database, the store) that the
     /// criteria accept, as rows of the columns asked for.

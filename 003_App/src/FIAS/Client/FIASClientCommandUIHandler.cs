@@ -7,7 +7,7 @@ using VCLib.Client;
 using VCLib.Entities;
 
 
-internal class FIASClientCommandUIHandler : ClientCommandUIHandler
+internal class FIASClientCommandUIHandler : DmisClientCommandUIHandler
 {
 	public override void HandleUiCommand(Process process, ProcessOutput output)
 	{

@@ -45,9 +45,9 @@ namespace App.Cases
 		/// Typed view of the bound entity; the cast throws if the form is bound to anything other
 		/// than a CaseEntity.
 		/// </summary>
-		private CaseEntity Case
+		private CaseRecord Case
 		{
-			get { return (CaseEntity)CurrentEntity; }
+			get { return (CaseRecord)CurrentEntity; }
 		}
 		
 		public CaseEditForm()
@@ -98,7 +98,7 @@ namespace App.Cases
 		/// <summary>
 		/// Runs after the entity is bound, so Case and its loaded paths can be read here.
 		/// </summary>
-		public override void OnLoaded()
+		public override void OnFormLoaded()
 		{
 			SetControlsEnabled(true);
 			// The related-case link is usable only when a related case exists, otherwise the click
@@ -116,7 +116,7 @@ namespace App.Cases
 			{
 				rejectButton.Enabled = false;
 			}
-			base.OnLoaded();
+			base.OnFormLoaded();
 		}
 		
 		/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GEst.UI;
-using PolicyClient;
+using PolicyForms;
 
 namespace App.Contracts
 {

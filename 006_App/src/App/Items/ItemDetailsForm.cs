@@ -41,9 +41,9 @@ namespace App.Items
 			set { isEnabled = value; }
 		}
 		
-		private ItemEntity Item
+		private SCHET_ZAP Item
 		{
-			get { return (ItemEntity)CurrentEntity; }
+			get { return (SCHET_ZAP)CurrentEntity; }
 		}
 		
 		public ItemDetailsForm()
@@ -82,12 +82,12 @@ namespace App.Items
 			RegisterControl(textBox4);
 		}
 		
-		public override void OnLoaded()
+		public override void OnFormLoaded()
 		{
 			SetControlsEnabled(true);
 			// The reference link is enabled only when a reference is set.
 			linkLabel1.Enabled = Item.Reference != null;
-			base.OnLoaded();
+			base.OnFormLoaded();
 		}
 		
 		/// <summary>

@@ -8,14 +8,14 @@ using dc82f300936e480dae13dc6cc3e1a9fa;
 
 namespace Ides.Administration
 {
-    internal class AdministrationModule : df2d0052ed17419bb89ff5a157951f1f.ClientModule, __nba2bde50155b5d580e3138aa.ICommandHandler
+    internal partial class AdministrationModule : df2d0052ed17419bb89ff5a157951f1f.ClientModule, __nba2bde50155b5d580e3138aa.ICommandHandler
     {
         public static bool IsAvailable()
         {
             return DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "AdministrationClientModule"));
         }
 
-        public override void DefineSettings(ItemGroup settings, Hashtable functionParams)
+        public override void RegisterDictionaries(ItemGroup settings, Hashtable functionParams)
         {
             DataLayer.Singleton349.idv(DataLayer.ahe.idq(settings, ""), DataLayer.ahf.idt("Обновление регистра застрахованных в памяти", "PolicyHolderRefresh"));
 
@@ -142,9 +142,9 @@ namespace Ides.Administration
             DataLayer.Singleton317.ieh(proc, false);
         }
 
-        public override void HandleProcessResult(__ne6221df9a24b8e84d12ced97.__n6c19391f77e8cabc959a7144 templateType, VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
+        public override void HandleStepResult(VCLib.Client.CommandStage templateType, VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
         {
-            if (templateType == __ne6221df9a24b8e84d12ced97.__n6c19391f77e8cabc959a7144.Create && DataLayer.ImageCompression.ied(proc) == "COMMAND_OPEN_FORM")
+            if (templateType == VCLib.Client.CommandStage.Create && DataLayer.ImageCompression.ied(proc) == "COMMAND_OPEN_FORM")
             {
                 DataLayer.ButtonShape.iez(proc, "Context");
                 if (DataLayer.DigestAlgorithm.gza(proc) is FormContext)

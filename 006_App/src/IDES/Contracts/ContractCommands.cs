@@ -18,6 +18,29 @@ using Pages;
 /// </summary>
 namespace Ides.Contracts
 {
+    using InsurancePolicy = global::Ides.Contracts.ContractSubjectColumns;
+    using ContractSubjectBase = global::Ides.Contracts.ContractSubjectColumns;
+    using ContractModel = global::Ides.Contracts.JurContractColumns;
+    using AddressRecord = global::Ides.Contracts.ContractorColumns;
+    using CONTRACT_PROGRAM = global::Ides.Contracts.ContractProgramColumns;
+    using LPU_CONTRACT = global::Ides.Contracts.LpuContractColumns;
+    using AGREEMENT = global::Ides.Contracts.AgreementColumns;
+    using AGREEMENT_LINK_CONTRACT_PROGRAM = global::Ides.Contracts.AgreementProgramColumns;
+    using PaymentRecord = global::Ides.Contracts.PaymentColumns;
+    using TrusteeRecord = global::Ides.Contracts.ScheduledPaymentColumns;
+    using PaymentListRecord = global::Ides.Contracts.PaymentScheduleColumns;
+    using POLICY = global::Policies.Policy2;
+    using LexemCodes = global::App.ContractSubjects.ContractSubjectUnit;
+    using TRUSTEE_PAYMENT = global::Ides.Trustee.TrusteePayment;
+    using Database = global::VCLib.Client.Database;
+    using ContractSubjectEntity = global::Contracts.Subjects.ContractSubject;
+    using JurContractEntity = global::Contracts3.JurContract;
+    using ContractorEntity = global::Contractors2.Contractor;
+    using AgreementEntity = global::Ides.Agreements.Agreement2;
+    using PaymentEntity = global::Payments.Payment;
+    using ContractProgramForm = global::ContractProgramForms.ContractProgramForm;
+    using ContractProgramMovementForm = global::ContractProgramMovement.ContractProgramMovementForm;
+    using ProgramInfoForm = global::ProgramInfo.ProgramInfoForm;
     public partial class ContractCommands : ClientModule, ICommandHandler
     {
         public static bool IsJurContractModuleEnabled()
@@ -30,7 +53,7 @@ namespace Ides.Contracts
         /// </summary>
         /// <param name="group">Группа меню навигатора</param>
         /// <param name="parameters">Параметры выполнения процесса</param>
-        public override void BuildPrintPolicyList(ItemGroup group, Hashtable parameters)
+        public override void RegisterDictionaries(ItemGroup group, Hashtable parameters)
         {
 
             printPolicyListRequested = (parameters["PrintPolicyList"] != null);
@@ -124,10 +147,10 @@ namespace Ides.Contracts
         /// <returns>Список обработчиков</returns>
         /// <remarks>Определяются обработчики, вызываемые перед выполнением собственно
         /// процесса редактирования</remarks>
-        public override List<EventTargets> GetPolicyCommandEntries()
+        public override List<EventTargets> GetCommandRoutes()
         {
             // обработчики по-умолчанию
-            List<EventTargets> target = base.GetPolicyCommandEntries();
+            List<EventTargets> target = base.GetCommandRoutes();
 
             target.Add(new EventTargets("SetAllUsingSumTypeProcess", "IDES.POLICY"));
             target.Add(new EventTargets("SetSelectiveUsingSumTypeProcess", "IDES.POLICY"));
@@ -161,10 +184,10 @@ namespace Ides.Contracts
         /// <returns>Список обработчиков</returns>
         /// <remarks>Определяются обработчики, вызываемые после выполнения собственно
         /// процесса редактирования</remarks>
-        public override List<EventTargets> GetCreateCommandEntries()
+        public override List<EventTargets> GetExtraCommandRoutes()
         {
             // обработчики по-умолчанию
-            List<EventTargets> target = base.GetCreateCommandEntries();
+            List<EventTargets> target = base.GetExtraCommandRoutes();
 
             target.Add(new EventTargets("COMMAND_CREATE", null));
             return target;
@@ -212,7 +235,7 @@ namespace Ides.Contracts
                 if ((form == null) || (form.Count <= 0))
                     return;
                 // Добавлям программы страхования в п/с
-                System.Guid[] programIDs = (from object obj in form select (System.Guid)((CONTRACT_PROGRAM)obj).ID).ToArray();
+                System.Guid[] programIDs = (from object obj in form select (System.Guid)((ContractProgramEntity)obj).ID).ToArray();
                 POLICY.ContractProg_AddPs(policyIds, programIDs);
                 return;
             }
@@ -249,7 +272,7 @@ namespace Ides.Contracts
                 if ((form == null) || (form.Count <= 0))
                     return;
                 // Убираем из п/с
-                System.Guid[] programIDs = (from object obj in form select (System.Guid)((CONTRACT_PROGRAM)obj).ID).ToArray();
+                System.Guid[] programIDs = (from object obj in form select (System.Guid)((ContractProgramEntity)obj).ID).ToArray();
                 POLICY.ContractProg_DelPs(policyIds, programIDs);
                 return;
             }
@@ -304,14 +327,14 @@ namespace Ides.Contracts
 
                         case "IDES.CONTRACT_SUBJECT":
                             {
-                                InsurancePolicy subject = (InsurancePolicy)context;
+                                ContractSubjectEntity subject = (ContractSubjectEntity)context;
 
                                 if (VCObjectFactory.IsObject(subject) && subject.JUR_CONTRACT == null)
                                 {
                                     DictionaryItem contractorItem = new DictionaryItem();
                                     contractorItem.EntityName = "IDES.CONTRACTOR";
-                                    AddressRecord contractor = ClientForm.SelectObject(contractorItem) as AddressRecord;
-                                    ContractModel contract = null;
+                                    ContractorEntity contractor = ClientForm.SelectObject(contractorItem) as ContractorEntity;
+                                    JurContractEntity contract = null;
 
                                     if (contractor != null)
                                     {
@@ -323,20 +346,20 @@ namespace Ides.Contracts
 
                                         if (records != null && records.Count > 0)
                                         {
-                                            contract = (ContractModel)records[0];
+                                            contract = (JurContractEntity)records[0];
                                             subject.JUR_CONTRACT = contract;
                                             contract.CONTRACT_SUBJECTS.Add(subject);
                                         }
                                         else
                                         {
-                                            contract = (ContractModel)subject.Session.CreateObject("IDES.JUR_CONTRACT", true);
+                                            contract = (JurContractEntity)subject.Session.CreateObject("IDES.JUR_CONTRACT", true);
                                             contract.CONTRACT_SUBJECTS.Add(subject);
                                             contract.CONTRACTOR = contractor;
                                         }
                                     }
                                     else
                                     {
-                                        contract = (ContractModel)subject.Session.CreateObject("IDES.JUR_CONTRACT", true);
+                                        contract = (JurContractEntity)subject.Session.CreateObject("IDES.JUR_CONTRACT", true);
                                         contract.CONTRACT_SUBJECTS.Add(subject);
                                     }
                                 }
@@ -417,7 +440,7 @@ namespace Ides.Contracts
                         case "IDES.AGREEMENT":
                             if (VCObjectFactory.IsObject(context))
                             {
-                                AGREEMENT agreement = (AGREEMENT)context;
+                                AgreementEntity agreement = (AgreementEntity)context;
 
                                 agreement.CONTRACT_SUBJECT.Prefetch = new PrefetchList();
                                 agreement.CONTRACT_SUBJECT.Prefetch.Add(InsurancePolicy.AGREEMENTS);
@@ -472,7 +495,7 @@ namespace Ides.Contracts
                             formTemplate = new PaymentEntry.PaymentForm();
                             if (VCObjectFactory.IsObject(context))
                             {
-                                PaymentRecord payment = (PaymentRecord)context;
+                                PaymentEntity payment = (PaymentEntity)context;
                                 payment.Prefetch = new PrefetchList();
                                 payment.Prefetch.Add(new Path(new EntityField[] { PaymentRecord.TRUSTEE, TrusteeRecord.PAYMENT_LIST, PaymentListRecord.AGREEMENT, AGREEMENT.CONTRACT_SUBJECT }));
                                 payment.Prefetch.Add(new Path(new EntityField[] { PaymentRecord.PARENT_PAYMENT, PaymentRecord.TRUSTEE, TrusteeRecord.PAYMENT_LIST, PaymentListRecord.AGREEMENT, AGREEMENT.CONTRACT_SUBJECT }));
@@ -531,7 +554,7 @@ namespace Ides.Contracts
             }
         }
 
-        public override void ApplyListFormParameters(HandlerResult result, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
+        public override void HandleStepResult(HandlerResult result, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
             if (result == HandlerResult.Success && ClientModule.GetProcessName(process) == "COMMAND_CREATE")
             {
@@ -542,7 +565,7 @@ namespace Ides.Contracts
                     DictionaryItem param = process.GetParameterValue("ListFormParametersParamName") as DictionaryItem;
                     if (param != null)
                     {
-                        InsurancePolicy cs = param.CustomData as InsurancePolicy;
+                        ContractSubjectEntity cs = param.CustomData as ContractSubjectEntity;
                         if (cs != null)
                         {
                             ClientModule.SetProcessSecifedData(process, AddInfoFactory.CreateNext(cs.ADD_INFOS));

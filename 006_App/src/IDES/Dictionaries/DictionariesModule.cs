@@ -155,9 +155,9 @@ namespace Ides.Dictionaries
                         //СОздать набор параметров
                         System.Collections.Hashtable parameters = DataLayer.sw.gvv();
                         //Услуга
-                        DataLayer.Singleton002.gtw(parameters, "@Code", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.NameTextBox));
+                        DataLayer.Singleton002.gtw(parameters, "@Code", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.CodeTextBox));
                         //Название
-                        DataLayer.Singleton002.gtw(parameters, "@Name", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.CodeTextBox));
+                        DataLayer.Singleton002.gtw(parameters, "@Name", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.NameTextBox));
                         //Конкретно
                         DataLayer.Singleton002.gtw(parameters, "@Specific", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.DescriptionTextBox));
                         //Группа

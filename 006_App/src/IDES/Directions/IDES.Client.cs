@@ -1,27 +1,27 @@
 using System.Collections;
-using __n0a3030a3167f0c28f010b641;
+using VCLib.Client;
 using __n490ce35acef5a6e840cd261a;
 using __n73371b1cb23c9ca966f34be8;
 using __na535f75d02a70d004da02477;
-using __nba2bde50155b5d580e3138aa;
-using ab276cff4cc6487d83d685fb29947029;
+using VCLib.Client;
+using VCLib.Client;
 using c193b2496a5d4dd49eeb0854de9f5231;
 using cd330cc86f484cfb86a499e51259b2a5;
 using dc82f300936e480dae13dc6cc3e1a9fa;
-using df2d0052ed17419bb89ff5a157951f1f;
+using VCLib.Client;
 using LinkBoxForms;
 using VCLib.Common;
 
 namespace Ides.Directions
 {
-    public class DirectionsModule : ClientModule, ICommandHandler
+    public partial class DirectionsModule : ClientModule, ICommandHandler
     {
         public static bool IsManagerClientModuleAvailable()
         {
             return DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "ManagerClientModule"));
         }
 
-        public override void InitializeDirectionsView(ItemGroup group, Hashtable settings)
+        public override void RegisterDictionaries(ItemGroup group, Hashtable settings)
         {
             dea = DataLayer.amx.irj(settings, "SetDirectionCloseDate");
             ddy = DataLayer.amx.irj(settings, "PrintOrder");
@@ -156,7 +156,7 @@ namespace Ides.Directions
             DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.MASS_DIRECTION", this);
         }
 
-        public override void ExecuteCommandProcess(Process process, ProcessOutput output)
+        public override void ExecuteProcess(Process process, ProcessOutput output)
         {
             var formContext = (FormContext) DataLayer.DigestAlgorithm.gza(process);
             string commandName = DataLayer.ImageCompression.ied(process);

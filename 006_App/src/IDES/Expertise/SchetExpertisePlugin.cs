@@ -1,5 +1,6 @@
 using System;
 using VCLib.Common;
+using VCLib.Client;
 using VCLib.Services.Interfaces;
 using VCLib.Expressions;
 using VCLib.SDProcessing;
@@ -8,6 +9,7 @@ using IDES.Entities;
 
 namespace Ides.Expertise
 {
+	using CommandContext = VCLib.Entities.EntityData;
 	public class SchetExpertisePlugin : ModuleBase, ICommandProvider
 	{
 		public static bool IsSchetModuleLoaded()
@@ -37,7 +39,7 @@ namespace Ides.Expertise
 				// Each id adds an alternative Status equality to the Or group, so a record matches
 				// if its status equals any listed value; an empty idList leaves the Or group with
 				// no terms.
-				inFilters.Add(PropUtils.EqualsTo(SchetEntity.Status, PropUtils.AttributeValue(id, "IDES.SCHET", "Status")));
+				inFilters.Add(PropUtils.EqualsTo(SchetEntity.StatusKey, PropUtils.AttributeValue(id, "IDES.SCHET", "Status")));
 			}
 			mainFilters.Add(inFilters);
 			// Non-superusers are limited to invoices whose IdLPU is the current user's or null;
@@ -61,7 +63,7 @@ namespace Ides.Expertise
 			return creationCtx;
 		}
 
-		public override void HandleOpenFormCommand(ProcessEventKind requestedStep, Process requested, ProcessOutput saved)
+		public override void HandleStepResult(ProcessEventKind requestedStep, Process requested, ProcessOutput saved)
 		{
 			if (requestedStep == ProcessEventKind.Successfully && ProcessOps.Action(requested) == "COMMAND_OPEN_FORM")
 			{
@@ -80,7 +82,7 @@ namespace Ides.Expertise
 							// For the creation context the Status filter is taken off the invoice
 							// and its in-range flag is cleared before the short view is chosen.
 							SchetEntity schet = (SchetEntity)(object)ent;
-							StringExtensionMethods.RemoveFilters(schet, PropUtils.Property(SchetEntity.Status));
+							StringExtensionMethods.RemoveFilters(schet, PropUtils.Property(SchetEntity.StatusKey));
 							IdEntityBase.SetIsInRange(schet, false);
 							ent_view = IDESDataDefinition_ViewEntityViewModel.SchetSimpleShortView();
 						}

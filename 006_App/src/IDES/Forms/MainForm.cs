@@ -44,7 +44,7 @@ namespace Ides.Forms
             ToolStripStatusLabel label = new ToolStripStatusLabel();
             label.Name = labelName;
             label.Font = new Font(label.Font, FontStyle.Bold);
-            label.Width = DataLayer.la.fze(width, 19);
+            label.Size = DataLayer.la.fze(width, 19);
             label.BorderSides = ToolStripStatusLabelBorderSides.All;
             label.BorderStyle = Border3DStyle.SunkenOuter;
             label.DisplayStyle = ToolStripItemDisplayStyle.Text;

@@ -6,7 +6,7 @@ using VCLib.Entities;
 
 namespace Ides.Lexems
 {
-    public class ContractSubjectModule : ClientModule
+    public partial class ContractSubjectModule : ClientModule
     {
         public static bool IsMainOfficeAvailable() => DataLayer.xq.hhn() || DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "MainOfficeClientModule"));
  

@@ -19,7 +19,7 @@ namespace Ides.Lpu
             return ConfigContainer.Instance.IsDomainLogicLicensed("IDES", "LpuManagerClientModule");
         }
 
-        public override void OnInitializeMetadata(CommandContext m_mgr, Hashtable m_hash)
+        public override void RegisterDictionaries(ItemGroup m_mgr, Hashtable m_hash)
         {
             CommandContext m_oc = IffMetaStore.oc(m_mgr, "");
 
@@ -56,7 +56,7 @@ namespace Ides.Lpu
             ProcessCatalog.Instance.registerProcessHandler("COMMAND_OPEN_FORM", "IDES.LPU_NURSE", this);
         }
 
-        public override void Run(Process p, ProcessOutput po)
+        public override void ExecuteProcess(Process p, ProcessOutput po)
         {
             var cp = (ForcedCP)Converters.ProcessToConnectionProcess(p);
             if (StringOps.equals(TypeOps.GetTypedObjectValue(p, "context"), "COMMAND_OPEN_FORM"))
@@ -86,7 +86,7 @@ namespace Ides.Lpu
             }
         }
 
-        public override void RunNested(int n, Process p, ProcessOutput po)
+        public override void HandleStepResult(VCLib.Client.CommandStage n, Process p, ProcessOutput po)
         {
             if (n == 0
                 && StringOps.equals(TypeOps.GetTypedObjectValue(p, "context"), "COMMAND_OPEN_FORM")

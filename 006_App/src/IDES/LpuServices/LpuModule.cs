@@ -15,7 +15,7 @@ namespace Ides.LpuServices
         /// <summary>
         /// Регистрация процесса инициализации.
         /// </summary>
-        public override void RegisterLpuEntityTypes(RequestContext context, Hashtable nativeContext)
+        public override void RegisterDictionaries(RequestContext context, Hashtable nativeContext)
         {
             RequestContext currentContext = ProcessManager.CreateContext(context, "");
 
@@ -45,9 +45,9 @@ namespace Ides.LpuServices
         /// <summary>
         /// Регистрация входных команд
         /// </summary>
-        public override List<CommandDescriptor> GetOpenFormCommands()
+        public override List<CommandDescriptor> GetCommandRoutes()
         {
-            List<CommandDescriptor> modList = base.GetOpenFormCommands();
+            List<CommandDescriptor> modList = base.GetCommandRoutes();
             modList.Add(ProcessCommand("COMMAND_OPEN_FORM", "IDES.LPU"));
             modList.Add(ProcessCommand("COMMAND_OPEN_FORM", "IDES.MEDICAL_SERVICE"));
             modList.Add(ProcessCommand("COMMAND_OPEN_FORM", "IDES.MEDICAL_SERVICE_GROUP"));
@@ -61,16 +61,16 @@ namespace Ides.LpuServices
         /// <summary>
         /// Регистрация входных команд для администрирования
         /// </summary>
-        public override List<CommandDescriptor> GetProcessCommandRequirementsForAdmin()
+        public override List<CommandDescriptor> GetExtraCommandRoutes()
         {
-            List<CommandDescriptor> modList = base.GetProcessCommandRequirementsForAdmin();
+            List<CommandDescriptor> modList = base.GetExtraCommandRoutes();
             modList.Add(ProcessCommand("COMMAND_OPEN_FORM", "IDES.LPU_DOCTOR"));
             modList.Add(ProcessCommand("COMMAND_OPEN_FORM", "IDES.LPU_NURSE"));
             return modList;
         }
 
 
-        public override void ExecuteLpuProcess(Process process, ProcessOutput output)
+        public override void ExecuteProcess(Process process, ProcessOutput output)
         {
             EntityProcess entry = (EntityProcess)GetParameter(process);
 
@@ -119,9 +119,9 @@ namespace Ides.LpuServices
             }
         }
 
-        public override void OnProcessCompleted(ProcessStage args, Process process, ProcessOutput output)
+        public override void HandleStepResult(VCLib.Client.CommandStage args, Process process, ProcessOutput output)
         {
-            if (args == ProcessStage.NewStaffFinish)
+            if (args == VCLib.Client.CommandStage.NewStaffFinish)
             {
                 string processKindId = GetKindId(process);
                 if ((processKindId == "COMMAND_OPEN_FORM"))

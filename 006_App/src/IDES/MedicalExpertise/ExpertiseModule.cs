@@ -1,13 +1,13 @@
-using c193b2496a5d4dd49eeb0854de9f5231;
+using VCLib.Client;
 using cf5e8f7071534fc4b9559d993510fef5;
 using __n73371b1cb23c9ca966f34be8;
 using dc82f300936e480dae13dc6cc3e1a9fa;
 
 namespace Ides.MedicalExpertise
 {
-    internal class ExpertiseModule : df2d0052ed17419bb89ff5a157951f1f.ClientModule
+    internal partial class ExpertiseModule : df2d0052ed17419bb89ff5a157951f1f.ClientModule
     {
-        public override void DefineSettings(ItemGroup settings, System.Collections.Hashtable functionParams)
+        public override void RegisterDictionaries(ItemGroup settings, System.Collections.Hashtable functionParams)
         {
             ItemGroup directoryGroup = DataLayer.ahe.idr(settings, "Система отраслевых справочников");
 

@@ -11,7 +11,7 @@ namespace Ides.MovementTypes
         /// <summary>
         /// Регистрация процесса инициализации.
         /// </summary>
-        public override void RegisterEntityTypes(RequestContext context, Hashtable nativeContext)
+        public override void RegisterDictionaries(RequestContext context, Hashtable nativeContext)
         {
             RequestContext currentContext = ProcessManager.CreateContext(context, "");
 
@@ -50,7 +50,7 @@ namespace Ides.MovementTypes
         /// <summary>
         /// Обработка входных команд
         /// </summary>
-        public override void ExecuteMovementTypeProcess(Process process, ProcessOutput output)
+        public override void ExecuteProcess(Process process, ProcessOutput output)
         {
             EntityProcess entry = (EntityProcess)GetParameter(process);
             string processKindId = GetKindId(process);

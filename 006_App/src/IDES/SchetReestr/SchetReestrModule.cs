@@ -29,7 +29,7 @@ namespace Ides.SchetReestr
 			return ModuleUtilites.CheckFilesAndAccess(ClientUtilites.GetApplicationPath("IDES", "SchetReestrClientModule"));
 		}
 
-		public override void InitModule(FormContext context, Hashtable systemContext)
+		public override void RegisterDictionaries(ItemGroup context, Hashtable systemContext)
 		{
 			context.GetInterItemCommands("work");
 			context.GetInterItemCommands("admin");
@@ -140,7 +140,7 @@ namespace Ides.SchetReestr
 			ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(SchetForm));
 		}
 
-		public override void HandleSessionEvent(CommandStage type, Process process, ProcessOutput output)
+		public override void HandleStepResult(CommandStage type, Process process, ProcessOutput output)
 		{
 			if (type == CommandStage.Command && ProcessUtilites.GetName(process) == "COMMAND_OPEN_FORM")
 			{

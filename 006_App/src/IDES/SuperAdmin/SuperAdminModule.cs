@@ -12,11 +12,11 @@ namespace Ides.SuperAdmin
 			return ModuleUtilites.CheckFilesAndAccess(ClientUtilites.GetApplicationPath("IDES", "SuperAdminClientModule"));
 		}
 
-		public override void InitModule(FormContext context, Hashtable systemContext)
+		public override void RegisterDictionaries(ItemGroup context, Hashtable systemContext)
 		{
 		}
 
-		public override void HandleProcess(Process process, ProcessOutput output)
+		public override void ExecuteProcess(Process process, ProcessOutput output)
 		{
 		}
 	}

@@ -13,7 +13,7 @@ using VCLib.WinForms.Controls;
 #endregion
 
 namespace Warranty.Programs {
-    public class WarrantyModule : ClientModule, ICommandHandler {
+    public partial class WarrantyModule : ClientModule, ICommandHandler {
         /// <summary>
         /// Может ли пользователь работать с данным модулем.
         /// </summary>
@@ -21,7 +21,7 @@ namespace Warranty.Programs {
             return RENVIFENClient.Information.CurrentWorkerCanUseModule("RENVIFEN", "ICPassportClientModule");
         }
 
-        public override void AddWarrantyLookupItems(ItemGroup rootLink, Hashtable eventParameters) {
+        public override void RegisterDictionaries(ItemGroup rootLink, Hashtable eventParameters) {
             ItemGroup links = RENVIFENClient.Get.CreateAndGetLinkList(rootLink, "");
             DictionaryItem listLink = RENVIFENClient.CreateMenuListLink();
             listLink.PromptName = "Программы страхования";
@@ -59,8 +59,8 @@ namespace Warranty.Programs {
 
         }
 
-        public override List<LinkType> GetServiceCommands() {
-            List<LinkType> types = base.GetServiceCommands();
+        public override List<LinkType> GetCommandRoutes() {
+            List<LinkType> types = base.GetCommandRoutes();
             types.Add(new LinkType("GenerateContractorService", "RENVIFEN.LPU_SERVICE"));
 
             types.Add(new LinkType("COMMAND_OPEN_FORM", "RENVIFEN.WARRANTY_PROGRAM"));
@@ -72,7 +72,7 @@ namespace Warranty.Programs {
             return types;
         }
 
-        public override void ProcessCommand(Process process, ProcessOutput output) {
+        public override void ExecuteProcess(Process process, ProcessOutput output) {
             FormContext sourceObject = process.GetSourceObject();
             string command = process.GetCommand();
 

@@ -16,6 +16,7 @@ using System.Drawing.Printing;
 
 namespace App.Startup
 {
+  using Data = RENVIFEN.Client.Data;
   [ComVisible(false)]
   internal class StartupHandler
   {
@@ -101,7 +102,7 @@ namespace App.Startup
     /// </summary>
     static void PrintDocumentFile(string fileName, bool printMode, string printerName)
     {
-      Document doc = Document.Load(fileName);
+      GraphicObjects.Document doc = GraphicObjects.Document.Load(fileName);
       if (printMode)
       {
         using (PrintDocument printer = new PrintDocument())
@@ -142,10 +143,10 @@ namespace App.Startup
       {
         string appDir = Path.GetDirectoryName(Application.ExecutablePath);
         Directory.SetCurrentDirectory(appDir);
-        var docRegKey = Registry.ClassesRoot.OpenSubKey(".tpx");
+        var docRegKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(".tpx");
         if (docRegKey == null)
         {
-          using (var typeKey = Registry.ClassesRoot.CreateSubKey(".tpx"))
+          using (var typeKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(".tpx"))
           using (var shellKey = typeKey.CreateSubKey("shell"))
           {
             using (var openKey = shellKey.CreateSubKey("open"))

@@ -4,7 +4,7 @@ namespace App.RestTypes
    /// Remainder type record, with a name, a description and an entity type reference.
    /// </summary>
    [System.Serializable()]
-   public class RestType : Persistence.PersistentObject
+   public partial class RestType : Persistence.PersistentObject
    {
       public RestType() : base("IDES.REST_TYPE")
       {

@@ -14,8 +14,8 @@ namespace Ides.Agreements
     using Dates;
     using ActCatalog;
     using Acts;
-    using Contracts;
-    using Contracts.Subjects;
+    using global::Contracts;
+    using global::Contracts.Subjects;
     using PaymentSchedules;
     using Requests;
     using Rules2;

@@ -8,7 +8,7 @@ namespace Ides.Agreements
         /// <summary>The new end date of the contract that the agreement sets (DateEnd).</summary>
         public Dates.DateValue NewEndDate => DateEnd;
 
-        public Contracts.ContractRecord Contract => ContractSubject;
+        public global::Contracts.ContractRecord Contract => ContractSubject;
 
         [System.NonSerialized] private VCLib.Server.ColumnList columns;
 

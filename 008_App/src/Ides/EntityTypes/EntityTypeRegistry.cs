@@ -169,7 +169,7 @@ namespace Ides.EntityTypes
             idl.RegisterMetadata("IDES.CITY", typeof(City));
             idl.RegisterMetadata("IDES.CONTRACT", typeof(ContractRecord));
             idl.RegisterMetadata("IDES.CONTRACT_PROGRAM", typeof(ContractProgram));
-            idl.RegisterMetadata("IDES.CONTRACT_PROGRAM_MOVEMENT", typeof(ContractProgramMovement));
+            idl.RegisterMetadata("IDES.CONTRACT_PROGRAM_MOVEMENT", typeof(ContractProgramMovements.ContractProgramMovement));
             idl.RegisterMetadata("IDES.CONTRACT_SUBJ_ADDINFO", typeof(ContractSubjAddInfo));
             idl.RegisterMetadata("IDES.CONTRACT_SUBJECT", typeof(ContractSubject));
             idl.RegisterMetadata("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", typeof(ContractSubjectLinkLpuContract));
@@ -198,7 +198,7 @@ namespace Ides.EntityTypes
             idl.RegisterMetadata("IDES.INDIVIDUAL_PERSON", typeof(IndividualPerson));
             idl.RegisterMetadata("IDES.INSURANCE_COMPANY", typeof(InsuranceCompany));
             idl.RegisterMetadata("IDES.INSURED", typeof(Insured));
-            idl.RegisterMetadata("IDES.INSURED_CONTACT", typeof(InsuredContact));
+            idl.RegisterMetadata("IDES.INSURED_CONTACT", typeof(global::Ides.Insurance2.InsuredContact));
             idl.RegisterMetadata("IDES.INSURED_HISTORY", typeof(InsuredHistory));
             idl.RegisterMetadata("IDES.INSURED_POLICY_TRAN", typeof(InsuredPolicyTran));
             idl.RegisterMetadata("IDES.INSURER_POLICY", typeof(InsurerPolicy));
@@ -247,12 +247,12 @@ namespace Ides.EntityTypes
             idl.RegisterMetadata("IDES.PAYMENT_SCHEDULE", typeof(PaymentSchedule));
             idl.RegisterMetadata("IDES.PERIOD_DATA", typeof(PeriodData));
             idl.RegisterMetadata("IDES.POLICY", typeof(Policy2));
-            idl.RegisterMetadata("IDES.POLICY_AMOUNT_HISTORY", typeof(PolicyAmountHistory));
+            idl.RegisterMetadata("IDES.POLICY_AMOUNT_HISTORY", typeof(PolicyAmounts.PolicyAmountHistory));
             idl.RegisterMetadata("IDES.POLICY_CATEGORY", typeof(PolicyCategory));
             idl.RegisterMetadata("IDES.POLICY_HISTORY", typeof(PolicyHistory));
             idl.RegisterMetadata("IDES.POLICY_LINK_CONTRACT_PROGRAM", typeof(PolicyLinkContractProgram));
             idl.RegisterMetadata("IDES.POLITICAL_DISTRICT", typeof(PoliticalDistrict));
-            idl.RegisterMetadata("IDES.PROGRAM_INFO", typeof(ProgramInfo));
+            idl.RegisterMetadata("IDES.PROGRAM_INFO", typeof(Ides.Insurance.ProgramInfo));
             idl.RegisterMetadata("IDES.RAJON", typeof(Rajon));
             idl.RegisterMetadata("IDES.REGION", typeof(RegionEntity));
             idl.RegisterMetadata("IDES.REMOTE_USER", typeof(RemoteUser));
@@ -266,7 +266,7 @@ namespace Ides.EntityTypes
             idl.RegisterMetadata("IDES.SCHET", typeof(Invoice));
             idl.RegisterMetadata("IDES.SCHET_ACT", typeof(SchetAct));
             idl.RegisterMetadata("IDES.SCHET_ACT_ITEM", typeof(SchetActItem));
-            idl.RegisterMetadata("IDES.SCHET_GROUP", typeof(SchetGroup));
+            idl.RegisterMetadata("IDES.SCHET_GROUP", typeof(IdesSchetGroups.SchetGroup));
             // The IDES.SCHET_SLUCH tables and their sums, history and tax share a key prefix but
             // map to separately named classes: BillingCase, CaseSum, CaseSumHistory and CaseTax.
             idl.RegisterMetadata("IDES.SCHET_SLUCH", typeof(BillingCase));

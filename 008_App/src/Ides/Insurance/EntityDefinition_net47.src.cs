@@ -19,7 +19,7 @@ namespace Ides.Insurance {
 	/// so the names here must match the column keys above.
 	/// </summary>
 	[Serializable]
-	public class ProgramInfo : PersistentObject {
+	public partial class ProgramInfo : PersistentObject {
 		public static readonly ColumnKey programInfoIdColumn = ColumnKeyProvider.GetColumn("ProgramInfoID");
 		public static readonly ColumnKey insurancePremiumColumn = ColumnKeyProvider.GetColumn("InsurancePremium");
 		public static readonly ColumnKey contractorInfoColumn = ColumnKeyProvider.GetColumn("ContractorInfo");
@@ -107,7 +107,7 @@ namespace Ides.Scheduling {
 	/// One planned payment in a payment schedule, with the actual payments made against it.
 	/// </summary>
 	[Serializable]
-	public class ScheduledPayment : PersistentObject {
+	public partial class ScheduledPayment : PersistentObject {
 		public static readonly ColumnKey scheduledPaymentIdColumn = ColumnKeyProvider.GetColumn("ScheduledPaymentID");
 		public static readonly ColumnKey amountColumn = ColumnKeyProvider.GetColumn("Amount");
 		public static readonly ColumnKey dateColumn = ColumnKeyProvider.GetColumn("Date");

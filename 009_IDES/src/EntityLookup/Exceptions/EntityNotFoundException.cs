@@ -1,5 +1,6 @@
 namespace EntityLookup.Exceptions {
     using System;
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
 
 
 /// <summary>

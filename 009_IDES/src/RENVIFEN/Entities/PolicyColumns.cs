@@ -4,7 +4,7 @@
 namespace RENVIFEN.Entities
 {
     /// <summary>The insured person (IDES.INSURED).</summary>
-    public static class Person
+    public static partial class Person
     {
         public static readonly AttributeKey LastNameKey = new AttributeKey("LastName");
         public static readonly AttributeKey FirstNameKey = new AttributeKey("FirstName");

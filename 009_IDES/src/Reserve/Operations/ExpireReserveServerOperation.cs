@@ -10,6 +10,7 @@ using IDES.Entities.PaymentOrders;
 
 namespace Reserve.Operations
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     /// <summary>
     /// Handles only the process with its own class name; any other name is ignored without calling
     /// the base handler.

@@ -13,6 +13,7 @@ using VCLib.Tools;
 
 namespace Reserve.Processes
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     class ReserveProcessHandler : ProcessHandlerBase
     {
         /// <summary>

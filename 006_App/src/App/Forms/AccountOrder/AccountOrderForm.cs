@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using App.Base;
 using PolicyClient;
 using VCLib.Client;
+using AccountOrderEntity = global::Billing.Accounts.Account;
+using DirectionFieldNames = global::App.Insurance.Directions.Direction;
 
 namespace App.Forms.AccountOrder
 {

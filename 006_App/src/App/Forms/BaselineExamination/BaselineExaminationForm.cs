@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
 using App.Base;
+using GEst.Expression;
+using VCLib.Expressions;
 
 namespace App.Forms.BaselineExamination
 {

@@ -15,6 +15,8 @@ using PolicyClient;
 
 namespace App.Policy.Forms
 {
+	using GEst.Expression;
+	using AddressRecord = RENVIFEN.Entities.ContractorDocument;
 	public partial class PolicyForm : DataFormBase
 	{
 		private bool _firstUpdate;
@@ -246,7 +248,7 @@ namespace App.Policy.Forms
 			RefreshControls();
 		}
 
-		public override void UpdateFieldStates()
+		public override void RefreshState()
 		{
 			if (_firstUpdate)
 			{

@@ -10,6 +10,11 @@ using VCLib.SDProcessing;
 using IDES.Entities;
 using App.Base;
 using StreetLinks;
+using LinkBox = global::GEst.UI.VCLibLinkBox;
+using Service = global::AddressModel.AddressEntity;
+using Building = global::AddressModel.AddressEntity;
+using City = global::RenvifenCity.City;
+using District = global::Geo.Districts.District;
 
 namespace App.Services.Links
 {

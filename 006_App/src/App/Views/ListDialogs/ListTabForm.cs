@@ -1,6 +1,12 @@
 namespace App.Views.ListDialogs
 {
     using App.Base;
+    using GroupOperator = global::Filters.GroupOperator;
+    using InsurancePolicy = global::Contracts.Subjects.ContractSubject;
+    using LexemCodes = global::VCLib.Expressions.LexemCodes;
+    using ProgramCategory = global::WarrantyPrograms.WarrantyProgram;
+    using ProgramGroup = global::Insurance.ContractPrograms.ContractProgram;
+    using WarrantyProgramServiceModel = global::WarrantyProgramServices.WarrantyProgramServiceColumns;
     using ExceptionConditions;
     using GEst.Expression;
     using GEst.UI;

@@ -6,6 +6,7 @@ namespace App.Views.SumSettings
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
+    using InsuranceProgram = global::Insurance.ContractPrograms.InsuranceProgramKeys;
 
     public partial class SumEditForm : DataFormBase
     {

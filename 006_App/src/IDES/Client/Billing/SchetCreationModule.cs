@@ -10,7 +10,9 @@ using IDES.Entities;
 
 namespace Ides.Client.Billing
 {
-    public class SchetCreationModule : ModuleBase, ICommandProvider
+    using CommandContext = VCLib.Entities.EntityData;
+    using ReestrHandler = VCLib.Client.VCLibDataForm;
+    public partial class SchetCreationModule : ModuleBase, ICommandProvider
     {
         bool canSendSchet;
         static bool useModalForms;
@@ -37,7 +39,7 @@ namespace Ides.Client.Billing
             }
         }
 
-        public override void InitializeCommands(CommandBar Bar, Hashtable customSettings)
+        public override void RegisterDictionaries(CommandBar Bar, Hashtable customSettings)
         {
             canSendSchet = SettingsHelper.ReadBool(customSettings, "CanSendSchet");
             useModalForms = SettingsHelper.ReadBool(customSettings, "UseModalForms");
@@ -111,7 +113,7 @@ namespace Ides.Client.Billing
             return Request;
         }
 
-        public override void HandleCommandResult(ProcessEventKind Status, Process ActiveProcess, ProcessOutput ActiveProcessOutput)
+        public override void HandleStepResult(ProcessEventKind Status, Process ActiveProcess, ProcessOutput ActiveProcessOutput)
         {
             if ((Status == ProcessEventKind.Completed) && (ActiveProcess.Name == "COMMAND_OPEN_FORM"))
             {
@@ -202,7 +204,7 @@ namespace Ides.Client.Billing
                     Bar.AddMenuItem(new CommandItem("Открыть акт", "OpenReestrAct"), null, null);
                     return;
                 }
-                int SchetStatus = TheSchet.Status.Value;
+                int SchetStatus = Convert.ToInt32(TheSchet.Status.Value);
                 if (SchetStatus == 1 || SchetStatus == 2)
                 {
                     Bar.AddButton(new EntityCommand(CommandContext.DeleteCommandId, "COMMAND_DELETE", CommandConfirmation.Ask), "VCLib.Client", "VCLib.Client.DbControls.Icons.Remove.ico", true);

@@ -24,7 +24,7 @@ namespace Ides.Processes.LpuManager
             return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "LpuManagerClientModule"));
         }
 
-        public override void InitializeModule(ItemGroup store, Hashtable param)
+        public override void RegisterDictionaries(ItemGroup store, Hashtable param)
         {
             ItemGroup lpuCatalogGroup = store.GetGroup("");
 

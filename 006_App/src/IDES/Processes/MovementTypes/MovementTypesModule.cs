@@ -10,7 +10,7 @@ using IDES.Entities;
 
 namespace Ides.Processes.MovementTypes
 {
-    public class MovementTypesModule : ClientModule
+    public partial class MovementTypesModule : ClientModule
     {
         #region ClientModule Members
 
@@ -19,7 +19,7 @@ namespace Ides.Processes.MovementTypes
             return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "MovementConfigClientModule"));
         }
 
-        public override void InitializeModule(ItemGroup store, Hashtable param)
+        public override void RegisterDictionaries(ItemGroup store, Hashtable param)
         {
             ItemGroup movementGroup = store.GetGroup("");
 

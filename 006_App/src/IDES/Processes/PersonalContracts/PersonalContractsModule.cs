@@ -8,10 +8,11 @@ using VCLib.Client;
 using VCLib.SDProcessing;
 
 using IDES.Entities;
+using Ui.PersonalContract;
 
 namespace Ides.Processes.PersonalContracts
 {
-    public class PersonalContractsModule : ClientModule
+    public partial class PersonalContractsModule : ClientModule
     {
         #region ClientModule Members
 
@@ -20,7 +21,7 @@ namespace Ides.Processes.PersonalContracts
             return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "PersonalContractsClientModule"));
         }
 
-        public override void InitializeModule(ItemGroup store, Hashtable param)
+        public override void RegisterDictionaries(ItemGroup store, Hashtable param)
         {
             store.GetGroup("").AddCommand(new ProcessCommand("Индивидуальные договора", "CreateContractProcessName"), "IDES.Client",
                                           "IDES.Client.Resources.signature.ico", ItemDisplayStyle.ImageAndText);

@@ -16,7 +16,7 @@ namespace Ides.Processes.ServicePolicyImport
             return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "ServicePolicyImportClientModule"));
         }
 
-        public override void InitializeModule(ItemGroup store, Hashtable param)
+        public override void RegisterDictionaries(ItemGroup store, Hashtable param)
         {
         }
 

@@ -18,7 +18,7 @@ namespace Ides.Processes.SetTaxes
             return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "SetTaxesClientModule"));
         }
 
-        public override void InitializeModule(ItemGroup store, Hashtable param)
+        public override void RegisterDictionaries(ItemGroup store, Hashtable param)
         {
             store.GetGroup("").AddCommand(new ProcessCommand("Налог", "SetTaxesProcessName"), "IDES.Client",
                 "IDES.Client.Resources.percent.ico", ItemDisplayStyle.ImageAndText);

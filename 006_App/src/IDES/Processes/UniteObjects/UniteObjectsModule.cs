@@ -20,7 +20,7 @@ namespace Ides.Processes.UniteObjects
             return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "MovementConfigClientModule"));
         }
 
-        public override void InitializeModule(ItemGroup store, Hashtable param)
+        public override void RegisterDictionaries(ItemGroup store, Hashtable param)
         {
             ProcessHandlerRegistry.Default.Register("UniteObjectsProcess", "IDES.INSURED", this);
             ProcessHandlerRegistry.Default.Register("UniteObjectsProcess", "IDES.POLICY", this);

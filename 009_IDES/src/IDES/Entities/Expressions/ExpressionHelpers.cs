@@ -4,6 +4,7 @@ using System.Linq;
 
 namespace IDES.Entities.Expressions
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     /// <summary>The conditions of a read, all of which an entity must meet.</summary>
     [Serializable]
     public partial class ProcessRequest

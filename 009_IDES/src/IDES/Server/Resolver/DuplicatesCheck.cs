@@ -19,6 +19,7 @@ using VCLib.Tools;
 
 namespace IDES.Server.Resolver
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     /// <summary>
     /// Flags a case record as a duplicate when the remote service reports its case ID as paid under
     /// the same record number in the same registry.

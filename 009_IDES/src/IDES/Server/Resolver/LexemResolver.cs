@@ -11,6 +11,7 @@ using VCLib.WebApi;
 
 namespace IDES.Server.Resolver
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     internal partial class LexemResolver : IResolver
     {
         /// <summary>

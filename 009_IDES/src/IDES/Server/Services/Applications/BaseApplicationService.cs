@@ -16,6 +16,7 @@ using VCLib.Tools;
 
 namespace IDES.Server.Services.Applications
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     public abstract partial class BaseApplicationService
     {
         static BaseApplicationService()

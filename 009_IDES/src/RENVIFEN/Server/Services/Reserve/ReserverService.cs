@@ -11,6 +11,7 @@ using VCLib.Common;
 
 namespace RENVIFEN.Server.Services.Reserve
 {
+    using Criteria = __nb75dea943e97984e81c281da.Criteria;
     [ServiceBehavior(Namespace = "http://RENVIFEN.Server.Services/Reserve")]
     public partial class ReserverService : IReserverService
     {

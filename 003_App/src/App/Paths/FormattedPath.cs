@@ -1,0 +1,9 @@
+using VCLib.Entities;
+
+namespace App.Paths
+{
+    public partial class FormattedPath
+    {
+        private PathList pathList;
+    }
+}

@@ -1,0 +1,7 @@
+namespace App.Forms.BaselineExamination
+{
+    partial class BaselineExaminationForm
+    {
+        private GEst.UI.VCLibNumBox SumIDESNumBox;
+    }
+}

@@ -1,0 +1,7 @@
+namespace App.References
+{
+	public partial class FormattedReference
+	{
+		private FormContext baseObject;
+	}
+}

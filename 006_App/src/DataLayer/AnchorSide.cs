@@ -1,0 +1,9 @@
+// DataLayer proxy AnchorSide (k3)
+
+namespace DataLayer
+{
+    public static partial class AnchorSide
+    {
+        public static int gld(string text) => text == null ? 0 : text.Length;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy AngleUnit (c7)
+
+namespace DataLayer
+{
+    public static partial class AngleUnit
+    {
+        public static string gxy(Definitions.EntityDefinition definition) => definition.Name;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy AttributeSetHelper (k3)
+
+namespace DataLayer
+{
+    public static partial class AttributeSetHelper
+    {
+        public static void Add(Attributes.AttributeSet set, Columns.ColumnKey column) => set.Add(column.Name);
+    }
+}

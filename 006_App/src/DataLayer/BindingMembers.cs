@@ -1,0 +1,11 @@
+// DataLayer proxy BindingMembers (w2)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class BindingMembers
+    {
+        /// <summary>The attribute the box is bound to.</summary>
+        public static Columns.ColumnKey GetMember(DbcTextBox box) => box.DataMember;
+    }
+}

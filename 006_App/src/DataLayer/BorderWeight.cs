@@ -1,0 +1,19 @@
+// DataLayer proxy BorderWeight (k2)
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class BorderWeight
+    {
+        /// <summary>Whether the date box shows its check box (an empty date is unchecked).</summary>
+        public static void f9e9ee9255684dacadf6c89139b81c71(VCLibDateBox box, bool value) => box.ShowCheckBox = value;
+    }
+}
+
+namespace DataLayer
+{
+    public static partial class BorderWeight
+    {
+        /// <summary>Whether the date box only shows its date.</summary>
+        public static void e6524b227a5a441080ab7dce2462e731(VCLibDateBox box, bool value) => box.ReadOnly = value;
+    }
+}

@@ -1,0 +1,11 @@
+// DataLayer proxy BoundObject (k3)
+using VCLib.Client;
+using VCLib.Entities;
+
+namespace DataLayer
+{
+    public static partial class BoundObject
+    {
+        public static EntityData Get(VCLibDataForm form) => form.Entity;
+    }
+}

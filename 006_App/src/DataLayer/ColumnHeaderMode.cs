@@ -1,0 +1,10 @@
+// DataLayer proxy ColumnHeaderMode (k4)
+using VCLib.Client;
+
+namespace DataLayer
+{
+    public static partial class ColumnHeaderMode
+    {
+        public static void jrr(VCLibDataForm form, GEst.UI.SaveBehaviour behaviour) => form.SaveBehaviour = behaviour;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ComboBoxBinding (w2)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class ComboBoxBinding
+    {
+        public static void Bind(DbcComboBoxTbl box, Columns.ColumnKey field) => box.DataMember = field;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy ConditionList (k3)
+
+namespace DataLayer
+{
+    public static partial class ConditionList
+    {
+        public static void Add(GEst.Expression.DataSession group, GEst.Expression.Lexem condition) => group.Add(condition);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ControlUpdater (k3)
+using VCLib.Client;
+
+namespace DataLayer
+{
+    public static partial class ControlUpdater
+    {
+        public static void UpdateControls(VCLibDataForm form) { form.LoadValues(); form.ShowPathValues(); }
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy DateBoxBinding (k3)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class DateBoxBinding
+    {
+        public static void Bind(VCLibDateBox box, Columns.ColumnKey field) => box.DataMember = field;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy DialogResult2 (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class DialogResult2
+    {
+        public static string hzp(Control control) => control.Text;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy ErrorFactory (k3)
+
+namespace DataLayer
+{
+    public static partial class ErrorFactory
+    {
+        public static System.Exception Wrap(string message, System.Exception inner) => new System.Exception(string.IsNullOrEmpty(message) ? inner.Message : message, inner);
+    }
+}

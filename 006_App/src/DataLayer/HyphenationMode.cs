@@ -1,0 +1,9 @@
+// DataLayer proxy HyphenationMode (c7)
+
+namespace DataLayer
+{
+    public static partial class HyphenationMode
+    {
+        public static void ijb(string dataName, System.Type listFormType) => VCLib.Client.ClientApplication.RegisterListForm(dataName, listFormType);
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy ImageFormat (k3)
+
+namespace DataLayer
+{
+    public static partial class ImageFormat
+    {
+        public static string ToYearText(string text) => text.Trim();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy InsuredViews (k3)
+
+namespace DataLayer
+{
+    public static partial class InsuredViews
+    {
+        public const string SearchView = "SearchView";
+    }
+}

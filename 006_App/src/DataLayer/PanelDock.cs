@@ -1,0 +1,10 @@
+// DataLayer proxy PanelDock (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class PanelDock
+    {
+        public static void SelectNextControl(Control container, object sender, KeyEventArgs e) => container.SelectNextControl(sender as Control, !e.Shift, true, true, true);
+    }
+}

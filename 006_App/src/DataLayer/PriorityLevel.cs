@@ -1,0 +1,10 @@
+// DataLayer proxy PriorityLevel (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class PriorityLevel
+    {
+        public static void fse(System.Exception ex) => MessageBox.Show(ex.Message, ex.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+    }
+}

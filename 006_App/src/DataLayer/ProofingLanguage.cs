@@ -1,0 +1,10 @@
+// DataLayer proxy ProofingLanguage (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class ProofingLanguage
+    {
+        public static void jwp(ListView list, ImageList images) => list.SmallImageList = images;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy RowBanding (w4)
+
+namespace DataLayer
+{
+    public static partial class RowBanding
+    {
+        /// <summary>Binds the link box to the attribute path.</summary>
+        public static void kca(GEst.UI.VCLibLinkBox box, GEst.Expression.Path path) => GEst.UI.ControlUtils.SetBindableField(box, path.Text);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy RulerStyle (k4)
+using VCLib.Client;
+
+namespace DataLayer
+{
+    public static partial class RulerStyle
+    {
+        public static void jrn(VCLibDataForm form, GEst.UI.FetchMode mode) => form.FetchMode = mode;
+    }
+}

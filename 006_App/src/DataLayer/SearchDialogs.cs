@@ -1,0 +1,10 @@
+// DataLayer proxy SearchDialogs (k3)
+using VCLib.Client;
+
+namespace DataLayer
+{
+    public static partial class SearchDialogs
+    {
+        public static DictionaryItem Create() => new DictionaryItem();
+    }
+}

@@ -1,0 +1,11 @@
+// DataLayer proxy SearchViews (k3)
+using VCLib.Client;
+using VCLib.Entities;
+
+namespace DataLayer
+{
+    public static partial class SearchViews
+    {
+        public static DictionaryItem ForObject(EntityData entity) => new DictionaryItem { EntityType = entity.DataName, SearchHintCaption = entity.ToString() };
+    }
+}

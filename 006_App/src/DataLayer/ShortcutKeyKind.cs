@@ -1,0 +1,10 @@
+// DataLayer proxy ShortcutKeyKind (k4)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class ShortcutKeyKind
+    {
+        public static void kae(DbcTextBox box, bool enabled) => box.Enabled = enabled;
+    }
+}

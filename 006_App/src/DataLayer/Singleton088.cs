@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton088 (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class Singleton088
+    {
+        public static void jop(ContainerControl control, System.Drawing.SizeF dimensions) => control.AutoScaleDimensions = dimensions;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton089 (k4)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class Singleton089
+    {
+        public static void c64a60484d214200b036a18fd7f96d72(ContainerControl control, AutoScaleMode mode) => control.AutoScaleMode = mode;
+    }
+}

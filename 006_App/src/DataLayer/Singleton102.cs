@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton102 (k4)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class Singleton102
+    {
+        public static void ggm(Control control, System.Drawing.Point location) => control.Location = location;
+    }
+}

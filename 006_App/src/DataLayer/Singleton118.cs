@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton118 (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class Singleton118
+    {
+        public static void ftl(Control control, DockStyle dock) => control.Dock = dock;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton143 (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class Singleton143
+    {
+        public static void eef6a2de3a07484cb3455e4b2aa9737c(DateTimePicker picker, System.DateTime value) => picker.Value = value;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy Singleton158 (c7)
+
+namespace DataLayer
+{
+    public static partial class Singleton158
+    {
+        public static void hzw(System.Windows.Forms.Form form) => form.ResumeLayout();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton159 (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class Singleton159
+    {
+        public static void iba(Form form, bool disposing) => BaseCall.Invoke<Form, bool>(form, "Dispose", disposing);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton169 (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class Singleton169
+    {
+        public static void jrc(Control control, bool value) => control.TabStop = value;
+    }
+}

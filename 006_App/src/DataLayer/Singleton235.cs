@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton235 (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class Singleton235
+    {
+        public static void kgc(TabPage page, int index) => page.TabIndex = index;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton246 (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class Singleton246
+    {
+        public static void hzr(TextBoxBase box, int start, int length) => box.Select(start, length);
+    }
+}

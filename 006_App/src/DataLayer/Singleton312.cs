@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton312 (k4)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class Singleton312
+    {
+        public static void IssueNavigate(WebBrowser browser, bool allow) => browser.AllowNavigation = allow;
+    }
+}

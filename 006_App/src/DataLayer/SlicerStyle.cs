@@ -1,0 +1,9 @@
+// DataLayer proxy SlicerStyle (c7)
+
+namespace DataLayer
+{
+    public static partial class SlicerStyle
+    {
+        public static void ica(System.Windows.Forms.Form form) => form.SuspendLayout();
+    }
+}

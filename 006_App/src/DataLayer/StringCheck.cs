@@ -1,0 +1,9 @@
+// DataLayer proxy StringCheck (k3)
+
+namespace DataLayer
+{
+    public static partial class StringCheck
+    {
+        public static bool IsEmpty(string text) => string.IsNullOrEmpty(text);
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy TableStyleKind (c7)
+
+namespace DataLayer
+{
+    public static partial class TableStyleKind
+    {
+        public static void jgr(string procedure, System.Collections.Hashtable parameters) => VCLib.Server.StoredProcedure.Execute(procedure, parameters);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy TextBoxBinding (k3)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class TextBoxBinding
+    {
+        public static void Bind(DbcTextBox box, Columns.ColumnKey field) => box.DataMember = field;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy TextEditing (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class TextEditing
+    {
+        public static void EndEdit(TextBoxBase box) => box.Modified = false;
+    }
+}

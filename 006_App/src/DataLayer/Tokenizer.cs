@@ -1,0 +1,9 @@
+// DataLayer proxy Tokenizer (k3)
+
+namespace DataLayer
+{
+    public static partial class Tokenizer
+    {
+        public static string[] Split(string text, char[] separators, System.StringSplitOptions options) => text.Split(separators, options);
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy aem (k4)
+
+namespace DataLayer
+{
+    public static partial class aem
+    {
+        public static System.Drawing.Font hyf(string family, float size, System.Drawing.FontStyle style, System.Drawing.GraphicsUnit unit, byte charSet) => new System.Drawing.Font(family, size, style, unit, charSet);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy afu (k4)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class afu
+    {
+        public static Label ibe() => new Label();
+    }
+}

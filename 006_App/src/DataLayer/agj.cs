@@ -1,0 +1,9 @@
+// DataLayer proxy agj (c7)
+
+namespace DataLayer
+{
+    public static partial class agj
+    {
+        public static VCLib.Entities.EntityData icc() => VCLib.Client.ClientContext.GetCurrentInsuranceCompany();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy agk (c7)
+
+namespace DataLayer
+{
+    public static partial class agk
+    {
+        public static string ice() => System.Convert.ToString(VCLib.Client.ClientContext.GetCurrentInsuranceCompany()?.Record.Get("Name"));
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy agl (c7)
+
+namespace DataLayer
+{
+    public static partial class agl
+    {
+        public static string icg() => VCLib.Client.ClientContext.GetCurrentUser();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy agn (c7)
+
+namespace DataLayer
+{
+    public static partial class agn
+    {
+        public static VCLib.Entities.EntityData icj(string user) => VCLib.Client.ClientContext.GetLpu(user);
+    }
+}

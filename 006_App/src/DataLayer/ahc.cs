@@ -1,0 +1,9 @@
+// DataLayer proxy ahc (c7)
+
+namespace DataLayer
+{
+    public static partial class ahc
+    {
+        public static VCLib.Client.ModuleKey idl(string system, string name) => VCLib.Client.ModuleManager.GetModuleKey(system, name);
+    }
+}

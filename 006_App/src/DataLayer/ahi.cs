@@ -1,0 +1,9 @@
+// DataLayer proxy ahi (c7)
+
+namespace DataLayer
+{
+    public static partial class ahi
+    {
+        public static object idz(object item) => new VCLib.Client.ItemEntry(item);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy aid (w5)
+
+namespace DataLayer
+{
+    public static partial class aid
+    {
+        /// <summary>The form of a criteria group (IDES.CRITERIA_GROUP).</summary>
+        public static global::CriteriaItems.CriteriaItemForm ifz() => new global::CriteriaItems.CriteriaItemForm();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy aig (w5)
+
+namespace DataLayer
+{
+    public static partial class aig
+    {
+        public static global::Criteria.CriteriaItemLexemForm igf() => new global::Criteria.CriteriaItemLexemForm();
+    }
+}

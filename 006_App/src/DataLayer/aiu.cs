@@ -1,0 +1,10 @@
+// DataLayer proxy aiu (w5)
+
+namespace DataLayer
+{
+    public static partial class aiu
+    {
+        /// <summary>The row the user chose in the dictionary's list, or null.</summary>
+        public static VCLib.Entities.EntityData ihr(VCLib.Client.DictionaryItem item) => VCLib.Client.FormManager.SelectRecord(item);
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy ajn (c7)
+
+namespace DataLayer
+{
+    public static partial class ajn
+    {
+        public static Ides.Dictionaries.ExceptionForm ijm() => new Ides.Dictionaries.ExceptionForm();
+    }
+}

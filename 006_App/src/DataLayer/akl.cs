@@ -1,0 +1,10 @@
+// DataLayer proxy akl (w4)
+
+namespace DataLayer
+{
+    public static partial class akl
+    {
+        /// <summary>The partition the entity's new related entities are made in.</summary>
+        public static Sessions.Partition iln(VCLib.Entities.EntityData entity) => entity.Partition;
+    }
+}

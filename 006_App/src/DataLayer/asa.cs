@@ -1,0 +1,9 @@
+// DataLayer proxy asa (w5)
+
+namespace DataLayer
+{
+    public static partial class asa
+    {
+        public static global::App.Forms.AccountOrder.AccountOrderForm jdh() => new global::App.Forms.AccountOrder.AccountOrderForm();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy asb (w5)
+
+namespace DataLayer
+{
+    public static partial class asb
+    {
+        public static global::Ides.Directions.ReserveExecuteInfoForm jdj() => new global::Ides.Directions.ReserveExecuteInfoForm();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy atm (c7)
+
+namespace DataLayer
+{
+    public static partial class atm
+    {
+        public static Ides.Dictionaries.InsuranceCompanyForm jgi() => new Ides.Dictionaries.InsuranceCompanyForm();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy atr (c7)
+
+namespace DataLayer
+{
+    public static partial class atr
+    {
+        public static void jgt(App.MedicalServices.MedicalService service, object group) => service.Record.GetValue("MedicalServiceGroup").Value = group;
+    }
+}

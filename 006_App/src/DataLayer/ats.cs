@@ -1,0 +1,9 @@
+// DataLayer proxy ats (c7)
+
+namespace DataLayer
+{
+    public static partial class ats
+    {
+        public static FormTemplates.TemplateDataForm jgv() => new FormTemplates.TemplateDataForm();
+    }
+}

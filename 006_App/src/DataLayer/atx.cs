@@ -1,0 +1,9 @@
+// DataLayer proxy atx (c7)
+
+namespace DataLayer
+{
+    public static partial class atx
+    {
+        public static Ides.Dictionaries.CountryForm jhf() => new Ides.Dictionaries.CountryForm();
+    }
+}

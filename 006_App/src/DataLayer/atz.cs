@@ -1,0 +1,9 @@
+// DataLayer proxy atz (c7)
+
+namespace DataLayer
+{
+    public static partial class atz
+    {
+        public static PoliticalDistrictForms.PoliticalDistrictForm jhj() => new PoliticalDistrictForms.PoliticalDistrictForm();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy aub (c7)
+
+namespace DataLayer
+{
+    public static partial class aub
+    {
+        public static ContractForms.ContractorForm jhn() => new ContractForms.ContractorForm();
+    }
+}

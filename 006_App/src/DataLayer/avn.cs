@@ -1,0 +1,12 @@
+// DataLayer proxy avn (k4)
+using VCLib.Client;
+using VCLib.Entities;
+
+namespace DataLayer
+{
+    public static partial class avn
+    {
+        /// <summary>The entity the form edits.</summary>
+        public static EntityData jkq(VCLibDataForm form) => form.Entity;
+    }
+}

@@ -1,0 +1,12 @@
+// DataLayer proxy avq (k4)
+using System.Windows.Forms;
+using VCLib.Client;
+
+namespace DataLayer
+{
+    public static partial class avq
+    {
+        /// <summary>Registers the bound control with the form.</summary>
+        public static void jkw(VCLibDataForm form, Control control) => form.RegisterControl(control);
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy avt (k2)
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class avt
+    {
+        public static DbcTextBox jld() => new DbcTextBox();
+    }
+}

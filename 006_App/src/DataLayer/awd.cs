@@ -1,0 +1,10 @@
+// DataLayer proxy awd (k4)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class awd
+    {
+        public static VCLibLinkBox jma() => new VCLibLinkBox();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy awg (k4)
+
+namespace DataLayer
+{
+    public static partial class awg
+    {
+        public static decimal jmf(int[] bits) => new decimal(bits);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy awi (k4)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class awi
+    {
+        public static void jmk(DbcNumBox box, string field) => box.BindableField = field;
+    }
+}

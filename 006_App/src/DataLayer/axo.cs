@@ -1,0 +1,10 @@
+// DataLayer proxy axo (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class axo
+    {
+        public static GroupBox jpc() => new GroupBox();
+    }
+}

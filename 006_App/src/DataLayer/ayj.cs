@@ -1,0 +1,9 @@
+// DataLayer proxy ayj (k2)
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class ayj
+    {
+        public static VCLibDateBox jqm() => new VCLibDateBox();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ayl (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class ayl
+    {
+        public static DbcCheckBox jqq() => new DbcCheckBox();
+    }
+}

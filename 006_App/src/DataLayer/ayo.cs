@@ -1,0 +1,10 @@
+// DataLayer proxy ayo (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class ayo
+    {
+        public static void jra(VCLibDateBox box, DateBoxValue value) => box.Value = value;
+    }
+}

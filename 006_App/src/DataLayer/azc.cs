@@ -1,0 +1,10 @@
+// DataLayer proxy azc (k4)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class azc
+    {
+        public static DbcLinkBox2 jsf() => new DbcLinkBox2();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ban (k3)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class ban
+    {
+        public static void jwl(ListViewSettings list, string key) => list.SettingsKey = key;
+    }
+}

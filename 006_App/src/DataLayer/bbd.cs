@@ -1,0 +1,10 @@
+// DataLayer proxy bbd (w4)
+
+namespace DataLayer
+{
+    public static partial class bbd
+    {
+        /// <summary>The number as a decimal.</summary>
+        public static decimal jyn(int value) => value;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy bef (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class bef
+    {
+        public static TabControl kft() => new TabControl();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy bev (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class bev
+    {
+        public static ConditionExpressionEditor kgz() => new ConditionExpressionEditor();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy bew (k2)
+using System.Windows.Forms;
+using GEst.UI;
+namespace DataLayer
+{
+    public static partial class bew
+    {
+        public static void khb(ConditionExpressionEditor editor, string field) => editor.BindableField = field;
+    }
+}

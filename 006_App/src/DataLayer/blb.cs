@@ -1,0 +1,10 @@
+// DataLayer proxy blb (w4)
+
+namespace DataLayer
+{
+    public static partial class blb
+    {
+        /// <summary>The agreement the form edits.</summary>
+        public static VCLib.Entities.EntityData kvd(VCLib.Client.VCLibDataForm form) => form.Entity;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy blq (w4)
+
+namespace DataLayer
+{
+    public static partial class blq
+    {
+        /// <summary>Whether both are the same entity.</summary>
+        public static bool kwm(VCLib.Entities.EntityData first, VCLib.Entities.EntityData second) => Equals(first, second);
+    }
+}

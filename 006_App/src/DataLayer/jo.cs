@@ -1,0 +1,10 @@
+// DataLayer proxy jo (w4)
+
+namespace DataLayer
+{
+    public static partial class jo
+    {
+        /// <summary>Whether the box is checked.</summary>
+        public static bool ftz(System.Windows.Forms.CheckBox box) => box.Checked;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy la (k4)
+
+namespace DataLayer
+{
+    public static partial class la
+    {
+        public static System.Drawing.Size fze(int width, int height) => new System.Drawing.Size(width, height);
+    }
+}

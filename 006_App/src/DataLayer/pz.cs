@@ -1,0 +1,9 @@
+// DataLayer proxy pz (k4)
+
+namespace DataLayer
+{
+    public static partial class pz
+    {
+        public static void gok(AttributeSet attributes, string column) => attributes.Add(column);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy rn (w5)
+
+namespace DataLayer
+{
+    public static partial class rn
+    {
+        /// <summary>A new group of conditions that all must hold.</summary>
+        public static GEst.Expression.DataSession gsp() => new GEst.Expression.DataSession();
+    }
+}

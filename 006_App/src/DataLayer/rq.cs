@@ -1,0 +1,10 @@
+// DataLayer proxy rq (w5)
+
+namespace DataLayer
+{
+    public static partial class rq
+    {
+        /// <summary>A value (an entity, a user) as a constant of a condition.</summary>
+        public static VCLib.Expressions.ConstantExpression gsv(object value, object type) => new VCLib.Expressions.ConstantExpression(value);
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy sw (c7)
+
+namespace DataLayer
+{
+    public static partial class sw
+    {
+        public static System.Collections.Hashtable gvv() => new System.Collections.Hashtable();
+    }
+}

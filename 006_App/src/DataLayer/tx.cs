@@ -1,0 +1,14 @@
+// DataLayer proxy tx (w5)
+
+namespace DataLayer
+{
+    public static partial class tx
+    {
+        /// <summary>Reads the stored entity's row again (a new one stays as it is).</summary>
+        public static void gyj(VCLib.Entities.EntityData entity, bool keepChanges)
+        {
+            if (!entity.IsNew() && !keepChanges)
+                entity.Reload();
+        }
+    }
+}

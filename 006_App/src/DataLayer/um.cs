@@ -1,0 +1,9 @@
+// DataLayer proxy um (c7)
+
+namespace DataLayer
+{
+    public static partial class um
+    {
+        public static object gzq(VCLib.Client.DictionaryItem item) => item.CreateMenuItem();
+    }
+}

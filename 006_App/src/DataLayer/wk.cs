@@ -1,0 +1,9 @@
+// DataLayer proxy wk (k4)
+
+namespace DataLayer
+{
+    public static partial class wk
+    {
+        public static System.ComponentModel.ComponentResourceManager heo(System.Type type) => new System.ComponentModel.ComponentResourceManager(type);
+    }
+}

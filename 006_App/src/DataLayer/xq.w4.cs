@@ -1,0 +1,10 @@
+// DataLayer proxy xq (w4)
+
+namespace DataLayer
+{
+    public static partial class xq
+    {
+        /// <summary>Whether the user sees the programs of every insurer (an administrator), not only those of the own insurer.</summary>
+        public static bool hhq() => VCLib.Client.ModuleManager.IsAdministrator(VCLib.Client.ModuleManager.CurrentUser);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy zz (k3)
+using System.Windows.Forms;
+
+namespace DataLayer
+{
+    public static partial class zz
+    {
+        public static Keys hnr(KeyEventArgs e) => e.KeyCode;
+    }
+}

@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using App.Base;
+using GEst.UI;
+
+namespace Ides.Client.Billing
+{
+    /// <summary>The LPU's card of a new case of a schet record (IDES.SCHET_SLUCH): history, dates, diagnosis, service, program, contract, doctor and sum.</summary>
+    public class SchetSluchCreationForm : DataFormBase
+    {
+        private readonly TableLayoutPanel fields;
+
+        public SchetSluchCreationForm()
+        {
+            fields = CardLayout.Create(this, "Случай");
+        }
+
+        protected override void CustomInitControls()
+        {
+            CardLayout.Add(this, fields, "Запись счета", new VCLibLinkBox(), "SchetZap");
+            CardLayout.Add(this, fields, "Номер истории", new DbcTextBox(), "NHISTORY");
+            CardLayout.Add(this, fields, "Дата начала", new VCLibDateBox(), "DATE_1");
+            CardLayout.Add(this, fields, "Дата окончания", new VCLibDateBox(), "DATE_2");
+            CardLayout.Add(this, fields, "Диагноз", new DbcTextBox(), "DIAGN");
+            CardLayout.Add(this, fields, "Услуга", new VCLibLinkBox(), "LpuService");
+            CardLayout.Add(this, fields, "Код услуги", new DbcTextBox(), "LpuServiceNumber");
+            CardLayout.Add(this, fields, "Номер программы", new DbcTextBox(), "WarProgNumber");
+            CardLayout.Add(this, fields, "Номер договора ЛПУ", new DbcTextBox(), "LpuDogNum");
+            CardLayout.Add(this, fields, "Врач", new VCLibLinkBox(), "LpuDoctor");
+            CardLayout.Add(this, fields, "Медсестра", new VCLibLinkBox(), "LpuNurse");
+            CardLayout.Add(this, fields, "Количество", new DbcNumBox(), "Count");
+            CardLayout.Add(this, fields, "Сумма", new DbcNumBox(), "SUMV");
+            CardLayout.Add(this, fields, "Комментарий", new DbcTextBox(), "COMENTSL");
+        }
+    }
+}

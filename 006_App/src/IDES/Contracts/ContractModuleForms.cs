@@ -1,0 +1,170 @@
+using GEst.UI;
+using Ides.Dictionaries;
+using Insurance.Contracts.Forms;
+
+namespace Ides.Contracts
+{
+    // The cards that the contracts module opens and no file holds: each shows the attributes of its
+    // entity bound to controls (Ides.Dictionaries.DictionaryForm).
+
+    /// <summary>Legal-entity contract (IDES.JUR_CONTRACT).</summary>
+    public class JurContractForm : DictionaryForm
+    {
+        public JurContractForm() : base("Contractor", "Stoped")
+        {
+        }
+    }
+
+    /// <summary>The card of a contract subject (IDES.CONTRACT_SUBJECT): the contract's form over the subject's contract, showing the subject.</summary>
+    public class ContractSubjectForm : InsurancePolicyForm
+    {
+        private readonly global::Contracts.Subjects.ContractSubject subject;
+
+        public ContractSubjectForm(global::Contracts.Subjects.ContractSubject subject)
+        {
+            this.subject = subject;
+            SetContractSubject(subject);
+            Name = GetType().Name;
+        }
+
+        /// <summary>The contract's contractor and the subject's own attributes (number, dates, terms).</summary>
+        protected override void CustomInitControls()
+        {
+            base.CustomInitControls();
+            int top = 12;
+            top = AddField(Context, "Contractor", top);
+            foreach (string name in new[] { "Number", "IssueDate", "DateEnd", "ContractDate", "Specification", "StatementNumber", "FreeSum" })
+                top = AddField(subject, name, top);
+            ClientSize = new System.Drawing.Size(460, top + 8);
+            Text = subject.Definition.Name;
+        }
+
+        /// <summary>A control bound to the attribute of the form's contract, or (for the subject's attributes) filled from the subject and written back on save.</summary>
+        private int AddField(VCLib.Entities.EntityData entity, string name, int top)
+        {
+            Attributes.AttributeDefinition attribute = entity.Definition.GetAttribute(name);
+            if (attribute == null)
+                return top;
+            System.Windows.Forms.Control control = attribute is References.ReferenceAttribute ? new VCLibLinkBox()
+                : attribute.ValueType == typeof(Dates.DateValue) ? new VCLibDateBox()
+                : (System.Windows.Forms.Control)new DbcTextBox();
+            control.Name = name + "Box";
+            control.Location = new System.Drawing.Point(140, top);
+            control.Size = new System.Drawing.Size(300, 20);
+            Controls.Add(new System.Windows.Forms.Label { Text = name, Location = new System.Drawing.Point(12, top + 3), AutoSize = true });
+            Controls.Add(control);
+            if (entity == Context)
+            {
+                ControlUtils.SetBindableField(control, name);
+                RegisterControl(control);
+            }
+            else
+            {
+                VCLib.Entities.DataValue value = entity.Record.GetValue(name);
+                ((IBindableControl)control).BoundValue = value is VCLib.Entities.ReferenceValue reference ? reference.Entity : value.Value;
+                subjectControls[name] = (IBindableControl)control;
+            }
+            return top + 26;
+        }
+
+        private readonly System.Collections.Generic.Dictionary<string, IBindableControl> subjectControls = new System.Collections.Generic.Dictionary<string, IBindableControl>();
+
+        /// <summary>Writes the subject's fields and saves the subject with its contract (a new contract is saved with it).</summary>
+        protected override void Save()
+        {
+            foreach (var field in subjectControls)
+                subject.Record.GetValue(field.Key).Value = field.Value.BoundValue;
+            if (subject.JUR_CONTRACT == null && Context != null)
+                subject.JUR_CONTRACT = (global::Contracts3.JurContract)Context;
+            subject.Save();
+        }
+    }
+
+    /// <summary>Sub-contract of a contract subject with a department of the contractor (IDES.CONTRACT_SUBJECT_UNIT).</summary>
+    public class ContractSubjectUnitForm : DictionaryForm
+    {
+        public ContractSubjectUnitForm() : base("ContractSubject", "Contractor", "Specification", "InsuranceCompany", "PersonalContractTariff", "BaseExaminationContract")
+        {
+        }
+    }
+
+    /// <summary>Additional program of a contract (IDES.CONTRACT_PROGRAM opened with the "dopForm" context).</summary>
+    public class ContractProgramDopForm : DictionaryForm
+    {
+        public ContractProgramDopForm() : base("ContractSubjectUnit", "ContractProgram", "WarrantyProgram", "InsuredSum", "InsurancePremium", "AvailableSum")
+        {
+        }
+    }
+
+    /// <summary>Link of a contract subject unit with an LPU contract (IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT).</summary>
+    public class ContractSubjectLpuLinkForm : DictionaryForm
+    {
+        public ContractSubjectLpuLinkForm() : base("ContractSubjectUnit", "LpuContract", "Number", "MoneyLimit", "AttachType", "DefaultContractProgram")
+        {
+        }
+    }
+
+    /// <summary>Agreement of a contract subject (IDES.AGREEMENT).</summary>
+    public class AgreementForm : DictionaryForm
+    {
+        public AgreementForm() : base("ContractSubject", "Form", "DateBegin", "DateEnd")
+        {
+        }
+    }
+
+    /// <summary>Program of an agreement (IDES.AGREEMENT_LINK_CONTRACT_PROGRAM).</summary>
+    public class AgreementProgramForm : DictionaryForm
+    {
+        public AgreementProgramForm() : base("Agreement", "ContractProgram", "Amount", "TariffPercent")
+        {
+        }
+    }
+
+    /// <summary>Payment schedule of an agreement (IDES.PAYMENT_SCHEDULE).</summary>
+    public class PaymentScheduleForm : DictionaryForm
+    {
+        public PaymentScheduleForm() : base("Agreement", "MakeDate")
+        {
+        }
+    }
+
+    /// <summary>Scheduled payment (IDES.SCHEDULED_PAYMENT).</summary>
+    public class ScheduledPaymentForm : DictionaryForm
+    {
+        public ScheduledPaymentForm() : base("PaymentSchedule", "Date", "Amount")
+        {
+        }
+    }
+
+    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT).</summary>
+    public class LpuContractForm : DictionaryForm
+    {
+        public LpuContractForm() : base("Lpu", "Number", "DateBegin", "DateEnd", "IsActive", "MoneyLimit", "InsuranceCompany")
+        {
+        }
+    }
+
+    /// <summary>Load of insured people's policies (IDES.INSURED_POLICY_TRAN).</summary>
+    public class InsuredPolicyTranForm : DictionaryForm
+    {
+        public InsuredPolicyTranForm() : base("Contractor", "ContractSubjectUnit", "FileName", "MakeDate", "RecordsCount", "Closed")
+        {
+        }
+    }
+
+    /// <summary>Policy of an insured person as the insurer loaded it (IDES.INSURER_POLICY).</summary>
+    public class InsurerPolicyForm : DictionaryForm
+    {
+        public InsurerPolicyForm() : base("LastName", "FirstName", "Patronymic", "Birthday", "PolicyNumber", "DateBegin", "ValidThrough", "ContractSubjectUnit")
+        {
+        }
+    }
+
+    /// <summary>Additional info of a contract subject (IDES.CONTRACT_SUBJ_ADDINFO).</summary>
+    public class ContractSubjAddInfoForm : DictionaryForm
+    {
+        public ContractSubjAddInfoForm() : base("ContractSubject", "ActualDate")
+        {
+        }
+    }
+}

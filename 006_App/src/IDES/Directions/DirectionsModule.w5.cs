@@ -1,0 +1,21 @@
+namespace Ides.Directions
+{
+    /// <summary>The module's settings that its menus, commands and forms read (RegisterDictionaries reads them from the module's parameters).</summary>
+    public partial class DirectionsModule
+    {
+        /// <summary>SetDirectionCloseDate: a direction's close date may be set.</summary>
+        private bool dea;
+
+        /// <summary>PrintOrder: the order is printed.</summary>
+        private bool ddy;
+
+        /// <summary>PrintActRVL: the act is printed.</summary>
+        private bool ddz;
+
+        /// <summary>DirectionsEditor: a stored direction opens for editing (else it only shows).</summary>
+        private bool deb;
+
+        /// <summary>Whether a new direction takes the number of its person's policy.</summary>
+        public static bool UsePolicyNumber { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ides.Ui.Selection
+{
+    public partial class SelectableNumBox
+    {
+        private bool selectOnFocus;
+        private bool isEditing;
+    }
+}

@@ -1,0 +1,7 @@
+namespace PaymentEntry
+{
+	public partial class PaymentForm
+	{
+        private GEst.UI.VCLibNumBox AmountNumBox;
+	}
+}

@@ -1,0 +1,55 @@
+// The attributes of a payment (IDES.PAYMENT, and a trustee's payment) under the names the contracts
+// module (helper w4) reads them with: the scheduled payment it pays (the trustee's part), the payment
+// a trustee's payment belongs to, its sum, date and contract subject.
+namespace Payments
+{
+    public partial class Payment
+    {
+        public Ides.Scheduling.ScheduledPayment TRUSTEE => (Ides.Scheduling.ScheduledPayment)((VCLib.Entities.ReferenceValue)Record.GetValue("ScheduledPayment")).Entity;
+
+        /// <summary>The payment a trustee's payment belongs to (none for a plain payment).</summary>
+        public Payment PARENT_PAYMENT => Definition.GetAttribute("Payment") == null ? null
+            : (Payment)((VCLib.Entities.ReferenceValue)Record.GetValue("Payment")).Entity;
+
+        public Amounts.MoneyValue SUM => (Amounts.MoneyValue)Record.GetValue("Amount");
+
+        public Dates.DateValue PAY_DATE => (Dates.DateValue)Record.GetValue("Date");
+
+        public global::Contracts.Subjects.ContractSubject CONTRACT_SUBJECT
+        {
+            get { return (global::Contracts.Subjects.ContractSubject)((VCLib.Entities.ReferenceValue)Record.GetValue("ContractSubject")).Entity; }
+            set { Record.GetValue("ContractSubject").Value = value; }
+        }
+    }
+}
+
+namespace Payments
+{
+    // The payment as the trustee payment form (Payments/PaymentForm) makes one (helper w4): the
+    // trustee's payment it comes from, its sum and expense code, the partition it is made in, and the
+    // names of the attributes the form binds.
+    public partial class Payment
+    {
+        public static class Descs
+        {
+            public const string Sum = "Amount";
+            public const string Date = "Date";
+        }
+
+        public Payment SourceMovement
+        {
+            get { return (Payment)((VCLib.Entities.ReferenceValue)Record.GetValue("TrusteePayment")).Entity; }
+            set { Record.GetValue("TrusteePayment").Value = value; }
+        }
+
+        public Amounts.MoneyValue Sum
+        {
+            get { return (Amounts.MoneyValue)Record.GetValue("Amount"); }
+            set { Record.GetValue("Amount").Value = value?.Value; }
+        }
+
+        public VCLib.Entities.DataValue ExpCode => Record.GetValue("ExpCode");
+
+        public Sessions.Partition DataAccessService => Partition;
+    }
+}

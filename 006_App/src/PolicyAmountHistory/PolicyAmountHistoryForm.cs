@@ -1,0 +1,7 @@
+namespace PolicyAmountHistory
+{
+    public partial class PolicyAmountHistoryForm
+    {
+        private GEst.UI.DbcNumericUpDown AmountNumBox;
+    }
+}

@@ -1,0 +1,7 @@
+namespace PoliticalDistrictForms
+{
+    public partial class PoliticalDistrictForm
+    {
+        private GEst.UI.VCLibNumBox CodeAKUZNumBox;
+    }
+}

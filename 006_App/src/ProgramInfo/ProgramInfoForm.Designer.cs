@@ -1,0 +1,7 @@
+namespace ProgramInfo {
+	
+    public partial class ProgramInfoForm
+    {
+        private GEst.UI.DbcNumBox dih;
+    }
+}

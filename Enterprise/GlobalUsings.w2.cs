@@ -1,0 +1,5 @@
+// Names under which the policy files of 006_App (helper w2) reach the stand-ins (PLAN.md, Names).
+global using CompareMode = Comparisons.CompareMode;
+global using UserAddEventArgs = GEst.UI.UserAddEventArgs;
+global using InsuredPerson = Insurance2.Insured;
+global using GroupOperation = Filters.GroupOperator;

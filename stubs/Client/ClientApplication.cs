@@ -1,0 +1,167 @@
+// Stand-in for the vendor's client application (VCLib.Client): the program's main window, and the
+// command routes by which a list or form is opened: COMMAND_OPEN_LIST shows an entity's rows in the
+// grid list form; COMMAND_OPEN_FORM runs the process of the module that registered the route for the
+// entity (its ExecuteProcess), which queues a COMMAND_OPEN_FORM process with the form it made; the
+// form is then shown over the entity (the process's argument, which the module set as the form's context).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VCLib.Common;
+using VCLib.Entities;
+
+namespace VCLib.Client
+{
+    public static partial class ClientApplication
+    {
+        private static readonly Dictionary<string, ClientModule> routes = new Dictionary<string, ClientModule>();
+
+        public static Form MainWindow { get; set; }
+
+        /// <summary>Whether forms are shown modal (tests set false and read OpenedForms).</summary>
+        public static bool ShowForms { get; set; } = true;
+
+        /// <summary>The forms that the routes opened, the last one last.</summary>
+        public static List<Form> OpenedForms { get; } = new List<Form>();
+
+        public static Assembly GetEntryAssembly() => Assembly.GetEntryAssembly() ?? typeof(ClientApplication).Assembly;
+
+        /// <summary>Registers the module as the handler of the command for the entity (data name; null: any).</summary>
+        public static void RegisterRoute(string command, string dataName, ClientModule module)
+        {
+            string key = command + "|" + dataName;
+            if (!routes.ContainsKey(key))
+                routes[key] = module;
+        }
+
+        /// <summary>The started client modules (the main window's).</summary>
+        public static IEnumerable<ClientModule> Modules => ClientModuleStarter.Current?.Modules ?? Enumerable.Empty<ClientModule>();
+
+        /// <summary>The module that routes the command for the entity (registered or in its command routes), or null.</summary>
+        public static ClientModule FindRoute(string command, string dataName)
+        {
+            if (routes.TryGetValue(command + "|" + dataName, out ClientModule module) || routes.TryGetValue(command + "|", out module))
+                return module;
+            return Modules.FirstOrDefault(m => m.GetCommandRoutes().Concat(m.GetExtraCommandRoutes()).Any(r => r.Matches(command, dataName)));
+        }
+
+        public static IEnumerable<string> Routes => routes.Keys;
+
+        public static void ClearRoutes() => routes.Clear();
+
+        /// <summary>
+        /// Runs a command process: ExecuteProcess of the module that routes it, then the step handler
+        /// of every started module; the forms they queued (COMMAND_OPEN_FORM processes) are shown.
+        /// Null when no module routes or handles the command.
+        /// </summary>
+        public static Process RunCommand(string command, string dataName, object argument)
+        {
+            Process process = new Process(command, argument);
+            ClientModule module = FindRoute(command, dataName);
+            ProcessOutput output = new ProcessOutput();
+            module?.ExecuteProcess(process, output);
+            foreach (ClientModule other in Modules.ToList())
+                other.HandleStepResult(CommandStage.Command, process, output);
+            if (module == null && process.SubProcesses.Count == 0)
+                return null;
+            foreach (Process next in process.SubProcesses.ToArray())
+                RunProcess(next);
+            return process;
+        }
+
+        /// <summary>
+        /// Runs a process that the client itself serves: COMMAND_OPEN_LIST of a dictionary item,
+        /// COMMAND_OPEN_FORM of a form (shown) or of an entity (its form through the routes);
+        /// any other process is a command routed to a module.
+        /// </summary>
+        public static void RunProcess(Process process)
+        {
+            if (process.Name == CommandRoutes.OpenList && process.Value is DictionaryItem item)
+                OpenList(item);
+            else if (process.Name == CommandRoutes.OpenForm && process.Value is Form form)
+                ShowForm(form);
+            else if (process.Name == CommandRoutes.OpenForm && process.Value is EntityData entity)
+                OpenForm(entity);
+            else
+                RunCommand(process.Name, (process.Value as EntityData)?.DataName, process.Value);
+        }
+
+        private static readonly Dictionary<string, Type> pages = new Dictionary<string, Type>();
+
+        /// <summary>Registers the page type that shows the details of the entity's rows in its list.</summary>
+        public static void RegisterPage(string dataName, Type pageType) => pages[dataName] = pageType;
+
+        public static Type GetPage(string dataName) => pages.TryGetValue(dataName, out Type type) ? type : null;
+
+        private static readonly Dictionary<string, Type> listForms = new Dictionary<string, Type>();
+
+        /// <summary>Registers the list form type of an entity (a form made with the dictionary item and whether it is modal).</summary>
+        public static void RegisterListForm(string dataName, Type formType)
+        {
+            listForms[dataName] = formType;
+        }
+
+        public static Type GetListForm(string dataName) => listForms.TryGetValue(dataName, out Type type) ? type : null;
+
+        /// <summary>Lets the user choose rows of the dictionary's entity in the grid; the chosen ones, or null when cancelled.</summary>
+        public static SelectedGroup SelectObjects(DictionaryItem item, bool modal)
+        {
+            using (ListForm list = new ListForm(item.ListName) { Text = item.DisplayName })
+            {
+                list.MakeSelection();
+                OpenedForms.Add(list);
+                if (ShowForms && list.ShowDialog(MainWindow) != DialogResult.OK)
+                    return null;
+                return list.SelectedEntities();
+            }
+        }
+
+        /// <summary>Saves the entities of the process's "SaveEntity" sub-processes.</summary>
+        public static void RunSaveProcess(Process process)
+        {
+            foreach (Process next in process.SubProcesses)
+                if (next.Value is EntityData entity)
+                    entity.Save();
+        }
+
+        /// <summary>COMMAND_OPEN_LIST: the entity's rows in the grid list form (or the list form, or the page, registered for it).</summary>
+        public static Form OpenList(DictionaryItem item)
+        {
+            Type type = GetListForm(item.ListName), page = GetPage(item.ListName);
+            Form list = type != null ? (Form)Activator.CreateInstance(type, item, false) : page != null ? GEst.UI.ItemsPageBase.CreateForm(page, item) : new ListForm(item.ListName) { Text = item.DisplayName };
+            if (MainWindow != null && MainWindow.IsMdiContainer)
+                list.MdiParent = MainWindow;
+            OpenedForms.Add(list);
+            if (ShowForms)
+                list.Show();
+            return list;
+        }
+
+        /// <summary>COMMAND_OPEN_FORM for the entity; the form the module opened, or null.</summary>
+        public static VCLibDataForm OpenForm(EntityData entity)
+        {
+            int count = OpenedForms.Count;
+            if (RunCommand(CommandRoutes.OpenForm, entity.DataName, entity) == null)
+            {
+                MessageBox.Show(string.Format("Для {0} не зарегистрирована форма", entity.DataName), entity.DataName);
+                return null;
+            }
+            return OpenedForms.Skip(count).OfType<VCLibDataForm>().LastOrDefault();
+        }
+
+        private static void ShowForm(Form form)
+        {
+            OpenedForms.Add(form);
+            if (ShowForms)
+                form.ShowDialog(MainWindow);
+        }
+    }
+
+    /// <summary>The command names of the standard routes.</summary>
+    public static partial class CommandRoutes
+    {
+        public const string OpenList = "COMMAND_OPEN_LIST";
+        public const string OpenForm = "COMMAND_OPEN_FORM";
+    }
+}

@@ -1,0 +1,116 @@
+// Stand-in for the vendor's list form (COMMAND_OPEN_LIST): the rows of an entity of the store shown in
+// a grid (DataGridView), with the commands to add a row and to open one (both through
+// COMMAND_OPEN_FORM: the form a module registered for the entity).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Entities;
+
+namespace VCLib.Client
+{
+    public partial class ListForm : Form
+    {
+        public string DataName { get; }
+
+        public DataGridView Grid { get; } = new DataGridView();
+
+        public ListForm(string dataName)
+        {
+            DataName = dataName;
+            Text = dataName;
+            Size = new Size(640, 400);
+            ToolStrip tools = new ToolStrip();
+            tools.Items.Add(new ToolStripButton("Добавить", null, (s, e) => AddRow()) { Name = "AddButton" });
+            tools.Items.Add(new ToolStripButton("Открыть", null, (s, e) => OpenRow()) { Name = "OpenButton" });
+            tools.Items.Add(new ToolStripButton("Обновить", null, (s, e) => RefreshRows()) { Name = "RefreshButton" });
+            Grid.Dock = DockStyle.Fill;
+            Grid.ReadOnly = true;
+            Grid.AllowUserToAddRows = false;
+            Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Grid.MultiSelect = false;
+            Grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OpenRow(); };
+            Controls.Add(Grid);
+            Controls.Add(tools);
+            RefreshRows();
+        }
+
+        public EntityDefinition Definition => EntityDefinition.Get(DataName);
+
+        /// <summary>Reads the entity's rows of the store into the grid: one column per scalar attribute.</summary>
+        public void RefreshRows()
+        {
+            EntityDefinition definition = Definition;
+            DataTable table = new DataTable(DataName);
+            if (definition != null)
+            {
+                List<string> columns = definition.Attributes.Where(a => !(a is InverseReferences.InverseReferenceAttribute))
+                    .Select(a => a.Name).Distinct().ToList();
+                foreach (string column in columns)
+                    table.Columns.Add(column, typeof(string));
+                foreach (EntityData entity in DataStore.Current.Select(definition, r => true))
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(entity.Record.Get(c))).ToArray());
+            }
+            Grid.DataSource = table;
+        }
+
+        /// <summary>The key of the selected row, or null.</summary>
+        public object SelectedKey
+        {
+            get
+            {
+                EntityDefinition definition = Definition;
+                if (Grid.CurrentRow == null || definition?.KeyAttribute == null)
+                    return null;
+                string text = Convert.ToString(((DataRowView)Grid.CurrentRow.DataBoundItem)[definition.KeyAttribute.Name]);
+                return DataStore.Current.Keys(definition, r => true).FirstOrDefault(k => Convert.ToString(k) == text);
+            }
+        }
+
+        /// <summary>Turns the list into a selection: an OK button, several rows may be chosen.</summary>
+        public void MakeSelection()
+        {
+            Grid.MultiSelect = true;
+            Button ok = new Button { Text = "Выбрать", Name = "SelectButton", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            Controls.Add(ok);
+            AcceptButton = ok;
+        }
+
+        /// <summary>The entities of the selected rows.</summary>
+        public SelectedGroup SelectedEntities()
+        {
+            EntityDefinition definition = Definition;
+            SelectedGroup group = new SelectedGroup();
+            foreach (DataGridViewRow row in Grid.SelectedRows)
+            {
+                string text = Convert.ToString(((DataRowView)row.DataBoundItem)[definition.KeyAttribute.Name]);
+                object key = DataStore.Current.Keys(definition, r => true).FirstOrDefault(k => Convert.ToString(k) == text);
+                if (key != null)
+                    group.Add(EntityData.Load(definition, Sessions.Partition.Default, key));
+            }
+            return group;
+        }
+
+        /// <summary>Opens the form of a new entity; the list is read again after it.</summary>
+        public VCLibDataForm AddRow()
+        {
+            VCLibDataForm form = ClientApplication.OpenForm(EntityData.Create(DataName, true));
+            RefreshRows();
+            return form;
+        }
+
+        /// <summary>Opens the form of the selected row's entity.</summary>
+        public VCLibDataForm OpenRow()
+        {
+            object key = SelectedKey;
+            if (key == null)
+                return null;
+            VCLibDataForm form = ClientApplication.OpenForm(EntityData.Load(Definition, Sessions.Partition.Default, key));
+            RefreshRows();
+            return form;
+        }
+    }
+}

@@ -1,0 +1,198 @@
+// Stand-in for the vendor's data form (VCLib.Client.VCLibDataForm): a WinForms form that holds one
+// entity and binds each registered data control to an attribute of it (the control's BindableField):
+// on load it puts the attribute values into the controls, on OK it writes them back and saves the
+// entity (EntityData.Save); a validation failure shows the entity's own message beside the control
+// of the attribute and in a message box, and the form stays open.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using GEst.UI;
+using VCLib.Entities;
+
+namespace VCLib.Client
+{
+    public partial class VCLibDataForm : Form
+    {
+        private readonly List<Control> boundControls = new List<Control>();
+        private bool initialized;
+
+        /// <summary>Shows the validation messages beside the controls of their attributes.</summary>
+        protected ErrorProvider errorProvider = new ErrorProvider();
+
+        public VCLibDataForm()
+        {
+        }
+
+        /// <summary>The entity the form edits (the form's context, which COMMAND_OPEN_FORM sets).</summary>
+        public EntityData Context { get; set; }
+
+        /// <summary>The entity the form edits.</summary>
+        public EntityData Entity { get => Context; set => Context = value; }
+
+        /// <summary>The key under which the main window finds the form open (data name and key).</summary>
+        public string FormKey => Entity == null ? Name : Entity.DataName + ":" + Entity.Key;
+
+        public System.Data.IsolationLevel IsolationLevel { get; set; } = System.Data.IsolationLevel.ReadCommitted;
+
+        /// <summary>The controls bound to attributes, in the order they were registered.</summary>
+        public IReadOnlyList<Control> BoundControls => boundControls;
+
+        /// <summary>The messages of the last failed save.</summary>
+        public string LastError { get; private set; }
+
+        /// <summary>Binds the control (its BindableField) to the form's entity.</summary>
+        public void RegisterControl(Control control)
+        {
+            if (control != null && !boundControls.Contains(control))
+                boundControls.Add(control);
+        }
+
+        /// <summary>The form's own binding of its controls (SetBindableField + RegisterControl).</summary>
+        protected virtual void CustomInitControls() { }
+
+        public virtual void InitControls() { }
+
+        /// <summary>Brings the controls' enabled/visible states up to date.</summary>
+        public virtual void RefreshState() { }
+
+        /// <summary>The attributes the form reads of its entity: those of its bound controls.</summary>
+        public virtual Attributes.AttributeSet GetRequiredAttributes(AttributeContext context)
+        {
+            Attributes.AttributeSet set = new Attributes.AttributeSet();
+            foreach (Control control in boundControls)
+            {
+                string field = ControlUtils.GetBindableField(control);
+                if (!string.IsNullOrEmpty(field) && !set.Contains(field))
+                    set.Add(field);
+            }
+            return set;
+        }
+
+        public virtual void OnFormLoaded() { }
+
+        /// <summary>Runs after the entity was saved.</summary>
+        protected virtual void AfterSave() { }
+
+        public virtual bool ConfirmSave(bool silent) => true;
+
+        /// <summary>The form's own step before the entity is saved (the values are written already).</summary>
+        protected virtual void Save()
+        {
+        }
+
+        /// <summary>Binds the controls and loads the entity's values into them (once).</summary>
+        public void InitializeBinding()
+        {
+            if (initialized)
+                return;
+            initialized = true;
+            CustomInitControls();
+            InitControls();
+            LoadValues();
+            OnFormLoaded();
+            RefreshState();
+        }
+
+        /// <summary>Puts the entity's attribute values into the bound controls.</summary>
+        public void LoadValues()
+        {
+            if (Entity == null)
+                return;
+            foreach (Control control in boundControls)
+            {
+                string field = ControlUtils.GetBindableField(control);
+                EntityData owner = PathOwner(ref field);
+                if (control is IBindableControl bindable && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null)
+                {
+                    DataValue value = owner.Record.GetValue(field);
+                    if (control is VCLibLinkBox link && link.TargetName == null && owner.Definition.GetAttribute(field) is References.ReferenceAttribute target)
+                        link.TargetName = target.Target?.Name;
+                    bindable.BoundValue = value is ReferenceValue reference ? reference.Entity : value.Value;
+                }
+            }
+        }
+
+        /// <summary>Writes the bound controls' values into the entity's attributes.</summary>
+        public void WriteValues()
+        {
+            if (Entity == null)
+                return;
+            foreach (Control control in boundControls)
+            {
+                string field = ControlUtils.GetBindableField(control);
+                EntityData owner = PathOwner(ref field);
+                if (control is IBindableControl bindable && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null)
+                    owner.Record.GetValue(field).Value = bindable.BoundValue;
+            }
+        }
+
+        /// <summary>Writes the values back and saves the entity; false (with the message shown) when it isn't valid.</summary>
+        public bool SaveEntity(bool silent)
+        {
+            errorProvider.Clear();
+            LastError = null;
+            if (!ConfirmSave(silent))
+                return false;
+            try
+            {
+                WriteValues();
+                Save();
+                Entity?.Save();
+                if (Entity != null)
+                    EntityGraph.SaveChanges(Entity);
+            }
+            catch (Exception error) when (error is ValidationResults.ValidationException || error is VCLib.Common.ValidationException || error is ArgumentException || error is InvalidOperationException)
+            {
+                LastError = error.Message;
+                if (error is ValidationResults.ValidationException invalid)
+                    foreach (var message in invalid.Result.Messages)
+                    {
+                        Control control = boundControls.FirstOrDefault(c => ControlUtils.GetBindableField(c) == message.Attribute);
+                        if (control != null)
+                            errorProvider.SetError(control, message.Text);
+                    }
+                if (!silent)
+                    MessageBox.Show(this, error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            AfterSave();
+            return true;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            InitializeBinding();
+            if (Modal && Controls.Find("OkButton", false).Length == 0)
+            {
+                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft, Name = "ButtonPanel" };
+                Button cancel = new Button { Text = "Отмена", Name = "CancelButton", DialogResult = DialogResult.Cancel };
+                Button ok = new Button { Text = "OK", Name = "OkButton" };
+                ok.Click += (s, a) => { if (SaveEntity(false)) { DialogResult = DialogResult.OK; Close(); } };
+                buttons.Controls.Add(cancel);
+                buttons.Controls.Add(ok);
+                ClientSize = new Size(ClientSize.Width, ClientSize.Height + buttons.Height);
+                Controls.Add(buttons);
+                AcceptButton = ok;
+                CancelButton = cancel;
+            }
+            base.OnLoad(e);
+        }
+    }
+
+    /// <summary>The request of the attributes a form reads (its entity and the form).</summary>
+    public partial class AttributeContext
+    {
+        public EntityData Entity { get; set; }
+
+        public AttributeContext()
+        {
+        }
+
+        public AttributeContext(EntityData entity)
+        {
+            Entity = entity;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class ContractFormsTests
+    {
+        /// <summary>Starts the IDES client module as the program does and builds the main window's module menus.</summary>
+        private static Ides.Forms.MainForm StartClient()
+        {
+            TestStore.Reset();
+            ServiceLocatorClient.Clear();
+            ClientApplication.ClearRoutes();
+            ClientApplication.ShowForms = false;
+            ClientModuleStarter starter = new ClientModuleStarter();
+            IdesModule module = new IdesModule(starter);
+            starter.AddModule(module);
+            module.RegisterServices();
+            module.RegisterModules();
+            Ides.Forms.MainForm form = new Ides.Forms.MainForm();
+            form.BuildModuleMenus();
+            return form;
+        }
+
+        [Fact]
+        public void ContractsMenuOpensTheListOfDmsContracts()
+        {
+            Ides.Forms.MainForm window = StartClient();
+            Assert.IsType<Ides.Contracts.ContractCommands>(window.Modules["JurContractClientModule"]);
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"];
+            ToolStripItem contracts = menu.DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ДМС");
+
+            contracts.PerformClick();
+
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+            Assert.Equal("IDES.CONTRACT_SUBJECT", list.DataName);
+        }
+
+        [Fact]
+        public void NewDmsContractIsSavedWithItsLegalEntityContract()
+        {
+            StartClient();
+            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Договора ДМС", ListName = "IDES.CONTRACT_SUBJECT" });
+            VCLibDataForm form = list.AddRow();
+            Assert.IsType<Ides.Contracts.ContractSubjectForm>(form);
+            Assert.Equal("IDES.JUR_CONTRACT", form.Entity.DataName);
+            form.InitializeBinding();
+            form.Controls["NumberBox"].Text = "ДМС-7";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData subject = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT"), r => true).Single();
+            Assert.Equal("ДМС-7", subject.Record.Get("Number"));
+            Assert.Equal(form.Entity.Key, ((ReferenceValue)subject.Record.GetValue("JurContract")).Entity.Key);
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class DictionaryFormsTests
+    {
+        /// <summary>Starts the IDES client module as the program does and builds the main window's modules.</summary>
+        private static void StartClient()
+        {
+            TestStore.Reset();
+            ServiceLocatorClient.Clear();
+            ClientApplication.ClearRoutes();
+            ClientApplication.ShowForms = false;
+            ClientModuleStarter starter = new ClientModuleStarter();
+            IdesModule module = new IdesModule(starter);
+            starter.AddModule(module);
+            module.RegisterServices();
+            module.RegisterModules();
+            new Ides.Forms.MainForm().BuildModuleMenus();
+        }
+
+        private static EntityData SaveRow(string dataName, string name, object parentKey = null)
+        {
+            EntityData row = EntityData.Create(dataName, true);
+            row.Record.Set("Name", name);
+            if (parentKey != null)
+                row.Record.Set("ParentID", parentKey);
+            row.Save();
+            return row;
+        }
+
+        [Fact]
+        public void TheContractorListIsATreeThatShowsAChildUnderItsParent()
+        {
+            StartClient();
+            EntityData holding = SaveRow("IDES.CONTRACTOR", "Холдинг");
+            SaveRow("IDES.CONTRACTOR", "Филиал", holding.Key);
+            SaveRow("IDES.CONTRACTOR", "Аптека");
+
+            using (Form form = ClientApplication.OpenList(new DictionaryItem { DisplayName = "Контрагенты", ListName = "IDES.CONTRACTOR" }))
+            {
+                Assert.IsType<TreeForms.HierarchyTreeForm>(form);
+                form.Show();
+                // What loading the form does (Mono raises Load only from a running message loop).
+                ((TreeForms.HierarchyTreeForm)form).SelectNodeForItem();
+                TreeView tree = (TreeView)form.Controls.Find("treeView", true).Single();
+                TreeNode root = tree.Nodes[0];
+                Assert.Equal(new[] { "Аптека", "Холдинг" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                TreeNode parent = root.Nodes[1];
+                parent.Expand();
+                Assert.Equal("Филиал", parent.Nodes.Cast<TreeNode>().Single().Text);
+                Assert.Empty(root.Nodes[0].Nodes);
+            }
+        }
+
+        [Fact]
+        public void TheLpuListShowsItsPageWithTheLpus()
+        {
+            StartClient();
+            foreach (string name in new[] { "Поликлиника 1", "Больница 2" })
+            {
+                EntityData lpu = EntityData.Create("IDES.LPU", true);
+                lpu.Record.Set("Name", name);
+                lpu.Record.Set("LicenseDateEnd", new System.DateTime(2030, 1, 1));
+                lpu.Save();
+            }
+
+            using (Form form = ClientApplication.OpenList(new DictionaryItem { Caption = "ЛПУ", EntityName = "IDES.LPU" }))
+            {
+                Assert.Equal("ЛПУ", form.Text);
+                form.Show();
+                Assert.Equal("Pages.CommandPage", form.Controls.OfType<GEst.UI.ItemsPageBase>().Single().GetType().FullName);
+                TreeView items = (TreeView)form.Controls.Find("itemsTree", true).Single();
+                Assert.Equal(new[] { "Поликлиника 1", "Больница 2" }, items.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.False(form.Controls.Find("searchPanel", true).Single().Visible);
+            }
+        }
+    }
+}

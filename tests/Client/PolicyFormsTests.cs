@@ -1,0 +1,79 @@
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class PolicyFormsTests
+    {
+        private static EntityData StoreInsured(string lastName)
+        {
+            EntityData insured = EntityData.Create("IDES.INSURED", true);
+            insured.Record.GetValue("LastName").Value = lastName;
+            insured.Record.GetValue("FirstName").Value = "Anna";
+            insured.Save();
+            return insured;
+        }
+
+        /// <summary>A stored policy of the insured person with an insurer.</summary>
+        private static EntityData StorePolicy(string number, EntityData insured)
+        {
+            EntityData insurer = EntityData.Create("IDES.CONTRACTOR", true);
+            insurer.Save();
+            EntityData policy = EntityData.Create("IDES.POLICY", true);
+            policy.Record.GetValue("Number").Value = number;
+            policy.Record.GetValue("Insured").Value = insured;
+            policy.Record.GetValue("Contractor").Value = insurer;
+            policy.Save();
+            return policy;
+        }
+
+        [Fact]
+        public void PolicyFormOpenedByTheModuleSavesThePolicyWithItsInsuredPerson()
+        {
+            TestStore.Reset();
+            ClientApplication.ShowForms = false;
+            ClientApplication.ClearRoutes();
+            EntityData policy = StorePolicy("DMS-1", StoreInsured("Ivanova"));
+            ItemGroup menu = new ItemGroup("PolicyClientModule");
+            new PolicyForms.PolicyModule().RegisterDictionaries(menu, new Hashtable());
+            Assert.Equal(new[] { "Поиск", "Полисы", "Застрахованные", "Категории полисов" }, menu.AllItems().Select(i => i.Text).ToArray());
+
+            VCLibDataForm form = ClientApplication.OpenForm(policy);
+            Assert.IsType<App.Policy.Forms.PolicyForm>(form);
+            using (form)
+            {
+                form.InitializeBinding();
+                TextBox surname = (TextBox)form.Controls.Find("surnameTextBox", true)[0];
+                Assert.Equal("Ivanova", surname.Text);
+                surname.Text = "Petrova";
+                form.Controls.Find("numberTextBox", true)[0].Text = "DMS-2";
+                Assert.True(form.SaveEntity(true), form.LastError);
+            }
+            DataStore.Current = null;
+            EntityData stored = EntityData.Load(policy.Definition, policy.Partition, policy.Key);
+            Assert.Equal("DMS-2", stored.Record.GetValue("Number").Value);
+            Assert.Equal("Petrova", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("LastName").Value);
+        }
+
+        [Fact]
+        public void FindPolicyFormPicksTheInsuredPersonsPolicyByItsNumber()
+        {
+            TestStore.Reset();
+            EntityData insured = StoreInsured("Sidorova");
+            StorePolicy("5018", insured);
+            EntityData policy = StorePolicy("5017", insured);
+            using (var form = new PolicyLookup.FindPolicyForm { Entity = insured })
+            {
+                form.Controls.Find("txtFamily", true)[0].Text = "5017";
+                form.InitControls();
+                var link = (GEst.UI.LinkBox)form.Controls.Find("LastPolicyLinkBox", true)[0];
+                Assert.Equal(policy.Key, ((EntityData)link.Value).Key);
+            }
+        }
+    }
+}
