@@ -40,6 +40,9 @@ namespace VCLib.Client
 
         public EntityDefinition Definition => EntityDefinition.Get(DataName);
 
+        /// <summary>The rows of the entity that the list shows (all when null).</summary>
+        public Func<Record, bool> Condition { get; set; }
+
         /// <summary>Reads the entity's rows of the store into the grid: one column per scalar attribute.</summary>
         public void RefreshRows()
         {
@@ -51,7 +54,7 @@ namespace VCLib.Client
                     .Select(a => a.Name).Distinct().ToList();
                 foreach (string column in columns)
                     table.Columns.Add(column, typeof(string));
-                foreach (EntityData entity in DataStore.Current.Select(definition, r => true))
+                foreach (EntityData entity in DataStore.Current.Select(definition, Condition ?? (r => true)))
                     table.Rows.Add(columns.Select(c => (object)Convert.ToString(entity.Record.Get(c))).ToArray());
             }
             Grid.DataSource = table;

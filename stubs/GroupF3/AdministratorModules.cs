@@ -266,6 +266,8 @@ namespace VCLib.Client
                 output.SetResult(process, AdministratorClientMainForm.Instance.ShowForm(form, process.GetArgument("Owner") as Form, false, null, null, null, null, null));
                 process.SetCanceled(false);
             }
+            else if (HandleRowCommand(process, output))
+                process.SetCanceled(false);
         }
     }
 
@@ -291,6 +293,7 @@ namespace VCLib.Client
                 Controls.Clear();
                 Controls.Add(Rows);
                 Text = value.Caption;
+                ApplyView(value);
             }
         }
     }

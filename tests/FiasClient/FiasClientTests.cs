@@ -101,5 +101,37 @@ namespace Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void HistoryCommandOfAnAddressObjectListsItsVersions()
+        {
+            TestStore.Reset();
+            RegisterFiasPackage();
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid(), other = Guid.NewGuid();
+            foreach (var (id, prev, next) in new[] { (first, Guid.Empty, second), (second, first, Guid.Empty), (other, Guid.Empty, Guid.Empty) })
+            {
+                global::Fias.AddressObject street = global::Fias.AddressObject.CreateQuery();
+                street.AoId.Value = id;
+                street.PrevId.Value = prev;
+                street.NextId.Value = next;
+                street.Save();
+            }
+            ClientApplication.ShowForms = false;
+            new Main.MainForm();
+
+            // Реестры > ADDROBJ, the second version's row, then its "Просмотр изменений" button.
+            var menu = new MenuPresenting("");
+            ((IAdministratorClientModule)ContainersClient.Containers[0].Resolve("FIAS.AdministratorClientModule")).InitializeParameters(menu, new Hashtable());
+            Process open = ((MenuItemPresenting)CommonHelper.GetMenu(CommonHelper.GetMenu(menu, ""), "Реестры")[0]).Process;
+            var list = (ListForm)AdministratorHelper.ExecuteCommand(open).Result;
+            list.Rows.Grid.BindingContext = new BindingContext();
+            list.Rows.Grid.CurrentCell = list.Rows.Grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["AOID"].Value, second.ToString())).Cells["AOID"];
+            list.Rows.Controls.OfType<ToolStrip>().Single().Items["ShowChangesetDetails"].PerformClick();
+
+            var history = (ListForm)ClientApplication.OpenedForms.Last();
+            history.Rows.Grid.BindingContext = new BindingContext();
+            Assert.Equal(new[] { first.ToString(), second.ToString() }, history.Rows.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["AOID"].Value).OrderBy(k => k == second.ToString()));
+            Assert.Equal(first.ToString(), history.Rows.Grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["AOID"].Value, second.ToString())).Cells["PREVID"].Value);
+        }
     }
 }
