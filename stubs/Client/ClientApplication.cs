@@ -43,6 +43,10 @@ namespace VCLib.Client
         {
             if (routes.TryGetValue(command + "|" + dataName, out ClientModule module) || routes.TryGetValue(command + "|", out module))
                 return module;
+            // A route of an entity serves the entities derived from it too.
+            string baseName = dataName == null ? null : Definitions.EntityDefinition.Get(dataName)?.BaseEntity?.Name;
+            if (baseName != null && FindRoute(command, baseName) is ClientModule baseModule)
+                return baseModule;
             return Modules.FirstOrDefault(m => m.GetCommandRoutes().Concat(m.GetExtraCommandRoutes()).Any(r => r.Matches(command, dataName)));
         }
 

@@ -36,7 +36,7 @@ namespace Acts
     }
 
     [Serializable] public class ActCollection : EntityCollection { }
-    [Serializable] public class EntityList : EntityCollection { }
+    [Serializable] public partial class EntityList : EntityCollection { }
     [Serializable] public class RecordCollection : EntityCollection { }
     [Serializable] public class ObjectList : EntityCollection { }
     [Serializable] public class ChildCollection : EntityCollection { }

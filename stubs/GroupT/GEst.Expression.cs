@@ -53,7 +53,7 @@ namespace GEst.Expression
     }
 
     [Serializable]
-    internal sealed class ConstantNode : AttributeKey
+    internal sealed partial class ConstantNode : AttributeKey
     {
         private readonly object value;
 

@@ -24,7 +24,7 @@ namespace VCLib.Expressions
         public bool IsKey { get; set; }
 
         /// <summary>Whether the path is read on the tested row (the builder made from source, path and condition).</summary>
-        private bool Reaching { get; }
+        private bool Reaching { get; set; }
 
         /// <summary>Whether the path, read on the row, reaches a row of Source that meets Condition.</summary>
         private bool Reaches(object target)

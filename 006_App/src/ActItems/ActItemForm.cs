@@ -12,6 +12,9 @@ using App.Base;
 
 namespace ActItems
 {
+    using ActItem = Billing4.SchetAct;
+    using SchetAct = BillingItems.SchetActItemKeys;
+    using Condition = GEst.Expression.Condition;
 	public partial class ActItemForm : DataFormBase
 	{
 		private bool firstTime;
@@ -47,11 +50,11 @@ namespace ActItems
         public override AttributeSet GetRequiredAttributes(AttributeContext attributeEntity)
         {
             AttributeSet ac = base.GetRequiredAttributes(attributeEntity);
-            ac.AddRequiredPath(AttributePath.Create(new IAttribute[] { ActItem.Schet, SchetEntity.OwnerColumn }));
+            ac.AddRequiredPath(AttributePath.Create(new IAttribute[] { ActItem._Schet, SchetEntity.OwnerColumn }));
             return ac;
         }
 
-        public override void RefreshControlsContent()
+        public override void RefreshState()
         {
             if (firstTime)
             {
@@ -69,7 +72,7 @@ namespace ActItems
                 ffi.RefreshContent();
                 firstTime = false;
             }
-            base.RefreshControlsContent();
+            base.RefreshState();
         }
 
         private void printButton_Click(object sender, EventArgs e)

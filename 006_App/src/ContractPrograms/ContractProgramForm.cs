@@ -1,8 +1,16 @@
 namespace ContractPrograms
 {
+    using Attributes;
+    using Collections2;
+    using GEst.Expression;
+    using GEst.UI;
+    using VCLib.Client;
+    using VCLib.Entities;
+    using VCLib.Expressions;
+
     public partial class ContractProgramForm : App.Base.DataFormBase
     {
-        private bool isFirstLoad;
+        private bool isFirstLoad = true;
 
         /// <summary>
         /// Required designer variable.
@@ -50,7 +58,7 @@ namespace ContractPrograms
             return attributes;
         }
 
-        public override void OnLoad()
+        public override void OnFormLoaded()
         {
             if (isFirstLoad)
             {
@@ -80,7 +88,7 @@ namespace ContractPrograms
             {
                 CashInCertificateDbcListView2.ReadOnly = true;
             }
-            base.OnLoad();
+            base.OnFormLoaded();
         }
 
         private void ShowProgramDetails_Click(object sender, System.EventArgs e)

@@ -14,6 +14,8 @@ using App.Base;
 
 namespace Invoices
 {
+    using SchetAct = BillingItems.SchetActItem;
+    using Act = ItemAcceptance.ItemAcceptedByHand;
 	public partial class InvoiceActForm : DataFormBase
 	{
 		private System.ComponentModel.IContainer components;
@@ -36,19 +38,19 @@ namespace Invoices
             MapViewMasterObj(schetActList);
         }
 
-        public override void RefreshControlsContent()
+        public override void RefreshState()
         {
             DataSourceManager.SetReadOnly(this, SchetAct.Item.Schet.Status.Code == 5);
             toolStripButton1.Enabled = !Dbcd.IsReadOnly(this);
-            base.RefreshControlsContent();
+            base.RefreshState();
         }
 
         public override AttributeSet GetRequiredAttributes(AttributeContext attributeEntity)
         {
             AttributeSet ac = base.GetRequiredAttributes(attributeEntity);
-            ac.AddRequiredAttribute(SchetAct.Act);
-            ac.AddRequiredAttribute(SchetAct.Item);
-            ac.AddRequiredPath(AttributePath.Create(new IAttribute[] { SchetAct.Item, ActItem.Schet, SchetEntity.StatusColumn }));
+            ac.AddRequiredAttribute(SchetAct._ItemAcceptedByHand);
+            ac.AddRequiredAttribute(SchetAct._SchetAct);
+            ac.AddRequiredPath(AttributePath.Create(new IAttribute[] { SchetAct._SchetAct, ActItem.Schet, SchetEntity.StatusColumn }));
             return ac;
         }
 

@@ -145,10 +145,10 @@ namespace LpuDataForms
             RegisterControl(dbcTextBox9);
         }
 
-        public override void LoadData()
+        public override void OnFormLoaded()
         {
             dbcListView3.ColorTypes = ColorTypeProvider.GetColorTypes(DataContext);
-            base.LoadData();
+            base.OnFormLoaded();
         }
 
         private void OnUserAdded(object sender, UserAddEventArgs e)

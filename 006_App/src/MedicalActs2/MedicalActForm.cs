@@ -33,7 +33,7 @@ namespace MedicalActs2
             RegisterControl(dateOfCloseDbcDateBox);
 
             // lpu -------------------
-            lpuLinkBox.AttributePath = new AttributePath(new EntityAttribute[] { MedicalAct.LpuAttribute, Lpu.NameAttribute });
+            lpuLinkBox.AttributePath = new AttributePath(new EntityAttribute[] { MedicalAct.LpuAttribute, App.Lpus.Lpu2.NameColumn });
             RegisterControl(lpuLinkBox);
 
             countLabel.Attribute = MedicalAct.CountAttribute;
@@ -64,7 +64,7 @@ namespace MedicalActs2
             return required;
         }
 
-        public override void RefreshDisplay()
+        public override void RefreshState()
         {
             if (_viewFormLoad == true)
             {
@@ -121,7 +121,7 @@ namespace MedicalActs2
         /// </summary>
         private void InitializeComponent()
         {
-            VCLibExpression.RegisterDllAssembly(typeof(MedicalActs.MedicalActForm));
+            VCLibExpression.RegisterDllAssembly(typeof(MedicalActForm));
             this.components = new System.ComponentModel.Container();
             this.dateOfCloseDbcDateBox = new VCLibDateBox();
             this.dateRecept = new System.Windows.Forms.Label();

@@ -40,7 +40,7 @@ namespace BillingItems
             }
         }
 
-        public sealed class ItemState
+        public sealed partial class ItemState
         {
             private readonly SchetActItem item;
 

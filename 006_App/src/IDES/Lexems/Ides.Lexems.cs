@@ -2,6 +2,7 @@ using VCLib.Client;
 using GEst.Expression;
 using VCLib.Common;
 using VCLib.Entities;
+using RENVIFEN.Entities;
 
 
 namespace Ides.Lexems

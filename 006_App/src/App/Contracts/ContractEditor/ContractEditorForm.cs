@@ -133,7 +133,7 @@ namespace App.Contracts.ContractEditor
 			RegisterControl( organizationLinkBox );
 		}
 
-		public override void UpdateControlStates()
+		public override void RefreshState()
 		{
 			// A contract with no status, or with status code 0, is still open. Its dates and
 			// amounts can be edited both on the entity fields and in the boxes.
@@ -168,7 +168,7 @@ namespace App.Contracts.ContractEditor
 			
 			// Runs after the local Editable flags are set, so the base logic sees the final
 			// values.
-			base.UpdateControlStates();
+			base.RefreshState();
 		}
 		/// <summary>
 		/// Services, institution and schedule are loaded along with the contract because this form

@@ -5,6 +5,7 @@ using VCLib.Expressions;
 using VCLib.Client;
 using VCLib.Common;
 using VCLib.SDProcessing;
+using VCLib.Entities;
 
 using IDES.Entities;
 

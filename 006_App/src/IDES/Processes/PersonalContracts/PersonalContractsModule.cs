@@ -9,6 +9,8 @@ using VCLib.SDProcessing;
 
 using IDES.Entities;
 using Ui.PersonalContract;
+using VCLib.Common.Entity;
+using MainOfficeCodes = RENVIFEN.Entities.MainOfficeCodes;
 
 namespace Ides.Processes.PersonalContracts
 {

@@ -1,0 +1,10 @@
+// DataLayer proxy ahw (w7)
+
+namespace DataLayer
+{
+    public static partial class ahw
+    {
+        /// <summary>The form of an LPU group.</summary>
+        public static LpuGroupForms.LpuGroupForm ifj() => new LpuGroupForms.LpuGroupForm();
+    }
+}
