@@ -1,0 +1,53 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class DirectionFormsTests
+    {
+        /// <summary>Starts the IDES client module as the program does and the criteria module that it maps, as the main window does.</summary>
+        private static void StartCriteriaModule()
+        {
+            TestStore.Reset();
+            ServiceLocatorClient.Clear();
+            ClientApplication.ClearRoutes();
+            ClientApplication.ShowForms = false;
+            ClientModuleStarter starter = new ClientModuleStarter();
+            IdesModule module = new IdesModule(starter);
+            starter.AddModule(module);
+            module.RegisterServices();
+            module.RegisterModules();
+            ClientModule criteria = (ClientModule)System.Activator.CreateInstance(ServiceLocatorClient.GetType("IDES", "ExpertiseFiltersEditiorClientModule"), true);
+            starter.AddClientModule(criteria);
+            criteria.RegisterDictionaries(new ItemGroup("ExpertiseFiltersEditiorClientModule"), new System.Collections.Hashtable());
+        }
+
+        [Fact]
+        public void CriteriaGroupAndItsNewCriterionAreKeptThroughTheCriteriaModulesForm()
+        {
+            StartCriteriaModule();
+            Assert.Contains("COMMAND_OPEN_FORM|IDES.CRITERIA_GROUP", ClientApplication.Routes);
+            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Экспертиза", ListName = "IDES.CRITERIA_GROUP" });
+            VCLibDataForm form = list.AddRow();
+            Assert.IsType<CriteriaItems.CriteriaItemForm>(form);
+            form.InitializeBinding();
+            form.Controls.Find("errNameTextBox", true)[0].Text = "Сроки лечения";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            LinkLabel add = (LinkLabel)form.Controls.Find("addLinkLabel", true)[0];
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+
+            DataStore.Current = null;
+            EntityData group = DataStore.Current.Select(EntityDefinition.Get("IDES.CRITERIA_GROUP"), r => true).Single();
+            Assert.Equal("Сроки лечения", group.Record.Get("Name"));
+            EntityData lexem = DataStore.Current.Select(EntityDefinition.Get("IDES.CRITERIA_ITEM_LEXEM"), r => true).Single();
+            Assert.Equal(group.Key, lexem.Record.Get("CriteriaGroup"));
+        }
+    }
+}
