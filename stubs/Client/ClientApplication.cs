@@ -67,6 +67,8 @@ namespace VCLib.Client
             module?.ExecuteProcess(process, output);
             foreach (ClientModule other in Modules.ToList())
                 other.HandleStepResult(CommandStage.Command, process, output);
+            if (command == CommandRoutes.OpenForm && !process.SubProcesses.Any(p => p.Value is Form))
+                ClientManager.Present(process);
             if (module == null && process.SubProcesses.Count == 0)
                 return null;
             foreach (Process next in process.SubProcesses.ToArray())

@@ -4,7 +4,7 @@ namespace VCLib.Entities
 {
     public partial class AttributePath
     {
-        public AttributePath(Columns.ColumnKey[] path) : base(System.Array.ConvertAll(path, c => (__n311cf7ddb24ca552cab15fc6.AttributeKey)c))
+        public AttributePath(Columns.ColumnKey[] path) : base(System.Array.ConvertAll(System.Array.FindAll(path, c => c != null), c => (__n311cf7ddb24ca552cab15fc6.AttributeKey)c))
         {
         }
 

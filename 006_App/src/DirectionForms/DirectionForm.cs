@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using App.Base;
 using GEst.UI;
+using cd330cc86f484cfb86a499e51259b2a5;
 
 namespace DirectionForms
 {
@@ -354,7 +355,7 @@ namespace DirectionForms
             }
         }
 
-        public override string Description
+        public string Description
         {
             get
             {
@@ -366,7 +367,7 @@ namespace DirectionForms
             }
         }
 
-        public override void UpdateControlState()
+        public override void RefreshState()
         {
             bool readOnly = (int) DataLayer.wb.hdr(DataLayer.byx.lyw(this), DirectionFieldNames.__n354beb950a2a5e68ba50080e) == 1;
 
@@ -751,7 +752,7 @@ namespace DirectionForms
             DataLayer.SymbolSet.jub(this);
         }
 
-        protected override bool BeforeValidate()
+        public override bool ConfirmSave(bool silent)
         {
             if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)))
             {

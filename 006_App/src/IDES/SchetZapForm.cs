@@ -5,6 +5,15 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Ides;
+using System.Drawing;
+using GEst.UI;
+using VCLib.Client;
+using VCLib.Expressions;
+using VCLib.SDProcessing;
+using SchetEntity = Ides.SchetCardKeys;
+using DirectionRecord = Ides.SchetSluchCardKeys;
+using RequiredAttributes = Attributes.AttributeSet;
+using IContext = VCLib.Client.AttributeContext;
 
 public partial class SchetZapForm : FrmActionBase, IChangesTracker
 {
@@ -22,7 +31,7 @@ public partial class SchetZapForm : FrmActionBase, IChangesTracker
 	/// </summary>
 	private string _cmbSchetZap_SelectedFilterCode = "1";
 
-	private SchetEntity EditedSchet => (SchetEntity)(object)EditedObject;
+	private Billing2.Invoice EditedSchet => (Billing2.Invoice)(object)EditedObject;
 
 	public SchetZapForm()
 	{

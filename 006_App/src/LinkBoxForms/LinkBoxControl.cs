@@ -3,7 +3,7 @@ using App.Base;
 using DataLayer;
 
 namespace LinkBoxForms {
-    public class LinkBoxControl : DataFormBase
+    public partial class LinkBoxControl : DataFormBase
     {
 
         /// <summary> 

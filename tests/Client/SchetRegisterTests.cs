@@ -1,0 +1,48 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class SchetRegisterTests
+    {
+        [Fact]
+        public void TheSchetRegistersOpenFormCommandOpensTheSchetsRecordCardThatSavesAChange()
+        {
+            TestStore.Reset();
+            ServiceLocatorClient.Clear();
+            ClientApplication.ClearRoutes();
+            ClientManager.ClearPresenters();
+            ClientApplication.ShowForms = false;
+            ClientApplication.OpenedForms.Clear();
+            ClientModuleStarter starter = new ClientModuleStarter();
+            IdesModule module = new IdesModule(starter);
+            starter.AddModule(module);
+            module.RegisterServices();
+            module.RegisterModules();
+            new Ides.Forms.MainForm().BuildModuleMenus();
+            Assert.Contains(ClientApplication.Modules, m => m is Ides.Expertise.SchetExpertisePlugin);
+            ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(Ides.SchetZapForm));
+            Billing2.Invoice schet = (Billing2.Invoice)EntityData.Create("IDES.SCHET", true);
+            schet.Record.Set("NSCHET", "17");
+            schet.Record.Set("Status", 6);
+            schet.Save();
+            bg.BillingRecord zap = (bg.BillingRecord)EntityData.Create("IDES.SCHET_ZAP", true);
+            zap.Schet = schet;
+            zap.Save();
+
+            Ides.SchetZapForm form = Assert.IsType<Ides.SchetZapForm>(ClientApplication.OpenForm(schet));
+            form.InitializeBinding();
+            Control number = form.Controls.Find("_ActNumber", true).Single();
+            Assert.Equal("17", number.Text);
+            Assert.Equal(1, ((DataGridView)form.Controls.Find("Grid", true).First()).Rows.Count);
+            number.Text = "18";
+            Assert.True(form.SaveChanges());
+            Assert.Equal("18", DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single().Record.Get("NSCHET"));
+        }
+    }
+}
