@@ -3,7 +3,7 @@ namespace ServiceLocator
     public static partial class EntityFinder
     {
         /// <summary>A new entity of the data name; with initialize its defaults are set.</summary>
-        public static VCLib.Entities.EntityData Create(string dataName, bool initialize) => FiasLookup.Create(null, dataName, initialize);
+        public static VCLib.Entities.EntityData Create(string dataName, bool initialize) => Core.Holders.StoreLookup.Create(null, dataName, initialize);
 
         public static VCLib.Entities.EntityData CreateNew(string dataName, bool initialize) => Create(dataName, initialize);
 

@@ -4,15 +4,6 @@ namespace Fias.Internal.Support
     {
         /// <summary>Runs the command by kind.</summary>
         internal static object tq(System.Data.IDbCommand command, __nfc0c06f2be9ed9605f2a1225.ExecuteKind kind, System.Threading.CancellationToken token, object arguments)
-        {
-            if (command is __nfc0c06f2be9ed9605f2a1225.StoreCommand store)
-                return store.Execute(kind, token, arguments);
-            switch (kind)
-            {
-                case __nfc0c06f2be9ed9605f2a1225.ExecuteKind.Reader: return command.ExecuteReader();
-                case __nfc0c06f2be9ed9605f2a1225.ExecuteKind.Scalar: return command.ExecuteScalar();
-                default: return command.ExecuteNonQuery();
-            }
-        }
+            => ServiceLocator.CommandExecutor.Execute(command, kind, token, arguments);
     }
 }
