@@ -1,6 +1,6 @@
 // Names under which the contracts module of 006_App (helper w4) reaches the stand-ins (PLAN.md, Names):
 // the comparison operator, the attribute of a path, the list filter builder and the menu command.
-global using CompareOp = GEst.Expression.CompareOperator;
+global using CompareOp = VCLib.Expressions.CompareKind;
 global using EntityField = __n311cf7ddb24ca552cab15fc6.AttributeKey;
 global using LexemBuilder = VCLib.Expressions.LexemBuilder;
 global using CommandEntry = CommandItems.CommandItem;

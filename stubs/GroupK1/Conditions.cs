@@ -20,17 +20,6 @@ namespace GEst.Expression
         }
     }
 
-    /// <summary>How a condition compares an attribute with its value.</summary>
-    public enum CompareOperator
-    {
-        Equal,
-        NotEqual,
-        Less,
-        LessOrEqual,
-        Greater,
-        GreaterOrEqual,
-    }
-
     /// <summary>A constant value of a condition.</summary>
     [Serializable]
     public partial class ConstantValue : VCLib.Expressions.ConstantExpression
@@ -54,7 +43,7 @@ namespace GEst.Expression
     public partial class CompareCondition : VCLib.Expressions.CompareCriteria
     {
         public CompareCondition(AttributeKey attribute, AttributeKey value, CompareOperator compare)
-            : base(attribute, value, (VCLib.Expressions.CompareKind)Enum.Parse(typeof(VCLib.Expressions.CompareKind), compare.ToString()))
+            : base(attribute, value, compare)
         {
         }
     }

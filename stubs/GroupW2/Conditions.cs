@@ -5,19 +5,6 @@ using __n311cf7ddb24ca552cab15fc6;
 
 namespace GEst.Expression
 {
-    /// <summary>How a condition compares the attribute with its operand.</summary>
-    public enum CompareOperation
-    {
-        Equal,
-        NotEqual,
-        Less,
-        LessOrEqual,
-        Greater,
-        GreaterOrEqual,
-        In,
-        NotIn,
-    }
-
     /// <summary>The condition that the attribute (a path) compares with the operand as the operation says (equal where none is named).</summary>
     [Serializable]
     public partial class Condition : VCLib.Expressions.CompareCriteria
@@ -28,7 +15,7 @@ namespace GEst.Expression
         }
 
         public Condition(AttributeKey attribute, AttributeKey operand, CompareOperation operation)
-            : base(attribute, operand, (VCLib.Expressions.CompareKind)Enum.Parse(typeof(VCLib.Expressions.CompareKind), operation.ToString()))
+            : base(attribute, operand, operation)
         {
         }
     }
