@@ -10,27 +10,10 @@ namespace Tests
     [Collection("EntityModel")]
     public class AdminModulesTests
     {
-        /// <summary>Starts the IDES client module as the program does and builds the main window's modules.</summary>
-        private static Ides.Forms.MainForm StartClient()
-        {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
-            ClientApplication.ShowForms = false;
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
-            Ides.Forms.MainForm form = new Ides.Forms.MainForm();
-            form.BuildModuleMenus();
-            return form;
-        }
-
         [Fact]
         public void AMovementTypeIsKeptThroughItsModulesForm()
         {
-            Ides.Forms.MainForm window = StartClient();
+            Ides.Forms.MainForm window = TestClient.Start();
             Assert.IsType<Ides.Processes.MovementTypes.MovementTypesModule>(window.Modules["MovementConfigClientModule"]);
             ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Типы движения", ListName = "IDES.MOVEMENT_TYPE" });
             VCLibDataForm form = list.AddRow();
@@ -49,7 +32,7 @@ namespace Tests
         [Fact]
         public void TheAdministrationMenuComesUpAndOpensTheProcedureReplacements()
         {
-            Ides.Forms.MainForm window = StartClient();
+            Ides.Forms.MainForm window = TestClient.Start();
             Assert.Equal("Ides.Administration.AdministrationModule", window.Modules["AdministrationClientModule"].GetType().FullName);
             ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["AdministrationClientModule"];
             ToolStripMenuItem replace = menu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Тестирование заменяемых процедур");

@@ -10,27 +10,10 @@ namespace Tests
     [Collection("EntityModel")]
     public class ClientCoreTests
     {
-        /// <summary>Starts the IDES client module as the program does and builds the main window's modules.</summary>
-        private static Ides.Forms.MainForm StartClient()
-        {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
-            ClientApplication.ShowForms = false;
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
-            Ides.Forms.MainForm form = new Ides.Forms.MainForm();
-            form.BuildModuleMenus();
-            return form;
-        }
-
         [Fact]
         public void IdesModuleMapsTheModulesTheMainFormAndTheParameters()
         {
-            Ides.Forms.MainForm form = StartClient();
+            Ides.Forms.MainForm form = TestClient.Start();
             Assert.Equal("Ides.Dictionaries.DictionariesModule", ServiceLocatorClient.GetType("IDES", "DictionariesClientModule").FullName);
             Assert.Equal(typeof(Ides.Forms.MainForm), ServiceLocatorClient.GetType("VCLib", "MainForm"));
             Assert.Equal(typeof(MainFormParameters), ServiceLocatorClient.GetType("VCLib", "ParametersHolder"));
@@ -42,7 +25,7 @@ namespace Tests
         [Fact]
         public void OpenListAndOpenFormReachTheCountryFormWhichSavesTheRow()
         {
-            StartClient();
+            TestClient.Start();
             ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Страны", ListName = "IDES.COUNTRY" });
             VCLibDataForm form = list.AddRow();
             Assert.IsType<CountryForm>(form);

@@ -10,27 +10,10 @@ namespace Tests
     [Collection("EntityModel")]
     public class ContractFormsTests
     {
-        /// <summary>Starts the IDES client module as the program does and builds the main window's module menus.</summary>
-        private static Ides.Forms.MainForm StartClient()
-        {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
-            ClientApplication.ShowForms = false;
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
-            Ides.Forms.MainForm form = new Ides.Forms.MainForm();
-            form.BuildModuleMenus();
-            return form;
-        }
-
         [Fact]
         public void ContractsMenuOpensTheListOfDmsContracts()
         {
-            Ides.Forms.MainForm window = StartClient();
+            Ides.Forms.MainForm window = TestClient.Start();
             Assert.IsType<Ides.Contracts.ContractCommands>(window.Modules["JurContractClientModule"]);
             ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"];
             ToolStripItem contracts = menu.DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ДМС");
@@ -44,7 +27,7 @@ namespace Tests
         [Fact]
         public void NewDmsContractIsSavedWithItsLegalEntityContract()
         {
-            StartClient();
+            TestClient.Start();
             ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Договора ДМС", ListName = "IDES.CONTRACT_SUBJECT" });
             VCLibDataForm form = list.AddRow();
             Assert.IsType<Ides.Contracts.ContractSubjectForm>(form);

@@ -10,21 +10,6 @@ namespace Tests
     [Collection("EntityModel")]
     public class DictionaryFormsTests
     {
-        /// <summary>Starts the IDES client module as the program does and builds the main window's modules.</summary>
-        private static void StartClient()
-        {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
-            ClientApplication.ShowForms = false;
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
-            new Ides.Forms.MainForm().BuildModuleMenus();
-        }
-
         private static EntityData SaveRow(string dataName, string name, object parentKey = null)
         {
             EntityData row = EntityData.Create(dataName, true);
@@ -38,7 +23,7 @@ namespace Tests
         [Fact]
         public void TheContractorListIsATreeThatShowsAChildUnderItsParent()
         {
-            StartClient();
+            TestClient.Start();
             EntityData holding = SaveRow("IDES.CONTRACTOR", "Холдинг");
             SaveRow("IDES.CONTRACTOR", "Филиал", holding.Key);
             SaveRow("IDES.CONTRACTOR", "Аптека");
@@ -62,7 +47,7 @@ namespace Tests
         [Fact]
         public void TheLpuListShowsItsPageWithTheLpus()
         {
-            StartClient();
+            TestClient.Start();
             foreach (string name in new[] { "Поликлиника 1", "Больница 2" })
             {
                 EntityData lpu = EntityData.Create("IDES.LPU", true);

@@ -13,15 +13,7 @@ namespace Tests
         /// <summary>Starts the IDES client module as the program does and the criteria module that it maps, as the main window does.</summary>
         private static void StartCriteriaModule()
         {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
-            ClientApplication.ShowForms = false;
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
+            ClientModuleStarter starter = TestClient.StartModules();
             ClientModule criteria = (ClientModule)System.Activator.CreateInstance(ServiceLocatorClient.GetType("IDES", "ExpertiseFiltersEditiorClientModule"), true);
             starter.AddClientModule(criteria);
             criteria.RegisterDictionaries(new ItemGroup("ExpertiseFiltersEditiorClientModule"), new System.Collections.Hashtable());

@@ -15,16 +15,7 @@ namespace Tests
         /// <summary>Starts the client's modules as the program does, with the user bound to a stored LPU and insurer.</summary>
         private static Ides.Forms.MainForm StartClientOfLpu()
         {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
-            ClientApplication.ShowForms = false;
-            ClientApplication.OpenedForms.Clear();
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
+            TestClient.StartModules();
             EntityData lpu = EntityData.Create("IDES.LPU", true);
             lpu.Record.Set("Code", " 0101 ");
             lpu.Record.Set("Name", "Поликлиника 1");

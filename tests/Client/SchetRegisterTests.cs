@@ -13,18 +13,8 @@ namespace Tests
         [Fact]
         public void TheSchetRegistersOpenFormCommandOpensTheSchetsRecordCardThatSavesAChange()
         {
-            TestStore.Reset();
-            ServiceLocatorClient.Clear();
-            ClientApplication.ClearRoutes();
             ClientManager.ClearPresenters();
-            ClientApplication.ShowForms = false;
-            ClientApplication.OpenedForms.Clear();
-            ClientModuleStarter starter = new ClientModuleStarter();
-            IdesModule module = new IdesModule(starter);
-            starter.AddModule(module);
-            module.RegisterServices();
-            module.RegisterModules();
-            new Ides.Forms.MainForm().BuildModuleMenus();
+            TestClient.Start();
             Assert.Contains(ClientApplication.Modules, m => m is Ides.Expertise.SchetExpertisePlugin);
             ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(Ides.SchetZapForm));
             Billing2.Invoice schet = (Billing2.Invoice)EntityData.Create("IDES.SCHET", true);
