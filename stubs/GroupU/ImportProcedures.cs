@@ -4,7 +4,8 @@
 // SUMV, DATE_2 ...).
 using System;
 using System.Collections;
-using System.Data;
+using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using Definitions;
 using VCLib.Entities;
@@ -21,7 +22,7 @@ namespace VCLib.Server
             Register("sp_LoadDBFSchet", values =>
             {
                 object schet = KeyOf(values["@Schet"]);
-                foreach (DataRow row in Staged("DMS_SCHET").Rows)
+                foreach (Record row in Staged("DMS_SCHET"))
                 {
                     EntityData zap = Load("IDES.SCHET_ZAP", row, ("Schet", schet));
                     Load("IDES.SCHET_SLUCH", row, ("Schet", schet), ("SchetZap", zap.Key));
@@ -32,35 +33,22 @@ namespace VCLib.Server
         /// <summary>The key of the entity that a Guid names (IdValue.ToGuid the other way).</summary>
         private static object KeyOf(object id) => id is Guid guid ? (object)BitConverter.ToInt64(guid.ToByteArray(), 0) : id;
 
-        private static DataTable Staged(string table)
+        /// <summary>The rows that the converter staged in the table of schema idb (none where it staged none).</summary>
+        private static IEnumerable<Record> Staged(string table)
         {
-            var rows = new DataTable();
             EntityDefinition staged = EntityModel.Current.Find("idb." + table);
-            if (staged == null)
-                return rows;
-            foreach (object key in DataStore.Current.Keys(staged, null))
-            {
-                Record record = DataStore.Current.Read(staged, key);
-                DataRow row = rows.NewRow();
-                foreach (var attribute in staged.Attributes)
-                {
-                    if (!rows.Columns.Contains(attribute.Name))
-                        rows.Columns.Add(attribute.Name, typeof(object));
-                    row[attribute.Name] = record.Get(attribute.Name) ?? DBNull.Value;
-                }
-                rows.Rows.Add(row);
-            }
-            return rows;
+            return staged == null ? new Record[0] : DataStore.Current.Keys(staged, null).Select(key => DataStore.Current.Read(staged, key));
         }
 
-        private static EntityData Load(string dataName, DataRow row, params (string Column, object Value)[] links)
+        private static EntityData Load(string dataName, Record row, params (string Column, object Value)[] links)
         {
             EntityData entity = EntityData.Create(dataName, true);
-            foreach (DataColumn column in row.Table.Columns)
+            foreach (var column in row.Definition.Attributes)
             {
-                var attribute = entity.Definition.GetAttribute(column.ColumnName);
-                if (attribute != null && attribute != entity.Definition.KeyAttribute && row[column] != DBNull.Value && attribute.ValueType != typeof(ReferenceValue))
-                    entity.Record.Set(attribute.Name, Typed(row[column], attribute.ValueType));
+                var attribute = entity.Definition.GetAttribute(column.Name);
+                object value = row.Get(column.Name);
+                if (attribute != null && attribute != entity.Definition.KeyAttribute && value != null && attribute.ValueType != typeof(ReferenceValue))
+                    entity.Record.Set(attribute.Name, Typed(value, attribute.ValueType));
             }
             foreach (var (column, value) in links)
                 entity.Record.Set(column, value);
