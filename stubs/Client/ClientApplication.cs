@@ -56,7 +56,8 @@ namespace VCLib.Client
 
         /// <summary>
         /// Runs a command process: ExecuteProcess of the module that routes it, then the step handler
-        /// of every started module; the forms they queued (COMMAND_OPEN_FORM processes) are shown.
+        /// of every started module; the forms they queued (COMMAND_OPEN_FORM processes) are shown, each in the
+        /// context the module gave the process ("Context").
         /// Null when no module routes or handles the command.
         /// </summary>
         public static Process RunCommand(string command, string dataName, object argument)
@@ -65,6 +66,9 @@ namespace VCLib.Client
             ClientModule module = FindRoute(command, dataName);
             ProcessOutput output = new ProcessOutput();
             module?.ExecuteProcess(process, output);
+            foreach (Process next in process.SubProcesses)
+                if (next.Value is VCLibDataForm opened && opened.ContextName == null && process["Context"] is string context)
+                    opened.ContextName = context;
             foreach (ClientModule other in Modules.ToList())
                 other.HandleStepResult(CommandStage.Command, process, output);
             if (command == CommandRoutes.OpenForm && !process.SubProcesses.Any(p => p.Value is Form))
@@ -78,8 +82,8 @@ namespace VCLib.Client
 
         /// <summary>
         /// Runs a process that the client itself serves: COMMAND_OPEN_LIST of a dictionary item,
-        /// COMMAND_OPEN_FORM of a form (shown) or of an entity (its form through the routes);
-        /// any other process is a command routed to a module.
+        /// COMMAND_OPEN_FORM of a form (shown) or of an entity (its form through the routes), SaveEntity
+        /// of an entity (saved); any other process is a command routed to a module.
         /// </summary>
         public static void RunProcess(Process process)
         {
@@ -89,6 +93,8 @@ namespace VCLib.Client
                 ShowForm(form);
             else if (process.Name == CommandRoutes.OpenForm && process.Value is EntityData entity)
                 OpenForm(entity);
+            else if (process.Name == "SaveEntity" && process.Value is EntityData saved)
+                saved.Save();
             else
                 RunCommand(process.Name, (process.Value as EntityData)?.DataName, process.Value);
         }

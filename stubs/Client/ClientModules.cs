@@ -106,7 +106,9 @@ namespace VCLib.Client
             DataName = dataName;
         }
 
-        public bool Matches(string commandName, string dataName) => CommandName == commandName && (DataName == null || DataName == dataName);
+        /// <summary>Whether the route serves the command for the entity (its data name under any schema: RENVIFEN.X is IDES.X).</summary>
+        public bool Matches(string commandName, string dataName) => CommandName == commandName && (DataName == null || DataName == dataName
+            || (dataName != null && Definitions.EntityDefinition.Get(DataName) is Definitions.EntityDefinition entity && entity == Definitions.EntityDefinition.Get(dataName)));
 
         public override string ToString() => CommandName + " " + DataName;
     }

@@ -133,7 +133,10 @@ namespace GEst.UI
                 return;
             VCLib.Client.SelectedGroup chosen = VCLib.Client.ClientApplication.SelectObjects(new VCLib.Client.DictionaryItem { ListName = TargetName, DisplayName = TargetName }, true);
             if (chosen != null && chosen.Count > 0)
+            {
                 BoundValue = chosen[0];
+                OnValueChosen();
+            }
         }
 
         /// <summary>The text shown instead of the referenced entity's.</summary>

@@ -107,6 +107,8 @@ namespace VCLib.Client
         Toolbar,
         GridRightButtonMenu,
         Query,
+        /// <summary>A folder (list) of rows: the list's commands.</summary>
+        Folder = List,
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ using VCLib.Entities;
 
 namespace VCLib.Client
 {
-    public partial class VCLibDataForm : Form
+    public partial class VCLibDataForm : GEst.UI.BaseForm
     {
         private readonly List<Control> boundControls = new List<Control>();
         private bool initialized;
@@ -133,11 +133,11 @@ namespace VCLib.Client
         {
             errorProvider.Clear();
             LastError = null;
-            if (!ConfirmSave(silent))
-                return false;
             try
             {
                 WriteValues();
+                if (!ConfirmSave(silent))
+                    return false;
                 Save();
                 Entity?.Save();
                 if (Entity != null)

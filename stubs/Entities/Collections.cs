@@ -22,7 +22,7 @@ namespace Acts
             {
                 if (Record.Key == null || Attribute.BackReference == null)
                     return new List<EntityData>();
-                return Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key));
+                return Ordered(Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key)));
             }
         }
 

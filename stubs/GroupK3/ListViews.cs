@@ -112,6 +112,11 @@ namespace GEst.UI
 
         private void OnAddClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (UserAdd != null)
+            {
+                AddUserRows();
+                return;
+            }
             if (!(Rows is Acts.EntityCollection collection))
                 return;
             EntityData item = EntityData.Create(collection.ItemDefinition.Name, true);

@@ -18,9 +18,6 @@ namespace VCLib.Client
         /// <summary>The form's caption as the form gives it (its text by default).</summary>
         public virtual string Title => Text;
 
-        /// <summary>Whether the form's values were changed since they were last shown or saved.</summary>
-        protected bool _IsDirty;
-
         /// <summary>Raised when the form was given another entity.</summary>
         public event System.EventHandler EntityChanged;
 

@@ -70,7 +70,7 @@ namespace GEst.UI
     }
 
     /// <summary>The link box under its other name.</summary>
-    public partial class LinkBox : VCLibLinkBox
+    public partial class LinkBox : DbcLinkBox2
     {
     }
 }

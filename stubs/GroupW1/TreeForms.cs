@@ -169,6 +169,8 @@ namespace GEst.UI
     {
         Open,
         Closed,
+        Exclusive = Open,
+        Inclusive = Closed,
     }
 
     /// <summary>The condition that a row's tree level lies between the bounds.</summary>

@@ -443,6 +443,6 @@ namespace ActCatalog
     public partial class CodeValue
     {
         /// <summary>The code as a number.</summary>
-        public int Code => System.Convert.ToInt32(Value ?? 0);
+        public int Code { get => System.Convert.ToInt32(Value ?? 0); set => Value = value; }
     }
 }

@@ -49,7 +49,7 @@ namespace GEst.UI
         public string PrefixDataTip { get; set; }
 
         /// <summary>The condition the shown rows must meet.</summary>
-        public VCLib.Expressions.FilterCondition Filter { get; private set; }
+        public VCLib.Expressions.FilterCondition Filter { get; set; }
 
         public void SetFilter(VCLib.Expressions.FilterCondition filter) => Filter = filter;
     }

@@ -56,8 +56,8 @@ namespace cd330cc86f484cfb86a499e51259b2a5
 {
     public partial class DirectionFieldNames
     {
-        /// <summary>The link of the contract unit with the LPU contract the direction goes under.</summary>
-        public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __n9a1230aaab014c876d372d6b = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("ContractSubjectLinkLpuContract");
+        /// <summary>The link of the contract unit with the LPU contract the direction was actually served under.</summary>
+        public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __n9a1230aaab014c876d372d6b = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("RealCSLpuContract");
         /// <summary>The LPU the direction sends to.</summary>
         public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e f136fd67c3e9414dbe93fcc77b23babc = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("Lpu");
         /// <summary>The policy of the insured person the direction is for (the model has no insured attribute on a direction).</summary>

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using VCLib.Entities;
-using IdesClient2;
+using SchetModule = Ides.Client.Billing.SchetCreationModule;
 using __ne225b5f44556b7c99bcb4a27;
-using __n799251cb9052bd1c2a4a0346;
-using __n1a68225687350a0b83e0f256;
+using Attributes;
+using VCLib.Client;
 using __n73371b1cb23c9ca966f34be8;
 using f787b02aa3d84b85a62b2f6e924ab589;
 using __nd650ac0f59ffd6aeed0c9fde;
@@ -137,7 +137,7 @@ namespace AccountRegistry
                                 SchetEntity.OwnerColumn}));
             return attributes;
         }
-        public override void UpdateControlStates()
+        public override void RefreshState()
         {
             this.SetReadOnly(!(this.Entity.Status.Code == 1));
             this.sendButton.Enabled = this.Entity.Status.Code == 1 || this.Entity.Status.Code == 2 && (SchetModule.canSendSchet || VCLib.Client.Security.SecurityContext.IsFundUser());
@@ -146,7 +146,7 @@ namespace AccountRegistry
             else if (this.Entity.Status.Code == 2)
             { this.sendButton.Text = string.Format("Направить на проверку в ТФОМС"); }
             this.actButton.Enabled = this.Entity.Act != null;
-            base.UpdateControlStates();
+            base.RefreshState();
         }
         /// <summary>
         /// Срабатывает при выполнении операции

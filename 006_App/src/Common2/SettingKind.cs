@@ -6,6 +6,7 @@ namespace Common2
     public enum SettingKind
     {
         Disabled = 1,
-        Enabled = 2
+        Enabled = 2,
+        Top = 3
     }
 }

@@ -17,6 +17,8 @@ using GEst.Expression;
 
 using App.Base;
 using App.Views.SumSettings;
+using ContractProgram = global::Insurance.ContractPrograms.ContractProgram;
+using LpuContract = global::Lpu.Contracts.LpuContract;
 
 namespace ContractPrograms2
 {
@@ -155,7 +157,7 @@ namespace ContractPrograms2
             return attr;
         }
 
-        public override void RefreshControls()
+        public override void RefreshState()
         {
             if (firstInit)
             {
@@ -213,7 +215,7 @@ namespace ContractPrograms2
                 firstInit = false;
             }
 
-            base.RefreshControls();
+            base.RefreshState();
             // The add-to-group checkbox is only usable once the tree holds at least one program.
             this.cbAddToSelectedGroup.Enabled = this.treePrograms.Items.Count > 0;
         }

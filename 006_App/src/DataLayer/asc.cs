@@ -4,6 +4,6 @@ namespace DataLayer
 {
     public static partial class asc
     {
-        public static global::Ides.Directions.MassDirectionForm jdl() => new global::Ides.Directions.MassDirectionForm();
+        public static global::PolicyForms.PolicySelectionForm jdl() => new global::PolicyForms.PolicySelectionForm();
     }
 }

@@ -7,6 +7,6 @@ namespace DataLayer
     public static partial class avq
     {
         /// <summary>Registers the bound control with the form.</summary>
-        public static void jkw(VCLibDataForm form, Control control) => form.RegisterControl(control);
+        public static void jkw(VCLibDataForm form, object control) => form.RegisterControl((Control)control);
     }
 }

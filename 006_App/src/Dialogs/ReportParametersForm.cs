@@ -6,7 +6,7 @@ using DataLayer;
 
 namespace Dialogs
 {
-    public class ReportParametersForm : App.Base.DataFormBase
+    public partial class ReportParametersForm : App.Base.DataFormBase
     {
         private IContainer components;
         private DbcTextBox txtCodeOrg_FM;
@@ -60,7 +60,7 @@ namespace Dialogs
             avq.jkw(this, pdif_Sex);
        }
 
-        public override void RefreshControlStates()
+        public override void RefreshState()
         {
             // Fields unlock when the state is empty or its flags are zero; any set flag locks the
             // date and text fields below.

@@ -5,6 +5,12 @@ using System.Windows.Forms;
 using App.Base;
 using GEst.UI;
 using cd330cc86f484cfb86a499e51259b2a5;
+using __na535f75d02a70d004da02477;
+using fc3d8eb7b61c41b583fdaa1027ada889;
+using __n88e24e69242c0a6ee16d769a;
+using InsurancePolicy = RENVIFEN.Entities.InsurancePolicy;
+using ContractModel = RENVIFEN.Entities.ContractModel;
+using ProcessContext = VCLib.Common.ProcessContext;
 
 namespace DirectionForms
 {
@@ -342,12 +348,12 @@ namespace DirectionForms
                 DirectionFieldNames.__n9a1230aaab014c876d372d6b);
             DataLayer.avq.jkw(this, secondServiceLinkBox);
 
-            if (!Renvifen.Directions.DirectionsModule.ddz)
+            if (!Ides.Directions.DirectionsModule.ddz)
             {
                 DataLayer.Singleton093.d943855f71e24706ae77223332193c03(DataLayer.bpg.leg(buttonsPanel), addButton);
                 DataLayer.Singleton238.ldn(buttonsPanel, editButton, 2);
             }
-            if (!Renvifen.Directions.DirectionsModule.ddy)
+            if (!Ides.Directions.DirectionsModule.ddy)
             {
                 DataLayer.Singleton093.d943855f71e24706ae77223332193c03(DataLayer.bpg.leg(buttonsPanel), editButton);
                 DataLayer.Singleton238.ldo(buttonsPanel, addButton, 0);
@@ -819,7 +825,7 @@ namespace DirectionForms
             }
             DataLayer.RoundingMode.ixf(a9a47747cf9444d2af26b4b9ca3ac15a.__nbdfbed54ecf9e693388894e7.c8ddf26115594ed48935fa314d6ff2d5<DirectionFieldNames>(DataLayer.byx.lyw(this),
                     (b5fad243028b4cec8f1bc19443525c86.__nafd4a0b32b9336386f73931d)null),
-                "order", true, PolicyClient.PolicyModule.b64977ce863c4d8eaec1d985a545e9a5, null);
+                "order", true, PolicyForms.PolicyModule.b64977ce863c4d8eaec1d985a545e9a5, null);
         }
 
         private void OnPrintRvlActClick(object e, System.EventArgs f)
@@ -835,7 +841,7 @@ namespace DirectionForms
             }
             DataLayer.RoundingMode.ixf(a9a47747cf9444d2af26b4b9ca3ac15a.__nbdfbed54ecf9e693388894e7.c8ddf26115594ed48935fa314d6ff2d5<DirectionFieldNames>(DataLayer.byx.lyw(this),
                     (b5fad243028b4cec8f1bc19443525c86.__nafd4a0b32b9336386f73931d)null),
-                "RvlAct", true, PolicyClient.PolicyModule.b64977ce863c4d8eaec1d985a545e9a5, null);
+                "RvlAct", true, PolicyForms.PolicyModule.b64977ce863c4d8eaec1d985a545e9a5, null);
         }
 
         private void OnAddServicesLinkClicked(object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs f)

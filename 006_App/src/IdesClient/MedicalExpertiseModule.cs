@@ -6,10 +6,16 @@ using System.Windows.Forms;
 using VCLib.Common;
 using VCLib.Common.Collections;
 using Domain;
+using VCLib.Client;
 
 
 namespace IdesClient
 {
+	using MedicalExpertise = global::MedicalExpertiseModels.MedicalExpertise2;
+	using Application = global::VCLib.Client.ClientApplication;
+	using UserRights = global::RENVIFEN.Entities.UserRights;
+	using Organization = global::Insurance5.UserRecord;
+	using Patient = global::bg.BillingRecord;
 	internal partial class MedicalExpertiseModule : ClientModule, ICommandHandler
 	{
 		public static bool IsModuleEnabled()
@@ -199,7 +205,7 @@ namespace IdesClient
 					bool archive = p.GetProcessID() == "DoArchive";
 					if (c is MedicalExpertise || c is MedicalRequest || c is MedicalAct)
 					{
-						c["IsArchive"] = archive;
+						c["IsArchive"].Value = archive;
 						p.SetContinue(false);
 						p.AddSubProcess(RecordProcesses.Save(c));
 						return;
@@ -512,9 +518,9 @@ namespace IdesClient
 
 						foreach (Violation violation in mreq.Violations)
 						{
-							if (p.GetProcessID() != "printMedicalPersonReport" || !violation.IsMee.IsNull() && violation.IsMee.AsBool())
+							if (p.GetProcessID() != "printMedicalPersonReport" || !violation.IsMee.IsNull && violation.IsMee.AsBool())
 							{
-								if (p.GetProcessID() != "printExpertReport" || !violation.IsEkmp.IsNull() && violation.IsEkmp.AsBool())
+								if (p.GetProcessID() != "printExpertReport" || !violation.IsEkmp.IsNull && violation.IsEkmp.AsBool())
 								{
 									string btn = (violation.PatientCase.CareCondition.ToString() == "1" || violation.PatientCase.CareCondition.ToString() == "2") ? "STAC" : "POLY";
 									Patient person = violation.PatientCase.Patient;
@@ -626,7 +632,7 @@ namespace IdesClient
 				}
 				else
 				{
-					object isArchive = data["IsArchive"];
+					object isArchive = data["IsArchive"].Value;
 					if (isArchive == null || isArchive is bool && !(bool)isArchive)
 					{
 						if (data is MedicalAct)

@@ -8,6 +8,15 @@ using IDES.Entities;
 
 namespace PolicyForms
 {
+    using Policy = global::Policies.Policy2;
+    using DirectionGroup = global::MassDirections.MassDirection;
+    using DirectionFieldNames = global::cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames;
+    using RecordFields = global::fc3d8eb7b61c41b583fdaa1027ada889.RecordFields;
+    using Patient = global::Insurance2.Insured;
+    using LexemCodes = global::__na535f75d02a70d004da02477.LexemCodes;
+    using PersonalSum = global::PersonalSums.PersonalSumProgram;
+    using ContractSubjectLink = global::ContractSubjectLinks.ContractSubjectLinkLpuContract;
+    using LpuContract = global::Lpu.Contracts.LpuContract;
     public partial class PolicySelectionForm : DataFormBase
     {
         private System.ComponentModel.IContainer components;
@@ -120,7 +129,7 @@ namespace PolicyForms
             return result;
         }
 
-        public override void HandleActivated()
+        public override void OnFormLoaded()
         {
             if (this.firstActivation)
             {
@@ -132,7 +141,7 @@ namespace PolicyForms
                 this.firstActivation = false;
             }
 
-            base.HandleActivated();
+            base.OnFormLoaded();
         }
 
         private void directionsListView_UserAdd(System.Object sender, UserAddEventArgs e)

@@ -5,6 +5,8 @@ namespace PriceImport
     using System.Collections.Generic;
     using System.IO;
     using System.Windows.Forms;
+    using Path = GEst.Expression.Path;
+    using ProcessContext = global::MedicalServices.MedicalServiceGroup;
 
     public partial class LpuContractControl : DataFormBase, VCLib.SDProcessing.ISDTrackableControl
     {
@@ -57,7 +59,7 @@ namespace PriceImport
             tblContractorServices.Refresh();
         }
 
-        public override void UpdateControlState()
+        public override void RefreshState()
         {
             tblServices.DataView.Reload(false, false);
             lblEarmarked.Visible = false;
@@ -68,7 +70,7 @@ namespace PriceImport
                     lblEarmarked.Visible = true;
                 }
             }
-            base.UpdateControlState();
+            base.RefreshState();
         }
 
         private void linkImportPrice_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -67,7 +67,7 @@ namespace Selection
             base.Dispose(disposing);
         }
 
-        public override void InitializeState()
+        public override void RefreshState()
         {
             //проверим состояние доступа к шаблону
             if (!this.Setup.CheckTemplateAccess(false))
@@ -75,7 +75,7 @@ namespace Selection
                 this.TemplateTextBox.ReadOnly = true;
                 this.ClearTemplateButton.Enabled = false;
             }
-            base.InitializeState();
+            base.RefreshState();
         }
     }
 }

@@ -95,7 +95,7 @@ namespace Settings2
         /// <summary>
         /// The base refresh runs before the tab rebuild, so the tabs see the updated state.
         /// </summary>
-        public override void RefreshTabStates()
+        public override void RefreshState()
         {
             Singleton315.jqj(this);
             Singleton403.ef500c29c6b24b26b9adbf899ee9deca(this);

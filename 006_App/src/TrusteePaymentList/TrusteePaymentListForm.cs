@@ -77,7 +77,7 @@ namespace TrusteePaymentList
             if (selected != null)
             {
                 TrusteeRecord copy = (TrusteeRecord)selected.Clone();
-                PaymentRecord payment = (PaymentRecord)copy.Payments.AddNew();
+                PaymentRecord payment = (PaymentRecord)copy.Payments().AddNew();
                 payment.PaymentListId = PaymentList.Header.Id;
                 if (!string.IsNullOrEmpty(copy.AccountNumber))
                 {

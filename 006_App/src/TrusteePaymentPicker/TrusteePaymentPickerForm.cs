@@ -52,7 +52,7 @@ namespace TrusteePaymentPicker
         {
             if (_firstRefresh)
             {
-                if (!Trustee.IsNew)
+                if (!Trustee.IsNew())
                 {
                     DateBox.ReadOnly = true;
                     AmountNumBox.ReadOnly = true;
@@ -73,7 +73,7 @@ namespace TrusteePaymentPicker
         {
             TrusteeRecord copy = (TrusteeRecord)Trustee.Clone();
             TrusteePayment payment = (TrusteePayment)DataHelper.GetEntityByNavigationPath(copy.Parent, "RENVIFEN.TRUSTEE_PAYMENT", true);
-            copy.Payments.Add(payment);
+            copy.Payments().Add(payment);
             if (EntityEditor.Edit(payment, true, ViewMode, this, TrusteeRecord.PaymentsProperty.Name) != null)
             {
                 Trustee.ApplyChanges(copy, null);

@@ -17,7 +17,7 @@ namespace Contractors3 {
 	/// Объект данных "CONTRACTOR_INFO"
 	/// </summary>
     [Serializable()]
-    public class ContractorInfoEntity : PersistentObject
+    public partial class ContractorInfoEntity : PersistentObject
     {
 		#region Поля класса
         

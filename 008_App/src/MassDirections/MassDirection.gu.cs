@@ -10,7 +10,7 @@ namespace MassDirections
         public Flags.BoolValue Execute => (Flags.BoolValue)Record.GetValue("Execute");
 
         /// <summary>The referrals of the mass referral.</summary>
-        public System.Collections.Generic.IEnumerable<VCLib.Entities.EntityData> Directions => GetDirections();
+        public Acts.EntityList Directions => GetDirections();
 
         [System.NonSerialized] private VCLib.Server.ColumnList columns;
 

@@ -1,8 +1,8 @@
 using System.Collections;
-using RaldaVia.Entities;
-using RaldaVia.Expressions;
-using RaldaVia.Client;
-using RaldaVia.Common;
+using VCLib.Entities;
+using VCLib.Expressions;
+using VCLib.Client;
+using VCLib.Common;
 
 namespace App.Modules
 {
@@ -17,11 +17,11 @@ namespace App.Modules
 		/// <summary>
 		/// Both handlers are intentionally empty.
 		/// </summary>
-		public override void HandleMessage(Message e, System.Collections.Hashtable f)
+		public override void RegisterDictionaries(ItemGroup e, System.Collections.Hashtable f)
 		{
 		}
 
-		public override void HandleProcessOutput(RaldaVia.Common.Process e, RaldaVia.Common.ProcessOutput f)
+		public override void ExecuteProcess(RaldaVia.Common.Process e, RaldaVia.Common.ProcessOutput f)
 		{
 		}
 	}

@@ -55,9 +55,9 @@ namespace App.Programs
             _listViewEmployees.DetailListView = _listViewProgramInfo;
         }
 
-        public override void OpenedParentObjectChanged()
+        public override void RefreshState()
         {
-            base.OpenedParentObjectChanged();
+            base.RefreshState();
             this.UpdateProgramGroups();
         }
 

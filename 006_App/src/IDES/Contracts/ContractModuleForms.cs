@@ -120,20 +120,14 @@ namespace Ides.Contracts
         }
     }
 
-    /// <summary>Payment schedule of an agreement (IDES.PAYMENT_SCHEDULE).</summary>
-    public class PaymentScheduleForm : DictionaryForm
+    /// <summary>Payment schedule of an agreement (IDES.PAYMENT_SCHEDULE): the project's list of its payments (TrusteePaymentListForm).</summary>
+    public class PaymentScheduleForm : TrusteePaymentList.TrusteePaymentListForm
     {
-        public PaymentScheduleForm() : base("Agreement", "MakeDate")
-        {
-        }
     }
 
-    /// <summary>Scheduled payment (IDES.SCHEDULED_PAYMENT).</summary>
-    public class ScheduledPaymentForm : DictionaryForm
+    /// <summary>Scheduled payment (IDES.SCHEDULED_PAYMENT): the project's card of it and its trustee payments (TrusteePaymentPickerForm).</summary>
+    public class ScheduledPaymentForm : TrusteePaymentPicker.TrusteePaymentPickerForm
     {
-        public ScheduledPaymentForm() : base("PaymentSchedule", "Date", "Amount")
-        {
-        }
     }
 
     /// <summary>Contract with an LPU (IDES.LPU_CONTRACT).</summary>

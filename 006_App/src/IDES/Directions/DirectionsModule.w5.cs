@@ -7,10 +7,10 @@ namespace Ides.Directions
         private bool dea;
 
         /// <summary>PrintOrder: the order is printed.</summary>
-        private bool ddy;
+        internal static bool ddy;
 
         /// <summary>PrintActRVL: the act is printed.</summary>
-        private bool ddz;
+        internal static bool ddz;
 
         /// <summary>DirectionsEditor: a stored direction opens for editing (else it only shows).</summary>
         private bool deb;

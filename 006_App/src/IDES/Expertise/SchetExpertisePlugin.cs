@@ -10,7 +10,7 @@ using IDES.Entities;
 namespace Ides.Expertise
 {
 	using CommandContext = VCLib.Entities.EntityData;
-	public class SchetExpertisePlugin : ModuleBase, ICommandProvider
+	public partial class SchetExpertisePlugin : ModuleBase, ICommandProvider
 	{
 		public static bool IsSchetModuleLoaded()
 		{

@@ -111,14 +111,14 @@ namespace Treatment.ManualAdjustment
         /// When the flag is true it only defers to the base check, so the range checks and saves
         /// are skipped.
         /// </summary>
-        public override bool ValidateCorrection(bool e)
+        public override bool ConfirmSave(bool e)
         {           
             if (e)
-                return base.ValidateCorrection(e);
+                return base.ConfirmSave(e);
 
             // The amount and cost checks run only after the base validation passes. A false result
             // from the base skips every save below.
-            if (base.ValidateCorrection(e))
+            if (base.ConfirmSave(e))
             {
                 Domain.Violation oneCSetting = (Domain.Violation)this.GetRow();
 

@@ -2,6 +2,9 @@ using System;
 using System.Windows.Forms;
 using GEst.Expression;
 using InsuredSearch;
+using Person = Policies.Policy2;
+using LexemCodes = App.ContractSubjects.ContractSubjectUnit;
+using PostalAddress = AddressModel.AddressEntity;
 
 namespace Ui.Address
 {

@@ -3,6 +3,10 @@ using System.Windows.Forms;
 using GEst.Expression;
 using Ides.Directions;
 using PolicyLookup;
+using cd330cc86f484cfb86a499e51259b2a5;
+using Person = Policies.Policy2;
+using LexemCodes = App.ContractSubjects.ContractSubjectUnit;
+using InsurancePolicy = Contracts.Subjects.ContractSubject;
 
 namespace Ui.Direction
 {

@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using GEst.Expression;
 using Ides.Ui.Editing;
 using PolicyLookup;
+using Person = Policies.Policy2;
+using MainOfficeCodes = PersonalContracts.PersonalContract;
+using LexemCodes = App.ContractSubjects.ContractSubjectUnit;
 
 namespace Ui.PersonalContract
 {

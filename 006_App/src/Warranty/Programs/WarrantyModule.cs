@@ -13,6 +13,11 @@ using VCLib.WinForms.Controls;
 #endregion
 
 namespace Warranty.Programs {
+    using Lpu = App.Pricing.LpuPrice;
+    using Filter = GEst.Expression.Condition;
+    using WarrantyProgram = WarrantyPrograms.WarrantyProgram;
+    using WarrantyProgramServiceModel = WarrantyProgramServices.WarrantyProgramService;
+    using AdministratorRole = Contractors.LpuContractorService;
     public partial class WarrantyModule : ClientModule, ICommandHandler {
         /// <summary>
         /// Может ли пользователь работать с данным модулем.
@@ -117,10 +122,10 @@ namespace Warranty.Programs {
 
                 DataSession subjectFilter = new DataSession();
                 subjectFilter.Add(new Filter(AssignPersonModel.Lpu, new EntityValue(lpu, null)));
-                subjectFilter.Add(new Filter(AdministratorRole.Contractor, new EntityValue(lpuContractor, null)));
+                subjectFilter.Add(new Filter(AdministratorRole.contractorName, new EntityValue(lpuContractor, null)));
 
                 ValueQuery service = new ValueQuery("RENVIFEN.LPU_CONTRACTOR_SERVICE", subjectFilter);
-                service.ValueField = AdministratorRole.LpuService;
+                service.ValueField = AdministratorRole.lpuServiceName;
                 HashSet<Guid> serviceList = new HashSet<Guid>(service.GetRows().Select(i => (Guid)i[0]));
 
                 AttributeSet attributes = new AttributeSet();
@@ -169,10 +174,10 @@ namespace Warranty.Programs {
                             if (lpu is Guid) {
                                 Guid lpuGuid = (Guid)lpu;
                                 DataSession programFilter = new DataSession();
-                                programFilter.Add(new Filter(WarrantyProgramServiceModel.WarrantyProgram, new ConstantValue(lpuGuid)));
+                                programFilter.Add(new Filter(WarrantyProgramServiceModel.WarrantyProgramField, new ConstantValue(lpuGuid)));
                                 Path servicePath = new Path(ProcessItem.Id);
                                 servicePath.Level = 1;
-                                programFilter.Add(new Filter(WarrantyProgramServiceModel.MedicalService, servicePath));
+                                programFilter.Add(new Filter(WarrantyProgramServiceModel.MedicalServiceField, servicePath));
                                 ClientObject m = RENVIFENClient.CreateClientObject("RENVIFEN.WARRANTY_PROGRAM_SERVICE", programFilter);
                                 m.Negate = true;
 

@@ -3,6 +3,7 @@ using App.Base;
 
 namespace App.Forms.PolicyPrint
 {
+    using ControlResources = VCLib.Printing.PrintTemplateKeys;
     /// <summary>
     /// Форма настройки поля печати полиса.
     /// </summary>

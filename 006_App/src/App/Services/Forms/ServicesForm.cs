@@ -8,6 +8,7 @@ using VCLib.Entities;
 using VCLib.SDProcessing;
 using IDES.Entities;
 using App.Base;
+using ProcessContext = global::MedicalServices.MedicalServiceGroup;
 
 namespace App.Services.Forms {
     public partial class ServicesForm : DataFormBase {

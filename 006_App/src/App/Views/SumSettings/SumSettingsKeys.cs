@@ -28,6 +28,7 @@ namespace App.Views.SumSettings
     public static class DirectionFieldNames
     {
         public static readonly AttributeKey ProgramId = new AttributeKey("ContractProgram");
+        public static readonly AttributeKey ProgramField = ProgramId;
         public static readonly AttributeKey DirectionId = new AttributeKey("DirectionID");
     }
 }

@@ -14,7 +14,7 @@ namespace Ides.Client.Billing
     using ReestrHandler = VCLib.Client.VCLibDataForm;
     public partial class SchetCreationModule : ModuleBase, ICommandProvider
     {
-        bool canSendSchet;
+        internal static bool canSendSchet;
         static bool useModalForms;
         bool expertizeProcessActive;
         static OperationNode cachedSession;

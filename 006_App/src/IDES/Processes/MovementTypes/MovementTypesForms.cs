@@ -18,7 +18,7 @@ namespace Ides.Processes.MovementTypes
     }
 
     /// <summary>Sum movement rule (IDES.SUM_MOVEMENT_RULE).</summary>
-    public class SumMovementRuleEditForm : DictionaryForm
+    public class SumMovementRuleEditForm : PathEditing.PathEditorForm
     {
     }
 }

@@ -1,0 +1,9 @@
+// DataLayer proxy ChartSeries (y5)
+
+namespace DataLayer
+{
+    public static partial class ChartSeries
+    {
+        public static void lwl(GEst.Expression.ExpressionSession session, bool showCalculated) => session.ShowCalculated = showCalculated;
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy DragEffect (y2)
+namespace DataLayer
+{
+    public static partial class DragEffect
+    {
+        public static int kpy(System.Windows.Forms.ListView.ListViewItemCollection items) => items.Count;
+    }
+}

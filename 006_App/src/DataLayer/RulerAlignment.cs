@@ -1,0 +1,10 @@
+// DataLayer proxy RulerAlignment (y1)
+
+namespace DataLayer
+{
+    public static partial class RulerAlignment
+    {
+        /// <summary>Repaints the list.</summary>
+        public static void jhr(GEst.UI.DbcListView2 list) => list.Refresh();
+    }
+}

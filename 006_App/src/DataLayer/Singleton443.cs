@@ -1,0 +1,10 @@
+// DataLayer proxy Singleton443 (y1)
+
+namespace DataLayer
+{
+    public static partial class Singleton443
+    {
+        /// <summary>The form's active control.</summary>
+        public static System.Windows.Forms.Control kkz(System.Windows.Forms.Form form) => form.ActiveControl;
+    }
+}

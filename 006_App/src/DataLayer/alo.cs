@@ -1,0 +1,9 @@
+// DataLayer proxy alo (y1)
+
+namespace DataLayer
+{
+    public static partial class alo
+    {
+        public static System.DateTime ioc(VCLib.Entities.DataValue value) => System.Convert.ToDateTime(value.Value);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy amf (y1)
+
+namespace DataLayer
+{
+    public static partial class amf
+    {
+        /// <summary>The value's number (0 for none).</summary>
+        public static decimal ipm(VCLib.Entities.DataValue value) => value == null || value.Value == null ? 0m : System.Convert.ToDecimal(value.Value);
+    }
+}

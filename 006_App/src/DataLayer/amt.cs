@@ -1,0 +1,10 @@
+// DataLayer proxy amt (y1)
+
+namespace DataLayer
+{
+    public static partial class amt
+    {
+        /// <summary>The entity's key.</summary>
+        public static object iqx(VCLib.Entities.EntityData entity) => entity.Key;
+    }
+}

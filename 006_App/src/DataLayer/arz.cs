@@ -1,0 +1,10 @@
+// DataLayer proxy arz (y1)
+
+namespace DataLayer
+{
+    public static partial class arz
+    {
+        /// <summary>The form of a service reserved for a direction (IDES.LPU_SERVICE_LINK_RESERVE).</summary>
+        public static global::LinkBoxForms.LinkBoxControl jdf() => new global::LinkBoxForms.LinkBoxControl();
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy bfq (y2)
+namespace DataLayer
+{
+    public static partial class bfq
+    {
+        /// <summary>The form's entity (the insured person found).</summary>
+        public static VCLib.Entities.EntityData kix(VCLib.Client.VCLibDataForm form) => form.Entity;
+    }
+}

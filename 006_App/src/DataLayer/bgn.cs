@@ -1,0 +1,10 @@
+// DataLayer proxy bgn (y1)
+
+namespace DataLayer
+{
+    public static partial class bgn
+    {
+        /// <summary>The contract unit of the policy.</summary>
+        public static VCLib.Entities.EntityData klg(VCLib.Entities.EntityData policy) => ReferralRead.Reference(policy, "ContractSubjectUnit");
+    }
+}

@@ -1,0 +1,17 @@
+// DataLayer proxy bht (y2)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class bht
+    {
+        /// <summary>Whether a row's value is being edited (the list's editor has the focus).</summary>
+        public static bool c3b7ef268a44466082d94778ed9f226a(DbcListView2 list) => list.DetailEditor != null && list.DetailEditor.ContainsFocus;
+
+        /// <summary>Drops the edit: the rows are shown again.</summary>
+        public static void kop(DbcListView2 list) => list.RefreshItems();
+
+        /// <summary>Ends the edit: the list takes the focus back.</summary>
+        public static void koq(DbcListView2 list) => list.Focus();
+    }
+}

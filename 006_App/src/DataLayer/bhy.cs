@@ -1,0 +1,15 @@
+// DataLayer proxy bhy (y2)
+using GEst.UI;
+
+namespace DataLayer
+{
+    public static partial class bhy
+    {
+        /// <summary>Binds the combo to the entity: it shows the entity's value of its attribute (Tag).</summary>
+        public static void kpc(DbcComboBoxTbl combo, VCLib.Entities.EntityData entity)
+        {
+            bhz.Bind(combo, entity);
+            combo.BoundValue = bhz.Value(combo);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy bjl (y6)
+namespace DataLayer
+{
+    public static partial class bjl
+    {
+        /// <summary>Whether the LPU contract's taxes are kept.</summary>
+        public static VCLib.Entities.DataValue ksc(VCLib.Entities.EntityData contract) => contract.Record.GetValue("EnableTaxes");
+    }
+}

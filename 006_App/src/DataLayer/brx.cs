@@ -1,0 +1,10 @@
+// DataLayer proxy brx (y5)
+
+namespace DataLayer
+{
+    public static partial class brx
+    {
+        /// <summary>An entity's identifier (its key; none for no entity).</summary>
+        public static object ljj(VCLib.Entities.EntityData entity) => entity?.Key;
+    }
+}

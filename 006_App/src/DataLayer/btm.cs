@@ -1,0 +1,10 @@
+// DataLayer proxy btm (y5)
+
+namespace DataLayer
+{
+    public static partial class btm
+    {
+        /// <summary>An entity as the text of its line.</summary>
+        public static object lmy(VCLib.Entities.EntityData entity) => entity;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy bxu (y5)
+
+namespace DataLayer
+{
+    public static partial class bxu
+    {
+        /// <summary>The sum movement rule a path editor form edits.</summary>
+        public static App.Ides.Rules.SumMovementRule lwn(VCLib.Client.VCLibDataForm form) => (App.Ides.Rules.SumMovementRule)form.Entity;
+    }
+}

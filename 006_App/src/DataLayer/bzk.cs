@@ -1,0 +1,9 @@
+// DataLayer proxy bzk (y1)
+
+namespace DataLayer
+{
+    public static partial class bzk
+    {
+        public static void lzw(VCLib.Entities.EntityData direction, VCLib.Entities.EntityData program) => direction.Record.GetValue("ContractProgram").Value = program;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy bzl (y1)
+
+namespace DataLayer
+{
+    public static partial class bzl
+    {
+        public static void lzy(VCLib.Entities.EntityData direction, VCLib.Entities.EntityData link) => direction.Record.GetValue("ContractSubjectLinkLpuContract").Value = link;
+    }
+}

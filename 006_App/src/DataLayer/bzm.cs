@@ -1,0 +1,9 @@
+// DataLayer proxy bzm (y1)
+
+namespace DataLayer
+{
+    public static partial class bzm
+    {
+        public static void maa(VCLib.Entities.EntityData direction, VCLib.Entities.EntityData account) => direction.Record.GetValue("Account").Value = account;
+    }
+}

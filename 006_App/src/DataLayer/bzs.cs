@@ -1,0 +1,9 @@
+// DataLayer proxy bzs (y1)
+
+namespace DataLayer
+{
+    public static partial class bzs
+    {
+        public static VCLib.Entities.DataValue mam(VCLib.Entities.EntityData reserve) => reserve.Record.GetValue("ServiceCount");
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy bzu (y1)
+
+namespace DataLayer
+{
+    public static partial class bzu
+    {
+        /// <summary>The LPU of the account.</summary>
+        public static VCLib.Entities.EntityData maq(VCLib.Entities.EntityData account) => ReferralRead.Reference(account, "Lpu");
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy bzx (y1)
+
+namespace DataLayer
+{
+    public static partial class bzx
+    {
+        /// <summary>The signed-in user's record (null where the sign-in gave none).</summary>
+        public static object may() => Processing.ProcessHandlerBase.CurrentUser;
+    }
+}

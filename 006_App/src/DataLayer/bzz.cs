@@ -1,0 +1,9 @@
+// DataLayer proxy bzz (y1)
+
+namespace DataLayer
+{
+    public static partial class bzz
+    {
+        public static void mbb(VCLib.Entities.EntityData direction, VCLib.Entities.EntityData executeInfo) => direction.Record.GetValue("ReserveExecuteInfo").Value = executeInfo;
+    }
+}

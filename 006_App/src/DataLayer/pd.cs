@@ -1,0 +1,9 @@
+// DataLayer proxy pd (y6)
+namespace DataLayer
+{
+    public static partial class pd
+    {
+        /// <summary>The date the picker shows.</summary>
+        public static System.DateTime gmh(System.Windows.Forms.DateTimePicker picker) => picker.Value;
+    }
+}

@@ -1,0 +1,9 @@
+// DataLayer proxy tz (y1)
+
+namespace DataLayer
+{
+    public static partial class tz
+    {
+        public static VCLib.Client.ItemGroup gyo() => new VCLib.Client.ItemGroup();
+    }
+}

@@ -1,0 +1,136 @@
+// Stand-in for the vendor's list pieces (GEst.Expression, GEst.UI) that the addresses form sets on the
+// list of an insured's persons: the attribute paths its columns show, its default sorting, the editor
+// of a row, the entity's caption as a column, a collection's new row and its order, a copy of an
+// entity as a new one, and the registration of a list with its form.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+using __n311cf7ddb24ca552cab15fc6;
+
+namespace GEst.Expression
+{
+    /// <summary>The paths (attributes or paths of them) that the columns of a list show.</summary>
+    public partial class PathElementList : VCLib.Entities.PathList
+    {
+        public PathElementList(AttributeKey[] elements) : base(elements.Select(e => new Path(e.Names)).ToArray())
+        {
+        }
+    }
+
+    /// <summary>The order a list shows its rows in.</summary>
+    public partial class ListSorting
+    {
+        public SortField[] Fields { get; }
+
+        public ListSorting(params SortField[] fields)
+        {
+            Fields = fields;
+        }
+    }
+
+    /// <summary>A path the rows are ordered by, ascending or not.</summary>
+    public partial class SortField
+    {
+        public AttributeKey Path { get; }
+        public bool Ascending { get; }
+
+        public SortField(AttributeKey path, bool ascending)
+        {
+            Path = path;
+            Ascending = ascending;
+        }
+    }
+
+    /// <summary>How a list's row is edited: in the row entity's own form.</summary>
+    public partial class ListItemEditor
+    {
+        public static ListItemEditor CreateDefault() => new ListItemEditor();
+    }
+}
+
+namespace GEst.UI
+{
+    public partial class DbcListView2
+    {
+        [System.ComponentModel.Browsable(false), System.ComponentModel.DefaultValue(null)]
+        public GEst.Expression.ListSorting DefaultSorting { get; set; }
+
+        [System.ComponentModel.Browsable(false), System.ComponentModel.DefaultValue(null)]
+        public GEst.Expression.ListItemEditor ItemEditor { get; set; }
+    }
+}
+
+namespace VCLib.Entities
+{
+    public partial class EntityData
+    {
+        /// <summary>The entity's caption (its text) as a column of a list.</summary>
+        public static readonly AttributeKey CaptionAttribute = new CaptionKey();
+
+        /// <summary>A new entity with the values of this one (all but its key and collections).</summary>
+        public EntityData Copy(object session)
+        {
+            EntityData copy = Create(DataName, true);
+            foreach (Attributes.AttributeDefinition attribute in Definition.Attributes)
+                if (attribute != Definition.KeyAttribute && !(attribute is InverseReferences.InverseReferenceAttribute))
+                    copy.Record.GetValue(attribute.Name).Value = Record.GetValue(attribute.Name).Value;
+            return copy;
+        }
+
+        private sealed class CaptionKey : AttributeKey
+        {
+            public CaptionKey() : base("Caption", new string[0])
+            {
+            }
+
+            public override object Evaluate(object target) => target?.ToString();
+        }
+    }
+}
+
+namespace Acts
+{
+    public partial class EntityCollection
+    {
+        private Comparison<EntityData> order;
+
+        /// <summary>A new row of the collection's entity, pointing back at the owner.</summary>
+        public EntityData CreateItem() => AddNew();
+
+        /// <summary>Orders the rows by the paths (each ascending or not), the first path first.</summary>
+        public void Sort(VCLib.Entities.PathList paths, bool[] ascending)
+        {
+            order = (a, b) =>
+            {
+                for (int i = 0; i < paths.Paths.Count; i++)
+                {
+                    AttributeKey path = paths.Paths[i];
+                    int result = string.CompareOrdinal(Convert.ToString(Value(path.Evaluate(a))), Convert.ToString(Value(path.Evaluate(b))));
+                    if (result != 0)
+                        return ascending[i] ? result : -result;
+                }
+                return 0;
+            };
+        }
+
+        /// <summary>The rows in the order set by Sort (as read where none is set).</summary>
+        private List<EntityData> Ordered(List<EntityData> rows)
+        {
+            if (order != null)
+                rows.Sort(order);
+            return rows;
+        }
+
+        private static object Value(object value) => value is DataValue cell ? cell.Value : value;
+    }
+}
+
+namespace VCLib.Client
+{
+    public partial class VCLibDataForm
+    {
+        /// <summary>Binds the list (its rows) to the form's entity.</summary>
+        public void RegisterListControl(System.Windows.Forms.Control list) => RegisterControl(list);
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class DirectionsTests
+    {
+        /// <summary>Starts the IDES client module and the referral module that it maps (ManagerClientModule), with the module's settings.</summary>
+        private static void StartDirectionsModule(bool editor = true)
+        {
+            ClientModuleStarter starter = TestClient.StartModules();
+            ClientModule module = (ClientModule)Activator.CreateInstance(ServiceLocatorClient.GetType("IDES", "ManagerClientModule"), true);
+            starter.AddClientModule(module);
+            module.RegisterDictionaries(new ItemGroup("ManagerClientModule"), editor ? new Hashtable { { "DirectionsEditor", "true" } } : new Hashtable());
+        }
+
+        /// <summary>A row written to the store as it is (the data that the jobs start from).</summary>
+        private static EntityData Row(string dataName, params (string column, object value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (var (column, value) in values)
+                entity.Record.Set(column, value);
+            DataStore.Current.Write(entity.Record);
+            return entity;
+        }
+
+        /// <summary>A contract unit with its link to an LPU contract of this year.</summary>
+        private static (EntityData unit, EntityData link) UnitWithLpuContract()
+        {
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"));
+            EntityData contract = Row("IDES.LPU_CONTRACT", ("Number", "Л-1"), ("DateBegin", new DateTime(DateTime.Today.Year, 1, 1)), ("DateEnd", new DateTime(DateTime.Today.Year, 12, 31)));
+            EntityData link = Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("Number", "1"), ("LpuContract", contract.Key), ("ContractSubjectUnit", unit.Key));
+            return (unit, link);
+        }
+
+        [Fact]
+        public void ADirectionOpenedFromItsListIsKeptThroughItsForm()
+        {
+            StartDirectionsModule();
+            Assert.Contains("COMMAND_OPEN_FORM|IDES.DIRECTION", ClientApplication.Routes);
+            var (unit, link) = UnitWithLpuContract();
+            EntityData direction = Row("IDES.DIRECTION", ("Number", "7"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
+
+            VCLibDataForm form = ClientApplication.OpenForm(direction);
+            Assert.IsType<DirectionForms.DirectionForm>(form);
+            form.InitializeBinding();
+            Assert.Equal("7", form.Controls.Find("numberTextBox", true).Single().Text);
+            form.Controls.Find("numberTextBox", true).Single().Text = "7-А";
+            form.Controls.Find("sumBox", true).Single().Text = "1500";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData stored = DataStore.Current.Select(EntityDefinition.Get("IDES.DIRECTION"), r => true).Single();
+            Assert.Equal("7-А", stored.Record.Get("Number"));
+            Assert.Equal(1500m, Convert.ToDecimal(stored.Record.Get("Summa")));
+        }
+
+        [Fact]
+        public void ANewDirectionIsIssuedForThePersonChosenAmongTheInsuredsPolicies()
+        {
+            StartDirectionsModule();
+            var (unit, link) = UnitWithLpuContract();
+            EntityData insured = Row("IDES.INSURED", ("LastName", "Иванов"), ("FirstName", "Иван"), ("FIO", "Иванов Иван"));
+            EntityData policy = Row("IDES.POLICY", ("Number", "1"), ("Insured", insured.Key), ("ContractSubjectUnit", unit.Key));
+
+            // "Направить" opens the search; the user finds the insured (by the policy number), chooses his
+            // policy, adds a direction, fills its card and confirms it, then closes the search.
+            ClientApplication.ShowForms = true;
+            Timer card = new Timer { Interval = 200 }, search = new Timer { Interval = 200 };
+            card.Tick += (s, e) =>
+            {
+                if (!(Application.OpenForms.OfType<DirectionForms.DirectionForm>().FirstOrDefault(f => f.Visible) is DirectionForms.DirectionForm form))
+                    return;
+                card.Stop();
+                ((GEst.UI.VCLibLinkBox)form.Controls.Find("serviceLinkBox", true).Single()).BoundValue = link.AsView();
+                form.Controls.Find("sumBox", true).Single().Text = "1000";
+                ((Button)form.Controls.Find("OkButton", true).Single()).PerformClick();
+            };
+            search.Tick += (s, e) =>
+            {
+                if (!(Application.OpenForms.OfType<Ui.Direction.DirectionForm>().FirstOrDefault(f => f.Visible) is Ui.Direction.DirectionForm form))
+                    return;
+                search.Stop();
+                form.Controls.Find("txtFamily", true).Single().Text = "1";
+                DataLayer.SelectionApplier.Apply(form, insured);
+                ((ListView)form.Controls.Find("ResultGrid", true).Single()).Items[0].Selected = true;
+                card.Start();
+                LinkLabel add = (LinkLabel)form.Controls.Find("AddLink", true).Single();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+                form.DialogResult = DialogResult.Cancel;
+            };
+            search.Start();
+            try
+            {
+                Assert.NotNull(ClientApplication.RunCommand("NewDirection", null, null));
+            }
+            finally
+            {
+                card.Dispose();
+                search.Dispose();
+                ClientApplication.ShowForms = false;
+            }
+
+            DataStore.Current = null;
+            EntityData stored = DataStore.Current.Select(EntityDefinition.Get("IDES.DIRECTION"), r => true).Single();
+            Assert.Equal(policy.Key, stored.Record.Get("Policy"));
+            Assert.Equal(unit.Key, stored.Record.Get("ContractSubjectUnit"));
+            Assert.Equal(link.Key, stored.Record.Get("ContractSubjectLinkLpuContract"));
+            Assert.Equal(1000m, Convert.ToDecimal(stored.Record.Get("Summa")));
+        }
+
+        [Fact]
+        public void ADirectionWithoutAPositiveSumIsRefusedWithTheDirectionsOwnMessage()
+        {
+            StartDirectionsModule();
+            var (unit, link) = UnitWithLpuContract();
+            EntityData direction = Row("IDES.DIRECTION", ("Number", "8"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
+
+            VCLibDataForm form = ClientApplication.OpenForm(direction);
+            form.InitializeBinding();
+            form.Controls.Find("sumBox", true).Single().Text = "0";
+            Assert.False(form.SaveEntity(true));
+            Assert.Contains("Сумма направления должна быть больше нуля", form.LastError);
+        }
+
+        [Fact]
+        public void WithoutTheEditorSettingAStoredDirectionOnlyShows()
+        {
+            StartDirectionsModule(editor: false);
+            var (unit, link) = UnitWithLpuContract();
+            EntityData direction = Row("IDES.DIRECTION", ("Number", "9"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
+
+            VCLibDataForm form = ClientApplication.OpenForm(direction);
+            form.InitializeBinding();
+            Assert.Equal("ReadOnlyContext", form.ContextName);
+            Assert.True(form.IsReadOnly);
+        }
+    }
+}

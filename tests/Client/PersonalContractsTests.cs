@@ -1,0 +1,79 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class PersonalContractsTests
+    {
+        private static EntityData Saved(string dataName, params (string Column, object Value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (var (column, value) in values)
+                entity.Record.Set(column, value);
+            entity.Save();
+            return entity;
+        }
+
+        private static void Click(Form form, string link)
+        {
+            LinkLabel label = (LinkLabel)form.Controls.Find(link, true).Single();
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+        }
+
+        /// <summary>Opens the personal contract form as Добавить on the module's list does, with the insured the search found.</summary>
+        private static Ui.PersonalContract.PersonalContractForm OpenForInsured(EntityData insured)
+        {
+            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Открытые", ListName = "IDES.PERSONAL_CONTRACT" });
+            Ui.PersonalContract.PersonalContractForm form = Assert.IsType<Ui.PersonalContract.PersonalContractForm>(list.AddRow());
+            form.InitializeBinding();
+            DataLayer.SelectionApplier.Apply(form, insured);
+            return form;
+        }
+
+        [Fact]
+        public void APersonalContractIsAddedToTheChosenPolicyOfTheFoundInsuredWithItsOffice()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["PersonalContractsClientModule"];
+            Assert.Contains("Открытые", menu.DropDownItems.OfType<ToolStripItem>().Select(i => i.Text));
+            Assert.Contains("COMMAND_OPEN_FORM|IDES.PERSONAL_CONTRACT", ClientApplication.Routes);
+            EntityData office = Saved("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            EntityData unit = Saved("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"), ("InsuranceCompany", office));
+            EntityData insured = Saved("IDES.INSURED", ("LastName", "Петрова"), ("FirstName", "Анна"));
+            EntityData policy = Saved("IDES.POLICY", ("Number", "П-7"), ("Insured", insured), ("ContractSubjectUnit", unit));
+
+            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(insured);
+            ListView persons = (ListView)form.Controls.Find("ResultGrid", true).Single();
+            Assert.Single(persons.Items);
+            Assert.NotEqual(System.IntPtr.Zero, persons.Handle); // a list view selects rows once it has its window
+            persons.Items[0].Selected = true;
+            Click(form, "AddLink");
+            Assert.Single(((ListView)form.Controls.Find("ContractList", true).Single()).Items);
+
+            DataStore.Current = null;
+            EntityData contract = DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_CONTRACT"), r => true).Single();
+            Assert.Equal(policy.Key, contract.Record.Get("Policy"));
+            Assert.Equal(office.Key, contract.Record.Get("InsuranceCompany"));
+        }
+
+        [Fact]
+        public void WithoutAChosenPersonTheContractListAddsNothing()
+        {
+            TestClient.Start();
+            EntityData insured = Saved("IDES.INSURED", ("LastName", "Петрова"), ("FirstName", "Анна"));
+            Saved("IDES.POLICY", ("Number", "П-7"), ("Insured", insured));
+
+            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(insured);
+            Click(form, "AddLink");
+
+            Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_CONTRACT"), r => true));
+        }
+    }
+}
