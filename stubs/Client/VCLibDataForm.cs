@@ -70,7 +70,7 @@ namespace VCLib.Client
             return set;
         }
 
-        public virtual void OnFormLoaded() { }
+        public virtual void OnFormLoaded() => SetupListView();
 
         /// <summary>Runs after the entity was saved.</summary>
         protected virtual void AfterSave() { }
@@ -164,15 +164,17 @@ namespace VCLib.Client
         protected override void OnLoad(EventArgs e)
         {
             InitializeBinding();
-            if (Modal && Controls.Find("OkButton", false).Length == 0)
+            if (TopLevel && Controls.Find("OkButton", false).Length == 0)
             {
                 FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft, Name = "ButtonPanel" };
                 Button cancel = new Button { Text = "Отмена", Name = "CancelButton", DialogResult = DialogResult.Cancel };
                 Button ok = new Button { Text = "OK", Name = "OkButton" };
                 ok.Click += (s, a) => { if (SaveEntity(false)) { DialogResult = DialogResult.OK; Close(); } };
+                cancel.Click += (s, a) => Close();
                 buttons.Controls.Add(cancel);
                 buttons.Controls.Add(ok);
-                ClientSize = new Size(ClientSize.Width, ClientSize.Height + buttons.Height);
+                MaximumSize = Size.Empty; // the form's designed size fitted the vendor host's frame: the buttons go below its controls
+                ClientSize = new Size(ClientSize.Width, Math.Max(ClientSize.Height, Controls.Cast<Control>().Select(c => c.Bottom + 4).DefaultIfEmpty(0).Max()) + buttons.Height);
                 Controls.Add(buttons);
                 AcceptButton = ok;
                 CancelButton = cancel;

@@ -23,7 +23,7 @@ namespace VCLib.Entities
         protected Record _Fields => Record;
 
         /// <summary>The entity's identity: the entity itself, whose row a query reads again by its key.</summary>
-        protected EntityData ID => this;
+        public EntityData ID => this;
 
         /// <summary>A new entity of the data name; with initialize its defaults are set.</summary>
         protected static EntityData GetNew(string dataName, bool initialize) => Create(dataName, initialize);

@@ -113,11 +113,11 @@ namespace GEst.DataModel
     public partial class ExistsCondition : AttributeKey
     {
         /// <summary>The data name of the collection's entities.</summary>
-        public string EntityName { get; }
+        public string EntityName { get; set; }
 
         public AttributeKey Collection { get; }
 
-        public GEst.Expression.Lexem Condition { get; }
+        public GEst.Expression.Lexem Condition { get; set; }
 
         public ExistsCondition(string entityName, AttributeKey collection, GEst.Expression.Lexem condition) : base("", new string[0])
         {
@@ -128,7 +128,7 @@ namespace GEst.DataModel
 
         public override object Evaluate(object target)
         {
-            if (!(Collection.Evaluate(target) is System.Collections.IEnumerable items))
+            if (!(Collection?.Evaluate(target) is System.Collections.IEnumerable items))
                 return false;
             foreach (object item in items)
                 if (Condition == null || __nb75dea943e97984e81c281da.Criteria.IsTrue(Condition, item))

@@ -88,6 +88,8 @@ namespace VCLib.Expressions
         GreaterOrEqual,
         In,
         NotIn,
+        /// <summary>The text matches the pattern (% any text, _ one character), ignoring case.</summary>
+        Like,
     }
 
     /// <summary>How the conditions of a criteria combine: all (And), any (Or), or as one bracketed group (all).</summary>
@@ -140,6 +142,7 @@ namespace VCLib.Expressions
             {
                 case CompareKind.Equal: return Equals(a, b);
                 case CompareKind.NotEqual: return !Equals(a, b);
+                case CompareKind.Like: return a != null && b != null && System.Text.RegularExpressions.Regex.IsMatch(Convert.ToString(a), "^" + System.Text.RegularExpressions.Regex.Escape(Convert.ToString(b)).Replace("%", ".*").Replace("_", ".") + "$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
             }
             if (a == null || b == null)
                 return false;

@@ -121,8 +121,8 @@ namespace VCLib.Client
         [Browsable(false), DefaultValue(null)]
         public AttributePath DataPath { get => BindableField == null ? null : new AttributePath(new AttributeKey(BindableField)); set => BindableField = value?.Text; }
 
-        /// <summary>Shows the entity of the holding form's attribute again.</summary>
-        public void ReloadData() => BoundValue = PathValue();
+        /// <summary>Shows the entity again (an embedded form: the entity of the holding form's attribute).</summary>
+        public void ReloadData() => BoundValue = TopLevel ? Entity : PathValue();
 
         private EntityData PathValue()
         {

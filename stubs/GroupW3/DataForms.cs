@@ -44,7 +44,7 @@ namespace VCLib.Client
     public partial class VCLibDataForm
     {
         /// <summary>The entity the form shows.</summary>
-        public EntityData CurrentEntity => Entity;
+        public EntityData CurrentEntity { get => Entity; set => Entity = value; }
 
         /// <summary>The context the form was opened in (e.g. LpuSchetCreationCtx).</summary>
         public string ContextName { get; set; }

@@ -5,6 +5,6 @@ namespace DataLayer
 {
     public static partial class ControlUpdater
     {
-        public static void UpdateControls(VCLibDataForm form) { form.LoadValues(); form.ShowPathValues(); }
+        public static void UpdateControls(VCLibDataForm form) { form.LoadValues(); form.InitControls(); form.ShowPathValues(); }
     }
 }

@@ -12,6 +12,8 @@ namespace LpuItems
     using VCLib.Entities;
     using VCLib.Expressions;
     using VCLib.WinForms.Controls;
+    using FormContext = VCLib.Entities.EntityData;
+    using LexemCodes = VCLib.Expressions.LexemCodes;
     public partial class ReestrSelectForm : App.Base.DataFormBase
     {
         private System.ComponentModel.IContainer components = null;
@@ -53,7 +55,7 @@ namespace LpuItems
             DataLayer.ColorBlindMode.Add(attributes, DataLayer.AttributePaths.Create(new AttributeDescriptor[] { ReestrSelectData.TargetOrganization, OrganizationEntity.Name }));
             return attributes;
         }
-        public override void LoadReestrs()
+        public override void OnFormLoaded()
         {
             if (isFirstLoad)
             {

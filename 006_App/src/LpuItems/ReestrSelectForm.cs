@@ -3,7 +3,7 @@ namespace LpuItems
     using App.Base;
     using System;
 
-    public class ReestrSelectForm : DataFormBase
+    public partial class ReestrSelectForm : DataFormBase
     {
         private struct LpuEntry
         {
@@ -13,6 +13,8 @@ namespace LpuItems
             {
                 this.lpu = lpu;
             }
+
+            public LpuInfo Context => lpu;
 
             public override string ToString()
             {

@@ -15,6 +15,11 @@ namespace MedicalExpertise
     using IDES.Entities;
 
     using VCLib.Entities;
+    using GEst.Expression.Selection;
+    using SortOrder = GEst.Expression.Selection.SortOrder;
+    using EntityTypes = VCLib.Client.EntityTypes;
+    using ExpressionParser = Core.Holders.ExpressionParser;
+    using ExpressionNode = GEst.Expression.Lexem;
 
     public partial class ExpertiseForm : DataFormBase
     {
@@ -68,7 +73,7 @@ namespace MedicalExpertise
             NotifyControlSubscribe(this, dbcListView2);
         }
 
-        public override void OnFirstShown()
+        public override void OnFormLoaded()
         {
             if (hasDesignerInitialized)
             {
@@ -77,7 +82,7 @@ namespace MedicalExpertise
                 LoadCriteriaTree();
             }
 
-            base.OnFirstShown();
+            base.OnFormLoaded();
         }
 
         private void LoadCriteriaTree()

@@ -4,6 +4,9 @@ using DataLayer;
 
 namespace PolicyAccountForms
 {
+    using Comparisons = DataLayer.Comparisons;
+    using ContractPrograms = DataLayer.ContractPrograms;
+    using ProgressBarStyle = DataLayer.ProgressBarStyle;
     /// <summary>
     /// Контрол отображения контекста "СчетаУслуги"
     /// </summary>
@@ -152,7 +155,7 @@ namespace PolicyAccountForms
 
       #endregion
 
-      public override void RefreshBindings()
+      public override void RefreshState()
       {
           // The filters below are built once per form instance, on the first refresh, because they
           // depend only on the account's organization and source. A record whose account changes
@@ -225,7 +228,7 @@ namespace PolicyAccountForms
           PreviewScale.SetReadOnly(this.lkbContract, RecordDirections.GetDirection(FormRecords.GetRecord(this)) != null);
           PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(FormRecords.GetRecord(this)) == null || RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) == null);
           // The base refresh runs last, so the controls rebind after the read-only flags are set.
-          base.RefreshBindings();
+          base.RefreshState();
       }
 
       /// <summary>

@@ -9,6 +9,9 @@ using VCLib.Expressions;
 using VCLib.SDProcessing;
 
 using App.Base;
+using Filter = GEst.Expression.Condition;
+using Expression = VCLib.Expressions.ExpressionService;
+using SluchRecord = Billing.DirectionGroup.SluchDirectionGroup;
 
 namespace Referrals
 {
@@ -179,7 +182,7 @@ namespace Referrals
         {
             decimal val = 0;
 
-            foreach (DirectionFieldNames direction in directionListView.CheckedItems)
+            foreach (App.Insurance.Directions.Direction direction in directionListView.CheckedItems)
             {
                 val += CountDocsSluch[direction.Entity.ID];
             }
@@ -216,7 +219,7 @@ namespace Referrals
         private void sluchListView_CheckedChanged(object sender, EventArgs e)
         {
             decimal val = 0;
-            foreach (SchetSluch sluch in sluchListView.CheckedItems)
+            foreach (App.Billing.Claims.BillingCase sluch in sluchListView.CheckedItems)
             {
                 val += CountDocsUsl[sluch.Entity.ID];
             }

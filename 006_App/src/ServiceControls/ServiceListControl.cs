@@ -13,9 +13,9 @@ namespace ServiceControls
     /// 
     public partial class ServiceListControl : DataFormBase, VCLib.SDProcessing.ISDTrackableControl
     {
-        private WarrantyProgramModel WarrantyProgram
+        private WarrantyPrograms.WarrantyProgram WarrantyProgram
         {
-            get { return (WarrantyProgramModel)ContextObject; }
+            get { return (WarrantyPrograms.WarrantyProgram)ContextObject; }
         }
 
         public ServiceListControl()
@@ -79,7 +79,7 @@ namespace ServiceControls
                 foreach (ProcessItem service in selected)
                 {
                     bool valid = true;
-                    foreach (WarrantyProgramServiceModel existing in WarrantyProgram.Services)
+                    foreach (WarrantyProgramServices.WarrantyProgramService existing in WarrantyProgram.Services)
                     {
                         if (existing.MedicalService == service)
                         {
@@ -90,7 +90,7 @@ namespace ServiceControls
                     }
                     if (valid)
                     {
-                        WarrantyProgramServiceModel programService = (WarrantyProgramServiceModel)WarrantyProgram.Services.AddNew();
+                        WarrantyProgramServices.WarrantyProgramService programService = (WarrantyProgramServices.WarrantyProgramService)WarrantyProgram.Services.AddNew();
                         programService.MedicalService = service;
                         e.AddedItems.Add(programService);
                     }

@@ -6,9 +6,11 @@ using System.Collections.Generic;
 using App.Base;
 using App.Items;
 using PolicyAccountForms;
+using VCLib.Client;
 
 namespace App.Invoices
 {
+	using CaseEntity = App.Billing.Claims.BillingCase;
 	public partial class InvoiceForm : DataFormBase
 	{
 		private bool isDirty;
@@ -42,7 +44,7 @@ namespace App.Invoices
 			// IsDirty is read only once, when controls are initialised, so changing it later does
 			// not affect the embedded item form.
 			itemDetailsForm.IsEnabled = IsDirty;
-			itemDetailsForm.SetAttribute(CaseEntity.Item);
+			itemDetailsForm.SetAttribute(App.Cases.CaseEntity.Item);
 			RegisterControl(itemDetailsForm);
 			accountCreationForm.SetAttribute(AccountFieldNames.Account);
 			accountCreationForm.ContextName = ContextName;

@@ -22,7 +22,7 @@ using VCLib.Expressions;
 using VCLib.Client;
 using VCLib.Client.Forms;
 using VCLib.Client.Controls;
-using VCLib.Client.Client;
+using static VCLib.Client.Client;
 using VCLib.Client.Common;
 using VCLib.Client.Deployment;
 using C = VCLib.Client.Controls;
@@ -31,7 +31,7 @@ using VCLib.WinForms.Controls;
 using VCLib.WinForms.Controls.EntityControls;
 
 using VCLib.Entities;
-using VCLib.Attributes;
+using Attributes;
 using VCLib.Exceptions;
 
 using VCLib.SDProcessing;
@@ -42,6 +42,8 @@ using Domain;
 
 namespace App.Violations
 {
+    using Violation = Domain.Violation;
+    using Storage = VCLib.Client.Forms.Storage;
 	/// <summary>
 	/// Класс формы ввода дефектов.
 	/// </summary>
@@ -102,7 +104,7 @@ namespace App.Violations
         /// <summary>
         /// Загрузка справочника причин дефектов и списка штрафов.
         /// </summary>
-        public override void LoadFines()
+        public override void OnFormLoaded()
         {
             // The reference list and combo items are built only on the first call. Later calls
             // skip straight to the base load, so the combo box never gets duplicate items.
@@ -144,7 +146,7 @@ namespace App.Violations
 				needsLoad = false;
             }
 
-			base.LoadFines();
+			base.OnFormLoaded();
         }
 
         /// <summary>

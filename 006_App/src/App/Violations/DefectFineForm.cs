@@ -3,9 +3,9 @@ namespace App.Violations
     using App.Base;
     using System;
 
-    public class DefectFineForm : DataFormBase
+    public partial class DefectFineForm : DataFormBase
     {
-        private struct ErrorEntry
+        private partial struct ErrorEntry
         {
             private ValidationError error;
 

@@ -3,6 +3,6 @@ namespace Ides.Contracts
     partial class ContractCommands
     {
         /// <summary>Whether the module's parameters asked for the print of the policy list.</summary>
-        private bool printPolicyListRequested;
+        internal static bool printPolicyListRequested;
     }
 }

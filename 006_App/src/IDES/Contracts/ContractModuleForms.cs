@@ -31,11 +31,11 @@ namespace Ides.Contracts
         protected override void CustomInitControls()
         {
             base.CustomInitControls();
-            int top = 12;
+            int top = ClientSize.Height + 8;
             top = AddField(Context, "Contractor", top);
             foreach (string name in new[] { "Number", "IssueDate", "DateEnd", "ContractDate", "Specification", "StatementNumber", "FreeSum" })
                 top = AddField(subject, name, top);
-            ClientSize = new System.Drawing.Size(460, top + 8);
+            ClientSize = new System.Drawing.Size(ClientSize.Width, top + 8);
             Text = subject.Definition.Name;
         }
 

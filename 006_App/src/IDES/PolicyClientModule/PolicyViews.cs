@@ -21,7 +21,7 @@ namespace IDES.PolicyClientModule
 
     public static class InsuredModule
     {
-        public static ReestrHandler Default => new ReestrHandler("Insured");
+        public static ReestrHandler Default => new ReestrHandler("Insured", typeof(Ui.Address.AddressForm));
     }
 
     public static class PolicyLinkContractProgramModule

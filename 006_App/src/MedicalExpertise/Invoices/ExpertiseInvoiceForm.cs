@@ -4,12 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using App.Base;
 using App.Controls;
-using Data.Columns;
-using Data.Metadata;
-using Data.Metadata.Calculated;
-using Data.Paths;
-using Data.Queries;
-using Data.Queries.Base;
+using Columns;
+using Metadata;
+using Metadata.Calculated;
+using GEst.Expression;
+using QueryModel;
+using QueryModel.Base;
 using DataLayer;
 using Entities.Cases;
 using Entities.Categories;
@@ -25,6 +25,15 @@ using UI.Processes;
 
 namespace MedicalExpertise.Invoices
 {
+    using ExpertiseItem = Entities.Items.ExpertiseItem;
+    using ExpertiseInvoice = Entities.Invoices.ExpertiseInvoice;
+    using SchetEntity = Entities.Invoices.SchetEntity;
+    using Contract = Entities.Contracts.Contract;
+    using Conditions = DataLayer.Conditions;
+    using LogLevel = DataLayer.LogLevel;
+    using GuidConverter = DataLayer.GuidConverter;
+    using ExpertiseCase = Entities.Cases.ExpertiseCase;
+    using LexemBuilder = QueryModel.QueryBuilder;
     public partial class ExpertiseInvoiceForm : DataFormBase
     {
         bool isFirstShow = true;
@@ -185,7 +194,7 @@ namespace MedicalExpertise.Invoices
         /// <summary>
         /// The list setup runs on the first show only, and CompleteShow runs on every show.
         /// </summary>
-        public override void OnFormShown()
+        public override void OnFormLoaded()
         {
             if (isFirstShow)
             {

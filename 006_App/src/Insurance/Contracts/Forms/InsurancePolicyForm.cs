@@ -15,6 +15,29 @@ using VCLib.Common.Collections;
 
 namespace Insurance.Contracts.Forms
 {
+    using InsurancePolicy = global::Insurance.Contracts.Forms.ContractSubjectKeys;
+    using PolicyEntity = global::Contracts.Subjects.ContractSubject;
+    using ContractModel = global::Insurance.Contracts.Forms.JurContractKeys;
+    using ContractEntity = global::Contracts3.JurContract;
+    using DocumentEntity = global::Insurance.Contracts.Forms.ContractDocumentKeys;
+    using AddressRecord = global::Insurance.Contracts.Forms.ContractorKeys;
+    using LexemCodes = global::App.ContractSubjects.ContractSubjectUnit;
+    using TransactionEntity = global::Insurance3.InsuredPolicyTran;
+    using FormContext = global::App.ContractSubjects.ContractSubjectUnit;
+    using BusinessEntity = global::Policies.Policy2;
+    using AddInfo = global::App.ContractSubjectAddInfo.ContractSubjAddInfo;
+    using PolicyTransaction = global::Insurance.Contracts.Forms.PolicyTransactionKeys;
+    using AgentRecord = global::Insurance.Contracts.Forms.UserKeys;
+    using UserRecord = global::Insurance.Contracts.Forms.UserKeys;
+    using PersonRecord = global::Insurance.Contracts.Forms.UserKeys;
+    using StatusRecord = global::Insurance.Contracts.Forms.UserKeys;
+    using InsuredRecord = global::Insurance.Contracts.Forms.InsuredKeys;
+    using InsurerPolicyRecord = global::Insurance.Contracts.Forms.InsurerPolicyKeys;
+    using ReportExportRecord = global::Insurance.Contracts.Forms.PolicyTranKeys;
+    using InsuredPerson = global::GEst.Controls.ObjectList.InsuredPerson;
+    using InsuredImport = global::InsuredImport.InsuredUnitLoader;
+    using UserRights = global::VCLib.Client.UserRights;
+    using Predicate = global::GEst.Controls.ObjectList.Predicate;
     public partial class InsurancePolicyForm : DataFormBase
     {
         private bool firstUpdate;
@@ -88,20 +111,20 @@ namespace Insurance.Contracts.Forms
 
         private delegate void MessageHandler(string text);
 
-        private InsurancePolicy CurrentPolicy
+        private PolicyEntity CurrentPolicy
         {
             get
             {
-                InsurancePolicy policy = null;
+                PolicyEntity policy = null;
                 if (policyController.CurrentEntity != null)
-                    policy = (InsurancePolicy)policyController.CurrentEntity;
+                    policy = (PolicyEntity)policyController.CurrentEntity;
                 return policy;
             }
         }
 
-        private ContractModel CurrentContract
+        private ContractEntity CurrentContract
         {
-            get { return (ContractModel)CurrentEntity; }
+            get { return (ContractEntity)CurrentEntity; }
         }
 
         private readonly object syncRoot = new object();
@@ -112,7 +135,7 @@ namespace Insurance.Contracts.Forms
             toolTip.SetToolTip(limitCheckBox, "Лимитом является страховая сумма.");
         }
 
-        public InsurancePolicyForm(InsurancePolicy policy) : this()
+        public InsurancePolicyForm(PolicyEntity policy) : this()
         {
             pendingPolicy = policy;
             CurrentEntity = policy.Contract;
@@ -204,7 +227,7 @@ namespace Insurance.Contracts.Forms
             generateNumbersMenuItem.Visible = UserRights.CanGenerateNumbers;
         }
 
-        public override void UpdateControlStates()
+        public override void RefreshState()
         {
             if (!CurrentContract.IsNew)
             {
@@ -216,7 +239,7 @@ namespace Insurance.Contracts.Forms
                 transactionListLinkLabel.Visible = UserRights.CanEditUnits;
                 firstUpdate = false;
             }
-            base.UpdateControlStates();
+            base.RefreshState();
             if (pendingPolicy != null)
             {
                 SelectEntity(pendingPolicy);
@@ -226,7 +249,7 @@ namespace Insurance.Contracts.Forms
                 unitGrid.AllowEdit = true;
             else
                 unitGrid.AllowEdit = false;
-            InsurancePolicy policy = (InsurancePolicy)policyController.CurrentEntity;
+            PolicyEntity policy = (PolicyEntity)policyController.CurrentEntity;
             if (policy != null)
             {
                 if (policy.Units.Count == 1)
@@ -325,7 +348,7 @@ namespace Insurance.Contracts.Forms
             }
         }
 
-        public void SetCurrentPolicy(InsurancePolicy policy)
+        public void SetCurrentPolicy(PolicyEntity policy)
         {
             if (policyController.SelectedRows.Count > 0)
             {
@@ -419,7 +442,7 @@ namespace Insurance.Contracts.Forms
                     break;
                 case "NewContractSubjectMenuItem":
                     {
-                        InsurancePolicy newPolicy = (InsurancePolicy)CurrentContract.Policies.CreateNew();
+                        PolicyEntity newPolicy = (PolicyEntity)CurrentContract.Policies.CreateNew();
                         PersistentEntityManager.DiscardChanges(this);
                         EntitySingleton.InvalidateCurrentEntity(policyController);
                         policyController.SetCurrent(newPolicy);
@@ -490,7 +513,7 @@ namespace Insurance.Contracts.Forms
                 #region AddCsu
                 case "AddCsu":
                     {
-                        InsurancePolicy policyCopy = (InsurancePolicy)policyController.CurrentEntity.Clone();
+                        PolicyEntity policyCopy = (PolicyEntity)policyController.CurrentEntity.Clone();
 
                         if (EditorService.Edit((LexemCodes)policyCopy.Units.CreateNew(), true) != null)
                         {
@@ -538,7 +561,7 @@ namespace Insurance.Contracts.Forms
 
         private void onChangeObject(object sender, EventArgs e)
         {
-            InsurancePolicy pe = (InsurancePolicy)policyController.CurrentEntity;
+            PolicyEntity pe = (PolicyEntity)policyController.CurrentEntity;
             bool readOnly = pe != null
                 && (pe.IsNew || (bool)pe.IsDeleted.Value || !pe.EndDate.IsEmpty && pe.EndDate.Value < DateTime.Now.Date);
 
@@ -702,10 +725,10 @@ namespace Insurance.Contracts.Forms
 
         private void onClickEditAddInfo(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InsurancePolicy policy = policyController.CurrentEntity as InsurancePolicy;
+            PolicyEntity policy = policyController.CurrentEntity as PolicyEntity;
             if (policy != null)
             {
-                InsurancePolicy policyCopy = (InsurancePolicy)policy.Clone();
+                PolicyEntity policyCopy = (PolicyEntity)policy.Clone();
                 AddInfo addInfo = policyCopy.GetValue(InsurancePolicy.AddInfo) as AddInfo;
                 if (addInfo == null)
                 {
@@ -720,7 +743,7 @@ namespace Insurance.Contracts.Forms
 
         private void onClickSelectDistribution(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InsurancePolicy policy = policyController.CurrentEntity as InsurancePolicy;
+            PolicyEntity policy = policyController.CurrentEntity as PolicyEntity;
             if (policy != null)
             {
                 DictionaryItem picker = new DictionaryItem();
@@ -729,7 +752,7 @@ namespace Insurance.Contracts.Forms
                 picker.ExcludeValues = PathEvaluator.Evaluate(GetDataContext(null), new Path(ContractModel.Policies, InsurancePolicy.AddInfos));
                 picker.filterDatas = Predicate.Equal(AddInfo.Policy, new Constant(policy.Identifier.Value));
                 picker.IsAllowAdd = false;
-                InsurancePolicy policyCopy = (InsurancePolicy)policy.Clone();
+                PolicyEntity policyCopy = (PolicyEntity)policy.Clone();
                 picker.ContextEntity = policyCopy;
                 AddInfo addInfo = PickerService.Pick(picker) as AddInfo;
                 if (addInfo != null)
@@ -769,7 +792,7 @@ namespace Insurance.Contracts.Forms
             if (selected != null && selected.Count > 0)
             {
                 List<Process> processes = new List<Process>();
-                foreach (ReportExportRecord transaction in selected)
+                foreach (TransactionEntity transaction in selected)
                 {
                     processes.Add(transaction.GetSaveProcess());
                     Hashtable parameters = new Hashtable();

@@ -1,0 +1,9 @@
+// DataLayer proxy BindingItems (z3)
+namespace DataLayer
+{
+    public static partial class BindingItems
+    {
+        /// <summary>The chosen schets of the binding (the binding itself holds them).</summary>
+        public static LpuItems.ReestrSelectData GetItems(LpuItems.ReestrSelectData binding) => binding;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy CacheScope (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class CacheScope
+    {
+        public static int Count(System.Collections.ICollection items) => items.Count;
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy CheckMark (z3)
+namespace DataLayer
+{
+    public static partial class CheckMark
+    {
+        public static object GetTag(System.Windows.Forms.TreeNode node) => node.Tag;
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy Clock (z3)
+namespace DataLayer
+{
+    public static partial class Clock
+    {
+        public static System.DateTime Now() => System.DateTime.Now;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ComboSelection (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class ComboSelection
+    {
+        public static object GetSelectedItem(GEst.UI.DbcComboBoxTbl box) => box.SelectedItem;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ConditionGroupFactory (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class ConditionGroupFactory
+    {
+        public static GEst.Expression.DataSession Create(Filters.GroupOperator kind) => new GEst.Expression.DataSession(kind);
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy CurrentClinic (z3)
+namespace DataLayer
+{
+    public static partial class CurrentClinic
+    {
+        public static VCLib.Entities.EntityData Get() => VCLib.Client.ClientContext.GetLpu(VCLib.Client.ClientContext.GetCurrentUser());
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy CurrentInsurer (z3)
+namespace DataLayer
+{
+    public static partial class CurrentInsurer
+    {
+        public static VCLib.Entities.EntityData Get() => VCLib.Client.ClientContext.GetCurrentInsuranceCompany();
+    }
+}

@@ -1,0 +1,12 @@
+// DataLayer proxy CurrentUser (z3)
+namespace DataLayer
+{
+    public static partial class CurrentUser
+    {
+        /// <summary>Whether the signed-in user works for an insurer (has a current insurance company).</summary>
+        public static bool IsInsurer() => VCLib.Client.ClientContext.GetCurrentInsuranceCompany() != null;
+
+        /// <summary>Whether the signed-in user works for the fund (the sign-in stand-in's user belongs to none).</summary>
+        public static bool IsFund() => false;
+    }
+}

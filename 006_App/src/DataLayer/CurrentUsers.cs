@@ -1,0 +1,11 @@
+// DataLayer proxy CurrentUsers (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class CurrentUsers
+    {
+        /// <summary>The signed-in user (IDES.USERS).</summary>
+        public static VCLib.Entities.EntityData Get() => Core.Holders.CurrentUserProvider.GetCurrentUser();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy DateParser (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class DateParser
+    {
+        public static System.DateTime Parse(VCLib.Entities.DataValue value) => System.Convert.ToDateTime(value.Value);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy DecimalComparer (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class DecimalComparer
+    {
+        public static bool AreEqual(decimal left, decimal right) => left == right;
+    }
+}

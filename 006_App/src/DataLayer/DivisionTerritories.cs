@@ -1,0 +1,10 @@
+// DataLayer proxy DivisionTerritories (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class DivisionTerritories
+    {
+        public static PolicyAccountForms.TerritoryModel GetTerritory(VCLib.Entities.EntityData division) => PolicyAccountForms.RecordView.Of<PolicyAccountForms.TerritoryModel>(FormRecords.Reference(division, PolicyAccountForms.DivisionModel.Territory));
+    }
+}

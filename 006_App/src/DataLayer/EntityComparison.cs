@@ -1,0 +1,9 @@
+// DataLayer proxy EntityComparison (z3)
+namespace DataLayer
+{
+    public static partial class EntityComparison
+    {
+        /// <summary>Whether both are the same stored entity.</summary>
+        public static bool AreEqual(VCLib.Entities.EntityData a, VCLib.Entities.EntityData b) => a != null && b != null && a.Definition.Name == b.Definition.Name && Equals(a.Key, b.Key);
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy ExpandMode (z3)
+namespace DataLayer
+{
+    public static partial class ExpandMode
+    {
+        public static object GetSelectedItem(System.Windows.Forms.ComboBox combo) => combo.SelectedItem;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy FormControlList (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class FormControlList
+    {
+        public static void Register(VCLib.Client.VCLibDataForm form, System.Windows.Forms.Control control) => form.RegisterControl(control);
+    }
+}

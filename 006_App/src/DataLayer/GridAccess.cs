@@ -1,0 +1,8 @@
+// DataLayer proxy GridAccess (z3)
+namespace DataLayer
+{
+    public static partial class GridAccess
+    {
+        public static VCLib.Client.DictionaryItem GetDictionaryItem(GEst.UI.DictionaryTable grid) => grid.Settings;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy GroupAccess (z3)
+namespace DataLayer
+{
+    public static partial class GroupAccess
+    {
+        public static object GetCode(LpuGroups.LpuGroup group) => group.Record.GetValue(LpuGroups.LpuGroup.Code.Name);
+
+        public static object GetName(LpuGroups.LpuGroup group) => group.GetName();
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy GutterStyle (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class GutterStyle
+    {
+        public static void SetOperator(__n6d4b1d43b6e9182a2aee6d25.eabf172a7b8f465e9c5100e7f1aafa72 operation, string op) => jam(operation, op);
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy KeyArgs (z3)
+namespace DataLayer
+{
+    public static partial class KeyArgs
+    {
+        public static System.Windows.Forms.Keys GetKeyCode(System.Windows.Forms.KeyEventArgs e) => e.KeyCode;
+    }
+}

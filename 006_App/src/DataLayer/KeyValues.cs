@@ -1,0 +1,10 @@
+// DataLayer proxy KeyValues (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class KeyValues
+    {
+        public static object GetValue(object key) => key is VCLib.Entities.DataValue cell ? cell.Value : key;
+    }
+}

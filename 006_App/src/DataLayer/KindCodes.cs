@@ -1,0 +1,10 @@
+// DataLayer proxy KindCodes (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class KindCodes
+    {
+        public static object GetCode(PolicyAccountForms.KindItem item) => item.Code;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy LexemBuilderFactory (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class LexemBuilderFactory
+    {
+        public static VCLib.Expressions.LexemBuilder Create() => new VCLib.Expressions.LexemBuilder();
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy LexemFactory (z3)
+namespace DataLayer
+{
+    public static partial class LexemFactory
+    {
+        public static VCLib.Expressions.LexemBuilder Create() => new VCLib.Expressions.LexemBuilder();
+    }
+}

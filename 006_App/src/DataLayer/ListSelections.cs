@@ -1,0 +1,14 @@
+// DataLayer proxy ListSelections (z1): as the expertise invoice form calls it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+namespace DataLayer
+{
+    public static partial class ListSelections
+    {
+        public static VCLib.Client.SelectedGroup GetSelected(UI.Lists.ListViewModel model, bool load) => new VCLib.Client.SelectedGroup(model.View.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag).OfType<EntityData>());
+    }
+}

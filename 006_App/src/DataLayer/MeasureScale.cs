@@ -1,0 +1,10 @@
+// DataLayer proxy MeasureScale (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class MeasureScale
+    {
+        public static void SetValue(VCLib.Entities.DataValue cell, System.DateTime value) => cell.Value = value;
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy NodeCollections (z3)
+namespace DataLayer
+{
+    public static partial class NodeCollections
+    {
+        public static System.Windows.Forms.TreeNode GetAt(System.Windows.Forms.TreeNodeCollection nodes, int index) => nodes[index];
+    }
+}

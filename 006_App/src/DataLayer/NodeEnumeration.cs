@@ -1,0 +1,8 @@
+// DataLayer proxy NodeEnumeration (z3)
+namespace DataLayer
+{
+    public static partial class NodeEnumeration
+    {
+        public static System.Collections.IEnumerator GetEnumerator(System.Windows.Forms.TreeNodeCollection nodes) => nodes.GetEnumerator();
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy NullConstants (z3)
+namespace DataLayer
+{
+    public static partial class NullConstants
+    {
+        public static VCLib.Expressions.ConstantExpression Create(object type) => new VCLib.Expressions.ConstantExpression(null);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy NumberBoxBinder (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class NumberBoxBinder
+    {
+        public static void Bind(GEst.UI.DbcNumBox box, __n311cf7ddb24ca552cab15fc6.AttributeKey attribute) => GEst.UI.ControlUtils.SetBindableField(box, attribute.Text);
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy NurseCodes (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class NurseCodes
+    {
+        public static object GetCode(VCLib.Entities.EntityData nurse) => FormRecords.Cell(nurse, PolicyAccountForms.LpuNurseModel.Code).Value;
+    }
+}

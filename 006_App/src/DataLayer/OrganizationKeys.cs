@@ -1,0 +1,10 @@
+// DataLayer proxy OrganizationKeys (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class OrganizationKeys
+    {
+        public static object GetKey(PolicyAccountForms.LpuEntity organization) => organization?.Entity.Key;
+    }
+}

@@ -1,0 +1,14 @@
+// DataLayer proxy PathFactory (z1): as the expertise invoice form calls it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+namespace DataLayer
+{
+    public static partial class PathFactory
+    {
+        public static GEst.Expression.Path Create(AttributeKey attribute) => new GEst.Expression.Path(attribute.Names);
+    }
+}

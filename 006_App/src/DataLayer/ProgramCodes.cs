@@ -1,0 +1,10 @@
+// DataLayer proxy ProgramCodes (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class ProgramCodes
+    {
+        public static object GetCode(PolicyAccountForms.ProgramModel program) => FormRecords.Cell(program?.Entity, new __n311cf7ddb24ca552cab15fc6.AttributeKey("Code")).Value;
+    }
+}

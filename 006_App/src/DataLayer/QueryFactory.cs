@@ -1,0 +1,8 @@
+// DataLayer proxy QueryFactory (z3)
+namespace DataLayer
+{
+    public static partial class QueryFactory
+    {
+        public static QueryModel.EntityQuery Create(string entityName) => new QueryModel.EntityQuery(entityName);
+    }
+}

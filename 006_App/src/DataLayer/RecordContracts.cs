@@ -1,0 +1,10 @@
+// DataLayer proxy RecordContracts (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class RecordContracts
+    {
+        public static VCLib.Entities.EntityData GetContract(VCLib.Entities.EntityData record) => FormRecords.Reference(record, PolicyAccountForms.LpuAccountCreationModel.Contract);
+    }
+}

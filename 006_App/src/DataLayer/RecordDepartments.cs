@@ -1,0 +1,10 @@
+// DataLayer proxy RecordDepartments (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class RecordDepartments
+    {
+        public static PolicyAccountForms.DepartmentModel GetDepartment(VCLib.Entities.EntityData record) => PolicyAccountForms.RecordView.Of<PolicyAccountForms.DepartmentModel>(FormRecords.Reference(record, PolicyAccountForms.LpuAccountCreationModel.Department));
+    }
+}

@@ -1,0 +1,11 @@
+// DataLayer proxy RecordFieldValues (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class RecordFieldValues
+    {
+        /// <summary>The reserved LPU service.</summary>
+        public static object GetValue(PolicyAccountForms.RecordFields record) => PolicyAccountForms.RecordFields.Value.Evaluate(record.Entity);
+    }
+}

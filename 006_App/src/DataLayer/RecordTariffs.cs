@@ -1,0 +1,10 @@
+// DataLayer proxy RecordTariffs (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class RecordTariffs
+    {
+        public static VCLib.Entities.EntityData GetTariff(VCLib.Entities.EntityData record) => FormRecords.Reference(record, PolicyAccountForms.LpuAccountCreationModel.Tariff);
+    }
+}

@@ -1,0 +1,14 @@
+// DataLayer proxy ResultItems (z1): as the expertise invoice form calls it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+namespace DataLayer
+{
+    public static partial class ResultItems
+    {
+        public static EntityData GetAt(VCLib.Client.SelectedGroup rows, int index) => rows[index];
+    }
+}

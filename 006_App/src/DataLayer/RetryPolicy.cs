@@ -1,0 +1,8 @@
+// DataLayer proxy RetryPolicy (z3)
+namespace DataLayer
+{
+    public static partial class RetryPolicy
+    {
+        public static int GetCount(System.Windows.Forms.TreeNodeCollection nodes) => nodes.Count;
+    }
+}

@@ -1,0 +1,10 @@
+// DataLayer proxy ServiceCodes (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class ServiceCodes
+    {
+        public static object GetCode(VCLib.Entities.EntityData service) => FormRecords.Cell(service, PolicyAccountForms.AssignPersonModel.Code).Value;
+    }
+}

@@ -1,0 +1,16 @@
+// DataLayer proxy Singleton427 (z1): as the expertise invoice form calls it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+namespace DataLayer
+{
+    public static partial class Singleton427
+    {
+        public static CheckState GetNewValue(ItemCheckEventArgs e) => e.NewValue;
+
+        public static CheckState GetCurrentValue(ItemCheckEventArgs e) => e.CurrentValue;
+    }
+}

@@ -1,0 +1,14 @@
+// DataLayer proxy StateFlags (z1): as the expertise invoice form calls it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+namespace DataLayer
+{
+    public static partial class StateFlags
+    {
+        public static bool IsChecked(DataValue state) => state != null && state.Value != null && Convert.ToBoolean(state.Value);
+    }
+}

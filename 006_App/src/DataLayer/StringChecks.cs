@@ -1,0 +1,8 @@
+// DataLayer proxy StringChecks (z3)
+namespace DataLayer
+{
+    public static partial class StringChecks
+    {
+        public static bool IsNullOrEmpty(string text) => string.IsNullOrEmpty(text);
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy TreeNodeAccess (z3)
+namespace DataLayer
+{
+    public static partial class TreeNodeAccess
+    {
+        public static System.Windows.Forms.TreeNodeCollection GetNodes(System.Windows.Forms.TreeNode node) => node.Nodes;
+    }
+}

@@ -1,0 +1,8 @@
+// DataLayer proxy TreeViewAccess (z3)
+namespace DataLayer
+{
+    public static partial class TreeViewAccess
+    {
+        public static System.Windows.Forms.TreeNodeCollection GetNodes(System.Windows.Forms.TreeView tree) => tree.Nodes;
+    }
+}

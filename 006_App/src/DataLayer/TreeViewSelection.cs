@@ -1,0 +1,8 @@
+// DataLayer proxy TreeViewSelection (z3)
+namespace DataLayer
+{
+    public static partial class TreeViewSelection
+    {
+        public static System.Windows.Forms.TreeNode GetSelectedNode(System.Windows.Forms.TreeView tree) => tree.SelectedNode;
+    }
+}

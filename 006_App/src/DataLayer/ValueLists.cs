@@ -1,0 +1,10 @@
+// DataLayer proxy ValueLists (z4)
+using System.Linq;
+
+namespace DataLayer
+{
+    public static partial class ValueLists
+    {
+        public static System.Collections.IList FromItems(System.Collections.IEnumerable items) => new System.Collections.ArrayList(items.Cast<object>().ToArray());
+    }
+}

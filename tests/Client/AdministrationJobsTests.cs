@@ -1,0 +1,106 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class AdministrationJobsTests
+    {
+        private static ToolStripItem MenuEntry(Ides.Forms.MainForm window, string module, string entry)
+        {
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items[module];
+            return menu.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == entry);
+        }
+
+        /// <summary>Добавить on the LPU manager's page that the menu entry opens: the form the module gives for a new row.</summary>
+        private static VCLibDataForm AddOnLpuManagersPage(Ides.Forms.MainForm window, string entry)
+        {
+            MenuEntry(window, "LpuManagerClientModule", entry).PerformClick();
+            GEst.UI.ItemsPageBase page = ClientApplication.OpenedForms.Last().Controls.OfType<GEst.UI.ItemsPageBase>().Single();
+            VCLibDataForm form = (VCLibDataForm)GEst.UI.EditForms.Create(page.EntityName, page.ClientStorage, null, page, null);
+            form.InitializeBinding();
+            return form;
+        }
+
+        [Fact]
+        public void AnLpuIsKeptThroughTheLpuManagersForm()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            VCLibDataForm form = AddOnLpuManagersPage(window, "ЛПУ");
+            Assert.IsType<Ides.Processes.LpuManager.LpuEditForm>(form);
+            form.Controls["NameBox"].Text = "Поликлиника 3";
+            ((GEst.UI.VCLibDateBox)form.Controls["LicenseDateEndBox"]).BoundValue = new System.DateTime(2030, 12, 31);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.LPU"), r => true).Single();
+            Assert.Equal("Поликлиника 3", kept.Record.Get("Name"));
+            Assert.Equal(new System.DateTime(2030, 12, 31), kept.Record.Get("LicenseDateEnd"));
+        }
+
+        [Fact]
+        public void AnLpuWithoutItsLicenceEndIsNotSaved()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            VCLibDataForm form = AddOnLpuManagersPage(window, "ЛПУ");
+            form.Controls["NameBox"].Text = "Поликлиника 3";
+            Assert.False(form.SaveEntity(true));
+            Assert.Equal("LicenseDateEnd: Обязательное поле", form.LastError);
+            Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.LPU"), r => true));
+        }
+
+        [Fact]
+        public void TheTaxesEntryOpensTheAddressesWhoseFormKeepsAnAddress()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            MenuEntry(window, "SetTaxesClientModule", "Налог").PerformClick();
+            // The entry shows the module's dialog of addresses (modal: not shown in the tests); Добавить on it:
+            VCLibDataForm form = new Ides.Processes.SetTaxes.SetTaxesDialog().AddRow();
+            Assert.IsType<Ides.Processes.SetTaxes.SetTaxesForm>(form);
+            form.InitializeBinding();
+            form.Controls["StreetTextBox"].Text = "Ленина";
+            form.Controls["HouseBox"].Text = "12";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.ADDRESS"), r => true).Single();
+            Assert.Equal("Ленина", kept.Record.Get("StreetText"));
+            Assert.Equal("12", kept.Record.Get("House"));
+        }
+
+        [Fact]
+        public void AProcedureReplacementIsKeptThroughTheAdministrationsForm()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            ToolStripMenuItem replace = (ToolStripMenuItem)MenuEntry(window, "AdministrationClientModule", "Тестирование заменяемых процедур");
+            replace.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == "Настройка замены вызываемых процедур").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).AddRow();
+            form.InitializeBinding();
+            form.Controls["OriginalSPNameBox"].Text = "sp_SchetRecalc";
+            form.Controls["CurrentSPNameBox"].Text = "sp_SchetRecalcTest";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.SP_REPLACE"), r => true).Single();
+            Assert.Equal("sp_SchetRecalcTest", kept.Record.Get("CurrentSPName"));
+        }
+
+        [Fact]
+        public void AnLpuGroupIsKeptThroughTheAdministrationsForm()
+        {
+            TestClient.Start();
+            VCLibDataForm form = ClientApplication.OpenForm(EntityData.Create("IDES.LPU_GROUP", true));
+            Assert.IsType<LpuGroupForms.LpuGroupForm>(form);
+            form.InitializeBinding();
+            form.Controls.Find("NameDbcTextBox", true).Single().Text = "Стоматологии";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal("Стоматологии", DataStore.Current.Select(EntityDefinition.Get("IDES.LPU_GROUP"), r => true).Single().Record.Get("Name"));
+        }
+    }
+}

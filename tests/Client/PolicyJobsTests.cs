@@ -1,0 +1,138 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The jobs of the policy module (PolicyClientModule) that the other client tests don't take.</summary>
+    [Collection("EntityModel")]
+    public class PolicyJobsTests
+    {
+        private static ToolStripItem MenuEntry(Ides.Forms.MainForm window, string text) =>
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["PolicyClientModule"]).DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == text);
+
+        private static EntityData StorePolicy(string number, string lastName)
+        {
+            EntityData insured = EntityData.Create("IDES.INSURED", true);
+            insured.Record.GetValue("LastName").Value = lastName;
+            insured.Record.GetValue("FirstName").Value = "Anna";
+            insured.Record.GetValue("FIO").Value = lastName + " Anna";
+            insured.Save();
+            EntityData policy = EntityData.Create("IDES.POLICY", true);
+            policy.Record.GetValue("Number").Value = number;
+            policy.Record.GetValue("Insured").Value = insured;
+            policy.Save();
+            return policy;
+        }
+
+        [Fact]
+        public void TheSearchEntryFindsTheInsuredByPolicyNumberAndPicksThatPolicy()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData policy = StorePolicy("5017", "Sidorova");
+            MenuEntry(window, "Поиск").PerformClick();
+            var form = (PolicyLookup.FindPolicyForm)ClientApplication.OpenedForms.Last();
+            form.Controls.Find("txtFamily", true)[0].Text = "5017";
+            Assert.True(DataLayer.InsuredLookup.TryResearch(form, "5017"));
+            Assert.Equal(policy.Key, ((EntityData)((GEst.UI.LinkBox)form.Controls.Find("LastPolicyLinkBox", true)[0]).Value).Key);
+        }
+
+        [Fact]
+        public void APolicyCategoryIsKeptThroughTheModulesMenu()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            MenuEntry(window, "Категории полисов").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).AddRow();
+            Assert.IsType<App.PolicyCategories.PolicyCategoryForm>(form);
+            form.InitializeBinding();
+            form.Controls.Find("CodeDbcTextBox", true)[0].Text = "VIP";
+            form.Controls.Find("NameDbcTextBox", true)[0].Text = "Корпоративные";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY_CATEGORY"), r => true).Single();
+            Assert.Equal("Корпоративные", kept.Record.Get("Name"));
+        }
+
+        [Fact]
+        public void AnInsuredOpenedFromTheModulesListShowsHisNameAndPersonsInTheAddressesForm()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            StorePolicy("DMS-6", "Petrov");
+            MenuEntry(window, "Застрахованные").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).OpenRow();
+            Assert.IsType<Ui.Address.AddressForm>(form);
+            form.InitializeBinding();
+            Assert.Equal("Petrov Anna", form.Controls.Find("txtFullName", true)[0].Text);
+            var persons = (GEst.UI.DbcListView2)form.Controls.Find("mPersonList", true)[0];
+            persons.RefreshItems();
+            Assert.Single(persons.Items);
+        }
+
+        [Fact]
+        public void AContactOfAPolicysInsuredIsKeptThroughItsForm()
+        {
+            TestClient.Start();
+            EntityData policy = StorePolicy("DMS-3", "Petrova");
+            EntityData contact = EntityData.Create("IDES.INSURED_CONTACT", true);
+            contact.Record.GetValue("Policy").Value = policy;
+            VCLibDataForm form = ClientApplication.OpenForm(contact);
+            Assert.IsType<InsuredContact.InsuredContactForm>(form);
+            form.InitializeBinding();
+            form.Controls.Find("ContactDbcTextBox", true)[0].Text = "+7 900 000-00-00";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.INSURED_CONTACT"), r => true).Single();
+            Assert.Equal("+7 900 000-00-00", kept.Record.Get("Contact"));
+            Assert.Equal(policy.Key, ((ReferenceValue)kept.Record.GetValue("Policy")).Entity.Key);
+        }
+
+        private static VCLibDataForm OpenNewAmountChange()
+        {
+            TestClient.Start();
+            EntityData link = EntityData.Create("IDES.POLICY_LINK_CONTRACT_PROGRAM", true);
+            link.Record.GetValue("Policy").Value = StorePolicy("DMS-4", "Orlova");
+            EntityData change = EntityData.Create("IDES.POLICY_AMOUNT_HISTORY", true);
+            change.Record.GetValue("PolicyLinkContractProgram").Value = link;
+            VCLibDataForm form = ClientApplication.OpenForm(change);
+            form.InitializeBinding();
+            return form;
+        }
+
+        [Fact]
+        public void TheAmountHistoryOfAStoredProgramOpensReadOnlyWithItsAmount()
+        {
+            TestClient.Start();
+            EntityData link = EntityData.Create("IDES.POLICY_LINK_CONTRACT_PROGRAM", true);
+            link.Record.GetValue("Policy").Value = StorePolicy("DMS-5", "Orlova");
+            DataStore.Current.Write(link.Record);
+            EntityData change = EntityData.Create("IDES.POLICY_AMOUNT_HISTORY", true);
+            change.Record.GetValue("PolicyLinkContractProgram").Value = link;
+            change.Record.GetValue("Amount").Value = 50m;
+            DataStore.Current.Write(change.Record);
+
+            DataStore.Current = null;
+            change = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY_AMOUNT_HISTORY"), r => true).Single();
+            VCLibDataForm form = ClientApplication.OpenForm(change);
+            Assert.IsType<PolicyAmountHistory.PolicyAmountHistoryForm>(form);
+            form.InitializeBinding();
+            Assert.True(form.IsReadOnly);
+            Assert.Equal(50m, ((NumericUpDown)form.Controls.Find("AmountNumBox", true)[0]).Value);
+        }
+
+        [Fact]
+        public void AnAmountChangeDatedBeforeTodayGivesTheRowsOwnMessage()
+        {
+            VCLibDataForm form = OpenNewAmountChange();
+            ((DateTimePicker)form.Controls.Find("IntroductionDateDateBox3", true)[0]).Value = DateTime.Now.Date.AddDays(-1);
+            form.Controls.Find("AmountNumBox", true)[0].Text = "100";
+            Assert.False(form.SaveEntity(true));
+            Assert.Contains("Не может быть меньше текущей даты", form.LastError);
+        }
+    }
+}
