@@ -142,6 +142,7 @@ namespace VCLib.Client
         {
             Type type = GetListForm(item.ListName), page = GetPage(item.ListName);
             Form list = type != null ? (Form)Activator.CreateInstance(type, item, false) : page != null ? GEst.UI.ItemsPageBase.CreateForm(page, item) : new ListForm(item.ListName) { Text = item.DisplayName };
+            (list as ListForm)?.DefineModuleCommands(item);
             if (MainWindow != null && MainWindow.IsMdiContainer)
                 list.MdiParent = MainWindow;
             OpenedForms.Add(list);

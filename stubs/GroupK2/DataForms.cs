@@ -86,7 +86,7 @@ namespace VCLib.Client
     public partial class VCLibDataForm
     {
         /// <summary>The entity the form edits (Entity), under the name the criteria forms give it.</summary>
-        public VCLib.Entities.EntityData DataItem => Entity;
+        public VCLib.Entities.EntityData DataItem { get => Entity; set => Entity = value; }
     }
 }
 

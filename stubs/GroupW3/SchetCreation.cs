@@ -215,7 +215,7 @@ namespace VCLib.SDProcessing
         /// <summary>The menu entry that opens the request's list (COMMAND_OPEN_LIST of its entity).</summary>
         public static ItemEntry CreateCommandControl(ServiceRequest request)
         {
-            DictionaryItem item = new DictionaryItem { ListName = request.RequestEntityType, Caption = request.Caption, FilterExpression = request.Selection };
+            DictionaryItem item = new DictionaryItem { ListName = request.RequestEntityType, Caption = request.Caption, FilterExpression = request.Selection, TypeFilter = request.Context };
             ToolStripMenuItem menu = item.CreateMenuItem();
             menu.Tag = request;
             return new ItemEntry(menu);

@@ -16,6 +16,7 @@ namespace VCLib.Common
         Unite,
         Copy,
         Replace,
+        Merge,
     }
 
     /// <summary>The columns of a list: attribute paths, and sums over a collection.</summary>

@@ -80,9 +80,11 @@ namespace Domain
             {
                 List<EntityData> added;
                 Acts.EntityCollection.Added.TryGetValue(collection.Record, out added);
-                return added == null ? collection : collection.Concat(added.Where(a => Equals(a.Record.Get(BackName), collection.Record.Key)));
+                return added == null ? collection : collection.Concat(added.Where(a => a.Record.Definition == Target && Equals(a.Record.Get(BackName), collection.Record.Key)));
             }
         }
+
+        private Definitions.EntityDefinition Target => ((InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column)).Target;
 
         private string BackName => ((InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column)).BackReference.Name;
 
@@ -111,7 +113,7 @@ namespace Domain
         public static readonly Metadata.AttributeInfo FINE_PERCENT = new Metadata.AttributeInfo("FinePercent");
 
         public DomainList<global::Domain.DEFECT> Defects => new DomainList<global::Domain.DEFECT>(Entity, DEFECTS.Name, e => new global::Domain.DEFECT(e));
-        public DomainList<global::Domain.SERVICE> Services => new DomainList<global::Domain.SERVICE>(Entity, SERVICES.Name, e => new global::Domain.SERVICE(e));
+        public DomainList<global::Domain.SERVICE> Services => new DomainList<global::Domain.SERVICE>(Entity, ServicesName, e => new global::Domain.SERVICE(e));
         public global::Domain.SUBSCRIBER Subscriber => (global::Domain.SUBSCRIBER)Reference(SUBSCRIBER.Name);
         public global::Domain.DOCUMENT Document => (global::Domain.DOCUMENT)Reference(DOCUMENT.Name);
         public Field<decimal> FinePercent => Get<decimal>(FINE_PERCENT.Name);

@@ -13,6 +13,7 @@ using GEst.Parametrization;
 using GEst.UI.Lookup;
 namespace Cases
 {
+	using EntityAttribute = __n311cf7ddb24ca552cab15fc6.AttributeKey;
 	/// <summary>
 	/// Экран случая через полис.
 	/// </summary>
@@ -307,7 +308,7 @@ namespace Cases
         /// <summary>
         /// Выбор записи счёта по полису; при отсутствии создаётся новая запись с данными застрахованного.
         /// </summary>
-        private void ApplyPolicy(PolicyEntity policy)
+        private void SetPolicy(PolicyEntity policy)
         {
             if (policy != null)
             {

@@ -22,6 +22,9 @@ namespace ErrorDisplay
     using RENVIFEN.Entities;
     
     using Domain;
+    using FormContext = VCLib.Entities.EntityData;
+    using Organization = global::Domain.ORGANIZATION;
+    using MedicalRequest = global::Domain.MedicalRequestView;
     
     
     public partial class RequestItemsForm :
@@ -160,7 +163,7 @@ namespace ErrorDisplay
             return attributes;
         }
         
-        public override void InitializeRequest()
+        public override void InitControls()
         {
             // The grid binding, the editor handlers and the index are set up only once. Later
             // calls go straight to the base initialization.
@@ -186,7 +189,7 @@ namespace ErrorDisplay
                 this.LoadItemIndex();
                 this.isFirstLoad = false;
             }
-            base.InitializeRequest();
+            base.InitControls();
         }
         
         private void LoadItemIndex()

@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Windows.Forms;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class ListCommandsTests
+    {
+        private static ToolStripMenuItem FindItem(ToolStripItemCollection items, string text) => items.OfType<ToolStripMenuItem>()
+            .Select(i => i.Text == text ? i : FindItem(i.DropDownItems, text)).FirstOrDefault(i => i != null);
+
+        [Fact]
+        public void TheActsListShowsTheExpertiseModulesArchiveCommandWhichArchivesTheCurrentAct()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData act = EntityData.Create("IDES.MEDICAL_ACT", true);
+            act.Record.Set("Number", "MA-1");
+            act.Save();
+            FindItem(window.MainMenuStrip.Items, "Медицинские акты").PerformClick();
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+
+            ToolStripItem archive = list.Controls.OfType<ToolStrip>().Single().Items["DoArchive"];
+            Assert.Equal("В архив", archive.Text);
+            archive.PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(true, EntityData.Load(act.Definition, act.Partition, act.Key).Record.Get("IsArchive"));
+        }
+    }
+}
