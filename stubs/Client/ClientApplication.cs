@@ -58,11 +58,13 @@ namespace VCLib.Client
         /// Runs a command process: ExecuteProcess of the module that routes it, then the step handler
         /// of every started module; the forms they queued (COMMAND_OPEN_FORM processes) are shown, each in the
         /// context the module gave the process ("Context").
-        /// Null when no module routes or handles the command.
+        /// Null when no module routes or handles the command. A list's command runs for its row as a
+        /// sub-process of the command's root process (root).
         /// </summary>
-        public static Process RunCommand(string command, string dataName, object argument)
+        public static Process RunCommand(string command, string dataName, object argument, Process root = null)
         {
             Process process = new Process(command, argument);
+            root?.AddSubprocess(process);
             ClientModule module = FindRoute(command, dataName);
             ProcessOutput output = new ProcessOutput();
             module?.ExecuteProcess(process, output);

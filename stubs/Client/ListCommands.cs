@@ -60,7 +60,7 @@ namespace VCLib.Client
         /// <summary>Runs a module's command for the current row (through the command routes); the list is read again after it.</summary>
         public void RunModuleCommand(string name)
         {
-            ClientApplication.RunCommand(name, DataName, SelectedEntity);
+            ClientApplication.RunCommand(name, DataName, SelectedEntity, new VCLib.Common.Process(name, null));
             RefreshRows();
         }
     }

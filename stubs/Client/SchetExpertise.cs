@@ -175,7 +175,7 @@ namespace VCLib.Client
         public static ReestrHandler SchetGroupSimpleView() => new ReestrHandler("SchetGroupSimpleView");
 
         /// <summary>The key of the schet's header row (the schet's own key).</summary>
-        public static object Schet_Info_HeaderId(object schetId) => schetId;
+        public static object Schet_Info_HeaderId(object schetId) => (schetId as ObjectKey)?.Key ?? schetId;
     }
 
     /// <summary>The views and view settings (filters taken off, range flag) kept per entity.</summary>
@@ -256,14 +256,16 @@ namespace VCLib.Client
 
     public static partial class EntityOps
     {
-        public static object Descriptor(object key) => key;
+        /// <summary>The definition of the entity whose key it is.</summary>
+        public static object Descriptor(object key) => Definitions.EntityDefinition.Get(((ObjectKey)key).DataName);
     }
 
     public static partial class IDESDataDefinition
     {
         public static partial class SCHET_Attributes
         {
-            public static object id_schet(EntityData schet) => schet.Key;
+            /// <summary>The schet's key (its data name and key value).</summary>
+            public static object id_schet(EntityData schet) => ObjectKey.FromObject(schet);
         }
     }
 

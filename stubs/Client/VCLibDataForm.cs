@@ -16,7 +16,7 @@ namespace VCLib.Client
     public partial class VCLibDataForm : GEst.UI.BaseForm
     {
         private readonly List<Control> boundControls = new List<Control>();
-        private bool initialized;
+        private bool initialized, loading;
 
         /// <summary>Shows the validation messages beside the controls of their attributes.</summary>
         protected ErrorProvider errorProvider = new ErrorProvider();
@@ -46,7 +46,12 @@ namespace VCLib.Client
         public void RegisterControl(Control control)
         {
             if (control != null && !boundControls.Contains(control))
+            {
                 boundControls.Add(control);
+                // A typed value is in the entity at once, as the form's own handlers (Leave, ...) read it there.
+                if (control is TextBox)
+                    control.TextChanged += (s, e) => { if (initialized && !loading) WriteValue(control); };
+            }
         }
 
         /// <summary>The form's own binding of its controls (SetBindableField + RegisterControl).</summary>
@@ -100,6 +105,7 @@ namespace VCLib.Client
         {
             if (Entity == null)
                 return;
+            loading = true;
             foreach (Control control in boundControls)
             {
                 string field = ControlUtils.GetBindableField(control);
@@ -112,6 +118,7 @@ namespace VCLib.Client
                     bindable.BoundValue = value is ReferenceValue reference ? reference.Entity : value.Value;
                 }
             }
+            loading = false;
         }
 
         /// <summary>Writes the bound controls' values into the entity's attributes.</summary>
@@ -120,12 +127,15 @@ namespace VCLib.Client
             if (Entity == null)
                 return;
             foreach (Control control in boundControls)
-            {
-                string field = ControlUtils.GetBindableField(control);
-                EntityData owner = PathOwner(ref field);
-                if (control is IBindableControl bindable && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null)
-                    owner.Record.GetValue(field).Value = bindable.BoundValue;
-            }
+                WriteValue(control);
+        }
+
+        private void WriteValue(Control control)
+        {
+            string field = ControlUtils.GetBindableField(control);
+            EntityData owner = Entity == null ? null : PathOwner(ref field);
+            if (control is IBindableControl bindable && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null)
+                owner.Record.GetValue(field).Value = bindable.BoundValue;
         }
 
         /// <summary>Writes the values back and saves the entity; false (with the message shown) when it isn't valid.</summary>

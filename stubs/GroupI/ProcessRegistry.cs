@@ -9,6 +9,7 @@ namespace VCLib.Common
             Register("KERNEL_INSERT", typeof(KernelSaveHandler));
             Register("KERNEL_UPDATE", typeof(KernelSaveHandler));
             Register("ExecStoredProcedureProcess", typeof(VCLib.Server.StoredProcedureHandler));
+            Register("KERNEL_PROCESS", typeof(KernelNoticeHandler));
         }
     }
 }

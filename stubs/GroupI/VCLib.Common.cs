@@ -13,6 +13,12 @@ namespace VCLib.Common
         /// </summary>
         public override void Execute(Process process, ProcessOutput output)
         {
+            // A change notice (the keys of rows a process wrote in the store) saves nothing more.
+            if (process["Argument"] is VCLib.Collections.KernelChangeSet notice)
+            {
+                output.Result = notice;
+                return;
+            }
             Collections2.QueryResult item = process["Argument"] as Collections2.QueryResult
                 ?? throw new ArgumentException("The process " + process.Name + " names no entity to save");
             if (item.Entity != null)

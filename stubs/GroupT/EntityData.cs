@@ -24,7 +24,12 @@ namespace VCLib.Entities
         /// <summary>Writes the value (an entity for a reference) to the attribute the key names.</summary>
         public void SetValue(__n311cf7ddb24ca552cab15fc6.AttributeKey key, object value)
         {
-            if (value is EntityData || (value == null && Record.GetValue(key.Name) is ReferenceValue))
+            EntityData owner = this;
+            for (int i = 0; i < key.Names.Length - 1 && owner != null; i++)
+                owner = EntityGraph.Reference(owner, key.Names[i]);
+            if (owner != this)
+                owner?.SetValue(new __n311cf7ddb24ca552cab15fc6.AttributeKey(key.Name), value);
+            else if (value is EntityData || (value == null && Record.GetValue(key.Name) is ReferenceValue))
                 EntityGraph.SetReference(this, key.Name, value as EntityData);
             else
                 Record.GetValue(key.Name).Value = value;

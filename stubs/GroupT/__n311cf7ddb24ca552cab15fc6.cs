@@ -33,7 +33,8 @@ namespace __n311cf7ddb24ca552cab15fc6
 
         public static implicit operator AttributeKey(Columns.ColumnKey column)
         {
-            return column == null ? null : new AttributeKey(column.Name);
+            return column == null ? null : column.Name.IndexOf('.') < 0 ? new AttributeKey(column.Name)
+                : new AttributeKey(column.Name.Split('.').Select(name => new AttributeKey(name)).ToArray());
         }
 
         /// <summary>The attribute that the field descriptor names.</summary>
@@ -57,8 +58,8 @@ namespace __n311cf7ddb24ca552cab15fc6
                 if (entity == null || entity.Definition.GetAttribute(name) == null)
                     return null;
                 DataValue cell = entity.Record.GetValue(name);
-                if (cell is ReferenceValue reference)
-                    value = reference.Entity;
+                if (cell is ReferenceValue)
+                    value = EntityGraph.Reference(entity, name);
                 else if (cell is Acts.EntityCollection collection)
                     value = collection.Items;
                 else

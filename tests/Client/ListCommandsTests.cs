@@ -29,5 +29,24 @@ namespace Tests
             DataStore.Current = null;
             Assert.Equal(true, EntityData.Load(act.Definition, act.Partition, act.Key).Record.Get("IsArchive"));
         }
+    
+        [Fact]
+        public void SetServiceGroupOnTheMedicalServicesListGivesTheCurrentServiceTheChosenGroup()
+        {
+            TestClient.Start();
+            EntityData group = EntityData.Create("IDES.MEDICAL_SERVICE_GROUP", true);
+            group.Record.Set("Name", "Хирургия");
+            group.Save();
+            EntityData service = EntityData.Create("IDES.MEDICAL_SERVICE", true);
+            service.Record.Set("Name", "Осмотр");
+            service.Save();
+            ListForm list = new ListForm("IDES.MEDICAL_SERVICE");
+            list.DefineModuleCommands(new DictionaryItem { ListName = "IDES.MEDICAL_SERVICE" });
+
+            list.Controls.OfType<ToolStrip>().Single().Items["SetMedServiceGroup"].PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(group.Key, ((ReferenceValue)EntityData.Load(service.Definition, service.Partition, service.Key).Record.GetValue("MedicalServiceGroup")).Entity.Key);
+        }
     }
 }

@@ -50,7 +50,8 @@ namespace Tests
                 form.InitializeBinding();
                 TextBox surname = (TextBox)form.Controls.Find("surnameTextBox", true)[0];
                 Assert.Equal("Ivanova", surname.Text);
-                surname.Text = "Petrova";
+                surname.Text = "petrova";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(surname, new object[] { System.EventArgs.Empty });
                 form.Controls.Find("numberTextBox", true)[0].Text = "DMS-2";
                 Assert.True(form.SaveEntity(true), form.LastError);
             }

@@ -4,6 +4,6 @@ namespace DataLayer
 {
     public static partial class atr
     {
-        public static void jgt(App.MedicalServices.MedicalService service, object group) => service.Record.GetValue("MedicalServiceGroup").Value = group;
+        public static void jgt(App.MedicalServices.MedicalService service, VCLib.Common.ProcessContext group) => service.Record.GetValue("MedicalServiceGroup").Value = group?.Entity;
     }
 }

@@ -4,6 +4,7 @@ namespace DataLayer
 {
     public static partial class qq
     {
-        public static object gpy(VCLib.Client.SelectedGroup group, int index) => group[index];
+        /// <summary>The chosen row at the index, as the process context of its entity.</summary>
+        public static VCLib.Common.ProcessContext gpy(VCLib.Client.SelectedGroup group, int index) => group[index];
     }
 }

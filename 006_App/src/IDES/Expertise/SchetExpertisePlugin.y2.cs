@@ -1,4 +1,8 @@
 using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using VCLib.Common;
+using VCLib.Entities;
 using VCLib.Client;
 using VCLib.SDProcessing;
 
@@ -6,7 +10,8 @@ namespace Ides.Expertise
 {
 	/// <summary>
 	/// The half of the schet register module that fills its menu: the lists of schets by status, made
-	/// with CreateSchetCreationContext, and the record card (SchetZapForm) that presents a schet.
+	/// with CreateSchetCreationContext, the record card (SchetZapForm) that presents a schet, and the
+	/// commands that DefineCommands offers on those lists.
 	/// </summary>
 	public partial class SchetExpertisePlugin
 	{
@@ -17,6 +22,52 @@ namespace Ides.Expertise
 			group.Add(CreateSchetList("Загруженные", new[] { 4, 6 }, "LoadedSchets"));
 			group.Add(CreateSchetList("Принятые", new[] { 5 }, "AcceptedSchets"));
 			ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(SchetZapForm));
+			ClientApplication.RegisterRoute("TakeReestr", null, this);
+			foreach (string command in new[] { "DoExpertise", "OpenReestrAct", "CloseReestrBase", "SetSchetGroup" })
+				ClientApplication.RegisterRoute(command, "IDES.SCHET", this);
+		}
+
+		public override void ExecuteProcess(Process process, ProcessOutput output)
+		{
+			RunSchetCommand(process, output);
+		}
+
+		/// <summary>
+		/// Runs the register's list commands for the schet of the current row (the process's argument); the
+		/// schet creation module, which consumes DoExpertise and OpenReestrAct too, hands them here.
+		/// </summary>
+		internal static void RunSchetCommand(Process process, ProcessOutput output)
+		{
+			SchetEntity schet = process.Value as SchetEntity;
+			switch (process.Name)
+			{
+				case "DoExpertise":
+					RunSchetExpertise(schet);
+					break;
+				case "CloseReestrBase":
+					output.Messages.AddRange(ProcessProvider.PushProcess(AccountAcceptance.AcceptSchetJobs.CreateAcceptSchetProcess(schet)).Messages);
+					break;
+				case "OpenReestrAct":
+					if (schet.Record.Get("SchetAct") != null)
+						ClientApplication.OpenForm(((ReferenceValue)schet.Record.GetValue("SchetAct")).Entity);
+					break;
+				case "SetSchetGroup":
+					SelectedGroup chosen = ClientApplication.SelectObjects(new DictionaryItem { ListName = "IDES.SCHET_GROUP" }, true);
+					if (chosen != null && chosen.Count > 0)
+					{
+						schet.SchetGroup = (IdesSchetGroups.SchetGroup)chosen[0];
+						schet.Save();
+					}
+					break;
+				case "TakeReestr":
+					byte[] file = process.Value as byte[];
+					using (OpenFileDialog dialog = new OpenFileDialog())
+						if (file == null && ClientApplication.ShowForms && dialog.ShowDialog(ClientApplication.MainWindow) == DialogResult.OK)
+							file = File.ReadAllBytes(dialog.FileName);
+					if (file != null)
+						InvoiceImport.InvoiceImportOps.ImportInvoices(file);
+					break;
+			}
 		}
 
 		private ItemEntry CreateSchetList(string caption, int[] statuses, string context)

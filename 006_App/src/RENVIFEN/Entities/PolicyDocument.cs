@@ -29,11 +29,17 @@ namespace RENVIFEN.Entities
         /// <summary>The attribute's value object (null where the model has no such attribute).</summary>
         protected DataValue Value(string column) => Entity.Definition.GetAttribute(column) == null ? null : Entity.Record.GetValue(column);
 
-        /// <summary>The value of the attribute (null where the model has none).</summary>
-        public object GetValue(Columns.ColumnKey attribute) => Value(attribute.Name)?.Value;
+        /// <summary>The value of the attribute, or of a path of attributes through the references (null where the model has none).</summary>
+        public object GetValue(Columns.ColumnKey attribute) => attribute.Name.IndexOf('.') >= 0
+            ? ((__n311cf7ddb24ca552cab15fc6.AttributeKey)attribute).Evaluate(Entity) : Value(attribute.Name)?.Value;
 
         public void SetValue(Columns.ColumnKey attribute, object value)
         {
+            if (attribute.Name.IndexOf('.') >= 0)
+            {
+                Entity.SetValue(attribute, value);
+                return;
+            }
             DataValue cell = Value(attribute.Name);
             if (cell != null)
                 cell.Value = value;

@@ -2,13 +2,15 @@ using VCLib.Common;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The half of the module that runs the command it consumes: "CreateSchetZap" enters a case of the open schet.</summary>
+    /// <summary>The half of the module that runs the commands it consumes: "CreateSchetZap" enters a case of the open schet; the schet's expertise and act go to the schet register module.</summary>
     public partial class SchetCreationModule
     {
         public override void ExecuteProcess(Process process, ProcessOutput output)
         {
             if (process.Name == "CreateSchetZap")
                 PerformSchetZapCreation(process);
+            else if (process.Name == "DoExpertise" || process.Name == "OpenReestrAct")
+                Ides.Expertise.SchetExpertisePlugin.RunSchetCommand(process, output);
         }
     }
 }

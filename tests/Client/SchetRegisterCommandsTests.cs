@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The schet register's list commands, run from its lists with the server's processes in the program.</summary>
+    [Collection("EntityModel")]
+    public class SchetRegisterCommandsTests : IDisposable
+    {
+        private readonly Ides.Forms.MainForm window;
+
+        public SchetRegisterCommandsTests()
+        {
+            window = TestClient.Start();
+            IDES.ServerApp.App.Start();
+        }
+
+        public void Dispose() => IDES.ServerApp.App.Stop();
+
+        private static ToolStripMenuItem FindItem(ToolStripItemCollection items, string text) => items.OfType<ToolStripMenuItem>()
+            .Select(i => i.Text == text ? i : FindItem(i.DropDownItems, text)).FirstOrDefault(i => i != null);
+
+        private static EntityData Put(string dataName, params (string Column, object Value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (var (column, value) in values)
+                entity.Record.Set(column, value);
+            entity.Record.Store.Write(entity.Record);
+            return entity;
+        }
+
+        /// <summary>Opens the register's list of the menu caption and clicks the command's button on its (first) row.</summary>
+        private ToolStripItem Command(string list, string command)
+        {
+            FindItem(window.MainMenuStrip.Items, list).PerformClick();
+            return Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last()).Controls.OfType<ToolStrip>().Single().Items[command];
+        }
+
+        [Fact]
+        public void DoExpertiseOnALoadedSchetRecordsTheTariffError()
+        {
+            EntityData group = Put("IDES.CRITERIA_GROUP", ("Name", "Tariffs"));
+            Put("IDES.CRITERIA_ITEM_CODE", ("Source", "TariffCheck"), ("CriteriaGroup", group));
+            Put("IDES.EXPERTISE_ERROR", ("Code", "225"), ("Name", "Tariff exceeded"));
+            EntityData tariff = Put("IDES.LPU_SERVICE", ("Price", 1000m), ("ExtraSum", 200m));
+            EntityData schet = Put("IDES.SCHET", ("Status", 4));
+            EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet));
+            Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("LpuService", tariff), ("SUMV", 1500m), ("SANK_MEK", 0m));
+            IDES.ServerApp.App.Stop();
+            IDES.ServerApp.App.Start();
+
+            Command("Загруженные", "DoExpertise").PerformClick();
+
+            DataStore.Current = null;
+            Assert.Single(DataStore.Current.Select(EntityDefinition.Get("IDES.ACT_ITEM_ERROR"), r => true));
+        }
+
+        [Fact]
+        public void CloseReestrBaseAcceptsTheSchetThroughTheProcessingSchetsHolder()
+        {
+            EntityData schet = Put("IDES.SCHET", ("Status", 4));
+            EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet));
+            Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("SUMV", 1500m), ("DATE_2", new DateTime(2026, 11, 30)));
+
+            Command("Загруженные", "CloseReestrBase").PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(new DateTime(2026, 11, 1), EntityData.Load(zap.Definition, zap.Partition, zap.Key).Record.Get("BasePeriod"));
+        }
+
+        [Fact]
+        public void TakeReestrLoadsTheDbfRegisterOfTheFileIntoANewSchet()
+        {
+            string dbf = Path.Combine(Path.GetTempPath(), "reestr.dbf");
+            var fields = new NetTopologySuite.IO.Esri.Dbf.Fields.DbfField[]
+            {
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("N_ZAP", 6, 0),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("FAM", 20),
+            };
+            using (var writer = new NetTopologySuite.IO.Esri.Dbf.DbfWriter(dbf, fields, System.Text.Encoding.GetEncoding(866)))
+                writer.Write(new System.Collections.Generic.Dictionary<string, object> { ["N_ZAP"] = 1m, ["FAM"] = "Петров" });
+            byte[] upload;
+            using (var output = new MemoryStream())
+            {
+                using (var zip = new System.IO.Compression.ZipArchive(output, System.IO.Compression.ZipArchiveMode.Create))
+                using (Stream stream = zip.CreateEntry("SCHET.DBF").Open())
+                    stream.Write(File.ReadAllBytes(dbf), 0, (int)new FileInfo(dbf).Length);
+                upload = output.ToArray();
+            }
+
+            // The program asks for the file (an OpenFileDialog); the test hands its bytes.
+            ClientApplication.RunCommand("TakeReestr", "IDES.SCHET", upload);
+
+            DataStore.Current = null;
+            EntityData zap = EntityData.Load(EntityDefinition.Get("IDES.SCHET_ZAP"), Sessions.Partition.Default, Assert.Single(DataStore.Current.Keys(EntityDefinition.Get("IDES.SCHET_ZAP"), null)));
+            Assert.Equal("Петров", zap.Record.Get("FAM"));
+            Assert.Equal(Assert.Single(DataStore.Current.Keys(EntityDefinition.Get("IDES.SCHET"), null)), zap.Record.Get("Schet"));
+        }
+
+        [Fact]
+        public void SetSchetGroupGivesTheAcceptedSchetTheChosenGroup()
+        {
+            EntityData group = Put("IDES.SCHET_GROUP", ("Name", "Стационар"));
+            EntityData schet = Put("IDES.SCHET", ("Status", 5));
+
+            Command("Принятые", "SetSchetGroup").PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(group.Key, ((ReferenceValue)EntityData.Load(schet.Definition, schet.Partition, schet.Key).Record.GetValue("SchetGroup")).Entity.Key);
+        }
+    }
+}
