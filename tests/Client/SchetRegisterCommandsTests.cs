@@ -114,5 +114,21 @@ namespace Tests
             DataStore.Current = null;
             Assert.Equal(group.Key, ((ReferenceValue)EntityData.Load(schet.Definition, schet.Partition, schet.Key).Record.GetValue("SchetGroup")).Entity.Key);
         }
+
+        [Fact]
+        public void OpenReestrActOpensTheSchetsActWhichSavesItsNumber()
+        {
+            EntityData act = Put("IDES.SCHET_ACT", ("TotalCost", 900m));
+            EntityData schet = Put("IDES.SCHET", ("Status", 4), ("SchetAct", act.Key));
+
+            Command("Загруженные", "OpenReestrAct").PerformClick();
+
+            VCLibDataForm form = Assert.IsType<Ides.Expertise.SchetActForm>(ClientApplication.OpenedForms.Last());
+            form.InitializeBinding();
+            form.Controls["NumberBox"].Text = "12";
+            Assert.True(form.SaveEntity(true), form.LastError);
+            DataStore.Current = null;
+            Assert.Equal(12L, Convert.ToInt64(EntityData.Load(act.Definition, act.Partition, act.Key).Record.Get("Number")));
+        }
     }
 }

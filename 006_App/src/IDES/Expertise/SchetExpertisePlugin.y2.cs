@@ -22,6 +22,7 @@ namespace Ides.Expertise
 			group.Add(CreateSchetList("Загруженные", new[] { 4, 6 }, "LoadedSchets"));
 			group.Add(CreateSchetList("Принятые", new[] { 5 }, "AcceptedSchets"));
 			ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(SchetZapForm));
+			ClientManager.RegisterTypePresenter("IDES.SCHET_ACT", typeof(SchetActForm));
 			ClientApplication.RegisterRoute("TakeReestr", null, this);
 			foreach (string command in new[] { "DoExpertise", "OpenReestrAct", "CloseReestrBase", "SetSchetGroup" })
 				ClientApplication.RegisterRoute(command, "IDES.SCHET", this);
@@ -76,6 +77,14 @@ namespace Ides.Expertise
 			request.Caption = caption;
 			request.Selection = request.RequestFilters;
 			return UserInterfaceGroup.CreateCommandControl(request);
+		}
+	}
+
+	/// <summary>The schet's act (the module's Schet_ActView), in its plainest form: its number, sums and schet.</summary>
+	public class SchetActForm : Ides.Dictionaries.DictionaryForm
+	{
+		public SchetActForm() : base("Number", "TotalCost", "PayOut", "Schet")
+		{
 		}
 	}
 }
