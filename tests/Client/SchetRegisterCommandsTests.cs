@@ -74,8 +74,8 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 11, 1), EntityData.Load(zap.Definition, zap.Partition, zap.Key).Record.Get("BasePeriod"));
         }
 
-        [Fact]
-        public void TakeReestrLoadsTheDbfRegisterOfTheFileIntoANewSchet()
+        /// <summary>A zipped DBF register of one record (N_ZAP 1, FAM Петров).</summary>
+        private static byte[] DbfUpload()
         {
             string dbf = Path.Combine(Path.GetTempPath(), "reestr.dbf");
             var fields = new NetTopologySuite.IO.Esri.Dbf.Fields.DbfField[]
@@ -93,6 +93,13 @@ namespace Tests
                     stream.Write(File.ReadAllBytes(dbf), 0, (int)new FileInfo(dbf).Length);
                 upload = output.ToArray();
             }
+            return upload;
+        }
+
+        [Fact]
+        public void TakeReestrLoadsTheDbfRegisterOfTheFileIntoANewSchet()
+        {
+            byte[] upload = DbfUpload();
 
             // The program asks for the file (an OpenFileDialog); the test hands its bytes.
             ClientApplication.RunCommand("TakeReestr", "IDES.SCHET", upload);
@@ -129,6 +136,16 @@ namespace Tests
             Assert.True(form.SaveEntity(true), form.LastError);
             DataStore.Current = null;
             Assert.Equal(12L, Convert.ToInt64(EntityData.Load(act.Definition, act.Partition, act.Key).Record.Get("Number")));
+        }
+
+        [Fact]
+        public void TakeReestrRvlRunsTheSanatoriumImportUpToItsDatabaseProcedure()
+        {
+            byte[] upload = DbfUpload();
+
+            var error = Assert.ThrowsAny<Exception>(() => ClientApplication.RunCommand("TakeReestrRVL", "IDES.SCHET", upload));
+
+            Assert.Contains("sp_LoadProfilakDBFSchet", error.Message);
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Ides.Expertise
 			ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(SchetZapForm));
 			ClientManager.RegisterTypePresenter("IDES.SCHET_ACT", typeof(SchetActForm));
 			ClientApplication.RegisterRoute("TakeReestr", null, this);
+			ClientApplication.RegisterRoute("TakeReestrRVL", null, this);
 			foreach (string command in new[] { "DoExpertise", "OpenReestrAct", "CloseReestrBase", "SetSchetGroup" })
 				ClientApplication.RegisterRoute(command, "IDES.SCHET", this);
 		}
@@ -61,12 +62,15 @@ namespace Ides.Expertise
 					}
 					break;
 				case "TakeReestr":
+				case "TakeReestrRVL":
 					byte[] file = process.Value as byte[];
 					using (OpenFileDialog dialog = new OpenFileDialog())
 						if (file == null && ClientApplication.ShowForms && dialog.ShowDialog(ClientApplication.MainWindow) == DialogResult.OK)
 							file = File.ReadAllBytes(dialog.FileName);
-					if (file != null)
+					if (file != null && process.Name == "TakeReestr")
 						InvoiceImport.InvoiceImportOps.ImportInvoices(file);
+					else if (file != null)
+						InvoiceRecords.InvoiceRecordOps.RecordInvoices(file);
 					break;
 			}
 		}
