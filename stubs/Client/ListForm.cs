@@ -65,12 +65,16 @@ namespace VCLib.Client
         {
             get
             {
-                EntityDefinition definition = Definition;
-                if (Grid.CurrentRow == null || definition?.KeyAttribute == null)
-                    return null;
-                string text = Convert.ToString(((DataRowView)Grid.CurrentRow.DataBoundItem)[definition.KeyAttribute.Name]);
-                return DataStore.Current.Keys(definition, r => true).FirstOrDefault(k => Convert.ToString(k) == text);
+                return Grid.CurrentRow == null || Definition?.KeyAttribute == null ? null : KeyOf(Grid.CurrentRow);
             }
+        }
+
+        /// <summary>The key of the row's entity (the stored key whose text the row shows), or null.</summary>
+        private object KeyOf(DataGridViewRow row)
+        {
+            EntityDefinition definition = Definition;
+            string text = Convert.ToString(((DataRowView)row.DataBoundItem)[definition.KeyAttribute.Name]);
+            return DataStore.Current.Keys(definition, r => true).FirstOrDefault(k => Convert.ToString(k) == text);
         }
 
         /// <summary>Turns the list into a selection: an OK button, several rows may be chosen.</summary>
@@ -85,15 +89,10 @@ namespace VCLib.Client
         /// <summary>The entities of the selected rows.</summary>
         public SelectedGroup SelectedEntities()
         {
-            EntityDefinition definition = Definition;
             SelectedGroup group = new SelectedGroup();
             foreach (DataGridViewRow row in Grid.SelectedRows)
-            {
-                string text = Convert.ToString(((DataRowView)row.DataBoundItem)[definition.KeyAttribute.Name]);
-                object key = DataStore.Current.Keys(definition, r => true).FirstOrDefault(k => Convert.ToString(k) == text);
-                if (key != null)
-                    group.Add(EntityData.Load(definition, Sessions.Partition.Default, key));
-            }
+                if (KeyOf(row) is object key)
+                    group.Add(EntityData.Load(Definition, Sessions.Partition.Default, key));
             return group;
         }
 
@@ -108,10 +107,10 @@ namespace VCLib.Client
         /// <summary>Opens the form of the selected row's entity.</summary>
         public VCLibDataForm OpenRow()
         {
-            object key = SelectedKey;
-            if (key == null)
+            EntityData entity = SelectedEntity;
+            if (entity == null)
                 return null;
-            VCLibDataForm form = ClientApplication.OpenForm(EntityData.Load(Definition, Sessions.Partition.Default, key));
+            VCLibDataForm form = ClientApplication.OpenForm(entity);
             RefreshRows();
             return form;
         }

@@ -108,14 +108,13 @@ namespace VCLib.Client
             loading = true;
             foreach (Control control in boundControls)
             {
-                string field = ControlUtils.GetBindableField(control);
-                EntityData owner = PathOwner(ref field);
-                if (control is IBindableControl bindable && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null)
+                EntityData owner = BoundOwner(control, out string field);
+                if (owner != null)
                 {
                     DataValue value = owner.Record.GetValue(field);
                     if (control is VCLibLinkBox link && link.TargetName == null && owner.Definition.GetAttribute(field) is References.ReferenceAttribute target)
                         link.TargetName = target.Target?.Name;
-                    bindable.BoundValue = value is ReferenceValue reference ? reference.Entity : value.Value;
+                    ((IBindableControl)control).BoundValue = value is ReferenceValue reference ? reference.Entity : value.Value;
                 }
             }
             loading = false;
@@ -132,10 +131,17 @@ namespace VCLib.Client
 
         private void WriteValue(Control control)
         {
-            string field = ControlUtils.GetBindableField(control);
-            EntityData owner = Entity == null ? null : PathOwner(ref field);
-            if (control is IBindableControl bindable && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null)
-                owner.Record.GetValue(field).Value = bindable.BoundValue;
+            EntityData owner = BoundOwner(control, out string field);
+            if (owner != null)
+                owner.Record.GetValue(field).Value = ((IBindableControl)control).BoundValue;
+        }
+
+        /// <summary>The entity that holds the bound control's attribute (its path followed), and the attribute's name; null when the control is bound to no attribute the entity has.</summary>
+        private EntityData BoundOwner(Control control, out string field)
+        {
+            field = ControlUtils.GetBindableField(control);
+            EntityData owner = PathOwner(ref field);
+            return control is IBindableControl && !string.IsNullOrEmpty(field) && owner != null && owner.Definition.GetAttribute(field) != null ? owner : null;
         }
 
         /// <summary>Writes the values back and saves the entity; false (with the message shown) when it isn't valid.</summary>

@@ -5,13 +5,21 @@ using GEst.UI;
 namespace Ides.Client.Billing
 {
     /// <summary>The LPU's card of its doctor (IDES.LPU_DOCTOR).</summary>
-    public class Lpu_DoctorForm : DataFormBase
+    public class Lpu_DoctorForm : LpuStaffForm
+    {
+        public Lpu_DoctorForm() : base("Врач ЛПУ")
+        {
+        }
+    }
+
+    /// <summary>The LPU's card of a member of its staff (a doctor or a nurse): name, code, dates of work and the LPU.</summary>
+    public abstract class LpuStaffForm : DataFormBase
     {
         private readonly TableLayoutPanel fields;
 
-        public Lpu_DoctorForm()
+        protected LpuStaffForm(string caption)
         {
-            fields = CardLayout.Create(this, "Врач ЛПУ");
+            fields = CardLayout.Create(this, caption);
         }
 
         protected override void CustomInitControls()
