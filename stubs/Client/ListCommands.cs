@@ -1,6 +1,7 @@
-// Stand-in for the vendor's list commands: the list asks every started client module for the commands it
+// Stand-in for the vendor's list commands: a list (the grid list form, a list page) asks every started client module for the commands it
 // offers on the list (the module's DefineCommands(command group, entity of the current row, the list's
 // context, the list target)) and shows them as toolbar buttons; a click runs the command for the current row.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -30,32 +31,8 @@ namespace VCLib.Client
         private void ShowModuleCommands()
         {
             commandsKey = SelectedKey;
-            ToolStrip tools = Controls.OfType<ToolStrip>().First();
-            foreach (ToolStripItem old in tools.Items.OfType<ToolStripItem>().Where(i => i.Tag is ItemEntry).ToList())
-                tools.Items.Remove(old);
-            EntityData entity = SelectedEntity ?? EntityData.Create(DataName, false);
-            foreach (ClientModule module in ClientApplication.Modules.ToList())
-                foreach (MethodInfo method in module.GetType().GetMethods().Where(m => m.Name == "DefineCommands" && m.GetParameters().Length == 4))
-                {
-                    ParameterInfo[] parameters = method.GetParameters();
-                    object context = parameters[1].ParameterType.IsInstanceOfType(entity) ? entity
-                        : typeof(CommandContexts.CommandContext).IsAssignableFrom(parameters[1].ParameterType) ? CommandContexts.CommandContext.For(entity) : null;
-                    if (parameters[0].ParameterType != typeof(ItemGroup) || !parameters[1].ParameterType.IsInstanceOfType(context)
-                        || parameters[2].ParameterType != typeof(string) || parameters[3].ParameterType != typeof(FormCommandTarget))
-                        continue;
-                    ItemGroup commands = new ItemGroup();
-                    method.Invoke(module, new object[] { commands, context, Item?.TypeFilter, FormCommandTarget.List });
-                    foreach (ItemEntry entry in Entries(commands))
-                    {
-                        string name = (entry.Item as ToolStripItem)?.Name ?? (entry.Item as CommandItems.CommandItem)?.Name;
-                        string caption = (entry.Item as ToolStripItem)?.Text ?? (entry.Item as CommandItems.CommandItem)?.Label ?? name;
-                        tools.Items.Add(new ToolStripButton(caption, null, (s, e) => RunModuleCommand(name)) { Name = name, Tag = entry });
-                    }
-                }
+            ModuleCommands.Show(Controls.OfType<ToolStrip>().First(), SelectedEntity ?? EntityData.Create(DataName, false), Item?.TypeFilter, RunModuleCommand);
         }
-
-        /// <summary>The command entries of the group and of its sub-groups.</summary>
-        private static IEnumerable<ItemEntry> Entries(ItemGroup group) => group.SelectMany(e => e.Item is ItemGroup inner ? Entries(inner) : new[] { e });
 
         /// <summary>Runs a module's command for the current row (through the command routes); the list is read again after it.</summary>
         public void RunModuleCommand(string name)
@@ -63,5 +40,37 @@ namespace VCLib.Client
             ClientApplication.RunCommand(name, DataName, SelectedEntity, new VCLib.Common.Process(name, null));
             RefreshRows();
         }
+    }
+
+    /// <summary>The commands that the started modules define for a list.</summary>
+    public static class ModuleCommands
+    {
+        /// <summary>Puts on the tool strip a button for each command the modules define for the entity's list in the context (in place of the ones put before).</summary>
+        public static void Show(ToolStrip tools, EntityData entity, string context, Action<string> run)
+        {
+            foreach (ToolStripItem old in tools.Items.OfType<ToolStripItem>().Where(i => i.Tag is ItemEntry).ToList())
+                tools.Items.Remove(old);
+            foreach (ClientModule module in ClientApplication.Modules.ToList())
+                foreach (MethodInfo method in module.GetType().GetMethods().Where(m => m.Name == "DefineCommands" && m.GetParameters().Length == 4))
+                {
+                    ParameterInfo[] parameters = method.GetParameters();
+                    object argument = parameters[1].ParameterType.IsInstanceOfType(entity) ? entity
+                        : typeof(CommandContexts.CommandContext).IsAssignableFrom(parameters[1].ParameterType) ? CommandContexts.CommandContext.For(entity) : null;
+                    if (parameters[0].ParameterType != typeof(ItemGroup) || !parameters[1].ParameterType.IsInstanceOfType(argument)
+                        || parameters[2].ParameterType != typeof(string) || parameters[3].ParameterType != typeof(FormCommandTarget))
+                        continue;
+                    ItemGroup commands = new ItemGroup();
+                    method.Invoke(module, new object[] { commands, argument, context, FormCommandTarget.List });
+                    foreach (ItemEntry entry in Entries(commands))
+                    {
+                        string name = (entry.Item as ToolStripItem)?.Name ?? (entry.Item as CommandItems.CommandItem)?.Name;
+                        string caption = (entry.Item as ToolStripItem)?.Text ?? (entry.Item as CommandItems.CommandItem)?.Label ?? name;
+                        tools.Items.Add(new ToolStripButton(caption, null, (s, e) => run(name)) { Name = name, Tag = entry });
+                    }
+                }
+        }
+
+        /// <summary>The command entries of the group and of its sub-groups.</summary>
+        private static IEnumerable<ItemEntry> Entries(ItemGroup group) => group.SelectMany(e => e.Item is ItemGroup inner ? Entries(inner) : new[] { e });
     }
 }

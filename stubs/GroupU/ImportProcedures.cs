@@ -1,7 +1,7 @@
 // Stand-in for the database procedures that load the table staged by the DBF schet import (schema idb,
 // filled by the DBF converter) into the program's entities: each staged row gives the entities of the
 // procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
-// SUMV, DATE_2 ...).
+// SUMV, DATE_2 ...); and the procedure that adds a medical service to the dictionary.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,6 +27,17 @@ namespace VCLib.Server
                     EntityData zap = Load("IDES.SCHET_ZAP", row, ("Schet", schet));
                     Load("IDES.SCHET_SLUCH", row, ("Schet", schet), ("SchetZap", zap.Key));
                 }
+            });
+            // A new medical service (the dictionaries' CreateMedService): its code, name, specification and group.
+            Register("sp_AddMedicalService", values =>
+            {
+                EntityData service = EntityData.Create("IDES.MEDICAL_SERVICE", true);
+                service.Record.Set("Code", values["@Code"]);
+                service.Record.Set("Name", values["@Name"]);
+                service.Record.Set("Specification", values["@Specific"]);
+                if (values["@Group"] != DBNull.Value)
+                    service.Record.Set("MedicalServiceGroup", KeyOf(values["@Group"]));
+                DataStore.Current.Write(service.Record);
             });
         }
 

@@ -1,7 +1,7 @@
 // Stand-in for the vendor's list pages (GEst.UI) as Pages/CommandPage of 006_App (helper w1) stands on them:
 // the page that a module registers for an entity's list (GlobalClientModule.ActualizeViewSynchroSign) shows
 // the entity's rows (by the dictionary's filter) in a tree with a search panel and the list's commands
-// (add, open, refresh), and opens a row's form through the command routes (COMMAND_OPEN_FORM).
+// (add, open, refresh, and those the started modules define for the list), and opens a row's form through the command routes (COMMAND_OPEN_FORM).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -84,6 +84,17 @@ namespace GEst.UI
             Controls.Add(itemsTree);
             Controls.Add(searchPanel);
             Controls.Add(toolBar);
+            itemsTree.AfterSelect += (s, e) => ShowModuleCommands();
+        }
+
+        /// <summary>Shows the commands the started modules define for the page's list and its selected row.</summary>
+        private void ShowModuleCommands() => ModuleCommands.Show(toolBar, SelectedItem ?? EntityData.Create(EntityName, false), Settings?.TypeFilter, RunModuleCommand);
+
+        /// <summary>Runs a module's command for the selected row (through the command routes); the rows are read again after it.</summary>
+        public void RunModuleCommand(string name)
+        {
+            ClientApplication.RunCommand(name, EntityName, SelectedItem, new Process(name, null));
+            FillRows();
         }
 
         /// <summary>Shows the page as it is at first: the search panel and the rows read anew.</summary>
@@ -107,6 +118,7 @@ namespace GEst.UI
                     itemsTree.Nodes.Add(new TreeNode(row.Caption) { Tag = row });
             itemsTree.ExpandToDepth();
             itemsTree.EndUpdate();
+            ShowModuleCommands();
         }
 
         private void RunCommand(string name)
