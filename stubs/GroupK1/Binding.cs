@@ -75,7 +75,7 @@ namespace GEst.UI
         public GEst.Expression.Lexem DataPath
         {
             get => BindableField == null ? null : new GEst.Expression.Lexem(BindableField);
-            set => BindableField = value?.Text;
+            set { BindableField = value?.Text; Hook(); }
         }
     }
 }

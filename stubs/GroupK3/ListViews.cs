@@ -53,7 +53,7 @@ namespace GEst.UI
         [Browsable(false)]
         public EntityData SelectedEntity => SelectedItems.Count == 0 ? null : SelectedItems[0].Tag as EntityData;
 
-        /// <summary>The link that adds a row: a new entity of the collection, pointing back at the form's entity.</summary>
+        /// <summary>The link that adds a row: a new entity of the collection, pointing back at the form's entity (filled in its form where a module opens one).</summary>
         [DefaultValue(null)]
         public LinkLabel AddLinkLabel
         {
@@ -81,6 +81,9 @@ namespace GEst.UI
         public virtual void RefreshItems()
         {
             Items.Clear();
+            // In details view the rows' text shows in a column: one is made where the form gave none.
+            if (View == View.Details && base.Columns.Count == 0)
+                base.Columns.Add("", Math.Max(ClientSize.Width - 4, 120));
             if (Rows is IEnumerable<EntityData> entities)
             {
                 foreach (EntityData entity in entities)
@@ -122,7 +125,9 @@ namespace GEst.UI
             EntityData item = EntityData.Create(collection.ItemDefinition.Name, true);
             var inverse = (InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column);
             item.Record.GetValue(inverse.BackReference.Name).Value = collection.Record.Key;
-            item.Save();
+            // A row of an entity that a module opens a form for is filled in that form, whose OK saves it.
+            if (VCLib.Client.ClientApplication.FindRoute(VCLib.Client.CommandRoutes.OpenForm, item.DataName) == null || VCLib.Client.ClientApplication.OpenForm(item) == null)
+                item.Save();
             RefreshItems();
         }
 

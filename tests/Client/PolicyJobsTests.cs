@@ -73,23 +73,74 @@ namespace Tests
             Assert.Single(persons.Items);
         }
 
-        [Fact]
-        public void AContactOfAPolicysInsuredIsKeptThroughItsForm()
+        private static void Click(Control form, string link) =>
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form.Controls.Find(link, true)[0], new object[] { new LinkLabelLinkClickedEventArgs(null) });
+
+        /// <summary>The policy opened from the Полисы list in its form (a policy of an insurer).</summary>
+        private static VCLibDataForm OpenPolicyForm(Ides.Forms.MainForm window, EntityData policy)
         {
-            TestClient.Start();
-            EntityData policy = StorePolicy("DMS-3", "Petrova");
-            EntityData contact = EntityData.Create("IDES.INSURED_CONTACT", true);
-            contact.Record.GetValue("Policy").Value = policy;
-            VCLibDataForm form = ClientApplication.OpenForm(contact);
+            EntityData insurer = EntityData.Create("IDES.CONTRACTOR", true);
+            insurer.Save();
+            policy.Record.GetValue("Contractor").Value = insurer;
+            policy.Save();
+            MenuEntry(window, "Полисы").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).OpenRow();
+            Assert.IsType<App.Policy.Forms.PolicyForm>(form);
+            form.InitializeBinding();
+            return form;
+        }
+
+        [Fact]
+        public void AContactAddedOnThePolicysContactsPageIsFilledInItsFormAndKept()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            VCLibDataForm policyForm = OpenPolicyForm(window, StorePolicy("DMS-7", "Petrova"));
+            Click(policyForm, "addAppealLinkLabel");
+            VCLibDataForm form = (VCLibDataForm)ClientApplication.OpenedForms.Last();
             Assert.IsType<InsuredContact.InsuredContactForm>(form);
             form.InitializeBinding();
-            form.Controls.Find("ContactDbcTextBox", true)[0].Text = "+7 900 000-00-00";
+            form.Controls.Find("ContactDbcTextBox", true)[0].Text = "+7 900 000-00-07";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.INSURED_CONTACT"), r => true).Single();
-            Assert.Equal("+7 900 000-00-00", kept.Record.Get("Contact"));
-            Assert.Equal(policy.Key, ((ReferenceValue)kept.Record.GetValue("Policy")).Entity.Key);
+            Assert.Equal("+7 900 000-00-07", kept.Record.Get("Contact"));
+            Assert.Equal(policyForm.Entity.Key, ((ReferenceValue)kept.Record.GetValue("Policy")).Entity.Key);
+        }
+
+        [Fact]
+        public void AnAmountChangeAddedToAPolicysProgramIsKept()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData policy = StorePolicy("DMS-8", "Orlova");
+            EntityData link = EntityData.Create("IDES.POLICY_LINK_CONTRACT_PROGRAM", true);
+            link.Record.GetValue("Policy").Value = policy;
+            link.Record.GetValue("Amount").Value = 1000m;
+            DataStore.Current.Write(link.Record);
+            VCLibDataForm policyForm = OpenPolicyForm(window, policy);
+            var history = (GEst.UI.DbcListView2)policyForm.Controls.Find("historyListView", true)[0];
+            Assert.NotEqual(IntPtr.Zero, history.Handle);
+            history.Items[0].Selected = true;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(history, new object[] { EventArgs.Empty });
+            VCLibDataForm programForm = (VCLibDataForm)ClientApplication.OpenedForms.Last();
+            Assert.IsType<ContractPrograms.ContractProgramForm>(programForm);
+            programForm.InitializeBinding();
+
+            Click(programForm, "AddCashLinkLabel");
+            VCLibDataForm form = (VCLibDataForm)ClientApplication.OpenedForms.Last();
+            Assert.IsType<PolicyAmountHistory.PolicyAmountHistoryForm>(form);
+            form.InitializeBinding();
+            Assert.False(form.IsReadOnly);
+            Assert.Equal(DateTime.Now.Date, ((DateTimePicker)form.Controls.Find("IntroductionDateDateBox3", true)[0]).Value.Date);
+            form.Controls.Find("AmountNumBox", true)[0].Text = "50";
+            form.Controls.Find("ReasonDbcTextBox", true)[0].Text = "Доп. соглашение";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY_AMOUNT_HISTORY"), r => true).Single();
+            Assert.Equal(50m, Convert.ToDecimal(kept.Record.Get("Amount")));
+            Assert.Equal(link.Key, ((ReferenceValue)kept.Record.GetValue("PolicyLinkContractProgram")).Entity.Key);
         }
 
         private static VCLibDataForm OpenNewAmountChange()

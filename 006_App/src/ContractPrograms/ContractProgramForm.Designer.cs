@@ -107,11 +107,14 @@ namespace ContractPrograms
             this.CashInCertificateDbcListView2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CashInCertificateDbcListView2.View = System.Windows.Forms.View.List;
             this.CashInCertificateDbcListView2.DoubleClick += new System.EventHandler(this.CashInCertificateDbcListView2_DoubleClick);
+            this.CashInCertificateDbcListView2.AddLinkLabel = this.AddCashLinkLabel;
+            this.CashInCertificateDbcListView2.DeleteLinkLabel = this.RemoveCashLinkLabel;
             this.AddCashLinkPanel.Controls.Add(this.RemoveCashLinkLabel);
             this.AddCashLinkPanel.Controls.Add(this.AddCashLinkLabel);
             this.AddCashLinkPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.AddCashLinkPanel.Height = 22;
             this.AddCashLinkPanel.Name = "AddCashLinkPanel";
+            this.AddCashLinkLabel.Name = "AddCashLinkLabel";
             this.AddCashLinkLabel.Text = "Добавить";
             this.AddCashLinkLabel.AutoSize = true;
             this.AddCashLinkLabel.Location = new System.Drawing.Point(4, 4);

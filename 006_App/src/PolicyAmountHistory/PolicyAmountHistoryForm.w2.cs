@@ -3,18 +3,12 @@ namespace PolicyAmountHistory
     public partial class PolicyAmountHistoryForm
     {
         /// <summary>
-        /// The entity this amount change belongs to (the form that opened this one, else the policy's
-        /// program the change is of), as its light model: its IsNew says whether it is not stored yet.
+        /// The amount change the form shows, as its light model (as ContractProgramForm reads its own program
+        /// by the same name): its IsNew says whether it is not stored yet, so a stored change only shows.
         /// </summary>
         private new CommandContexts.CommandContext ParentEntity
         {
-            get
-            {
-                VCLib.Entities.EntityData parent = base.ParentEntity;
-                if (parent == null && CurrentObject != null)
-                    parent = (CurrentObject.Record.GetValue("PolicyLinkContractProgram") as VCLib.Entities.ReferenceValue)?.Entity;
-                return CommandContexts.CommandContext.For(parent);
-            }
+            get { return CommandContexts.CommandContext.For(CurrentObject); }
         }
     }
 }

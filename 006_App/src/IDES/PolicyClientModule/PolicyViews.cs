@@ -26,7 +26,7 @@ namespace IDES.PolicyClientModule
 
     public static class PolicyLinkContractProgramModule
     {
-        public static ReestrHandler Default => new ReestrHandler("PolicyLinkContractProgram");
+        public static ReestrHandler Default => new ReestrHandler("PolicyLinkContractProgram", typeof(ContractPrograms.ContractProgramForm));
     }
 
     public static class InsuredContactModule
