@@ -33,6 +33,8 @@ namespace VCLib.Client
             string key = command + "|" + dataName;
             if (!routes.ContainsKey(key))
                 routes[key] = module;
+            else if (command == CommandRoutes.OpenForm)
+                AddOtherCardModule(key, module);
         }
 
         /// <summary>The started client modules (the main window's).</summary>
@@ -52,7 +54,11 @@ namespace VCLib.Client
 
         public static IEnumerable<string> Routes => routes.Keys;
 
-        public static void ClearRoutes() => routes.Clear();
+        public static void ClearRoutes()
+        {
+            routes.Clear();
+            otherCardModules.Clear();
+        }
 
         /// <summary>
         /// Runs a command process: ExecuteProcess of the module that routes it, then the step handler
@@ -73,8 +79,11 @@ namespace VCLib.Client
                     opened.ContextName = context;
             foreach (ClientModule other in Modules.ToList())
                 other.HandleStepResult(CommandStage.Command, process, output);
+            AskOtherCardModules(command, dataName, process, output);
             if (command == CommandRoutes.OpenForm && !process.SubProcesses.Any(p => p.Value is Form))
                 ClientManager.Present(process);
+            if (command == CommandRoutes.Delete && module == null && argument is EntityData deleted)
+                new SelectedGroup { deleted }.Delete(MainWindow);
             if (module == null && process.SubProcesses.Count == 0)
                 return null;
             foreach (Process next in process.SubProcesses.ToArray())

@@ -21,6 +21,7 @@ namespace VCLib.Client
         public void DefineModuleCommands(DictionaryItem item)
         {
             Item = item;
+            Grid.MultiSelect = true;
             ShowModuleCommands();
             Grid.CurrentCellChanged += (s, e) => { if (!Equals(SelectedKey, commandsKey)) ShowModuleCommands(); };
         }
@@ -31,13 +32,13 @@ namespace VCLib.Client
         private void ShowModuleCommands()
         {
             commandsKey = SelectedKey;
-            ModuleCommands.Show(Controls.OfType<ToolStrip>().First(), SelectedEntity ?? EntityData.Create(DataName, false), Item?.TypeFilter, RunModuleCommand);
+            ModuleCommands.Show(Controls.OfType<ToolStrip>().First(), SelectedEntity ?? EntityData.Create(DataName, false), Item?.TypeFilter, RunModuleCommand, this);
         }
 
-        /// <summary>Runs a module's command for the current row (through the command routes); the list is read again after it.</summary>
+        /// <summary>Runs a module's command for the current row (through the command routes) under a process of the list (whose marked rows it may take); the list is read again after it.</summary>
         public void RunModuleCommand(string name)
         {
-            ClientApplication.RunCommand(name, DataName, SelectedEntity, new VCLib.Common.Process(name, null));
+            ClientApplication.RunCommand(name, DataName, SelectedEntity, new VCLib.Common.Process(name, this));
             RefreshRows();
         }
     }
@@ -45,8 +46,8 @@ namespace VCLib.Client
     /// <summary>The commands that the started modules define for a list.</summary>
     public static class ModuleCommands
     {
-        /// <summary>Puts on the tool strip a button for each command the modules define for the entity's list in the context (in place of the ones put before).</summary>
-        public static void Show(ToolStrip tools, EntityData entity, string context, Action<string> run)
+        /// <summary>Puts on the tool strip a button for each command the modules define for the entity's list (or for the grid, where a module takes it) in the context (in place of the ones put before).</summary>
+        public static void Show(ToolStrip tools, EntityData entity, string context, Action<string> run, GridView grid = null)
         {
             foreach (ToolStripItem old in tools.Items.OfType<ToolStripItem>().Where(i => i.Tag is ItemEntry).ToList())
                 tools.Items.Remove(old);
@@ -54,7 +55,7 @@ namespace VCLib.Client
                 foreach (MethodInfo method in module.GetType().GetMethods().Where(m => m.Name == "DefineCommands" && m.GetParameters().Length == 4))
                 {
                     ParameterInfo[] parameters = method.GetParameters();
-                    object argument = parameters[1].ParameterType.IsInstanceOfType(entity) ? entity
+                    object argument = parameters[1].ParameterType.IsInstanceOfType(grid) ? grid : parameters[1].ParameterType.IsInstanceOfType(entity) ? entity
                         : typeof(CommandContexts.CommandContext).IsAssignableFrom(parameters[1].ParameterType) ? CommandContexts.CommandContext.For(entity) : null;
                     if (parameters[0].ParameterType != typeof(ItemGroup) || !parameters[1].ParameterType.IsInstanceOfType(argument)
                         || parameters[2].ParameterType != typeof(string) || parameters[3].ParameterType != typeof(FormCommandTarget))

@@ -52,6 +52,8 @@ namespace VCLib.Client
             {
                 List<string> columns = definition.Attributes.Where(a => !(a is InverseReferences.InverseReferenceAttribute))
                     .Select(a => a.Name).Distinct().ToList();
+                for (EntityDefinition b = definition.BaseEntity; b != null; b = b.BaseEntity)
+                    columns.InsertRange(0, b.Attributes.Where(a => !(a is InverseReferences.InverseReferenceAttribute) && !columns.Contains(a.Name)).Select(a => a.Name).ToList());
                 foreach (string column in columns)
                     table.Columns.Add(column, typeof(string));
                 foreach (EntityData entity in DataStore.Current.Select(definition, Condition ?? (r => true)))

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Definitions;
 using InverseReferences;
 using VCLib.Entities;
@@ -20,9 +21,15 @@ namespace Acts
         {
             get
             {
-                if (Record.Key == null || Attribute.BackReference == null)
+                if (Attribute.BackReference == null)
                     return new List<EntityData>();
-                return Ordered(Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key)));
+                List<EntityData> items = Record.Key == null ? new List<EntityData>()
+                    : Ordered(Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key)));
+                // A new row being saved together with this (new) owner is one of its rows already.
+                lock (EntityData.Saving)
+                    items.AddRange(EntityData.Saving.Where(e => e.IsNew() && e.DataName == ItemDefinition.Name
+                        && e.Record.Get(Attribute.BackReference.Name) is EntityData owner && owner.Record == Record));
+                return items;
             }
         }
 

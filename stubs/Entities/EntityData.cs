@@ -84,9 +84,24 @@ namespace VCLib.Entities
             if (!result.IsValid)
                 throw new ValidationException(result);
             OnSaving();
-            Record.Store.Write(Record);
+            // Saved as one unit with what it reaches: while its record is written (and a new entity it references,
+            // such as its new owner, is saved first), it is among the rows of that entity's collections.
+            lock (Saving)
+                Saving.Add(this);
+            try
+            {
+                Record.Store.Write(Record);
+            }
+            finally
+            {
+                lock (Saving)
+                    Saving.Remove(this);
+            }
             ResetChanges();
         }
+
+        /// <summary>The entities whose records are being written.</summary>
+        internal static readonly System.Collections.Generic.List<EntityData> Saving = new System.Collections.Generic.List<EntityData>();
 
         public void Delete()
         {

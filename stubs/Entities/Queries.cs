@@ -62,7 +62,7 @@ namespace Collections2
             return key == null ? null : DataStore.Current.Read(Definition, key);
         }
 
-        public List<EntityData> Entities() => Keys().Select(k => EntityData.Load(Definition, Partition, k)).ToList();
+        public List<EntityData> Entities() => unsaved != null ? new List<EntityData> { unsaved } : Keys().Select(k => EntityData.Load(Definition, Partition, k)).ToList();
     }
 }
 

@@ -5,10 +5,10 @@ namespace Sessions
 {
     public partial class Partition
     {
-        /// <summary>A new entity of the data name in this partition; with initialize its defaults are set.</summary>
+        /// <summary>A new entity of the data name in this partition (as the view declared for it, where there is one); with initialize its defaults are set.</summary>
         public EntityData CreateObject(string dataName, bool initialize)
         {
-            EntityData entity = EntityData.Create(dataName, initialize);
+            EntityData entity = EntityData.CreateNew(dataName, initialize);
             entity.Partition = this;
             return entity;
         }

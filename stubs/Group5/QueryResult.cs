@@ -17,7 +17,7 @@ namespace Collections2
         public static QueryResult ForIdentity(object identity)
         {
             if (identity is EntityData entity)
-                return new QueryResult(entity.Definition, entity.Partition).WhereKey(entity.Key);
+                return new QueryResult(entity.Definition, entity.Partition) { unsaved = entity.IsNew() ? entity : null }.WhereKey(entity.Key);
             throw new ArgumentException("The identity names no entity: " + identity, "identity");
         }
 

@@ -51,8 +51,8 @@ namespace VCLib.Client
         [Browsable(false), DefaultValue(null)]
         public string InitObjectDescription { get; set; }
 
-        /// <summary>The stored entity the form edits (null for a new one).</summary>
-        public EntityData EditedObject => Entity == null || Entity.IsNew() ? null : Entity;
+        /// <summary>The entity the form edits (a new one too).</summary>
+        public EntityData EditedObject => Entity;
 
         /// <summary>Whether the form adds a new entity.</summary>
         [Browsable(false), DefaultValue(false)]

@@ -103,6 +103,7 @@ namespace VCLib.Client
                 AbbrColumnAlias = GroupField,
                 FilterExpression = DefParameter,
                 EnabledByDefault = DefSelect,
+                TypeFilter = RefferedProcess,
             };
         }
     }

@@ -3,9 +3,20 @@
 // contractor (IDES.CONTRACTOR) and the name of an entity, with the descriptors of their attributes.
 namespace __nae4461d4c536195de6d53c05
 {
-    /// <summary>A payment schedule of an agreement (IDES.PAYMENT_SCHEDULE).</summary>
-    public partial class PaymentListRecord : PaymentSchedules.PaymentSchedule
+    /// <summary>A payment schedule of an agreement (IDES.PAYMENT_SCHEDULE), as a view of its entity.</summary>
+    public partial class PaymentListRecord
     {
+        private readonly VCLib.Entities.EntityData entity;
+
+        private PaymentListRecord(VCLib.Entities.EntityData entity)
+        {
+            this.entity = entity;
+        }
+
+        public static explicit operator PaymentListRecord(VCLib.Entities.EntityData entity) => entity == null ? null : new PaymentListRecord(entity);
+
+        public static implicit operator VCLib.Entities.EntityData(PaymentListRecord schedule) => schedule?.entity;
+
         /// <summary>The scheduled payments.</summary>
         public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __n42be2e2503f876da63780e89 = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("ScheduledPayments");
         /// <summary>The date the schedule was made.</summary>

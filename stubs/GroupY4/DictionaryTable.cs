@@ -32,6 +32,7 @@ namespace GEst.UI
             Controls.Add(grid);
             Controls.Add(tools);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && grid.Rows[e.RowIndex].Tag is EntityData row) VCLib.Client.ClientApplication.OpenForm(row); };
+            grid.CurrentCellChanged += (s, e) => ShowModuleCommands();
         }
 
         /// <summary>The dictionary item whose rows the table shows.</summary>
@@ -52,6 +53,7 @@ namespace GEst.UI
         {
             Settings = settings;
             Reload(false, false);
+            ShowModuleCommands();
         }
 
         public override void Refresh()

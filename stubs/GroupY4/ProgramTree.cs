@@ -26,14 +26,20 @@ namespace GEst.UI
         [Browsable(false)]
         public List<EntityData> Items { get; } = new List<EntityData>();
 
+        /// <summary>The value the tree was loaded with, given back unchanged (the rows point at their owner themselves).</summary>
+        private object boundValue;
+
+        /// <summary>The rows given, else the stored rows of the form's entity's collection that the tree is bound to.</summary>
         [Browsable(false)]
         public object BoundValue
         {
-            get => Items;
+            get => boundValue;
             set
             {
+                boundValue = value;
                 Items.Clear();
-                if (value is IEnumerable<EntityData> rows)
+                EntityData owner = (FindForm() as VCLib.Client.VCLibDataForm)?.Entity;
+                if ((value ?? (owner?.Definition.GetAttribute(BindableField ?? "") != null ? owner.Record.GetValue(BindableField) : null)) is IEnumerable<EntityData> rows)
                     Items.AddRange(rows);
                 Rebuild();
             }

@@ -102,7 +102,7 @@ namespace VCLib.Client
         /// <summary>Marks the selected rows deleted once the user confirms it.</summary>
         public void Delete(IWin32Window owner)
         {
-            if (MessageBox.Show(owner, "Удалить выбранные записи?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (ClientApplication.ShowForms && MessageBox.Show(owner, "Удалить выбранные записи?", "Удаление", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 Clear();
                 return;

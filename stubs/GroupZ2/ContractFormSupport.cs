@@ -110,7 +110,11 @@ namespace GEst.Controls.ObjectList
     {
         public static DialogResult ShowMessagebox(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
 
-        public static DialogResult ShowMessagebox(string text) => MessageBox.Show(text);
+        public static DialogResult ShowMessagebox(string text)
+        {
+            VCLib.Client.ClientApplication.ShowMessage(null, text, "", MessageBoxIcon.None);
+            return DialogResult.OK;
+        }
     }
 
     /// <summary>The MDI manager's state of a form.</summary>

@@ -157,6 +157,7 @@ namespace GEst.Controls.ObjectList
         /// <summary>Shows the current row's value of the control's attribute in it.</summary>
         private void Load(Control control)
         {
+            (control as IOwnerCollectionView)?.ShowItemsOf(shown);
             string field = GEst.UI.ControlUtils.GetBindableField(control);
             if (!(control is GEst.UI.IBindableControl bindable) || string.IsNullOrEmpty(field))
                 return;

@@ -19,8 +19,8 @@ namespace Tests
             VCLibDataForm form = list.AddRow();
             Assert.IsType<Ides.Processes.MovementTypes.MovementTypeEditForm>(form);
             form.InitializeBinding();
-            form.Controls["NameBox"].Text = "Списание лимита";
-            form.Controls["MovementDescriptionBox"].Text = "Движение по программе";
+            form.Controls["NameDbcTextBox"].Text = "Списание лимита";
+            form.Controls["MovementDescriptionDbcTextBox"].Text = "Движение по программе";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;

@@ -32,8 +32,8 @@ namespace Tests
             Ides.Forms.MainForm window = TestClient.Start();
             VCLibDataForm form = AddOnLpuManagersPage(window, "ЛПУ");
             Assert.IsType<Ides.Processes.LpuManager.LpuEditForm>(form);
-            form.Controls["NameBox"].Text = "Поликлиника 3";
-            ((GEst.UI.VCLibDateBox)form.Controls["LicenseDateEndBox"]).BoundValue = new System.DateTime(2030, 12, 31);
+            form.Controls.Find("dbcTextBox2", true).Single().Text = "Поликлиника 3";
+            ((GEst.UI.VCLibDateBox)form.Controls.Find("vcLibDateBox2", true).Single()).BoundValue = new System.DateTime(2030, 12, 31);
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
@@ -47,7 +47,7 @@ namespace Tests
         {
             Ides.Forms.MainForm window = TestClient.Start();
             VCLibDataForm form = AddOnLpuManagersPage(window, "ЛПУ");
-            form.Controls["NameBox"].Text = "Поликлиника 3";
+            form.Controls.Find("dbcTextBox2", true).Single().Text = "Поликлиника 3";
             Assert.False(form.SaveEntity(true));
             Assert.Equal("LicenseDateEnd: Обязательное поле", form.LastError);
             Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.LPU"), r => true));
@@ -101,6 +101,51 @@ namespace Tests
 
             DataStore.Current = null;
             Assert.Equal("Стоматологии", DataStore.Current.Select(EntityDefinition.Get("IDES.LPU_GROUP"), r => true).Single().Record.Get("Name"));
+        }
+
+        private static EntityData Insured(string lastName, string firstName)
+        {
+            EntityData insured = EntityData.Create("IDES.INSURED", true);
+            insured.Record.Set("LastName", lastName);
+            insured.Record.Set("FirstName", firstName);
+            insured.Save();
+            return insured;
+        }
+
+        [Fact]
+        public void UniteOnTheMarkedInsuredsKeepsTheChosenOneWithTheChosenValuesAndThePoliciesOfTheOther()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData kept = Insured("Иванов", "Иван"), duplicate = Insured("Иваноф", "Иван");
+            IDES.ServerApp.App.Start();
+            try
+            {
+                EntityData policy = EntityData.Create("IDES.POLICY", true);
+                policy.Record.Set("Insured", duplicate.Key);
+                policy.Save();
+                MenuEntry(window, "PolicyClientModule", "Застрахованные").PerformClick();
+                ListForm list = (ListForm)ClientApplication.OpenedForms.Last();
+                list.Grid.SelectAll();
+                list.Controls.OfType<ToolStrip>().Single().Items["UniteObjectsProcess"].PerformClick();
+
+                // The unite dialog: each attribute's value from the kept one, the last name from the other.
+                Form dialog = Assert.IsType<UniteObjectsDialog.UniteObjectsForm>(ClientApplication.OpenedForms.Last());
+                dialog.Show();
+                foreach (GroupBox group in dialog.Controls.Find("AttributeGroupsPanel", true).Single().Controls.OfType<GroupBox>())
+                    group.Controls.OfType<RadioButton>().Single(r => Equals(((AttributeChoices.AttributeOption)r.Tag).GetAttribute().Key,
+                        group.Text.Trim() == "LastName" ? duplicate.Key : kept.Key)).Checked = true;
+                ((Button)dialog.Controls.Find("UniteButton", true).Single()).PerformClick();
+            }
+            finally
+            {
+                IDES.ServerApp.App.Stop();
+            }
+
+            DataStore.Current = null;
+            EntityData united = DataStore.Current.Select(EntityDefinition.Get("IDES.INSURED"), r => true).Single();
+            Assert.Equal(kept.Key, united.Key);
+            Assert.Equal("Иваноф", united.Record.Get("LastName"));
+            Assert.Equal(kept.Key, DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY"), r => true).Single().Record.Get("Insured"));
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Tests
             Assert.IsType<Ides.Contracts.ContractSubjectForm>(form);
             Assert.Equal("IDES.JUR_CONTRACT", form.Entity.DataName);
             form.InitializeBinding();
-            form.Controls["NumberBox"].Text = "ДМС-7";
+            form.Controls.Find("numberTextBox", true).Single().Text = "ДМС-7";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;

@@ -35,7 +35,7 @@ namespace UniteObjectsDialog
             this.CancelButton.Name = "CancelButton";
             this.CancelButton.Size = new System.Drawing.Size(75, 23);
             this.CancelButton.Text = "Отмена";
-            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            Panel buttons = new Panel { Dock = DockStyle.Bottom, Size = new System.Drawing.Size(484, 40) };
             buttons.Controls.Add(this.UniteButton);
             buttons.Controls.Add(this.CancelButton);
             this.ClientSize = new System.Drawing.Size(484, 400);

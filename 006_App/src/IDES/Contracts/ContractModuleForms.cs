@@ -27,22 +27,25 @@ namespace Ides.Contracts
             Name = GetType().Name;
         }
 
-        /// <summary>The contract's contractor and the subject's own attributes (number, dates, terms).</summary>
+        /// <summary>The subject's attributes that the contract's form shows nowhere else (statement number, free sum).</summary>
         protected override void CustomInitControls()
         {
+            // A new subject is one of its contract's subjects, which the form lists and edits.
+            System.Collections.Generic.List<VCLib.Entities.EntityData> subjects = VCLib.Entities.EntityGraph.Items(Context, "ContractSubjects");
+            if (subject.IsNew() && !subjects.Contains(subject))
+                subjects.Add(subject);
             base.CustomInitControls();
             int top = ClientSize.Height + 8;
-            top = AddField(Context, "Contractor", top);
-            foreach (string name in new[] { "Number", "IssueDate", "DateEnd", "ContractDate", "Specification", "StatementNumber", "FreeSum" })
-                top = AddField(subject, name, top);
+            foreach (string name in new[] { "StatementNumber", "FreeSum" })
+                top = AddField(name, top);
             ClientSize = new System.Drawing.Size(ClientSize.Width, top + 8);
             Text = subject.Definition.Name;
         }
 
-        /// <summary>A control bound to the attribute of the form's contract, or (for the subject's attributes) filled from the subject and written back on save.</summary>
-        private int AddField(VCLib.Entities.EntityData entity, string name, int top)
+        /// <summary>A control filled from the subject's attribute and written back on save.</summary>
+        private int AddField(string name, int top)
         {
-            Attributes.AttributeDefinition attribute = entity.Definition.GetAttribute(name);
+            Attributes.AttributeDefinition attribute = subject.Definition.GetAttribute(name);
             if (attribute == null)
                 return top;
             System.Windows.Forms.Control control = attribute is References.ReferenceAttribute ? new VCLibLinkBox()
@@ -53,17 +56,9 @@ namespace Ides.Contracts
             control.Size = new System.Drawing.Size(300, 20);
             Controls.Add(new System.Windows.Forms.Label { Text = name, Location = new System.Drawing.Point(12, top + 3), AutoSize = true });
             Controls.Add(control);
-            if (entity == Context)
-            {
-                ControlUtils.SetBindableField(control, name);
-                RegisterControl(control);
-            }
-            else
-            {
-                VCLib.Entities.DataValue value = entity.Record.GetValue(name);
-                ((IBindableControl)control).BoundValue = value is VCLib.Entities.ReferenceValue reference ? reference.Entity : value.Value;
-                subjectControls[name] = (IBindableControl)control;
-            }
+            VCLib.Entities.DataValue value = subject.Record.GetValue(name);
+            ((IBindableControl)control).BoundValue = value is VCLib.Entities.ReferenceValue reference ? reference.Entity : value.Value;
+            subjectControls[name] = (IBindableControl)control;
             return top + 26;
         }
 
@@ -80,12 +75,9 @@ namespace Ides.Contracts
         }
     }
 
-    /// <summary>Sub-contract of a contract subject with a department of the contractor (IDES.CONTRACT_SUBJECT_UNIT).</summary>
-    public class ContractSubjectUnitForm : DictionaryForm
+    /// <summary>Sub-contract of a contract subject with a department of the contractor (IDES.CONTRACT_SUBJECT_UNIT): the project's sub-contract form with its programs and LPU contracts (AddProgramsToGroupForm).</summary>
+    public class ContractSubjectUnitForm : ContractPrograms2.AddProgramsToGroupForm
     {
-        public ContractSubjectUnitForm() : base("ContractSubject", "Contractor", "Specification", "InsuranceCompany", "PersonalContractTariff", "BaseExaminationContract")
-        {
-        }
     }
 
     /// <summary>Additional program of a contract (IDES.CONTRACT_PROGRAM opened with the "dopForm" context).</summary>
@@ -104,12 +96,9 @@ namespace Ides.Contracts
         }
     }
 
-    /// <summary>Agreement of a contract subject (IDES.AGREEMENT).</summary>
-    public class AgreementForm : DictionaryForm
+    /// <summary>Agreement of a contract subject (IDES.AGREEMENT): the project's agreement form with its programs and payment schedule (SupplementaryAgreementForm).</summary>
+    public class AgreementForm : SupplementaryAgreements.SupplementaryAgreementForm
     {
-        public AgreementForm() : base("ContractSubject", "Form", "DateBegin", "DateEnd")
-        {
-        }
     }
 
     /// <summary>Program of an agreement (IDES.AGREEMENT_LINK_CONTRACT_PROGRAM).</summary>
@@ -130,11 +119,23 @@ namespace Ides.Contracts
     {
     }
 
-    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT).</summary>
+    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT): its attributes and, for a contract with an LPU, the page of that LPU (PriceImport.LpuContractControl: its contracts, price and services).</summary>
     public class LpuContractForm : DictionaryForm
     {
         public LpuContractForm() : base("Lpu", "Number", "DateBegin", "DateEnd", "IsActive", "MoneyLimit", "InsuranceCompany")
         {
+        }
+
+        protected override void CustomInitControls()
+        {
+            base.CustomInitControls();
+            VCLib.Entities.EntityData lpu = VCLib.Entities.EntityGraph.Reference(Context, "Lpu");
+            if (lpu == null)
+                return;
+            PriceImport.LpuContractControl page = new PriceImport.LpuContractControl { IsDataForm = true, Name = "LpuPage", Entity = lpu, Location = new System.Drawing.Point(0, ClientSize.Height) };
+            Controls.Add(page);
+            page.InitializeBinding();
+            ClientSize = new System.Drawing.Size(System.Math.Max(ClientSize.Width, page.Width), ClientSize.Height + page.Height);
         }
     }
 

@@ -6,7 +6,7 @@ namespace Ides.Agreements
     {
         public global::Contracts.Subjects.ContractSubject CONTRACT_SUBJECT
         {
-            get { return (global::Contracts.Subjects.ContractSubject)((VCLib.Entities.ReferenceValue)Record.GetValue("ContractSubject")).Entity; }
+            get { return (global::Contracts.Subjects.ContractSubject)VCLib.Entities.EntityGraph.Reference(this, "ContractSubject"); }
             set { Record.GetValue("ContractSubject").Value = value; }
         }
 

@@ -79,6 +79,7 @@ namespace Ui.PersonalContract
             this.groupBox1.Controls.Add(this.mAddLink);
             this.groupBox1.Controls.Add(this.mDeleteLink);
             this.groupBox1.Location = new System.Drawing.Point(7, 255);
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(612, 274);
             this.groupBox1.TabIndex = 10;

@@ -22,8 +22,8 @@ namespace Ides.Processes.LpuManager
     {
     }
 
-    /// <summary>LPU (IDES.LPU).</summary>
-    public class LpuEditForm : DictionaryForm
+    /// <summary>LPU (IDES.LPU): the project's LPU data form.</summary>
+    public class LpuEditForm : LpuDataForms.LpuDataForm
     {
     }
 

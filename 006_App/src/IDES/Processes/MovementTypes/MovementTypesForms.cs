@@ -2,13 +2,13 @@ using Ides.Dictionaries;
 
 namespace Ides.Processes.MovementTypes
 {
-    /// <summary>Movement type (IDES.MOVEMENT_TYPE).</summary>
-    public class MovementTypeEditForm : DictionaryForm
+    /// <summary>Movement type (IDES.MOVEMENT_TYPE): the project's movement type form.</summary>
+    public class MovementTypeEditForm : global::MovementTypes.MovementTypeForm
     {
     }
 
-    /// <summary>Rest type (IDES.REST_TYPE).</summary>
-    public class RestTypeEditForm : DictionaryForm
+    /// <summary>Rest type (IDES.REST_TYPE): the project's rest type form.</summary>
+    public class RestTypeEditForm : RestTypes.RestTypeForm
     {
     }
 

@@ -10,6 +10,7 @@ using IDES.Entities;
 
 namespace Ides.Processes.UniteObjects
 {
+    using FormContext = System.Object;
     public class UniteObjectsModule : ClientModule, ICommandHandler
     {
 

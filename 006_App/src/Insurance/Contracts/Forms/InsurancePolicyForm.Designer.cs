@@ -7,7 +7,7 @@ namespace Insurance.Contracts.Forms
 {
     // The designer half of the contract's form (missing; written from the fields and handlers the main
     // half uses): the menu, the contract's and the current policy's boxes, the policies list, the units
-    // and transactions grids and the tabs of the insurer's policies and the print preview.
+    // and transactions grids, the agreements tab (its add handler) and the tabs of the insurer's policies and the print preview.
     public partial class InsurancePolicyForm
     {
         private EntityListController<global::Contracts.Subjects.ContractSubject> policyController;
@@ -16,6 +16,7 @@ namespace Insurance.Contracts.Forms
         private DbcLinkBox2 insurerBox;
         private EntityListPanel policyListPanel;
         private DefinitionGrid insurerPolicyGrid;
+        private CollectionGrid<VCLib.Entities.EntityData> agreementGrid;
 
         private void InitializeComponent()
         {
@@ -92,6 +93,7 @@ namespace Insurance.Contracts.Forms
             insurerBox = new DbcLinkBox2 { Name = "insurerBox" };
             policyListPanel = new EntityListPanel { Dock = DockStyle.Fill };
             insurerPolicyGrid = new DefinitionGrid { Dock = DockStyle.Fill };
+            agreementGrid = new CollectionGrid<VCLib.Entities.EntityData> { Name = "agreementGrid", Dock = DockStyle.Fill, AllowEdit = true, DataPath = new GEst.Expression.Path(new[] { "Agreements" }) };
 
             fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] { saveMenuItem, fileMenuSeparator, closeMenuItem });
             listsMenuItem.DropDownItems.AddRange(new ToolStripItem[] { insuredsMenuItem, policiesMenuItem, newPolicyMenuItem });
@@ -110,6 +112,11 @@ namespace Insurance.Contracts.Forms
             tabControl.SelectedIndexChanged += onChangeTabPage;
             policyController.CurrentChanged += onChangeObject;
             unitGrid.BeforeAdd += onBeforeAddUnit;
+            agreementGrid.BeforeAdd += onBeforeAddAgreement;
+            agreementGrid.Columns = new VCLib.Entities.PathList();
+            foreach (string column in new[] { "DateBegin", "DateEnd", "Amount" })
+                agreementGrid.Columns.Add(new GEst.Expression.Path(new[] { column }));
+            policyController.AddControl(agreementGrid);
             insurerPolicyGrid.RowActivated += onTransactionRowActivated;
 
             Place(contractGroupBox, 8, 8, 600, 100, contractorLabel, contractorLinkBox, signDateLabel, signDateBox, divisionsButton);
@@ -139,7 +146,9 @@ namespace Insurance.Contracts.Forms
             printPanel.Dock = DockStyle.Fill;
             printControl.Dock = DockStyle.Fill;
             printPanel.Controls.Add(printControl);
-            tabControl.TabPages.AddRange(new[] { generalTabPage, policiesTabPage, insurerPoliciesTabPage });
+            TabPage agreementsTabPage = new TabPage("Соглашения");
+            agreementsTabPage.Controls.Add(agreementGrid);
+            tabControl.TabPages.AddRange(new[] { generalTabPage, agreementsTabPage, policiesTabPage, insurerPoliciesTabPage });
             tabControl.SetBounds(0, 24, 930, 550);
             Controls.Add(tabControl);
             Controls.Add(mainMenuStrip);

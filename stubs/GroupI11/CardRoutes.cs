@@ -1,0 +1,45 @@
+// Stand-in for the vendor's command dispatch of a card (COMMAND_OPEN_FORM): every module that registered for
+// the card of an entity is asked for it, each serving its own contexts (e.g. the schet creation module the
+// LPU's context, the referral module the others), until one of them gives its form.
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using VCLib.Common;
+
+namespace VCLib.Client
+{
+    public static partial class ClientApplication
+    {
+        private static readonly Dictionary<string, List<ClientModule>> otherCardModules = new Dictionary<string, List<ClientModule>>();
+
+        private static void AddOtherCardModule(string key, ClientModule module)
+        {
+            if (!otherCardModules.TryGetValue(key, out List<ClientModule> modules))
+                otherCardModules[key] = modules = new List<ClientModule>();
+            if (!modules.Contains(module) && routes[key] != module)
+                modules.Add(module);
+        }
+
+        /// <summary>While neither the route's module nor a step handler has given a form, the further modules registered for the entity's card run the process (its form opens in the process's context).</summary>
+        private static void AskOtherCardModules(string command, string dataName, Process process, ProcessOutput output)
+        {
+            if (command != CommandRoutes.OpenForm || !otherCardModules.TryGetValue(command + "|" + dataName, out List<ClientModule> modules))
+                return;
+            foreach (ClientModule module in modules.ToList())
+                if (!process.SubProcesses.Any(p => p.Value is Form))
+                    module.ExecuteProcess(process, output);
+            foreach (Process next in process.SubProcesses)
+                if (next.Value is VCLibDataForm opened && opened.ContextName == null && process["Context"] is string context)
+                    opened.ContextName = context;
+        }
+    }
+}
+
+namespace Collections2
+{
+    public partial class QueryResult
+    {
+        /// <summary>The new entity (not yet stored, e.g. saved as one unit with its owner) that the query of its identity reads back.</summary>
+        [System.NonSerialized] private VCLib.Entities.EntityData unsaved;
+    }
+}

@@ -1,0 +1,188 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using VCLib.Client;
+using VCLib.Entities;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("EntityModel")]
+    public class ContractJobsTests
+    {
+        private static EntityData StoredSubject(string number)
+        {
+            EntityData customer = EntityData.Create("IDES.CONTRACTOR", true);
+            customer.Record.Set("Name", "ООО Ромашка");
+            customer.Save();
+            EntityData contract = EntityData.Create("IDES.JUR_CONTRACT", true);
+            contract.Record.GetValue("Contractor").Value = customer;
+            contract.Save();
+            EntityData subject = EntityData.Create("IDES.CONTRACT_SUBJECT", true);
+            subject.Record.Set("Number", number);
+            subject.Record.GetValue("JurContract").Value = contract;
+            subject.Save();
+            return subject;
+        }
+
+        private static Ides.Contracts.ContractSubjectForm OpenFromTheContractList(Ides.Forms.MainForm window)
+        {
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"];
+            menu.DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ДМС").PerformClick();
+            ListForm list = (ListForm)ClientApplication.OpenedForms.Last();
+            list.Grid.BindingContext = new BindingContext();
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectForm>(list.OpenRow());
+            form.InitializeBinding();
+            return form;
+        }
+
+        [Fact]
+        public void AStoredContractOpensFromTheListAndKeepsTheNumberTypedIn()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-1");
+            Ides.Contracts.ContractSubjectForm form = OpenFromTheContractList(window);
+            Control number = form.Controls.Find("numberTextBox", true).Single();
+            Assert.Equal("ДМС-1", number.Text);
+            number.Text = "ДМС-2";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal("ДМС-2", EntityData.Load(subject.Definition, subject.Partition, subject.Key).Record.Get("Number"));
+        }
+
+        [Fact]
+        public void ASubContractAddedOnTheContractCardIsSavedWithItsNumber()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-3");
+            Ides.Contracts.ContractSubjectForm card = OpenFromTheContractList(window);
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)card.Controls.Find("unitGrid", true).Single();
+
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.AddRow());
+            form.InitializeBinding();
+            form.Controls.Find("txtNumber", true).Single().Text = "Отдел 1";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData unit = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), r => true).Single();
+            Assert.Equal("Отдел 1", unit.Record.Get("Specification"));
+            Assert.Equal(subject.Key, ((ReferenceValue)unit.Record.GetValue("ContractSubject")).Entity.Key);
+        }
+
+        [Fact]
+        public void ASubContractOfAContractWithUnsavedChangesAsksToSaveFirst()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            StoredSubject("ДМС-4");
+            Ides.Contracts.ContractSubjectForm card = OpenFromTheContractList(window);
+            card.Controls.Find("numberTextBox", true).Single().Text = "ДМС-5";
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)card.Controls.Find("unitGrid", true).Single();
+
+            Assert.Null(units.AddRow());
+            Assert.Equal("Для продолжения необходимо сохранить", ClientApplication.ShownMessages.Last());
+        }
+            [Fact]
+        public void AnLpuContractOpensFromItsListWithItsLpusPageAndKeepsTheNumberTypedIn()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData lpu = EntityData.Create("IDES.LPU", true);
+            lpu.Record.Set("Name", "Поликлиника 1");
+            lpu.Record.Set("LicenseDateEnd", new System.DateTime(2030, 1, 1));
+            lpu.Save();
+            EntityData price = EntityData.Create("IDES.LPU_PRICE", true);
+            price.Record.GetValue("Lpu").Value = lpu;
+            price.Save();
+            EntityData service = EntityData.Create("IDES.LPU_SERVICE", true);
+            service.Record.GetValue("LpuPrice").Value = price;
+            service.Record.Set("Price", 800m);
+            service.Save();
+            EntityData contract = EntityData.Create("IDES.LPU_CONTRACT", true);
+            contract.Record.GetValue("Lpu").Value = lpu;
+            contract.Save();
+
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"]).DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ЛПУ").PerformClick();
+            GEst.UI.ItemsPageBase page = ClientApplication.OpenedForms.Last().Controls.OfType<GEst.UI.ItemsPageBase>().Single();
+            TreeView rows = page.Controls.OfType<TreeView>().Single();
+            rows.SelectedNode = rows.Nodes[0];
+            page.Controls.OfType<ToolStrip>().Single().Items["Open"].PerformClick();
+            var form = Assert.IsType<Ides.Contracts.LpuContractForm>(ClientApplication.OpenedForms.Last());
+            form.InitializeBinding();
+            var services = (GEst.UI.DictionaryTable)form.Controls.Find("tblServices", true).Single();
+            Assert.Equal(new[] { service.Key }, services.Rows.Select(r => r.Key));
+            form.Controls["NumberBox"].Text = "Л-7";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal("Л-7", EntityData.Load(contract.Definition, contract.Partition, contract.Key).Record.Get("Number"));
+        }
+            [Fact]
+        public void AProgramAddedOnASubContractOfTheCardIsKeptUnderIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-6");
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Record.GetValue("ContractSubject").Value = subject;
+            unit.Record.GetValue("Contractor").Value = ((ReferenceValue)((ReferenceValue)subject.Record.GetValue("JurContract")).Entity.Record.GetValue("Contractor")).Entity;
+            unit.Save();
+            Ides.Contracts.ContractSubjectForm card = OpenFromTheContractList(window);
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)card.Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            form.InitializeBinding();
+
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form.Controls.Find("llAddProgram", true).Single(), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            VCLibDataForm program = Assert.IsType<ContractProgramForms.ContractProgramForm>(ClientApplication.OpenedForms.Last());
+            program.InitializeBinding();
+            Assert.True(program.SaveEntity(true), program.LastError);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_PROGRAM"), r => true).Single();
+            Assert.Equal(unit.Key, ((ReferenceValue)kept.Record.GetValue("ContractSubjectUnit")).Entity.Key);
+            var reopened = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(ClientApplication.OpenForm(EntityData.Load(unit.Definition, unit.Partition, unit.Key)));
+            reopened.InitializeBinding();
+            Assert.Single(((GEst.UI.DbcTreeListView)reopened.Controls.Find("treePrograms", true).Single()).Items);
+        }
+            private static GEst.Controls.ObjectList.CollectionGrid<EntityData> Agreements(VCLibDataForm card)
+            => (GEst.Controls.ObjectList.CollectionGrid<EntityData>)card.Controls.Find("agreementGrid", true).Single();
+
+        [Fact]
+        public void AnAgreementWithoutProgramsAddedOnTheContractCardGivesTheCodesMessage()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            StoredSubject("ДМС-8");
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).AddRow());
+            form.InitializeBinding();
+            ((GEst.UI.VCLibDateBox)form.Controls.Find("agreementDateBox", true).Single()).BoundValue = new System.DateTime(2026, 2, 1);
+
+            Assert.False(form.SaveEntity(true));
+            Assert.Equal("AgreementLinkContractPrograms: Необходимо указать хотя бы одну программу по соглашению.", form.LastError);
+        }
+
+        [Fact]
+        public void TheAgreementOfTheContractCardOpensItsPaymentSchedule()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-9");
+            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
+            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
+            subject.Save();
+            EntityData schedule = EntityData.Create("IDES.PAYMENT_SCHEDULE", true);
+            schedule.Save();
+            EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
+            agreement.Record.GetValue("ContractSubject").Value = subject;
+            agreement.Record.GetValue("PaymentSchedule").Value = schedule;
+            DataStore.Current.Write(agreement.Record);
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).OpenRow());
+            form.InitializeBinding();
+
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form.Controls.OfType<Button>().Single(b => b.Text == "План платежей..."), new object[] { System.EventArgs.Empty });
+
+            var scheduleForm = Assert.IsType<Ides.Contracts.PaymentScheduleForm>(ClientApplication.OpenedForms.Last());
+            Assert.Equal(schedule.Key, scheduleForm.Entity.Key);
+        }
+    }
+}

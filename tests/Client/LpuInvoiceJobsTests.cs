@@ -1,0 +1,113 @@
+using System.Linq;
+using System.Windows.Forms;
+using Definitions;
+using Ides.Client.Billing;
+using VCLib.Client;
+using VCLib.Entities;
+using VCLib.SDProcessing;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Issue 11's jobs from the main window: an LPU enters a record of its open schet with its cases; a case opened outside the LPU's schet creation.</summary>
+    [Collection("EntityModel")]
+    public class LpuInvoiceJobsTests
+    {
+        private static EntityData Stored(string dataName, params (string Name, object Value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach ((string name, object value) in values)
+                entity.Record.GetValue(name).Value = value;
+            DataStore.Current.Write(entity.Record);
+            return entity;
+        }
+
+        private static ToolStripItem MenuItem(ToolStripItemCollection items, string name) => items.Cast<ToolStripItem>()
+            .Select(item => item.Name == name ? item : item is ToolStripMenuItem menu ? MenuItem(menu.DropDownItems, name) : null).FirstOrDefault(found => found != null);
+
+        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        [Fact]
+        public void ANewRecordOfANewOpenSchetIsSavedWithTheCaseEnteredInItsCard()
+        {
+            TestClient.StartModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
+            LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            ((bg.BillingRecord)card.Entity).Schet.Code.Value = 1; // the open schet's number as the server gives it
+            Find<Control>(card, "FAM").Text = "Иванов";
+            Find<GEst.UI.VCLibLinkBox>(card, "Policy").BoundValue = Stored("IDES.POLICY", ("Number", "7700"));
+
+            card.AddCase();
+            SchetSluchCreationForm caseCard = Assert.IsType<SchetSluchCreationForm>(ClientApplication.OpenedForms.Last());
+            caseCard.InitializeBinding();
+            Find<Control>(caseCard, "NHISTORY").Text = "H-21";
+            Find<Control>(caseCard, "DIAGN").Text = "J06.9";
+            Find<GEst.UI.VCLibDateBox>(caseCard, "DATE_1").BoundValue = new System.DateTime(2026, 12, 1);
+            Find<GEst.UI.VCLibDateBox>(caseCard, "DATE_2").BoundValue = new System.DateTime(2026, 12, 3);
+            Find<Control>(caseCard, "SUMV").Text = "1500";
+            Find<Control>(caseCard, "LpuServiceNumber").Text = "A01.001";
+            Find<Control>(caseCard, "WarProgNumber").Text = "P-7";
+            Find<Control>(caseCard, "LpuDogNum").Text = "D-12";
+            Assert.True(caseCard.SaveEntity(true), caseCard.LastError);
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            EntityData record = DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_ZAP"), r => true).Single();
+            Assert.Equal("Иванов", record.Record.Get("FAM"));
+            EntityData sluch = Assert.Single((Acts.EntityCollection)record.Record.GetValue("SchetSluchs"));
+            Assert.Equal("H-21", sluch.Record.Get("NHISTORY"));
+            Assert.Equal(1, System.Convert.ToInt32(DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single().Record.Get("Status")));
+        }
+
+        [Fact]
+        public void ACaseOpenedOutsideTheLpusSchetCreationOpensInTheReferralModulesCard()
+        {
+            TestClient.Start();
+            EntityData lpu = Stored("IDES.LPU", ("Name", "Поликлиника 2"));
+            EntityData schet = Stored("IDES.SCHET", ("Lpu", lpu), ("Status", 4));
+            EntityData record = Stored("IDES.SCHET_ZAP", ("Schet", schet), ("FAM", "Петров"));
+            EntityData sluch = Stored("IDES.SCHET_SLUCH", ("SchetZap", record), ("Schet", schet));
+
+            VCLibDataForm form = ClientApplication.OpenForm(sluch);
+            Assert.IsType<SchetSluchEditForm>(form);
+            form.InitializeBinding();
+            Find<Control>(form, "DIAGN").Text = "K29.7";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal("K29.7", DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_SLUCH"), r => true).Single().Record.Get("DIAGN"));
+        }
+
+        [Fact]
+        public void ExecutingADirectionRecordsItsExecutionThroughTheExecutionsCard()
+        {
+            ClientModuleStarter starter = TestClient.StartModules();
+            ClientModule referrals = (ClientModule)System.Activator.CreateInstance(ServiceLocatorClient.GetType("IDES", "ManagerClientModule"), true);
+            starter.AddClientModule(referrals);
+            referrals.RegisterDictionaries(new ItemGroup("ManagerClientModule"), new System.Collections.Hashtable { { "DirectionsEditor", "true" } });
+            EntityData unit = Stored("IDES.CONTRACT_SUBJECT_UNIT");
+            EntityData contract = Stored("IDES.LPU_CONTRACT", ("DateBegin", new System.DateTime(System.DateTime.Today.Year, 1, 1)), ("DateEnd", new System.DateTime(System.DateTime.Today.Year, 12, 31)));
+            EntityData link = Stored("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("LpuContract", contract), ("ContractSubjectUnit", unit));
+            EntityData direction = Stored("IDES.DIRECTION", ("Number", "9"), ("Summa", 1000m), ("IssueDate", System.DateTime.Today), ("ContractSubjectUnit", unit), ("ContractSubjectLinkLpuContract", link));
+
+            VCLibDataForm card = ClientApplication.OpenForm(direction);
+            card.Show();
+            Find<Button>(card, "actionButton").PerformClick();
+            card.Close();
+            VCLibDataForm execution = Assert.IsType<Ides.Directions.ReserveExecuteInfoForm>(ClientApplication.OpenedForms.Last());
+            execution.InitializeBinding();
+            Find<Control>(execution, "CommentBox").Text = "Исполнено";
+            Assert.True(execution.SaveEntity(true), execution.LastError);
+
+            DataStore.Current = null;
+            EntityData info = DataStore.Current.Select(EntityDefinition.Get("IDES.RESERVE_EXECUTE_INFO"), r => true).Single();
+            Assert.Equal("Исполнено", info.Record.Get("Comment"));
+            Assert.Equal(direction.Key, ((ReferenceValue)info.Record.GetValue("Direction")).Entity.Key);
+        }
+    }
+}
