@@ -24,13 +24,24 @@ namespace Acts
                 if (Attribute.BackReference == null)
                     return new List<EntityData>();
                 List<EntityData> items = Record.Key == null ? new List<EntityData>()
-                    : Ordered(Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key)));
+                    : Ordered(Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key)).Select(Known).ToList());
                 // A new row being saved together with this (new) owner is one of its rows already.
                 lock (EntityData.Saving)
                     items.AddRange(EntityData.Saving.Where(e => e.IsNew() && e.DataName == ItemDefinition.Name
                         && e.Record.Get(Attribute.BackReference.Name) is EntityData owner && owner.Record == Record));
                 return items;
             }
+        }
+
+        [NonSerialized] private Dictionary<object, EntityData> known;
+
+        /// <summary>The instance this collection gave before for the row's key (one instance a row, as the rows are compared by instance), else the row.</summary>
+        private EntityData Known(EntityData row)
+        {
+            known = known ?? new Dictionary<object, EntityData>();
+            if (known.TryGetValue(row.Key, out EntityData given))
+                return given;
+            return known[row.Key] = row;
         }
 
         public int Count => Items.Count;

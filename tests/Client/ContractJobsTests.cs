@@ -162,6 +162,32 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAgreementWithOneProgramIsSavedFromTheContractCard()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-10");
+            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
+            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
+            subject.Save();
+            EntityData program = EntityData.Create("IDES.CONTRACT_PROGRAM", true);
+            DataStore.Current.Write(program.Record);
+            EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
+            agreement.Record.GetValue("ContractSubject").Value = subject;
+            agreement.Record.Set("Number", "1");
+            DataStore.Current.Write(agreement.Record);
+            EntityData link = EntityData.Create("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM", true);
+            link.Record.GetValue("Agreement").Value = agreement;
+            link.Record.GetValue("ContractProgram").Value = program;
+            link.Record.Set("TariffPercent", 5m);
+            DataStore.Current.Write(link.Record);
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).OpenRow());
+            form.InitializeBinding();
+            ((GEst.UI.VCLibDateBox)form.Controls.Find("agreementDateBox", true).Single()).BoundValue = new System.DateTime(2026, 3, 1);
+
+            Assert.True(form.SaveEntity(true), form.LastError);
+        }
+
+        [Fact]
         public void TheAgreementOfTheContractCardOpensItsPaymentSchedule()
         {
             Ides.Forms.MainForm window = TestClient.Start();

@@ -11,7 +11,7 @@ namespace Ides.AgreementLinks
         public static readonly Columns.ColumnKey TariffPercentColumn;
         public static readonly Columns.ColumnKey UsersColumn;
 
-        /// <summary>The entity's attributes (value objects) by name.</summary>
-        protected VCLib.Entities.Record Attributes => Record;
+        /// <summary>The entity's columns by name (a reference column's value is the entity it points at).</summary>
+        protected VCLib.Entities.EntityColumns Attributes => new VCLib.Entities.EntityColumns(this);
     }
 }
