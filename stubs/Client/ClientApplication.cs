@@ -130,15 +130,20 @@ namespace VCLib.Client
         /// <summary>Lets the user choose rows of the dictionary's entity in the grid; the chosen ones, or null when cancelled.</summary>
         public static SelectedGroup SelectObjects(DictionaryItem item, bool modal)
         {
-            using (ListForm list = new ListForm(item.ListName) { Text = item.DisplayName })
+            using (ListForm list = new ListForm(item.ListName) { Text = item.DisplayName, ChooserContext = item.TypeFilter })
             {
                 list.MakeSelection();
                 OpenedForms.Add(list);
                 if (ShowForms && list.ShowDialog(MainWindow) != DialogResult.OK)
                     return null;
+                if (!ShowForms)
+                    Choosing?.Invoke(list);
                 return list.SelectedEntities();
             }
         }
+
+        /// <summary>While forms aren't shown: lets the caller (a test) choose the rows of a selection list, as the user would.</summary>
+        public static event Action<ListForm> Choosing;
 
         /// <summary>Saves the entities of the process's "SaveEntity" sub-processes.</summary>
         public static void RunSaveProcess(Process process)
@@ -153,6 +158,11 @@ namespace VCLib.Client
         {
             Type type = GetListForm(item.ListName), page = GetPage(item.ListName);
             Form list = type != null ? (Form)Activator.CreateInstance(type, item, false) : page != null ? GEst.UI.ItemsPageBase.CreateForm(page, item) : new ListForm(item.ListName) { Text = item.DisplayName };
+            if (list is ListForm rows && item.FilterExpression is GEst.Expression.Lexem filter)
+            {
+                rows.Condition = r => __nb75dea943e97984e81c281da.Criteria.IsTrue(filter, EntityData.Load(r.Definition, Sessions.Partition.Default, r.Key));
+                rows.RefreshRows();
+            }
             (list as ListForm)?.DefineModuleCommands(item);
             if (MainWindow != null && MainWindow.IsMdiContainer)
                 list.MdiParent = MainWindow;

@@ -131,7 +131,7 @@ namespace GEst.UI
             base.OnClick(e);
             if (string.IsNullOrEmpty(TargetName) || !Enabled)
                 return;
-            VCLib.Client.SelectedGroup chosen = VCLib.Client.ClientApplication.SelectObjects(new VCLib.Client.DictionaryItem { ListName = TargetName, DisplayName = TargetName }, true);
+            VCLib.Client.SelectedGroup chosen = VCLib.Client.ClientApplication.SelectObjects(new VCLib.Client.DictionaryItem { ListName = TargetName, DisplayName = TargetName, TypeFilter = (FindForm() as VCLib.Client.VCLibDataForm)?.ContextName }, true);
             if (chosen != null && chosen.Count > 0)
             {
                 BoundValue = chosen[0];

@@ -26,6 +26,19 @@ namespace VCLib.Client
             Grid.CurrentCellChanged += (s, e) => { if (!Equals(SelectedKey, commandsKey)) ShowModuleCommands(); };
         }
 
+        /// <summary>The context of the card whose link opened the list to choose a row (a new row's card opens in it), or null.</summary>
+        public string ChooserContext { get; set; }
+
+        /// <summary>Opens the card of a new row: in the chooser's context where there is one, else through the routes.</summary>
+        private VCLibDataForm OpenNew(EntityData entity)
+        {
+            if (ChooserContext == null)
+                return ClientApplication.OpenForm(entity);
+            int count = ClientApplication.OpenedForms.Count;
+            VCLib.SDProcessing.CustomFormAdministrator.ShowForm(entity, true, ChooserContext, this);
+            return ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().FirstOrDefault();
+        }
+
         /// <summary>The entity of the current row, or null.</summary>
         public EntityData SelectedEntity => SelectedKey is object key ? EntityData.Load(Definition, Sessions.Partition.Default, key) : null;
 
@@ -38,7 +51,7 @@ namespace VCLib.Client
         /// <summary>Runs a module's command for the current row (through the command routes) under a process of the list (whose marked rows it may take); the list is read again after it.</summary>
         public void RunModuleCommand(string name)
         {
-            ClientApplication.RunCommand(name, DataName, SelectedEntity, new VCLib.Common.Process(name, this));
+            ClientApplication.RunCommand(name, DataName, SelectedEntity?.AsSharedView(), new VCLib.Common.Process(name, this));
             RefreshRows();
         }
     }
@@ -55,7 +68,7 @@ namespace VCLib.Client
                 foreach (MethodInfo method in module.GetType().GetMethods().Where(m => m.Name == "DefineCommands" && m.GetParameters().Length == 4))
                 {
                     ParameterInfo[] parameters = method.GetParameters();
-                    object argument = parameters[1].ParameterType.IsInstanceOfType(grid) ? grid : parameters[1].ParameterType.IsInstanceOfType(entity) ? entity
+                    object argument = parameters[1].ParameterType.IsInstanceOfType(grid) ? grid : parameters[1].ParameterType.IsInstanceOfType(entity) ? entity.AsSharedView()
                         : typeof(CommandContexts.CommandContext).IsAssignableFrom(parameters[1].ParameterType) ? CommandContexts.CommandContext.For(entity) : null;
                     if (parameters[0].ParameterType != typeof(ItemGroup) || !parameters[1].ParameterType.IsInstanceOfType(argument)
                         || parameters[2].ParameterType != typeof(string) || parameters[3].ParameterType != typeof(FormCommandTarget))
@@ -64,7 +77,7 @@ namespace VCLib.Client
                     method.Invoke(module, new object[] { commands, argument, context, FormCommandTarget.List });
                     foreach (ItemEntry entry in Entries(commands))
                     {
-                        string name = (entry.Item as ToolStripItem)?.Name ?? (entry.Item as CommandItems.CommandItem)?.Name;
+                        string name = ((entry.Item as ToolStripItem)?.Tag as VCLib.Common.Process)?.Name ?? (entry.Item as ToolStripItem)?.Name ?? (entry.Item as CommandItems.CommandItem)?.Name;
                         string caption = (entry.Item as ToolStripItem)?.Text ?? (entry.Item as CommandItems.CommandItem)?.Label ?? name;
                         tools.Items.Add(new ToolStripButton(caption, null, (s, e) => run(name)) { Name = name, Tag = entry });
                     }

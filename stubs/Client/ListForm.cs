@@ -101,7 +101,11 @@ namespace VCLib.Client
         /// <summary>Opens the form of a new entity; the list is read again after it.</summary>
         public VCLibDataForm AddRow()
         {
-            VCLibDataForm form = ClientApplication.OpenForm(EntityData.Create(DataName, true));
+            // A module that handles Create<Class>Process for the entity makes the new row itself (and opens its form).
+            string create = "Create" + Definition?.ClrType?.Name + "Process";
+            int count = ClientApplication.OpenedForms.Count;
+            VCLibDataForm form = ClientApplication.FindRoute(create, DataName) != null && ClientApplication.RunCommand(create, DataName, null) != null
+                ? ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().LastOrDefault() : OpenNew(EntityData.Create(DataName, true));
             RefreshRows();
             return form;
         }

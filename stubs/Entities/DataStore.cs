@@ -49,7 +49,7 @@ namespace VCLib.Entities
         private Dictionary<object, Dictionary<string, object>> Table(string dataName)
         {
             if (!rows.TryGetValue(dataName, out var table))
-                rows[dataName] = table = new Dictionary<object, Dictionary<string, object>>();
+                rows[dataName] = table = EntityCatalogue.Rows(dataName) ?? new Dictionary<object, Dictionary<string, object>>();
             return table;
         }
 
@@ -77,7 +77,7 @@ namespace VCLib.Entities
             XmlDocument document = new XmlDocument();
             XmlElement root = document.CreateElement("Store");
             document.AppendChild(root);
-            foreach (var table in rows)
+            foreach (var table in rows.Where(t => !EntityCatalogue.Holds(t.Key)))
                 foreach (var row in table.Value)
                 {
                     XmlElement element = document.CreateElement("Row");

@@ -71,6 +71,7 @@ namespace VCLib.Entities
                 if (e.GetAttribute("Key") != "")
                     entity.KeyAttribute = (ScalarAttribute)entity.Attributes[e.GetAttribute("Key")];
             }
+            EntityCatalogue.Register(model);
             foreach (XmlElement e in entities)
             {
                 EntityDefinition entity = model.Find(e.GetAttribute("Name"));

@@ -93,7 +93,7 @@ namespace GEst.UI
         /// <summary>Runs a module's command for the selected row (through the command routes); the rows are read again after it.</summary>
         public void RunModuleCommand(string name)
         {
-            ClientApplication.RunCommand(name, EntityName, SelectedItem, new Process(name, null));
+            ClientApplication.RunCommand(name, EntityName, SelectedItem?.AsSharedView(), new Process(name, null));
             FillRows();
         }
 

@@ -251,6 +251,8 @@ namespace VCLib.SDProcessing
                     continue;
                 }
                 ClientApplication.OpenedForms.Add(form);
+                if (form is VCLibDataForm opened && opened.ContextName == null)
+                    opened.ContextName = context;
                 if (!ClientApplication.ShowForms)
                     continue;
                 if (!modal)

@@ -210,5 +210,120 @@ namespace Tests
             var scheduleForm = Assert.IsType<Ides.Contracts.PaymentScheduleForm>(ClientApplication.OpenedForms.Last());
             Assert.Equal(schedule.Key, scheduleForm.Entity.Key);
         }
+
+        /// <summary>The program as it starts: the client with the server modules whose processes it runs itself (appSettings ServerModules);
+        /// a policy of a sub-contract whose personal sum holds the second of its two programs; the Полисы list's tool strip on that policy.</summary>
+        private static ToolStrip PolicyListWithPersonalSum(out EntityData policy, out EntityData first, out EntityData second)
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            var server = new __nafee6276dd208e7b6fb413c3.ModuleStarter(false);
+            server.AddModule((ab33956f00eb420fa2fe7fcb6a2715f1.__n5b0f23b68f5f446c1025979c)System.Activator.CreateInstance(
+                typeof(__nafee6276dd208e7b6fb413c3.ModuleStarter).Assembly.GetType("IdesStartup.IdesModule"), server));
+            var running = __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider;
+            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = () => server;
+            server.StartModules();
+            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
+            StoredSubject("Д-0");
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Record.GetValue("ContractSubject").Value = StoredSubject("Д-1");
+            unit.Save();
+            EntityData[] programs = new EntityData[2];
+            for (int i = 0; i < 2; i++)
+            {
+                programs[i] = EntityData.Create("IDES.CONTRACT_PROGRAM", true);
+                programs[i].Record.GetValue("ContractSubjectUnit").Value = unit;
+                programs[i].Save();
+            }
+            (first, second) = (programs[0], programs[1]);
+            policy = EntityData.Create("IDES.POLICY", true);
+            policy.Record.Set("Number", "ДМС-77");
+            policy.Record.GetValue("ContractSubjectUnit").Value = unit;
+            policy.Save();
+            EntityData application = ((Policies.Policy2)policy).AidApplication.AddNew();
+            application.Save();
+            EntityData sum = EntityData.Create("IDES.PERSONAL_SUM_PROGRAM", true);
+            sum.Record.GetValue("Policy").Value = policy;
+            sum.Record.GetValue("ContractProgram").Value = second;
+            sum.Record.GetValue("AidApplication").Value = application;
+            sum.Save();
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["PolicyClientModule"]).DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == "Полисы").PerformClick();
+            return ((ListForm)ClientApplication.OpenedForms.Last()).Controls.OfType<ToolStrip>().First();
+        }
+
+        private static object[] PersonalSumPrograms() => DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_SUM_PROGRAM"), r => true)
+            .Select(p => ((ReferenceValue)p.Record.GetValue("ContractProgram")).Entity.Key).ToArray();
+
+        [Fact]
+        public void AddProgramsOnThePolicyListPutsTheChosenProgramIntoThePersonalSumAndRemoveTakesItOut()
+        {
+            ToolStrip tools = PolicyListWithPersonalSum(out EntityData policy, out EntityData first, out EntityData second);
+
+            // The choice of programs takes the current (first) row: the first program.
+            tools.Items["AddPolicySumProgramsProcess"].PerformClick();
+            DataStore.Current = null;
+            Assert.Equal(new[] { second.Key, first.Key }, PersonalSumPrograms());
+
+            tools.Items["DelPolicySumProgramsProcess"].PerformClick();
+            DataStore.Current = null;
+            Assert.Equal(new[] { second.Key }, PersonalSumPrograms());
+        }
+
+        [Fact]
+        public void ModifyPersonalSumOnThePolicyListRecordsTheAmountTypedIntoItsDialog()
+        {
+            ToolStrip tools = PolicyListWithPersonalSum(out EntityData policy, out _, out _);
+            // The amount dialog takes its input only when shown.
+            ClientApplication.ShowForms = true;
+            Timer entry = new Timer { Interval = 200 };
+            entry.Tick += (s, e) =>
+            {
+                if (!(Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == "На сумму") is Form dialog))
+                    return;
+                entry.Stop();
+                dialog.Controls.OfType<TextBox>().Single().Text = "2500,50";
+                dialog.DialogResult = DialogResult.OK;
+            };
+            entry.Start();
+            tools.Items["ModifyPersonalSumAmount"].PerformClick();
+            ClientApplication.ShowForms = false;
+
+            DataStore.Current = null;
+            EntityData result = DataStore.Current.Select(EntityDefinition.Get("IDES.AID_RESULT"), r => true).Single();
+            Assert.Equal(2500.50m, System.Convert.ToDecimal(result.Record.Get("Amount")));
+            Assert.Equal("Соглашение", result.Record.Get("OperatorComment"));
+        }
+
+        [Fact]
+        public void UseOnlySelectedOnThePolicyListSetsThePolicysWayOfUsingTheSum()
+        {
+            ToolStrip tools = PolicyListWithPersonalSum(out EntityData policy, out _, out _);
+
+            tools.Items["SetSelectiveUsingSumTypeProcess"].PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(1, System.Convert.ToInt32(EntityData.Load(policy.Definition, policy.Partition, policy.Key).Record.Get("UsingSumType")));
+        }
+
+        [Fact]
+        public void TheCurrentAndExpiredContractListsShowTheContractsOfTheirDates()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            foreach (var (number, begin, end) in new[] { ("Д-1", -10, 10), ("Д-2", -20, -5) })
+            {
+                EntityData subject = StoredSubject(number);
+                subject.Record.Set("IssueDate", System.DateTime.Today.AddDays(begin));
+                subject.Record.Set("DateEnd", System.DateTime.Today.AddDays(end));
+                subject.Save();
+            }
+            ToolStripItem[] entries = ((ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"]).DropDownItems.OfType<ToolStripItem>()
+                .Where(i => i.Text == "Действующие" || i.Text == "Истекшие").Take(2).ToArray();
+
+            foreach (var (entry, number) in entries.Zip(new[] { "Д-1", "Д-2" }, (e, n) => (e, n)))
+            {
+                entry.PerformClick();
+                ListForm list = (ListForm)ClientApplication.OpenedForms.Last();
+                Assert.Equal(number, Assert.Single(list.Grid.Rows.Cast<DataGridViewRow>()).Cells["Number"].Value);
+            }
+        }
     }
 }

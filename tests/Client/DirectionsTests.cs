@@ -118,6 +118,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ChangingTheProgramOfACaseOnTheCasesListStoresTheChosenProgramOfItsUnit()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"));
+            EntityData other = Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
+            EntityData program = Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
+            EntityData schet = Row("IDES.SCHET", ("Status", 5));
+            EntityData zap = Row("IDES.SCHET_ZAP", ("Schet", schet.Key));
+            EntityData sluch = Row("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", zap.Key), ("ContractProgram", program.Key));
+
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["ManagerClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Случаи").PerformClick();
+            ToolStripItem change = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last()).Controls.OfType<ToolStrip>().Single().Items["ChangeSluchProgramProcess"];
+            Assert.Equal("Смена программы страхования", change.Text);
+            change.PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(other.Key, EntityData.Load(sluch.Definition, sluch.Partition, sluch.Key).Record.Get("ContractProgram"));
+        }
+
+        [Fact]
         public void ADirectionWithoutAPositiveSumIsRefusedWithTheDirectionsOwnMessage()
         {
             StartDirectionsModule();

@@ -84,6 +84,45 @@ namespace Tests
         }
 
         [Fact]
+        public void ADoctorAddedFromTheDoctorLinkOfACaseCardIsKeptAsTheLpusDoctor()
+        {
+            TestClient.StartModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
+            LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            card.AddCase();
+            SchetSluchCreationForm caseCard = Assert.IsType<SchetSluchCreationForm>(ClientApplication.OpenedForms.Last());
+            caseCard.InitializeBinding();
+
+            // The doctor link's list: Добавить opens the LPU's doctor card, which the user fills and confirms.
+            System.Action<ListForm> add = list =>
+            {
+                VCLibDataForm doctorCard = Assert.IsType<Lpu_DoctorForm>(list.AddRow());
+                doctorCard.InitializeBinding();
+                Find<Control>(doctorCard, "LastNameDbcTextBox").Text = "Сидоров";
+                Assert.True(doctorCard.SaveEntity(true), doctorCard.LastError);
+            };
+            ClientApplication.Choosing += add;
+            try
+            {
+                typeof(GEst.UI.VCLibLinkBox).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Find<GEst.UI.VCLibLinkBox>(caseCard, "LpuDoctor"), new object[] { System.EventArgs.Empty });
+            }
+            finally
+            {
+                ClientApplication.Choosing -= add;
+            }
+
+            DataStore.Current = null;
+            EntityData doctor = DataStore.Current.Select(EntityDefinition.Get("IDES.LPU_DOCTOR"), r => true).Single();
+            Assert.Equal("Сидоров", doctor.Record.Get("LastName"));
+            Assert.Equal("0101", ((ReferenceValue)doctor.Record.GetValue("Lpu")).Entity.Record.Get("Code"));
+        }
+
+        [Fact]
         public void ExecutingADirectionRecordsItsExecutionThroughTheExecutionsCard()
         {
             ClientModuleStarter starter = TestClient.StartModules();

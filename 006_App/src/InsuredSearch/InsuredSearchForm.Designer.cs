@@ -134,14 +134,13 @@ namespace InsuredSearch
       this.label6.AutoSize = true;
       this.label6.Location = new System.Drawing.Point(8, 116);
       this.label6.Name = "label6";
-      // panel1: the place below the search where the derived forms put their controls
+      // panel1: kept off the form: the derived forms put their controls on the form below the search, where a filling panel would cover them
       this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
       this.panel1.Name = "panel1";
       // tmrUiRefresher: the search mark goes back to idle a while after a search
       this.tmrUiRefresher.Interval = 3000;
       this.tmrUiRefresher.Tick += new System.EventHandler(this.__OnSurnameEnter);
       this.ClientSize = new System.Drawing.Size(520, 200);
-      this.Controls.Add(this.panel1);
       this.Controls.Add(this.groupBox2);
       this.Controls.Add(this.groupBox1);
       this.Name = "InsuredSearchForm";

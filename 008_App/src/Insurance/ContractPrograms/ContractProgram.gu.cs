@@ -3,7 +3,7 @@ namespace Insurance.ContractPrograms
 {
     public partial class ContractProgram
     {
-        /// <summary>The contract (IDES.CONTRACT_SUBJECT) of the program, through its contract subject unit.</summary>
-        public static readonly AttributeKey ContractKey = new AttributeKey(new AttributeKey("ContractSubjectUnit"), new AttributeKey("ContractSubject"));
+        /// <summary>The program's own key: the ids the personal-sum jobs pass under "PersonalSumPrograms" are the chosen programs'.</summary>
+        public static readonly AttributeKey ContractKey = new AttributeKey("ContractProgramID");
     }
 }

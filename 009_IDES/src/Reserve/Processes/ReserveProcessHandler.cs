@@ -45,8 +45,8 @@ namespace Reserve.Processes
                 Guid[] pids = process.Value as Guid[];
                 if (pids == null)
                     return;
-                // The PersonalSumPrograms value holds contract ids; every program of those
-                // contracts is added to each selected policy.
+                // The PersonalSumPrograms value holds the chosen programs' ids; each of those
+                // programs is added to each selected policy.
                 Guid[] pspids = (Guid[])process.FindValue("PersonalSumPrograms");
 
                 EntityCollection ppr_q = new DataQuery("IDES.CONTRACT_PROGRAM",

@@ -4,15 +4,12 @@ using GEst.UI;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of its doctor (IDES.LPU_DOCTOR).</summary>
-    public class Lpu_DoctorForm : LpuStaffForm
+    /// <summary>The LPU's card of its doctor (IDES.LPU_DOCTOR): the project's doctor form.</summary>
+    public class Lpu_DoctorForm : LpuDoctorForms.LpuDoctorForm
     {
-        public Lpu_DoctorForm() : base("Врач ЛПУ")
-        {
-        }
     }
 
-    /// <summary>The LPU's card of a member of its staff (a doctor or a nurse): name, code, dates of work and the LPU.</summary>
+    /// <summary>The LPU's card of a member of its staff (its nurse): name, code, dates of work and the LPU.</summary>
     public abstract class LpuStaffForm : DataFormBase
     {
         private readonly TableLayoutPanel fields;

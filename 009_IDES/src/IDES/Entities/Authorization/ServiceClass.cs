@@ -15,14 +15,14 @@ namespace IDES.Entities.Authorization
         [NonSerialized] private EntityItems programs;
         [NonSerialized] private EntityItems aidResults;
 
-        private static bool registered;
+        private static EntityModel registered;
 
-        /// <summary>Binds IDES.AID_APPLICATION and IDES.AID_RESULT to their classes (once).</summary>
+        /// <summary>Binds IDES.AID_APPLICATION and IDES.AID_RESULT to their classes (once per model).</summary>
         public static void Register()
         {
-            if (registered)
+            if (registered == EntityModel.Current)
                 return;
-            registered = true;
+            registered = EntityModel.Current;
             VirtualClinic.IntegratedDataLayer layer = new VirtualClinic.IntegratedDataLayer(EntityModel.Current);
             layer.RegisterMetadata("IDES.AID_APPLICATION", typeof(ServiceClass));
             layer.RegisterMetadata("IDES.AID_RESULT", typeof(AidResult));

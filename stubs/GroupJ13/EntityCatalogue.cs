@@ -1,0 +1,64 @@
+// Stand-in for the vendor's metadata tables of the model's entities: VCLib.ENTITY_TYPE (the entity types
+// that records point at) and VCLib.ENTITIES (the entity list a user chooses from). Each holds one row per
+// entity of the loaded model, keyed by the entity's name, with its id; the store makes the rows from the
+// model and doesn't save them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Definitions;
+
+namespace VCLib.Entities
+{
+    public static class EntityCatalogue
+    {
+        private static readonly string[] Names = { "VCLib.ENTITY_TYPE", "VCLib.ENTITIES" };
+
+        public static bool Holds(string dataName) => Names.Contains(dataName);
+
+        /// <summary>Adds the catalogue entities to the model (once): key Name, and the entity's ID.</summary>
+        public static void Register(EntityModel model)
+        {
+            foreach (string name in Names.Where(n => model.Find(n) == null))
+            {
+                Tables.TableInfo table = new Tables.TableInfo("VCLib", name.Substring("VCLib.".Length));
+                EntityDefinition entity = model.Add(new EntityDefinition(name, table));
+                entity.KeyAttribute = entity.Add(new ScalarAttributes.ScalarAttribute("Name", "Name", table, "varchar") { ValueType = typeof(Quantities.TextValue) });
+                entity.Add(new ScalarAttributes.ScalarAttribute("ID", "ID", table, "int") { ValueType = typeof(Identifiers.IntValue) });
+                entity.ClrType = typeof(Metadata.EntityType);
+            }
+        }
+
+        /// <summary>The rows of a catalogue entity, one per entity of the model; null for any other data name.</summary>
+        public static Dictionary<object, Dictionary<string, object>> Rows(string dataName)
+        {
+            if (!Holds(dataName))
+                return null;
+            var rows = new Dictionary<object, Dictionary<string, object>>();
+            foreach (EntityDefinition entity in EntityModel.Current.Entities)
+                rows[entity.Name] = new Dictionary<string, object> { { "Name", entity.Name }, { "ID", (long)entity.Id } };
+            return rows;
+        }
+    }
+
+    public static partial class EntityFactory
+    {
+        /// <summary>The entity of the data name under the id: the stored one, or a new one that is saved under that key.</summary>
+        public static EntityData Create(string dataName, int id)
+        {
+            EntityData entity = Create(dataName, (object)id) ?? EntityData.Create(dataName, true);
+            entity.Record.Key = id;
+            return entity;
+        }
+    }
+}
+
+namespace Metadata
+{
+    /// <summary>A row of the catalogue: the entity's id, and the entity's name as its text.</summary>
+    public partial class EntityType : VCLib.Common.EntityRecord
+    {
+        public int? Id => Record.Get("ID") == null ? (int?)null : Convert.ToInt32(Record.Get("ID"));
+
+        public override string ToString() => Convert.ToString(Key);
+    }
+}
