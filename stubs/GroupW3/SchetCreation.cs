@@ -228,7 +228,7 @@ namespace VCLib.SDProcessing
         public static EntityData Select(ServiceRequest request, bool modal) => FormManager.SelectRecord(new DictionaryItem { ListName = request.RequestEntityType, Caption = request.Caption });
     }
 
-    /// <summary>Opens an entity's card in a context: COMMAND_OPEN_FORM with the context, routed to the module that answers it.</summary>
+    /// <summary>Opens an entity's card in a context: COMMAND_OPEN_FORM with the context, routed to the module that answers it (the modules' step handlers are asked until one gives the card).</summary>
     public static partial class CustomFormAdministrator
     {
         /// <summary>The entity when its card was saved (OK), else null.</summary>
@@ -241,7 +241,8 @@ namespace VCLib.SDProcessing
             ProcessOutput output = new ProcessOutput();
             ClientApplication.FindRoute(CommandRoutes.OpenForm, entity.DataName)?.ExecuteProcess(process, output);
             foreach (ClientModule module in ClientApplication.Modules.ToList())
-                module.HandleStepResult(CommandStage.Completed, process, output);
+                if (!process.SubProcesses.Any(p => p.Value is Form))
+                    module.HandleStepResult(CommandStage.Completed, process, output);
             object result = null;
             foreach (Process next in process.SubProcesses.ToArray())
             {

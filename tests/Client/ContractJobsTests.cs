@@ -325,5 +325,86 @@ namespace Tests
                 Assert.Equal(number, Assert.Single(list.Grid.Rows.Cast<DataGridViewRow>()).Cells["Number"].Value);
             }
         }
+
+        private static void ClickLink(Control form, string name) => typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(form.Controls.Find(name, true).Single(), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+
+        [Fact]
+        public void AdditionalInfoOnTheContractCardKeepsANewInfoOfTheSubjectWithItsDate()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-11");
+            ClickLink(OpenFromTheContractList(window), "addInfoLinkLabel");
+            var form = Assert.IsType<Ides.Contracts.ContractSubjAddInfoForm>(ClientApplication.OpenedForms.Last());
+            form.InitializeBinding();
+            ((GEst.UI.VCLibDateBox)form.Controls["ActualDateBox"]).BoundValue = new System.DateTime(2026, 5, 1);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData info = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJ_ADDINFO"), r => true).Single();
+            Assert.Equal(subject.Key, ((ReferenceValue)info.Record.GetValue("ContractSubject")).Entity.Key);
+            Assert.Equal(new System.DateTime(2026, 5, 1), System.Convert.ToDateTime(info.Record.Get("ActualDate")));
+        }
+
+        [Fact]
+        public void DistributionOnTheContractCardOpensTheChosenInfoOfTheSubject()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-12");
+            EntityData info = EntityData.Create("IDES.CONTRACT_SUBJ_ADDINFO", true);
+            info.Record.GetValue("ContractSubject").Value = subject;
+            info.Save();
+            Ides.Contracts.ContractSubjectForm card = OpenFromTheContractList(window);
+            System.Action<ListForm> choose = list => { list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
+            ClientApplication.Choosing += choose;
+            try { ClickLink(card, "distributionLinkLabel"); }
+            finally { ClientApplication.Choosing -= choose; }
+
+            var form = Assert.IsType<Ides.Contracts.ContractSubjAddInfoForm>(ClientApplication.OpenedForms.Last());
+            Assert.Equal(info.Key, form.Entity.Key);
+        }
+
+        [Fact]
+        public void AMovementAddedToAProgramOfASubContractIsKeptAndListedUnderMovements()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Record.GetValue("ContractSubject").Value = StoredSubject("ДМС-13");
+            unit.Save();
+            EntityData program = EntityData.Create("IDES.CONTRACT_PROGRAM", true);
+            program.Record.GetValue("ContractSubjectUnit").Value = unit;
+            program.Save();
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var subContract = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            subContract.InitializeBinding();
+            var programs = (GEst.UI.DbcTreeListView)subContract.Controls.Find("treePrograms", true).Single();
+            programs.SelectedItem = programs.Items.Cast<object>().Single();
+
+            ((ToolStripMenuItem)programs.ContextMenuStrip.Items["miAddMovement"]).PerformClick();
+            var form = Assert.IsType<ContractProgramMovement.ContractProgramMovementForm>(ClientApplication.OpenedForms.Last());
+            form.InitializeBinding();
+            form.Controls.Find("AvailSumNumBox", true).Single().Text = "1000";
+            form.Controls.Find("ReasonTextBox", true).Single().Text = "Перевод";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData movement = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_PROGRAM_MOVEMENT"), r => true).Single();
+            Assert.Equal(1000m, System.Convert.ToDecimal(movement.Record.Get("Amount")));
+            Assert.Equal(program.Key, ((ReferenceValue)movement.Record.GetValue("InitialContractProgram")).Entity.Key);
+            object[] listed = null;
+            System.Action<ListForm> see = list =>
+            {
+                list.Grid.BindingContext = new BindingContext();
+                listed = list.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContractProgramMovementID"].Value).ToArray();
+            };
+            ClientApplication.Choosing += see;
+            try
+            {
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(subContract.Controls.Find("btnMovements", true).Single(), new object[] { System.EventArgs.Empty });
+            }
+            finally { ClientApplication.Choosing -= see; }
+            Assert.Equal(System.Convert.ToString(movement.Key), Assert.Single(listed));
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace Tests
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         [Fact]
-        public void ANewRecordOfANewOpenSchetIsSavedWithTheCaseEnteredInItsCard()
+        public void ANewRecordOfANewOpenSchetIsSavedWithTheCaseAndItsServiceEnteredInItsCard()
         {
             TestClient.StartModules();
             ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
@@ -50,6 +50,7 @@ namespace Tests
             Find<GEst.UI.VCLibDateBox>(caseCard, "DATE_1").BoundValue = new System.DateTime(2026, 12, 1);
             Find<GEst.UI.VCLibDateBox>(caseCard, "DATE_2").BoundValue = new System.DateTime(2026, 12, 3);
             Find<Control>(caseCard, "SUMV").Text = "1500";
+            Find<GEst.UI.VCLibLinkBox>(caseCard, "LpuService").BoundValue = Stored("IDES.LPU_SERVICE", ("Code", "A01.001"), ("Name", "Приём терапевта"), ("Price", 1500m));
             Find<Control>(caseCard, "LpuServiceNumber").Text = "A01.001";
             Find<Control>(caseCard, "WarProgNumber").Text = "P-7";
             Find<Control>(caseCard, "LpuDogNum").Text = "D-12";
@@ -61,6 +62,7 @@ namespace Tests
             Assert.Equal("Иванов", record.Record.Get("FAM"));
             EntityData sluch = Assert.Single((Acts.EntityCollection)record.Record.GetValue("SchetSluchs"));
             Assert.Equal("H-21", sluch.Record.Get("NHISTORY"));
+            Assert.Equal("Приём терапевта", ((ReferenceValue)sluch.Record.GetValue("LpuService")).Entity.Record.Get("Name"));
             Assert.Equal(1, System.Convert.ToInt32(DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single().Record.Get("Status")));
         }
 
@@ -97,7 +99,7 @@ namespace Tests
             SchetSluchCreationForm caseCard = Assert.IsType<SchetSluchCreationForm>(ClientApplication.OpenedForms.Last());
             caseCard.InitializeBinding();
 
-            // The doctor link's list: Добавить opens the LPU's doctor card, which the user fills and confirms.
+            // The doctor link's list: Добавить opens the LPU's doctor card (no other card), which the user fills and confirms.
             System.Action<ListForm> add = list =>
             {
                 VCLibDataForm doctorCard = Assert.IsType<Lpu_DoctorForm>(list.AddRow());
@@ -115,6 +117,7 @@ namespace Tests
             {
                 ClientApplication.Choosing -= add;
             }
+            Assert.DoesNotContain(ClientApplication.OpenedForms, form => form is Ides.Processes.LpuManager.LpuDoctorListForm);
 
             DataStore.Current = null;
             EntityData doctor = DataStore.Current.Select(EntityDefinition.Get("IDES.LPU_DOCTOR"), r => true).Single();

@@ -32,7 +32,7 @@ namespace Insurance.Contracts.Forms
             newPolicyMenuItem = new ToolStripMenuItem("Новый договор") { Name = "NewContractSubjectMenuItem" };
             contractorLinkBox = new DbcLinkBox2 { Name = "contractorLinkBox" };
             contractorLabel = new Label { Text = "Страхователь" };
-            divisionsButton = new Button { Text = "Подразделения" };
+            divisionsButton = new Button { Name = "divisionsButton", Text = "Подразделения" };
             endDateLabel = new Label { Text = "Окончание" };
             endDateBox = new VCLibDateBox { Name = "endDateBox" };
             titleTextBox = new DbcTextBox { Name = "titleTextBox" };
@@ -76,7 +76,7 @@ namespace Insurance.Contracts.Forms
             insurerPoliciesMenuStrip = new MenuStrip();
             loadFileMenuItem = new ToolStripMenuItem("Загрузить файл");
             insurerActionsMenuItem = new ToolStripMenuItem("Действия");
-            addInfoLinkLabel = new LinkLabel { Text = "Дополнительно" };
+            addInfoLinkLabel = new LinkLabel { Name = "addInfoLinkLabel", Text = "Дополнительно" };
             insurerMenuSeparator = new ToolStripSeparator();
             selectTransactionMenuItem = new ToolStripMenuItem("Выбрать транзакцию");
             limitCheckBox = new DbcCheckBox { Name = "limitCheckBox", Text = "Лимит" };
@@ -85,7 +85,7 @@ namespace Insurance.Contracts.Forms
             enterpriseLabel = new Label { Text = "Предприятие" };
             startNumberLabel = new Label { Text = "Начальный номер" };
             startNumberTextBox = new TextBox();
-            distributionLinkLabel = new LinkLabel { Text = "Распределение" };
+            distributionLinkLabel = new LinkLabel { Name = "distributionLinkLabel", Text = "Распределение" };
             generateNumbersMenuItem = new ToolStripMenuItem("Сгенерировать номера");
             policyController = new EntityListController<global::Contracts.Subjects.ContractSubject> { Name = "policyController" };
             transactionGrid = new CollectionGrid<VCLib.Entities.EntityData> { Name = "transactionGrid" };
