@@ -74,9 +74,7 @@ namespace VCLib.Client
             ClientModule module = FindRoute(command, dataName);
             ProcessOutput output = new ProcessOutput();
             module?.ExecuteProcess(process, output);
-            foreach (Process next in process.SubProcesses)
-                if (next.Value is VCLibDataForm opened && opened.ContextName == null && process["Context"] is string context)
-                    opened.ContextName = context;
+            GiveContext(process);
             foreach (ClientModule other in Modules.ToList())
                 other.HandleStepResult(CommandStage.Command, process, output);
             AskOtherCardModules(command, dataName, process, output);
@@ -89,6 +87,14 @@ namespace VCLib.Client
             foreach (Process next in process.SubProcesses.ToArray())
                 RunProcess(next);
             return process;
+        }
+
+        /// <summary>The forms the process queued open in the context the module gave the process ("Context"), where they have none.</summary>
+        private static void GiveContext(Process process)
+        {
+            foreach (Process next in process.SubProcesses)
+                if (next.Value is VCLibDataForm opened && opened.ContextName == null && process["Context"] is string context)
+                    opened.ContextName = context;
         }
 
         /// <summary>

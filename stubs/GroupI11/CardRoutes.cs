@@ -28,9 +28,7 @@ namespace VCLib.Client
             foreach (ClientModule module in modules.ToList())
                 if (!process.SubProcesses.Any(p => p.Value is Form))
                     module.ExecuteProcess(process, output);
-            foreach (Process next in process.SubProcesses)
-                if (next.Value is VCLibDataForm opened && opened.ContextName == null && process["Context"] is string context)
-                    opened.ContextName = context;
+            GiveContext(process);
         }
     }
 }
