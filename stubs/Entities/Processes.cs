@@ -36,8 +36,9 @@ namespace VCLib.Common
 
     public static partial class ProcessRegistry
     {
+        // The report server's process is the vendor's own (stubs/Reports/PlainReports.cs).
         private static readonly Dictionary<string, Func<Processing.ProcessHandlerBase>> handlers =
-            new Dictionary<string, Func<Processing.ProcessHandlerBase>>();
+            new Dictionary<string, Func<Processing.ProcessHandlerBase>> { ["CREATE_DOCUMENT_SERVER"] = () => new VCLib.Client.PlainReports.DocumentHandler() };
 
         /// <summary>Registers the handler class that runs the processes of the name.</summary>
         public static void Register(string name, Type handlerType)

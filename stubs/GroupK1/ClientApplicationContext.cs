@@ -1,7 +1,6 @@
 // Stand-in for the vendor's client helpers (VCLib.Client) that the App forms of 006_App (k1) call:
 // the sign-in context's administrator check (the stand-in sign-in grants the user who started the
-// program), a list of one item, and the report printer (a report is printed from its template,
-// which the data of this program does not hold: the printer says so).
+// program), a list of one item, and the report printer (stubs/Reports/PlainReports.cs makes the document).
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -32,14 +31,10 @@ namespace VCLib.Client
 
     public static partial class CurrentReportPrinter
     {
-        /// <summary>
-        /// Prints (or previews) the report of the template for the items. The report templates are
-        /// kept by the reporting server of the vendor, which this program does not have: the
-        /// printer tells the user that the template can't be had and prints nothing.
-        /// </summary>
+        /// <summary>Prints (or previews) the report of the template for the items (the plain report engine's document).</summary>
         public static void PrintReport<T>(List<T> items, string reportName, bool preview, ReportOptions options, string printer)
         {
-            MessageBox.Show("Шаблон отчёта \"" + reportName + "\" недоступен: сервер отчётов не подключён.", "Печать", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            PlainReports.Show(PlainReports.Render(reportName, items));
         }
     }
 }

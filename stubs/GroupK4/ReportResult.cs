@@ -2,7 +2,6 @@
 // template gave for an object (its file name and bytes), kept in a field of the object's record.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -19,7 +18,7 @@ namespace VCLib.Common.Collections
             Content = content;
         }
 
-        /// <summary>Writes the document to the temp folder (packed into a zip when asked) and hands it to the shell's print verb.</summary>
+        /// <summary>Writes the document to the temp folder (packed into a zip when asked) and prints it.</summary>
         public void Print(bool packToZip)
         {
             string path = Path.Combine(Path.GetTempPath(), FileName);
@@ -36,7 +35,8 @@ namespace VCLib.Common.Collections
             {
                 File.WriteAllBytes(path, Content);
             }
-            System.Diagnostics.Process.Start(new ProcessStartInfo(path) { Verb = "print", UseShellExecute = true });
+            // The printer is a device: the plain report engine's viewer shows what it would print.
+            VCLib.Client.PlainReports.Show(this);
         }
     }
 
@@ -71,8 +71,7 @@ namespace VCLib.Common.Collections
             else if (value is string text && text.Length > 0)
                 list.Add(new ReportResult(fieldName, System.Text.Encoding.UTF8.GetBytes(text)));
             else if (createIfNotExist)
-                // Documents are made by the vendor's report engine from a template, which can't be had.
-                throw new NotSupportedException("report engine: " + fieldName);
+                list.Add(VCLib.Client.PlainReports.Render(fieldName, new[] { entity }));
             return list;
         }
     }

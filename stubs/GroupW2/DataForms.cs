@@ -291,18 +291,12 @@ namespace VCLib.Common.Collections
 
     public static partial class ReportResultViewer
     {
-        /// <summary>Writes the document to the temp folder and opens it.</summary>
-        public static void Open(ReportResult result, bool modal)
-        {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), result.FileName);
-            System.IO.File.WriteAllBytes(path, result.Content);
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true });
-        }
+        public static void Open(ReportResult result, bool modal) => VCLib.Client.PlainReports.Show(result);
     }
 
     public static partial class ReportPrinter
     {
-        /// <summary>Prints the report of the template for the entity (the reporting server's templates can't be had: the printer says so).</summary>
+        /// <summary>Prints the report of the template for the entity.</summary>
         public static void Print(EntityData item, string reportName, bool preview, VCLib.Client.ReportOptions options, string printer)
         {
             VCLib.Client.CurrentReportPrinter.PrintReport(new List<EntityData> { item }, reportName, preview, options, printer);

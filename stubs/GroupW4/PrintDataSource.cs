@@ -1,6 +1,5 @@
 // Stand-in for the vendor's print assistant (GEst.UI): the data source of an entity's printed form
-// and the assistant that prints it with a report template. The report templates and their engine are
-// the vendor's and can't be had here: the assistant stops with NotSupportedException naming the template.
+// and the assistant that prints it with a report template (the plain report engine's document).
 using System;
 
 namespace GEst.UI
@@ -27,10 +26,11 @@ namespace GEst.UI
             Options = options;
         }
 
-        /// <summary>Prints the data with the report template (through the vendor's report engine, which this stand-in doesn't have).</summary>
+        /// <summary>Prints the data with the report template (stubs/Reports/PlainReports.cs).</summary>
         public object ShowPrintAssistant(string template, bool preview, object database, object parameters)
         {
-            throw new NotSupportedException(string.Format("The report template {0} needs the vendor's report engine, which is not available", template));
+            VCLib.Client.PlainReports.Show(VCLib.Client.PlainReports.Render(template, new[] { Item }));
+            return null;
         }
     }
 

@@ -190,7 +190,7 @@ namespace GEst.Controls.ObjectList
     /// <summary>Shows a report document.</summary>
     public static partial class ReportViewer
     {
-        public static void Show(object document, bool modal) => MessageBox.Show(Convert.ToString(document));
+        public static void Show(object document, bool modal) => VCLib.Client.PlainReports.Show((VCLib.Common.Collections.ReportResult)document);
     }
 
     /// <summary>Prints policies (the report engine's policy document).</summary>

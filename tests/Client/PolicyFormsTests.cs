@@ -62,6 +62,21 @@ namespace Tests
         }
 
         [Fact]
+        public void PrintingAPolicyFromItsFormMakesTheDocumentOfItsTemplateWithThePolicysValues()
+        {
+            TestStore.Reset();
+            ClientApplication.ShowForms = false;
+            string document = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PolicyNKMP.txt");
+            System.IO.File.Delete(document);
+            using (var form = new App.Policy.Forms.PolicyForm { Entity = StorePolicy("DMS-7", StoreInsured("Orlova")) })
+            {
+                form.InitializeBinding();
+                ((ToolStripMenuItem)((MenuStrip)form.Controls.Find("menuStrip", true)[0]).Items["printPolicyMenuItem"]).PerformClick();
+            }
+            Assert.Contains("Number: DMS-7", System.IO.File.ReadAllText(document));
+        }
+
+        [Fact]
         public void FindPolicyFormPicksTheInsuredPersonsPolicyByItsNumber()
         {
             TestStore.Reset();
