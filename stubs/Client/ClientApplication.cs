@@ -138,6 +138,7 @@ namespace VCLib.Client
         {
             using (ListForm list = new ListForm(item.ListName) { Text = item.DisplayName, ChooserContext = item.TypeFilter })
             {
+                ApplyFilter(list, item);
                 list.MakeSelection();
                 OpenedForms.Add(list);
                 if (ShowForms && list.ShowDialog(MainWindow) != DialogResult.OK)
@@ -164,18 +165,27 @@ namespace VCLib.Client
         {
             Type type = GetListForm(item.ListName), page = GetPage(item.ListName);
             Form list = type != null ? (Form)Activator.CreateInstance(type, item, false) : page != null ? GEst.UI.ItemsPageBase.CreateForm(page, item) : new ListForm(item.ListName) { Text = item.DisplayName };
-            if (list is ListForm rows && item.FilterExpression is GEst.Expression.Lexem filter)
+            if (list is ListForm rows)
+                ApplyFilter(rows, item);
+            (list as ListForm)?.DefineModuleCommands(item);
+            if (MainWindow != null && MainWindow.IsMdiContainer && item.IsMDI)
+                list.MdiParent = MainWindow;
+            OpenedForms.Add(list);
+            if (ShowForms && item.IsMDI)
+                list.Show();
+            else if (ShowForms)
+                list.Show(Form.ActiveForm);
+            return list;
+        }
+
+        /// <summary>The list shows only the rows that meet the item's filter (a condition), when it has one.</summary>
+        private static void ApplyFilter(ListForm rows, DictionaryItem item)
+        {
+            if (item.FilterExpression is GEst.Expression.Lexem filter)
             {
                 rows.Condition = r => __nb75dea943e97984e81c281da.Criteria.IsTrue(filter, EntityData.Load(r.Definition, Sessions.Partition.Default, r.Key));
                 rows.RefreshRows();
             }
-            (list as ListForm)?.DefineModuleCommands(item);
-            if (MainWindow != null && MainWindow.IsMdiContainer)
-                list.MdiParent = MainWindow;
-            OpenedForms.Add(list);
-            if (ShowForms)
-                list.Show();
-            return list;
         }
 
         /// <summary>COMMAND_OPEN_FORM for the entity; the form the module opened, or null.</summary>

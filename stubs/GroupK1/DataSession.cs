@@ -63,7 +63,7 @@ namespace GEst.Expression
 
 namespace VCLib.Expressions
 {
-    /// <summary>The condition that a row is among the values that Path gives over the rows of Source.</summary>
+    /// <summary>The condition that a row is among the values that Path gives over the rows of Source (Negate: that it is not).</summary>
     [Serializable]
     public partial class LexemBuilder : AttributeKey
     {
@@ -89,7 +89,7 @@ namespace VCLib.Expressions
             return Distinct ? values.Distinct() : values;
         }
 
-        public override object Evaluate(object target) => Reaching ? Reaches(target) : GetValues().Any(value => Filters.Criterion.AreEqual(value, target));
+        public override object Evaluate(object target) => (Reaching ? Reaches(target) : GetValues().Any(value => Filters.Criterion.AreEqual(value, target))) != Negate;
 
         public override void CollectAttributes(__nd98599f87f6c9169782301b5.AttributeCollector collector)
         {

@@ -22,7 +22,7 @@ namespace VCLib.Entities
 
         private static Links Of(EntityData entity) => table.GetValue(entity, e => new Links());
 
-        /// <summary>The entity that the reference column points at (null for none); the same instance while the column keeps pointing at it.</summary>
+        /// <summary>The entity that the reference column points at (null for none); the same instance while the column keeps pointing at it (a stored row: the session's instance of it).</summary>
         public static EntityData Reference(EntityData owner, string column)
         {
             if (owner == null)
@@ -35,7 +35,7 @@ namespace VCLib.Entities
                 if (links.References.TryGetValue(column, out EntityData known) && known != null
                     && (ReferenceEquals(raw, known) || (known.Key != null && Equals(Normalize(raw), Normalize(known.Key)))))
                     return known;
-                EntityData entity = raw == null ? null : cell.Entity?.AsView();
+                EntityData entity = raw == null ? null : raw is EntityData ? cell.Entity.AsView() : owner.Record.Store.Shared(cell.Entity?.AsView());
                 links.References[column] = entity;
                 return entity;
             }

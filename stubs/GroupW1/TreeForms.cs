@@ -488,7 +488,7 @@ namespace QueryModel
         /// <summary>The rows of the condition, ordered by OrderBy (each descending where Directions says).</summary>
         public new VCLib.Client.SelectedGroup Execute()
         {
-            VCLib.Client.SelectedGroup rows = base.Execute();
+            VCLib.Client.SelectedGroup rows = TopLevel() ?? base.Execute();
             if (OrderBy == null || OrderBy.Count == 0)
                 return rows;
             IOrderedEnumerable<VCLib.Entities.EntityData> ordered = null;
@@ -502,6 +502,28 @@ namespace QueryModel
                     : (descending ? ordered.ThenByDescending(key, ValueOrder.Instance) : ordered.ThenBy(key, ValueOrder.Instance));
             }
             return new VCLib.Client.SelectedGroup(ordered);
+        }
+
+        /// <summary>
+        /// The top level of a tree whose filter holds more than its top-level condition (a field of the
+        /// parent reference equal to null): the rows that meet the other conditions and whose parent isn't
+        /// among them (a row whose parent isn't shown is top level); null for any other filter.
+        /// </summary>
+        private VCLib.Client.SelectedGroup TopLevel()
+        {
+            GEst.Expression.DataSession filter = Filter;
+            GEst.Expression.EqualCondition top = filter?.Items.OfType<GEst.Expression.EqualCondition>()
+                .FirstOrDefault(c => c.Left is GEst.UI.FieldRef && c.Right is VCLib.Expressions.ConstantExpression empty && empty.Value == null);
+            if (top == null || filter.Items.Count == 1)
+                return null;
+            GEst.Expression.DataSession others = new GEst.Expression.DataSession(filter.Operator);
+            foreach (GEst.Expression.Lexem condition in filter.Items.Where(c => c != top))
+                others.Add(condition);
+            Condition = others;
+            List<VCLib.Entities.EntityData> shown = base.Execute().ToList();
+            Condition = filter;
+            HashSet<object> keys = new HashSet<object>(shown.Select(r => VCLib.Expressions.Comparison.Plain(r.Key)));
+            return new VCLib.Client.SelectedGroup(shown.Where(r => !keys.Contains(VCLib.Expressions.Comparison.Plain(top.Left.Evaluate(r)))));
         }
 
         /// <summary>Values in order, an empty one first.</summary>

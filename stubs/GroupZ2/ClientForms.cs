@@ -18,7 +18,8 @@ namespace VCLib.Client
         /// <summary>The data name of the listed entity.</summary>
         public string ClassName { get => ListName; set => ListName = value; }
 
-        public bool IsMDI { get; set; }
+        /// <summary>Whether the list opens inside the main window (false: a window of its own over the active form).</summary>
+        public bool IsMDI { get; set; } = true;
 
         public string ParentRefFieldName { get; set; }
 

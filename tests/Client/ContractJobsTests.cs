@@ -406,5 +406,114 @@ namespace Tests
             finally { ClientApplication.Choosing -= see; }
             Assert.Equal(System.Convert.ToString(movement.Key), Assert.Single(listed));
         }
+            private static void Click(Control form, string name) => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(form.Controls.Find(name, true).Single(), new object[] { System.EventArgs.Empty });
+
+        private static EntityData Row(string dataName, params (string Name, object Value)[] values)
+        {
+            EntityData row = EntityData.Create(dataName, true);
+            foreach (var (name, value) in values)
+                row.Record.Set(name, value);
+            row.Save();
+            return row;
+        }
+
+        [Fact]
+        public void DivisionsOnTheContractCardShowTheContractorsDepartmentsInAWindowOfTheirOwn()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-14");
+            object contractor = ((ReferenceValue)((ReferenceValue)subject.Record.GetValue("JurContract")).Entity.Record.GetValue("Contractor")).Entity.Key;
+            Row("IDES.CONTRACTOR", ("Name", "Отдел кадров"), ("ParentID", contractor));
+            Row("IDES.CONTRACTOR", ("Name", "Бухгалтерия"), ("ParentID", contractor));
+            Row("IDES.CONTRACTOR", ("Name", "Чужой отдел"), ("ParentID", Row("IDES.CONTRACTOR", ("Name", "ООО Лютик")).Key));
+
+            Click(OpenFromTheContractList(window), "divisionsButton");
+            var tree = Assert.IsType<TreeForms.HierarchyTreeForm>(ClientApplication.OpenedForms.Last());
+            Assert.True(window.IsMdiContainer);
+            Assert.Null(tree.MdiParent);
+            tree.SelectNodeForItem();
+            TreeView nodes = (TreeView)tree.Controls.Find("treeView", true).Single();
+            Assert.Equal(new[] { "Бухгалтерия", "Отдел кадров" }, nodes.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void MovementsOfASubContractListOnlyTheMovementsFromOrToIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-15").Key));
+            EntityData other = Row("IDES.CONTRACT_SUBJECT_UNIT");
+            EntityData from = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractSubjectUnit", unit.Key), ("TargetContractSubjectUnit", other.Key));
+            EntityData to = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractSubjectUnit", other.Key), ("TargetContractSubjectUnit", unit.Key));
+            Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractSubjectUnit", other.Key), ("TargetContractSubjectUnit", other.Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var subContract = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            subContract.InitializeBinding();
+
+            object[] listed = null;
+            System.Action<ListForm> see = list =>
+            {
+                list.Grid.BindingContext = new BindingContext();
+                listed = list.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContractProgramMovementID"].Value).ToArray();
+            };
+            ClientApplication.Choosing += see;
+            try { Click(subContract, "btnMovements"); }
+            finally { ClientApplication.Choosing -= see; }
+            Assert.Equal(new[] { from.Key, to.Key }.Select(System.Convert.ToString), listed);
+        }
+
+        [Fact]
+        public void DistributionOnTheContractCardListsOnlyTheInfosOfTheContract()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            Row("IDES.CONTRACT_SUBJ_ADDINFO", ("ContractSubject", StoredSubject("ДМС-16").Key));
+            EntityData subject = StoredSubject("ДМС-17");
+            EntityData info = Row("IDES.CONTRACT_SUBJ_ADDINFO", ("ContractSubject", subject.Key));
+            int shown = 0;
+            System.Action<ListForm> choose = list => { list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; shown = list.Grid.Rows.Count; };
+            ClientApplication.Choosing += choose;
+            try
+            {
+                ListForm contracts = null;
+                ((ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"]).DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ДМС").PerformClick();
+                contracts = (ListForm)ClientApplication.OpenedForms.Last();
+                contracts.Grid.BindingContext = new BindingContext();
+                contracts.Grid.CurrentCell = contracts.Grid.Rows[1].Cells[0];
+                var card = Assert.IsType<Ides.Contracts.ContractSubjectForm>(contracts.OpenRow());
+                card.InitializeBinding();
+                ClickLink(card, "distributionLinkLabel");
+            }
+            finally { ClientApplication.Choosing -= choose; }
+
+            Assert.Equal(1, shown);
+            Assert.Equal(info.Key, Assert.IsType<Ides.Contracts.ContractSubjAddInfoForm>(ClientApplication.OpenedForms.Last()).Entity.Key);
+        }
+
+        [Fact]
+        public void AnAgreementWithTwoLinksToOneProgramGivesTheCodesMessage()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-18");
+            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
+            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
+            subject.Save();
+            EntityData program = Row("IDES.CONTRACT_PROGRAM");
+            EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
+            agreement.Record.Set("ContractSubject", subject.Key);
+            DataStore.Current.Write(agreement.Record);
+            for (int i = 0; i < 2; i++)
+            {
+                EntityData link = EntityData.Create("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM", true);
+                link.Record.Set("Agreement", agreement.Key);
+                link.Record.Set("ContractProgram", program.Key);
+                DataStore.Current.Write(link.Record);
+            }
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).OpenRow());
+            form.InitializeBinding();
+            ((GEst.UI.VCLibDateBox)form.Controls.Find("agreementDateBox", true).Single()).BoundValue = new System.DateTime(2026, 3, 1);
+
+            Assert.False(form.SaveEntity(true));
+            Assert.StartsWith("AgreementLinkContractPrograms: Нельзя добавлять две одинаковые программы на одно соглашение", form.LastError);
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace DataLayer
 {
     public static partial class PreviewQuality
     {
-        /// <summary>Whether each value of the condition counts once.</summary>
-        public static void gqy(VCLib.Expressions.LexemBuilder condition, bool distinct) => condition.Distinct = distinct;
+        /// <summary>Whether the rows are those NOT among the condition's values.</summary>
+        public static void gqy(VCLib.Expressions.LexemBuilder condition, bool negate) => condition.Negate = negate;
     }
 }
