@@ -1,6 +1,7 @@
 // Stand-in for the vendor's client support classes: the list styles holder, the paging handler of
 // a list, the state diagram holder, the client command UI handler, the sign-in context of the
-// client (the user who started the program; the stand-in sign-in holds no insurer or LPU for him),
+// client (the user who started the program; the stand-in sign-in holds no insurer for him, and the
+// LPU that the setting "SignInLpu" names),
 // the parameters' detail fields, and the Windows fonts folder and font calls (gdi32/user32).
 using System;
 using System.Collections.Generic;
@@ -127,8 +128,12 @@ namespace VCLib.Client
         /// <summary>The insurer of the current user: the stand-in sign-in holds none.</summary>
         public static EntityData GetCurrentInsuranceCompany() => null;
 
-        /// <summary>The LPU of the user: the stand-in sign-in holds none.</summary>
-        public static EntityData GetLpu(string user) => null;
+        /// <summary>The LPU of the user: the stored LPU whose key appSettings "SignInLpu" names (none: the user is the central office's).</summary>
+        public static EntityData GetLpu(string user)
+        {
+            string key = System.Configuration.ConfigurationManager.AppSettings["SignInLpu"];
+            return string.IsNullOrEmpty(key) ? null : EntityData.Load(Definitions.EntityDefinition.Get("IDES.LPU"), Sessions.Partition.Default, long.Parse(key));
+        }
     }
 
     public static partial class FileUtils

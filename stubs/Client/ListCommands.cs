@@ -29,13 +29,13 @@ namespace VCLib.Client
         /// <summary>The context of the card whose link opened the list to choose a row (a new row's card opens in it), or null.</summary>
         public string ChooserContext { get; set; }
 
-        /// <summary>Opens the card of a new row: in the chooser's context where there is one, else through the routes.</summary>
-        private VCLibDataForm OpenNew(EntityData entity)
+        /// <summary>Opens the card of a row: in the context where there is one (the chooser's, the list's), else through the routes.</summary>
+        private VCLibDataForm OpenIn(EntityData entity, string context)
         {
-            if (ChooserContext == null)
+            if (context == null)
                 return ClientApplication.OpenForm(entity);
             int count = ClientApplication.OpenedForms.Count;
-            VCLib.SDProcessing.CustomFormAdministrator.ShowForm(entity, true, ChooserContext, this);
+            VCLib.SDProcessing.CustomFormAdministrator.ShowForm(entity, true, context, this);
             return ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().FirstOrDefault();
         }
 

@@ -105,18 +105,18 @@ namespace VCLib.Client
             string create = "Create" + Definition?.ClrType?.Name + "Process";
             int count = ClientApplication.OpenedForms.Count;
             VCLibDataForm form = ClientApplication.FindRoute(create, DataName) != null && ClientApplication.RunCommand(create, DataName, null) != null
-                ? ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().LastOrDefault() : OpenNew(EntityData.Create(DataName, true));
+                ? ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().LastOrDefault() : OpenIn(EntityData.Create(DataName, true), ChooserContext);
             RefreshRows();
             return form;
         }
 
-        /// <summary>Opens the form of the selected row's entity.</summary>
+        /// <summary>Opens the form of the selected row's entity (in the context of the list's menu item, where it has one).</summary>
         public VCLibDataForm OpenRow()
         {
             EntityData entity = SelectedEntity;
             if (entity == null)
                 return null;
-            VCLibDataForm form = ClientApplication.OpenForm(entity);
+            VCLibDataForm form = OpenIn(entity, Item?.TypeFilter);
             RefreshRows();
             return form;
         }

@@ -1,6 +1,7 @@
 // Stand-in for the vendor's main window (obfuscated namespace __n628ff6c6c9bbded4cf45fa24): the
 // client program's main form with its menu (one menu per client module whose permission passes,
-// filled by the module's menu groups) and its status strip; the caption and the content are the
+// filled by the module's menu groups, given the module's settings from appSettings "<module>.<setting>")
+// and its status strip; the caption and the content are the
 // steps a program's main form overrides.
 using System;
 using System.Collections;
@@ -73,7 +74,10 @@ namespace __n628ff6c6c9bbded4cf45fa24
                 Modules[key.Name] = module;
                 ClientModuleStarter.Current?.AddClientModule(module);
                 ItemGroup group = new ItemGroup(key.Name);
-                module.RegisterDictionaries(group, new Hashtable());
+                Hashtable settings = new Hashtable(); // the module's settings: appSettings "<module>.<setting>"
+                foreach (string name in System.Configuration.ConfigurationManager.AppSettings.AllKeys.Where(k => k.StartsWith(key.Name + ".")))
+                    settings[name.Substring(key.Name.Length + 1)] = System.Configuration.ConfigurationManager.AppSettings[name];
+                module.RegisterDictionaries(group, settings);
                 ToolStripMenuItem menu = new ToolStripMenuItem(key.Name) { Name = key.Name };
                 AddItems(menu.DropDownItems, group);
                 if (menu.DropDownItems.Count == 0)

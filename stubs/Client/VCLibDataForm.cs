@@ -190,7 +190,12 @@ namespace VCLib.Client
                 buttons.Controls.Add(cancel);
                 buttons.Controls.Add(ok);
                 MaximumSize = Size.Empty; // the form's designed size fitted the vendor host's frame: the buttons go below its controls
+                var anchors = Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None).ToDictionary(c => c, c => c.Anchor); // which stay where they were designed
+                foreach (Control control in anchors.Keys)
+                    control.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                 ClientSize = new Size(ClientSize.Width, Math.Max(ClientSize.Height, Controls.Cast<Control>().Select(c => c.Bottom + 4).DefaultIfEmpty(0).Max()) + buttons.Height);
+                foreach (var pair in anchors)
+                    pair.Key.Anchor = pair.Value;
                 Controls.Add(buttons);
                 AcceptButton = ok;
                 CancelButton = cancel;

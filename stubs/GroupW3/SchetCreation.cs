@@ -228,7 +228,7 @@ namespace VCLib.SDProcessing
         public static EntityData Select(ServiceRequest request, bool modal) => FormManager.SelectRecord(new DictionaryItem { ListName = request.RequestEntityType, Caption = request.Caption });
     }
 
-    /// <summary>Opens an entity's card in a context: COMMAND_OPEN_FORM with the context, routed to the module that answers it (the modules' step handlers are asked until one gives the card).</summary>
+    /// <summary>Opens an entity's card in a context: COMMAND_OPEN_FORM with the context; the modules' step handlers, which serve their contexts, are asked until one gives the card, else the module that the command is routed to gives it.</summary>
     public static partial class CustomFormAdministrator
     {
         /// <summary>The entity when its card was saved (OK), else null.</summary>
@@ -239,10 +239,13 @@ namespace VCLib.SDProcessing
             process["ForceModal"] = modal;
             process["Owner"] = owner;
             ProcessOutput output = new ProcessOutput();
-            ClientApplication.FindRoute(CommandRoutes.OpenForm, entity.DataName)?.ExecuteProcess(process, output);
+            int count = ClientApplication.OpenedForms.Count;
             foreach (ClientModule module in ClientApplication.Modules.ToList())
                 if (!process.SubProcesses.Any(p => p.Value is Form))
                     module.HandleStepResult(CommandStage.Completed, process, output);
+            // A step handler that serves the context gives its card (or opens another one); else the route's module gives its card.
+            if (!process.SubProcesses.Any(p => p.Value is Form) && ClientApplication.OpenedForms.Count == count)
+                ClientApplication.FindRoute(CommandRoutes.OpenForm, entity.DataName)?.ExecuteProcess(process, output);
             object result = null;
             foreach (Process next in process.SubProcesses.ToArray())
             {

@@ -235,8 +235,19 @@ namespace GEst.Controls.ObjectList
             return new VCLib.Client.SelectedGroup(SelectedRows.Cast<DataGridViewRow>().Where(r => r.Index < Rows2.Count).Select(r => Rows2[r.Index]));
         }
 
+        /// <summary>Shows the stored rows of the view's entity that meet its filter, one column per attribute unless columns are set.</summary>
         public void Reload(bool append, bool async)
         {
+            Definitions.EntityDefinition definition = View == null ? null : Definitions.EntityDefinition.Get(View.ClassName);
+            if (definition == null)
+                return;
+            Filter = View.filterDatas as GEst.Expression.DataSession;
+            if (Columns == null)
+            {
+                Columns = new VCLib.Entities.PathList();
+                Columns.AddRange(definition.Attributes.Where(a => !(a is InverseReferences.InverseReferenceAttribute)).Select(a => a.Name));
+            }
+            Show(DataStore.Current.Select(definition, r => true));
         }
 
         public void SetToolbarButtons(bool add, bool open, bool delete)

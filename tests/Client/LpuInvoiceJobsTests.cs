@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 11's jobs from the main window: an LPU enters a record of its open schet with its cases; a case opened outside the LPU's schet creation.</summary>
+    /// <summary>Issue 11's jobs from the main window: an LPU makes its open schet, enters a record of it with its cases; a case opened outside the LPU's schet creation.</summary>
     [Collection("EntityModel")]
     public class LpuInvoiceJobsTests
     {
@@ -23,9 +23,38 @@ namespace Tests
         }
 
         private static ToolStripItem MenuItem(ToolStripItemCollection items, string name) => items.Cast<ToolStripItem>()
-            .Select(item => item.Name == name ? item : item is ToolStripMenuItem menu ? MenuItem(menu.DropDownItems, name) : null).FirstOrDefault(found => found != null);
+            .Select(item => item.Name == name || item.Text == name ? item : item is ToolStripMenuItem menu ? MenuItem(menu.DropDownItems, name) : null).FirstOrDefault(found => found != null);
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        [Fact]
+        public void AnLpuOpensAnInsurerOfItsInsurersListAndSavesTheNewOpenSchetWithTheRecordCodeItTypes()
+        {
+            TestClient.StartModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "Страховые").PerformClick();
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            list.OpenRow(); // in the list's context, the module's LpuSchetCreationCtx
+            LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            Assert.Equal("0101", Find<Control>(card, "CODLPU").Text);
+            Assert.False(card.SaveEntity(true));
+            Assert.Contains("CODE: Обязательное поле", card.LastError);
+            Find<Control>(card, "CODE").Text = "5";
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            EntityData schet = DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single();
+            Assert.Equal(5, System.Convert.ToInt32(schet.Record.Get("CODE")));
+            Assert.Equal(1, System.Convert.ToInt32(schet.Record.Get("Status")));
+            Assert.Equal(ProcessFactory.CurrentInsurance.Key, ((ReferenceValue)schet.Record.GetValue("InsuranceCompany")).Entity.Key);
+            MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
+            Assert.Equal(schet.Key, ((bg.BillingRecord)((VCLibDataForm)ClientApplication.OpenedForms.Last()).Entity).Schet.Key);
+        }
 
         [Fact]
         public void ANewRecordOfANewOpenSchetIsSavedWithTheCaseAndItsServiceEnteredInItsCard()
@@ -38,7 +67,7 @@ namespace Tests
             MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
             LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
             card.InitializeBinding();
-            ((bg.BillingRecord)card.Entity).Schet.Code.Value = 1; // the open schet's number as the server gives it
+            ((bg.BillingRecord)card.Entity).Schet.Code.Value = 1; // the schet's record code, which the LPU types on the schet card
             Find<Control>(card, "FAM").Text = "Иванов";
             Find<GEst.UI.VCLibLinkBox>(card, "Policy").BoundValue = Stored("IDES.POLICY", ("Number", "7700"));
 

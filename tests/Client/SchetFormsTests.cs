@@ -70,7 +70,7 @@ namespace Tests
             ToolStripItem command = MenuItem(main.MainMenuStrip.Items, "CreateSchetZap");
             command.PerformClick();
             bg.BillingRecord zap = (bg.BillingRecord)((VCLibDataForm)ClientApplication.OpenedForms.Last()).Entity;
-            // A stored record of the open schet (its number as the server gives it).
+            // A stored record of the open schet (with the record code the LPU types on the schet card).
             zap.Record.Set("FAM", "Иванов");
             zap.Schet.Code.Value = 1;
             DataStore.Current.Write(zap.Record);

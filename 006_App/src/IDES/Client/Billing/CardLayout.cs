@@ -24,8 +24,9 @@ namespace Ides.Client.Billing
             control.Dock = DockStyle.Fill;
             control.Name = attribute;
             ControlUtils.SetBindableField(control, attribute);
-            fields.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
-            fields.Controls.Add(control);
+            int row = fields.RowCount++; // fixed cells: a control added to the table later (an error icon) takes none of them
+            fields.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
+            fields.Controls.Add(control, 1, row);
             form.RegisterControl(control);
         }
     }

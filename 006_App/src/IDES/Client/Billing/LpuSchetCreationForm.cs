@@ -4,7 +4,7 @@ using GEst.UI;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of a schet (IDES.SCHET): its number, dates, LPU, insurer, sum and comment.</summary>
+    /// <summary>The LPU's card of a schet (IDES.SCHET): its record code, number, dates, LPU (and its code), insurer, sum and comment.</summary>
     public class LpuSchetCreationForm : DataFormBase
     {
         private readonly TableLayoutPanel fields;
@@ -16,11 +16,13 @@ namespace Ides.Client.Billing
 
         protected override void CustomInitControls()
         {
+            CardLayout.Add(this, fields, "Код записи", new DbcNumBox(), "CODE");
             CardLayout.Add(this, fields, "Номер счета", new DbcTextBox(), "NSCHET");
             CardLayout.Add(this, fields, "Дата счета", new VCLibDateBox(), "DSCHET");
             CardLayout.Add(this, fields, "Начало периода", new VCLibDateBox(), "DATBEG");
             CardLayout.Add(this, fields, "Окончание периода", new VCLibDateBox(), "DATEND");
             CardLayout.Add(this, fields, "ЛПУ", new VCLibLinkBox(), "Lpu");
+            CardLayout.Add(this, fields, "Код ЛПУ", new DbcTextBox(), "CODLPU");
             CardLayout.Add(this, fields, "Страховая компания", new VCLibLinkBox(), "InsuranceCompany");
             CardLayout.Add(this, fields, "Сумма", new DbcNumBox(), "SUMMAV");
             CardLayout.Add(this, fields, "Комментарий", new DbcTextBox(), "COMENTS");
