@@ -55,10 +55,18 @@ namespace GEst.UI
         /// <summary>The rows are shown with the columns' attributes.</summary>
         public override void RefreshItems() => RefreshListItems();
 
+        /// <summary>The value the form loads into the list: its rows are shown then (the form binds its lists after their handles came up).</summary>
+        [Browsable(false)]
+        public override object BoundValue { get => base.BoundValue; set { base.BoundValue = value; RefreshItems(); } }
+
         /// <summary>Shows the rows of the bound collection with the columns' attributes.</summary>
         protected virtual void RefreshListItems()
         {
             Items.Clear();
+            // The designer's headers are in the list's own Columns, which (under Mono) don't reach the view: the view takes them.
+            if (View == View.Details && ((ListView)this).Columns.Count == 0)
+                foreach (ColumnHeader header in Columns)
+                    ((ListView)this).Columns.Add(header);
             if (!(Rows is IEnumerable<EntityData> entities))
                 return;
             foreach (EntityData entity in entities)
@@ -70,7 +78,8 @@ namespace GEst.UI
                 {
                     for (int i = 0; i < __nb7d79eab9b0ea22442c3f665.Count; i++)
                     {
-                        string text = Convert.ToString(new AttributePath(new __n311cf7ddb24ca552cab15fc6.AttributeKey(__nb7d79eab9b0ea22442c3f665[i])).Evaluate(entity));
+                        object value = new AttributePath(Array.ConvertAll(__nb7d79eab9b0ea22442c3f665[i].Split('.'), name => new __n311cf7ddb24ca552cab15fc6.AttributeKey(name))).Evaluate(entity);
+                        string text = value is EntityData row ? row.Caption : Convert.ToString(value);
                         if (i == 0) item.Text = text; else item.SubItems.Add(text);
                     }
                 }

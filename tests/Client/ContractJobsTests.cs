@@ -515,5 +515,25 @@ namespace Tests
             Assert.False(form.SaveEntity(true));
             Assert.StartsWith("AgreementLinkContractPrograms: Нельзя добавлять две одинаковые программы на одно соглашение", form.LastError);
         }
+
+        [Fact]
+        public void AnAgreementWithAStoredLinkListsItsProgramOnItsCard()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-19");
+            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
+            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
+            subject.Save();
+            EntityData program = Row("IDES.CONTRACT_PROGRAM", ("WarrantyProgram", Row("IDES.WARRANTY_PROGRAM", ("Name", "Стоматология")).Key));
+            EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
+            agreement.Record.Set("ContractSubject", subject.Key);
+            DataStore.Current.Write(agreement.Record);
+            Row("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM", ("Agreement", agreement.Key), ("ContractProgram", program.Key), ("TariffPercent", 5m));
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).OpenRow());
+            form.Show();
+
+            var row = Assert.Single(((ListView)form.Controls.Find("programsListView", true).Single()).Items.Cast<ListViewItem>());
+            Assert.Equal("Стоматология", row.SubItems[2].Text);
+        }
     }
 }
