@@ -181,9 +181,11 @@ namespace VCLib.Client
         /// <summary>The list shows only the rows that meet the item's filter (a condition), when it has one.</summary>
         private static void ApplyFilter(ListForm rows, DictionaryItem item)
         {
-            if (item.FilterExpression is GEst.Expression.Lexem filter)
+            Func<EntityData, bool> test = item.FilterExpression is GEst.Expression.Lexem filter ? e => __nb75dea943e97984e81c281da.Criteria.IsTrue(filter, e)
+                : item.FilterExpression is OperationNode request ? request.Test : (Func<EntityData, bool>)null; // a request's condition (SD)
+            if (test != null)
             {
-                rows.Condition = r => __nb75dea943e97984e81c281da.Criteria.IsTrue(filter, EntityData.Load(r.Definition, Sessions.Partition.Default, r.Key));
+                rows.Condition = r => test(EntityData.Load(r.Definition, Sessions.Partition.Default, r.Key));
                 rows.RefreshRows();
             }
         }

@@ -93,7 +93,7 @@ namespace VCLib.Client
         private static object Operand(EntityData entity, object operand)
         {
             object value = operand is Columns.ColumnKey key ? entity.Record.Get(key.Name) : operand;
-            return value is EntityData other ? other.Key : value is EntityId id ? id.Value : value;
+            return VCLib.Expressions.Comparison.Plain(value is EntityId id ? id.Value : value); // a stored 4L equals the code 4
         }
     }
 

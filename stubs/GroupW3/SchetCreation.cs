@@ -246,6 +246,8 @@ namespace VCLib.SDProcessing
             // A step handler that serves the context gives its card (or opens another one); else the route's module gives its card.
             if (!process.SubProcesses.Any(p => p.Value is Form) && ClientApplication.OpenedForms.Count == count)
                 ClientApplication.FindRoute(CommandRoutes.OpenForm, entity.DataName)?.ExecuteProcess(process, output);
+            if (!process.SubProcesses.Any(p => p.Value is Form) && ClientApplication.OpenedForms.Count == count)
+                ClientManager.Present(process); // no module gave a card: the form registered for the entity, as for any COMMAND_OPEN_FORM
             object result = null;
             foreach (Process next in process.SubProcesses.ToArray())
             {
