@@ -1,7 +1,7 @@
 // Stand-in for the vendor's client support classes: the list styles holder, the paging handler of
 // a list, the state diagram holder, the client command UI handler, the sign-in context of the
-// client (the user who started the program; the stand-in sign-in holds no insurer for him, and the
-// LPU that the setting "SignInLpu" names),
+// client (the user who started the program, and the insurer and LPU that the settings
+// "SignInInsuranceCompany" and "SignInLpu" name),
 // the parameters' detail fields, and the Windows fonts folder and font calls (gdi32/user32).
 using System;
 using System.Collections.Generic;
@@ -125,14 +125,16 @@ namespace VCLib.Client
     {
         public static string GetCurrentUser() => ModuleManager.CurrentUser;
 
-        /// <summary>The insurer of the current user: the stand-in sign-in holds none.</summary>
-        public static EntityData GetCurrentInsuranceCompany() => null;
+        /// <summary>The insurer of the current user: the stored insurer whose key appSettings "SignInInsuranceCompany" names, else none.</summary>
+        public static EntityData GetCurrentInsuranceCompany() => SignedIn("SignInInsuranceCompany", "IDES.INSURANCE_COMPANY");
 
         /// <summary>The LPU of the user: the stored LPU whose key appSettings "SignInLpu" names (none: the user is the central office's).</summary>
-        public static EntityData GetLpu(string user)
+        public static EntityData GetLpu(string user) => SignedIn("SignInLpu", "IDES.LPU");
+
+        private static EntityData SignedIn(string setting, string dataName)
         {
-            string key = System.Configuration.ConfigurationManager.AppSettings["SignInLpu"];
-            return string.IsNullOrEmpty(key) ? null : EntityData.Load(Definitions.EntityDefinition.Get("IDES.LPU"), Sessions.Partition.Default, long.Parse(key));
+            string key = System.Configuration.ConfigurationManager.AppSettings[setting];
+            return string.IsNullOrEmpty(key) ? null : EntityData.Load(Definitions.EntityDefinition.Get(dataName), Sessions.Partition.Default, long.Parse(key));
         }
     }
 

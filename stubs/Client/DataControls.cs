@@ -150,7 +150,7 @@ namespace GEst.UI
             set
             {
                 this.value = value;
-                Text = !string.IsNullOrEmpty(ForcedText) ? ForcedText : value == null ? "<...>" : value is VCLib.Entities.EntityData row && !string.IsNullOrEmpty(row.Caption) ? row.Caption : Convert.ToString(value);
+                Text = !string.IsNullOrEmpty(ForcedText) ? ForcedText : value == null ? "<...>" : value is VCLib.Entities.EntityData row ? row.Caption : Convert.ToString(value);
             }
         }
     }
@@ -172,7 +172,10 @@ namespace GEst.UI
         [DefaultValue(null)]
         public string BindableField { get; set; }
 
+        /// <summary>The value the form loads into the list: its rows are shown then (the form binds its lists after their handles came up).</summary>
         [Browsable(false)]
-        public virtual object BoundValue { get; set; }
+        public virtual object BoundValue { get => boundValue; set { boundValue = value; RefreshItems(); } }
+
+        private object boundValue;
     }
 }

@@ -98,6 +98,18 @@ namespace VCLib.Client
             LoadValues();
             OnFormLoaded();
             RefreshState();
+            BindTabPages(this);
+        }
+
+        /// <summary>A form binds the controls of its selected tab page when it reads its attributes: they are read again when another page is chosen (the values typed so far kept).</summary>
+        private void BindTabPages(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is TabControl tabs)
+                    tabs.SelectedIndexChanged += (s, e) => { WriteValues(); GetRequiredAttributes(new AttributeContext(Entity)); LoadValues(); };
+                BindTabPages(control);
+            }
         }
 
         /// <summary>Puts the entity's attribute values into the bound controls.</summary>

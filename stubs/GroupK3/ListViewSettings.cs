@@ -55,18 +55,11 @@ namespace GEst.UI
         /// <summary>The rows are shown with the columns' attributes.</summary>
         public override void RefreshItems() => RefreshListItems();
 
-        /// <summary>The value the form loads into the list: its rows are shown then (the form binds its lists after their handles came up).</summary>
-        [Browsable(false)]
-        public override object BoundValue { get => base.BoundValue; set { base.BoundValue = value; RefreshItems(); } }
-
         /// <summary>Shows the rows of the bound collection with the columns' attributes.</summary>
         protected virtual void RefreshListItems()
         {
             Items.Clear();
-            // The designer's headers are in the list's own Columns, which (under Mono) don't reach the view: the view takes them.
-            if (View == View.Details && ((ListView)this).Columns.Count == 0)
-                foreach (ColumnHeader header in Columns)
-                    ((ListView)this).Columns.Add(header);
+            TakeHeaders();
             if (!(Rows is IEnumerable<EntityData> entities))
                 return;
             foreach (EntityData entity in entities)

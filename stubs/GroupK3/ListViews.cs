@@ -81,6 +81,7 @@ namespace GEst.UI
         public virtual void RefreshItems()
         {
             Items.Clear();
+            TakeHeaders();
             // In details view the rows' text shows in a column: one is made where the form gave none.
             if (View == View.Details && base.Columns.Count == 0)
                 base.Columns.Add("", Math.Max(ClientSize.Width - 4, 120));
@@ -89,10 +90,18 @@ namespace GEst.UI
                 foreach (EntityData entity in entities)
                 {
                     object text = DisplayAttributes != null ? DisplayAttributes.Evaluate(entity) : entity;
-                    Items.Add(new ListViewItem(Convert.ToString(text)) { Tag = entity });
+                    Items.Add(new ListViewItem(Convert.ToString(text is EntityData row ? row.Caption : text)) { Tag = entity });
                 }
             }
             ShowDetail();
+        }
+
+        /// <summary>The designer's headers are in the list's own Columns, which (under Mono) don't reach the view: the view takes them.</summary>
+        protected void TakeHeaders()
+        {
+            if (View == View.Details && base.Columns.Count == 0)
+                foreach (ColumnHeader header in Columns)
+                    base.Columns.Add(header);
         }
 
         private void ShowDetail()

@@ -120,8 +120,8 @@ namespace VCLib.Entities
                 ?? throw new ArgumentException(string.Format("{0} has no row {1}", dataName, id));
         }
 
-        /// <summary>The caption of the row (its name, or its text).</summary>
-        public string Caption => Definition.GetAttribute("Name") != null ? Convert.ToString(Record.Get("Name")) : ToString();
+        /// <summary>The caption of the row (its name, or its text where it has none).</summary>
+        public string Caption => Definition.GetAttribute("Name") != null && !string.IsNullOrEmpty(Convert.ToString(Record.Get("Name"))) ? Convert.ToString(Record.Get("Name")) : ToString();
 
         public object Id => Key;
 

@@ -535,5 +535,20 @@ namespace Tests
             var row = Assert.Single(((ListView)form.Controls.Find("programsListView", true).Single()).Items.Cast<ListViewItem>());
             Assert.Equal("Стоматология", row.SubItems[2].Text);
         }
+
+        [Fact]
+        public void ASubContractWithAStoredLpuContractLinkListsItOnItsCard()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-20").Key));
+            Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("Number", "1"), ("LpuContract", Row("IDES.LPU_CONTRACT", ("Number", "Л-20")).Key), ("ContractSubjectUnit", unit.Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            form.Show();
+
+            var list = (ListView)form.Controls.Find("lvLpuContracts", true).Single();
+            Assert.Single(list.Items);
+            Assert.Equal("Договор ЛПУ", list.Columns[0].Text);
+        }
     }
 }

@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ANewRecordOfANewOpenSchetIsSavedWithTheCaseAndItsServiceEnteredInItsCard()
+        public void ANewRecordOfANewOpenSchetIsSavedWithTheCaseItsServiceAndReferralEnteredInItsCard()
         {
             TestClient.StartModules();
             ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
@@ -83,6 +83,11 @@ namespace Tests
             Find<Control>(caseCard, "LpuServiceNumber").Text = "A01.001";
             Find<Control>(caseCard, "WarProgNumber").Text = "P-7";
             Find<Control>(caseCard, "LpuDogNum").Text = "D-12";
+            GEst.UI.VCLibLinkBox referral = Find<GEst.UI.VCLibLinkBox>(caseCard, "Direction");
+            referral.BoundValue = Stored("IDES.DIRECTION", ("Number", "Н-1"), ("Summa", 1000m));
+            Assert.False(caseCard.SaveEntity(true));
+            Assert.Contains("Выставленная сумма превышает остаток по направлению", caseCard.LastError);
+            referral.BoundValue = Stored("IDES.DIRECTION", ("Number", "Н-2"), ("Summa", 2000m));
             Assert.True(caseCard.SaveEntity(true), caseCard.LastError);
             Assert.True(card.SaveEntity(true), card.LastError);
 
@@ -92,6 +97,7 @@ namespace Tests
             EntityData sluch = Assert.Single((Acts.EntityCollection)record.Record.GetValue("SchetSluchs"));
             Assert.Equal("H-21", sluch.Record.Get("NHISTORY"));
             Assert.Equal("Приём терапевта", ((ReferenceValue)sluch.Record.GetValue("LpuService")).Entity.Record.Get("Name"));
+            Assert.Equal("Н-2", ((ReferenceValue)sluch.Record.GetValue("Direction")).Entity.Record.Get("Number"));
             Assert.Equal(1, System.Convert.ToInt32(DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single().Record.Get("Status")));
         }
 

@@ -4,7 +4,7 @@ using GEst.UI;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of a new case of a schet record (IDES.SCHET_SLUCH): history, dates, diagnosis, service, program, contract, doctor and sum.</summary>
+    /// <summary>The LPU's card of a new case of a schet record (IDES.SCHET_SLUCH): history, dates, diagnosis, service, program, contract, referral, doctor and sum.</summary>
     public class SchetSluchCreationForm : DataFormBase
     {
         private readonly TableLayoutPanel fields;
@@ -25,6 +25,7 @@ namespace Ides.Client.Billing
             CardLayout.Add(this, fields, "Код услуги", new DbcTextBox(), "LpuServiceNumber");
             CardLayout.Add(this, fields, "Номер программы", new DbcTextBox(), "WarProgNumber");
             CardLayout.Add(this, fields, "Номер договора ЛПУ", new DbcTextBox(), "LpuDogNum");
+            CardLayout.Add(this, fields, "Направление", new VCLibLinkBox(), "Direction");
             CardLayout.Add(this, fields, "Врач", new VCLibLinkBox(), "LpuDoctor");
             CardLayout.Add(this, fields, "Медсестра", new VCLibLinkBox(), "LpuNurse");
             CardLayout.Add(this, fields, "Количество", new DbcNumBox(), "Count");
