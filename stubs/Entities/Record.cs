@@ -68,18 +68,21 @@ namespace VCLib.Entities
         /// <summary>The value object of a column; its class is the one the model gives the attribute.</summary>
         public DataValue GetValue(string column)
         {
-            if (cells == null)
-                cells = new Dictionary<string, DataValue>();
-            if (!cells.TryGetValue(column, out DataValue cell))
+            lock (this) // a stored row is one instance in the session, which the server's worker threads share
             {
-                AttributeDefinition attribute = Definition.GetAttribute(column)
-                    ?? throw new ArgumentException(string.Format("{0} has no attribute {1} in the model", Definition.Name, column));
-                cell = (DataValue)Activator.CreateInstance(attribute.ValueType ?? typeof(DataValue));
-                cell.Record = this;
-                cell.Column = column;
-                cells[column] = cell;
+                if (cells == null)
+                    cells = new Dictionary<string, DataValue>();
+                if (!cells.TryGetValue(column, out DataValue cell))
+                {
+                    AttributeDefinition attribute = Definition.GetAttribute(column)
+                        ?? throw new ArgumentException(string.Format("{0} has no attribute {1} in the model", Definition.Name, column));
+                    cell = (DataValue)Activator.CreateInstance(attribute.ValueType ?? typeof(DataValue));
+                    cell.Record = this;
+                    cell.Column = column;
+                    cells[column] = cell;
+                }
+                return cell;
             }
-            return cell;
         }
 
         internal Dictionary<string, object> Values => values;

@@ -133,7 +133,8 @@ namespace GEst.UI
                 return;
             EntityData item = EntityData.Create(collection.ItemDefinition.Name, true);
             var inverse = (InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column);
-            item.Record.GetValue(inverse.BackReference.Name).Value = collection.Record.Key;
+            // A new owner (no key yet) is the form's entity: saving the row saves it first, the row among its rows.
+            item.Record.GetValue(inverse.BackReference.Name).Value = collection.Record.Key ?? (object)(FindForm() as VCLib.Client.VCLibDataForm)?.Entity;
             // A row of an entity that a module opens a form for is filled in that form, whose OK saves it.
             if (VCLib.Client.ClientApplication.FindRoute(VCLib.Client.CommandRoutes.OpenForm, item.DataName) == null || VCLib.Client.ClientApplication.OpenForm(item) == null)
                 item.Save();

@@ -188,6 +188,32 @@ namespace Tests
         }
 
         [Fact]
+        public void AProgramAddedOnANewAgreementOfTheCardSavesTheAgreementWithIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-21");
+            EntityData program = EntityData.Create("IDES.CONTRACT_PROGRAM", true);
+            program.Save();
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).AddRow());
+            form.InitializeBinding();
+
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(typeof(SupplementaryAgreements.SupplementaryAgreementForm).GetField("addLinkLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            var link = Assert.IsType<Ides.Contracts.AgreementProgramForm>(ClientApplication.OpenedForms.Last());
+            link.InitializeBinding();
+            ((GEst.UI.IBindableControl)link.Controls.Find("ContractProgramBox", true).Single()).BoundValue = program;
+            ((GEst.UI.IBindableControl)link.Controls.Find("TariffPercentBox", true).Single()).BoundValue = "5";
+            Assert.True(link.SaveEntity(true), link.LastError);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData agreement = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT"), r => true).Single();
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM"), r => true).Single();
+            Assert.Equal(agreement.Key, ((ReferenceValue)kept.Record.GetValue("Agreement")).Entity.Key);
+            Assert.Equal(subject.Key, ((ReferenceValue)agreement.Record.GetValue("ContractSubject")).Entity.Key);
+        }
+
+        [Fact]
         public void TheAgreementOfTheContractCardOpensItsPaymentSchedule()
         {
             Ides.Forms.MainForm window = TestClient.Start();

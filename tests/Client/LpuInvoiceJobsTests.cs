@@ -102,6 +102,37 @@ namespace Tests
         }
 
         [Fact]
+        public void TheLpusOpenSchetReopenedFromItsListShowsItsRecordsWhoseCardShowsTheirCases()
+        {
+            TestClient.StartModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            EntityData schet = Stored("IDES.SCHET", ("CODE", 501), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 1));
+            EntityData record = Stored("IDES.SCHET_ZAP", ("Schet", schet), ("FAM", "Иванов"));
+            Stored("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", record), ("NHISTORY", "H-21"));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "MoshSeason").PerformClick();
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            list.OpenRow();
+            LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            card.Show();
+            GEst.UI.DbcListView2 records = Find<GEst.UI.DbcListView2>(card, "SchetZaps");
+            Assert.Equal("Иванов", Assert.Single(records.Items.Cast<ListViewItem>()).Text);
+
+            records.Items[0].Selected = true;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(records, new object[] { System.EventArgs.Empty });
+            LpuSchetZapCreationForm recordCard = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
+            recordCard.InitializeBinding();
+            GEst.UI.DbcListView2 cases = Find<GEst.UI.DbcListView2>(recordCard, "SchetSluchs");
+            cases.RefreshItems();
+            Assert.Equal("H-21", Assert.Single(cases.Items.Cast<ListViewItem>()).Text);
+            card.Close();
+        }
+
+        [Fact]
         public void ACaseOpenedOutsideTheLpusSchetCreationOpensInTheReferralModulesCard()
         {
             TestClient.Start();

@@ -1,10 +1,12 @@
 using System.Windows.Forms;
 using App.Base;
 using GEst.UI;
+using VCLib.Entities;
+using VCLib.SDProcessing;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of a schet (IDES.SCHET): its record code, number, dates, LPU (and its code), insurer, sum and comment.</summary>
+    /// <summary>The LPU's card of a schet (IDES.SCHET): its record code, number, dates, LPU (and its code), insurer, sum, comment and its records (a double click opens a record's card).</summary>
     public class LpuSchetCreationForm : DataFormBase
     {
         private readonly TableLayoutPanel fields;
@@ -26,6 +28,10 @@ namespace Ides.Client.Billing
             CardLayout.Add(this, fields, "Страховая компания", new VCLibLinkBox(), "InsuranceCompany");
             CardLayout.Add(this, fields, "Сумма", new DbcNumBox(), "SUMMAV");
             CardLayout.Add(this, fields, "Комментарий", new DbcTextBox(), "COMENTS");
+            DbcListView2 records = new DbcListView2 { Name = "SchetZaps", View = View.List, Dock = DockStyle.Fill, Height = 80, DataAttribute = new Columns.ColumnKey("SchetZaps"), DisplayAttributes = AttributePath.Create(new Columns.ColumnKey("FAM")) };
+            records.DoubleClick += (s, e) => { if (records.SelectedEntity != null) CustomFormAdministrator.ShowForm(records.SelectedEntity, true, "LpuSchetCreationCtx", this); };
+            fields.Controls.Add(new Label { Text = "Записи", AutoSize = true });
+            fields.Controls.Add(records);
         }
     }
 }
