@@ -62,6 +62,7 @@ namespace GEst.UI
             TakeHeaders();
             if (!(Rows is IEnumerable<EntityData> entities))
                 return;
+            entities = EntityGraph.WithAdded(ContextObject, BindableField, entities);
             foreach (EntityData entity in entities)
             {
                 ListViewItem item = new ListViewItem { Tag = entity };

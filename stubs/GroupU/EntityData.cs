@@ -56,6 +56,7 @@ namespace VCLib.Entities
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public,
                 null, new object[] { info, new StreamingContext(StreamingContextStates.Other) }, null);
             shared.Partition = Partition;
+            EntityGraph.Share(this, shared);
             return shared;
         }
 

@@ -163,5 +163,44 @@ namespace Tests
             Assert.Equal("ReadOnlyContext", form.ContextName);
             Assert.True(form.IsReadOnly);
         }
+
+        [Fact]
+        public void AnLpuServiceChosenOnTheDirectionCardIsReservedForTheDirectionAndListed()
+        {
+            StartDirectionsModule();
+            var (unit, link) = UnitWithLpuContract();
+            unit.Record.Set("Contractor", Row("IDES.CONTRACTOR", ("Name", "ООО Ромашка")).Key);
+            DataStore.Current.Write(unit.Record);
+            EntityData program = Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
+            EntityData policy = Row("IDES.POLICY", ("Number", "1"), ("ContractSubjectUnit", unit.Key));
+            EntityData lpu = Row("IDES.LPU", ("Name", "Поликлиника"));
+            EntityData service = Row("IDES.LPU_SERVICE", ("Code", "A1"), ("Name", "Приём терапевта"), ("Price", 500m), ("LpuPrice", Row("IDES.LPU_PRICE", ("Lpu", lpu.Key)).Key));
+            Row("IDES.LPU_SERVICE", ("Code", "B1"), ("Price", 900m), ("LpuPrice", Row("IDES.LPU_PRICE", ("Lpu", Row("IDES.LPU", ("Name", "Другое")).Key)).Key));
+            EntityData direction = Row("IDES.DIRECTION", ("Number", "10"), ("IssueDate", DateTime.Today), ("Summa", 1000m), ("ContractSubjectUnit", unit.Key),
+                ("ContractSubjectLinkLpuContract", link.Key), ("ContractProgram", program.Key), ("Policy", policy.Key), ("Lpu", lpu.Key));
+
+            // «Добавить услуги ЛПУ» offers the services of the direction's LPU; the user picks one.
+            VCLibDataForm form = ClientApplication.OpenForm(direction);
+            form.InitializeBinding();
+            int offered = 0;
+            Action<ListForm> choose = list => { offered = list.Grid.Rows.Count; list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
+            ClientApplication.Choosing += choose;
+            try
+            {
+                LinkLabel add = (LinkLabel)form.Controls.Find("addServicesLink", true).Single();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+            }
+            finally { ClientApplication.Choosing -= choose; }
+            Assert.Equal(1, offered);
+            Assert.Equal("Приём терапевта", ((ListView)form.Controls.Find("servicesListView", true).Single()).Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData reserve = DataStore.Current.Select(EntityDefinition.Get("IDES.LPU_SERVICE_LINK_RESERVE"), r => true).Single();
+            Assert.Equal(direction.Key, ((ReferenceValue)reserve.Record.GetValue("Direction")).Entity.Key);
+            Assert.Equal(service.Key, ((ReferenceValue)reserve.Record.GetValue("LpuService")).Entity.Key);
+            Assert.Equal(1500m, Convert.ToDecimal(EntityData.Load(direction.Definition, direction.Partition, direction.Key).Record.Get("Summa")));
+        }
     }
 }

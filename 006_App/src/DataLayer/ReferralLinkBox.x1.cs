@@ -26,9 +26,9 @@ namespace DataLayer
         public static GEst.Expression.DataSession mbj(EntityData lpu, EntityData policy, EntityData warrantyProgram, EntityData serviceGroup, bool all, object date)
         {
             GEst.Expression.DataSession filter = new GEst.Expression.DataSession();
-            filter.Add(new GEst.Expression.Condition(new __n311cf7ddb24ca552cab15fc6.AttributeKey("LpuPrice.Lpu"), new GEst.Expression.ValueOperator(lpu.Key)));
+            filter.Add(new GEst.Expression.Condition(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new __n311cf7ddb24ca552cab15fc6.AttributeKey("LpuPrice"), new __n311cf7ddb24ca552cab15fc6.AttributeKey("Lpu")), new GEst.Expression.ValueOperator(lpu.Key)));
             if (serviceGroup != null)
-                filter.Add(new GEst.Expression.Condition(new __n311cf7ddb24ca552cab15fc6.AttributeKey("MedicalService.MedicalServiceGroup"), new GEst.Expression.ValueOperator(serviceGroup.Key)));
+                filter.Add(new GEst.Expression.Condition(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new __n311cf7ddb24ca552cab15fc6.AttributeKey("MedicalService"), new __n311cf7ddb24ca552cab15fc6.AttributeKey("MedicalServiceGroup")), new GEst.Expression.ValueOperator(serviceGroup.Key)));
             return filter;
         }
     }
