@@ -150,7 +150,7 @@ namespace GEst.UI
             set
             {
                 this.value = value;
-                Text = !string.IsNullOrEmpty(ForcedText) ? ForcedText : value == null ? "<...>" : value is VCLib.Entities.EntityData row ? row.Caption : Convert.ToString(value);
+                Text = !string.IsNullOrEmpty(ForcedText) ? ForcedText : value == null ? "<...>" : RecordUtils.ToString(value);
             }
         }
     }

@@ -73,7 +73,7 @@ namespace GEst.UI
                     for (int i = 0; i < __nb7d79eab9b0ea22442c3f665.Count; i++)
                     {
                         object value = new AttributePath(Array.ConvertAll(__nb7d79eab9b0ea22442c3f665[i].Split('.'), name => new __n311cf7ddb24ca552cab15fc6.AttributeKey(name))).Evaluate(entity);
-                        string text = value is EntityData row ? row.Caption : Convert.ToString(value);
+                        string text = RecordUtils.ToString(value);
                         if (i == 0) item.Text = text; else item.SubItems.Add(text);
                     }
                 }

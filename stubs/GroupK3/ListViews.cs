@@ -90,7 +90,7 @@ namespace GEst.UI
                 foreach (EntityData entity in entities)
                 {
                     object text = DisplayAttributes != null ? DisplayAttributes.Evaluate(entity) : entity;
-                    Items.Add(new ListViewItem(Convert.ToString(text is EntityData row ? row.Caption : text)) { Tag = entity });
+                    Items.Add(new ListViewItem(RecordUtils.ToString(text)) { Tag = entity });
                 }
             }
             ShowDetail();

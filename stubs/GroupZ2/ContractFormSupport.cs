@@ -61,7 +61,7 @@ namespace GEst.Controls.ObjectList
             this.parts = parts;
         }
 
-        public override string ToString() => string.Concat(parts.Select(p => p is VCLib.Entities.EntityData row ? row.Caption : Convert.ToString(p)));
+        public override string ToString() => string.Concat(parts.Select(GEst.UI.RecordUtils.ToString));
     }
 
     /// <summary>Opens lists (a dictionary item: entity and filter) in the main window.</summary>
