@@ -10,6 +10,16 @@ namespace Tests
     [Collection("EntityModel")]
     public class ContractJobsTests
     {
+        /// <summary>A stored contract subject in force through 2026.</summary>
+        private static EntityData StoredSubjectOf2026(string number)
+        {
+            EntityData subject = StoredSubject(number);
+            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
+            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
+            subject.Save();
+            return subject;
+        }
+
         private static EntityData StoredSubject(string number)
         {
             EntityData customer = EntityData.Create("IDES.CONTRACTOR", true);
@@ -165,10 +175,7 @@ namespace Tests
         public void AnAgreementWithOneProgramIsSavedFromTheContractCard()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            EntityData subject = StoredSubject("ДМС-10");
-            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
-            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
-            subject.Save();
+            EntityData subject = StoredSubjectOf2026("ДМС-10");
             EntityData program = EntityData.Create("IDES.CONTRACT_PROGRAM", true);
             DataStore.Current.Write(program.Record);
             EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
@@ -217,10 +224,7 @@ namespace Tests
         public void TheAgreementOfTheContractCardOpensItsPaymentSchedule()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            EntityData subject = StoredSubject("ДМС-9");
-            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
-            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
-            subject.Save();
+            EntityData subject = StoredSubjectOf2026("ДМС-9");
             EntityData schedule = EntityData.Create("IDES.PAYMENT_SCHEDULE", true);
             schedule.Save();
             EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
@@ -519,10 +523,7 @@ namespace Tests
         public void AnAgreementWithTwoLinksToOneProgramGivesTheCodesMessage()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            EntityData subject = StoredSubject("ДМС-18");
-            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
-            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
-            subject.Save();
+            EntityData subject = StoredSubjectOf2026("ДМС-18");
             EntityData program = Row("IDES.CONTRACT_PROGRAM");
             EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
             agreement.Record.Set("ContractSubject", subject.Key);
@@ -546,10 +547,7 @@ namespace Tests
         public void AnAgreementWithAStoredLinkListsItsProgramOnItsCard()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            EntityData subject = StoredSubject("ДМС-19");
-            subject.Record.Set("IssueDate", new System.DateTime(2026, 1, 1));
-            subject.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
-            subject.Save();
+            EntityData subject = StoredSubjectOf2026("ДМС-19");
             EntityData program = Row("IDES.CONTRACT_PROGRAM", ("WarrantyProgram", Row("IDES.WARRANTY_PROGRAM", ("Name", "Стоматология")).Key));
             EntityData agreement = EntityData.Create("IDES.AGREEMENT", true);
             agreement.Record.Set("ContractSubject", subject.Key);
