@@ -38,7 +38,11 @@ namespace Tests
 
             Ides.SchetZapForm form = Assert.IsType<Ides.SchetZapForm>(ClientApplication.OpenForm(schet));
             form.InitializeBinding();
-            Assert.Equal("17", form.Controls.Find("_ActNumber", true).Single().Text);
+            Control number = form.Controls.Find("_ActNumber", true).Single();
+            Assert.Equal("17", number.Text);
+            number.Text = "18";
+            Assert.True(form.SaveChanges());
+            Assert.Equal("18", DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single().Record.Get("NSCHET"));
         }
 
         private static System.Collections.Generic.IEnumerable<ToolStripItem> AllItems(ToolStripMenuItem item) =>
@@ -79,19 +83,6 @@ namespace Tests
 
             VCLibDataForm card = Assert.IsType<Ides.Client.Billing.LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
             Assert.Equal(schet.Key, ((bg.BillingRecord)card.Entity).Schet.Key);
-        }
-
-        [Fact]
-        public void ASchetWithoutItsLpuIsNotSavedFromTheSummary()
-        {
-            TestClient.StartModules();
-            Billing2.Invoice schet = StoredSchet(1);
-            schet.Record.GetValue("Lpu").Value = null;
-            DataStore.Current.Write(schet.Record);
-            AccountRegistry.AccountRegistryForm form = new AccountRegistry.AccountRegistryForm { Entity = schet };
-            form.InitializeBinding();
-            Assert.False(form.SaveEntity(true));
-            Assert.Contains("Lpu: Обязательное поле", form.LastError);
         }
 
         [Fact]

@@ -7,24 +7,6 @@ namespace Tests
     public class AppFormsTests
     {
         [Fact]
-        public void PolicyCategoryFormSavesTheCategoryTypedIn()
-        {
-            TestStore.Reset();
-            EntityData category = EntityData.Create("IDES.POLICY_CATEGORY", true);
-            using (var form = new App.PolicyCategories.PolicyCategoryForm { Entity = category })
-            {
-                form.InitializeBinding();
-                form.Controls.Find("CodeDbcTextBox", true)[0].Text = "VIP";
-                form.Controls.Find("NameDbcTextBox", true)[0].Text = "Корпоративные";
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(category.Definition, category.Partition, category.Key);
-            Assert.Equal("VIP", stored.Record.GetValue("Code").Value);
-            Assert.Equal("Корпоративные", stored.Record.GetValue("Name").Value);
-        }
-
-        [Fact]
         public void AccountOrderFormSaveLeavesTheSumLessItsDirectionsAsTheRemainder()
         {
             TestStore.Reset();

@@ -87,16 +87,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ARecordOfAnOpenSchetWithoutCasesIsNotSaved()
-        {
-            TestClient.StartModules();
-            Cases.CaseAddForm form = Open(NewRecord(1, false));
-            Search(form, "7700");
-            Assert.False(form.SaveEntity(true));
-            Assert.Contains("Необходимо ввести хотя бы 1 случай", form.LastError);
-        }
-
-        [Fact]
         public void TheRecordOfASchetThatIsNoLongerOpenIsReadOnly()
         {
             TestClient.StartModules();

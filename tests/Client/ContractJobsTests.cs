@@ -48,21 +48,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AStoredContractOpensFromTheListAndKeepsTheNumberTypedIn()
-        {
-            Ides.Forms.MainForm window = TestClient.Start();
-            EntityData subject = StoredSubject("ДМС-1");
-            Ides.Contracts.ContractSubjectForm form = OpenFromTheContractList(window);
-            Control number = form.Controls.Find("numberTextBox", true).Single();
-            Assert.Equal("ДМС-1", number.Text);
-            number.Text = "ДМС-2";
-            Assert.True(form.SaveEntity(true), form.LastError);
-
-            DataStore.Current = null;
-            Assert.Equal("ДМС-2", EntityData.Load(subject.Definition, subject.Partition, subject.Key).Record.Get("Number"));
-        }
-
-        [Fact]
         public void ASubContractAddedOnTheContractCardIsSavedWithItsNumber()
         {
             Ides.Forms.MainForm window = TestClient.Start();
@@ -192,6 +177,13 @@ namespace Tests
             ((GEst.UI.VCLibDateBox)form.Controls.Find("agreementDateBox", true).Single()).BoundValue = new System.DateTime(2026, 3, 1);
 
             Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT"), r => true).Single();
+            Assert.Equal(new System.DateTime(2026, 3, 1), System.Convert.ToDateTime(kept.Record.Get("DateBegin")).Date);
+            EntityData keptLink = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM"), r => true).Single();
+            Assert.Equal(agreement.Key, ((ReferenceValue)keptLink.Record.GetValue("Agreement")).Entity.Key);
+            Assert.Equal(program.Key, ((ReferenceValue)keptLink.Record.GetValue("ContractProgram")).Entity.Key);
         }
 
         [Fact]

@@ -29,24 +29,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ScheduledPaymentCardSavesTheDateAndSumTypedIn()
-        {
-            TestStore.Reset();
-            EntityData payment = EntityData.Create("IDES.SCHEDULED_PAYMENT", true);
-            using (var form = new TrusteePaymentPicker.TrusteePaymentPickerForm { Entity = payment })
-            {
-                form.InitializeBinding();
-                ((GEst.UI.VCLibDateBox)form.Controls.Find("DateBox", true)[0]).BoundValue = new System.DateTime(2026, 4, 15);
-                ((GEst.UI.IBindableControl)form.Controls.Find("AmountNumBox", true)[0]).BoundValue = 1500m;
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(payment.Definition, payment.Partition, payment.Key);
-            Assert.Equal(new System.DateTime(2026, 4, 15), stored.Record.GetValue("Date").Value);
-            Assert.Equal(1500m, System.Convert.ToDecimal(stored.Record.GetValue("Amount").Value));
-        }
-
-        [Fact]
         public void StoredScheduledPaymentShowsItsDateAndSumReadOnly()
         {
             TestStore.Reset();
@@ -126,34 +108,6 @@ namespace Tests
                 employees.RefreshItems();
                 Assert.Equal(new[] { employee.Key }, employees.Items.Cast<ListViewItem>().Select(i => ((EntityData)i.Tag).Key));
             }
-        }
-
-        [Fact]
-        public void SubContractProgramFormSavesTheNumberTypedIn()
-        {
-            TestStore.Reset();
-            EntityData customer = EntityData.Create("IDES.CONTRACTOR", true);
-            customer.Record.GetValue("Name").Value = "ООО Ромашка";
-            customer.Save();
-            EntityData contract = EntityData.Create("IDES.JUR_CONTRACT", true);
-            contract.Record.GetValue("Contractor").Value = customer;
-            contract.Save();
-            EntityData subject = EntityData.Create("IDES.CONTRACT_SUBJECT", true);
-            subject.Record.GetValue("JurContract").Value = contract;
-            subject.Save();
-            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
-            unit.Record.GetValue("ContractSubject").Value = subject;
-            unit.Record.GetValue("Contractor").Value = customer;
-            unit.Save();
-            using (var form = new ContractPrograms2.AddProgramsToGroupForm { Entity = unit })
-            {
-                form.InitializeBinding();
-                form.Controls.Find("txtNumber", true)[0].Text = "П-3";
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(unit.Definition, unit.Partition, unit.Key);
-            Assert.Equal("П-3", stored.Record.GetValue("Specification").Value);
         }
     }
 }

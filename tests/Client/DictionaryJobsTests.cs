@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The dictionaries module's jobs (issue 8) from its menu entries: list → Добавить → the form → OK.</summary>
+    /// <summary>The dictionaries module's jobs from its menu entries: list → Добавить → the form → OK.</summary>
     [Collection("EntityModel")]
     public class DictionaryJobsTests
     {

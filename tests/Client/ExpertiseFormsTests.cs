@@ -6,24 +6,6 @@ namespace Tests
     [Collection("EntityModel")]
     public class ExpertiseFormsTests
     {
-        [Fact]
-        public void MedicalActFormSavesTheActsAccountNumberAndDateOfPay()
-        {
-            TestStore.Reset();
-            EntityData act = EntityData.Create("IDES.MEDICAL_ACT", true);
-            using (var form = new MedicalActs2.MedicalActForm { Entity = act })
-            {
-                form.InitializeBinding();
-                form.Controls.Find("adNumberdbcTextBox", true)[0].Text = "A-25";
-                ((GEst.UI.VCLibDateBox)form.Controls.Find("DateOfPaydbcDateBox", true)[0]).BoundValue = new System.DateTime(2026, 3, 2);
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(act.Definition, act.Partition, act.Key);
-            Assert.Equal("A-25", stored.Record.GetValue("AdditionalNumber").Value);
-            Assert.Equal(new System.DateTime(2026, 3, 2), stored.Record.GetValue("DateOfPay").Value);
-        }
-
         [Theory]
         [InlineData(3, true)]
         [InlineData(5, false)]

@@ -7,22 +7,6 @@ namespace Tests
     public class ExpertiseSelectionTests
     {
         [Fact]
-        public void ExpertiseFormSavesTheExpertisesName()
-        {
-            TestStore.Reset();
-            EntityData expertise = EntityData.Create("IDES.MEDICAL_EXPERTISE", true);
-            using (var form = new MedicalExpertise.ExpertiseForm { Entity = expertise })
-            {
-                form.InitializeBinding();
-                form.Controls.Find("dbcTextBox1", true)[0].Text = "Плановая экспертиза";
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(expertise.Definition, expertise.Partition, expertise.Key);
-            Assert.Equal("Плановая экспертиза", stored.Record.GetValue("Descr").Value);
-        }
-
-        [Fact]
         public void ExpertiseInvoiceFormListsTheItemsOfTheExpertiseSchet()
         {
             TestStore.Reset();

@@ -23,23 +23,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ContractFormListsItsPoliciesAndSavesTheEditedOne()
-        {
-            TestClient.Start();
-            InsurancePolicyForm form = new InsurancePolicyForm(SavedSubject("ДМС-1"));
-            form.InitializeBinding();
-            Control number = form.Controls.Find("numberTextBox", true).Single();
-            Assert.Equal("ДМС-1", number.Text);
-
-            number.Text = "ДМС-2";
-            Assert.True(form.SaveEntity(true), form.LastError);
-
-            DataStore.Current = null;
-            EntityData saved = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT"), r => true).Single();
-            Assert.Equal("ДМС-2", saved.Record.Get("Number"));
-        }
-
-        [Fact]
         public void LoadingInsuredsWithoutAnEnterpriseAsksForOne()
         {
             TestClient.Start();

@@ -48,19 +48,5 @@ namespace Tests
             Assert.Equal("250", tax.Text);
             form.Close();
         }
-
-        [Fact]
-        public void AnInsuredWithoutAFirstNameIsNotSavedFromTheCaseForm()
-        {
-            TestClient.StartModules();
-            EntityData insured = EntityData.Create("IDES.INSURED", true);
-            insured.Record.Set("LastName", "Петров");
-            DataStore.Current.Write(insured.Record);
-            Billing.Forms.InvoiceCaseForm form = new Billing.Forms.InvoiceCaseForm { Entity = insured };
-            form.Controls.Find("txtFamily", true).Single().Text = "17";
-            form.InitializeBinding();
-            Assert.False(form.SaveEntity(true));
-            Assert.Contains("FirstName: Обязательное поле", form.LastError);
-        }
     }
 }

@@ -99,23 +99,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TheCaseCardShowsTheRecordAndSavesTheCase()
-        {
-            TestClient.StartModules();
-            EntityData sluch = NewCase();
-            App.Invoices.InvoiceForm form = new App.Invoices.InvoiceForm { Entity = sluch };
-            form.InitializeBinding();
-            Assert.Equal("Петров", ((VCLib.Client.VCLibDataForm)Find<Form>(form, "itemDetailsForm")).Entity.Record.Get("FAM"));
-            sluch.Record.Set("DIAGN", "K29.7");
-            form.Show();
-            Find<Button>(form, "button3").PerformClick();
-            Assert.Null(form.LastError);
-
-            DataStore.Current = null;
-            Assert.Equal("K29.7", DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_SLUCH"), r => true).Single().Record.Get("DIAGN"));
-        }
-
-        [Fact]
         public void TheNextCaseOfTheRecordTakesOverTheDirection()
         {
             TestClient.Start();

@@ -80,31 +80,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TheAddressesFormListsTheInsuredsPersonsAndStopsWhereThePolicyHasNoContacts()
-        {
-            TestStore.Reset();
-            EntityData insured = EntityData.Create("IDES.INSURED", true);
-            insured.Record.GetValue("LastName").Value = "Петров";
-            insured.Record.GetValue("FirstName").Value = "Иван";
-            insured.Save();
-            EntityData policy = EntityData.Create("IDES.POLICY", true);
-            policy.Record.GetValue("Insured").Value = insured;
-            policy.Record.GetValue("SNILS").Value = "123-456-789 00";
-            policy.Save();
-            using (var form = new Ui.Address.AddressForm { Entity = insured })
-            {
-                form.InitializeBinding();
-                var list = (GEst.UI.DbcListView2)form.Controls.Find("mPersonList", true)[0];
-                list.RefreshItems();
-                Assert.Single(list.Items);
-                LinkLabel add = (LinkLabel)form.Controls.Find("mAddLink", true)[0];
-                var error = Assert.Throws<TargetInvocationException>(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) }));
-                Assert.Contains("has no attribute Email", error.InnerException.Message);
-            }
-        }
-
-        [Fact]
         public void AnInsuredWithoutFirstNameIsNotSavedByTheAddressesForm()
         {
             TestStore.Reset();

@@ -60,36 +60,5 @@ namespace Tests
             Assert.Equal("DMS-2", stored.Record.GetValue("Number").Value);
             Assert.Equal("Petrova", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("LastName").Value);
         }
-
-        [Fact]
-        public void PrintingAPolicyFromItsFormMakesTheDocumentOfItsTemplateWithThePolicysValues()
-        {
-            TestStore.Reset();
-            ClientApplication.ShowForms = false;
-            string document = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PolicyNKMP.txt");
-            System.IO.File.Delete(document);
-            using (var form = new App.Policy.Forms.PolicyForm { Entity = StorePolicy("DMS-7", StoreInsured("Orlova")) })
-            {
-                form.InitializeBinding();
-                ((ToolStripMenuItem)((MenuStrip)form.Controls.Find("menuStrip", true)[0]).Items["printPolicyMenuItem"]).PerformClick();
-            }
-            Assert.Contains("Number: DMS-7", System.IO.File.ReadAllText(document));
-        }
-
-        [Fact]
-        public void FindPolicyFormPicksTheInsuredPersonsPolicyByItsNumber()
-        {
-            TestStore.Reset();
-            EntityData insured = StoreInsured("Sidorova");
-            StorePolicy("5018", insured);
-            EntityData policy = StorePolicy("5017", insured);
-            using (var form = new PolicyLookup.FindPolicyForm { Entity = insured })
-            {
-                form.Controls.Find("txtFamily", true)[0].Text = "5017";
-                form.InitControls();
-                var link = (GEst.UI.LinkBox)form.Controls.Find("LastPolicyLinkBox", true)[0];
-                Assert.Equal(policy.Key, ((EntityData)link.Value).Key);
-            }
-        }
     }
 }

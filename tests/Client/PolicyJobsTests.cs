@@ -55,6 +55,7 @@ namespace Tests
 
             DataStore.Current = null;
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY_CATEGORY"), r => true).Single();
+            Assert.Equal("VIP", kept.Record.Get("Code"));
             Assert.Equal("Корпоративные", kept.Record.Get("Name"));
         }
 

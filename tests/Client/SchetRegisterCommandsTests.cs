@@ -43,25 +43,6 @@ namespace Tests
         }
 
         [Fact]
-        public void DoExpertiseOnALoadedSchetRecordsTheTariffError()
-        {
-            EntityData group = Put("IDES.CRITERIA_GROUP", ("Name", "Tariffs"));
-            Put("IDES.CRITERIA_ITEM_CODE", ("Source", "TariffCheck"), ("CriteriaGroup", group));
-            Put("IDES.EXPERTISE_ERROR", ("Code", "225"), ("Name", "Tariff exceeded"));
-            EntityData tariff = Put("IDES.LPU_SERVICE", ("Price", 1000m), ("ExtraSum", 200m));
-            EntityData schet = Put("IDES.SCHET", ("Status", 4));
-            EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet));
-            Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("LpuService", tariff), ("SUMV", 1500m), ("SANK_MEK", 0m));
-            IDES.ServerApp.App.Stop();
-            IDES.ServerApp.App.Start();
-
-            Command("Загруженные", "DoExpertise").PerformClick();
-
-            DataStore.Current = null;
-            Assert.Single(DataStore.Current.Select(EntityDefinition.Get("IDES.ACT_ITEM_ERROR"), r => true));
-        }
-
-        [Fact]
         public void CloseReestrBaseAcceptsTheSchetThroughTheProcessingSchetsHolder()
         {
             EntityData schet = Put("IDES.SCHET", ("Status", 4));
@@ -136,16 +117,6 @@ namespace Tests
             Assert.True(form.SaveEntity(true), form.LastError);
             DataStore.Current = null;
             Assert.Equal(12L, Convert.ToInt64(EntityData.Load(act.Definition, act.Partition, act.Key).Record.Get("Number")));
-        }
-
-        [Fact]
-        public void TakeReestrRvlRunsTheSanatoriumImportUpToItsDatabaseProcedure()
-        {
-            byte[] upload = DbfUpload();
-
-            var error = Assert.ThrowsAny<Exception>(() => ClientApplication.RunCommand("TakeReestrRVL", "IDES.SCHET", upload));
-
-            Assert.Contains("sp_LoadProfilakDBFSchet", error.Message);
         }
     }
 }

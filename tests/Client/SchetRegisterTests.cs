@@ -11,31 +11,6 @@ namespace Tests
     public class SchetRegisterTests
     {
         [Fact]
-        public void TheSchetRegistersOpenFormCommandOpensTheSchetsRecordCardThatSavesAChange()
-        {
-            ClientManager.ClearPresenters();
-            TestClient.Start();
-            Assert.Contains(ClientApplication.Modules, m => m is Ides.Expertise.SchetExpertisePlugin);
-            ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(Ides.SchetZapForm));
-            Billing2.Invoice schet = (Billing2.Invoice)EntityData.Create("IDES.SCHET", true);
-            schet.Record.Set("NSCHET", "17");
-            schet.Record.Set("Status", 6);
-            schet.Save();
-            bg.BillingRecord zap = (bg.BillingRecord)EntityData.Create("IDES.SCHET_ZAP", true);
-            zap.Schet = schet;
-            zap.Save();
-
-            Ides.SchetZapForm form = Assert.IsType<Ides.SchetZapForm>(ClientApplication.OpenForm(schet));
-            form.InitializeBinding();
-            Control number = form.Controls.Find("_ActNumber", true).Single();
-            Assert.Equal("17", number.Text);
-            Assert.Equal(1, ((DataGridView)form.Controls.Find("Grid", true).First()).Rows.Count);
-            number.Text = "18";
-            Assert.True(form.SaveChanges());
-            Assert.Equal("18", DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET"), r => true).Single().Record.Get("NSCHET"));
-        }
-
-        [Fact]
         public void TheRegistersListsShowTheSchetsOfTheirStatuses()
         {
             Ides.Forms.MainForm window = TestClient.Start();

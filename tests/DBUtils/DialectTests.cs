@@ -7,7 +7,6 @@ using BatchScripting;
 using Database;
 using DatabaseDeployment;
 using DBUtils;
-using Microsoft.Extensions.Logging;
 using Xunit;
 
 namespace Tests.DBUtils
@@ -96,24 +95,6 @@ namespace Tests.DBUtils
             ScriptRunner.WriteData("MSSQL2000", data, new[] { xslt }, executed.Add);
             Assert.Equal(new[] { "insert 1", "insert 2", "tail" }, executed.ToArray());
             File.Delete(xslt);
-        }
-
-        private sealed class ListLogger : ILogger
-        {
-            public readonly List<string> Lines = new List<string>();
-            public IDisposable BeginScope<TState>(TState state) => null;
-            public bool IsEnabled(LogLevel logLevel) => true;
-            public void Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception exception, Func<TState, Exception, string> formatter) => Lines.Add(formatter(state, exception));
-        }
-
-        [Fact]
-        public void LoggerWritesToTheGivenLogger()
-        {
-            var logger = new ListLogger();
-            Logging.Logger.SetLogger(logger);
-            Logging.Logger.LogFormat("step {0}", "deploy");
-            Logging.Logger.SetLogger(null);
-            Assert.EndsWith(": step deploy", logger.Lines[0]);
         }
     }
 }

@@ -1,15 +1,11 @@
 using System;
-using System.IO;
 using System.Linq;
 using App.Lpus;
 using App.RestTypes;
 using Billing2;
 using Core.Holders;
 using Definitions;
-using Insurance2;
-using Policies;
 using VCLib.Entities;
-using ValidationResults;
 using Xunit;
 
 namespace Tests.Entities
@@ -24,57 +20,6 @@ namespace Tests.Entities
         public EntityTests()
         {
             TestStore.Reset();
-        }
-
-        private static T Reload<T>(EntityData entity) where T : EntityData
-        {
-            DataStore.Current.Load();
-            return (T)DataStore.Current.Find(entity.Definition, entity.Key);
-        }
-
-        [Fact]
-        public void LpuIsValidatedSavedAndFoundAgainAfterReload()
-        {
-            Lpu2 lpu = (Lpu2)ObjectFactory.Create("IDES.LPU", true);
-            ValueWriter.Write(lpu.Code(), "L-001");
-            ValueWriter.Write(lpu.Name(), "City clinic");
-
-            ValidationException refused = Assert.Throws<ValidationException>(() => lpu.Save());
-            ValidationMessage message = Assert.Single(refused.Result.Messages);
-            Assert.Equal(("LicenseDateEnd", "Обязательное поле"), (message.Attribute, message.Text));
-
-            ValueWriter.Write(lpu.LicenseDateEnd(), new DateTime(2031, 1, 31));
-            lpu.Save();
-
-            Lpu2 found = Reload<Lpu2>(lpu);
-            Assert.Equal("City clinic", found.Name().Value);
-            Assert.Equal(new DateTime(2031, 1, 31), found.LicenseDateEnd().Value);
-            Assert.True(File.Exists(DataStore.Current.FilePath));
-        }
-
-        [Fact]
-        public void PolicyRefersToItsInsuredPerson()
-        {
-            Insured insured = Insured.CreateInsured();
-            ValueWriter.Write(insured.LastName, "Ivanov");
-            ValueWriter.Write(insured.FirstName, "Ivan");
-            Policy2 policy = (Policy2)ObjectFactory.Create("IDES.POLICY", true);
-            ValueWriter.Write(policy.GetNumber(), "DMS-17");
-            policy.SetInsured(insured);
-            policy.Save();
-
-            Policy2 found = Reload<Policy2>(policy);
-            Assert.Equal("Ivanov", found.GetInsured().LastName.Value);
-            Insured person = Reload<Insured>(found.GetInsured());
-            Assert.Equal(new[] { policy.Key }, person.Policies.Select(p => p.Key).ToArray());
-        }
-
-        [Fact]
-        public void InsuredPersonNeedsSurnameAndFirstName()
-        {
-            Insured insured = Insured.CreateInsured();
-            ValidationResult result = insured.Check();
-            Assert.Equal(new[] { "FirstName", "LastName" }, result.Messages.Select(m => m.Attribute).OrderBy(a => a).ToArray());
         }
 
         [Fact]

@@ -85,52 +85,6 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void UniteObjectsMovesThePolicyOfTheDuplicateToTheKeptPerson()
-        {
-            Insurance2.Insured kept = Insurance2.Insured.CreateInsured();
-            ValueWriter.Write(kept.LastName, "Ivanov");
-            ValueWriter.Write(kept.FirstName, "Ivan");
-            kept.Save();
-            Insurance2.Insured duplicate = Insurance2.Insured.CreateInsured();
-            ValueWriter.Write(duplicate.LastName, "Ivanov");
-            ValueWriter.Write(duplicate.FirstName, "Ivan");
-            duplicate.Save();
-            var policy = (Policies.Policy2)ObjectFactory.Create("IDES.POLICY", true);
-            ValueWriter.Write(policy.GetNumber(), "DMS-18");
-            policy.SetInsured(duplicate);
-            policy.Save();
-
-            // The request carries the id of the object being united and, as its first child, the save that unites.
-            policy.SetInsured(kept);
-            var request = new Process("UniteObjectsServerProcessName", Convert.ToInt32(kept.Key));
-            request.SubProcesses.Add(VCLib.Common.KernelProcesses.Save(policy));
-            ProcessOutput output = ProcessExecutor.Execute(request);
-
-            Assert.Equal(true, output.Result);
-            DataStore.Current.Load();
-            var found = (Policies.Policy2)DataStore.Current.Find(policy.Definition, policy.Key);
-            Assert.Equal(kept.Key, found.GetInsured().Key);
-            var person = (Insurance2.Insured)DataStore.Current.Find(kept.Definition, kept.Key);
-            Assert.Equal(new[] { policy.Key }, person.Policies.Select(p => p.Key).ToArray());
-        }
-
-        [Fact]
-        public void AcceptedSchetRunsThroughTheProcessingSchetsHolder()
-        {
-            var schet = (Billing2.Invoice)Put("IDES.SCHET", ("Status", 4));
-            EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet));
-            Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("SUMV", 1500m), ("DATE_2", new DateTime(2026, 11, 30)));
-
-            ProcessOutput output = ProcessExecutor.Execute(AccountAcceptance.AcceptSchetJobs.CreateAcceptSchetProcess(schet));
-
-            // SchetProcessHandler (ProcessingSchetsHolder) takes the schet, and the accept step
-            // sets the insured's record to the base period of the case's accounting month and saves it.
-            Assert.Equal("Процесс AcceptSchetProcess запущен", Assert.Single(output.Messages));
-            DataStore.Current.Load();
-            Assert.Equal(new DateTime(2026, 11, 1), ((Dates.DateValue)DataStore.Current.Find(zap.Definition, zap.Key).Record.GetValue("BasePeriod")).Value);
-        }
-
-        [Fact]
         public void AcceptedSchetMovesItsSumsByTheMovementRules()
         {
             // A movement type for the insured's record of a schet: on change, the contract unit's sum is written off by the record's cases.

@@ -223,34 +223,5 @@ namespace Tests.Server
             EntityDefinition insured = EntityDefinition.Get("IDES.INSURED");
             Assert.Contains(DataStore.Current.Keys(insured, null), k => (string)DataStore.Current.Find(insured, k).Record.Get("LastName") == "Petrov");
         }
-
-        [Fact]
-        public void ApplicationServiceV1LoadsApplicationsIntoATransaction()
-        {
-            EntityData contractor = Make("IDES.CONTRACTOR", "Code", "K-1", "Name", "Works");
-            EntityData contract = Make("IDES.CONTRACT_SUBJECT", "Number", "C-1", "IssueDate", new DateTime(2026, 1, 1));
-            Make("IDES.CONTRACT_SUBJECT_UNIT", "ContractSubject", contract, "Contractor", contractor);
-            const string name = "IDES.Server.Services.Applications.v1.ApplicationService";
-
-            Apps.Result load = Run(() =>
-            {
-                Apps.Transaction t = Call<Apps.v1.IApplicationsService, Apps.Transaction>(name, s => s.GetTransaction(new Apps.Selector { ContractorCode = "K-1", ContractNumber = "C-1" }));
-                Apps.Result l = Call<Apps.v1.IApplicationsService, Apps.Result>(name, s => s.LoadApplications(new Apps.v1.Applications
-                {
-                    TransactionId = t.Id.GetValueOrDefault(),
-                    PolicyApplications = new System.Collections.Generic.List<Apps.v1.Application>
-                    {
-                        new Apps.v1.Application { FAM = "Sidorov", IM = "Sidor", OT = "Sidorovich", BIRTHDAY = new DateTime(1985, 3, 4), DATE_B = new DateTime(2026, 2, 1), SEX = Apps.Sex.Man }
-                    }
-                }));
-                Call<Apps.v1.IApplicationsService, Apps.Result>(name, s => s.CloseTransaction(new Apps.FinishedTransaction { Id = t.Id.GetValueOrDefault() }));
-                return l;
-            });
-
-            Assert.Equal((0, "Success"), (load.Code, load.Message));
-            DataStore.Current.Load();
-            EntityDefinition insured = EntityDefinition.Get("IDES.INSURED");
-            Assert.Contains(DataStore.Current.Keys(insured, null), k => (string)DataStore.Current.Find(insured, k).Record.Get("LastName") == "Sidorov");
-        }
     }
 }

@@ -5,26 +5,8 @@ using Xunit;
 namespace Tests
 {
     [Collection("EntityModel")]
-    public class FormsK3Tests
+    public class ExceptionConditionFormTests
     {
-        [Fact]
-        public void LpuDoctorFormSavesTheDoctorTypedIn()
-        {
-            TestStore.Reset();
-            EntityData doctor = EntityData.Create("IDES.LPU_DOCTOR", true);
-            using (var form = new LpuDoctorForms.LpuDoctorForm { Entity = doctor })
-            {
-                form.InitializeBinding();
-                form.Controls.Find("CodeDbcTextBox", true)[0].Text = "D-17";
-                form.Controls.Find("LastNameDbcTextBox", true)[0].Text = "Ivanov";
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(doctor.Definition, doctor.Partition, doctor.Key);
-            Assert.Equal("D-17", stored.Record.GetValue("Code").Value);
-            Assert.Equal("Ivanov", stored.Record.GetValue("LastName").Value);
-        }
-
         [Fact]
         public void ExceptionConditionsFilterTheExceptionsEntityOrSchetCases()
         {

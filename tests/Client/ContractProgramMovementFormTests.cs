@@ -5,26 +5,8 @@ using Xunit;
 namespace Tests
 {
     [Collection("EntityModel")]
-    public class FormsK2Tests
+    public class ContractProgramMovementFormTests
     {
-        [Fact]
-        public void CityFormSavesTheCityTypedIn()
-        {
-            TestStore.Reset();
-            EntityData city = EntityData.Create("IDES.CITY", true);
-            using (var form = new CityForms.CityForm { Entity = city })
-            {
-                form.InitializeBinding();
-                form.Controls.Find("NameTextBox", true)[0].Text = "Tver";
-                form.Controls.Find("ZIPCodeTextBox", true)[0].Text = "170000";
-                Assert.True(form.SaveEntity(true), form.LastError);
-            }
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(city.Definition, city.Partition, city.Key);
-            Assert.Equal("Tver", stored.Record.GetValue("Name").Value);
-            Assert.Equal("170000", stored.Record.GetValue("ZIPCode").Value);
-        }
-
         [Fact]
         public void MovementFormRefusesAMoveIntoTheSameProgram()
         {
