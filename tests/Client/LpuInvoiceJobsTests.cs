@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 11's jobs from the main window: an LPU makes its open schet, enters a record of it with its cases; a case opened outside the LPU's schet creation.</summary>
+    /// <summary>The LPU's schet jobs from the main window: an LPU makes its open schet, enters a record of it with its cases; a case opened outside the LPU's schet creation.</summary>
     [Collection("EntityModel")]
     public class LpuInvoiceJobsTests
     {
