@@ -82,7 +82,7 @@ namespace GEst.UI
         [Browsable(false)]
         public virtual object BoundValue
         {
-            get => Checked ? (object)Value.Date : null;
+            get => Checked ? (object)base.Value.Date : null;
             set
             {
                 Checked = value != null;

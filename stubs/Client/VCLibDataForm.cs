@@ -139,6 +139,8 @@ namespace VCLib.Client
                 return;
             foreach (Control control in boundControls)
                 WriteValue(control);
+            foreach (GEst.Controls.ObjectList.IEntityController controller in controllers)
+                controller.Write();
         }
 
         private void WriteValue(Control control)

@@ -48,7 +48,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AStoredContractOpensFromTheListAndKeepsTheNumberTypedIn()
+        public void AStoredContractOpensFromTheListAndKeepsTheNumberSeriesAndDatesTypedIn()
         {
             Ides.Forms.MainForm window = TestClient.Start();
             EntityData subject = StoredSubject("ДМС-1");
@@ -56,10 +56,19 @@ namespace Tests
             Control number = form.Controls.Find("numberTextBox", true).Single();
             Assert.Equal("ДМС-1", number.Text);
             number.Text = "ДМС-2";
+            form.Controls.Find("seriesTextBox", true).Single().Text = "АБ";
+            var begin = (DateTimePicker)form.Controls.Find("beginDateBox", true).Single();
+            begin.Value = new System.DateTime(2026, 2, 1);
+            begin.Checked = true;
+            ((DateTimePicker)form.Controls.Find("endDateBox", true).Single()).Checked = true;
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
-            Assert.Equal("ДМС-2", EntityData.Load(subject.Definition, subject.Partition, subject.Key).Record.Get("Number"));
+            EntityData stored = EntityData.Load(subject.Definition, subject.Partition, subject.Key);
+            Assert.Equal("ДМС-2", stored.Record.Get("Number"));
+            Assert.Equal("АБ", stored.Record.Get("Series"));
+            Assert.Equal(new System.DateTime(2026, 2, 1), stored.Record.Get("IssueDate"));
+            Assert.Equal(System.DateTime.Today, stored.Record.Get("DateEnd"));
         }
 
         [Fact]
