@@ -230,7 +230,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheAgreementOfTheContractCardOpensItsPaymentSchedule()
+        public void TheAgreementOfTheContractCardShowsAndOpensItsPaymentSchedule()
         {
             Ides.Forms.MainForm window = TestClient.Start();
             EntityData subject = StoredSubjectOf2026("ДМС-9");
@@ -242,6 +242,7 @@ namespace Tests
             DataStore.Current.Write(agreement.Record);
             var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).OpenRow());
             form.InitializeBinding();
+            Assert.True(form.Controls.OfType<CheckBox>().Single(b => b.Text == "План платежей").Checked);
 
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(form.Controls.OfType<Button>().Single(b => b.Text == "План платежей..."), new object[] { System.EventArgs.Empty });
