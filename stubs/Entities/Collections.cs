@@ -29,6 +29,10 @@ namespace Acts
                 lock (EntityData.Saving)
                     items.AddRange(EntityData.Saving.Where(e => e.IsNew() && e.DataName == ItemDefinition.Name
                         && e.Record.Get(Attribute.BackReference.Name) is EntityData owner && owner.Record == Record));
+                // So is a row added to the collection and not yet saved.
+                lock (Added)
+                    if (Added.TryGetValue(Record, out List<EntityData> added))
+                        items.AddRange(added.Where(e => e.IsNew() && !items.Contains(e)));
                 return items;
             }
         }

@@ -160,12 +160,21 @@ namespace VCLib.Entities
             return deep ? Reached(root).Any(IsChanged) : IsChanged(root);
         }
 
-        /// <summary>Saves the entity and every new or changed entity reached from it.</summary>
+        /// <summary>Saves the entity and every new or changed entity reached from it, with the rows added to their collections.</summary>
         public static void SaveChanges(EntityData root)
         {
             foreach (EntityData entity in Reached(root))
+            {
                 if (IsChanged(entity))
                     entity.Save();
+                if (Acts.EntityCollection.Added.TryGetValue(entity.Record, out List<EntityData> added))
+                    lock (Acts.EntityCollection.Added)
+                    {
+                        foreach (EntityData item in added.Where(IsChanged))
+                            item.Save();
+                        added.Clear();
+                    }
+            }
         }
     }
 }

@@ -236,13 +236,6 @@ namespace VCLib.Entities
                 foreach (string column in copy.Record.Columns.Where(copy.Record.IsChanged).ToList())
                     Record.Set(column, copy.Record.Get(column));
             EntityGraph.SaveChanges(this);
-            if (Acts.EntityCollection.Added.TryGetValue(Record, out System.Collections.Generic.List<EntityData> added))
-                lock (Acts.EntityCollection.Added)
-                {
-                    foreach (EntityData item in added.Where(i => i.IsNew() || i.Record.HasChanges))
-                        item.Save();
-                    added.Clear();
-                }
         }
 
         public void ApplyChanges(EntityData copy, object parameters) => ApplyChanges(copy, VCLib.Common.PersistMode.Update, parameters);

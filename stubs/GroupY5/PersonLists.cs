@@ -1,7 +1,7 @@
 // Stand-in for the vendor's list pieces (GEst.Expression, GEst.UI) that the addresses form sets on the
 // list of an insured's persons: the attribute paths its columns show, its default sorting, the editor
-// of a row, the entity's caption as a column, a collection's new row and its order, a copy of an
-// entity as a new one, and the registration of a list with its form.
+// of a row, the entity's caption as a column, a collection's new row and its order, an
+// entity's instance for a session, and the registration of a list with its form.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,9 +68,11 @@ namespace VCLib.Entities
         /// <summary>The entity's caption (its text) as a column of a list.</summary>
         public static readonly AttributeKey CaptionAttribute = new CaptionKey();
 
-        /// <summary>A new entity with the values of this one (all but its key and collections).</summary>
+        /// <summary>The entity's instance for the session: a stored row is one instance in the session (itself); a new one is copied as a new entity with its values (all but its key and collections).</summary>
         public EntityData Copy(object session)
         {
+            if (!IsNew())
+                return this;
             EntityData copy = Create(DataName, true);
             foreach (Attributes.AttributeDefinition attribute in Definition.Attributes)
                 if (attribute != Definition.KeyAttribute && !(attribute is InverseReferences.InverseReferenceAttribute))

@@ -571,6 +571,29 @@ namespace Tests
         }
 
         [Fact]
+        public void AnLpuContractChosenOnASubContractIsStoredAndListedWithIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-21").Key));
+            EntityData lpuContract = Row("IDES.LPU_CONTRACT", ("Number", "Л-21"), ("IsActive", true),
+                ("DateBegin", System.DateTime.Today.AddDays(-1)), ("DateEnd", System.DateTime.Today.AddDays(1)), ("Lpu", Row("IDES.LPU", ("Name", "Поликлиника"), ("LicenseDateEnd", System.DateTime.Today.AddYears(1))).Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            form.Show();
+            System.Action<ListForm> choose = list => { list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
+            ClientApplication.Choosing += choose;
+            try { ClickLink(form, "llSelectLpuContracts"); }
+            finally { ClientApplication.Choosing -= choose; }
+            Assert.Single(((ListView)form.Controls.Find("lvLpuContracts", true).Single()).Items);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData link = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT"), r => true).Single();
+            Assert.Equal(lpuContract.Key, ((ReferenceValue)link.Record.GetValue("LpuContract")).Entity.Key);
+            Assert.Equal(unit.Key, ((ReferenceValue)link.Record.GetValue("ContractSubjectUnit")).Entity.Key);
+        }
+
+        [Fact]
         public void ASubContractWithAStoredLpuContractLinkListsItOnItsCard()
         {
             Ides.Forms.MainForm window = TestClient.Start();
