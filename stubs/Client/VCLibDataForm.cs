@@ -132,15 +132,22 @@ namespace VCLib.Client
             loading = false;
         }
 
-        /// <summary>Writes the bound controls' values into the entity's attributes.</summary>
+        /// <summary>Writes the bound controls' values into the entity's attributes: those that differ from the attribute's value (of two controls bound to one attribute, the one changed).</summary>
         public void WriteValues()
         {
             if (Entity == null)
                 return;
-            foreach (Control control in boundControls)
+            foreach (Control control in boundControls.Where(c => !ShowsItsValue(c)).ToList())
                 WriteValue(control);
             foreach (GEst.Controls.ObjectList.IEntityController controller in controllers)
                 controller.Write();
+        }
+
+        private bool ShowsItsValue(Control control)
+        {
+            EntityData owner = BoundOwner(control, out string field);
+            DataValue value = owner?.Record.GetValue(field);
+            return value != null && Equals(((IBindableControl)control).BoundValue, value is ReferenceValue reference ? reference.Entity : value.Value);
         }
 
         private void WriteValue(Control control)

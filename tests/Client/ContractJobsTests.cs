@@ -594,6 +594,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TheCustomerChosenOnASubContractIsKept()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-22");
+            EntityData customer = ((ReferenceValue)((ReferenceValue)subject.Record.GetValue("JurContract")).Entity.Record.GetValue("Contractor")).Entity;
+            EntityData department = Row("IDES.CONTRACTOR", ("Name", "Отдел кадров"), ("ParentID", customer.Key));
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", subject.Key), ("Contractor", department.Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            form.Show();
+            ((GEst.UI.DbcLinkBox2)form.Controls.Find("lbCustomer", true).Single()).BoundValue = customer;
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal(customer.Key, ((ReferenceValue)EntityData.Load(unit.Definition, unit.Partition, unit.Key).Record.GetValue("Contractor")).Entity.Key);
+        }
+
+        [Fact]
         public void ASubContractWithAStoredLpuContractLinkListsItOnItsCard()
         {
             Ides.Forms.MainForm window = TestClient.Start();
