@@ -80,7 +80,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheAddressesFormListsTheInsuredsPersonsAndStopsWhereThePolicyHasNoContacts()
+        public void TheAddressesFormListsTheInsuredsPersonsAndAddsAPolicyWithTheFirstOnesContacts()
         {
             TestStore.Reset();
             EntityData insured = EntityData.Create("IDES.INSURED", true);
@@ -90,6 +90,7 @@ namespace Tests
             EntityData policy = EntityData.Create("IDES.POLICY", true);
             policy.Record.GetValue("Insured").Value = insured;
             policy.Record.GetValue("SNILS").Value = "123-456-789 00";
+            policy.Record.GetValue("Phone").Value = "555-10-20";
             policy.Save();
             using (var form = new Ui.Address.AddressForm { Entity = insured })
             {
@@ -98,9 +99,11 @@ namespace Tests
                 list.RefreshItems();
                 Assert.Single(list.Items);
                 LinkLabel add = (LinkLabel)form.Controls.Find("mAddLink", true)[0];
-                var error = Assert.Throws<TargetInvocationException>(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) }));
-                Assert.Contains("has no attribute Email", error.InnerException.Message);
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+                var added = Assert.IsType<App.Policy.Forms.PolicyForm>(ClientApplication.OpenedForms.Last()).Entity;
+                Assert.Equal(insured.Key, ((ReferenceValue)added.Record.GetValue("Insured")).Entity.Key);
+                Assert.Equal("555-10-20", added.Record.Get("Phone"));
             }
         }
 

@@ -33,7 +33,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PolicyFormOpenedByTheModuleSavesThePolicyWithItsInsuredPerson()
+        public void PolicyFormOpenedByTheModuleSavesThePolicyWithItsPhoneAndInsuredPerson()
         {
             TestStore.Reset();
             ClientApplication.ShowForms = false;
@@ -53,11 +53,13 @@ namespace Tests
                 surname.Text = "petrova";
                 typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(surname, new object[] { System.EventArgs.Empty });
                 form.Controls.Find("numberTextBox", true)[0].Text = "DMS-2";
+                form.Controls.Find("phoneTextBox", true)[0].Text = "555-10-20";
                 Assert.True(form.SaveEntity(true), form.LastError);
             }
             DataStore.Current = null;
             EntityData stored = EntityData.Load(policy.Definition, policy.Partition, policy.Key);
             Assert.Equal("DMS-2", stored.Record.GetValue("Number").Value);
+            Assert.Equal("555-10-20", stored.Record.GetValue("Phone").Value);
             Assert.Equal("Petrova", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("LastName").Value);
         }
 
