@@ -171,6 +171,8 @@ namespace VCLib.Entities
                         referenced.Save();
                     record.Set(column, referenced.Key);
                 }
+            foreach (var attribute in record.Definition.Attributes.Where(a => !string.IsNullOrEmpty(a.JoinOf)).ToList())
+                record.Set(attribute.Name, string.Join(" ", attribute.JoinOf.Split(' ').Select(c => Convert.ToString(record.Get(c))).Where(v => v != "")));
             if (record.Key == null)
                 record.Key = NextKey(record.Definition);
             record.Key = NormalizeKey(record.Key);

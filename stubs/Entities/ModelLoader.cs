@@ -35,7 +35,8 @@ namespace VCLib.Entities
         /// <summary>
         /// Entity elements carry Name, Table ("schema.table"), Key and Base; Attribute elements carry
         /// Name, Type (the value class), Column, Required, Sum (a sum that the database computes,
-        /// "Collection.Column"), and Target (an entity) for references
+        /// "Collection.Column"), Join (a text it computes from other columns, "LastName FirstName"), Last (a
+        /// reference it computes: the row of a collection with the greatest value, "Collection.Column"), and Target (an entity) for references
         /// and collections, with BackReference (the target's reference attribute) for collections.
         /// </summary>
         public static void Load(EntityModel model, params XmlDocument[] documents)
@@ -66,6 +67,8 @@ namespace VCLib.Entities
                     attribute.ValueType = type;
                     attribute.IsRequired = a.GetAttribute("Required") == "1";
                     attribute.SumOf = a.GetAttribute("Sum");
+                    attribute.JoinOf = a.GetAttribute("Join");
+                    attribute.LastOf = a.GetAttribute("Last");
                     entity.Add(attribute);
                 }
                 if (e.GetAttribute("Key") != "")

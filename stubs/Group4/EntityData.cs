@@ -6,9 +6,11 @@ namespace VCLib.Entities
     {
         protected Sessions.Partition Apartment => Partition;
 
-        /// <summary>The value of the column: the entity a reference points at, else the plain value.</summary>
+        /// <summary>The value of the column: the entity a reference points at (the one the database computes, for a computed reference), else the plain value.</summary>
         public object GetValue(Columns.ColumnKey column)
         {
+            if (!string.IsNullOrEmpty(Definition.GetAttribute(column.Name)?.LastOf))
+                return GetCalculatedValue(column.Name);
             DataValue value = Record.GetValue(column.Name);
             return value is ReferenceValue reference ? reference.Entity : value.Value;
         }

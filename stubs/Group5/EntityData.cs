@@ -52,8 +52,8 @@ namespace VCLib.Entities
         }
 
         /// <summary>
-        /// The value of a field: the value that the entity's rule computes for it, the sum that the
-        /// database computes for it (the model's Sum), or else the stored value (the referenced
+        /// The value of a field: the value that the entity's rule computes for it, the sum or the last row
+        /// that the database computes for it (the model's Sum, Last), or else the stored value (the referenced
         /// entity for a reference).
         /// </summary>
         public object GetCalculatedValue(string column)
@@ -66,6 +66,12 @@ namespace VCLib.Entities
             {
                 string[] path = attribute.SumOf.Split('.');
                 return System.Linq.Enumerable.Sum((Acts.EntityCollection)Record.GetValue(path[0]), item => Convert.ToDecimal(item.Record.Get(path[1]) ?? 0m));
+            }
+            if (!string.IsNullOrEmpty(attribute.LastOf))
+            {
+                string[] path = attribute.LastOf.Split('.');
+                return System.Linq.Enumerable.LastOrDefault(System.Linq.Enumerable.ThenBy(System.Linq.Enumerable.OrderBy((Acts.EntityCollection)Record.GetValue(path[0]),
+                    item => item.Record.Get(path[1]) as IComparable), item => item.Key as IComparable));
             }
             DataValue value = Record.GetValue(column);
             return value is ReferenceValue reference ? reference.Entity : value.Value;

@@ -22,6 +22,10 @@ namespace Attributes
         public Type ValueType;
         /// <summary>For a column that the database computes as a sum: the collection and its column ("Collection.Column").</summary>
         public string SumOf;
+        /// <summary>For a text column that the database computes from others: their names, joined by spaces ("LastName FirstName").</summary>
+        public string JoinOf;
+        /// <summary>For a reference that the database computes: the row of a collection with the greatest value of a column ("Collection.Column").</summary>
+        public string LastOf;
 
         public AttributeDefinition(string name, string columnName, TableInfo table)
         {

@@ -61,6 +61,7 @@ namespace Tests
             Assert.Equal("DMS-2", stored.Record.GetValue("Number").Value);
             Assert.Equal("555-10-20", stored.Record.GetValue("Phone").Value);
             Assert.Equal("Petrova", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("LastName").Value);
+            Assert.Equal("Petrova Anna", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("FIO").Value);
         }
 
         [Fact]

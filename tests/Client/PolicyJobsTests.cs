@@ -42,6 +42,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSearchEntryFindsTheInsuredByNameAndPicksHisLastPolicy()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData first = StorePolicy("5018", "Orlova");
+            first.Record.GetValue("IssueDate").Value = new System.DateTime(2025, 1, 1);
+            first.Save();
+            EntityData last = EntityData.Create("IDES.POLICY", true);
+            last.Record.GetValue("Number").Value = "5019";
+            last.Record.GetValue("IssueDate").Value = new System.DateTime(2026, 1, 1);
+            last.Record.GetValue("Insured").Value = first.Record.GetValue("Insured").GetValue();
+            last.Save();
+            MenuEntry(window, "Поиск").PerformClick();
+            var form = (PolicyLookup.FindPolicyForm)ClientApplication.OpenedForms.Last();
+            form.Controls.Find("txtFamily", true)[0].Text = "Orlova";
+            Assert.True(DataLayer.InsuredLookup.TryResearch(form, "Orlova"));
+            Assert.Equal(last.Key, ((EntityData)((GEst.UI.LinkBox)form.Controls.Find("LastPolicyLinkBox", true)[0]).Value).Key);
+        }
+
+        [Fact]
         public void APolicyCategoryIsKeptThroughTheModulesMenu()
         {
             Ides.Forms.MainForm window = TestClient.Start();
