@@ -92,6 +92,25 @@ namespace Tests
             Assert.Single(persons.Items);
         }
 
+        [Fact]
+        public void APersonAddedOnTheInsuredsAddressesFormIsStoredAsANewPolicyOfTheInsured()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData first = StorePolicy("DMS-8", "Petrov");
+            MenuEntry(window, "Застрахованные").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).OpenRow();
+            form.InitializeBinding();
+            Click(form, "mAddLink");
+            var policy = Assert.IsType<App.Policy.Forms.PolicyForm>(ClientApplication.OpenedForms.Last());
+            policy.InitializeBinding();
+            policy.Controls.Find("phoneTextBox", true)[0].Text = "555-10-20";
+            Assert.True(policy.SaveEntity(true), policy.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY"), r => "555-10-20".Equals(r.Get("Phone"))).Single();
+            Assert.Equal(((ReferenceValue)first.Record.GetValue("Insured")).Entity.Key, ((ReferenceValue)kept.Record.GetValue("Insured")).Entity.Key);
+        }
+
         private static void Click(Control form, string link) =>
             typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(form.Controls.Find(link, true)[0], new object[] { new LinkLabelLinkClickedEventArgs(null) });

@@ -27,7 +27,7 @@ namespace RENVIFEN.Entities
         }
 
         /// <summary>The attribute's value object (null where the model has no such attribute).</summary>
-        protected DataValue Value(string column) => Entity.Definition.GetAttribute(column) == null ? null : Entity.Record.GetValue(column);
+        protected DataValue Value(string column) => Entity?.Definition.GetAttribute(column) == null ? null : Entity.Record.GetValue(column);
 
         /// <summary>The value of the attribute, or of a path of attributes through the references (null where the model has none).</summary>
         public object GetValue(Columns.ColumnKey attribute) => attribute.Name.IndexOf('.') >= 0
@@ -109,8 +109,8 @@ namespace RENVIFEN.Entities
         public FieldState NumberState { get; } = new FieldState();
         public FieldState UnifiedNumberState { get; } = new FieldState();
 
-        /// <summary>The insurer (the contractor the policy is with).</summary>
-        public ContractorDocument InsurerObject => (ContractorDocument)Reference(Insurer.Name);
+        /// <summary>The insurer (the contractor the policy is with); before one is chosen (a new policy), a contractor without values.</summary>
+        public ContractorDocument InsurerObject => (ContractorDocument)Reference(Insurer.Name) ?? new ContractorDocument();
 
         public ContractDocument Contract => (ContractDocument)Reference("ContractSubjectUnit");
 
