@@ -48,6 +48,30 @@ namespace Tests
         }
 
         [Fact]
+        public void AStoredContractOpensFromTheListAndKeepsTheNumberSeriesAndDatesTypedIn()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-1");
+            Ides.Contracts.ContractSubjectForm form = OpenFromTheContractList(window);
+            Control number = form.Controls.Find("numberTextBox", true).Single();
+            Assert.Equal("ДМС-1", number.Text);
+            number.Text = "ДМС-2";
+            form.Controls.Find("seriesTextBox", true).Single().Text = "АБ";
+            var begin = (DateTimePicker)form.Controls.Find("beginDateBox", true).Single();
+            begin.Value = new System.DateTime(2026, 2, 1);
+            begin.Checked = true;
+            ((DateTimePicker)form.Controls.Find("endDateBox", true).Single()).Checked = true;
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData stored = EntityData.Load(subject.Definition, subject.Partition, subject.Key);
+            Assert.Equal("ДМС-2", stored.Record.Get("Number"));
+            Assert.Equal("АБ", stored.Record.Get("Series"));
+            Assert.Equal(new System.DateTime(2026, 2, 1), stored.Record.Get("IssueDate"));
+            Assert.Equal(System.DateTime.Today, stored.Record.Get("DateEnd"));
+        }
+
+        [Fact]
         public void ASubContractAddedOnTheContractCardIsSavedWithItsNumber()
         {
             Ides.Forms.MainForm window = TestClient.Start();
@@ -213,7 +237,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheAgreementOfTheContractCardOpensItsPaymentSchedule()
+        public void TheAgreementOfTheContractCardShowsAndOpensItsPaymentSchedule()
         {
             Ides.Forms.MainForm window = TestClient.Start();
             EntityData subject = StoredSubjectOf2026("ДМС-9");
@@ -225,6 +249,7 @@ namespace Tests
             DataStore.Current.Write(agreement.Record);
             var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).OpenRow());
             form.InitializeBinding();
+            Assert.True(form.Controls.OfType<CheckBox>().Single(b => b.Text == "План платежей").Checked);
 
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(form.Controls.OfType<Button>().Single(b => b.Text == "План платежей..."), new object[] { System.EventArgs.Empty });
@@ -550,6 +575,47 @@ namespace Tests
 
             var row = Assert.Single(((ListView)form.Controls.Find("programsListView", true).Single()).Items.Cast<ListViewItem>());
             Assert.Equal("Стоматология", row.SubItems[2].Text);
+        }
+
+        [Fact]
+        public void AnLpuContractChosenOnASubContractIsStoredAndListedWithIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-21").Key));
+            EntityData lpuContract = Row("IDES.LPU_CONTRACT", ("Number", "Л-21"), ("IsActive", true),
+                ("DateBegin", System.DateTime.Today.AddDays(-1)), ("DateEnd", System.DateTime.Today.AddDays(1)), ("Lpu", Row("IDES.LPU", ("Name", "Поликлиника"), ("LicenseDateEnd", System.DateTime.Today.AddYears(1))).Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            form.Show();
+            System.Action<ListForm> choose = list => { list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
+            ClientApplication.Choosing += choose;
+            try { ClickLink(form, "llSelectLpuContracts"); }
+            finally { ClientApplication.Choosing -= choose; }
+            Assert.Single(((ListView)form.Controls.Find("lvLpuContracts", true).Single()).Items);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData link = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT"), r => true).Single();
+            Assert.Equal(lpuContract.Key, ((ReferenceValue)link.Record.GetValue("LpuContract")).Entity.Key);
+            Assert.Equal(unit.Key, ((ReferenceValue)link.Record.GetValue("ContractSubjectUnit")).Entity.Key);
+        }
+
+        [Fact]
+        public void TheCustomerChosenOnASubContractIsKept()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-22");
+            EntityData customer = ((ReferenceValue)((ReferenceValue)subject.Record.GetValue("JurContract")).Entity.Record.GetValue("Contractor")).Entity;
+            EntityData department = Row("IDES.CONTRACTOR", ("Name", "Отдел кадров"), ("ParentID", customer.Key));
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", subject.Key), ("Contractor", department.Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            form.Show();
+            ((GEst.UI.DbcLinkBox2)form.Controls.Find("lbCustomer", true).Single()).BoundValue = customer;
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal(customer.Key, ((ReferenceValue)EntityData.Load(unit.Definition, unit.Partition, unit.Key).Record.GetValue("Contractor")).Entity.Key);
         }
 
         [Fact]

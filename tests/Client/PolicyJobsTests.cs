@@ -42,6 +42,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSearchEntryFindsTheInsuredByNameAndPicksHisLastPolicy()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData first = StorePolicy("5018", "Orlova");
+            first.Record.GetValue("IssueDate").Value = new System.DateTime(2025, 1, 1);
+            first.Save();
+            EntityData last = EntityData.Create("IDES.POLICY", true);
+            last.Record.GetValue("Number").Value = "5019";
+            last.Record.GetValue("IssueDate").Value = new System.DateTime(2026, 1, 1);
+            last.Record.GetValue("Insured").Value = first.Record.GetValue("Insured").GetValue();
+            last.Save();
+            MenuEntry(window, "Поиск").PerformClick();
+            var form = (PolicyLookup.FindPolicyForm)ClientApplication.OpenedForms.Last();
+            form.Controls.Find("txtFamily", true)[0].Text = "Orlova";
+            Assert.True(DataLayer.InsuredLookup.TryResearch(form, "Orlova"));
+            Assert.Equal(last.Key, ((EntityData)((GEst.UI.LinkBox)form.Controls.Find("LastPolicyLinkBox", true)[0]).Value).Key);
+        }
+
+        [Fact]
         public void APolicyCategoryIsKeptThroughTheModulesMenu()
         {
             Ides.Forms.MainForm window = TestClient.Start();
@@ -72,6 +91,25 @@ namespace Tests
             var persons = (GEst.UI.DbcListView2)form.Controls.Find("mPersonList", true)[0];
             persons.RefreshItems();
             Assert.Single(persons.Items);
+        }
+
+        [Fact]
+        public void APersonAddedOnTheInsuredsAddressesFormIsStoredAsANewPolicyOfTheInsured()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData first = StorePolicy("DMS-8", "Petrov");
+            MenuEntry(window, "Застрахованные").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).OpenRow();
+            form.InitializeBinding();
+            Click(form, "mAddLink");
+            var policy = Assert.IsType<App.Policy.Forms.PolicyForm>(ClientApplication.OpenedForms.Last());
+            policy.InitializeBinding();
+            policy.Controls.Find("phoneTextBox", true)[0].Text = "555-10-20";
+            Assert.True(policy.SaveEntity(true), policy.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY"), r => "555-10-20".Equals(r.Get("Phone"))).Single();
+            Assert.Equal(((ReferenceValue)first.Record.GetValue("Insured")).Entity.Key, ((ReferenceValue)kept.Record.GetValue("Insured")).Entity.Key);
         }
 
         private static void Click(Control form, string link) =>
