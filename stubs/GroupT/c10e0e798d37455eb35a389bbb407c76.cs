@@ -31,7 +31,7 @@ namespace c10e0e798d37455eb35a389bbb407c76
         /// Runs the sum movement that the holder's rules ask for (SumMovementProcess): each rule
         /// (IDES.SUM_MOVEMENT_RULE) writes the value of its expression (AssignValueLexem), read on the
         /// entity of the process, to the attribute that its path (PathToEdit) names, and the entity
-        /// that holds that attribute is saved.
+        /// that holds that attribute (the instance the expressions read) is saved.
         /// </summary>
         public override void Execute(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
@@ -44,7 +44,7 @@ namespace c10e0e798d37455eb35a389bbb407c76
                 object value = GEst.Expression.BooleanExpression.Parse((string)rule.Record.Get("AssignValueLexem")).Evaluate(entity);
                 EntityData holder = entity;
                 for (int i = 0; i < path.Length - 1; i++)
-                    holder = ((ReferenceValue)holder.Record.GetValue(path[i])).Entity;
+                    holder = EntityGraph.Reference(holder, path[i]);
                 holder.Record.GetValue(path[path.Length - 1]).Value = value is DataValue data ? data.Value : value;
                 holder.Save();
             }

@@ -133,8 +133,23 @@ namespace VCLib.Common
             return new Process(item.IsNew() ? "KERNEL_INSERT" : "KERNEL_UPDATE", new Collections2.QueryResult(item));
         }
 
-        /// <summary>The process that follows the work on the entity: the one that stores it.</summary>
-        public static Process GetNextProcess(object entity) => GetProcessFromCollectionFirstElement(entity);
+        /// <summary>The statuses that a work on an entity moves it on to: a loaded schet (4, or 6 from a DBF register) is accepted (5).</summary>
+        private static readonly Dictionary<(string, int), int> NextStatuses = new Dictionary<(string, int), int>
+        {
+            [("IDES.SCHET", 4)] = 5,
+            [("IDES.SCHET", 6)] = 5,
+        };
+
+        /// <summary>The process that follows the work on the entity: the one that stores it in its next status (where it has one).</summary>
+        public static Process GetNextProcess(object entity)
+        {
+            Process next = GetProcessFromCollectionFirstElement(entity);
+            EntityData item = (EntityData)entity;
+            object status = item.Definition.GetAttribute("Status") == null ? null : item.Record.Get("Status");
+            if (status != null && NextStatuses.TryGetValue((item.DataName, Convert.ToInt32(status)), out int following))
+                item.Record.Set("Status", following);
+            return next;
+        }
 
         /// <summary>Says whether a client instance must restart the process (parameter "RequiredInstanceAppRestart" is the opposite of the value).</summary>
         public static void ResetRequiredInstanceAppRestart(Process process, bool reset) => process["RequiredInstanceAppRestart"] = !reset;

@@ -74,6 +74,35 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 11, 1), EntityData.Load(zap.Definition, zap.Partition, zap.Key).Record.Get("BasePeriod"));
         }
 
+        [Fact]
+        public void AcceptingTwoSchetsInARowWritesOffTheRestByBoth()
+        {
+            // On change of an insured's record, its sum is written off the rest of the policy's contract unit.
+            EntityData movement = Put("IDES.MOVEMENT_TYPE", ("Name", "Write-off"), ("MovementTypeEntity", (long)EntityDefinition.Get("IDES.SCHET_ZAP").Id));
+            EntityData initiation = Put("IDES.MOVEMENT_INITIATION_ENTITY", ("MovementType", movement.Key), ("ActivationOrder", 1L));
+            Put("IDES.SUM_MOVEMENT_RULE", ("MovementInitiationEntity", initiation.Key), ("ActiveRule", true), ("EditType", "4"), ("ActivationOrder", 1L),
+                ("PathToEdit", "Policy.ContractSubjectUnit.SumRest.CommonSum"), ("AssignValueLexem", "Policy.ContractSubjectUnit.SumRest.CommonSum - SluchSum"));
+            EntityData rest = Put("IDES.SUM_REST", ("CommonSum", 100000m));
+            EntityData policy = Put("IDES.POLICY", ("ContractSubjectUnit", Put("IDES.CONTRACT_SUBJECT_UNIT", ("SumRest", rest.Key)).Key));
+            foreach (decimal[] sums in new[] { new[] { 1900m }, new[] { 2500m, 800.5m } })
+            {
+                EntityData schet = Put("IDES.SCHET", ("Status", 4));
+                foreach (decimal sum in sums)
+                {
+                    EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet.Key), ("Policy", policy.Key), ("SluchSum", sum));
+                    Put("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", zap.Key), ("SUMV", sum), ("DATE_2", new DateTime(2026, 11, 30)));
+                }
+            }
+            IDES.ServerApp.App.Stop();
+            IDES.ServerApp.App.Start();
+
+            for (int i = 0; i < 2; i++)
+                Command("Загруженные", "CloseReestrBase").PerformClick();
+
+            DataStore.Current = null;
+            Assert.Equal(94799.5m, EntityData.Load(rest.Definition, rest.Partition, rest.Key).Record.Get("CommonSum"));
+        }
+
         /// <summary>A zipped DBF register of one record (N_ZAP 1, FAM Петров).</summary>
         private static byte[] DbfUpload()
         {
