@@ -1,7 +1,7 @@
 // Stand-in for the database procedures that load the table staged by the DBF schet import (schema idb,
 // filled by the DBF converter) into the program's entities: each staged row gives the entities of the
 // procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
-// SUMV, DATE_2 ...); and the procedure that adds a medical service to the dictionary.
+// SUMV, DATE_2 ...), the schet being loaded; and the procedure that adds a medical service to the dictionary.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,10 +18,16 @@ namespace VCLib.Server
         {
             // The converter drops and fills the staging table itself: nothing is left to prepare.
             Register("sp_PrepareLoadDBFSchet", values => { });
-            // The records of a schet: a staged row of idb.DMS_SCHET is an insured's record of the schet @Schet and its case.
+            // The records of a schet: a staged row of idb.DMS_SCHET is an insured's record of the schet @Schet and its case;
+            // the schet is loaded (status 4), from the LPU of the user who loads it, to the insurer @InsuranceCompany.
             Register("sp_LoadDBFSchet", values =>
             {
                 object schet = KeyOf(values["@Schet"]);
+                EntityData loaded = DataStore.Current.Find(EntityDefinition.Get("IDES.SCHET"), schet);
+                loaded.Record.Set("Status", 4);
+                loaded.Record.Set("Lpu", VCLib.Client.ClientContext.GetLpu(VCLib.Client.ClientContext.GetCurrentUser())?.Key);
+                loaded.Record.Set("InsuranceCompany", values["@InsuranceCompany"] == null || values["@InsuranceCompany"] == DBNull.Value ? null : KeyOf(values["@InsuranceCompany"]));
+                DataStore.Current.Write(loaded.Record);
                 foreach (Record row in Staged("DMS_SCHET"))
                 {
                     EntityData zap = Load("IDES.SCHET_ZAP", row, ("Schet", schet));

@@ -136,7 +136,9 @@ namespace Tests
             DataStore.Current = null;
             EntityData zap = EntityData.Load(EntityDefinition.Get("IDES.SCHET_ZAP"), Sessions.Partition.Default, Assert.Single(DataStore.Current.Keys(EntityDefinition.Get("IDES.SCHET_ZAP"), null)));
             Assert.Equal("Петров", zap.Record.Get("FAM"));
-            Assert.Equal(Assert.Single(DataStore.Current.Keys(EntityDefinition.Get("IDES.SCHET"), null)), zap.Record.Get("Schet"));
+            object schet = Assert.Single(DataStore.Current.Keys(EntityDefinition.Get("IDES.SCHET"), null));
+            Assert.Equal(schet, zap.Record.Get("Schet"));
+            Assert.Equal(4L, DataStore.Current.Find(EntityDefinition.Get("IDES.SCHET"), schet).Record.Get("Status"));
         }
 
         [Fact]
