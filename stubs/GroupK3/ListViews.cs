@@ -1,5 +1,6 @@
 // Stand-in for the vendor's list of an entity's collection (GEst.UI.DbcListView2), the members that
-// the k3 forms set: the collection attribute it shows, the attributes shown per row, the links that add
+// the k3 forms set: the collection attribute it shows, the attributes shown per row (or per column, a
+// column's header naming its attribute path), the links that add
 // and delete a row, and the editor that edits the chosen row's attribute.
 using System;
 using System.Collections.Generic;
@@ -90,7 +91,17 @@ namespace GEst.UI
                 foreach (EntityData entity in entities)
                 {
                     object text = DisplayAttributes != null ? DisplayAttributes.Evaluate(entity) : entity;
-                    Items.Add(new ListViewItem(RecordUtils.ToString(text)) { Tag = entity });
+                    ListViewItem item = new ListViewItem(RecordUtils.ToString(text)) { Tag = entity };
+                    // A column whose header names an attribute path (its Tag) shows that attribute of the row.
+                    for (int i = 0; i < base.Columns.Count; i++)
+                        if (base.Columns[i].Tag is string path)
+                        {
+                            object value = new AttributePath(Array.ConvertAll(path.Split('.'), name => new __n311cf7ddb24ca552cab15fc6.AttributeKey(name))).Evaluate(entity);
+                            while (item.SubItems.Count <= i)
+                                item.SubItems.Add("");
+                            item.SubItems[i].Text = value is DateTime date ? date.ToShortDateString() : RecordUtils.ToString(value);
+                        }
+                    Items.Add(item);
                 }
             }
             ShowDetail();

@@ -27,8 +27,10 @@ namespace Ui.Direction
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             this.columnHeader1.Text = "Полис";
+            this.columnHeader1.Tag = "Number";
             this.columnHeader1.Width = 300;
             this.columnHeader2.Text = "Действует до";
+            this.columnHeader2.Tag = "ValidThrough";
             this.columnHeader2.Width = 120;
             this.ResultGrid.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader1, this.columnHeader2 });
             this.ResultGrid.DataAttribute = new Columns.ColumnKey(Insured.PersonsAttribute.Text);
@@ -39,11 +41,16 @@ namespace Ui.Direction
             this.ResultGrid.Size = new System.Drawing.Size(596, 110);
             this.ResultGrid.SelectedIndexChanged += new System.EventHandler(this.ResultSelectionChanged);
             this.columnHeader3.Text = "Направление";
+            this.columnHeader3.Tag = "Number";
             this.columnHeader3.Width = 300;
             this.columnHeader4.Text = "Дата выдачи";
+            this.columnHeader4.Tag = "IssueDate";
             this.columnHeader5.Text = "Действует до";
+            this.columnHeader5.Tag = "ValidThrough";
             this.columnHeader6.Text = "ЛПУ";
+            this.columnHeader6.Tag = "Lpu";
             this.columnHeader7.Text = "Сумма";
+            this.columnHeader7.Tag = "Summa";
             this.mDirectionList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader3, this.columnHeader4, this.columnHeader5, this.columnHeader6, this.columnHeader7 });
             this.mDirectionList.HideSelection = false;
             this.mDirectionList.Location = new System.Drawing.Point(8, 134);
