@@ -1,5 +1,5 @@
 // Stand-in for the vendor framework's inverse-reference collections: the rows of another entity
-// whose reference column points at this record.
+// (and of the entities derived from it) whose reference column points at this record.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,25 +23,35 @@ namespace Acts
             {
                 if (Attribute.BackReference == null)
                     return new List<EntityData>();
+                // The rows of the item entity are those of the entities derived from it too.
+                List<EntityDefinition> entities = EntityModel.Current.Entities.Where(IsItemEntity).ToList();
                 List<EntityData> items = Record.Key == null ? new List<EntityData>()
-                    : Ordered(Record.Store.Select(ItemDefinition, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key)).Select(Known).ToList());
+                    : Ordered(entities.SelectMany(entity => Record.Store.Select(entity, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key))).Select(Known).ToList());
                 // A new row being saved together with this (new) owner is one of its rows already.
                 lock (EntityData.Saving)
-                    items.AddRange(EntityData.Saving.Where(e => e.IsNew() && e.DataName == ItemDefinition.Name
+                    items.AddRange(EntityData.Saving.Where(e => e.IsNew() && entities.Contains(e.Definition)
                         && e.Record.Get(Attribute.BackReference.Name) is EntityData owner && owner.Record == Record));
                 return items;
             }
         }
 
-        [NonSerialized] private Dictionary<object, EntityData> known;
+        private bool IsItemEntity(EntityDefinition entity)
+        {
+            for (EntityDefinition e = entity; e != null; e = e.BaseEntity)
+                if (e == ItemDefinition)
+                    return true;
+            return false;
+        }
 
-        /// <summary>The instance this collection gave before for the row's key (one instance a row, as the rows are compared by instance), else the row.</summary>
+        [NonSerialized] private Dictionary<(string, object), EntityData> known;
+
+        /// <summary>The instance this collection gave before for the row's entity and key (one instance a row, as the rows are compared by instance), else the row.</summary>
         private EntityData Known(EntityData row)
         {
-            known = known ?? new Dictionary<object, EntityData>();
-            if (known.TryGetValue(row.Key, out EntityData given))
+            known = known ?? new Dictionary<(string, object), EntityData>();
+            if (known.TryGetValue((row.DataName, row.Key), out EntityData given))
                 return given;
-            return known[row.Key] = row;
+            return known[(row.DataName, row.Key)] = row;
         }
 
         public int Count => Items.Count;
