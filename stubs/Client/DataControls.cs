@@ -131,7 +131,8 @@ namespace GEst.UI
             base.OnClick(e);
             if (string.IsNullOrEmpty(TargetName) || !Enabled)
                 return;
-            VCLib.Client.SelectedGroup chosen = VCLib.Client.ClientApplication.SelectObjects(new VCLib.Client.DictionaryItem { ListName = TargetName, DisplayName = TargetName, TypeFilter = (FindForm() as VCLib.Client.VCLibDataForm)?.ContextName }, true);
+            // The rows offered are those that meet the box's filter (where the form gave it one).
+            VCLib.Client.SelectedGroup chosen = VCLib.Client.ClientApplication.SelectObjects(new VCLib.Client.DictionaryItem { ListName = TargetName, DisplayName = TargetName, TypeFilter = (FindForm() as VCLib.Client.VCLibDataForm)?.ContextName, FilterExpression = Filter }, true);
             if (chosen != null && chosen.Count > 0)
             {
                 BoundValue = chosen[0];

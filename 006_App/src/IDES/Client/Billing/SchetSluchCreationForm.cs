@@ -21,7 +21,14 @@ namespace Ides.Client.Billing
             CardLayout.Add(this, fields, "Дата начала", new VCLibDateBox(), "DATE_1");
             CardLayout.Add(this, fields, "Дата окончания", new VCLibDateBox(), "DATE_2");
             CardLayout.Add(this, fields, "Диагноз", new DbcTextBox(), "DIAGN");
-            CardLayout.Add(this, fields, "Услуга", new VCLibLinkBox(), "LpuService");
+            VCLibLinkBox service = new VCLibLinkBox();
+            CardLayout.Add(this, fields, "Услуга", service, "LpuService");
+            // The services offered are those of the schet's LPU (their price's LPU).
+            service.LookupOpening += (s, e) =>
+            {
+                if (GEst.Expression.BooleanExpression.Parse("SchetZap.Schet.Lpu").Evaluate(Entity) is VCLib.Entities.EntityData lpu)
+                    service.Filter = GEst.Expression.BooleanExpression.Create("LpuPrice.Lpu = " + lpu.Key);
+            };
             CardLayout.Add(this, fields, "Код услуги", new DbcTextBox(), "LpuServiceNumber");
             CardLayout.Add(this, fields, "Номер программы", new DbcTextBox(), "WarProgNumber");
             CardLayout.Add(this, fields, "Номер договора ЛПУ", new DbcTextBox(), "LpuDogNum");
