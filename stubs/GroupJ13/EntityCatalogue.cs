@@ -1,7 +1,8 @@
 // Stand-in for the vendor's metadata tables of the model's entities: VCLib.ENTITY_TYPE (the entity types
-// that records point at) and VCLib.ENTITIES (the entity list a user chooses from). Each holds one row per
-// entity of the loaded model, keyed by the entity's name, with its id; the store makes the rows from the
-// model and doesn't save them.
+// that records point at), VCLib.ENTITIES (the entity list a user chooses from) and VCLib.REGISTERED_ENTITY
+// (the registered entities that a trace names). Each holds one row per entity of the loaded model, keyed by
+// the entity's name (a registered entity by its id), with its name and id; the store makes the rows from
+// the model and doesn't save them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,20 +12,24 @@ namespace VCLib.Entities
 {
     public static class EntityCatalogue
     {
-        private static readonly string[] Names = { "VCLib.ENTITY_TYPE", "VCLib.ENTITIES" };
+        private static readonly string[] Names = { "VCLib.ENTITY_TYPE", "VCLib.ENTITIES", Registered };
+
+        /// <summary>The registered entities, keyed by the entity's id.</summary>
+        private const string Registered = "VCLib.REGISTERED_ENTITY";
 
         public static bool Holds(string dataName) => Names.Contains(dataName);
 
-        /// <summary>Adds the catalogue entities to the model (once): key Name, and the entity's ID.</summary>
+        /// <summary>Adds the catalogue entities to the model (once): the entity's Name and ID, the key Name (ID for a registered entity).</summary>
         public static void Register(EntityModel model)
         {
             foreach (string name in Names.Where(n => model.Find(n) == null))
             {
                 Tables.TableInfo table = new Tables.TableInfo("VCLib", name.Substring("VCLib.".Length));
                 EntityDefinition entity = model.Add(new EntityDefinition(name, table));
-                entity.KeyAttribute = entity.Add(new ScalarAttributes.ScalarAttribute("Name", "Name", table, "varchar") { ValueType = typeof(Quantities.TextValue) });
-                entity.Add(new ScalarAttributes.ScalarAttribute("ID", "ID", table, "int") { ValueType = typeof(Identifiers.IntValue) });
-                entity.ClrType = typeof(Metadata.EntityType);
+                ScalarAttributes.ScalarAttribute nameAttribute = entity.Add(new ScalarAttributes.ScalarAttribute("Name", "Name", table, "varchar") { ValueType = typeof(Quantities.TextValue) });
+                ScalarAttributes.ScalarAttribute id = entity.Add(new ScalarAttributes.ScalarAttribute("ID", "ID", table, "int") { ValueType = typeof(Identifiers.IntValue) });
+                entity.KeyAttribute = name == Registered ? id : nameAttribute;
+                entity.ClrType = name == Registered ? typeof(Registry.RegisteredEntity) : typeof(Metadata.EntityType);
             }
         }
 
@@ -35,7 +40,7 @@ namespace VCLib.Entities
                 return null;
             var rows = new Dictionary<object, Dictionary<string, object>>();
             foreach (EntityDefinition entity in EntityModel.Current.Entities)
-                rows[entity.Name] = new Dictionary<string, object> { { "Name", entity.Name }, { "ID", (long)entity.Id } };
+                rows[dataName == Registered ? (object)(long)entity.Id : entity.Name] = new Dictionary<string, object> { { "Name", entity.Name }, { "ID", (long)entity.Id } };
             return rows;
         }
     }

@@ -43,5 +43,44 @@ namespace Tests
             ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
             Assert.Equal("IDES.SP_REPLACE", list.DataName);
         }
+
+        [Fact]
+        public void ATraceSetUpFromItsFormIsKeptAndTheProgramStartsWithIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["AdministrationClientModule"];
+            ToolStripMenuItem trace = menu.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Тестирование отладчика");
+            trace.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == "Настройки").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).AddRow();
+            form.InitializeBinding();
+            System.Action<ListForm> choose = l => l.Grid.CurrentCell = l.Grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "IDES.COUNTRY").Cells[0];
+            ClientApplication.Choosing += choose;
+            try
+            {
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form.Controls["EntitiesBox"], new object[] { System.EventArgs.Empty });
+            }
+            finally
+            {
+                ClientApplication.Choosing -= choose;
+            }
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            var server = new __nafee6276dd208e7b6fb413c3.ModuleStarter(false);
+            server.AddModule((ab33956f00eb420fa2fe7fcb6a2715f1.__n5b0f23b68f5f446c1025979c)System.Activator.CreateInstance(
+                typeof(__nafee6276dd208e7b6fb413c3.ModuleStarter).Assembly.GetType("IdesStartup.IdesModule"), server));
+            var running = __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider;
+            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = () => server;
+            try
+            {
+                server.StartModules();
+            }
+            finally
+            {
+                __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
+            }
+            Assert.NotNull(EntityTrace.EntityTraceCache.Instance.FindEntity("IDES.COUNTRY"));
+        }
     }
 }
