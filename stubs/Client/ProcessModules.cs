@@ -92,8 +92,12 @@ namespace VCLib.Client
 
     public static partial class FormManager
     {
-        /// <summary>Shows the form modal; its dialog result.</summary>
-        public static object ShowModal(Form form, bool modal) => ClientApplication.ShowForms ? form.ShowDialog(ClientApplication.MainWindow) : DialogResult.None;
+        /// <summary>Shows the form modal (kept among the opened forms); its dialog result.</summary>
+        public static object ShowModal(Form form, bool modal)
+        {
+            ClientApplication.OpenedForms.Add(form);
+            return ClientApplication.ShowForms ? form.ShowDialog(ClientApplication.MainWindow) : DialogResult.None;
+        }
 
         /// <summary>The row the user chose in the dictionary's list, or null.</summary>
         public static EntityData SelectRecord(DictionaryItem item)

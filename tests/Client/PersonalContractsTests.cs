@@ -27,18 +27,19 @@ namespace Tests
                 .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
         }
 
-        /// <summary>Opens the personal contract form as Добавить on the module's list does, with the insured the search found.</summary>
-        private static Ui.PersonalContract.PersonalContractForm OpenForInsured(EntityData insured)
+        /// <summary>Opens the insured search as the module's «Индивидуальные договора» does, with the insured the search found.</summary>
+        private static Ui.PersonalContract.PersonalContractForm OpenForInsured(Ides.Forms.MainForm window, EntityData insured)
         {
-            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Открытые", ListName = "IDES.PERSONAL_CONTRACT" });
-            Ui.PersonalContract.PersonalContractForm form = Assert.IsType<Ui.PersonalContract.PersonalContractForm>(list.AddRow());
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["PersonalContractsClientModule"];
+            menu.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == "Индивидуальные договора").PerformClick();
+            Ui.PersonalContract.PersonalContractForm form = Assert.IsType<Ides.Processes.PersonalContracts.CreateContractsForm>(ClientApplication.OpenedForms.Last());
             form.InitializeBinding();
             DataLayer.SelectionApplier.Apply(form, insured);
             return form;
         }
 
         [Fact]
-        public void APersonalContractIsAddedToTheChosenPolicyOfTheFoundInsuredWithItsOffice()
+        public void APersonalContractIsAddedToTheChosenPolicyOfTheFoundInsuredInItsCardAndOpensThereAsStored()
         {
             Ides.Forms.MainForm window = TestClient.Start();
             ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["PersonalContractsClientModule"];
@@ -49,28 +50,37 @@ namespace Tests
             EntityData insured = Saved("IDES.INSURED", ("LastName", "Петрова"), ("FirstName", "Анна"));
             EntityData policy = Saved("IDES.POLICY", ("Number", "П-7"), ("Insured", insured), ("ContractSubjectUnit", unit));
 
-            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(insured);
+            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(window, insured);
             ListView persons = (ListView)form.Controls.Find("ResultGrid", true).Single();
             Assert.Single(persons.Items);
             Assert.NotEqual(System.IntPtr.Zero, persons.Handle); // a list view selects rows once it has its window
             persons.Items[0].Selected = true;
             Click(form, "AddLink");
             Assert.Single(((ListView)form.Controls.Find("ContractList", true).Single()).Items);
+            App.Contracts.ContractPrintForm card = Assert.IsType<App.Contracts.ContractPrintForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            card.Controls["_textBoxNum"].Text = "ИД-1";
+            Assert.True(card.SaveEntity(true), card.LastError);
 
             DataStore.Current = null;
             EntityData contract = DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_CONTRACT"), r => true).Single();
             Assert.Equal(policy.Key, contract.Record.Get("Policy"));
             Assert.Equal(office.Key, contract.Record.Get("InsuranceCompany"));
+            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Индивидуальные договора", ListName = "IDES.PERSONAL_CONTRACT" });
+            card = Assert.IsType<App.Contracts.ContractPrintForm>(list.OpenRow());
+            card.InitializeBinding();
+            Assert.Equal("ИД-1", card.Controls["_textBoxNum"].Text);
+            Assert.Equal(policy.Key, ((EntityData)((GEst.UI.VCLibLinkBox)card.Controls["_dbcLinkBoxCONTRACTOR"]).BoundValue).Key);
         }
 
         [Fact]
         public void WithoutAChosenPersonTheContractListAddsNothing()
         {
-            TestClient.Start();
+            Ides.Forms.MainForm window = TestClient.Start();
             EntityData insured = Saved("IDES.INSURED", ("LastName", "Петрова"), ("FirstName", "Анна"));
             Saved("IDES.POLICY", ("Number", "П-7"), ("Insured", insured));
 
-            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(insured);
+            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(window, insured);
             Click(form, "AddLink");
 
             Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_CONTRACT"), r => true));

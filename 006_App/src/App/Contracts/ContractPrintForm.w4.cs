@@ -6,10 +6,20 @@ namespace App.Contracts
 {
     /// <summary>
     /// A personal contract (IDES.PERSONAL_CONTRACT) as the print form binds and computes it: the keys of
-    /// its attributes, and its cost, sum (99% of the cost), tax (the sum at the rate) and rate.
+    /// its attributes, and its cost, sum (99% of the cost), tax (the sum at the rate) and rate. New
+    /// contracts are made as it, and the card reads a stored one as it over the contract's own record.
     /// </summary>
+    [VCLib.Entities.EntityView("IDES.PERSONAL_CONTRACT")]
     public class MainOfficeCodes : PersonalContracts.PersonalContract
     {
+        public MainOfficeCodes()
+        {
+        }
+
+        protected MainOfficeCodes(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
         public static readonly Columns.ColumnKey NUM = new Columns.ColumnKey("Number");
         public static readonly Columns.ColumnKey SUM = new Columns.ColumnKey("InsuredSum");
         public static readonly Columns.ColumnKey TAXSUM = new Columns.ColumnKey("InsuredPremium");
@@ -38,6 +48,13 @@ namespace App.Contracts
         private DbcTextBox _textBoxSum;
         private DbcTextBox _textBoxTax;
         private DbcTextBox _textBoxCountDays;
+
+        /// <summary>The card edits the contract as its view (MainOfficeCodes), over the contract's own record.</summary>
+        public override void InitControls()
+        {
+            Entity = Entity?.AsSharedView();
+            base.InitControls();
+        }
 
         /// <summary>Saves the contract (the form's values written first); whether it was saved.</summary>
         private new bool Save() => SaveEntity(false);

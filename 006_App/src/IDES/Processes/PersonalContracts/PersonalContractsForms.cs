@@ -1,9 +1,9 @@
 namespace Ides.Processes.PersonalContracts
 {
-    /// <summary>Entry of personal contracts: the personal contracts' list, where new ones are added.</summary>
-    public class CreateContractsForm : VCLib.Client.ListForm
+    /// <summary>Entry of personal contracts: the insured search, whose Добавить adds a contract to the chosen policy of the found insured.</summary>
+    public class CreateContractsForm : global::Ui.PersonalContract.PersonalContractForm
     {
-        public CreateContractsForm() : base("IDES.PERSONAL_CONTRACT")
+        public CreateContractsForm()
         {
             Text = "Индивидуальные договора";
         }

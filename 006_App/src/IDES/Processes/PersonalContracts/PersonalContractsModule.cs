@@ -84,7 +84,7 @@ namespace Ides.Processes.PersonalContracts
             FormTemplate editForm = null;
             if (activeForm.SelectedEntity.EntityName == "IDES.PERSONAL_CONTRACT")
             {
-                editForm = new PersonalContractForm();
+                editForm = new App.Contracts.ContractPrintForm();
             }
 
 
