@@ -66,5 +66,43 @@ namespace Tests
                 Assert.False(form.Controls.Find("searchPanel", true).Single().Visible);
             }
         }
+
+        [Fact]
+        public void AnExpertsBranchIsAddedFromItsLinksListAndKeptWithTheExpert()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["DictionariesClientModule"];
+            menu.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text.StartsWith("Реестр экспертов")).PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).AddRow();
+            form.InitializeBinding();
+            form.Controls["FAMBox"].Text = "Иванов";
+            System.Action<ListForm> choose = l =>
+            {
+                Assert.Equal("IDES.BRANCH", l.DataName);
+                VCLibDataForm branch = l.AddRow();
+                branch.InitializeBinding();
+                branch.Controls["NameBox"].Text = "Центральный";
+                Assert.True(branch.SaveEntity(true), branch.LastError);
+                l.RefreshRows();
+                l.Grid.CurrentCell = l.Grid.Rows[0].Cells[0];
+            };
+            ClientApplication.Choosing += choose;
+            try
+            {
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form.Controls["BranchBox"], new object[] { System.EventArgs.Empty });
+            }
+            finally
+            {
+                ClientApplication.Choosing -= choose;
+            }
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData expert = DataStore.Current.Select(EntityDefinition.Get("IDES.F004_EXPERT"), r => true).Single();
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.BRANCH"), r => true).Single();
+            Assert.Equal("Центральный", kept.Record.Get("Name"));
+            Assert.Equal(kept.Key, expert.Record.Get("Branch"));
+        }
     }
 }

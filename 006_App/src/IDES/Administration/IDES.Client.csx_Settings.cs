@@ -116,6 +116,9 @@ namespace Ides.Administration
                 case "IDES.USERS":
                     form = DataLayer.ahu.iff();
                     break;
+                case "IDES.BRANCH":
+                    form = DataLayer.aht.ifd();
+                    break;
                 case "IDES.MAIN_INSURANCE_COMPANY":
                     if (DataLayer.mv.ges(formContext, "LpuSchetCreationCtx"))
                     {
