@@ -98,14 +98,14 @@ namespace VCLib.Client
             return group;
         }
 
-        /// <summary>Opens the form of a new entity; the list is read again after it.</summary>
+        /// <summary>Opens the form of a new entity (in the chooser's context, else the list's menu item's); the list is read again after it.</summary>
         public VCLibDataForm AddRow()
         {
             // A module that handles Create<Class>Process for the entity makes the new row itself (and opens its form).
             string create = "Create" + Definition?.ClrType?.Name + "Process";
             int count = ClientApplication.OpenedForms.Count;
             VCLibDataForm form = ClientApplication.FindRoute(create, DataName) != null && ClientApplication.RunCommand(create, DataName, null) != null
-                ? ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().LastOrDefault() : OpenIn(EntityData.Create(DataName, true), ChooserContext);
+                ? ClientApplication.OpenedForms.Skip(count).OfType<VCLibDataForm>().LastOrDefault() : OpenIn(EntityData.Create(DataName, true), ChooserContext ?? Item?.TypeFilter);
             RefreshRows();
             return form;
         }

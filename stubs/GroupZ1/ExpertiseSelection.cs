@@ -143,13 +143,13 @@ namespace GEst.UI
     /// <summary>Lets the user choose a row of the entity of the current one in its list.</summary>
     public static partial class Knowledge
     {
-        /// <summary>The chosen row, as the same kind of object as the current one (an entity or a view of one); null when cancelled.</summary>
+        /// <summary>The chosen row, as the same kind of object as the current one (an entity or a view of one); null when cancelled. A row added in the list opens in the list's context (its name).</summary>
         public static object GetSelectedItem(object current, bool modal, string listName, IWin32Window owner, object parameters)
         {
             EntityData entity = current as EntityData ?? (current as Domain.DomainObject)?.Entity;
             if (entity == null)
                 return null;
-            EntityData chosen = VCLib.Client.FormManager.SelectRecord(new VCLib.Client.DictionaryItem { ListName = entity.DataName, DisplayName = listName });
+            EntityData chosen = VCLib.Client.FormManager.SelectRecord(new VCLib.Client.DictionaryItem { ListName = entity.DataName, DisplayName = listName, TypeFilter = listName });
             return chosen == null || current is EntityData ? (object)chosen : Activator.CreateInstance(current.GetType(), chosen);
         }
     }

@@ -24,6 +24,8 @@ namespace Tests
             return null;
         }
 
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
         private static MedicalActs2.MedicalAct StoredAct()
         {
             var act = (MedicalActs2.MedicalAct)EntityData.Create("IDES.MEDICAL_ACT", true);
@@ -47,13 +49,14 @@ namespace Tests
             ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
             Assert.Equal("IDES.MEDICAL_REQUEST", list.DataName);
 
-            VCLibDataForm form = Assert.IsType<IdesClient.MedicalRequestForm>(list.AddRow());
+            VCLibDataForm form = Assert.IsType<ErrorDisplay.RequestItemsForm>(list.AddRow());
             form.InitializeBinding();
-            ((GEst.UI.VCLibDateBox)form.Controls["DateStartBox"]).BoundValue = new DateTime(2026, 2, 1);
+            Control number = form.Controls.Find("DbcTextField", true).SingleOrDefault() ?? Descendants(form).OfType<GEst.UI.DbcTextBox>().Single();
+            number.Text = "12";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.MEDICAL_REQUEST"), r => true).Single();
-            Assert.Equal(new DateTime(2026, 2, 1), Reloaded(kept).Record.Get("DateStart"));
+            Assert.Equal("12", Convert.ToString(Reloaded(kept).Record.Get("Number")));
         }
 
         [Fact]

@@ -95,5 +95,66 @@ namespace Tests
             Assert.Equal(other.Key, grid.Rows.Single().Key);
             form.Close();
         }
+
+        [Fact]
+        public void AnExpertiseOfTheFolderTakesTheRegistersPickedIntoANewExpertiseOfTheSelectReestrsContext()
+        {
+            TestClient.StartModules();
+            EntityData folder = EntityData.Create("IDES.MEDICAL_EXPERTISE_FOLDER", true);
+            folder.Record.Set("Caption", "Плановая МЭЭ");
+            folder.Record.Set("Code", 1);
+            folder.Save();
+            EntityData lpu = EntityData.Create("IDES.LPU", true);
+            lpu.Record.Set("Code", "101");
+            lpu.Record.Set("Name", "Поликлиника 1");
+            DataStore.Current.Write(lpu.Record);
+            EntityData schet = Schet(lpu, 5, DateTime.Today.Year, 1);
+            EntityData parent = EntityData.Create("IDES.MEDICAL_EXPERTISE", true);
+            parent.Save();
+            Ides.Forms.MainForm window = new Ides.Forms.MainForm();
+            window.BuildModuleMenus();
+
+            // The folder's menu entry: Добавить opens the expertise card in the folder.
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["MedicalExpertiseClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Плановая МЭЭ").PerformClick();
+            var card = Assert.IsType<MedicalExpertise.ExpertiseForm>(((VCLib.Client.ListForm)VCLib.Client.ClientApplication.OpenedForms.Last()).AddRow());
+            card.InitializeBinding();
+            ((VCLibLinkBox)card.Controls.Find("vcLibLinkBox1", true).Single()).BoundValue = parent;
+            Assert.True(card.SaveEntity(true), card.LastError);
+            Assert.Equal(folder.Key, EntityGraph.Reference(card.Entity, "MedicalExpertiseFolder").Key);
+
+            // Добавить реестры: the chooser's Добавить picks the register into a new expertise (the module's form of the context), which is chosen.
+            int chosen = 0;
+            Action<VCLib.Client.ListForm> choose = list =>
+            {
+                chosen++;
+                var picker = Assert.IsType<LpuItems.ReestrSelectForm>(list.AddRow());
+                picker.Show();
+                DictionaryTable grid = (DictionaryTable)picker.Controls.Find("reestrGrid", true).Single();
+                grid.SelectRow(grid.Rows.Single());
+                grid.RunCommand("SelectReestrs");
+                Assert.True(picker.SaveEntity(true), picker.LastError);
+                picker.Close();
+                list.RefreshRows();
+                list.Grid.BindingContext = new BindingContext();
+                DataGridViewRow row = list.Grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["MedicalExpertiseID"].Value) == Convert.ToString(picker.Entity.Key));
+                list.Grid.ClearSelection();
+                list.Grid.CurrentCell = row.Cells[0];
+                row.Selected = true;
+            };
+            VCLib.Client.ClientApplication.Choosing += choose;
+            try
+            {
+                LinkLabel add = (LinkLabel)card.Controls.Find("labelReestrs", true).Single();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+            }
+            finally { VCLib.Client.ClientApplication.Choosing -= choose; }
+            Assert.Equal(1, chosen);
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            Assert.Contains(DataStore.Current.Select(Definitions.EntityDefinition.Get("IDES.MEDICAL_EXPERTISE_SCHET"), r => true),
+                r => EntityGraph.Reference(r, "MedicalExpertise").Key.Equals(card.Entity.Key) && EntityGraph.Reference(r, "Schet").Key.Equals(schet.Key));
+        }
     }
 }

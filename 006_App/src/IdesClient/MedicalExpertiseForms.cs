@@ -8,38 +8,6 @@ namespace IdesClient
     // The forms that the medical expertise module opens (their plainest working form): a label and a
     // data control bound to each attribute of the entity they edit.
 
-    /// <summary>A medical expertise (IDES.MEDICAL_EXPERTISE).</summary>
-    public class MedicalExpertiseForm : DictionaryForm
-    {
-        public MedicalExpertiseForm() : base("Number", "Descr", "ExpertiseDate", "ExpertiseType", "MedicalExpertiseFolder", "IncludedMo")
-        {
-        }
-    }
-
-    /// <summary>A medical expertise started for the chosen registers (IDES.MEDICAL_EXPERTISE).</summary>
-    public class SelectMedicalExpertiseForm : DictionaryForm
-    {
-        public SelectMedicalExpertiseForm() : base("MedicalExpertiseFolder", "ExpertiseType", "ExpertiseDate", "Descr")
-        {
-        }
-    }
-
-    /// <summary>A register (schet) of a medical expertise (IDES.MEDICAL_EXPERTISE_SCHET).</summary>
-    public class MedicalExpertiseSchetForm : DictionaryForm
-    {
-        public MedicalExpertiseSchetForm() : base("MedicalExpertise", "Schet", "MedicalRequest", "ItemCount", "ActualItemsCount")
-        {
-        }
-    }
-
-    /// <summary>A medical request (IDES.MEDICAL_REQUEST).</summary>
-    public class MedicalRequestForm : DictionaryForm
-    {
-        public MedicalRequestForm() : base("Number", "Date", "MedicalExpertise", "Lpu", "Expert", "DateStart", "DateEnd", "ExpertiseDate", "ProvisionDate")
-        {
-        }
-    }
-
     /// <summary>A main medical act (IDES.MAIN_MEDICAL_ACT).</summary>
     public class MedicalMainActForm : DictionaryForm
     {

@@ -66,7 +66,7 @@ namespace MedicalExpertise
             treeView1.AfterCheck += HandleTreeAfterCheck;
             treeView1.Click += HandleControlClick;
             panel5.Paint += HandlePanelPaint;
-            vcLibLinkBox1.TextChanged += (sender, e) => HandleParentValueChanged(sender, null);
+            vcLibLinkBox1.ValueChosen += (sender, e) => HandleParentValueChanged(sender, null);
             ClientSize = new System.Drawing.Size(760, 520);
             Controls.AddRange(new Control[] { splitContainer1, panel5, label1 });
             Name = "ExpertiseForm";
