@@ -91,8 +91,8 @@ namespace VCLib.Client
 
         public static bool CanGenerateNumbers => IsAdministrator;
 
-        /// <summary>The user record (IDES.USERS) of the signed-in user: the sign-in stand-in holds none for him.</summary>
-        public static Insurance5.UserRecord CurrentUser => null;
+        /// <summary>The user record (IDES.USERS) of the signed-in user.</summary>
+        public static Insurance5.UserRecord CurrentUser => Core.Holders.CurrentUserProvider.GetCurrentUser();
 
         /// <summary>The agent is the user himself.</summary>
         public static EntityData CurrentAgent => CurrentUser;

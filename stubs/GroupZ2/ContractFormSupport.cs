@@ -158,19 +158,17 @@ namespace GEst.Controls.ObjectList
 
             public VCLib.Common.Process CreateInstance(string name, object argument) => new VCLib.Common.Process(name, argument);
 
-            /// <summary>The call of a stored procedure with its parameters.</summary>
-            public VCLib.Common.Process CreateStoredCall(string procedure, Hashtable parameters)
-            {
-                VCLib.Common.Process process = new VCLib.Common.Process(procedure);
-                foreach (DictionaryEntry parameter in parameters)
-                    process.Add((string)parameter.Key, parameter.Value);
-                return process;
-            }
+            /// <summary>The call of a stored procedure with its parameters (the process that runs the database's procedure).</summary>
+            public VCLib.Common.Process CreateStoredCall(string procedure, Hashtable parameters) => VCLib.Server.StoredProcedure.CreateProcess(procedure, parameters);
 
+            /// <summary>Runs the processes in order: the client saves an entity of a SaveEntity, a handler runs any other.</summary>
             public void ExecuteAll(IEnumerable<VCLib.Common.Process> processes, bool async)
             {
                 foreach (VCLib.Common.Process process in processes)
-                    process.Execute();
+                    if (process.Name == "SaveEntity")
+                        VCLib.Client.ClientApplication.RunProcess(process);
+                    else
+                        process.Execute();
             }
         }
     }

@@ -40,6 +40,30 @@ namespace Tests
         }
 
         [Fact]
+        public void GeneratingNumbersForALoadedTransactionReachesTheDatabaseProcedure()
+        {
+            TestClient.Start();
+            InsurancePolicyForm form = new InsurancePolicyForm(SavedSubject("ДМС-4"));
+            form.InitializeBinding();
+            EntityData transaction = EntityData.Create("IDES.INSURED_POLICY_TRAN", true);
+            transaction.Record.GetValue("Closed").Value = true;
+            transaction.Record.GetValue("IsRloaderLoad").Value = 2;
+            transaction.Save();
+            System.Action<VCLib.Client.ListForm> choose = list => list.Grid.SelectAll();
+            VCLib.Client.ClientApplication.Choosing += choose;
+            try
+            {
+                ToolStripMenuItem generate = (ToolStripMenuItem)typeof(InsurancePolicyForm).GetField("generateNumbersMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                System.Exception error = Xunit.Record.Exception(() => generate.PerformClick());
+                Assert.Contains("sp_GeneratePolicyNumbers", error?.Message);
+            }
+            finally
+            {
+                VCLib.Client.ClientApplication.Choosing -= choose;
+            }
+        }
+
+        [Fact]
         public void LoadingInsuredsWithoutAnEnterpriseAsksForOne()
         {
             TestClient.Start();
