@@ -23,7 +23,6 @@ namespace Tests
         }
 
         [Fact]
-        [Fact]
         public void GeneratingNumbersForALoadedTransactionReachesTheDatabaseProcedure()
         {
             TestClient.Start();
