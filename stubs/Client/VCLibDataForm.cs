@@ -17,6 +17,8 @@ namespace VCLib.Client
     {
         private readonly List<Control> boundControls = new List<Control>();
         private bool initialized, loading;
+        /// <summary>The value each bound control showed when the entity's values were last put into it.</summary>
+        private readonly Dictionary<Control, object> loadedValues = new Dictionary<Control, object>();
 
         /// <summary>Shows the validation messages beside the controls of their attributes.</summary>
         protected ErrorProvider errorProvider = new ErrorProvider();
@@ -127,27 +129,21 @@ namespace VCLib.Client
                     if (control is VCLibLinkBox link && link.TargetName == null && owner.Definition.GetAttribute(field) is References.ReferenceAttribute target)
                         link.TargetName = target.Target?.Name;
                     ((IBindableControl)control).BoundValue = value is ReferenceValue reference ? reference.Entity : value.Value;
+                    loadedValues[control] = ((IBindableControl)control).BoundValue;
                 }
             }
             loading = false;
         }
 
-        /// <summary>Writes the bound controls' values into the entity's attributes: those that differ from the attribute's value (of two controls bound to one attribute, the one changed).</summary>
+        /// <summary>Writes the bound controls' values into the entity's attributes: those of the controls changed since they were loaded (of two controls bound to one attribute, the one changed).</summary>
         public void WriteValues()
         {
             if (Entity == null)
                 return;
-            foreach (Control control in boundControls.Where(c => !ShowsItsValue(c)).ToList())
+            foreach (Control control in boundControls.Where(c => !loadedValues.TryGetValue(c, out object loaded) || !Equals(((IBindableControl)c).BoundValue, loaded)).ToList())
                 WriteValue(control);
             foreach (GEst.Controls.ObjectList.IEntityController controller in controllers)
                 controller.Write();
-        }
-
-        private bool ShowsItsValue(Control control)
-        {
-            EntityData owner = BoundOwner(control, out string field);
-            DataValue value = owner?.Record.GetValue(field);
-            return value != null && Equals(((IBindableControl)control).BoundValue, value is ReferenceValue reference ? reference.Entity : value.Value);
         }
 
         private void WriteValue(Control control)

@@ -34,7 +34,8 @@ namespace Acts
                 // So is a row added to the collection and not yet saved.
                 lock (Added)
                     if (Added.TryGetValue(Record, out List<EntityData> added))
-                        items.AddRange(added.Where(e => e.IsNew() && !items.Contains(e)));
+                        items.AddRange(added.Where(e => e.IsNew() && entities.Contains(e.Definition)
+                            && Equals(e.Record.Get(Attribute.BackReference.Name), Record.Key) && !items.Contains(e)));
                 return items;
             }
         }

@@ -78,19 +78,7 @@ namespace Domain
             this.name = name;
         }
 
-        private IEnumerable<EntityData> Rows
-        {
-            get
-            {
-                List<EntityData> added;
-                Acts.EntityCollection.Added.TryGetValue(collection.Record, out added);
-                return added == null ? collection : collection.Concat(added.Where(a => a.IsNew() && a.Record.Definition == Target && Equals(a.Record.Get(BackName), collection.Record.Key)));
-            }
-        }
-
-        private Definitions.EntityDefinition Target => ((InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column)).Target;
-
-        private string BackName => ((InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column)).BackReference.Name;
+        private IEnumerable<EntityData> Rows => collection;
 
         /// <summary>A new row of the collection, saved with the owner (the owner's links hold it).</summary>
         public T AddNew()
