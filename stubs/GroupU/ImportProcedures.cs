@@ -1,7 +1,8 @@
 // Stand-in for the database procedures that load the table staged by the DBF schet import (schema idb,
 // filled by the DBF converter) into the program's entities: each staged row gives the entities of the
 // procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
-// SUMV, DATE_2 ...); and the procedure that adds a medical service to the dictionary.
+// SUMV, DATE_2 ...); and the procedure that adds a medical service to the dictionary. The contract
+// procedure (ContractProcedures.cs) is registered here as well.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -39,6 +40,7 @@ namespace VCLib.Server
                     service.Record.Set("MedicalServiceGroup", KeyOf(values["@Group"]));
                 DataStore.Current.Write(service.Record);
             });
+            Register("sp_ClearContractSubject", ClearContractSubject);
         }
 
         /// <summary>The key of the entity that a Guid names (IdValue.ToGuid the other way).</summary>

@@ -147,5 +147,65 @@ namespace Tests
             Assert.Equal("Иваноф", united.Record.Get("LastName"));
             Assert.Equal(kept.Key, DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY"), r => true).Single().Record.Get("Insured"));
         }
+        private static object Put(string dataName, params (string Column, object Value)[] values)
+        {
+            EntityData row = EntityData.Create(dataName, false);
+            foreach (var (column, value) in values)
+                row.Record.Set(column, value);
+            DataStore.Current.Write(row.Record);
+            return row.Key;
+        }
+
+        /// <summary>A contract with one row of each kind that clearing it deletes, and its program (premium 1000).</summary>
+        private static object ContractWithItsMovements(string number)
+        {
+            object subject = Put("IDES.CONTRACT_SUBJECT", ("Number", number));
+            object unit = Put("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", subject));
+            object program = Put("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit), ("InsurancePremium", 1000m), ("InsuredSum", 50000m), ("AvailableSum", 40000m));
+            Put("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM", ("Agreement", Put("IDES.AGREEMENT", ("ContractSubject", subject))), ("ContractProgram", program));
+            Put("IDES.POLICY_AMOUNT_HISTORY", ("PolicyLinkContractProgram", Put("IDES.POLICY_LINK_CONTRACT_PROGRAM", ("ContractProgram", program))));
+            Put("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractProgram", program), ("Amount", 100m));
+            object direction = Put("IDES.DIRECTION", ("ContractProgram", program), ("ContractSubjectUnit", unit));
+            foreach (string dataName in new[] { "IDES.DIRECTION_SUM_HISTORY", "IDES.LPU_SERVICE_LINK_RESERVE", "IDES.RESERVE_EXECUTE_INFO", "IDES.SUM_REST" })
+                Put(dataName, ("Direction", direction));
+            return program;
+        }
+
+        [Fact]
+        public void ClearContractDeletesWhatItsWarningListsOfThatContractAndNoOther()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            object cleared = ContractWithItsMovements("ДМС-1"), kept = ContractWithItsMovements("ДМС-2");
+            IDES.ServerApp.App.Start();
+            // The module asks before it clears: the user answers Yes.
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Button yes in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).Where(b => b.Text.Replace("&", "") == "Yes").ToList())
+                    yes.PerformClick();
+            };
+            try
+            {
+                answer.Start();
+                MenuEntry(window, "JurContractClientModule", "Договора ДМС").PerformClick();
+                ListForm list = (ListForm)ClientApplication.OpenedForms.Last();
+                list.Grid.BindingContext = new BindingContext();
+                list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+                list.Controls.OfType<ToolStrip>().Single().Items["ClearContractSubject"].PerformClick();
+            }
+            finally
+            {
+                answer.Dispose();
+                IDES.ServerApp.App.Stop();
+            }
+
+            DataStore.Current = null;
+            foreach (string dataName in new[] { "IDES.AGREEMENT", "IDES.AGREEMENT_LINK_CONTRACT_PROGRAM", "IDES.POLICY_AMOUNT_HISTORY", "IDES.CONTRACT_PROGRAM_MOVEMENT",
+                "IDES.DIRECTION", "IDES.DIRECTION_SUM_HISTORY", "IDES.LPU_SERVICE_LINK_RESERVE", "IDES.RESERVE_EXECUTE_INFO", "IDES.SUM_REST" })
+                Assert.Equal(new object[] { 2L }, DataStore.Current.Keys(EntityDefinition.Get(dataName), null).ToArray());
+            Assert.Equal(2, DataStore.Current.Keys(EntityDefinition.Get("IDES.POLICY_LINK_CONTRACT_PROGRAM"), null).Count);
+            Assert.Equal(0m, DataStore.Current.Read(EntityDefinition.Get("IDES.CONTRACT_PROGRAM"), cleared).Get("InsurancePremium"));
+            Assert.Equal(1000m, DataStore.Current.Read(EntityDefinition.Get("IDES.CONTRACT_PROGRAM"), kept).Get("InsurancePremium"));
+        }
     }
 }

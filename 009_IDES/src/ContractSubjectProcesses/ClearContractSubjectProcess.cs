@@ -3,6 +3,7 @@ using VCLib.Common;
 
 namespace ContractSubjectProcesses
 {
+    using InsuranceProgram = Contracts.Subjects.ContractSubject;
 
     /// <summary>
     /// Clears the data tied to the contract subject of an insurance program, through a stored

@@ -2,11 +2,7 @@ namespace Core
 {
     public static partial class InsuranceProgramMembers
     {
-        /// <summary>The key of the contract subject that the program's contract subject unit belongs to, or null.</summary>
-        public static object GetContractSubjectId(Insurance.ContractPrograms.ContractProgram program)
-        {
-            App.ContractSubjects.ContractSubjectUnit unit = program.ContractSubjectUnit;
-            return unit == null ? null : ((VCLib.Entities.ReferenceValue)unit.Record.GetValue("ContractSubject")).Entity?.Key;
-        }
+        /// <summary>The key of the contract subject (the DMS program that the administration module clears), or null.</summary>
+        public static object GetContractSubjectId(Contracts.Subjects.ContractSubject program) => program?.Key;
     }
 }
