@@ -2,6 +2,7 @@
 // filled by the DBF converter) into the program's entities: each staged row gives the entities of the
 // procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
 // SUMV, DATE_2 ...), the schet being loaded; and the procedure that adds a medical service to the dictionary.
+// The contract procedure (ContractProcedures.cs) is registered here as well.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,6 +46,7 @@ namespace VCLib.Server
                     service.Record.Set("MedicalServiceGroup", KeyOf(values["@Group"]));
                 DataStore.Current.Write(service.Record);
             });
+            Register("sp_ClearContractSubject", ClearContractSubject);
         }
 
         /// <summary>The key of the entity that a Guid names (IdValue.ToGuid the other way).</summary>
