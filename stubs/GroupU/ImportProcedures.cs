@@ -19,14 +19,16 @@ namespace VCLib.Server
             // The converter drops and fills the staging table itself: nothing is left to prepare.
             Register("sp_PrepareLoadDBFSchet", values => { });
             // The records of a schet: a staged row of idb.DMS_SCHET is an insured's record of the schet @Schet and its case;
-            // the schet is loaded (status 4), from the LPU of the user who loads it, to the insurer @InsuranceCompany.
+            // the schet is loaded (status 4), from the LPU of the user who loads it, to the insurer @InsuranceCompany (where the
+            // server names none, the user's insurer).
             Register("sp_LoadDBFSchet", values =>
             {
                 object schet = KeyOf(values["@Schet"]);
                 EntityData loaded = DataStore.Current.Find(EntityDefinition.Get("IDES.SCHET"), schet);
                 loaded.Record.Set("Status", 4);
                 loaded.Record.Set("Lpu", VCLib.Client.ClientContext.GetLpu(VCLib.Client.ClientContext.GetCurrentUser())?.Key);
-                loaded.Record.Set("InsuranceCompany", values["@InsuranceCompany"] == null || values["@InsuranceCompany"] == DBNull.Value ? null : KeyOf(values["@InsuranceCompany"]));
+                loaded.Record.Set("InsuranceCompany", values["@InsuranceCompany"] == null || values["@InsuranceCompany"] == DBNull.Value
+                    ? VCLib.Client.ClientContext.GetCurrentInsuranceCompany()?.Key : KeyOf(values["@InsuranceCompany"]));
                 DataStore.Current.Write(loaded.Record);
                 foreach (Record row in Staged("DMS_SCHET"))
                 {
