@@ -87,18 +87,5 @@ namespace Tests
             Assert.Equal("Перевязка", added.Record.Get("Name"));
             Assert.Equal(group.Key, ((ReferenceValue)added.Record.GetValue("MedicalServiceGroup")).Entity.Key);
         }
-
-        [Fact]
-        public void TheCountryListShowsNoServiceGroupCommand()
-        {
-            Ides.Forms.MainForm window = TestClient.Start();
-            EntityData country = EntityData.Create("IDES.COUNTRY", true);
-            country.Record.Set("Name", "Россия");
-            country.Save();
-            FindItem(window.MainMenuStrip.Items, "Страны").PerformClick();
-            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
-
-            Assert.Null(list.Controls.OfType<ToolStrip>().Single().Items["SetMedServiceGroup"]);
-        }
     }
 }

@@ -321,12 +321,9 @@ namespace Ides.Dictionaries
                 case "IDES.MEDICAL_SERVICE":
                 case "IDES.LPU":
                 
-                    // The service group is set on the marked medical services (SetMedServiceGroup takes no other rows).
+                    DataLayer.Singleton350.igt(commands, DataLayer.anw.itm("Установить группу услуг", "SetMedServiceGroup", default(__na37ec500340a82078b6c7825.__n60605d6aeabce34fc1588e11)), "VCLib.Client", "VCLib.Client.Resources.green_list.ico");
                     if (DataLayer.Corner.hag(context) == "IDES.MEDICAL_SERVICE")
-                    {
-                        DataLayer.Singleton350.igt(commands, DataLayer.anw.itm("Установить группу услуг", "SetMedServiceGroup", default(__na37ec500340a82078b6c7825.__n60605d6aeabce34fc1588e11)), "VCLib.Client", "VCLib.Client.Resources.green_list.ico");
                         DataLayer.Singleton350.igt(commands, DataLayer.anw.itm("Создать услугу МЭСЭК", "CreateMedService", default(__na37ec500340a82078b6c7825.__n60605d6aeabce34fc1588e11)), "VCLib.Client", "VCLib.Client.Resources.green_list.ico");
-                    }
                     isNeedMemnu = true;
                     break;
 
