@@ -32,7 +32,7 @@ namespace Acts
                 // So is a row added to the collection and not yet saved.
                 lock (Added)
                     if (Added.TryGetValue(Record, out List<EntityData> added))
-                        items.AddRange(added.Where(e => e.IsNew() && !items.Contains(e)));
+                        items.AddRange(added.Where(e => e.IsNew() && e.DataName == ItemDefinition.Name && !items.Contains(e)));
                 return items;
             }
         }
