@@ -1,5 +1,5 @@
 // Stand-in for the vendor's link box and list (GEst.UI) as the direction form (y1) uses them: the user chose a
-// row, which goes into the bound attribute of the form's entity at once, and the form hears of it; the condition
+// row, which goes into the bound attribute of the form's entity at once (every box bound to it shows it), and the form hears of it; the condition
 // that a list's rows meet.
 using System;
 using VCLib.Entities;
@@ -13,9 +13,15 @@ namespace GEst.UI
 
         private void OnValueChosen()
         {
-            EntityData entity = (FindForm() as VCLib.Client.VCLibDataForm)?.Entity;
+            VCLib.Client.VCLibDataForm form = FindForm() as VCLib.Client.VCLibDataForm;
+            EntityData entity = form?.Entity;
             if (entity != null && !string.IsNullOrEmpty(BindableField) && entity.Definition.GetAttribute(BindableField) != null)
+            {
+                // The values typed so far go in first; then every box bound to the attribute shows the row chosen.
+                form.WriteValues();
                 entity.Record.GetValue(BindableField).Value = BoundValue;
+                form.LoadValues();
+            }
             ValueChosen?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -604,7 +604,14 @@ namespace Tests
             var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
             var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
             form.Show();
-            ((GEst.UI.DbcLinkBox2)form.Controls.Find("lbCustomer", true).Single()).BoundValue = customer;
+            System.Action<ListForm> choose = list =>
+            {
+                list.Grid.BindingContext = new BindingContext();
+                list.Grid.CurrentCell = list.Grid.Rows.Cast<DataGridViewRow>().Single(r => "ООО Ромашка".Equals(r.Cells["Name"].Value)).Cells[0];
+            };
+            ClientApplication.Choosing += choose;
+            try { typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form.Controls.Find("lbCustomer", true).Single(), new object[] { System.EventArgs.Empty }); }
+            finally { ClientApplication.Choosing -= choose; }
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
