@@ -72,6 +72,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewContractorAddedInTheContractsCustomerChooserIsStored()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"]).DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ДМС").PerformClick();
+            var card = Assert.IsType<Ides.Contracts.ContractSubjectForm>(((ListForm)ClientApplication.OpenedForms.Last()).AddRow());
+            card.Show();
+            VCLibDataForm added = null;
+            System.Action<ListForm> add = list =>
+            {
+                added = Assert.IsType<ContractForms.ContractorForm>(list.AddRow());
+                added.InitializeBinding();
+                added.Controls.Find("SHORT_NAME", true).Single().Text = "ООО Лютик";
+                added.Controls.Find("UGRP_ID_2", true).Single().Text = "L-1";
+                Assert.True(added.SaveEntity(true), added.LastError);
+            };
+            ClientApplication.Choosing += add;
+            try { typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(card.Controls.Find("contractorLinkBox", true).Single(), new object[] { System.EventArgs.Empty }); }
+            finally { ClientApplication.Choosing -= add; }
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACTOR"), r => "ООО Лютик".Equals(r.Get("Name"))).Single();
+            Assert.Null(kept.Record.Get("ParentID"));
+        }
+
+        [Fact]
         public void ASubContractAddedOnTheContractCardIsSavedWithItsNumber()
         {
             Ides.Forms.MainForm window = TestClient.Start();

@@ -146,10 +146,10 @@ namespace ContractForms
             this.UGRP_ID_DESC.SetSearchFields(searchFields);
             DataSession ugrp_id_desc_winBuilder = new DataSession();
             ugrp_id_desc_winBuilder.Add(Condition.Equal(AddressRecord.UGRP_ID_DESC, Constant.Create(null)));
-            // The parent key is read once, when the controls are set up, and stored as a constant.
-            // The entity set must already have a Parent at this point, and a later change of
-            // parent does not reach this lookup filter.
-            ugrp_id_desc_winBuilder.Add(Condition.Like(AddressRecord.PARENT_KEY, Constant.Create(this.frmEntitySet().Parent.Key), true));
+            // The parent key is read once, when the controls are set up, and stored as a constant;
+            // a top-level contractor stands under the hierarchy's root, which has no key. A later
+            // change of parent does not reach this lookup filter.
+            ugrp_id_desc_winBuilder.Add(Condition.Like(AddressRecord.PARENT_KEY, Constant.Create(this.frmEntitySet().Parent?.Key), true));
             this.UGRP_ID_DESC.SalWindow = ugrp_id_desc_winBuilder;
             this.BindControl(this.UGRP_ID_DESC);
             this.SHORT_NAME.SetQueryGenerator(AddressRecord.SHORT_NAME);
