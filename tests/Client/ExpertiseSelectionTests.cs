@@ -25,7 +25,7 @@ namespace Tests
         [Fact]
         public void ExpertiseInvoiceFormListsTheItemsOfTheExpertiseSchet()
         {
-            TestStore.Reset();
+            TestClient.Start();
             EntityData invoice = EntityData.Create("IDES.MEDICAL_EXPERTISE_SCHET", true);
             invoice.Save();
             EntityData other = EntityData.Create("IDES.MEDICAL_EXPERTISE_SCHET", true);
@@ -36,7 +36,8 @@ namespace Tests
                 item.Record.GetValue("MedicalExpertiseSchet").Value = owner;
                 item.Save();
             }
-            using (var form = new MedicalExpertise.Invoices.ExpertiseInvoiceForm { Entity = invoice })
+            // The medical expertise module opens a register of an expertise in this form.
+            using (var form = Assert.IsType<MedicalExpertise.Invoices.ExpertiseInvoiceForm>(VCLib.Client.ClientApplication.OpenForm(invoice)))
             {
                 form.InitializeBinding();
                 var list = (System.Windows.Forms.ListView)form.Controls.Find("invoiceListView", true)[0];

@@ -9,12 +9,4 @@ namespace Ides.Directions
         {
         }
     }
-
-    /// <summary>A mass direction (IDES.MASS_DIRECTION).</summary>
-    public class MassDirectionForm : DictionaryForm
-    {
-        public MassDirectionForm() : base("Specification", "MakeDate", "IsClosed", "Comment")
-        {
-        }
-    }
 }
