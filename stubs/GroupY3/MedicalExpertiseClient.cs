@@ -30,11 +30,11 @@ namespace Domain
         }
     }
 
-    /// <summary>A record (entity) as the constant of a condition.</summary>
+    /// <summary>A record (an entity, or the row of a folder) as the constant of a condition.</summary>
     [Serializable]
     public partial class RecordValue : VCLib.Expressions.ConstantExpression
     {
-        public RecordValue(object record, object type) : base(record)
+        public RecordValue(object record, object type) : base(record is ExpertiseFolder folder ? folder.Entity : record)
         {
         }
     }

@@ -116,11 +116,15 @@ namespace Tests
 
             // The folder's menu entry: Добавить opens the expertise card in the folder.
             ((ToolStripMenuItem)window.MainMenuStrip.Items["MedicalExpertiseClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Плановая МЭЭ").PerformClick();
-            var card = Assert.IsType<MedicalExpertise.ExpertiseForm>(((VCLib.Client.ListForm)VCLib.Client.ClientApplication.OpenedForms.Last()).AddRow());
+            var folderList = (VCLib.Client.ListForm)VCLib.Client.ClientApplication.OpenedForms.Last();
+            var card = Assert.IsType<MedicalExpertise.ExpertiseForm>(folderList.AddRow());
             card.InitializeBinding();
             ((VCLibLinkBox)card.Controls.Find("vcLibLinkBox1", true).Single()).BoundValue = parent;
             Assert.True(card.SaveEntity(true), card.LastError);
             Assert.Equal(folder.Key, EntityGraph.Reference(card.Entity, "MedicalExpertiseFolder").Key);
+            // The folder's list shows it.
+            folderList.RefreshRows();
+            Assert.Equal(1, folderList.Grid.Rows.Count);
 
             // Добавить реестры: the chooser's Добавить picks the register into a new expertise (the module's form of the context), which is chosen.
             int chosen = 0;
