@@ -41,7 +41,7 @@ namespace Tests
             list.OpenRow(); // in the list's context, the module's LpuSchetCreationCtx
             LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
             card.InitializeBinding();
-            Assert.Equal("0101", Find<Control>(card, "CODLPU").Text);
+            Assert.Equal("0101", Find<Control>(card, "field2TextBox").Text); // the LPU's code
             Assert.False(card.SaveEntity(true));
             Assert.Contains("CODE: Обязательное поле", card.LastError);
             Find<Control>(card, "CODE").Text = "5";
@@ -120,7 +120,7 @@ namespace Tests
             card.InitializeBinding();
             card.Show();
             GEst.UI.DbcListView2 records = Find<GEst.UI.DbcListView2>(card, "SchetZaps");
-            Assert.Equal("Иванов", Assert.Single(records.Items.Cast<ListViewItem>()).Text);
+            Assert.Contains("Иванов", Assert.Single(records.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
 
             records.Items[0].Selected = true;
             typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(records, new object[] { System.EventArgs.Empty });

@@ -1,37 +1,31 @@
+using System.Linq;
 using System.Windows.Forms;
-using App.Base;
 using GEst.UI;
-using VCLib.Entities;
+using VCLib.Client;
 using VCLib.SDProcessing;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of a schet (IDES.SCHET): its record code, number, dates, LPU (and its code), insurer, sum, comment and its records (a double click opens a record's card).</summary>
-    public class LpuSchetCreationForm : DataFormBase
+    /// <summary>The LPU's card of a schet (IDES.SCHET): the project's schet summary (AccountRegistryForm: number, LPU and its code, date, insurer, comment, period, sums, records, send and act), with the record code (CODE) that the schet's rule requires and the summary has no box for; a double click opens a record's card.</summary>
+    public class LpuSchetCreationForm : AccountRegistry.AccountRegistryForm
     {
-        private readonly TableLayoutPanel fields;
-
-        public LpuSchetCreationForm()
-        {
-            fields = CardLayout.Create(this, "Счет");
-        }
-
         protected override void CustomInitControls()
         {
-            CardLayout.Add(this, fields, "Код записи", new DbcNumBox(), "CODE");
-            CardLayout.Add(this, fields, "Номер счета", new DbcTextBox(), "NSCHET");
-            CardLayout.Add(this, fields, "Дата счета", new VCLibDateBox(), "DSCHET");
-            CardLayout.Add(this, fields, "Начало периода", new VCLibDateBox(), "DATBEG");
-            CardLayout.Add(this, fields, "Окончание периода", new VCLibDateBox(), "DATEND");
-            CardLayout.Add(this, fields, "ЛПУ", new VCLibLinkBox(), "Lpu");
-            CardLayout.Add(this, fields, "Код ЛПУ", new DbcTextBox(), "CODLPU");
-            CardLayout.Add(this, fields, "Страховая компания", new VCLibLinkBox(), "InsuranceCompany");
-            CardLayout.Add(this, fields, "Сумма", new DbcNumBox(), "SUMMAV");
-            CardLayout.Add(this, fields, "Комментарий", new DbcTextBox(), "COMENTS");
-            DbcListView2 records = new DbcListView2 { Name = "SchetZaps", View = View.List, Dock = DockStyle.Fill, Height = 80, DataAttribute = new Columns.ColumnKey("SchetZaps"), DisplayAttributes = AttributePath.Create(new Columns.ColumnKey("FAM")) };
+            base.CustomInitControls();
+            DbcNumBox code = new DbcNumBox { Name = "CODE", Dock = DockStyle.Fill };
+            ControlUtils.SetBindableField(code, "CODE");
+            TableLayoutPanel row = new TableLayoutPanel { Dock = DockStyle.Top, Height = 28, ColumnCount = 2 };
+            row.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 170));
+            row.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            row.Controls.Add(new Label { Text = "Код записи", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
+            row.Controls.Add(code, 1, 0);
+            Controls.Add(row);
+            RegisterControl(code);
+            DbcListView2 records = Descendants(this).OfType<ListViewSettings>().First();
+            records.Name = "SchetZaps";
             records.DoubleClick += (s, e) => { if (records.SelectedEntity != null) CustomFormAdministrator.ShowForm(records.SelectedEntity, true, "LpuSchetCreationCtx", this); };
-            fields.Controls.Add(new Label { Text = "Записи", AutoSize = true });
-            fields.Controls.Add(records);
         }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 }
