@@ -209,8 +209,7 @@ namespace VCLib.Client
                 foreach (var pair in anchors)
                     pair.Key.Anchor = pair.Value;
                 Controls.Add(buttons);
-                AcceptButton = ok;
-                CancelButton = cancel;
+                CancelButton = cancel; // no accept button: Return stays with the form's controls (a search box's Return searches)
             }
             base.OnLoad(e);
         }

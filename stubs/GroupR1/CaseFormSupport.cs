@@ -124,10 +124,13 @@ namespace GEst.UI.Lookup
 {
     public static partial class LookupRunner
     {
-        /// <summary>Opens the item's form; the item once saved (OK), null when cancelled.</summary>
+        /// <summary>Opens the item's form (in the context of the form that edits the data context, where it has one); the item once saved (OK), null when cancelled.</summary>
         public static object Edit(object item, bool modal, EntityData context, Form owner, string caption)
         {
             EntityData entity = GEst.Entity.EntityHelper.Unwrap(item);
+            string contextName = context == null ? null : VCLib.Client.ClientApplication.OpenedForms.OfType<VCLib.Client.VCLibDataForm>().LastOrDefault(f => ReferenceEquals(f.Entity, context))?.ContextName;
+            if (contextName != null)
+                return VCLib.SDProcessing.CustomFormAdministrator.ShowForm(entity, modal, contextName, owner) == null ? null : item;
             return GEst.UI.EntityEditor.Edit(entity, modal, owner, owner as VCLib.Client.VCLibDataForm, null) == null ? null : item;
         }
 

@@ -27,6 +27,18 @@ namespace Tests
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        /// <summary>«Добавить случай» on the record card: the case card that the module opens for the record's new case.</summary>
+        private static SchetSluchCreationForm AddCase(LpuSchetZapCreationForm card)
+        {
+            card.Show();
+            LinkLabel add = card.Controls.OfType<LinkLabel>().Single(l => l.Text == "Добавить случай");
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+            return Assert.IsAssignableFrom<SchetSluchCreationForm>(ClientApplication.OpenedForms.Last());
+        }
+
         [Fact]
         public void AnLpuOpensAnInsurerOfItsInsurersListAndSavesTheNewOpenSchetWithTheRecordCodeItTypes()
         {
@@ -68,11 +80,10 @@ namespace Tests
             LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
             card.InitializeBinding();
             ((bg.BillingRecord)card.Entity).Schet.Code.Value = 1; // the schet's record code, which the LPU types on the schet card
-            Find<Control>(card, "FAM").Text = "Иванов";
-            Find<GEst.UI.VCLibLinkBox>(card, "Policy").BoundValue = Stored("IDES.POLICY", ("Number", "7700"));
+            Find<Control>(card, "textBoxSurname").Text = "Иванов";
+            card.Entity.Record.GetValue("Policy").Value = Stored("IDES.POLICY", ("Number", "7700")); // the policy its search finds
 
-            card.AddCase();
-            SchetSluchCreationForm caseCard = Assert.IsType<SchetSluchCreationForm>(ClientApplication.OpenedForms.Last());
+            SchetSluchCreationForm caseCard = AddCase(card);
             caseCard.InitializeBinding();
             Find<Control>(caseCard, "NHISTORY").Text = "H-21";
             Find<Control>(caseCard, "DIAGN").Text = "J06.9";
@@ -109,7 +120,7 @@ namespace Tests
             ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
             EntityData schet = Stored("IDES.SCHET", ("CODE", 501), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 1));
             EntityData record = Stored("IDES.SCHET_ZAP", ("Schet", schet), ("FAM", "Иванов"));
-            Stored("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", record), ("NHISTORY", "H-21"));
+            Stored("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", record), ("NHISTORY", "H-21"), ("LpuDogNum", "D-21"));
             Ides.Forms.MainForm main = new Ides.Forms.MainForm();
             main.BuildModuleMenus();
             MenuItem(main.MainMenuStrip.Items, "MoshSeason").PerformClick();
@@ -126,9 +137,9 @@ namespace Tests
             typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(records, new object[] { System.EventArgs.Empty });
             LpuSchetZapCreationForm recordCard = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
             recordCard.InitializeBinding();
-            GEst.UI.DbcListView2 cases = Find<GEst.UI.DbcListView2>(recordCard, "SchetSluchs");
+            GEst.UI.DbcListView2 cases = Descendants(recordCard).OfType<GEst.UI.DbcGroupListView>().First(); // its cases (the details table follows)
             cases.RefreshItems();
-            Assert.Equal("H-21", Assert.Single(cases.Items.Cast<ListViewItem>()).Text);
+            Assert.Contains("D-21", Assert.Single(cases.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
             card.Close();
         }
 
@@ -161,8 +172,8 @@ namespace Tests
             MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
             LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
             card.InitializeBinding();
-            card.AddCase();
-            SchetSluchCreationForm caseCard = Assert.IsType<SchetSluchCreationForm>(ClientApplication.OpenedForms.Last());
+            card.Entity.Record.GetValue("Policy").Value = Stored("IDES.POLICY", ("Number", "7700")); // the policy its search finds
+            SchetSluchCreationForm caseCard = AddCase(card);
             caseCard.InitializeBinding();
 
             // The doctor link's list: Добавить opens the LPU's doctor card (no other card), which the user fills and confirms.

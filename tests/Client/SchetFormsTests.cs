@@ -57,7 +57,7 @@ namespace Tests
             Assert.Equal(ProcessFactory.Context.LPU.Key, zap.Schet.Lpu.Key);
             Assert.Equal(ProcessFactory.CurrentInsurance.Key, zap.Schet.InsuranceCompany.Key);
             form.InitializeBinding();
-            form.Controls.Find("FAM", true).Single().Text = "Иванов";
+            form.Controls.Find("textBoxSurname", true).Single().Text = "Иванов";
             Assert.False(form.SaveEntity(true));
             Assert.Contains("Необходимо ввести хотя бы 1 случай", form.LastError);
             Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_ZAP"), r => true));
