@@ -168,8 +168,7 @@ namespace VCLib.Client
                     return false;
                 Save();
                 Entity?.Save();
-                if (Entity != null)
-                    EntityGraph.SaveChanges(Entity);
+                Entity?.ApplyChanges(Entity, null); // with what it reaches and the rows added to its collections
             }
             catch (Exception error) when (error is ValidationResults.ValidationException || error is VCLib.Common.ValidationException || error is ArgumentException || error is InvalidOperationException)
             {

@@ -67,15 +67,11 @@ namespace Domain
     {
         private readonly Acts.EntityCollection collection;
         private readonly Func<EntityData, T> view;
-        private readonly EntityData owner;
-        private readonly string name;
 
         public DomainList(EntityData owner, string name, Func<EntityData, T> view)
         {
             collection = (Acts.EntityCollection)owner.Record.GetValue(name);
             this.view = view;
-            this.owner = owner;
-            this.name = name;
         }
 
         private IEnumerable<EntityData> Rows
@@ -84,7 +80,7 @@ namespace Domain
             {
                 List<EntityData> added;
                 Acts.EntityCollection.Added.TryGetValue(collection.Record, out added);
-                return added == null ? collection : collection.Concat(added.Where(a => a.IsNew() && a.Record.Definition == Target && Equals(a.Record.Get(BackName), collection.Record.Key)));
+                return added == null ? collection : collection.Concat(added.Where(a => a.Record.Definition == Target && Equals(a.Record.Get(BackName), collection.Record.Key)));
             }
         }
 
@@ -92,13 +88,7 @@ namespace Domain
 
         private string BackName => ((InverseReferences.InverseReferenceAttribute)collection.Record.Definition.GetAttribute(collection.Column)).BackReference.Name;
 
-        /// <summary>A new row of the collection, saved with the owner (the owner's links hold it).</summary>
-        public T AddNew()
-        {
-            EntityData item = collection.AddNew();
-            EntityGraph.Items(owner, name).Add(item);
-            return view(item);
-        }
+        public T AddNew() => view(collection.AddNew());
 
         public int Count => Rows.Count();
 

@@ -26,14 +26,49 @@ namespace Tests
             Ides.Forms.MainForm window = TestClient.Start();
             VCLibDataForm form = AddThroughMenu(window, "Программы страхования");
             Assert.IsType<Warranty.Programs.WarrantyProgramForm>(form);
-            form.Controls["NameBox"].Text = "Стоматология";
-            form.Controls["CodeBox"].Text = "СТ";
+            form.Controls.Find("tbxName", true).Single().Text = "Стоматология";
+            form.Controls.Find("tbxCode", true).Single().Text = "СТ";
+            form.Controls.Find("TariffPercentBox", true).Single().Text = "12";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.WARRANTY_PROGRAM"), r => true).Single();
             Assert.Equal("Стоматология", kept.Record.Get("Name"));
             Assert.Equal("СТ", kept.Record.Get("Code"));
+            Assert.Equal(12m, System.Convert.ToDecimal(kept.Record.Get("TariffPercent")));
+        }
+
+        [Fact]
+        public void AMedicalServiceChosenUnderTheProgramCardsServicesIsKeptWithTheProgram()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData service = EntityData.Create("IDES.MEDICAL_SERVICE", true);
+            service.Record.Set("Code", "A01");
+            service.Save();
+            VCLibDataForm form = AddThroughMenu(window, "Программы страхования");
+            form.Controls.Find("tbxName", true).Single().Text = "Стоматология";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            // The services table's Добавить offers the medical services; the chosen one joins the program, kept on OK.
+            System.Action<ListForm> choose = list =>
+            {
+                list.Grid.BindingContext = new BindingContext();
+                list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+                list.Grid.Rows[0].Selected = true;
+            };
+            ClientApplication.Choosing += choose;
+            try
+            {
+                var services = (GEst.UI.DictionaryTable)form.Controls.Find("tblTable", true).Single();
+                services.Controls.OfType<ToolStrip>().Single().Items["AddButton"].PerformClick();
+            }
+            finally { ClientApplication.Choosing -= choose; }
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.WARRANTY_PROGRAM_SERVICE"), r => true).Single();
+            Assert.Equal(service.Key, ((ReferenceValue)kept.Record.GetValue("MedicalService")).Entity.Key);
+            Assert.Equal(form.Entity.Key, ((ReferenceValue)kept.Record.GetValue("WarrantyProgram")).Entity.Key);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using __n311cf7ddb24ca552cab15fc6;
 
 namespace Warranty.Programs
@@ -37,13 +38,27 @@ namespace Warranty.Programs
         public static readonly AttributeKey ID = new AttributeKey("InsuranceCompanyID");
     }
 
-    /// <summary>The forms the warranty module opens: a DictionaryForm of the entity's attributes each.</summary>
-    public class WarrantyProgramForm : Ides.Dictionaries.DictionaryForm
+    /// <summary>A warranty program (IDES.WARRANTY_PROGRAM): the project's page of the program (ServiceListControl: its name, code, comment, status, type and services), with the program's percents below it, which the page has no boxes for.</summary>
+    public class WarrantyProgramForm : ServiceControls.ServiceListControl
     {
-        public WarrantyProgramForm() : base("Name", "Code", "TariffPercent", "WorkingPercent", "HiddenPercent")
+        protected override void CustomInitControls()
         {
+            base.CustomInitControls();
+            int top = Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Bottom).DefaultIfEmpty(0).Max() + 8;
+            foreach (string name in new[] { "TariffPercent", "WorkingPercent", "HiddenPercent" })
+            {
+                GEst.UI.DbcNumBox box = new GEst.UI.DbcNumBox { Name = name + "Box", Location = new System.Drawing.Point(110, top), Size = new System.Drawing.Size(120, 20) };
+                Controls.Add(new System.Windows.Forms.Label { Text = name, Location = new System.Drawing.Point(8, top + 3), AutoSize = true });
+                Controls.Add(box);
+                GEst.UI.ControlUtils.SetBindableField(box, name);
+                RegisterControl(box);
+                top += 26;
+            }
+            ClientSize = new System.Drawing.Size(ClientSize.Width, top + 8);
         }
     }
+
+    // The other forms the warranty module opens: a DictionaryForm of the entity's attributes each.
 
     /// <summary>A service of a warranty program (IDES.WARRANTY_PROGRAM_SERVICE).</summary>
     public class WarrantyProgramServiceForm : Ides.Dictionaries.DictionaryForm
