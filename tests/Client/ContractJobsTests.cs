@@ -121,7 +121,7 @@ namespace Tests
             form.InitializeBinding();
             var services = (GEst.UI.DictionaryTable)form.Controls.Find("tblServices", true).Single();
             Assert.Equal(new[] { service.Key }, services.Rows.Select(r => r.Key));
-            form.Controls["NumberBox"].Text = "Л-7";
+            form.Controls.Find("numberTextBox", true).Single().Text = "Л-7";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;

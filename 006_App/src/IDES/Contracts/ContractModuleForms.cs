@@ -119,20 +119,16 @@ namespace Ides.Contracts
     {
     }
 
-    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT): its attributes and, for a contract with an LPU, the page of that LPU (PriceImport.LpuContractControl: its contracts, price and services).</summary>
-    public class LpuContractForm : DictionaryForm
+    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT): the project's LPU contract editor (ContractEditorForm) and, for a contract with an LPU, the page of that LPU (PriceImport.LpuContractControl: its contracts, price and services).</summary>
+    public class LpuContractForm : App.Contracts.ContractEditor.ContractEditorForm
     {
-        public LpuContractForm() : base("Lpu", "Number", "DateBegin", "DateEnd", "IsActive", "MoneyLimit", "InsuranceCompany")
-        {
-        }
-
         protected override void CustomInitControls()
         {
             base.CustomInitControls();
             VCLib.Entities.EntityData lpu = VCLib.Entities.EntityGraph.Reference(Context, "Lpu");
             if (lpu == null)
                 return;
-            PriceImport.LpuContractControl page = new PriceImport.LpuContractControl { IsDataForm = true, Name = "LpuPage", Entity = lpu, Location = new System.Drawing.Point(0, ClientSize.Height) };
+            PriceImport.LpuContractControl page = new PriceImport.LpuContractControl { IsDataForm = true, Name = "LpuPage", Entity = lpu, Dock = System.Windows.Forms.DockStyle.Bottom }; // below the editor's docked parts
             Controls.Add(page);
             page.InitializeBinding();
             ClientSize = new System.Drawing.Size(System.Math.Max(ClientSize.Width, page.Width), ClientSize.Height + page.Height);
