@@ -173,8 +173,7 @@ namespace VCLib.Client
                     return false;
                 Save();
                 Entity?.Save();
-                if (Entity != null)
-                    EntityGraph.SaveChanges(Entity);
+                Entity?.ApplyChanges(Entity, null); // with what it reaches and the rows added to its collections
             }
             catch (Exception error) when (error is ValidationResults.ValidationException || error is VCLib.Common.ValidationException || error is ArgumentException || error is InvalidOperationException)
             {
@@ -214,8 +213,7 @@ namespace VCLib.Client
                 foreach (var pair in anchors)
                     pair.Key.Anchor = pair.Value;
                 Controls.Add(buttons);
-                AcceptButton = ok;
-                CancelButton = cancel;
+                CancelButton = cancel; // no accept button: Return stays with the form's controls (a search box's Return searches)
             }
             base.OnLoad(e);
         }

@@ -67,26 +67,16 @@ namespace Domain
     {
         private readonly Acts.EntityCollection collection;
         private readonly Func<EntityData, T> view;
-        private readonly EntityData owner;
-        private readonly string name;
 
         public DomainList(EntityData owner, string name, Func<EntityData, T> view)
         {
             collection = (Acts.EntityCollection)owner.Record.GetValue(name);
             this.view = view;
-            this.owner = owner;
-            this.name = name;
         }
 
         private IEnumerable<EntityData> Rows => collection;
 
-        /// <summary>A new row of the collection, saved with the owner (the owner's links hold it).</summary>
-        public T AddNew()
-        {
-            EntityData item = collection.AddNew();
-            EntityGraph.Items(owner, name).Add(item);
-            return view(item);
-        }
+        public T AddNew() => view(collection.AddNew());
 
         public int Count => Rows.Count();
 
