@@ -173,7 +173,8 @@ namespace VCLib.Client
                     return false;
                 Save();
                 Entity?.Save();
-                Entity?.ApplyChanges(Entity, null); // with what it reaches and the rows added to its collections
+                if (Entity != null)
+                    EntityGraph.SaveChanges(Entity);
             }
             catch (Exception error) when (error is ValidationResults.ValidationException || error is VCLib.Common.ValidationException || error is ArgumentException || error is InvalidOperationException)
             {
