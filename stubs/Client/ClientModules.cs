@@ -244,7 +244,7 @@ namespace VCLib.Client
 
     /// <summary>
     /// Module permissions. The sign-in service grants the user who started the program every module
-    /// (PLAN.md); licence checks answer "not licensed".
+    /// (stubs/README.md); licence checks answer "not licensed".
     /// </summary>
     public static partial class ModuleManager
     {

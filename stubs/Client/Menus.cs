@@ -113,7 +113,7 @@ namespace VCLib.Client
 
     /// <summary>
     /// The context of a form (the files reach the entity itself under the name FormContext,
-    /// Enterprise/GlobalUsings.c7.cs): the entity the form shows.
+    /// Enterprise/GlobalUsings.Client.cs): the entity the form shows.
     /// </summary>
     public partial class FormContext
     {

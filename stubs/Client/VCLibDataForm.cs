@@ -1,8 +1,3 @@
-// Stand-in for the vendor's data form (VCLib.Client.VCLibDataForm): a WinForms form that holds one
-// entity and binds each registered data control to an attribute of it (the control's BindableField):
-// on load it puts the attribute values into the controls, on OK it writes them back and saves the
-// entity (EntityData.Save); a validation failure shows the entity's own message beside the control
-// of the attribute and in a message box, and the form stays open.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,6 +6,11 @@ using System.Windows.Forms;
 using GEst.UI;
 using VCLib.Entities;
 
+// Stand-in for the vendor's data form (VCLib.Client.VCLibDataForm): a WinForms form that holds one
+// entity and binds each registered data control to an attribute of it (the control's BindableField):
+// on load it puts the attribute values into the controls, on OK it writes them back and saves the
+// entity (EntityData.Save); a validation failure shows the entity's own message beside the control
+// of the attribute and in a message box, and the form stays open.
 namespace VCLib.Client
 {
     public partial class VCLibDataForm : GEst.UI.BaseForm
@@ -232,6 +232,184 @@ namespace VCLib.Client
         public AttributeContext(EntityData entity)
         {
             Entity = entity;
+        }
+    }
+}
+
+// Stand-in for the vendor's data form (VCLib.Client.VCLibDataForm), the members that the App forms of
+// 006_App call under their own names: the entity the form edits (Record), the binding of a
+// control to an attribute and its registration with the form, the loading of the values into
+// the bound controls (BindControls), the saving of the entity (SaveRecord), the entity of the form
+// that opened it (OwnerRecord) and the reading again of entities after a save.
+namespace VCLib.Client
+{
+    public partial class VCLibDataForm
+    {
+        /// <summary>The entity the form edits (Entity).</summary>
+        public EntityData Record => Entity;
+
+        /// <summary>Binds the control to the attribute (its BindableField).</summary>
+        public void SetPropertyBinding(Control control, string field)
+        {
+            ControlUtils.SetBindableField(control, field);
+        }
+
+        /// <summary>Registers the bound control with the form, which loads and saves its value.</summary>
+        public void ApplyFieldOptions(Control control)
+        {
+            RegisterControl(control);
+        }
+
+        /// <summary>Puts the entity's values into the bound controls.</summary>
+        public virtual void BindControls()
+        {
+            LoadValues();
+        }
+
+        /// <summary>The entity of the form that opened this one (null: none).</summary>
+        public EntityData OwnerRecord { get; set; }
+
+        /// <summary>Whether the form's entity is new (not saved yet); true without an entity.</summary>
+        public bool IsNew() => Entity == null || Entity.IsNew();
+
+        /// <summary>Writes the values back and saves the entity; false (with the message shown) when it isn't valid.</summary>
+        public bool SaveRecord() => SaveEntity(false);
+
+        /// <summary>Reads the given entities again from the store (the others' changes after a save).</summary>
+        public void RefreshRecords(List<EntityData> records)
+        {
+            foreach (EntityData record in records)
+                if (record != null && !record.IsNew())
+                    record.Reload();
+        }
+
+        /// <summary>Enables the bound controls, unless the form only shows its entity (IsReadOnly).</summary>
+        public void SetControlBindingEnabledState()
+        {
+            foreach (Control control in BoundControls)
+                control.Enabled = !IsReadOnly;
+        }
+    }
+}
+
+// Stand-in for the vendor's data form (VCLib.Client.VCLibDataForm), the members that the forms
+// call under their own names: the entity the form edits and the registration of a bound control.
+namespace VCLib.Client
+{
+    public partial class VCLibDataForm
+    {
+        /// <summary>The entity the form edits (Entity), under the names the forms give it.</summary>
+        public EntityData WorkingEntity => Entity;
+
+        public EntityData Table => Entity;
+
+        /// <summary>The data name of the form's entity.</summary>
+        public string EntityName => Entity != null ? Entity.DataName : Context?.DataName;
+
+        /// <summary>The form's caption as the form gives it (its text by default).</summary>
+        public virtual string Title => Text;
+
+        /// <summary>Raised when the form was given another entity.</summary>
+        public event System.EventHandler EntityChanged;
+
+        public void RaiseEntityChanged() => EntityChanged?.Invoke(this, System.EventArgs.Empty);
+
+        private bool pathsHooked;
+
+        /// <summary>
+        /// Registers a bound control; a control bound to a path of attributes (names joined by dots)
+        /// shows the value at the end of the path when the form comes up and when its values are shown.
+        /// </summary>
+        public void RegisterPathControl(Control control)
+        {
+            RegisterControl(control);
+            if (!pathsHooked && (GEst.UI.ControlUtils.GetBindableField(control) ?? "").Contains("."))
+            {
+                pathsHooked = true;
+                Load += (s, e) => ShowPathValues();
+            }
+        }
+
+        /// <summary>Shows in each control bound to a path the value that the path reaches from the entity.</summary>
+        public void ShowPathValues()
+        {
+            foreach (Control control in BoundControls)
+            {
+                string field = GEst.UI.ControlUtils.GetBindableField(control);
+                if (control is GEst.UI.IBindableControl bindable && field != null && field.Contains("."))
+                {
+                    string[] names = field.Split('.');
+                    // A path that ends in Value reads what the entity before it shows (its text).
+                    bool asText = names.Length > 1 && names[names.Length - 1] == EntityData.ValueField.Name;
+                    if (asText)
+                        System.Array.Resize(ref names, names.Length - 1);
+                    var path = new __n311cf7ddb24ca552cab15fc6.AttributeKey(System.Array.ConvertAll(names, n => new __n311cf7ddb24ca552cab15fc6.AttributeKey(n)));
+                    object value = Entity == null ? null : path.Evaluate(Entity);
+                    bindable.BoundValue = asText && value != null ? System.Convert.ToString(value) : value;
+                }
+            }
+        }
+
+        public void RegisterBoundControl(Control control) => RegisterControl(control);
+
+        public void RegisterDataControl(Control control) => RegisterControl(control);
+    }
+}
+
+// Stand-in for the vendor's data form (VCLib.Client.VCLibDataForm), the members that the forms
+// call under their own names: the fetch setting under its designer name, and the binding of a
+// control to an attribute with its registration (InitializeRelation, InitErrorProviderBinding,
+// AddEntityControlHandler, AddDataBinding), and the attributes the form requires a value of.
+namespace VCLib.Client
+{
+    public partial class VCLibDataForm
+    {
+        [System.ComponentModel.DefaultValue(GEst.UI.FetchMode.Default)]
+        public GEst.UI.FetchMode FetchBehaviour { get => FetchMode; set => FetchMode = value; }
+
+        /// <summary>Binds the control to the attribute of the form's entity.</summary>
+        public void InitializeRelation(Control control, string field) => ControlUtils.SetBindableField(control, field);
+
+        /// <summary>Registers the bound control, so the form loads, saves and marks its errors.</summary>
+        public void InitErrorProviderBinding(Control control) => RegisterControl(control);
+
+        public void AddEntityControlHandler(Control control, string field) => ControlUtils.SetBindableField(control, field);
+
+        public void AddDataBinding(Control control) => RegisterControl(control);
+
+        public void AddBoundControl(Control control) => RegisterControl(control);
+
+        /// <summary>The entity the form edits, under its other name.</summary>
+        public VCLib.Entities.EntityData CurrentObject => Entity;
+
+        /// <summary>The entity of the form that owns this one (null when a list or the menu opened it).</summary>
+        public VCLib.Entities.EntityData ParentEntity => (Owner as VCLibDataForm)?.Entity;
+
+        /// <summary>Makes the bound controls only show their values.</summary>
+        public void SetReadOnly(bool readOnly) => IsReadOnly = readOnly;
+
+        private readonly List<string> requiredFields = new List<string>();
+
+        /// <summary>The attributes that must have a value before the form saves.</summary>
+        public IReadOnlyList<string> RequiredFields => requiredFields;
+
+        public void AddValidationRequired(string[] fields) => requiredFields.AddRange(fields);
+
+        /// <summary>
+        /// Marks each bound control of a required attribute that has no value (errorProvider) and
+        /// tells whether all of them have one.
+        /// </summary>
+        public bool CheckRequiredFields()
+        {
+            bool valid = true;
+            foreach (Control control in BoundControls)
+            {
+                string field = ControlUtils.GetBindableField(control);
+                bool missing = field != null && requiredFields.Contains(field) && control is IBindableControl bindable && bindable.BoundValue == null;
+                errorProvider.SetError(control, missing ? field : "");
+                valid &= !missing;
+            }
+            return valid;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the vendor framework's processes: a named request with parameters, run by the
-// handler that a module registered under its name, in the calling program (PLAN.md, Processes).
+// handler that a module registered under its name, in the calling program (stubs/README.md, Queries and processes).
 using System;
 using System.Collections.Generic;
 

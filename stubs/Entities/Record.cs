@@ -1,10 +1,10 @@
-// Stand-in for the vendor framework's loaded row: the values of one entity's columns, and the
-// value objects (DataValue) through which the code reads and writes them.
 using System;
 using System.Collections.Generic;
 using Attributes;
 using Definitions;
 
+// Stand-in for the vendor framework's loaded row: the values of one entity's columns, and the
+// value objects (DataValue) through which the code reads and writes them.
 namespace VCLib.Entities
 {
     [Serializable]
@@ -86,5 +86,14 @@ namespace VCLib.Entities
         }
 
         internal Dictionary<string, object> Values => values;
+    }
+}
+
+// Stand-in for the vendor framework's loaded row: its value objects reached by column name.
+namespace VCLib.Entities
+{
+    public partial class Record
+    {
+        public DataValue this[string column] => GetValue(column);
     }
 }

@@ -1,11 +1,11 @@
-// Stand-in for the vendor framework's entity model: an entity's name, id, base entity, table,
-// key and attributes, and the model that holds every entity of the program.
 using System;
 using System.Collections.Generic;
 using Attributes;
 using ScalarAttributes;
 using Tables;
 
+// Stand-in for the vendor framework's entity model: an entity's name, id, base entity, table,
+// key and attributes, and the model that holds every entity of the program.
 namespace Definitions
 {
     public partial class EntityDefinition
@@ -100,5 +100,19 @@ namespace Definitions
         }
 
         public EntityDefinition Find(Type type) => Entities.Find(e => e.ClrType == type) ?? (type.BaseType == null ? null : Find(type.BaseType));
+    }
+}
+
+// Stand-in for the vendor framework's entity definitions: the definition's key (its id) and the
+// query over all its rows.
+namespace Definitions
+{
+    public partial class EntityDefinition
+    {
+        /// <summary>The key of the definition: its id in the model.</summary>
+        public int Key => Id;
+
+        /// <summary>The query that selects every row of the entity.</summary>
+        public Collections2.QueryResult Query => new Collections2.QueryResult(this, Sessions.Partition.Default);
     }
 }

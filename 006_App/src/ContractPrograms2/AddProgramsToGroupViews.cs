@@ -4,7 +4,7 @@ using __n311cf7ddb24ca552cab15fc6;
 namespace ContractPrograms2
 {
     /// <summary>
-    /// A sub-contract (IDES.CONTRACT_SUBJECT_UNIT) as the program group form (helper y4) names it: its
+    /// A sub-contract (IDES.CONTRACT_SUBJECT_UNIT) as the program group form names it: its
     /// contract (the agreement), its number (specification), programs, LPU contract links, contractor (the
     /// customer and subject), owner (its user), and the contract it is a sub-contract of.
     /// </summary>

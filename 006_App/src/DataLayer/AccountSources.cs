@@ -1,4 +1,4 @@
-// DataLayer proxy AccountSources (z4)
+// DataLayer proxy AccountSources
 using System.Linq;
 
 namespace DataLayer

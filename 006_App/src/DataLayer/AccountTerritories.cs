@@ -1,4 +1,4 @@
-// DataLayer proxy AccountTerritories (z4)
+// DataLayer proxy AccountTerritories
 using System.Linq;
 
 namespace DataLayer

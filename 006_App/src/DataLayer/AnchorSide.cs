@@ -1,9 +1,18 @@
-// DataLayer proxy AnchorSide (k3)
-
+// DataLayer proxy AnchorSide
 namespace DataLayer
 {
     public static partial class AnchorSide
     {
         public static int gld(string text) => text == null ? 0 : text.Length;
+    }
+}
+
+// DataLayer proxy AnchorSide
+namespace DataLayer
+{
+    public static partial class AnchorSide
+    {
+        /// <summary>The text without the blanks around it.</summary>
+        public static string Normalize(string text) => text?.Trim();
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy AngleUnit (c7)
+// DataLayer proxy AngleUnit
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy AnnotationKind (y2)
+// DataLayer proxy AnnotationKind
 using GEst.UI;
 
 namespace DataLayer

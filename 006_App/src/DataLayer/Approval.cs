@@ -1,4 +1,4 @@
-// DataLayer proxy Approval (k3)
+// DataLayer proxy Approval
 using VCLib.Client;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ArgumentLists (z3)
+// DataLayer proxy ArgumentLists
 namespace DataLayer
 {
     public static partial class ArgumentLists

@@ -1,4 +1,4 @@
-// DataLayer proxy ArithmeticNodeSetter (z3)
+// DataLayer proxy ArithmeticNodeSetter
 namespace DataLayer
 {
     public static partial class ArithmeticNodeSetter

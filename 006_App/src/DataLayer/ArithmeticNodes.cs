@@ -1,4 +1,4 @@
-// DataLayer proxy ArithmeticNodes (z3)
+// DataLayer proxy ArithmeticNodes
 namespace DataLayer
 {
     public static partial class ArithmeticNodes

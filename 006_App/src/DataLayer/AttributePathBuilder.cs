@@ -1,4 +1,4 @@
-// DataLayer proxy AttributePathBuilder (y3)
+// DataLayer proxy AttributePathBuilder
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy AttributeSetFields (z4)
+// DataLayer proxy AttributeSetFields
 using System.Linq;
 
 namespace DataLayer

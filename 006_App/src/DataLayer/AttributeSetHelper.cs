@@ -1,4 +1,4 @@
-// DataLayer proxy AttributeSetHelper (k3)
+// DataLayer proxy AttributeSetHelper
 
 namespace DataLayer
 {

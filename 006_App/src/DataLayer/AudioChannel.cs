@@ -1,4 +1,4 @@
-// DataLayer proxy AudioChannel (w2)
+// DataLayer proxy AudioChannel
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy AutoSaveInterval (y2)
+// DataLayer proxy AutoSaveInterval
 namespace DataLayer
 {
     public static partial class AutoSaveInterval

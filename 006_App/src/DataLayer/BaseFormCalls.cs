@@ -1,4 +1,4 @@
-// DataLayer proxy BaseFormCalls (z3)
+// DataLayer proxy BaseFormCalls
 namespace DataLayer
 {
     public static partial class BaseFormCalls

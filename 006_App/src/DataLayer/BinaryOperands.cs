@@ -1,4 +1,4 @@
-// DataLayer proxy BinaryOperands (z4)
+// DataLayer proxy BinaryOperands
 using System.Linq;
 
 namespace DataLayer

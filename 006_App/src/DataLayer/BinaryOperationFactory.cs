@@ -1,4 +1,4 @@
-// DataLayer proxy BinaryOperationFactory (z4)
+// DataLayer proxy BinaryOperationFactory
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy BindingAccess (z3)
+// DataLayer proxy BindingAccess
 namespace DataLayer
 {
     public static partial class BindingAccess

@@ -1,4 +1,4 @@
-// DataLayer proxy BindingFilters (z3)
+// DataLayer proxy BindingFilters
 namespace DataLayer
 {
     public static partial class BindingFilters

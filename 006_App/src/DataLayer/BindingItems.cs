@@ -1,4 +1,4 @@
-// DataLayer proxy BindingItems (z3)
+// DataLayer proxy BindingItems
 namespace DataLayer
 {
     public static partial class BindingItems

@@ -1,4 +1,4 @@
-// DataLayer proxy BindingMembers (w2)
+// DataLayer proxy BindingMembers
 using GEst.UI;
 
 namespace DataLayer

@@ -1,10 +1,34 @@
-// DataLayer proxy BlendMode (w2)
 using VCLib.Entities;
 
+// DataLayer proxy BlendMode
 namespace DataLayer
 {
     public static partial class BlendMode
     {
         public static object GetValue(EntityData entity, Columns.ColumnKey field) => entity.Record.GetValue(field.Name).Value;
+    }
+}
+
+// DataLayer proxy BlendMode
+namespace DataLayer
+{
+    public static partial class BlendMode
+    {
+        /// <summary>The value that the path gives for the entity (an entity as its view).</summary>
+        public static object gqg(VCLib.Entities.EntityData entity, GEst.Expression.Path path)
+        {
+            object value = ((__n311cf7ddb24ca552cab15fc6.AttributeKey)path).Evaluate(entity);
+            return value is VCLib.Entities.EntityData found ? found.AsView() : value;
+        }
+    }
+}
+
+// DataLayer proxy BlendMode
+namespace DataLayer
+{
+    public static partial class BlendMode
+    {
+        /// <summary>The value along the dotted attribute path (a reference gives its entity as its view).</summary>
+        public static object gqg(VCLib.Entities.EntityData entity, string path) => gqg(entity, new GEst.Expression.Path(path.Split('.')));
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy BookmarkColor (k3)
+// DataLayer proxy BookmarkColor
 using GEst.UI;
 
 namespace DataLayer

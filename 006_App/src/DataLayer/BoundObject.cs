@@ -1,4 +1,4 @@
-// DataLayer proxy BoundObject (k3)
+// DataLayer proxy BoundObject
 using VCLib.Client;
 using VCLib.Entities;
 

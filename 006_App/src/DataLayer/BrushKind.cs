@@ -1,4 +1,4 @@
-// DataLayer proxy BrushKind (y2)
+// DataLayer proxy BrushKind
 namespace DataLayer
 {
     public static partial class BrushKind

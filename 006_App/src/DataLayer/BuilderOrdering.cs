@@ -1,4 +1,4 @@
-// DataLayer proxy BuilderOrdering (z1): as the expertise invoice form calls it.
+// DataLayer proxy BuilderOrdering: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

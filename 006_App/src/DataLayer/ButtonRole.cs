@@ -1,4 +1,4 @@
-// DataLayer proxy ButtonRole (k3)
+// DataLayer proxy ButtonRole
 using System.Windows.Forms;
 
 namespace DataLayer

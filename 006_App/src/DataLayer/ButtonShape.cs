@@ -1,10 +1,18 @@
-// DataLayer proxy ButtonShape (c7)
-
+// DataLayer proxy ButtonShape
 namespace DataLayer
 {
     public static partial class ButtonShape
     {
         public static object iez(VCLib.Common.Process process, string name) => process[name];
         public static object ifa(VCLib.Common.Process process, string name) => process[name];
+    }
+}
+
+// DataLayer proxy ButtonShape
+namespace DataLayer
+{
+    public static partial class ButtonShape
+    {
+        public static object ifb(VCLib.Common.Process process, string name) => process[name];
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy CacheScope (z4)
+// DataLayer proxy CacheScope
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ChangeApplier (z3)
+// DataLayer proxy ChangeApplier
 namespace DataLayer
 {
     public static partial class ChangeApplier

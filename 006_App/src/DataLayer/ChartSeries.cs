@@ -1,4 +1,4 @@
-// DataLayer proxy ChartSeries (y5)
+// DataLayer proxy ChartSeries
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy CheckMark (z3)
+// DataLayer proxy CheckMark
 namespace DataLayer
 {
     public static partial class CheckMark

@@ -1,4 +1,4 @@
-// DataLayer proxy Clock (z3)
+// DataLayer proxy Clock
 namespace DataLayer
 {
     public static partial class Clock

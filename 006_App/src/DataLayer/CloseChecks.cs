@@ -1,4 +1,4 @@
-// DataLayer proxy CloseChecks (z3)
+// DataLayer proxy CloseChecks
 namespace DataLayer
 {
     public static partial class CloseChecks

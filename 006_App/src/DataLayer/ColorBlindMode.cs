@@ -1,6 +1,12 @@
-// DataLayer proxy ColorBlindMode (k2)
 using System.Windows.Forms;
 using GEst.UI;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+
+// DataLayer proxy ColorBlindMode
 namespace DataLayer
 {
     public static partial class ColorBlindMode
@@ -11,5 +17,44 @@ namespace DataLayer
             if (!attributes.Contains(path.Text))
                 attributes.Add(path.Text);
         }
+    }
+}
+
+// DataLayer proxy ColorBlindMode
+namespace DataLayer
+{
+    public static partial class ColorBlindMode
+    {
+        /// <summary>Adds the path to the attributes read.</summary>
+        public static void AddPath(Attributes.AttributeSet attributes, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => attributes.Add(path);
+    }
+}
+
+// DataLayer proxy ColorBlindMode: as the expertise invoice form calls it.
+namespace DataLayer
+{
+    public static partial class ColorBlindMode
+    {
+        public static void Add(Attributes.AttributeSet attributes, GEst.Expression.Path path) => attributes.Add(new AttributeKey(path.Names.Select(n => new AttributeKey(n)).ToArray()));
+    }
+}
+
+// DataLayer proxy ColorBlindMode
+namespace DataLayer
+{
+    public static partial class ColorBlindMode
+    {
+        public static void Add(Attributes.AttributeSet attributes, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => attributes.Add(path);
+
+        public static void Add(GEst.UI.ExpressionCollection attributes, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => attributes.Add(new GEst.UI.FieldRef(path.Text));
+    }
+}
+
+// DataLayer proxy ColorBlindMode
+namespace DataLayer
+{
+    public static partial class ColorBlindMode
+    {
+        public static void AddPath(Attributes.AttributeSet attributes, GEst.Expression.Path path) => gow(attributes, path);
     }
 }

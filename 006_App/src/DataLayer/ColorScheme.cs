@@ -1,4 +1,4 @@
-// DataLayer proxy ColorScheme (w5)
+// DataLayer proxy ColorScheme
 
 namespace DataLayer
 {

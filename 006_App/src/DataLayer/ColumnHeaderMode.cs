@@ -1,4 +1,4 @@
-// DataLayer proxy ColumnHeaderMode (k4)
+// DataLayer proxy ColumnHeaderMode
 using VCLib.Client;
 
 namespace DataLayer

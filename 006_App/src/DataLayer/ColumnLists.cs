@@ -1,4 +1,4 @@
-// DataLayer proxy ColumnLists (y3)
+// DataLayer proxy ColumnLists
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ComboBoxBinder (z4)
+// DataLayer proxy ComboBoxBinder
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ComboBoxBinding (w2)
+// DataLayer proxy ComboBoxBinding
 using GEst.UI;
 
 namespace DataLayer

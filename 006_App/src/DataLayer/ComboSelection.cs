@@ -1,4 +1,4 @@
-// DataLayer proxy ComboSelection (z4)
+// DataLayer proxy ComboSelection
 using System.Linq;
 
 namespace DataLayer

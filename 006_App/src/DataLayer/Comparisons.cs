@@ -1,9 +1,21 @@
-// DataLayer proxy Comparisons (z3)
+using System.Linq;
+
+// DataLayer proxy Comparisons
 namespace DataLayer
 {
     public static partial class Comparisons
     {
         /// <summary>The comparison of the path with the value: equal, or (negate) not equal.</summary>
         public static __n311cf7ddb24ca552cab15fc6.AttributeKey Compare(__n311cf7ddb24ca552cab15fc6.AttributeKey path, __n311cf7ddb24ca552cab15fc6.AttributeKey value, bool negate) => GEst.Expression.CompareCondition.Create(path, value, negate ? GEst.DataModel.ComparisonKind.NotEqual : GEst.DataModel.ComparisonKind.Equal);
+    }
+}
+
+// DataLayer proxy Comparisons
+namespace DataLayer
+{
+    public static partial class Comparisons
+    {
+        /// <summary>The condition that the two operands (paths, keys or values) are equal.</summary>
+        public static __n311cf7ddb24ca552cab15fc6.AttributeKey Equal(GEst.Expression.Lexem left, GEst.Expression.Lexem right) => new GEst.Expression.Condition(Paths.ToKey(left), Paths.ToKey(right));
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy ConditionGroupFactory (z4)
+// DataLayer proxy ConditionGroupFactory
 using System.Linq;
 
 namespace DataLayer

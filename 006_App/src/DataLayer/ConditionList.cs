@@ -1,4 +1,4 @@
-// DataLayer proxy ConditionList (k3)
+// DataLayer proxy ConditionList
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ConditionParser (z3)
+// DataLayer proxy ConditionParser
 namespace DataLayer
 {
     public static partial class ConditionParser

@@ -1,4 +1,4 @@
-// DataLayer proxy Constants (z3)
+// DataLayer proxy Constants
 namespace DataLayer
 {
     public static partial class Constants

@@ -1,4 +1,4 @@
-// DataLayer proxy ContractParents (z4)
+// DataLayer proxy ContractParents
 using System.Linq;
 
 namespace DataLayer

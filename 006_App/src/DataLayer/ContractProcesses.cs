@@ -1,4 +1,4 @@
-// DataLayer proxy ContractProcesses (z4)
+// DataLayer proxy ContractProcesses
 using System.Linq;
 
 namespace DataLayer

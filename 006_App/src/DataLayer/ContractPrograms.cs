@@ -1,4 +1,4 @@
-// DataLayer proxy ContractPrograms (z4)
+// DataLayer proxy ContractPrograms
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ControlRegistry (y3)
+// DataLayer proxy ControlRegistry
 
 namespace DataLayer
 {

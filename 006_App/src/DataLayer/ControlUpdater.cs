@@ -1,4 +1,4 @@
-// DataLayer proxy ControlUpdater (k3)
+// DataLayer proxy ControlUpdater
 using VCLib.Client;
 
 namespace DataLayer

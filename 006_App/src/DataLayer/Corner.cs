@@ -1,4 +1,4 @@
-// DataLayer proxy Corner (c7)
+// DataLayer proxy Corner
 
 namespace DataLayer
 {

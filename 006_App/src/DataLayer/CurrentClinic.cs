@@ -1,4 +1,4 @@
-// DataLayer proxy CurrentClinic (z3)
+// DataLayer proxy CurrentClinic
 namespace DataLayer
 {
     public static partial class CurrentClinic

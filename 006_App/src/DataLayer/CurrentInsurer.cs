@@ -1,4 +1,4 @@
-// DataLayer proxy CurrentInsurer (z3)
+// DataLayer proxy CurrentInsurer
 namespace DataLayer
 {
     public static partial class CurrentInsurer

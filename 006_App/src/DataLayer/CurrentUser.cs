@@ -1,4 +1,4 @@
-// DataLayer proxy CurrentUser (z3)
+// DataLayer proxy CurrentUser
 namespace DataLayer
 {
     public static partial class CurrentUser

@@ -1,4 +1,4 @@
-// DataLayer proxy CurrentUsers (z4)
+// DataLayer proxy CurrentUsers
 using System.Linq;
 
 namespace DataLayer

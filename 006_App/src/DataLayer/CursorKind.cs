@@ -1,4 +1,4 @@
-// DataLayer proxy CursorKind (y2)
+// DataLayer proxy CursorKind
 using GEst.UI;
 
 namespace DataLayer

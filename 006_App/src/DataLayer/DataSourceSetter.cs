@@ -1,4 +1,4 @@
-// DataLayer proxy DataSourceSetter (z4)
+// DataLayer proxy DataSourceSetter
 using System.Linq;
 
 namespace DataLayer

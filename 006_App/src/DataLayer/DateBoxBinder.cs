@@ -1,4 +1,4 @@
-// DataLayer proxy DateBoxBinder (z4)
+// DataLayer proxy DateBoxBinder
 using System.Linq;
 
 namespace DataLayer

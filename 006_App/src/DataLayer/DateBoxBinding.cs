@@ -1,4 +1,4 @@
-// DataLayer proxy DateBoxBinding (k3)
+// DataLayer proxy DateBoxBinding
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DateParser (z4)
+// DataLayer proxy DateParser
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DatePickers (z3)
+// DataLayer proxy DatePickers
 namespace DataLayer
 {
     public static partial class DatePickers

@@ -1,4 +1,4 @@
-// DataLayer proxy DecimalComparer (z4)
+// DataLayer proxy DecimalComparer
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DecimalMath (z4)
+// DataLayer proxy DecimalMath
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Decimals (z4)
+// DataLayer proxy Decimals
 using System.Linq;
 
 namespace DataLayer

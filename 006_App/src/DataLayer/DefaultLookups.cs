@@ -1,4 +1,4 @@
-// DataLayer proxy DefaultLookups (z4)
+// DataLayer proxy DefaultLookups
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DepartmentCodes (z4)
+// DataLayer proxy DepartmentCodes
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DepartmentDivisions (z4)
+// DataLayer proxy DepartmentDivisions
 using System.Linq;
 
 namespace DataLayer

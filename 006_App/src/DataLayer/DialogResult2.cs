@@ -1,4 +1,4 @@
-// DataLayer proxy DialogResult2 (k3)
+// DataLayer proxy DialogResult2
 using System.Windows.Forms;
 
 namespace DataLayer

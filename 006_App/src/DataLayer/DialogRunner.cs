@@ -1,4 +1,4 @@
-// DataLayer proxy DialogRunner (k3)
+// DataLayer proxy DialogRunner
 using VCLib.Client;
 using VCLib.Entities;
 

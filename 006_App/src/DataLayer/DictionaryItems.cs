@@ -1,4 +1,4 @@
-// DataLayer proxy DictionaryItems (z3)
+// DataLayer proxy DictionaryItems
 namespace DataLayer
 {
     public static partial class DictionaryItems

@@ -1,4 +1,4 @@
-// DataLayer proxy DirectionRecords (z4)
+// DataLayer proxy DirectionRecords
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DivisionTerritories (z4)
+// DataLayer proxy DivisionTerritories
 using System.Linq;
 
 namespace DataLayer

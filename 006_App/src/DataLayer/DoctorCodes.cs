@@ -1,4 +1,4 @@
-// DataLayer proxy DoctorCodes (z4)
+// DataLayer proxy DoctorCodes
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy DragEffect (y2)
+// DataLayer proxy DragEffect
 namespace DataLayer
 {
     public static partial class DragEffect

@@ -1,4 +1,4 @@
-// DataLayer proxy EmptyCaption (k3)
+// DataLayer proxy EmptyCaption
 using VCLib.Client;
 using System.Windows.Forms;
 

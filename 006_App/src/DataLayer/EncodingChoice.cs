@@ -1,4 +1,4 @@
-// DataLayer proxy EncodingChoice (w4)
+// DataLayer proxy EncodingChoice
 
 namespace DataLayer
 {

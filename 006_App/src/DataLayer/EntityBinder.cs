@@ -1,4 +1,4 @@
-// DataLayer proxy EntityBinder (k3)
+// DataLayer proxy EntityBinder
 using VCLib.Client;
 using VCLib.Entities;
 

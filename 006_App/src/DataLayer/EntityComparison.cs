@@ -1,4 +1,4 @@
-// DataLayer proxy EntityComparison (z3)
+// DataLayer proxy EntityComparison
 namespace DataLayer
 {
     public static partial class EntityComparison

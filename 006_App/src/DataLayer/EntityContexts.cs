@@ -1,4 +1,4 @@
-// DataLayer proxy EntityContexts (y3)
+// DataLayer proxy EntityContexts
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy EntityLinks (z1): as the expertise invoice form calls it.
+// DataLayer proxy EntityLinks: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

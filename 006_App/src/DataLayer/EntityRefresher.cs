@@ -1,4 +1,4 @@
-// DataLayer proxy EntityRefresher (z1): as the expertise invoice form calls it.
+// DataLayer proxy EntityRefresher: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

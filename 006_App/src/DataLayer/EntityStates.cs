@@ -1,4 +1,4 @@
-// DataLayer proxy EntityStates (y3)
+// DataLayer proxy EntityStates
 
 namespace DataLayer
 {

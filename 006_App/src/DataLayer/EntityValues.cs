@@ -1,4 +1,4 @@
-// DataLayer proxy EntityValues (y3)
+// DataLayer proxy EntityValues
 
 namespace DataLayer
 {

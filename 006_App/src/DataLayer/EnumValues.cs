@@ -1,4 +1,4 @@
-// DataLayer proxy EnumValues (z3)
+// DataLayer proxy EnumValues
 namespace DataLayer
 {
     public static partial class EnumValues

@@ -1,4 +1,4 @@
-// DataLayer proxy Enumeration (z3)
+// DataLayer proxy Enumeration
 namespace DataLayer
 {
     public static partial class Enumeration

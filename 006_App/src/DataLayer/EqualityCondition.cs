@@ -1,4 +1,4 @@
-// DataLayer proxy EqualityCondition (k3)
+// DataLayer proxy EqualityCondition
 
 namespace DataLayer
 {

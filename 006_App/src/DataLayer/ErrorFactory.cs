@@ -1,4 +1,4 @@
-// DataLayer proxy ErrorFactory (k3)
+// DataLayer proxy ErrorFactory
 
 namespace DataLayer
 {

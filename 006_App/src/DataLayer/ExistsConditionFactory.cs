@@ -1,4 +1,4 @@
-// DataLayer proxy ExistsConditionFactory (z4)
+// DataLayer proxy ExistsConditionFactory
 using System.Linq;
 
 namespace DataLayer

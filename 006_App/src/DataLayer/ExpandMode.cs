@@ -1,4 +1,4 @@
-// DataLayer proxy ExpandMode (z3)
+// DataLayer proxy ExpandMode
 namespace DataLayer
 {
     public static partial class ExpandMode

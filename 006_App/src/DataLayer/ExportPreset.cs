@@ -1,4 +1,4 @@
-// DataLayer proxy ExportPreset (y1)
+// DataLayer proxy ExportPreset
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ExpressionComparisons (z4)
+// DataLayer proxy ExpressionComparisons
 using System.Linq;
 
 namespace DataLayer

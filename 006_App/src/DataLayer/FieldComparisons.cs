@@ -1,4 +1,4 @@
-// DataLayer proxy FieldComparisons (z4)
+// DataLayer proxy FieldComparisons
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy FilterAccess (z3)
+// DataLayer proxy FilterAccess
 namespace DataLayer
 {
     public static partial class FilterAccess

@@ -1,4 +1,4 @@
-// DataLayer proxy FilterKind (w4)
+// DataLayer proxy FilterKind
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy FitMode (y2)
+// DataLayer proxy FitMode
 namespace DataLayer
 {
     public static partial class FitMode

@@ -1,4 +1,4 @@
-// DataLayer proxy FormBinding (z3)
+// DataLayer proxy FormBinding
 namespace DataLayer
 {
     public static partial class FormBinding

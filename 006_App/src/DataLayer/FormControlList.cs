@@ -1,4 +1,4 @@
-// DataLayer proxy FormControlList (z4)
+// DataLayer proxy FormControlList
 using System.Linq;
 
 namespace DataLayer

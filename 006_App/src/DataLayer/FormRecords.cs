@@ -1,4 +1,4 @@
-// DataLayer proxy FormRecords (z4)
+// DataLayer proxy FormRecords
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy FormRows (y3)
+// DataLayer proxy FormRows
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy FormSetup (z3)
+// DataLayer proxy FormSetup
 namespace DataLayer
 {
     public static partial class FormSetup

@@ -1,4 +1,4 @@
-// DataLayer proxy Formats (k3)
+// DataLayer proxy Formats
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy FrameStyle (w4)
+// DataLayer proxy FrameStyle
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy FunctionNodes (z3)
+// DataLayer proxy FunctionNodes
 namespace DataLayer
 {
     public static partial class FunctionNodes

@@ -1,4 +1,4 @@
-// DataLayer proxy GridAccess (z3)
+// DataLayer proxy GridAccess
 namespace DataLayer
 {
     public static partial class GridAccess

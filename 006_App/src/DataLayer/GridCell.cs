@@ -1,4 +1,4 @@
-// DataLayer proxy GridCell (w4)
+// DataLayer proxy GridCell
 
 namespace DataLayer
 {

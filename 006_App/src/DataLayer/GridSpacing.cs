@@ -1,4 +1,4 @@
-// DataLayer proxy GridSpacing (y5)
+// DataLayer proxy GridSpacing
 
 namespace DataLayer
 {

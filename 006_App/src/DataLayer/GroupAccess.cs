@@ -1,4 +1,4 @@
-// DataLayer proxy GroupAccess (z3)
+// DataLayer proxy GroupAccess
 namespace DataLayer
 {
     public static partial class GroupAccess

@@ -1,4 +1,11 @@
-// k1: proxy members called by the insurance client (App forms and controls).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+
+// Proxy members called by the insurance client (App forms and controls).
 namespace DataLayer
 {
     public static partial class HistoryPolicy
@@ -8,5 +15,14 @@ namespace DataLayer
         {
             return items[index];
         }
+    }
+}
+
+// DataLayer proxy HistoryPolicy: as the expertise invoice form calls it.
+namespace DataLayer
+{
+    public static partial class HistoryPolicy
+    {
+        public static object GetAt(ListBox.ObjectCollection items, int index) => items[index];
     }
 }

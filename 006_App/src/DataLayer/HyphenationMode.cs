@@ -1,4 +1,4 @@
-// DataLayer proxy HyphenationMode (c7)
+// DataLayer proxy HyphenationMode
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ImageFrame (k3)
+// DataLayer proxy ImageFrame
 
 namespace DataLayer
 {

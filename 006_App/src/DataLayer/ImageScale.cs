@@ -1,4 +1,4 @@
-// DataLayer proxy ImageScale (z3)
+// DataLayer proxy ImageScale
 namespace DataLayer
 {
     public static partial class ImageScale

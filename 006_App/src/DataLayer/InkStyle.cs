@@ -1,4 +1,4 @@
-// DataLayer proxy InkStyle (w4)
+// DataLayer proxy InkStyle
 
 namespace DataLayer
 {

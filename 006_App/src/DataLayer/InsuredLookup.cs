@@ -1,4 +1,4 @@
-// DataLayer proxy InsuredLookup (k3)
+// DataLayer proxy InsuredLookup
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy InsuredMembers (k3)
+// DataLayer proxy InsuredMembers
 using VCLib.Entities;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy InsuredViews (k3)
+// DataLayer proxy InsuredViews
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ItemCollections (z3)
+// DataLayer proxy ItemCollections
 namespace DataLayer
 {
     public static partial class ItemCollections

@@ -1,4 +1,4 @@
-// DataLayer proxy ItemEnumeration (z3)
+// DataLayer proxy ItemEnumeration
 namespace DataLayer
 {
     public static partial class ItemEnumeration

@@ -1,4 +1,4 @@
-// DataLayer proxy ItemListItems (z1): as the expertise invoice form calls it.
+// DataLayer proxy ItemListItems: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// DataLayer proxy ItemSpacing (z3)
+// DataLayer proxy ItemSpacing
 namespace DataLayer
 {
     public static partial class ItemSpacing

@@ -1,4 +1,4 @@
-// DataLayer proxy KeyArgs (z3)
+// DataLayer proxy KeyArgs
 namespace DataLayer
 {
     public static partial class KeyArgs

@@ -1,4 +1,4 @@
-// DataLayer proxy KeyInput (k3)
+// DataLayer proxy KeyInput
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy KeyValues (z4)
+// DataLayer proxy KeyValues
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy KeyboardLayout2 (k2)
+// DataLayer proxy KeyboardLayout2
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

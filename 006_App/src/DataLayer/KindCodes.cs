@@ -1,4 +1,4 @@
-// DataLayer proxy KindCodes (z4)
+// DataLayer proxy KindCodes
 using System.Linq;
 
 namespace DataLayer

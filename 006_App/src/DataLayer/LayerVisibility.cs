@@ -1,4 +1,4 @@
-// DataLayer proxy LayerVisibility (k3)
+// DataLayer proxy LayerVisibility
 
 namespace DataLayer
 {

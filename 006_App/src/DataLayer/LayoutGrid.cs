@@ -1,4 +1,4 @@
-// DataLayer proxy LayoutGrid (k4)
+// DataLayer proxy LayoutGrid
 using GEst.UI;
 
 namespace DataLayer

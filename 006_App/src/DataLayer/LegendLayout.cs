@@ -1,4 +1,4 @@
-// DataLayer proxy LegendLayout (y1)
+// DataLayer proxy LegendLayout
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy LegendSpacing (z4)
+// DataLayer proxy LegendSpacing
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy LexemBuilderFactory (z4)
+// DataLayer proxy LexemBuilderFactory
 using System.Linq;
 
 namespace DataLayer

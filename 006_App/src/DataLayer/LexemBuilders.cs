@@ -1,4 +1,4 @@
-// DataLayer proxy LexemBuilders (z1): as the expertise invoice form calls it.
+// DataLayer proxy LexemBuilders: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// DataLayer proxy LexemCodes (k3)
+// DataLayer proxy LexemCodes
 
 namespace DataLayer
 {

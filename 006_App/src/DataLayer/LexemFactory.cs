@@ -1,4 +1,4 @@
-// DataLayer proxy LexemFactory (z3)
+// DataLayer proxy LexemFactory
 namespace DataLayer
 {
     public static partial class LexemFactory

@@ -1,4 +1,4 @@
-// DataLayer proxy LexemPaths (z4)
+// DataLayer proxy LexemPaths
 using System.Linq;
 
 namespace DataLayer

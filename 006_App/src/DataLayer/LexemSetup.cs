@@ -1,4 +1,4 @@
-// DataLayer proxy LexemSetup (z3)
+// DataLayer proxy LexemSetup
 namespace DataLayer
 {
     public static partial class LexemSetup

@@ -1,4 +1,4 @@
-// DataLayer proxy Lexems (z4)
+// DataLayer proxy Lexems
 using System.Linq;
 
 namespace DataLayer

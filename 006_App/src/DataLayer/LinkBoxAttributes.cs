@@ -1,4 +1,4 @@
-// DataLayer proxy LinkBoxAttributes (z4)
+// DataLayer proxy LinkBoxAttributes
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy LinkBoxBinder (z4)
+// DataLayer proxy LinkBoxBinder
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy LinkBoxInternals (z4)
+// DataLayer proxy LinkBoxInternals
 using System.Linq;
 
 namespace DataLayer

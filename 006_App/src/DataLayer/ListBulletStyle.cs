@@ -1,4 +1,4 @@
-// DataLayer proxy ListBulletStyle (y6)
+// DataLayer proxy ListBulletStyle
 namespace DataLayer
 {
     public static partial class ListBulletStyle

@@ -1,4 +1,4 @@
-// DataLayer proxy ListItems (z4)
+// DataLayer proxy ListItems
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ListNumbering (z3)
+// DataLayer proxy ListNumbering
 namespace DataLayer
 {
     public static partial class ListNumbering

@@ -1,4 +1,4 @@
-// DataLayer proxy ListOps (z3)
+// DataLayer proxy ListOps
 namespace DataLayer
 {
     public static partial class ListOps

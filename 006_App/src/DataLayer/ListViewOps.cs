@@ -1,4 +1,4 @@
-// DataLayer proxy ListViewOps (z3)
+// DataLayer proxy ListViewOps
 namespace DataLayer
 {
     public static partial class ListViewOps

@@ -1,4 +1,4 @@
-// DataLayer proxy LookupSources (z4)
+// DataLayer proxy LookupSources
 using System.Linq;
 
 namespace DataLayer

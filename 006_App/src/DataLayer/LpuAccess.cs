@@ -1,4 +1,4 @@
-// DataLayer proxy LpuAccess (z3)
+// DataLayer proxy LpuAccess
 namespace DataLayer
 {
     public static partial class LpuAccess

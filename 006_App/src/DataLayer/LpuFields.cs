@@ -1,4 +1,4 @@
-// DataLayer proxy LpuFields (z3)
+// DataLayer proxy LpuFields
 namespace DataLayer
 {
     public static partial class LpuFields

@@ -1,4 +1,4 @@
-// DataLayer proxy MapLayer (k4)
+// DataLayer proxy MapLayer
 
 namespace DataLayer
 {

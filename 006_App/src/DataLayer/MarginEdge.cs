@@ -1,4 +1,4 @@
-// DataLayer proxy MarginEdge (k3)
+// DataLayer proxy MarginEdge
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy MarkerShape (z3)
+// DataLayer proxy MarkerShape
 namespace DataLayer
 {
     public static partial class MarkerShape

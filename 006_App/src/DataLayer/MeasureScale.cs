@@ -1,4 +1,4 @@
-// DataLayer proxy MeasureScale (z4)
+// DataLayer proxy MeasureScale
 using System.Linq;
 
 namespace DataLayer

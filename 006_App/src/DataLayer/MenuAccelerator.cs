@@ -1,4 +1,4 @@
-// DataLayer proxy MenuAccelerator (y6)
+// DataLayer proxy MenuAccelerator
 namespace DataLayer
 {
     public static partial class MenuAccelerator

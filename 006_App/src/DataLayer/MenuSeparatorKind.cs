@@ -1,4 +1,4 @@
-// DataLayer proxy MenuSeparatorKind (y2)
+// DataLayer proxy MenuSeparatorKind
 using GEst.UI;
 
 namespace DataLayer

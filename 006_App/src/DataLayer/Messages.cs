@@ -1,4 +1,4 @@
-// DataLayer proxy Messages (y3)
+// DataLayer proxy Messages
 
 namespace DataLayer
 {

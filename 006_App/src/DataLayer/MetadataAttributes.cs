@@ -1,4 +1,4 @@
-// DataLayer proxy MetadataAttributes (z1): as the expertise invoice form calls it.
+// DataLayer proxy MetadataAttributes: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

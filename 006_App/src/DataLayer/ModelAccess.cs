@@ -1,4 +1,4 @@
-// DataLayer proxy ModelAccess (z4)
+// DataLayer proxy ModelAccess
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ModifierPriority (k3)
+// DataLayer proxy ModifierPriority
 using System.Windows.Forms;
 
 namespace DataLayer

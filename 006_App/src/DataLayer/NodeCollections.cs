@@ -1,4 +1,4 @@
-// DataLayer proxy NodeCollections (z3)
+// DataLayer proxy NodeCollections
 namespace DataLayer
 {
     public static partial class NodeCollections

@@ -1,4 +1,4 @@
-// DataLayer proxy NodeEnumeration (z3)
+// DataLayer proxy NodeEnumeration
 namespace DataLayer
 {
     public static partial class NodeEnumeration

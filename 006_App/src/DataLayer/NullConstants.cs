@@ -1,4 +1,4 @@
-// DataLayer proxy NullConstants (z3)
+// DataLayer proxy NullConstants
 namespace DataLayer
 {
     public static partial class NullConstants

@@ -1,4 +1,4 @@
-// DataLayer proxy NumberBoxBinder (z4)
+// DataLayer proxy NumberBoxBinder
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy NurseCodes (z4)
+// DataLayer proxy NurseCodes
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ObjectComparison (z3)
+// DataLayer proxy ObjectComparison
 namespace DataLayer
 {
     public static partial class ObjectComparison

@@ -1,4 +1,4 @@
-// DataLayer proxy OrganizationAccess (z4)
+// DataLayer proxy OrganizationAccess
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy OrganizationKeys (z4)
+// DataLayer proxy OrganizationKeys
 using System.Linq;
 
 namespace DataLayer

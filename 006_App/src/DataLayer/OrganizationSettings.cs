@@ -1,4 +1,4 @@
-// DataLayer proxy OrganizationSettings (z4)
+// DataLayer proxy OrganizationSettings
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy OutlineStyle (k3)
+// DataLayer proxy OutlineStyle
 using VCLib.Client;
 using VCLib.Entities;
 

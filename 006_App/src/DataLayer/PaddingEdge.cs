@@ -1,4 +1,4 @@
-// DataLayer proxy PaddingEdge (k3)
+// DataLayer proxy PaddingEdge
 using GEst.UI;
 
 namespace DataLayer

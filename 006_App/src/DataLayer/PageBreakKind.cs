@@ -1,4 +1,4 @@
-// DataLayer proxy PageBreakKind (k3)
+// DataLayer proxy PageBreakKind
 using System.Windows.Forms;
 
 namespace DataLayer

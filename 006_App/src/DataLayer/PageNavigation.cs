@@ -1,4 +1,4 @@
-// DataLayer proxy PageNavigation (k2)
+// DataLayer proxy PageNavigation
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy PanelDock (k3)
+// DataLayer proxy PanelDock
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Parameters (z3)
+// DataLayer proxy Parameters
 namespace DataLayer
 {
     public static partial class Parameters

@@ -1,4 +1,4 @@
-// DataLayer proxy PathChains (z4)
+// DataLayer proxy PathChains
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy PathElements (z1): as the expertise invoice form calls it.
+// DataLayer proxy PathElements: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// DataLayer proxy PathExpressions (z3)
+// DataLayer proxy PathExpressions
 namespace DataLayer
 {
     public static partial class PathExpressions

@@ -1,4 +1,4 @@
-// DataLayer proxy Paths (z4)
+// DataLayer proxy Paths
 using System.Linq;
 
 namespace DataLayer

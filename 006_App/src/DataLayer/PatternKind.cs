@@ -1,4 +1,4 @@
-// DataLayer proxy PatternKind (y1)
+// DataLayer proxy PatternKind
 
 namespace DataLayer
 {

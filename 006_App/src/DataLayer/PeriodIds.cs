@@ -1,4 +1,4 @@
-// DataLayer proxy PeriodIds (z1): as the expertise invoice form calls it.
+// DataLayer proxy PeriodIds: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// DataLayer proxy PersonNumbers (z4)
+// DataLayer proxy PersonNumbers
 using System.Linq;
 
 namespace DataLayer

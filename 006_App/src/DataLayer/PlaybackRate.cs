@@ -1,4 +1,4 @@
-// DataLayer proxy PlaybackRate (w4)
+// DataLayer proxy PlaybackRate
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy PolicyBlank (k3)
+// DataLayer proxy PolicyBlank
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy PriorityLevel (k3)
+// DataLayer proxy PriorityLevel
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ProcessChains (y3)
+// DataLayer proxy ProcessChains
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ProcessRunner (y3)
+// DataLayer proxy ProcessRunner
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ProgramCodes (z4)
+// DataLayer proxy ProgramCodes
 using System.Linq;
 
 namespace DataLayer

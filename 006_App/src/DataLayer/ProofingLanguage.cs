@@ -1,4 +1,4 @@
-// DataLayer proxy ProofingLanguage (k3)
+// DataLayer proxy ProofingLanguage
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Queries (k3)
+// DataLayer proxy Queries
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy QueryAccess (z3)
+// DataLayer proxy QueryAccess
 namespace DataLayer
 {
     public static partial class QueryAccess

@@ -1,4 +1,4 @@
-// DataLayer proxy QueryFactory (z3)
+// DataLayer proxy QueryFactory
 namespace DataLayer
 {
     public static partial class QueryFactory

@@ -1,4 +1,4 @@
-// DataLayer proxy QuerySetup (z3)
+// DataLayer proxy QuerySetup
 namespace DataLayer
 {
     public static partial class QuerySetup

@@ -1,4 +1,4 @@
-// DataLayer proxy QuerySource (k3)
+// DataLayer proxy QuerySource
 
 namespace DataLayer
 {

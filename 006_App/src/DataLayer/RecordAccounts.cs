@@ -1,4 +1,4 @@
-// DataLayer proxy RecordAccounts (z4)
+// DataLayer proxy RecordAccounts
 using System.Linq;
 
 namespace DataLayer

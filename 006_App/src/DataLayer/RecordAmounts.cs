@@ -1,4 +1,4 @@
-// DataLayer proxy RecordAmounts (z4)
+// DataLayer proxy RecordAmounts
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy RecordColumns (z4)
+// DataLayer proxy RecordColumns
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy RecordContracts (z4)
+// DataLayer proxy RecordContracts
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy RecordDates (z4)
+// DataLayer proxy RecordDates
 using System.Linq;
 
 namespace DataLayer

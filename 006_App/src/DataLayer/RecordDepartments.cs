@@ -1,4 +1,4 @@
-// DataLayer proxy RecordDepartments (z4)
+// DataLayer proxy RecordDepartments
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy RecordDirections (z4)
+// DataLayer proxy RecordDirections
 using System.Linq;
 
 namespace DataLayer

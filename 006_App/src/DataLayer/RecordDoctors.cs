@@ -1,4 +1,4 @@
-// DataLayer proxy RecordDoctors (z4)
+// DataLayer proxy RecordDoctors
 using System.Linq;
 
 namespace DataLayer

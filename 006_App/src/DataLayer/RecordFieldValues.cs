@@ -1,4 +1,4 @@
-// DataLayer proxy RecordFieldValues (z4)
+// DataLayer proxy RecordFieldValues
 using System.Linq;
 
 namespace DataLayer

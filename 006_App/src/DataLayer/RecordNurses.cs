@@ -1,4 +1,4 @@
-// DataLayer proxy RecordNurses (z4)
+// DataLayer proxy RecordNurses
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy RecordOwners (z4)
+// DataLayer proxy RecordOwners
 using System.Linq;
 
 namespace DataLayer

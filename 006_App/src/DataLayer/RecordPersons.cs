@@ -1,4 +1,4 @@
-// DataLayer proxy RecordPersons (z4)
+// DataLayer proxy RecordPersons
 using System.Linq;
 
 namespace DataLayer

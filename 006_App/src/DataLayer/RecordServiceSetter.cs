@@ -1,4 +1,4 @@
-// DataLayer proxy RecordServiceSetter (z4)
+// DataLayer proxy RecordServiceSetter
 using System.Linq;
 
 namespace DataLayer

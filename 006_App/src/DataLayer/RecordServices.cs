@@ -1,4 +1,4 @@
-// DataLayer proxy RecordServices (z4)
+// DataLayer proxy RecordServices
 using System.Linq;
 
 namespace DataLayer

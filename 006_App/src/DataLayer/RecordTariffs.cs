@@ -1,4 +1,4 @@
-// DataLayer proxy RecordTariffs (z4)
+// DataLayer proxy RecordTariffs
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ReestrItemAccess (z3)
+// DataLayer proxy ReestrItemAccess
 namespace DataLayer
 {
     public static partial class ReestrItemAccess

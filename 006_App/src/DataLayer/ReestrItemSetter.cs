@@ -1,4 +1,4 @@
-// DataLayer proxy ReestrItemSetter (z3)
+// DataLayer proxy ReestrItemSetter
 namespace DataLayer
 {
     public static partial class ReestrItemSetter

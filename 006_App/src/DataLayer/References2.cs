@@ -1,4 +1,4 @@
-// DataLayer helper (k2): the entity a reference column of an entity points at.
+// DataLayer helper: the entity a reference column of an entity points at.
 namespace DataLayer
 {
     internal static class References2

@@ -1,4 +1,4 @@
-// DataLayer proxy ReminderKind (y6)
+// DataLayer proxy ReminderKind
 namespace DataLayer
 {
     public static partial class ReminderKind

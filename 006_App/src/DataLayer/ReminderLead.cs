@@ -1,4 +1,4 @@
-// DataLayer proxy ReminderLead (y6)
+// DataLayer proxy ReminderLead
 namespace DataLayer
 {
     public static partial class ReminderLead

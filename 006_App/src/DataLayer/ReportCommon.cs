@@ -1,4 +1,4 @@
-// DataLayer proxy ReportCommon (k4)
+// DataLayer proxy ReportCommon
 using System.Collections.Generic;
 using VCLib.Common.Collections;
 

@@ -1,4 +1,4 @@
-// DataLayer proxy ReportSection (k3)
+// DataLayer proxy ReportSection
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy RequiredAttributes (k3)
+// DataLayer proxy RequiredAttributes
 using VCLib.Client;
 
 namespace DataLayer

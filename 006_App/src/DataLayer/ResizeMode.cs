@@ -1,9 +1,42 @@
-// DataLayer proxy ResizeMode (c7)
-
+// DataLayer proxy ResizeMode
 namespace DataLayer
 {
     public static partial class ResizeMode
     {
         public static object ihj(VCLib.Client.DictionaryItem item, bool modal) => VCLib.Client.ClientApplication.SelectObjects(item, modal);
+    }
+}
+
+// DataLayer proxy ResizeMode
+namespace DataLayer
+{
+    public static partial class ResizeMode
+    {
+        /// <summary>Shows the dialog (modal); the entity it ends with when the user confirmed it, else null.</summary>
+        public static object ihi(System.Windows.Forms.Form dialog, bool modal)
+        {
+            object result = VCLib.Client.FormManager.ShowModal(dialog, modal);
+            return Equals(result, System.Windows.Forms.DialogResult.OK) ? (dialog as VCLib.Client.VCLibDataForm)?.Entity : null;
+        }
+    }
+}
+
+// DataLayer proxy ResizeMode
+namespace DataLayer
+{
+    public static partial class ResizeMode
+    {
+        /// <summary>Opens the object's form (COMMAND_OPEN_FORM of its entity).</summary>
+        public static void OpenEditor(Domain.DomainObject item, bool modal) => VCLib.Client.ClientApplication.OpenForm(item.Entity);
+    }
+}
+
+// DataLayer proxy ResizeMode
+namespace DataLayer
+{
+    public static partial class ResizeMode
+    {
+        /// <summary>Shows the path chooser; the chosen path or null.</summary>
+        public static object ihi(GEst.Expression.ExpressionSession session, bool modal) => session.ShowDialog(modal);
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy ResultEnumeration (z3)
+// DataLayer proxy ResultEnumeration
 namespace DataLayer
 {
     public static partial class ResultEnumeration

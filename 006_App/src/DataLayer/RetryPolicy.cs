@@ -1,4 +1,4 @@
-// DataLayer proxy RetryPolicy (z3)
+// DataLayer proxy RetryPolicy
 namespace DataLayer
 {
     public static partial class RetryPolicy

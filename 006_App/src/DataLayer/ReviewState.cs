@@ -1,4 +1,4 @@
-// DataLayer proxy ReviewState (w2)
+// DataLayer proxy ReviewState
 
 namespace DataLayer
 {

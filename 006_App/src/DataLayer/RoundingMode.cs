@@ -1,4 +1,4 @@
-// DataLayer proxy RoundingMode (y1)
+// DataLayer proxy RoundingMode
 
 namespace DataLayer
 {

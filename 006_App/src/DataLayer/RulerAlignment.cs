@@ -1,4 +1,4 @@
-// DataLayer proxy RulerAlignment (y1)
+// DataLayer proxy RulerAlignment
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy RulerMarker (k3)
+// DataLayer proxy RulerMarker
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy RulerStyle (k4)
+// DataLayer proxy RulerStyle
 using VCLib.Client;
 
 namespace DataLayer

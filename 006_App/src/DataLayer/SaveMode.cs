@@ -1,4 +1,4 @@
-// DataLayer proxy SaveMode (w4)
+// DataLayer proxy SaveMode
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy SaveProcesses (y3)
+// DataLayer proxy SaveProcesses
 
 namespace DataLayer
 {

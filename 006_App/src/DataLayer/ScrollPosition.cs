@@ -1,4 +1,4 @@
-// DataLayer proxy ScrollPosition (w4)
+// DataLayer proxy ScrollPosition
 
 namespace DataLayer
 {

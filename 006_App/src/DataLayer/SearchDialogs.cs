@@ -1,4 +1,4 @@
-// DataLayer proxy SearchDialogs (k3)
+// DataLayer proxy SearchDialogs
 using VCLib.Client;
 
 namespace DataLayer

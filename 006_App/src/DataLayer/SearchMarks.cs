@@ -1,4 +1,4 @@
-// DataLayer proxy SearchMarks (k3)
+// DataLayer proxy SearchMarks
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy SearchViews (k3)
+// DataLayer proxy SearchViews
 using VCLib.Client;
 using VCLib.Entities;
 

@@ -1,4 +1,4 @@
-// DataLayer proxy SelectionApplier (k3)
+// DataLayer proxy SelectionApplier
 using VCLib.Entities;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy SelectionColor (y2)
+// DataLayer proxy SelectionColor
 using GEst.UI;
 
 namespace DataLayer

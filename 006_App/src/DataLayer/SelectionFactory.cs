@@ -1,4 +1,4 @@
-// DataLayer proxy SelectionFactory (z3)
+// DataLayer proxy SelectionFactory
 namespace DataLayer
 {
     public static partial class SelectionFactory

@@ -1,5 +1,4 @@
-// DataLayer proxy SelectionFollow (y1)
-
+// DataLayer proxy SelectionFollow
 namespace DataLayer
 {
     public static partial class SelectionFollow
@@ -8,5 +7,14 @@ namespace DataLayer
         public static void imn(GEst.Expression.Path path, int joinKind)
         {
         }
+    }
+}
+
+// DataLayer proxy SelectionFollow
+namespace DataLayer
+{
+    public static partial class SelectionFollow
+    {
+        public static void SetDepth(GEst.Expression.Path path, int depth) => imn(path, depth);
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy ServiceCodes (z4)
+// DataLayer proxy ServiceCodes
 using System.Linq;
 
 namespace DataLayer

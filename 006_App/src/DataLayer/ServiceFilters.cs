@@ -1,4 +1,4 @@
-// DataLayer proxy ServiceFilters (z4)
+// DataLayer proxy ServiceFilters
 using System.Linq;
 
 namespace DataLayer

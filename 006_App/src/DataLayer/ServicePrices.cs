@@ -1,4 +1,4 @@
-// DataLayer proxy ServicePrices (z4)
+// DataLayer proxy ServicePrices
 using System.Linq;
 
 namespace DataLayer

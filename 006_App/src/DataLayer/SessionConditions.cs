@@ -1,4 +1,4 @@
-// DataLayer proxy SessionConditions (z3)
+// DataLayer proxy SessionConditions
 namespace DataLayer
 {
     public static partial class SessionConditions

@@ -1,4 +1,4 @@
-// DataLayer proxy SessionFactory (k3)
+// DataLayer proxy SessionFactory
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ShortcutKeyKind (k4)
+// DataLayer proxy ShortcutKeyKind
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton002 (c7)
+// DataLayer proxy Singleton002
 
 namespace DataLayer
 {

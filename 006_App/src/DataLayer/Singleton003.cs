@@ -1,10 +1,19 @@
-// DataLayer proxy Singleton003 (w4)
-
+// DataLayer proxy Singleton003
 namespace DataLayer
 {
     public static partial class Singleton003
     {
         /// <summary>Cancels the event.</summary>
         public static void hbt(System.ComponentModel.CancelEventArgs args, bool cancel) => args.Cancel = cancel;
+    }
+}
+
+// DataLayer proxy Singleton003
+namespace DataLayer
+{
+    public static partial class Singleton003
+    {
+        /// <summary>Marks the processes as handled.</summary>
+        public static void SetHandled(GEst.UI.ProcessEventArgs args, bool handled) { foreach (VCLib.Common.Process process in args.Processes) process.Handled = handled; }
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton009 (k4)
+// DataLayer proxy Singleton009
 
 namespace DataLayer
 {

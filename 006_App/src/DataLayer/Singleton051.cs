@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton051 (k2)
+// DataLayer proxy Singleton051
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

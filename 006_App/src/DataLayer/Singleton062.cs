@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton062 (w4)
+// DataLayer proxy Singleton062
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton068 (k3)
+// DataLayer proxy Singleton068
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton088 (k2)
+// DataLayer proxy Singleton088
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton089 (k4)
+// DataLayer proxy Singleton089
 using System.Windows.Forms;
 
 namespace DataLayer

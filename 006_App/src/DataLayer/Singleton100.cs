@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton100 (k4)
+// DataLayer proxy Singleton100
 using System.Windows.Forms;
 
 namespace DataLayer

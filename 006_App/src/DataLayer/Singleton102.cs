@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton102 (k4)
+// DataLayer proxy Singleton102
 using System.Windows.Forms;
 
 namespace DataLayer

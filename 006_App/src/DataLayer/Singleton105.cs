@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton105 (k4)
+// DataLayer proxy Singleton105
 using System.Windows.Forms;
 
 namespace DataLayer

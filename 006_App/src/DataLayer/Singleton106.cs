@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton106 (k3)
+// DataLayer proxy Singleton106
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton108 (k4)
+// DataLayer proxy Singleton108
 using System.Windows.Forms;
 
 namespace DataLayer

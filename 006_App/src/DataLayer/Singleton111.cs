@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton111 (k4)
+// DataLayer proxy Singleton111
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton118 (k2)
+// DataLayer proxy Singleton118
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton125 (k2)
+// DataLayer proxy Singleton125
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

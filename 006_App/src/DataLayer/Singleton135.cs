@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton135 (y2)
+// DataLayer proxy Singleton135
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton152 (y2)
+// DataLayer proxy Singleton152
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton153 (k3)
+// DataLayer proxy Singleton153
 using System.Windows.Forms;
 
 namespace DataLayer

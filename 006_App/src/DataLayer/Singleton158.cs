@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton158 (c7)
+// DataLayer proxy Singleton158
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton159 (k3)
+// DataLayer proxy Singleton159
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton169 (k2)
+// DataLayer proxy Singleton169
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton191 (y1)
+// DataLayer proxy Singleton191
 
 namespace DataLayer
 {

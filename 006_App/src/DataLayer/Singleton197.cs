@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton197 (k3)
+// DataLayer proxy Singleton197
 using GEst.UI;
 
 namespace DataLayer

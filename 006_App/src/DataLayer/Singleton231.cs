@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton231 (k2)
+// DataLayer proxy Singleton231
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton233 (k2)
+// DataLayer proxy Singleton233
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

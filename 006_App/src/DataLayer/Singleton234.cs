@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton234 (k2)
+// DataLayer proxy Singleton234
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton235 (k2)
+// DataLayer proxy Singleton235
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton238 (y1)
+// DataLayer proxy Singleton238
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton243 (y1)
+// DataLayer proxy Singleton243
 
 namespace DataLayer
 {

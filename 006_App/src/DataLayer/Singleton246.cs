@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton246 (k3)
+// DataLayer proxy Singleton246
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton279 (c7)
+// DataLayer proxy Singleton279
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton287 (z3)
+// DataLayer proxy Singleton287
 namespace DataLayer
 {
     public static partial class Singleton287

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton290 (z3)
+// DataLayer proxy Singleton290
 namespace DataLayer
 {
     public static partial class Singleton290

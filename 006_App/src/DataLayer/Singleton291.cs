@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton291 (z3)
+// DataLayer proxy Singleton291
 namespace DataLayer
 {
     public static partial class Singleton291

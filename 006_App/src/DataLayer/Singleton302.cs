@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton302 (z3)
+// DataLayer proxy Singleton302
 namespace DataLayer
 {
     public static partial class Singleton302

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton312 (k4)
+// DataLayer proxy Singleton312
 using System.Windows.Forms;
 
 namespace DataLayer

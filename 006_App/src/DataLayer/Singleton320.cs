@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton320 (w7)
+// DataLayer proxy Singleton320
 
 namespace DataLayer
 {

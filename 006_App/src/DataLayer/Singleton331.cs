@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton331 (k4)
+// DataLayer proxy Singleton331
 using System.Reflection;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton341 (z1): as the expertise invoice form calls it.
+// DataLayer proxy Singleton341: as the expertise invoice form calls it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

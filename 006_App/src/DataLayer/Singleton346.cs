@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton346 (z3)
+// DataLayer proxy Singleton346
 namespace DataLayer
 {
     public static partial class Singleton346

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton350 (c7)
+// DataLayer proxy Singleton350
 
 namespace DataLayer
 {

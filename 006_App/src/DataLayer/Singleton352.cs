@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton352 (y3)
+// DataLayer proxy Singleton352
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton370 (y2)
+// DataLayer proxy Singleton370
 namespace DataLayer
 {
     public static partial class Singleton370

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton373 (c7)
+// DataLayer proxy Singleton373
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton374 (y1)
+// DataLayer proxy Singleton374
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton375 (y1)
+// DataLayer proxy Singleton375
 
 namespace DataLayer
 {

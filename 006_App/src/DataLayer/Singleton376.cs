@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton376 (k2)
+// DataLayer proxy Singleton376
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

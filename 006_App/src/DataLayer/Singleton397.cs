@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton397 (x1): the designer step of the form of a service reserved for a direction.
+// DataLayer proxy Singleton397: the designer step of the form of a service reserved for a direction.
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton402 (k2)
+// DataLayer proxy Singleton402
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

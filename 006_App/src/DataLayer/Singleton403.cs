@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton403 (y6)
+// DataLayer proxy Singleton403
 namespace DataLayer
 {
     public static partial class Singleton403

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton404 (k4)
+// DataLayer proxy Singleton404
 using GEst.UI;
 
 namespace DataLayer

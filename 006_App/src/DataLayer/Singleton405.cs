@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton405 (y6)
+// DataLayer proxy Singleton405
 namespace DataLayer
 {
     public static partial class Singleton405
@@ -6,6 +6,20 @@ namespace DataLayer
         /// <summary>Lets the value be changed (or not); the stand-in's values may always be changed, so nothing is kept.</summary>
         public static void kco(VCLib.Entities.DataValue value, bool editable)
         {
+        }
+    }
+}
+
+// DataLayer proxy Singleton405
+namespace DataLayer
+{
+    public static partial class Singleton405
+    {
+        /// <summary>Empties the value (when isNull).</summary>
+        public static void SetNull(VCLib.Entities.DataValue value, bool isNull)
+        {
+            if (isNull)
+                value.Value = null;
         }
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton414 (k2)
+// DataLayer proxy Singleton414
 using System.Reflection;
 namespace DataLayer
 {

@@ -1,4 +1,11 @@
-// k1: proxy members called by the insurance client (App forms and controls).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
+
+// Proxy members called by the insurance client (App forms and controls).
 namespace DataLayer
 {
     public static partial class Singleton428
@@ -8,5 +15,14 @@ namespace DataLayer
         {
             return box.Items;
         }
+    }
+}
+
+// DataLayer proxy Singleton428: as the expertise invoice form calls it.
+namespace DataLayer
+{
+    public static partial class Singleton428
+    {
+        public static CheckedListBox.ObjectCollection GetItems(CheckedListBox box) => box.Items;
     }
 }

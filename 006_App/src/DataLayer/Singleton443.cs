@@ -1,4 +1,4 @@
-// DataLayer proxy Singleton443 (y1)
+// DataLayer proxy Singleton443
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy SlicerStyle (c7)
+// DataLayer proxy SlicerStyle
 
 namespace DataLayer
 {

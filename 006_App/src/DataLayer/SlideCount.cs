@@ -1,4 +1,4 @@
-// DataLayer proxy SlideCount (k4)
+// DataLayer proxy SlideCount
 using GEst.UI;
 
 namespace DataLayer

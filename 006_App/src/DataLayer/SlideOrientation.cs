@@ -1,4 +1,4 @@
-// DataLayer proxy SlideOrientation (k4)
+// DataLayer proxy SlideOrientation
 using GEst.UI;
 
 namespace DataLayer

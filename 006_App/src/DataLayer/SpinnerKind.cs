@@ -1,4 +1,4 @@
-// DataLayer proxy SpinnerKind (y2)
+// DataLayer proxy SpinnerKind
 namespace DataLayer
 {
     public static partial class SpinnerKind

@@ -1,4 +1,4 @@
-// DataLayer proxy StringCheck (k3)
+// DataLayer proxy StringCheck
 
 namespace DataLayer
 {

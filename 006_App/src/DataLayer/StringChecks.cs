@@ -1,4 +1,4 @@
-// DataLayer proxy StringChecks (z3)
+// DataLayer proxy StringChecks
 namespace DataLayer
 {
     public static partial class StringChecks

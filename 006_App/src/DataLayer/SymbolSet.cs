@@ -1,11 +1,58 @@
-// DataLayer proxy SymbolSet (k3)
 using VCLib.Client;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using __n311cf7ddb24ca552cab15fc6;
+using VCLib.Entities;
 
+// DataLayer proxy SymbolSet
 namespace DataLayer
 {
     public static partial class SymbolSet
     {
         public static void RaiseEntityChanged(VCLibDataForm form) => form.RaiseEntityChanged();
         public static void SaveChanges(VCLibDataForm form) => form.Entity?.Save();
+    }
+}
+
+// DataLayer proxy SymbolSet
+namespace DataLayer
+{
+    public static partial class SymbolSet
+    {
+        /// <summary>Shows the form's state again.</summary>
+        public static void jub(VCLib.Client.VCLibDataForm form) => form.RefreshState();
+    }
+}
+
+// DataLayer proxy SymbolSet
+namespace DataLayer
+{
+    public static partial class SymbolSet
+    {
+        /// <summary>Shows the form's entity's values again.</summary>
+        public static void f2615ca2ea3b42a28860d8303fb85cd6(VCLib.Client.VCLibDataForm form) => form.LoadValues();
+    }
+}
+
+// DataLayer proxy SymbolSet: as the expertise invoice form calls it.
+namespace DataLayer
+{
+    public static partial class SymbolSet
+    {
+        public static void Rebuild(VCLib.Client.VCLibDataForm form) { form.Entity?.Reload(); form.LoadValues(); }
+
+        public static void Refresh(VCLib.Client.VCLibDataForm form) => form.LoadValues();
+    }
+}
+
+// DataLayer proxy SymbolSet
+namespace DataLayer
+{
+    public static partial class SymbolSet
+    {
+        /// <summary>base.Save() of a data form.</summary>
+        public static void Save(App.Base.DataFormBase form) => BaseCall.Invoke<App.Base.DataFormBase>(form, "Save");
     }
 }

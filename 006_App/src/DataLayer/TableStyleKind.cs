@@ -1,4 +1,4 @@
-// DataLayer proxy TableStyleKind (c7)
+// DataLayer proxy TableStyleKind
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy TariffAmounts (z4)
+// DataLayer proxy TariffAmounts
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy TerritoryAccess (z4)
+// DataLayer proxy TerritoryAccess
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy TextAnchor (z3)
+// DataLayer proxy TextAnchor
 namespace DataLayer
 {
     public static partial class TextAnchor

@@ -1,4 +1,4 @@
-// DataLayer proxy TextBoxBinding (k3)
+// DataLayer proxy TextBoxBinding
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy TextComparison (z3)
+// DataLayer proxy TextComparison
 namespace DataLayer
 {
     public static partial class TextComparison

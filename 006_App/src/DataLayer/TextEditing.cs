@@ -1,4 +1,4 @@
-// DataLayer proxy TextEditing (k3)
+// DataLayer proxy TextEditing
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy TextOps (k3)
+// DataLayer proxy TextOps
 
 namespace DataLayer
 {

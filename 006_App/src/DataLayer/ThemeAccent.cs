@@ -1,4 +1,4 @@
-// k1: proxy members called by the insurance client (App forms and controls).
+// Proxy members called by the insurance client (App forms and controls).
 namespace DataLayer
 {
     public static partial class ThemeAccent
@@ -8,5 +8,24 @@ namespace DataLayer
         {
             return System.Convert.ToString(value);
         }
+    }
+}
+
+// DataLayer proxy ThemeAccent
+namespace DataLayer
+{
+    public static partial class ThemeAccent
+    {
+        /// <summary>The value as text (a cell: its value).</summary>
+        public static string AsString(object value) => System.Convert.ToString(value is VCLib.Entities.DataValue cell ? cell.Value : value);
+    }
+}
+
+// DataLayer proxy ThemeAccent
+namespace DataLayer
+{
+    public static partial class ThemeAccent
+    {
+        public static string ToText(object value) => gpj(value);
     }
 }

@@ -1,4 +1,4 @@
-// DataLayer proxy ThemeSource (y6)
+// DataLayer proxy ThemeSource
 namespace DataLayer
 {
     public static partial class ThemeSource

@@ -1,4 +1,4 @@
-// DataLayer proxy Tokenizer (k3)
+// DataLayer proxy Tokenizer
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ToolStripRender (k3)
+// DataLayer proxy ToolStripRender
 
 namespace DataLayer
 {

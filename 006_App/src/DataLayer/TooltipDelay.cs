@@ -1,4 +1,4 @@
-// DataLayer proxy TooltipDelay (y2)
+// DataLayer proxy TooltipDelay
 namespace DataLayer
 {
     public static partial class TooltipDelay

@@ -1,4 +1,4 @@
-// DataLayer proxy TrackingMode (k4)
+// DataLayer proxy TrackingMode
 using System.IO;
 using System.IO.Compression;
 

@@ -1,4 +1,4 @@
-// DataLayer proxy TreatmentCaseFields (y3)
+// DataLayer proxy TreatmentCaseFields
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy TreeClickArgs (z3)
+// DataLayer proxy TreeClickArgs
 namespace DataLayer
 {
     public static partial class TreeClickArgs

@@ -1,4 +1,4 @@
-// DataLayer proxy TreeNodeAccess (z3)
+// DataLayer proxy TreeNodeAccess
 namespace DataLayer
 {
     public static partial class TreeNodeAccess

@@ -1,4 +1,4 @@
-// DataLayer proxy TreeNodeFactory (z3)
+// DataLayer proxy TreeNodeFactory
 namespace DataLayer
 {
     public static partial class TreeNodeFactory

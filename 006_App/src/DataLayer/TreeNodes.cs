@@ -1,4 +1,4 @@
-// DataLayer proxy TreeNodes (z3)
+// DataLayer proxy TreeNodes
 namespace DataLayer
 {
     public static partial class TreeNodes

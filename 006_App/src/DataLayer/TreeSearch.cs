@@ -1,4 +1,4 @@
-// DataLayer proxy TreeSearch (z3)
+// DataLayer proxy TreeSearch
 namespace DataLayer
 {
     public static partial class TreeSearch

@@ -1,4 +1,4 @@
-// DataLayer proxy TreeViewAccess (z3)
+// DataLayer proxy TreeViewAccess
 namespace DataLayer
 {
     public static partial class TreeViewAccess

@@ -1,4 +1,4 @@
-// DataLayer proxy TreeViewSelection (z3)
+// DataLayer proxy TreeViewSelection
 namespace DataLayer
 {
     public static partial class TreeViewSelection

@@ -1,4 +1,4 @@
-// DataLayer proxy ValueChecks (y3)
+// DataLayer proxy ValueChecks
 
 namespace DataLayer
 {

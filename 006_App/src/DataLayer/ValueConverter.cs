@@ -1,4 +1,4 @@
-// DataLayer proxy ValueConverter (y3)
+// DataLayer proxy ValueConverter
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ValueLists (z4)
+// DataLayer proxy ValueLists
 using System.Linq;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ViewReference (k3)
+// DataLayer proxy ViewReference
 
 namespace DataLayer
 {

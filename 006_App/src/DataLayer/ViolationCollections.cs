@@ -1,4 +1,4 @@
-// DataLayer proxy ViolationCollections (y3)
+// DataLayer proxy ViolationCollections
 using System.Collections.Generic;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ViolationDescriptionSetter (y3)
+// DataLayer proxy ViolationDescriptionSetter
 
 namespace DataLayer
 {

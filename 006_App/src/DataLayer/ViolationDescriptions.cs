@@ -1,4 +1,4 @@
-// DataLayer proxy ViolationDescriptions (y3)
+// DataLayer proxy ViolationDescriptions
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ViolationFields (y3)
+// DataLayer proxy ViolationFields
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ViolationRelations (y3)
+// DataLayer proxy ViolationRelations
 
 namespace DataLayer
 {

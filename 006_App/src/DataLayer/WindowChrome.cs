@@ -1,4 +1,4 @@
-// DataLayer proxy WindowChrome (y3)
+// DataLayer proxy WindowChrome
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ZoomEasing (w4)
+// DataLayer proxy ZoomEasing
 
 namespace DataLayer
 {

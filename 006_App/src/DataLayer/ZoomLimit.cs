@@ -1,4 +1,4 @@
-// DataLayer proxy ZoomLimit (y1)
+// DataLayer proxy ZoomLimit
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ZoomPreset (k4)
+// DataLayer proxy ZoomPreset
 using System.Windows.Forms;
 
 namespace DataLayer

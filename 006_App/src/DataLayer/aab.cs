@@ -1,4 +1,4 @@
-// DataLayer proxy aab (k3)
+// DataLayer proxy aab
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aem (k4)
+// DataLayer proxy aem
 
 namespace DataLayer
 {

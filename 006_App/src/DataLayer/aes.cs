@@ -1,4 +1,4 @@
-// DataLayer proxy aes (y1)
+// DataLayer proxy aes
 
 namespace DataLayer
 {

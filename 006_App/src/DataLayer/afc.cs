@@ -1,4 +1,4 @@
-// DataLayer proxy afc (k3)
+// DataLayer proxy afc
 
 namespace DataLayer
 {

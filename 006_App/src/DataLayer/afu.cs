@@ -1,4 +1,4 @@
-// DataLayer proxy afu (k4)
+// DataLayer proxy afu
 using System.Windows.Forms;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy agj (c7)
+// DataLayer proxy agj
 
 namespace DataLayer
 {

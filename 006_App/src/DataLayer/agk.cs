@@ -1,4 +1,4 @@
-// DataLayer proxy agk (c7)
+// DataLayer proxy agk
 
 namespace DataLayer
 {

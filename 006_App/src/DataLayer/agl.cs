@@ -1,4 +1,4 @@
-// DataLayer proxy agl (c7)
+// DataLayer proxy agl
 
 namespace DataLayer
 {

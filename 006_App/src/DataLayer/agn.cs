@@ -1,4 +1,4 @@
-// DataLayer proxy agn (c7)
+// DataLayer proxy agn
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy agp (c7)
+// DataLayer proxy agp
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy agq (c7)
+// DataLayer proxy agq
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ahc (c7)
+// DataLayer proxy ahc
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ahd (c7)
+// DataLayer proxy ahd
 
 namespace DataLayer
 {

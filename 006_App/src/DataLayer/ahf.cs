@@ -1,4 +1,4 @@
-// DataLayer proxy ahf (w5)
+// DataLayer proxy ahf
 
 namespace DataLayer
 {

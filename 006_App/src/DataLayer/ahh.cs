@@ -1,4 +1,4 @@
-// DataLayer proxy ahh (w5)
+// DataLayer proxy ahh
 
 namespace DataLayer
 {

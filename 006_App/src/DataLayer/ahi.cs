@@ -1,4 +1,4 @@
-// DataLayer proxy ahi (c7)
+// DataLayer proxy ahi
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ahj (c7)
+// DataLayer proxy ahj
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aho (w7)
+// DataLayer proxy aho
 
 namespace DataLayer
 {

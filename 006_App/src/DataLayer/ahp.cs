@@ -1,4 +1,4 @@
-// DataLayer proxy ahp (w7)
+// DataLayer proxy ahp
 
 namespace DataLayer
 {

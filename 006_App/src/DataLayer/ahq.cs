@@ -1,4 +1,4 @@
-// DataLayer proxy ahq (w7)
+// DataLayer proxy ahq
 
 namespace DataLayer
 {

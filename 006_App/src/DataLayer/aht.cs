@@ -1,4 +1,4 @@
-// DataLayer proxy aht (c7)
+// DataLayer proxy aht
 
 namespace DataLayer
 {

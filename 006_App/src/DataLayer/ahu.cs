@@ -1,4 +1,4 @@
-// DataLayer proxy ahu (w7)
+// DataLayer proxy ahu
 
 namespace DataLayer
 {

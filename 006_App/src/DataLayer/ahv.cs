@@ -1,4 +1,4 @@
-// DataLayer proxy ahv (w7)
+// DataLayer proxy ahv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ahw (w7)
+// DataLayer proxy ahw
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ahx (w7)
+// DataLayer proxy ahx
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ahy (w7)
+// DataLayer proxy ahy
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aia (c7)
+// DataLayer proxy aia
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aib (c7)
+// DataLayer proxy aib
 
 namespace DataLayer
 {

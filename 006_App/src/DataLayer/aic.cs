@@ -1,4 +1,4 @@
-// DataLayer proxy aic (w7)
+// DataLayer proxy aic
 
 namespace DataLayer
 {

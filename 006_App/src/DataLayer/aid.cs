@@ -1,4 +1,4 @@
-// DataLayer proxy aid (w5)
+// DataLayer proxy aid
 
 namespace DataLayer
 {

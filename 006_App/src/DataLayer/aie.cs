@@ -1,4 +1,4 @@
-// DataLayer proxy aie (w5)
+// DataLayer proxy aie
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aif (w5)
+// DataLayer proxy aif
 
 namespace DataLayer
 {

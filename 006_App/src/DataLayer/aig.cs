@@ -1,4 +1,4 @@
-// DataLayer proxy aig (w5)
+// DataLayer proxy aig
 
 namespace DataLayer
 {

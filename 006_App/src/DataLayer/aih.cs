@@ -1,4 +1,4 @@
-// DataLayer proxy aih (w5)
+// DataLayer proxy aih
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ail (w5)
+// DataLayer proxy ail
 
 namespace DataLayer
 {

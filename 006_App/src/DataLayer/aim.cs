@@ -1,4 +1,4 @@
-// DataLayer proxy aim (w5)
+// DataLayer proxy aim
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aio (w5)
+// DataLayer proxy aio
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aiu (w5)
+// DataLayer proxy aiu
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aix (y5)
+// DataLayer proxy aix
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ajn (c7)
+// DataLayer proxy ajn
 
 namespace DataLayer
 {

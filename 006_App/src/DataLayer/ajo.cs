@@ -1,4 +1,4 @@
-// DataLayer proxy ajo (c7)
+// DataLayer proxy ajo
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ajv (w5)
+// DataLayer proxy ajv
 
 namespace DataLayer
 {

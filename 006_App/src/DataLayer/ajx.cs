@@ -1,4 +1,4 @@
-// DataLayer proxy ajx (y1)
+// DataLayer proxy ajx
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy akh (y1)
+// DataLayer proxy akh
 
 namespace DataLayer
 {

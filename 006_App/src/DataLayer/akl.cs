@@ -1,4 +1,4 @@
-// DataLayer proxy akl (w4)
+// DataLayer proxy akl
 
 namespace DataLayer
 {

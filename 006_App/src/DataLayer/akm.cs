@@ -1,4 +1,4 @@
-// DataLayer proxy akm (w4)
+// DataLayer proxy akm
 
 namespace DataLayer
 {

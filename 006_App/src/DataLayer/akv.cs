@@ -1,4 +1,4 @@
-// DataLayer proxy akv (y1)
+// DataLayer proxy akv
 
 namespace DataLayer
 {

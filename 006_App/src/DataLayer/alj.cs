@@ -1,4 +1,4 @@
-// DataLayer proxy alj (w4)
+// DataLayer proxy alj
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy all (w4)
+// DataLayer proxy all
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy alo (y1)
+// DataLayer proxy alo
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy amd (y1)
+// DataLayer proxy amd
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy amp (y1)
+// DataLayer proxy amp
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy amq (c7)
+// DataLayer proxy amq
 
 namespace DataLayer
 {

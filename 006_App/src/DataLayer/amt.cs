@@ -1,4 +1,4 @@
-// DataLayer proxy amt (y1)
+// DataLayer proxy amt
 
 namespace DataLayer
 {

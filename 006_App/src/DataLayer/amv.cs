@@ -1,4 +1,4 @@
-// DataLayer proxy amv (w5)
+// DataLayer proxy amv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy amx (w5)
+// DataLayer proxy amx
 
 namespace DataLayer
 {

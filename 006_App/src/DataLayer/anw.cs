@@ -1,4 +1,4 @@
-// DataLayer proxy anw (c7)
+// DataLayer proxy anw
 
 namespace DataLayer
 {

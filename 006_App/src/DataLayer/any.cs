@@ -1,4 +1,4 @@
-// DataLayer proxy any (w5)
+// DataLayer proxy any
 
 namespace DataLayer
 {

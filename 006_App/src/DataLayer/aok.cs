@@ -1,4 +1,4 @@
-// DataLayer proxy aok (c7)
+// DataLayer proxy aok
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aom (w4)
+// DataLayer proxy aom
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aor (c7)
+// DataLayer proxy aor
 
 namespace DataLayer
 {

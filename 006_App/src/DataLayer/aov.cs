@@ -1,4 +1,4 @@
-// DataLayer proxy aov (c7)
+// DataLayer proxy aov
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy apc (c7)
+// DataLayer proxy apc
 
 namespace DataLayer
 {

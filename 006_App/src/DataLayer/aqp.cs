@@ -1,4 +1,4 @@
-// DataLayer proxy aqp (y1)
+// DataLayer proxy aqp
 
 namespace DataLayer
 {

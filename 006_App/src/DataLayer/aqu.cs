@@ -1,4 +1,4 @@
-// DataLayer proxy aqu (y5)
+// DataLayer proxy aqu
 
 namespace DataLayer
 {

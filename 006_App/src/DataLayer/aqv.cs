@@ -1,4 +1,4 @@
-// DataLayer proxy aqv (c7)
+// DataLayer proxy aqv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aqw (w5)
+// DataLayer proxy aqw
 
 namespace DataLayer
 {

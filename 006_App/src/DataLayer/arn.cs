@@ -1,4 +1,4 @@
-// DataLayer proxy arn (w5)
+// DataLayer proxy arn
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy art (w5)
+// DataLayer proxy art
 
 namespace DataLayer
 {

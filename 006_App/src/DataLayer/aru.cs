@@ -1,4 +1,4 @@
-// DataLayer proxy aru (y1)
+// DataLayer proxy aru
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy arv (w5)
+// DataLayer proxy arv
 
 namespace DataLayer
 {

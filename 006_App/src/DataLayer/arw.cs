@@ -1,4 +1,4 @@
-// DataLayer proxy arw (w5)
+// DataLayer proxy arw
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy arx (w5)
+// DataLayer proxy arx
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ary (y1)
+// DataLayer proxy ary
 
 namespace DataLayer
 {

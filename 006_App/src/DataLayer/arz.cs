@@ -1,4 +1,4 @@
-// DataLayer proxy arz (y1)
+// DataLayer proxy arz
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy asa (w5)
+// DataLayer proxy asa
 
 namespace DataLayer
 {

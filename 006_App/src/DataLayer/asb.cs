@@ -1,4 +1,4 @@
-// DataLayer proxy asb (w5)
+// DataLayer proxy asb
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy asc (w5)
+// DataLayer proxy asc
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy atm (c7)
+// DataLayer proxy atm
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ato (c7)
+// DataLayer proxy ato
 
 namespace DataLayer
 {

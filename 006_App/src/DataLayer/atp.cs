@@ -1,4 +1,4 @@
-// DataLayer proxy atp (c7)
+// DataLayer proxy atp
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy atr (c7)
+// DataLayer proxy atr
 
 namespace DataLayer
 {

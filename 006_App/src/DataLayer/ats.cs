@@ -1,4 +1,4 @@
-// DataLayer proxy ats (c7)
+// DataLayer proxy ats
 
 namespace DataLayer
 {

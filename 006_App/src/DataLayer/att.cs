@@ -1,4 +1,4 @@
-// DataLayer proxy att (c7)
+// DataLayer proxy att
 
 namespace DataLayer
 {

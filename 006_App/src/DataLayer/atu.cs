@@ -1,4 +1,4 @@
-// DataLayer proxy atu (c7)
+// DataLayer proxy atu
 
 namespace DataLayer
 {

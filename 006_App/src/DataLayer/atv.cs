@@ -1,4 +1,4 @@
-// DataLayer proxy atv (c7)
+// DataLayer proxy atv
 
 namespace DataLayer
 {

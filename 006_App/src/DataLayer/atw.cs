@@ -1,4 +1,4 @@
-// DataLayer proxy atw (c7)
+// DataLayer proxy atw
 
 namespace DataLayer
 {

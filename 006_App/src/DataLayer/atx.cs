@@ -1,4 +1,4 @@
-// DataLayer proxy atx (c7)
+// DataLayer proxy atx
 
 namespace DataLayer
 {

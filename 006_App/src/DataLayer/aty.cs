@@ -1,4 +1,4 @@
-// DataLayer proxy aty (c7)
+// DataLayer proxy aty
 
 namespace DataLayer
 {

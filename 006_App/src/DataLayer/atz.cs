@@ -1,4 +1,4 @@
-// DataLayer proxy atz (c7)
+// DataLayer proxy atz
 
 namespace DataLayer
 {

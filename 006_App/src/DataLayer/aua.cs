@@ -1,4 +1,4 @@
-// DataLayer proxy aua (c7)
+// DataLayer proxy aua
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aub (c7)
+// DataLayer proxy aub
 
 namespace DataLayer
 {

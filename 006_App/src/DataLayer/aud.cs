@@ -1,4 +1,4 @@
-// DataLayer proxy aud (y1)
+// DataLayer proxy aud
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aue (w4)
+// DataLayer proxy aue
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy aut (y6)
+// DataLayer proxy aut
 namespace DataLayer
 {
     public static partial class aut

@@ -1,4 +1,4 @@
-// DataLayer proxy auy (y1)
+// DataLayer proxy auy
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy avn (k4)
+// DataLayer proxy avn
 using VCLib.Client;
 using VCLib.Entities;
 

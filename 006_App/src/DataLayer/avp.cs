@@ -1,4 +1,4 @@
-// DataLayer proxy avp (k4)
+// DataLayer proxy avp
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy avq (k4)
+// DataLayer proxy avq
 using System.Windows.Forms;
 using VCLib.Client;
 

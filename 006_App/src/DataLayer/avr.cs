@@ -1,4 +1,4 @@
-// DataLayer proxy avr (y1)
+// DataLayer proxy avr
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy avt (k2)
+// DataLayer proxy avt
 using GEst.UI;
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy avw (k4)
+// DataLayer proxy avw
 using GEst.UI;
 
 namespace DataLayer

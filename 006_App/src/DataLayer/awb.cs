@@ -1,4 +1,4 @@
-// DataLayer proxy awb (k4)
+// DataLayer proxy awb
 using GEst.UI;
 
 namespace DataLayer

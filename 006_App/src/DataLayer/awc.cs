@@ -1,4 +1,4 @@
-// DataLayer proxy awc (k4)
+// DataLayer proxy awc
 using GEst.UI;
 
 namespace DataLayer

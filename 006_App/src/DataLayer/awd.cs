@@ -1,4 +1,4 @@
-// DataLayer proxy awd (k4)
+// DataLayer proxy awd
 using GEst.UI;
 
 namespace DataLayer

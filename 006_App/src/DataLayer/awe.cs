@@ -1,4 +1,4 @@
-// DataLayer proxy awe (k4)
+// DataLayer proxy awe
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy awg (k4)
+// DataLayer proxy awg
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy awi (k4)
+// DataLayer proxy awi
 using GEst.UI;
 
 namespace DataLayer

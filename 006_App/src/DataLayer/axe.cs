@@ -1,4 +1,4 @@
-// DataLayer proxy axe (y1)
+// DataLayer proxy axe
 
 namespace DataLayer
 {

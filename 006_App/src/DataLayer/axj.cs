@@ -1,4 +1,4 @@
-// DataLayer proxy axj (k2)
+// DataLayer proxy axj
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

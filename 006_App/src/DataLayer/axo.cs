@@ -1,4 +1,4 @@
-// DataLayer proxy axo (k2)
+// DataLayer proxy axo
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

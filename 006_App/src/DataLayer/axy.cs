@@ -1,4 +1,4 @@
-// DataLayer proxy axy (k2)
+// DataLayer proxy axy
 using GEst.UI;
 namespace DataLayer
 {

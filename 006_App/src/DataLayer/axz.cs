@@ -1,4 +1,4 @@
-// DataLayer proxy axz (k2)
+// DataLayer proxy axz
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ayi (k4)
+// DataLayer proxy ayi
 using VCLib.Client;
 
 namespace DataLayer

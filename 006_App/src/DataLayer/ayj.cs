@@ -1,4 +1,4 @@
-// DataLayer proxy ayj (k2)
+// DataLayer proxy ayj
 using GEst.UI;
 namespace DataLayer
 {

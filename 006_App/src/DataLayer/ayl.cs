@@ -1,4 +1,4 @@
-// DataLayer proxy ayl (k2)
+// DataLayer proxy ayl
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

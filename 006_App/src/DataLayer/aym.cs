@@ -1,4 +1,4 @@
-// DataLayer proxy aym (k2)
+// DataLayer proxy aym
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ayo (k2)
+// DataLayer proxy ayo
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy ayt (k2)
+// DataLayer proxy ayt
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy azc (k4)
+// DataLayer proxy azc
 using GEst.UI;
 
 namespace DataLayer

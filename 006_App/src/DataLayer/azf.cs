@@ -1,4 +1,4 @@
-// DataLayer proxy azf (k3)
+// DataLayer proxy azf
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy azh (w4)
+// DataLayer proxy azh
 
 namespace DataLayer
 {

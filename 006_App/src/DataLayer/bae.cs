@@ -1,4 +1,4 @@
-// DataLayer proxy bae (k3)
+// DataLayer proxy bae
 using GEst.UI;
 
 namespace DataLayer

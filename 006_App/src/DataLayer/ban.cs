@@ -1,4 +1,4 @@
-// DataLayer proxy ban (k3)
+// DataLayer proxy ban
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bbb (y1)
+// DataLayer proxy bbb
 
 namespace DataLayer
 {

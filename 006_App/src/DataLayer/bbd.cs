@@ -1,4 +1,4 @@
-// DataLayer proxy bbd (w4)
+// DataLayer proxy bbd
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bbe (y1)
+// DataLayer proxy bbe
 
 namespace DataLayer
 {

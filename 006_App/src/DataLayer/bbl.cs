@@ -1,4 +1,4 @@
-// DataLayer proxy bbl (k4)
+// DataLayer proxy bbl
 using GEst.UI;
 
 namespace DataLayer

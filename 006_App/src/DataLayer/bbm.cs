@@ -1,4 +1,4 @@
-// DataLayer proxy bbm (k4)
+// DataLayer proxy bbm
 using VCLib.Client;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bbp (y6)
+// DataLayer proxy bbp
 namespace DataLayer
 {
     public static partial class bbp

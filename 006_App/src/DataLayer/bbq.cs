@@ -1,4 +1,4 @@
-// DataLayer proxy bbq (y6)
+// DataLayer proxy bbq
 namespace DataLayer
 {
     public static partial class bbq

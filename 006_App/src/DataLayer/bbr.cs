@@ -1,4 +1,4 @@
-// DataLayer proxy bbr (y6)
+// DataLayer proxy bbr
 namespace DataLayer
 {
     public static partial class bbr

@@ -1,4 +1,4 @@
-// DataLayer proxy bbt (y6)
+// DataLayer proxy bbt
 namespace DataLayer
 {
     public static partial class bbt

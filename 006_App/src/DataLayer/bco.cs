@@ -1,4 +1,4 @@
-// DataLayer proxy bco (w4)
+// DataLayer proxy bco
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bcw (y1)
+// DataLayer proxy bcw
 
 namespace DataLayer
 {

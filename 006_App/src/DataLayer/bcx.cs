@@ -1,4 +1,4 @@
-// DataLayer proxy bcx (y1)
+// DataLayer proxy bcx
 
 namespace DataLayer
 {

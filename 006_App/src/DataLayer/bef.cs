@@ -1,4 +1,4 @@
-// DataLayer proxy bef (k2)
+// DataLayer proxy bef
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

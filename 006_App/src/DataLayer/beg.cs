@@ -1,4 +1,4 @@
-// DataLayer proxy beg (k2)
+// DataLayer proxy beg
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bej (k2)
+// DataLayer proxy bej
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy beq (k2)
+// DataLayer proxy beq
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

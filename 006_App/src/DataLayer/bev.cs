@@ -1,4 +1,4 @@
-// DataLayer proxy bev (k2)
+// DataLayer proxy bev
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

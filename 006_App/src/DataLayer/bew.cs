@@ -1,4 +1,4 @@
-// DataLayer proxy bew (k2)
+// DataLayer proxy bew
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bfq (y2)
+// DataLayer proxy bfq
 namespace DataLayer
 {
     public static partial class bfq

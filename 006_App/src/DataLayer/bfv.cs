@@ -1,4 +1,4 @@
-// DataLayer proxy bfv (y2)
+// DataLayer proxy bfv
 namespace DataLayer
 {
     public static partial class bfv

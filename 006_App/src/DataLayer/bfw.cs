@@ -1,4 +1,4 @@
-// DataLayer proxy bfw (y6)
+// DataLayer proxy bfw
 namespace DataLayer
 {
     public static partial class bfw

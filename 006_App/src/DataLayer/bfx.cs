@@ -1,4 +1,4 @@
-// DataLayer proxy bfx (y6)
+// DataLayer proxy bfx
 namespace DataLayer
 {
     public static partial class bfx

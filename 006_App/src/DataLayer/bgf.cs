@@ -1,4 +1,4 @@
-// DataLayer proxy bgf (y2)
+// DataLayer proxy bgf
 namespace DataLayer
 {
     public static partial class bgf

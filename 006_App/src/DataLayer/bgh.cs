@@ -1,4 +1,4 @@
-// DataLayer proxy bgh (y2)
+// DataLayer proxy bgh
 namespace DataLayer
 {
     public static partial class bgh

@@ -1,4 +1,4 @@
-// DataLayer proxy bgk (y1)
+// DataLayer proxy bgk
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bgl (y1)
+// DataLayer proxy bgl
 
 namespace DataLayer
 {

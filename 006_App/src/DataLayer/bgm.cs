@@ -1,4 +1,4 @@
-// DataLayer proxy bgm (y2)
+// DataLayer proxy bgm
 namespace DataLayer
 {
     public static partial class bgm

@@ -1,4 +1,4 @@
-// DataLayer proxy bgn (y1)
+// DataLayer proxy bgn
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bgo (y1)
+// DataLayer proxy bgo
 
 namespace DataLayer
 {

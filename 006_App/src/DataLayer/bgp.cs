@@ -1,4 +1,4 @@
-// DataLayer proxy bgp (y1)
+// DataLayer proxy bgp
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bgt (y2)
+// DataLayer proxy bgt
 namespace DataLayer
 {
     public static partial class bgt

@@ -1,4 +1,4 @@
-// DataLayer proxy bhd (y1)
+// DataLayer proxy bhd
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bhe (y2)
+// DataLayer proxy bhe
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bho (y2)
+// DataLayer proxy bho
 using GEst.UI;
 
 namespace DataLayer

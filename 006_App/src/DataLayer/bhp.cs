@@ -1,4 +1,4 @@
-// DataLayer proxy bhp (y2)
+// DataLayer proxy bhp
 namespace DataLayer
 {
     public static partial class bhp

@@ -1,4 +1,4 @@
-// DataLayer proxy bhq (y2)
+// DataLayer proxy bhq
 using GEst.UI;
 
 namespace DataLayer

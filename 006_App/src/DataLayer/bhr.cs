@@ -1,4 +1,4 @@
-// DataLayer proxy bhr (y2)
+// DataLayer proxy bhr
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bhs (y2)
+// DataLayer proxy bhs
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bht (y2)
+// DataLayer proxy bht
 using GEst.UI;
 
 namespace DataLayer

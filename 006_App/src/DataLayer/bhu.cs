@@ -1,4 +1,4 @@
-// DataLayer proxy bhu (y2)
+// DataLayer proxy bhu
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bhw (y2)
+// DataLayer proxy bhw
 using GEst.UI;
 
 namespace DataLayer

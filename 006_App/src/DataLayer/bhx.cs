@@ -1,4 +1,4 @@
-// DataLayer proxy bhx (y2)
+// DataLayer proxy bhx
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bhy (y2)
+// DataLayer proxy bhy
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bhz (y2)
+// DataLayer proxy bhz
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using GEst.UI;

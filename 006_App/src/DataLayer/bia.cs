@@ -1,4 +1,4 @@
-// DataLayer proxy bia (y2)
+// DataLayer proxy bia
 namespace DataLayer
 {
     public static partial class bia

@@ -1,4 +1,4 @@
-// DataLayer proxy bic (y2)
+// DataLayer proxy bic
 namespace DataLayer
 {
     public static partial class bic

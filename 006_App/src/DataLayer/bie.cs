@@ -1,4 +1,4 @@
-// DataLayer proxy bie (y2)
+// DataLayer proxy bie
 namespace DataLayer
 {
     public static partial class bie

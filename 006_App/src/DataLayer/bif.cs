@@ -1,4 +1,4 @@
-// DataLayer proxy bif (y1)
+// DataLayer proxy bif
 
 namespace DataLayer
 {

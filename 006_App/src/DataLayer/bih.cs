@@ -1,4 +1,4 @@
-// DataLayer proxy bih (y1)
+// DataLayer proxy bih
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bij (y2)
+// DataLayer proxy bij
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy bil (y2)
+// DataLayer proxy bil
 namespace DataLayer
 {
     public static partial class bil

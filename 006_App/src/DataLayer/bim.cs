@@ -1,4 +1,4 @@
-// DataLayer proxy bim (y2)
+// DataLayer proxy bim
 namespace DataLayer
 {
     public static partial class bim

@@ -1,4 +1,4 @@
-// DataLayer proxy bin (y2)
+// DataLayer proxy bin
 namespace DataLayer
 {
     public static partial class bin

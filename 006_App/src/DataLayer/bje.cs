@@ -1,4 +1,4 @@
-// DataLayer proxy bje (y6)
+// DataLayer proxy bje
 namespace DataLayer
 {
     public static partial class bje

@@ -1,4 +1,4 @@
-// DataLayer proxy bjg (w4)
+// DataLayer proxy bjg
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bjh (k3)
+// DataLayer proxy bjh
 using GEst.UI;
 
 namespace DataLayer

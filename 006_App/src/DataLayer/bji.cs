@@ -1,4 +1,4 @@
-// DataLayer proxy bji (y6)
+// DataLayer proxy bji
 namespace DataLayer
 {
     public static partial class bji

@@ -1,4 +1,4 @@
-// DataLayer proxy bjj (y6)
+// DataLayer proxy bjj
 namespace DataLayer
 {
     public static partial class bjj

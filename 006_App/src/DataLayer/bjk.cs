@@ -1,4 +1,4 @@
-// DataLayer proxy bjk (y6)
+// DataLayer proxy bjk
 namespace DataLayer
 {
     public static partial class bjk

@@ -1,4 +1,4 @@
-// DataLayer proxy bjl (y6)
+// DataLayer proxy bjl
 namespace DataLayer
 {
     public static partial class bjl

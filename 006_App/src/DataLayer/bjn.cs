@@ -1,4 +1,4 @@
-// DataLayer proxy bjn (y6)
+// DataLayer proxy bjn
 namespace DataLayer
 {
     public static partial class bjn

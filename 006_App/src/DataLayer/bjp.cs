@@ -1,4 +1,4 @@
-// DataLayer proxy bjp (y6)
+// DataLayer proxy bjp
 namespace DataLayer
 {
     public static partial class bjp

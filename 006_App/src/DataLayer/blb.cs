@@ -1,4 +1,4 @@
-// DataLayer proxy blb (w4)
+// DataLayer proxy blb
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy blc (w4)
+// DataLayer proxy blc
 
 namespace DataLayer
 {

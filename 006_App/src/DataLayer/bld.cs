@@ -1,4 +1,4 @@
-// DataLayer proxy bld (w4)
+// DataLayer proxy bld
 
 namespace DataLayer
 {

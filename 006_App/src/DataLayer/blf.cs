@@ -1,4 +1,4 @@
-// DataLayer proxy blf (w4)
+// DataLayer proxy blf
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy blg (w4)
+// DataLayer proxy blg
 
 namespace DataLayer
 {

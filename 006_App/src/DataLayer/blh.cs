@@ -1,4 +1,4 @@
-// DataLayer proxy blh (w4)
+// DataLayer proxy blh
 
 namespace DataLayer
 {

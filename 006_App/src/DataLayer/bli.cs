@@ -1,4 +1,4 @@
-// DataLayer proxy bli (w4)
+// DataLayer proxy bli
 
 namespace DataLayer
 {

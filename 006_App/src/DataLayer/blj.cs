@@ -1,4 +1,4 @@
-// DataLayer proxy blj (w4)
+// DataLayer proxy blj
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bln (w4)
+// DataLayer proxy bln
 
 namespace DataLayer
 {

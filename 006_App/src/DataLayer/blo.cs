@@ -1,4 +1,4 @@
-// DataLayer proxy blo (w4)
+// DataLayer proxy blo
 
 namespace DataLayer
 {

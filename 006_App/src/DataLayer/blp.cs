@@ -1,4 +1,4 @@
-// DataLayer proxy blp (w4)
+// DataLayer proxy blp
 
 namespace DataLayer
 {

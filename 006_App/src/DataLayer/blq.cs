@@ -1,4 +1,4 @@
-// DataLayer proxy blq (w4)
+// DataLayer proxy blq
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bls (w4)
+// DataLayer proxy bls
 
 namespace DataLayer
 {

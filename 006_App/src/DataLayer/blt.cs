@@ -1,4 +1,4 @@
-// DataLayer proxy blt (w4)
+// DataLayer proxy blt
 
 namespace DataLayer
 {

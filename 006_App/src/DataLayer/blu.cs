@@ -1,4 +1,4 @@
-// DataLayer proxy blu (w4)
+// DataLayer proxy blu
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy blv (w4)
+// DataLayer proxy blv
 
 namespace DataLayer
 {

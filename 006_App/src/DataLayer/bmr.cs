@@ -1,4 +1,4 @@
-// DataLayer proxy bmr (y1)
+// DataLayer proxy bmr
 
 namespace DataLayer
 {

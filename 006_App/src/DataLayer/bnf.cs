@@ -1,4 +1,4 @@
-// DataLayer proxy bnf (y1)
+// DataLayer proxy bnf
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bpg (y1)
+// DataLayer proxy bpg
 
 namespace DataLayer
 {

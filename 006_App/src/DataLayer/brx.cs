@@ -1,4 +1,4 @@
-// DataLayer proxy brx (y5)
+// DataLayer proxy brx
 
 namespace DataLayer
 {

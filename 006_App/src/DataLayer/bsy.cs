@@ -1,4 +1,4 @@
-// DataLayer proxy bsy (y5)
+// DataLayer proxy bsy
 
 namespace DataLayer
 {

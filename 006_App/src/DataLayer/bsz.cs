@@ -1,4 +1,4 @@
-// DataLayer proxy bsz (y5)
+// DataLayer proxy bsz
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy btl (y5)
+// DataLayer proxy btl
 
 namespace DataLayer
 {

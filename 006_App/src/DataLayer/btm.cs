@@ -1,4 +1,4 @@
-// DataLayer proxy btm (y5)
+// DataLayer proxy btm
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bxg (y1)
+// DataLayer proxy bxg
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bxs (y5)
+// DataLayer proxy bxs
 
 namespace DataLayer
 {

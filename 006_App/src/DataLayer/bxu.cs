@@ -1,4 +1,4 @@
-// DataLayer proxy bxu (y5)
+// DataLayer proxy bxu
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bxv (y5)
+// DataLayer proxy bxv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bxw (y5)
+// DataLayer proxy bxw
 
 namespace DataLayer
 {

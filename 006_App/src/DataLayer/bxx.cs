@@ -1,4 +1,4 @@
-// DataLayer proxy bxx (y5)
+// DataLayer proxy bxx
 
 namespace DataLayer
 {

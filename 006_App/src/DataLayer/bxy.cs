@@ -1,4 +1,4 @@
-// DataLayer proxy bxy (y5)
+// DataLayer proxy bxy
 
 namespace DataLayer
 {

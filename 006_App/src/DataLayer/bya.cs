@@ -1,4 +1,4 @@
-// DataLayer proxy bya (y5)
+// DataLayer proxy bya
 
 namespace DataLayer
 {

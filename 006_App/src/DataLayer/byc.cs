@@ -1,4 +1,4 @@
-// DataLayer proxy byc (k3)
+// DataLayer proxy byc
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy byq (y1)
+// DataLayer proxy byq
 
 namespace DataLayer
 {

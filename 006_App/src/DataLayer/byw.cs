@@ -1,4 +1,4 @@
-// DataLayer proxy byw (y1)
+// DataLayer proxy byw
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy byx (y1)
+// DataLayer proxy byx
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzb (y1)
+// DataLayer proxy bzb
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzc (y1)
+// DataLayer proxy bzc
 
 namespace DataLayer
 {

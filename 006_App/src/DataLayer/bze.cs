@@ -1,4 +1,4 @@
-// DataLayer proxy bze (y1)
+// DataLayer proxy bze
 
 namespace DataLayer
 {

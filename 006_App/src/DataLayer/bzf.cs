@@ -1,4 +1,4 @@
-// DataLayer proxy bzf (y1)
+// DataLayer proxy bzf
 
 namespace DataLayer
 {

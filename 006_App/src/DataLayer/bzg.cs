@@ -1,4 +1,4 @@
-// DataLayer proxy bzg (y1)
+// DataLayer proxy bzg
 
 namespace DataLayer
 {

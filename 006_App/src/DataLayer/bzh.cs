@@ -1,4 +1,4 @@
-// DataLayer proxy bzh (y1)
+// DataLayer proxy bzh
 
 namespace DataLayer
 {

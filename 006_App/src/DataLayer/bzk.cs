@@ -1,4 +1,4 @@
-// DataLayer proxy bzk (y1)
+// DataLayer proxy bzk
 
 namespace DataLayer
 {

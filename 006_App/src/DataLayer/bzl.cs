@@ -1,4 +1,4 @@
-// DataLayer proxy bzl (y1)
+// DataLayer proxy bzl
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzm (y1)
+// DataLayer proxy bzm
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzn (y1)
+// DataLayer proxy bzn
 
 namespace DataLayer
 {

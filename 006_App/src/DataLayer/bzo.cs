@@ -1,4 +1,4 @@
-// DataLayer proxy bzo (y1)
+// DataLayer proxy bzo
 
 namespace DataLayer
 {

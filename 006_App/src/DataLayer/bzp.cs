@@ -1,4 +1,4 @@
-// DataLayer proxy bzp (y1)
+// DataLayer proxy bzp
 
 namespace DataLayer
 {

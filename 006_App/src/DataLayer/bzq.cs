@@ -1,4 +1,4 @@
-// DataLayer proxy bzq (y1)
+// DataLayer proxy bzq
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzr (y1)
+// DataLayer proxy bzr
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzs (y1)
+// DataLayer proxy bzs
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzt (y1)
+// DataLayer proxy bzt
 
 namespace DataLayer
 {

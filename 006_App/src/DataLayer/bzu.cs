@@ -1,4 +1,4 @@
-// DataLayer proxy bzu (y1)
+// DataLayer proxy bzu
 
 namespace DataLayer
 {

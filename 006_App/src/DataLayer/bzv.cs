@@ -1,4 +1,4 @@
-// DataLayer proxy bzv (y1)
+// DataLayer proxy bzv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzw (y1)
+// DataLayer proxy bzw
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy bzx (y1)
+// DataLayer proxy bzx
 
 namespace DataLayer
 {

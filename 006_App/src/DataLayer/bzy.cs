@@ -1,4 +1,4 @@
-// DataLayer proxy bzy (y1)
+// DataLayer proxy bzy
 
 namespace DataLayer
 {

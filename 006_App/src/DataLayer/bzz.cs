@@ -1,4 +1,4 @@
-// DataLayer proxy bzz (y1)
+// DataLayer proxy bzz
 
 namespace DataLayer
 {

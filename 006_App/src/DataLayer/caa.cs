@@ -1,4 +1,4 @@
-// DataLayer proxy caa (y1)
+// DataLayer proxy caa
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy cab (y1)
+// DataLayer proxy cab
 
 namespace DataLayer
 {

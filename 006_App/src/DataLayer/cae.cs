@@ -1,4 +1,4 @@
-// DataLayer proxy cae (y1)
+// DataLayer proxy cae
 
 namespace DataLayer
 {

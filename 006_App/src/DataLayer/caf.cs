@@ -1,4 +1,4 @@
-// DataLayer proxy caf (y1)
+// DataLayer proxy caf
 
 namespace DataLayer
 {

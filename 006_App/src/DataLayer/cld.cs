@@ -1,4 +1,4 @@
-// DataLayer proxy cld (k2)
+// DataLayer proxy cld
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

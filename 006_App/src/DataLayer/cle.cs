@@ -1,4 +1,4 @@
-// DataLayer proxy cle (k2)
+// DataLayer proxy cle
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy clh (k2)
+// DataLayer proxy clh
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy cli (k2)
+// DataLayer proxy cli
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

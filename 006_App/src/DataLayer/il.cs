@@ -1,4 +1,4 @@
-// k1: proxy members called by the insurance client (App forms and controls).
+// Proxy members called by the insurance client (App forms and controls).
 namespace DataLayer
 {
     public static partial class il

@@ -1,4 +1,4 @@
-// DataLayer proxy jo (w4)
+// DataLayer proxy jo
 
 namespace DataLayer
 {

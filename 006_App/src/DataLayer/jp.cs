@@ -1,4 +1,4 @@
-// DataLayer proxy jp (k3)
+// DataLayer proxy jp
 
 namespace DataLayer
 {

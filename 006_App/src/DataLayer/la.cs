@@ -1,4 +1,4 @@
-// DataLayer proxy la (k4)
+// DataLayer proxy la
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy mv (w5)
+// DataLayer proxy mv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy mz (w4)
+// DataLayer proxy mz
 
 namespace DataLayer
 {

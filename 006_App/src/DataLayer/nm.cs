@@ -1,4 +1,4 @@
-// DataLayer proxy nm (k4)
+// DataLayer proxy nm
 
 namespace DataLayer
 {

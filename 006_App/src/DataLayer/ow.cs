@@ -1,4 +1,4 @@
-// DataLayer proxy ow (k3)
+// DataLayer proxy ow
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy pd (y6)
+// DataLayer proxy pd
 namespace DataLayer
 {
     public static partial class pd

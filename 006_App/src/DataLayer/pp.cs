@@ -1,4 +1,4 @@
-// DataLayer proxy pp (y2)
+// DataLayer proxy pp
 using GEst.UI;
 
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy pv (k4)
+// DataLayer proxy pv
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy px (k4)
+// DataLayer proxy px
 
 namespace DataLayer
 {

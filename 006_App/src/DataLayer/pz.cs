@@ -1,4 +1,4 @@
-// DataLayer proxy pz (k4)
+// DataLayer proxy pz
 
 namespace DataLayer
 {

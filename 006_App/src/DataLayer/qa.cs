@@ -1,4 +1,4 @@
-// DataLayer proxy qa (k4)
+// DataLayer proxy qa
 using GEst.UI;
 
 namespace DataLayer

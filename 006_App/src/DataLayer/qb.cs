@@ -1,4 +1,4 @@
-// DataLayer proxy qb (y1)
+// DataLayer proxy qb
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy qk (w5)
+// DataLayer proxy qk
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ql (w5)
+// DataLayer proxy ql
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy qq (c7)
+// DataLayer proxy qq
 
 namespace DataLayer
 {

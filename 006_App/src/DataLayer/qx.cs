@@ -1,4 +1,4 @@
-// DataLayer proxy qx (w5)
+// DataLayer proxy qx
 
 namespace DataLayer
 {

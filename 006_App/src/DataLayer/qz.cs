@@ -1,4 +1,4 @@
-// DataLayer proxy qz (w5)
+// DataLayer proxy qz
 
 namespace DataLayer
 {

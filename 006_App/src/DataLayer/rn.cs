@@ -1,4 +1,4 @@
-// DataLayer proxy rn (w5)
+// DataLayer proxy rn
 
 namespace DataLayer
 {

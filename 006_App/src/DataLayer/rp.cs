@@ -1,4 +1,4 @@
-// DataLayer proxy rp (w5)
+// DataLayer proxy rp
 
 namespace DataLayer
 {

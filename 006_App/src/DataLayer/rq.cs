@@ -1,4 +1,4 @@
-// DataLayer proxy rq (w5)
+// DataLayer proxy rq
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy rs (w4)
+// DataLayer proxy rs
 
 namespace DataLayer
 {

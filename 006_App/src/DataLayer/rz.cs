@@ -1,4 +1,4 @@
-// DataLayer proxy rz (y2)
+// DataLayer proxy rz
 namespace DataLayer
 {
     public static partial class rz

@@ -1,4 +1,4 @@
-// DataLayer proxy sr (k2)
+// DataLayer proxy sr
 using System.Windows.Forms;
 using GEst.UI;
 namespace DataLayer

@@ -1,4 +1,4 @@
-// DataLayer proxy sw (c7)
+// DataLayer proxy sw
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy tc (y1)
+// DataLayer proxy tc
 
 namespace DataLayer
 {

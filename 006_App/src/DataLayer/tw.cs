@@ -1,4 +1,4 @@
-// DataLayer proxy tw (w5)
+// DataLayer proxy tw
 
 namespace DataLayer
 {

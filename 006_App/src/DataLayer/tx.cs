@@ -1,4 +1,4 @@
-// DataLayer proxy tx (w5)
+// DataLayer proxy tx
 
 namespace DataLayer
 {

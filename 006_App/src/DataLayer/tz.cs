@@ -1,4 +1,4 @@
-// DataLayer proxy tz (y1)
+// DataLayer proxy tz
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy ue (y1)
+// DataLayer proxy ue
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy uh (y2)
+// DataLayer proxy uh
 namespace DataLayer
 {
     public static partial class uh

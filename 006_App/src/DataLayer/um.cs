@@ -1,4 +1,4 @@
-// DataLayer proxy um (c7)
+// DataLayer proxy um
 
 namespace DataLayer
 {

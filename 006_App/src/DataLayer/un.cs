@@ -1,4 +1,4 @@
-// DataLayer proxy un (w5)
+// DataLayer proxy un
 
 namespace DataLayer
 {

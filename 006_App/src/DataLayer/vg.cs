@@ -1,4 +1,4 @@
-// DataLayer proxy vg (c7)
+// DataLayer proxy vg
 
 namespace DataLayer
 {

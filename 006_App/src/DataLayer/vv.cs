@@ -1,4 +1,4 @@
-// DataLayer proxy vv (w4)
+// DataLayer proxy vv
 
 namespace DataLayer
 {

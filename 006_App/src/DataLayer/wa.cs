@@ -1,4 +1,4 @@
-// DataLayer proxy wa (w5)
+// DataLayer proxy wa
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy wb (y1)
+// DataLayer proxy wb
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy wk (k4)
+// DataLayer proxy wk
 
 namespace DataLayer
 {

@@ -1,4 +1,4 @@
-// DataLayer proxy xe (c7)
+// DataLayer proxy xe
 
 namespace DataLayer
 {

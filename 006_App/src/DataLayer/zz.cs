@@ -1,4 +1,4 @@
-// DataLayer proxy zz (k3)
+// DataLayer proxy zz
 using System.Windows.Forms;
 
 namespace DataLayer

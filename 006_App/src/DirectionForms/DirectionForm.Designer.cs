@@ -1,4 +1,4 @@
-// y1: the designer half of the direction form (IDES.DIRECTION): the direction's boxes on the main page,
+// The designer half of the direction form (IDES.DIRECTION): the direction's boxes on the main page,
 // the person's other directions and the direction's cases on the other pages, the services list and the
 // buttons; the handlers of DirectionForm.cs are joined to the controls' events.
 using System.Windows.Forms;

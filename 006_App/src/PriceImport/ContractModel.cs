@@ -3,7 +3,7 @@ using VCLib.Entities;
 namespace PriceImport
 {
     /// <summary>
-    /// A contract of an LPU (IDES.LPU_CONTRACT) as the LPU contract page names it (helper y4): whether it is
+    /// A contract of an LPU (IDES.LPU_CONTRACT) as the LPU contract page names it: whether it is
     /// earmarked (the model has no such attribute: none is), its form, and its save.
     /// </summary>
     public partial class ContractModel

@@ -2,7 +2,7 @@ using __n311cf7ddb24ca552cab15fc6;
 
 namespace PriceImport
 {
-    // The keys under which the LPU contract page (helper y4) filters and shows its lists: a price row's LPU
+    // The keys under which the LPU contract page filters and shows its lists: a price row's LPU
     // (through its price list), a contract link's contract subject (through its unit) and LPU contract, an
     // LPU contract's LPU and dates, and the columns of a contractor's price row.
 

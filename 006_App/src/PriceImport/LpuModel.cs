@@ -3,7 +3,7 @@ using VCLib.Entities;
 namespace PriceImport
 {
     /// <summary>
-    /// An LPU (IDES.LPU) as the LPU contract page names it (helper y4): the keys of its attributes (the
+    /// An LPU (IDES.LPU) as the LPU contract page names it: the keys of its attributes (the
     /// model has no comment or status of an LPU: those boxes stay empty), its key, its session's report
     /// date and its contracts (IDES.LPU_CONTRACT).
     /// </summary>

@@ -2,7 +2,7 @@ using VCLib.Expressions;
 
 namespace Referrals
 {
-    // The columns by which the referral attach form (helper z5) matches a schet's cases with directions:
+    // The columns by which the referral attach form matches a schet's cases with directions:
     // the insured's policy (first), the contract program (second) and the contract unit's link with the
     // LPU contract (third), as a schet's case-direction group (IDES.SLUCH_DIRECTION_GROUP) holds them;
     // and the sums it adds up for the checked rows.

@@ -3,7 +3,7 @@ using VCLib.Entities;
 
 namespace ServiceControls
 {
-    // The keys under which the warranty program page (helper z5) binds its boxes and filters its services
+    // The keys under which the warranty program page binds its boxes and filters its services
     // list: a warranty program's attributes (IDES.WARRANTY_PROGRAM; the model has no status, type or
     // comment of a program: those boxes stay empty) and a program service's program and medical service.
 

@@ -1,4 +1,4 @@
-// k4: the attribute keys of a schet group (IDES.SCHET_GROUP) under the names the schet group form uses.
+// The attribute keys of a schet group (IDES.SCHET_GROUP) under the names the schet group form uses.
 namespace __nfd6db3ca2958c7bbf1f78f7d
 {
     public static partial class __nf2ae4ce511e3d53456748325

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using VCLib.Entities;
+using VCLib.Common;
 
 namespace ServiceLocator
 {
@@ -16,5 +17,27 @@ namespace ServiceLocator
             EntityData entity = DataStore.Current.Find(Definitions.EntityDefinition.Get(dataName) ?? throw new ArgumentException("Unknown entity " + dataName), key);
             return entity?.AsView();
         }
+    }
+}
+
+namespace ServiceLocator
+{
+    public static partial class EntityLoader
+    {
+        /// <summary>Reads a stored entity's row again from the store; a new entity has none to read.</summary>
+        public static void Load(EntityData entity, bool deep)
+        {
+            if (!entity.IsNew())
+                entity.Reload();
+        }
+    }
+}
+
+namespace ServiceLocator
+{
+    public static partial class EntityLoader
+    {
+        /// <summary>The stored entity that the identity names.</summary>
+        public static EntityData Load(Collections2.QueryResult identity, object session) => ((EntityData)identity)?.AsView();
     }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using VCLib.Entities;
+using VCLib.Common;
 
 namespace ServiceLocator
 {
@@ -11,5 +12,13 @@ namespace ServiceLocator
         public static IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> axj(IEnumerable<__n3d3c631b164801b4bfb9f42c.AddressElement> elements) => elements.GetEnumerator();
 
         public static IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> Create(IEnumerable<EntityData> items) => items.ToList().GetEnumerator();
+    }
+}
+
+namespace ServiceLocator
+{
+    public static partial class EnumeratorFactory
+    {
+        public static IEnumerator<EntityData> GetEnumerator(IEnumerable<EntityData> items) => items.GetEnumerator();
     }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using VCLib.Entities;
+using VCLib.Common;
 
 namespace ServiceLocator
 {
@@ -13,6 +14,27 @@ namespace ServiceLocator
         {
             foreach (__n311cf7ddb24ca552cab15fc6.AttributeKey path in collector)
                 path.Evaluate(element);
+        }
+    }
+}
+
+namespace ServiceLocator
+{
+    public static partial class RequestRepository
+    {
+        /// <summary>Puts the entity into the partition.</summary>
+        public static void Attach(EntityData entity, Sessions.Partition partition) => entity.Partition = partition;
+    }
+}
+
+namespace ServiceLocator
+{
+    public static partial class RequestRepository
+    {
+        /// <summary>Loads the entity with what the collector names: a stored entity's row is read again (the store reads the rest when it is used).</summary>
+        public static void Load(EntityData entity, __nd98599f87f6c9169782301b5.AttributeCollector collector)
+        {
+            entity.ReadAgain();
         }
     }
 }

@@ -11,3 +11,11 @@ namespace ServiceLocator
         public static void SetValue(DataValue value, object newValue) => value.Value = newValue;
     }
 }
+
+namespace ServiceLocator
+{
+    public static partial class SchetNumberUpdater
+    {
+        public static void Update(DataValue value, object newValue) => value.Value = newValue;
+    }
+}

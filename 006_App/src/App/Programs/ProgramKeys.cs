@@ -2,7 +2,7 @@ using VCLib.Entities;
 
 namespace App.Programs
 {
-    // Names the program list (helper y4) reads its rows with: the name of a program info's service group
+    // Names the program list reads its rows with: the name of a program info's service group
     // (its process), and a row as the list's context, with its key.
 
     public static partial class ProcessContext

@@ -303,3 +303,51 @@ namespace RENVIFEN.Entities
         public static readonly Columns.ColumnKey Gender = new Columns.ColumnKey("Sex");
     }
 }
+
+namespace RENVIFEN.Entities
+{
+    // The attributes by which the contract subject module's lexems filter the contract units of the insurer.
+    public static partial class InsurancePolicy
+    {
+        /// <summary>The contract subject of a contract unit.</summary>
+        public static readonly Columns.ColumnKey eddb57bb13224479be049d92b8617a9f = new Columns.ColumnKey("ContractSubject");
+    }
+
+    public static partial class LexemCodes
+    {
+        /// <summary>The insurer of a contract unit.</summary>
+        public static readonly Columns.ColumnKey __nfa38dfe776e9189ed633b311 = new Columns.ColumnKey("InsuranceCompany");
+    }
+
+    public static partial class MainOfficeCodes
+    {
+        /// <summary>The path of a row's insurer.</summary>
+        public static readonly GEst.Expression.Path e56022cf5f50456e9c309c53fc3964a0 = DataLayer.pv.goc(new Columns.ColumnKey("InsuranceCompany"));
+    }
+}
+
+namespace RENVIFEN.Entities
+{
+    public static partial class MainOfficeCodes
+    {
+        /// <summary>The state of a personal contract: the bill case (IDES.SCHET_SLUCH) that closed it (the model's SchetSluch).</summary>
+        public static readonly Columns.ColumnKey CurrentState = new Columns.ColumnKey("SchetSluch");
+    }
+}
+
+namespace RENVIFEN.Entities
+{
+    // The attributes of a contract subject (IDES.CONTRACT_SUBJECT) and of a legal contract under the names
+    // that the direction form's display paths use.
+    public static partial class InsurancePolicy
+    {
+        public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __nd08147bbbb3e65333153552a = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("Exception");
+        public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e a10bb7c97fe54681a7b459c3f4138b04 = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("cAgreement");
+        public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __n70a7d890e8affd05b62fec5d = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("JurContract");
+    }
+
+    public static partial class ContractModel
+    {
+        public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __n0d853ba0238f794e2ff32a84 = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("Contractor");
+    }
+}

@@ -1,4 +1,4 @@
-// y1: the designer half of the form that issues a direction: under the insured search, the insured's
+// The designer half of the form that issues a direction: under the insured search, the insured's
 // persons (policies) and the chosen person's directions, with the links that add and delete one.
 namespace Ui.Direction
 {

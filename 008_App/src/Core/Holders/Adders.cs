@@ -9,3 +9,11 @@ namespace Core.Holders
         public static void Add(global::Acts.EntityCollection list, object item) => throw new System.NotSupportedException("The stand-in keeps no calculated lists (" + list.GetType().Name + ")");
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class Adders
+    {
+        public static void Add(global::Acts.ItemList list, global::VCLib.Entities.EntityData item) => list.Added.Add(item);
+    }
+}

@@ -14,3 +14,11 @@ namespace Core.Holders
         public static global::Dates.DateValue GetEnd(global::Ides.Agreements.Agreement2 entity) => entity.DateEnd;
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class AgreementDates
+    {
+        public static global::Dates.DateValue GetStart(global::Ides.Agreements.Agreement2 entity) => entity.DateBegin;
+    }
+}

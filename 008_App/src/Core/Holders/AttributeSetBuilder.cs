@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
 namespace Core.Holders
 {
     public static partial class AttributeSetBuilder
@@ -5,5 +10,13 @@ namespace Core.Holders
         public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnKey column) => attributes.Add(column.Name);
 
         public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnDefinition column) => attributes.Add(column.Name);
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class AttributeSetBuilder
+    {
+        public static void Add(AttributeSet attributes, string path) => attributes.Add(path);
     }
 }

@@ -5,3 +5,19 @@ namespace Core.Holders
         public static void Add(global::Attributes.AttributeSet attributes, string path) => attributes.Add(path);
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class AttributeSetWriter
+    {
+        public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnKey column) => attributes.Add(column.Name);
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class AttributeSetWriter
+    {
+        public static void Add(global::Attributes.AttributeSet attributes, global::Rules2.FieldDescriptor field) => attributes.Add(field.Name);
+    }
+}

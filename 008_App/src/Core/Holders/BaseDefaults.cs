@@ -4,6 +4,7 @@ using Collections2;
 using Definitions;
 using Sessions;
 using VCLib.Entities;
+using System.Linq;
 
 namespace Core.Holders
 {
@@ -11,5 +12,13 @@ namespace Core.Holders
     {
         /// <summary>The defaults that the entity's base class sets (base.InitializeDefaults()).</summary>
         public static void InitializeDefaults(EntityData entity) => BaseCalls.Invoke(entity, "InitializeDefaults", Type.EmptyTypes);
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class BaseDefaults
+    {
+        public static void SetDefaults(EntityData entity) => BaseCalls.Invoke(entity, "InitializeDefaults", Type.EmptyTypes);
     }
 }

@@ -7,3 +7,12 @@ namespace Core.Holders
             new global::Conditions.ValueCondition(new[] { column }, value, global::Comparisons.CompareMode.Equal);
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class ConditionFactory
+    {
+        /// <summary>The test as a condition of a group.</summary>
+        public static global::Filtering.FilterLexem Create(global::Filtering.FilterLexem test) => test;
+    }
+}

@@ -12,3 +12,11 @@ namespace Core.Holders
         public static bool IsEmpty(global::Dates.DateValue value) => value == null || value.IsEmpty;
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class DateChecks
+    {
+        public static bool IsEmpty(global::VCLib.Entities.DataValue date) => date == null || date.IsEmpty;
+    }
+}

@@ -4,6 +4,7 @@ using Collections2;
 using Definitions;
 using Sessions;
 using VCLib.Entities;
+using System.Linq;
 
 namespace Core.Holders
 {
@@ -20,5 +21,23 @@ namespace Core.Holders
         public static bool IsOnOrBefore(DateTime a, DateTime b) => a <= b;
 
         public static bool IsOnOrAfter(DateTime a, DateTime b) => a >= b;
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class DateComparer
+    {
+        public static bool IsNotAfter(DateTime a, DateTime b) => a <= b;
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class DateComparer
+    {
+        public static bool IsGreater(System.DateTime? a, System.DateTime? b) => a > b;
+
+        public static bool IsBefore(System.DateTime? a, System.DateTime? b) => a < b;
     }
 }

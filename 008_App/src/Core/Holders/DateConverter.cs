@@ -12,3 +12,11 @@ namespace Core.Holders
         public static DateTime ToDateTime(global::Dates.DateValue value) => Convert.ToDateTime(value.Value);
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class DateConverter
+    {
+        public static System.DateTime? ToDate(global::VCLib.Entities.DataValue date) => DateValues.GetValue(date);
+    }
+}

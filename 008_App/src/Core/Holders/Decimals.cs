@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using VCLib.Entities;
+
 namespace Core.Holders
 {
     public static partial class Decimals
@@ -9,5 +14,21 @@ namespace Core.Holders
         public static bool IsLess(decimal a, decimal b) => a < b;
 
         public static bool AreEqual(decimal a, decimal b) => a == b;
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class Decimals
+    {
+        public static bool LessThan(decimal a, decimal b) => a < b;
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class Decimals
+    {
+        public static bool IsGreaterOrEqual(decimal a, decimal b) => a >= b;
     }
 }

@@ -13,3 +13,11 @@ namespace Core.Holders
         }
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class EntityValidator
+    {
+        public static global::ValidationResults.ValidationResult ValidateEntity(global::VCLib.Entities.EntityData entity, global::Validation.ValidationContext context) => Validate(entity, context);
+    }
+}

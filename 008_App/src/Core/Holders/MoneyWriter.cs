@@ -4,6 +4,7 @@ using Collections2;
 using Definitions;
 using Sessions;
 using VCLib.Entities;
+using System.Linq;
 
 namespace Core.Holders
 {
@@ -19,5 +20,23 @@ namespace Core.Holders
         }
 
         public static void SetAmount(global::Amounts.MoneyValue target, decimal value) => Set(target, value);
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class MoneyWriter
+    {
+        public static void SetValue(global::Amounts.MoneyValue target, decimal value) => target.Value = value;
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class MoneyWriter
+    {
+        public static void Assign(global::VCLib.Entities.DataValue target, decimal value) => target.Value = value;
+
+        public static void Write(global::VCLib.Entities.DataValue target, decimal value) => target.Value = value;
     }
 }

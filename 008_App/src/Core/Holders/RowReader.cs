@@ -12,3 +12,11 @@ namespace Core.Holders
         public static object GetValue(System.Data.DataRow row, string column) => row[column];
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class RowReader
+    {
+        public static object GetFirstValue(object[] row) => row[0];
+    }
+}

@@ -12,3 +12,11 @@ namespace Core.Holders
         public static global::SumRestModels.SumRest Get(global::PolicyLinks.PolicyLinkContractProgram entity) => entity.SumRest();
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class SumRestAccessor
+    {
+        public static SumRestModels.SumRest FromLink(global::PolicyLinks.PolicyLinkContractProgram link) => LinkRests.GetRest(link);
+    }
+}

@@ -6,3 +6,11 @@ namespace Core.Holders
         public static bool HasText(object value) => !string.IsNullOrEmpty(value is global::VCLib.Entities.DataValue cell ? cell.ToString() : System.Convert.ToString(value));
     }
 }
+
+namespace Core.Holders
+{
+    public static partial class TextChecks
+    {
+        public static bool IsNullOrEmpty(global::VCLib.Entities.DataValue value) => value == null || value.IsNull || value.ToString().Length == 0;
+    }
+}

@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Collections2;
+using Definitions;
+using Sessions;
+using VCLib.Entities;
+
 namespace Core.Holders
 {
     public static partial class Values
@@ -9,5 +16,38 @@ namespace Core.Holders
                 value = cell.Value;
             return value == null ? 0m : System.Convert.ToDecimal(value);
         }
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class Values
+    {
+        public static decimal GetDecimal(object value) => ToDecimal(value);
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class Values
+    {
+        public static decimal GetDecimal(DataValue value) => Convert.ToDecimal(value.Value ?? 0m);
+
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class Values
+    {
+        public static bool IsNullOrEmpty(global::VCLib.Entities.DataValue value) => value.IsNull || value.ToString().Length == 0;
+    }
+}
+
+namespace Core.Holders
+{
+    public static partial class Values
+    {
+        public static decimal GetAmount(global::Amounts.MoneyValue value) => value.Value;
     }
 }

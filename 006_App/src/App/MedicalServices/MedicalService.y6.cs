@@ -1,8 +1,0 @@
-namespace App.MedicalServices
-{
-    // The key of a medical service, by which the warranty module leaves out a program's services.
-    public partial class MedicalService
-    {
-        public static new readonly __n311cf7ddb24ca552cab15fc6.AttributeKey Id = new __n311cf7ddb24ca552cab15fc6.AttributeKey("MedicalServiceID");
-    }
-}

@@ -1,8 +1,0 @@
-// DataLayer proxy ThemeAccent (z4)
-namespace DataLayer
-{
-    public static partial class ThemeAccent
-    {
-        public static string ToText(object value) => gpj(value);
-    }
-}

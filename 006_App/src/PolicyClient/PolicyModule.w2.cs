@@ -1,8 +1,0 @@
-// The report options of the policy module that the policy form (App.Policy.Forms.PolicyForm) prints its case report with.
-namespace PolicyClient
-{
-    public partial class PolicyModule
-    {
-        public static VCLib.Client.ReportOptions ReportSource => ReportOptions;
-    }
-}

@@ -1,9 +1,0 @@
-// Values of MedicalService under the names the IDES reserve service uses.
-namespace App.MedicalServices
-{
-    public partial class MedicalService
-    {
-        /// <summary>The warranty programs that cover the service.</summary>
-        public Acts.EntityCollection InsuringPrograms => (Acts.EntityCollection)Record.GetValue("WarrantyProgramServices");
-    }
-}

@@ -1,7 +1,0 @@
-namespace App.Services
-{
-    public partial class LpuService
-    {
-        public static Columns.ColumnKey ContractorServicesField => LpuContractorServicesColumn;
-    }
-}

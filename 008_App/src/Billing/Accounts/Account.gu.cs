@@ -1,9 +1,0 @@
-// Values of Account under the names the 009_IDES save hook uses.
-namespace Billing.Accounts
-{
-    public partial class Account
-    {
-        /// <summary>The date of the account's payment (PaymentDate).</summary>
-        public Dates.DateValue Date => (Dates.DateValue)Record.GetValue("PaymentDate");
-    }
-}

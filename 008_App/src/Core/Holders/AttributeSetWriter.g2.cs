@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class AttributeSetWriter
-    {
-        public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnKey column) => attributes.Add(column.Name);
-    }
-}

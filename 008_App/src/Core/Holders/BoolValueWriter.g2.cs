@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class BoolValueWriter
-    {
-        public static void SetValue(global::VCLib.Entities.DataValue target, bool value) => target.Value = value;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class DateConverter
-    {
-        public static System.DateTime? ToDate(global::VCLib.Entities.DataValue date) => DateValues.GetValue(date);
-    }
-}

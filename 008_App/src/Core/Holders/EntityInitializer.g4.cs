@@ -1,8 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class EntityInitializer
-    {
-        /// <summary>The base class's defaults (base.InitializeDefaults).</summary>
-        public static void Initialize(global::VCLib.Entities.EntityData entity) => BaseCalls.Invoke(entity, "InitializeDefaults", System.Type.EmptyTypes);
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class FlagWriter
-    {
-        public static void Set(global::VCLib.Entities.DataValue target, bool value) => target.Value = value;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class RowReader
-    {
-        public static object GetFirstValue(object[] row) => row[0];
-    }
-}

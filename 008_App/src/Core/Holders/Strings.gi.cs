@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class Strings
-    {
-        public static bool ebl(string a, string b) => a == b;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class ValueChecks
-    {
-        public static bool IsEmpty(global::VCLib.Entities.DataValue value) => value == null || value.IsEmpty;
-    }
-}

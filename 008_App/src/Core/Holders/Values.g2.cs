@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class Values
-    {
-        public static decimal GetDecimal(object value) => ToDecimal(value);
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class Values
-    {
-        public static decimal GetAmount(global::Amounts.MoneyValue value) => value.Value;
-    }
-}

@@ -1,9 +1,0 @@
-// Column key of PolicyLinkContractProgram that the files of entity group 1 name (the sort of a
-// policy's personal sum programs) and no file declared: the date the link takes effect.
-namespace PolicyLinks
-{
-    public partial class PolicyLinkContractProgram
-    {
-        public static readonly Columns.ColumnKey DateBeginColumn = Core.Holders.ColumnKeyProvider.GetColumn("EffectiveDate");
-    }
-}

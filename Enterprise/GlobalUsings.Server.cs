@@ -1,0 +1,152 @@
+// Names under which the 009_IDES server start, registration and services reach the
+// vendor stand-ins.
+global using ModuleStarter = __nafee6276dd208e7b6fb413c3.ModuleStarter;
+// The project's entity classes under the names that the IDES application service gives them.
+global using Contractor = Contractors2.Contractor;
+global using ContractSubjectUnit = App.ContractSubjects.ContractSubjectUnit;
+global using InsuredPolicyTran = Insurance3.InsuredPolicyTran;
+global using Insured = Insurance2.Insured;
+global using InsurerPolicy = Insurance4.InsurerPolicy;
+global using PolicyCategory = App.Policies.PolicyCategory;
+global using Oksm = Classifiers.CountryClassifier;
+global using Address = AddressModel.AddressEntity;
+global using Contract = Contracts.ContractRecord;
+global using ServiceFault = VCLib.WebApi.ServiceFault;
+// The module starter under the name the older module fragment (IDES/IdesModule.cs) gives it.
+global using Starter = __nafee6276dd208e7b6fb413c3.ModuleStarter;
+// Names under which the IDES kernel fragment (IdesKernel/iapner.cs) reaches the project's user
+// entity and the vendor's process flags.
+global using UserEntity = Insurance5.UserRecord;
+global using UserColumns = Insurance5.UserRecord;
+global using ProcessFlags = VCLib.Common.ProcessFlags;
+// Names under which the reserve service (RENVIFEN/Server/Services/Reserve) reaches the project's
+// classes and the vendor's query enumerations.
+global using LpuService = App.Services.LpuService;
+global using ServiceLink = ContractSubjectLinks.ContractSubjectLinkLpuContract;
+global using DirectionService = Warranty.LpuServiceLink.LpuServiceLinkReserve;
+global using ExceptionRuleCache = Restrictions.ExceptionRuleCache;
+global using CompareKind = VCLib.Expressions.CompareKind;
+global using ProcessScope = VCLib.Expressions.ProcessScope;
+// Names under which the 009_IDES expertise files reach the vendor stand-ins and the
+// project's entity classes.
+global using ProcedureBase = Processing.ProcessHandlerBase;
+global using BatchServiceBase = Processing.ProcessHandlerBase;
+global using e2c230aa4779431ba0d21e0d495c16cd = Processing;
+global using AddressElement = __n3d3c631b164801b4bfb9f42c.AddressElement;
+global using AttributeKey = __n311cf7ddb24ca552cab15fc6.AttributeKey;
+global using AttributeCollector = __nd98599f87f6c9169782301b5.AttributeCollector;
+global using CaseRecord = App.Billing.Claims.BillingCase;
+global using QueryRow = App.Billing.Claims.BillingCase;
+global using ContainerEntity = bg.BillingRecord;
+global using SchetEntity = Billing2.Invoice;
+global using CriteriaItem = CriteriaItems.CriteriaItem;
+global using ResolveCriteria = CriteriaItems.CriteriaItem;
+global using ResolverCriteria = CriteriaItems.CriteriaItem;
+global using ExpertiseError = ExpertiseErrors.ExpertiseError;
+global using ExpertiseErrorType = ExpertiseErrors.ExpertiseError;
+global using Criteria = __nb75dea943e97984e81c281da.Criteria;
+global using CommandOptions = __ne982b8201f2601eac5e82ce6.CommandOptions;
+global using DataQuery = __naebf51706cd1bceaacb53499.DataQuery;
+global using AttributePath = VCLib.Entities.AttributePath;
+global using PassportModel = Policies;
+global using QueryParameter = VCLib.Common.QueryParameter;
+global using Connection = VCLib.Common.Connection;
+global using SqlQuery = VCLib.Entities.AbstractClasses.SqlQuery;
+global using SCHET_SLUCH = App.Billing.Claims.BillingCase;
+global using SCHET_ACT = Billing4.SchetAct;
+global using SCHET_ACT_ITEM = BillingItems.SchetActItem;
+global using ACT_ITEM_ERROR = Expertise.ActItemError;
+global using SchetAct = Billing4.SchetAct;
+global using SchetActItem = BillingItems.SchetActItem;
+global using ActItemError = Expertise.ActItemError;
+global using ClaimEntity = Amounts.MoneyValue;
+global using ExpertiseCase = Billing.Expertise.Schet.MedicalExpertiseSchet;
+global using ExpertiseItem = Billing.Expertise.Item.MedicalExpertiseItem;
+global using ExpertiseErrorItem = MedicalExpertiseErrorModels.MedicalExpertiseError;
+global using MedicalExpertiseRecord = Billing.Expertise.Schet.MedicalExpertiseSchet;
+global using MedicalExpertiseItem = Billing.Expertise.Item.MedicalExpertiseItem;
+global using MedicalExpertiseError = MedicalExpertiseErrorModels.MedicalExpertiseError;
+global using ApartmentInfo = Sessions.Partition;
+global using MedicalAct = MedicalActs2.MedicalAct;
+global using MainMedicalAct = Clinic.Medical.MedicalAct;
+global using MedicalActCase = Billing.MedicalRequestItem;
+global using MedicalActService = Billing.Request.Subitem.MedicalRequestSubitem;
+global using ServiceDetail = Billing3.CaseSum;
+global using MedicalActTotal = MedicalActSums.MedicalActSum;
+global using RequestEntity = MedicalRequests2.MedicalRequest;
+global using CaseList = VCLib.Common.EntityCollection;
+global using ReferenceEntity = VCLib.Entities.EntityData;
+global using MedicalRequest = MedicalRequests2.MedicalRequest;
+global using LpuLink = App.Lpus.Lpu2;
+global using DirectionMovement = Directions2.DirectionSumHistory;
+// Names under which the 009_IDES process handlers and holders reach the process
+// stand-ins.
+global using ProcessHandlerBase = Processing.ProcessHandlerBase;
+global using ProcessStage = __n3b6f4a19a2f7adfcea97e6ce.ProcessStage;
+global using ProcessStep = VCLib.Common.ProcessDefinition;
+// The project's entity classes under the names the 009_IDES handlers give them.
+global using InsuranceProgram = Insurance.ContractPrograms.ContractProgram;
+global using InsuredPolicy = Insurance3.InsuredPolicyTran;
+global using InsuranceCompany = Insurance6.InsuranceCompany;
+global using StoredProcedureOperation = VCLib.Server.StoredProcedure;
+global using AppContext = VCLib.Entities.Utils.AppContext;
+global using Direction = App.Insurance.Directions.Direction;
+global using ReserveExecuteInfo = Warranty.ReserveExecute.ReserveExecuteInfo;
+global using AmountField = SumRestModels.SumRest;
+global using PersonalSumProgram = PersonalSums.PersonalSumProgram;
+global using EntityRef = VCLib.Common.EntityRef;
+global using ProcessDefinition = VCLib.Common.ProcessDefinition;
+global using TraceEntity = EntityTraces.EntityTrace;
+global using TraceEvent = EntityTraceEvents.EntityTraceEvent;
+global using FilterField = App.Insurance.Directions.Direction;
+global using ProcessSource = App.Billing.Claims.BillingCase;
+global using DirectionItem = VCLib.Entities.EntityData;
+global using ProcessParams = VCLib.Common.EntityCollection;
+global using DirectionCollection = VCLib.Common.EntityCollection;
+global using DirectionQuery = __naebf51706cd1bceaacb53499.DataQuery;
+global using FilterOperator = VCLib.Common.FilterOperator;
+global using DirectionFields = IDES.Entities.DirectionFields;
+global using Document = VCLib.Entities.IDocument;
+global using Entity = Definitions.EntityDefinition;
+global using MovementRecord = App.Billing.Claims.BillingCase;
+global using BillEntry = bg.BillingRecord;
+global using MovementEntity = IDES.Entities.MovementEntity;
+global using Order = Directions2.DirectionSumHistory;
+global using Addition = PersonalContracts.PersonalContract;
+global using SumRecord = ContractSubjectLinkLpu.ContractSubjectLinkLpuContractHistory;
+global using InsuredRecord = Insurance2.Insured;
+global using MassDirection = MassDirections.MassDirection;
+global using ExecuteInfo = Warranty.ReserveExecute.ReserveExecuteInfo;
+global using TaxSchedule = BillingTax.CaseTax;
+global using RestType = App.RestTypes.RestType;
+global using ColumnNameSet = Columns.ColumnKey;
+global using MovementProcess = App.MovementTypes.MovementType;
+global using Rule = App.Ides.Rules.SumMovementRule;
+global using __nadb0ab016cd0c8f1c57976a2 = App.Movements.MovementInitiation;
+global using PolicyAddress = AddressModel.AddressEntity;
+global using FieldNames = Insurance4.InsurerPolicy;
+global using RegionObject = Addressing.Regions.RegionEntity;
+global using DistrictObject = Geo.Rajons.Rajon;
+global using SettlementObject = RenvifenCity.City;
+global using StreetObject = Geo.Districts.District;
+global using HouseObject = Addressing.Streets.StreetEntity;
+global using CountryReference = RenvifenCountry.Country;
+global using ProcessRequest = IDES.Entities.Expressions.ProcessRequest;
+global using Command = VCLib.Server.Command;
+global using StorageService = VCLib.Server.StorageService;
+global using ServerContext = VCLib.Server.ServerContext;
+global using ClientMessage = VCLib.Server.ClientMessage;
+global using MessageKind = VCLib.Server.MessageKind;
+global using MessageIcon = VCLib.Server.MessageIcon;
+global using KernelRequestSet = VCLib.Collections.KernelChangeSet;
+global using KernelEntitySet = VCLib.Collections.TableChangeSet;
+global using KernelPayload = VCLib.Collections.RowList;
+global using KernelKey = VCLib.Collections.KernelKey;
+// System.Convert, also where a file imports VCLib.Tools (which holds a Convert of its own).
+global using Convert = System.Convert;
+global using efbdf9f29cd44cd4a712849201e8bae5 = App.Insurance.Directions.Direction;
+global using ExpireRequest = Filters.ExpireRequest;
+global using FieldFilter = Filters.FieldFilter;
+global using CompareFilter = Filters.CompareFilter;
+global using FilterValue = Filters.FilterValue;
+global using EntityReference = VCLib.Expressions.EntityReference;

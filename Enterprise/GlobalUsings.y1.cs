@@ -1,1 +1,0 @@
-global using PersistMode = VCLib.Common.PersistMode;
