@@ -1,7 +1,8 @@
 // Stand-in for the database procedures that load the table staged by the DBF schet import (schema idb,
 // filled by the DBF converter) into the program's entities: each staged row gives the entities of the
 // procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
-// SUMV, DATE_2 ...), the schet being loaded; and the procedure that adds a medical service to the dictionary.
+// SUMV, DATE_2 ...), the schet being loaded and each case given the service of its code in the LPU's price;
+// and the procedure that adds a medical service to the dictionary.
 // The contract procedure (ContractProcedures.cs) is registered here as well.
 using System;
 using System.Collections;
@@ -21,20 +22,28 @@ namespace VCLib.Server
             Register("sp_PrepareLoadDBFSchet", values => { });
             // The records of a schet: a staged row of idb.DMS_SCHET is an insured's record of the schet @Schet and its case;
             // the schet is loaded (status 4), from the LPU of the user who loads it, to the insurer @InsuranceCompany (where the
-            // server names none, the user's insurer).
+            // server names none, the user's insurer). A case's service is the LPU's, as its case card and the reserve
+            // service find it: the service of the case's code (LpuServiceNumber) in the LPU's actual price.
             Register("sp_LoadDBFSchet", values =>
             {
                 object schet = KeyOf(values["@Schet"]);
                 EntityData loaded = DataStore.Current.Find(EntityDefinition.Get("IDES.SCHET"), schet);
+                EntityData lpu = VCLib.SDProcessing.ProcessFactory.Context.LPU;
                 loaded.Record.Set("Status", 4);
-                loaded.Record.Set("Lpu", VCLib.Client.ClientContext.GetLpu(VCLib.Client.ClientContext.GetCurrentUser())?.Key);
+                loaded.Record.Set("Lpu", lpu?.Key);
                 loaded.Record.Set("InsuranceCompany", values["@InsuranceCompany"] == null || values["@InsuranceCompany"] == DBNull.Value
                     ? VCLib.Client.ClientContext.GetCurrentInsuranceCompany()?.Key : KeyOf(values["@InsuranceCompany"]));
                 DataStore.Current.Write(loaded.Record);
                 foreach (Record row in Staged("DMS_SCHET"))
                 {
                     EntityData zap = Load("IDES.SCHET_ZAP", row, ("Schet", schet));
-                    Load("IDES.SCHET_SLUCH", row, ("Schet", schet), ("SchetZap", zap.Key));
+                    EntityData sluch = Load("IDES.SCHET_SLUCH", row, ("Schet", schet), ("SchetZap", zap.Key));
+                    object service = ServiceOf(lpu, sluch.Record.Get("LpuServiceNumber"));
+                    if (service != null)
+                    {
+                        sluch.Record.Set("LpuService", service);
+                        DataStore.Current.Write(sluch.Record);
+                    }
                 }
             });
             // A new medical service (the dictionaries' CreateMedService): its code, name, specification and group.
@@ -61,20 +70,44 @@ namespace VCLib.Server
             return staged == null ? new Record[0] : DataStore.Current.Keys(staged, null).Select(key => DataStore.Current.Read(staged, key));
         }
 
+        /// <summary>The key of the LPU's service of the code in the LPU's actual price (none where the LPU has no such service).</summary>
+        private static object ServiceOf(EntityData lpu, object code)
+        {
+            object price = lpu?.Record.Get("ActualLpuPrice");
+            return price == null || code == null ? null
+                : DataStore.Current.Keys(EntityDefinition.Get("IDES.LPU_SERVICE"), r => Equals(r.Get("LpuPrice"), price) && Equals(r.Get("Code"), code)).FirstOrDefault();
+        }
+
         private static EntityData Load(string dataName, Record row, params (string Column, object Value)[] links)
         {
             EntityData entity = EntityData.Create(dataName, true);
             foreach (var column in row.Definition.Attributes)
             {
-                var attribute = entity.Definition.GetAttribute(column.Name);
+                var attribute = Field(entity.Definition, column.Name);
                 object value = row.Get(column.Name);
-                if (attribute != null && attribute != entity.Definition.KeyAttribute && value != null && attribute.ValueType != typeof(ReferenceValue))
+                if (attribute != null && attribute != entity.Definition.KeyAttribute && value != null)
                     entity.Record.Set(attribute.Name, Typed(value, attribute.ValueType));
             }
             foreach (var (column, value) in links)
                 entity.Record.Set(column, value);
             DataStore.Current.Write(entity.Record);
             return entity;
+        }
+
+        /// <summary>
+        /// The value attribute a field of the file goes to: the one of its name; a dBASE field name holds at most
+        /// ten characters, so a field of ten names the attribute whose longer name begins with them (LPUSERVICE:
+        /// LpuServiceNumber).
+        /// </summary>
+        private static Attributes.AttributeDefinition Field(EntityDefinition entity, string name)
+        {
+            var values = new List<Attributes.AttributeDefinition>();
+            for (EntityDefinition declaring = entity; declaring != null; declaring = declaring.BaseEntity)
+                values.AddRange(declaring.Attributes.Where(a => a is ScalarAttributes.ScalarAttribute || a is Attributes.EnumAttribute));
+            var named = values.Where(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase)).ToList();
+            if (named.Count == 0 && name.Length == 10)
+                named = values.Where(a => a.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase)).ToList();
+            return named.Count == 1 ? named[0] : null;
         }
 
         private static object Typed(object value, Type valueType)

@@ -84,17 +84,20 @@ namespace Tests
             Assert.Equal(94799.5m, EntityData.Load(rest.Definition, rest.Partition, rest.Key).Record.Get("CommonSum"));
         }
 
-        /// <summary>A zipped DBF register of one record (N_ZAP 1, FAM Петров).</summary>
-        private static byte[] DbfUpload()
+        /// <summary>A zipped DBF register of a record a sum (N_ZAP 1, 2 ..., FAM Петров), each case of the LPU's service A01.001.</summary>
+        private static byte[] DbfUpload(params decimal[] sums)
         {
             string dbf = Path.Combine(Path.GetTempPath(), "reestr.dbf");
             var fields = new NetTopologySuite.IO.Esri.Dbf.Fields.DbfField[]
             {
                 new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("N_ZAP", 6, 0),
                 new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("FAM", 20),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("SUMV", 12, 2),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("LPUSERVICE", 20),
             };
             using (var writer = new NetTopologySuite.IO.Esri.Dbf.DbfWriter(dbf, fields, System.Text.Encoding.GetEncoding(866)))
-                writer.Write(new System.Collections.Generic.Dictionary<string, object> { ["N_ZAP"] = 1m, ["FAM"] = "Петров" });
+                for (int i = 0; i < sums.Length; i++)
+                    writer.Write(new System.Collections.Generic.Dictionary<string, object> { ["N_ZAP"] = i + 1m, ["FAM"] = "Петров", ["SUMV"] = sums[i], ["LPUSERVICE"] = "A01.001" });
             byte[] upload;
             using (var output = new MemoryStream())
             {
@@ -109,7 +112,7 @@ namespace Tests
         [Fact]
         public void TakeReestrLoadsTheDbfRegisterOfTheFileIntoANewSchet()
         {
-            byte[] upload = DbfUpload();
+            byte[] upload = DbfUpload(900m);
 
             // The program asks for the file (an OpenFileDialog); the test hands its bytes.
             ClientApplication.RunCommand("TakeReestr", "IDES.SCHET", upload);
@@ -120,6 +123,38 @@ namespace Tests
             object schet = Assert.Single(DataStore.Current.Keys(EntityDefinition.Get("IDES.SCHET"), null));
             Assert.Equal(schet, zap.Record.Get("Schet"));
             Assert.Equal(4L, DataStore.Current.Find(EntityDefinition.Get("IDES.SCHET"), schet).Record.Get("Status"));
+        }
+
+        [Fact]
+        public void DoExpertiseOnALoadedDbfRegisterChecksItsCasesByTheTariffsOfTheLpusPrice()
+        {
+            EntityData group = Put("IDES.CRITERIA_GROUP", ("Name", "Tariffs"));
+            Put("IDES.CRITERIA_ITEM_CODE", ("Source", "TariffCheck"), ("CriteriaGroup", group.Key));
+            EntityData lpu = Put("IDES.LPU", ("Code", "0101"));
+            EntityData price = Put("IDES.LPU_PRICE", ("Lpu", lpu.Key));
+            lpu.Record.Set("ActualLpuPrice", price.Key);
+            DataStore.Current.Write(lpu.Record);
+            Put("IDES.LPU_SERVICE", ("LpuPrice", price.Key), ("Code", "A01.001"), ("Price", 1000m), ("ExtraSum", 200m));
+            // The catalogue of expertise errors is read by its holder when the server starts.
+            Put("IDES.EXPERTISE_ERROR", ("Code", "225"), ("Name", "Tariff exceeded"));
+            IDES.ServerApp.App.Stop();
+            IDES.ServerApp.App.Start();
+            VCLib.SDProcessing.ProcessFactory.Context.LPU = (App.Lpus.Lpu2)EntityData.Load(lpu.Definition, lpu.Partition, lpu.Key);
+            try
+            {
+                ClientApplication.RunCommand("TakeReestr", "IDES.SCHET", DbfUpload(1500m, 1100m));
+                Command("Загруженные", "DoExpertise").PerformClick();
+            }
+            finally
+            {
+                VCLib.SDProcessing.ProcessFactory.Context.LPU = null;
+            }
+
+            DataStore.Current = null;
+            EntityData error = Assert.Single(DataStore.Current.Select(EntityDefinition.Get("IDES.ACT_ITEM_ERROR"), r => true));
+            Assert.Equal("225", ((ReferenceValue)error.Record.GetValue("ExpertiseError")).Entity.Record.Get("Code"));
+            EntityData sluch = ((ReferenceValue)((ReferenceValue)error.Record.GetValue("SchetActItem")).Entity.Record.GetValue("SchetSluch")).Entity;
+            Assert.Equal(1500m, sluch.Record.Get("SUMV"));
         }
 
         [Fact]
