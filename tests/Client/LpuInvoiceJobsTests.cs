@@ -113,6 +113,49 @@ namespace Tests
         }
 
         [Fact]
+        public void ARecordFoundByItsOpenReferralsNumberIsSavedWithTheCaseThatTakesTheReferral()
+        {
+            TestClient.StartModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            EntityData insurer = Stored("IDES.CONTRACTOR", ("Name", "СК Надежда"), ("Code", "77"));
+            EntityData insured = Stored("IDES.INSURED", ("LastName", "Иванов"), ("FirstName", "Иван"), ("Birthday", new System.DateTime(1980, 5, 1)));
+            EntityData policy = Stored("IDES.POLICY", ("Number", "7700"), ("Insured", insured), ("Contractor", insurer));
+            EntityData department = Stored("IDES.DEPARTMENT", ("Code", "01"), ("Lpu", ProcessFactory.Context.LPU));
+            Stored("IDES.DIRECTION", ("Number", "Н1-2026"), ("Summa", 2000m), ("Policy", policy), ("Lpu", ProcessFactory.Context.LPU), ("Department", department),
+                ("ContractSubjectLinkLpuContract", Stored("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("Number", "D-12"), ("AttachType", 4))), ("TreatmentBeginDate", new System.DateTime(2026, 12, 1)), ("TreatmentEndDate", new System.DateTime(2026, 12, 3)));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
+            LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            ((bg.BillingRecord)card.Entity).Schet.Code.Value = 1; // the schet's record code, which the LPU types on the schet card
+            TextBox search = Find<TextBox>(card, "textBox1");
+            search.Text = "Н1-2026";
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(search, new object[] { new KeyEventArgs(Keys.Return) });
+            Assert.Equal("Иванов", Find<Control>(card, "textBoxSurname").Text);
+
+            SchetSluchCreationForm caseCard = AddCase(card);
+            caseCard.InitializeBinding();
+            Assert.Equal("D-12", Find<Control>(caseCard, "LpuDogNum").Text);
+            Find<Control>(caseCard, "DIAGN").Text = "J06.9";
+            Find<Control>(caseCard, "SUMV").Text = "1500";
+            Find<GEst.UI.VCLibLinkBox>(caseCard, "LpuService").BoundValue = Stored("IDES.LPU_SERVICE", ("Code", "A01.001"), ("Name", "Приём терапевта"), ("Price", 1500m));
+            Find<Control>(caseCard, "LpuServiceNumber").Text = "A01.001";
+            Find<Control>(caseCard, "WarProgNumber").Text = "P-7";
+            Assert.True(caseCard.SaveEntity(true), caseCard.LastError);
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            EntityData record = DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_ZAP"), r => true).Single();
+            Assert.Equal("7700", record.Record.Get("PolicyNumber"));
+            EntityData sluch = Assert.Single((Acts.EntityCollection)record.Record.GetValue("SchetSluchs"));
+            Assert.Equal("Н1-2026", ((ReferenceValue)sluch.Record.GetValue("Direction")).Entity.Record.Get("Number"));
+            Assert.Equal("01", ((ReferenceValue)sluch.Record.GetValue("Department")).Entity.Record.Get("Code"));
+            Assert.Equal(new System.DateTime(2026, 12, 1), sluch.Record.Get("DATE_1"));
+        }
+
+        [Fact]
         public void TheLpusOpenSchetReopenedFromItsListShowsItsRecordsWhoseCardShowsTheirCases()
         {
             TestClient.StartModules();
