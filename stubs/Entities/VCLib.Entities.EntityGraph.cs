@@ -171,7 +171,13 @@ namespace VCLib.Entities
                     lock (Acts.EntityCollection.Added)
                     {
                         foreach (EntityData item in added.Where(IsChanged))
+                        {
+                            // A row added while its owner was new points at the owner by the key it has now.
+                            foreach (InverseReferenceAttribute inverse in entity.Definition.Attributes.OfType<InverseReferenceAttribute>())
+                                if (inverse.BackReference != null && item.Definition.GetAttribute(inverse.BackReference.Name) == inverse.BackReference && item.Record.Get(inverse.BackReference.Name) == null)
+                                    item.Record.GetValue(inverse.BackReference.Name).Value = entity.Key;
                             item.Save();
+                        }
                         added.Clear();
                     }
             }

@@ -603,14 +603,14 @@ namespace Tests
         }
 
         [Fact]
-        public void AnLpuContractChosenOnASubContractIsStoredAndListedWithIt()
+        public void AnLpuContractChosenOnANewSubContractIsStoredWithItAndListed()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-21").Key));
+            StoredSubject("ДМС-21");
             EntityData lpuContract = Row("IDES.LPU_CONTRACT", ("Number", "Л-21"), ("IsActive", true),
                 ("DateBegin", System.DateTime.Today.AddDays(-1)), ("DateEnd", System.DateTime.Today.AddDays(1)), ("Lpu", Row("IDES.LPU", ("Name", "Поликлиника"), ("LicenseDateEnd", System.DateTime.Today.AddYears(1))).Key));
             var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
-            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.AddRow());
             form.Show();
             System.Action<ListForm> choose = list => { list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
             ClientApplication.Choosing += choose;
@@ -622,6 +622,7 @@ namespace Tests
             DataStore.Current = null;
             EntityData link = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT"), r => true).Single();
             Assert.Equal(lpuContract.Key, ((ReferenceValue)link.Record.GetValue("LpuContract")).Entity.Key);
+            EntityData unit = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), r => true).Single();
             Assert.Equal(unit.Key, ((ReferenceValue)link.Record.GetValue("ContractSubjectUnit")).Entity.Key);
         }
 
