@@ -171,7 +171,13 @@ namespace VCLib.Entities
                     lock (Acts.EntityCollection.Added)
                     {
                         foreach (EntityData item in added.Where(IsChanged))
+                        {
+                            // A row added while its owner was new points at the owner once the owner has its key.
+                            foreach (InverseReferenceAttribute collection in entity.Definition.Attributes.OfType<InverseReferenceAttribute>())
+                                if (collection.BackReference != null && item.Definition.GetAttribute(collection.BackReference.Name) == collection.BackReference && item.Record.Get(collection.BackReference.Name) == null)
+                                    item.Record.Set(collection.BackReference.Name, entity.Key);
                             item.Save();
+                        }
                         added.Clear();
                     }
             }

@@ -47,9 +47,8 @@ namespace Tests
             service.Save();
             VCLibDataForm form = AddThroughMenu(window, "Программы страхования");
             form.Controls.Find("tbxName", true).Single().Text = "Стоматология";
-            Assert.True(form.SaveEntity(true), form.LastError);
 
-            // The services table's Добавить offers the medical services; the chosen one joins the program, kept on OK.
+            // The services table's Добавить (on the new program) offers the medical services; the chosen one joins the program, kept on OK.
             System.Action<ListForm> choose = list =>
             {
                 list.Grid.BindingContext = new BindingContext();
