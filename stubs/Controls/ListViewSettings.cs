@@ -60,6 +60,11 @@ namespace GEst.UI
         {
             Items.Clear();
             TakeHeaders();
+            // The list shows a column per attribute where the form made no headers (details view shows only columns).
+            ColumnHeaderCollection headers = ((ListView)this).Columns;
+            if (View == View.Details && headers.Count == 0 && __nb7d79eab9b0ea22442c3f665 != null)
+                for (int i = 0; i < __nb7d79eab9b0ea22442c3f665.Count; i++)
+                    headers.Add(__nb7d79eab9b0ea22442c3f665[i], 100);
             if (!(Rows is IEnumerable<EntityData> entities))
                 return;
             entities = EntityGraph.WithAdded(ContextObject, BindableField, entities);
