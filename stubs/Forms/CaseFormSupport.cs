@@ -342,6 +342,7 @@ namespace GEst.UI
                 return;
             }
             Items.Clear();
+            TakeHeaders();
             foreach (EntityData entity in Rows ?? Enumerable.Empty<EntityData>())
             {
                 string[] cells = DisplayAttributes.Select(name => Convert.ToString(new AttributeKey(name.Split('.').Select(n => new AttributeKey(n)).ToArray()).Evaluate(entity))).ToArray();

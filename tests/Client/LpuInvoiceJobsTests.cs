@@ -141,6 +141,7 @@ namespace Tests
             GEst.UI.DbcListView2 cases = Descendants(recordCard).OfType<GEst.UI.DbcGroupListView>().First(); // its cases (the details table follows)
             cases.RefreshItems();
             Assert.Contains("D-21", Assert.Single(cases.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+            Assert.Contains("Номер", ((ListView)cases).Columns.Cast<ColumnHeader>().Select(c => c.Text));
             card.Close();
         }
 
