@@ -175,6 +175,7 @@ namespace Tests
             card.Show();
             GEst.UI.DbcListView2 records = Find<GEst.UI.DbcListView2>(card, "SchetZaps");
             Assert.Contains("Иванов", Assert.Single(records.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+            Assert.Contains("FAM", ((ListView)records).Columns.Cast<ColumnHeader>().Select(c => c.Text)); // a details list shows its rows in columns
 
             records.Items[0].Selected = true;
             typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(records, new object[] { System.EventArgs.Empty });
@@ -183,6 +184,7 @@ namespace Tests
             GEst.UI.DbcListView2 cases = Descendants(recordCard).OfType<GEst.UI.DbcGroupListView>().First(); // its cases (the details table follows)
             cases.RefreshItems();
             Assert.Contains("D-21", Assert.Single(cases.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+            Assert.Contains("Номер", ((ListView)cases).Columns.Cast<ColumnHeader>().Select(c => c.Text));
             card.Close();
         }
 
