@@ -60,7 +60,7 @@ namespace VCLib.Common.Data
             StringComparison comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
             foreach (JProperty property in json.Properties())
             {
-                Attributes.AttributeDefinition attribute = AllAttributes(definition).FirstOrDefault(a => string.Equals(a.Name, property.Name, comparison));
+                Attributes.AttributeDefinition attribute = definition.AllAttributes.FirstOrDefault(a => string.Equals(a.Name, property.Name, comparison));
                 if (attribute is ScalarAttributes.ScalarAttribute || attribute is References.ReferenceAttribute)
                 {
                     entity.Record.Set(attribute.Name, ToValue(property.Value, attribute.ValueType));
@@ -81,12 +81,6 @@ namespace VCLib.Common.Data
             return entity;
         }
 
-        private static System.Collections.Generic.IEnumerable<Attributes.AttributeDefinition> AllAttributes(Definitions.EntityDefinition definition)
-        {
-            for (Definitions.EntityDefinition d = definition; d != null; d = d.BaseEntity)
-                foreach (Attributes.AttributeDefinition attribute in d.Attributes)
-                    yield return attribute;
-        }
 
         private static object ToValue(JToken token, Type valueType)
         {

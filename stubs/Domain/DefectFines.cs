@@ -74,17 +74,15 @@ namespace Domain
             this.view = view;
         }
 
-        private IEnumerable<EntityData> Rows => collection;
-
         public T AddNew() => view(collection.AddNew());
 
-        public int Count => Rows.Count();
+        public int Count => collection.Count;
 
-        public T this[int index] => view(Rows.ElementAt(index));
+        public T this[int index] => view(collection[index]);
 
         public void Remove(T item) => collection.Remove(item?.Entity);
 
-        public IEnumerator<T> GetEnumerator() => Rows.Select(view).GetEnumerator();
+        public IEnumerator<T> GetEnumerator() => collection.Select(view).GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

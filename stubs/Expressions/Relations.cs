@@ -27,18 +27,11 @@ namespace Relations
 
         public override bool Accepts(EntityData row)
         {
+            Definitions.EntityDefinition entity = Definitions.EntityDefinition.Get(EntityName);
             bool found = Filtering.Operands.Entities(Filtering.Operands.Read(Through, row))
-                .Where(e => IsOf(e.Definition))
+                .Where(e => e.Definition.IsOf(entity))
                 .Any(e => Condition == null || Condition.Accepts(e));
             return Negated ? !found : found;
-        }
-
-        private bool IsOf(Definitions.EntityDefinition definition)
-        {
-            for (; definition != null; definition = definition.BaseEntity)
-                if (definition.Name == EntityName)
-                    return true;
-            return false;
         }
 
         public override string ToString() => (Negated ? "NOT " : "") + "EXISTS " + EntityName + " " + Filtering.Operands.Text(Through) + (Condition == null ? "" : " WHERE " + Condition);

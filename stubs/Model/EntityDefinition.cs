@@ -36,6 +36,26 @@ namespace Definitions
         /// <summary>An attribute of this entity or of its base entities, or null.</summary>
         public AttributeDefinition GetAttribute(string name) => Attributes[name] ?? BaseEntity?.GetAttribute(name);
 
+        /// <summary>The attributes of this entity, then those of its base entities.</summary>
+        public IEnumerable<AttributeDefinition> AllAttributes
+        {
+            get
+            {
+                for (EntityDefinition e = this; e != null; e = e.BaseEntity)
+                    foreach (AttributeDefinition attribute in e.Attributes)
+                        yield return attribute;
+            }
+        }
+
+        /// <summary>Whether this is the entity or one derived from it.</summary>
+        public bool IsOf(EntityDefinition entity)
+        {
+            for (EntityDefinition e = this; e != null; e = e.BaseEntity)
+                if (e == entity)
+                    return true;
+            return false;
+        }
+
         public static EntityDefinition Get(string name) => EntityModel.Current.Find(name);
 
         public static EntityDefinition GetById(int id) => EntityModel.Current.Entities.Find(e => e.Id == id);

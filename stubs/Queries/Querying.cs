@@ -37,7 +37,7 @@ namespace Querying
         {
             EntityDefinition definition = EntityDefinition.Get(EntityName) ?? throw new ArgumentException("Unknown entity " + EntityName);
             var result = new VCLib.Common.EntityCollection();
-            foreach (EntityDefinition entity in EntityModel.Current.Entities.Where(e => IsOf(e, definition)))
+            foreach (EntityDefinition entity in EntityModel.Current.Entities.Where(e => e.IsOf(definition)))
                 foreach (EntityData item in DataStore.Current.Select(entity, null))
                 {
                     if (Top > 0 && result.Count >= Top)
@@ -46,14 +46,6 @@ namespace Querying
                         result.Add(item);
                 }
             return result;
-        }
-
-        private static bool IsOf(EntityDefinition entity, EntityDefinition definition)
-        {
-            for (EntityDefinition e = entity; e != null; e = e.BaseEntity)
-                if (e == definition)
-                    return true;
-            return false;
         }
     }
 }

@@ -51,19 +51,11 @@ namespace __naebf51706cd1bceaacb53499
         {
             EntityDefinition definition = EntityDefinition.Get(EntityName) ?? throw new ArgumentException("Unknown entity " + EntityName);
             var result = new VCLib.Common.EntityCollection();
-            foreach (EntityDefinition entity in EntityModel.Current.Entities.Where(e => IsOf(e, definition)))
+            foreach (EntityDefinition entity in EntityModel.Current.Entities.Where(e => e.IsOf(definition)))
                 foreach (EntityData item in DataStore.Current.Select(entity, null))
                     if ((Filter == null || __nb75dea943e97984e81c281da.Criteria.IsTrue(Filter, item)) && Links.All(l => l.Finds(item)))
                         result.Add(item.AsView());
             return result;
-        }
-
-        private static bool IsOf(EntityDefinition entity, EntityDefinition definition)
-        {
-            for (EntityDefinition e = entity; e != null; e = e.BaseEntity)
-                if (e == definition)
-                    return true;
-            return false;
         }
     }
 }

@@ -101,9 +101,7 @@ namespace VCLib.Server
         /// </summary>
         private static Attributes.AttributeDefinition Field(EntityDefinition entity, string name)
         {
-            var values = new List<Attributes.AttributeDefinition>();
-            for (EntityDefinition declaring = entity; declaring != null; declaring = declaring.BaseEntity)
-                values.AddRange(declaring.Attributes.Where(a => a is ScalarAttributes.ScalarAttribute || a is Attributes.EnumAttribute));
+            var values = entity.AllAttributes.Where(a => a is ScalarAttributes.ScalarAttribute || a is Attributes.EnumAttribute).ToList();
             var named = values.Where(a => string.Equals(a.Name, name, StringComparison.OrdinalIgnoreCase)).ToList();
             if (named.Count == 0 && name.Length == 10)
                 named = values.Where(a => a.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase)).ToList();
