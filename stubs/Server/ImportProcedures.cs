@@ -66,8 +66,7 @@ namespace VCLib.Server
         /// <summary>The rows that the converter staged in the table of schema idb (none where it staged none).</summary>
         private static IEnumerable<Record> Staged(string table)
         {
-            EntityDefinition staged = EntityModel.Current.Find("idb." + table);
-            return staged == null ? new Record[0] : DataStore.Current.Keys(staged, null).Select(key => DataStore.Current.Read(staged, key));
+            return EntityModel.Current.Find("idb." + table) == null ? new List<Record>() : Rows("idb." + table, null);
         }
 
         /// <summary>The key of the LPU's service of the code in the LPU's actual price (none where the LPU has no such service).</summary>
