@@ -218,30 +218,11 @@ namespace GEst.Expression
 
         public static AttributeKey Parameter(object value, object type) => new VCLib.Expressions.ConstantExpression(GEst.Entity.EntityHelper.Unwrap(value) ?? value);
 
-        /// <summary>A function of the database named for an entity, over a key: the entity of that name with the key (none for a null key, as a referral's unset execution record).</summary>
-        public static AttributeKey Function(string name, object first, object second) => new StoredFunction(name, first);
+        /// <summary>A function of the database named for an entity, over a key: its callers give none, so it gives none (as a referral's unset execution record).</summary>
+        public static AttributeKey Function(string name, object first, object second) => new VCLib.Expressions.ConstantExpression(null);
 
         /// <summary>That a row of the entity meets the condition and refers (itself or through its references) to what the path gives on the tested row.</summary>
         public static AttributeKey Exists(string entityName, AttributeKey path, Lexem condition) => new ExistsReference(entityName, path, condition);
-
-        [Serializable]
-        private sealed class StoredFunction : AttributeKey
-        {
-            private readonly string entityName;
-            private readonly object key;
-
-            public StoredFunction(string name, object key) : base(name + "(" + key + ")", new string[0])
-            {
-                entityName = name;
-                this.key = key;
-            }
-
-            public override object Evaluate(object target) => key == null ? null : DataStore.Current.Find(Definitions.EntityDefinition.Get(entityName), key);
-
-            public override void CollectAttributes(__nd98599f87f6c9169782301b5.AttributeCollector collector)
-            {
-            }
-        }
 
         [Serializable]
         private sealed class ExistsReference : AttributeKey

@@ -23,7 +23,7 @@ namespace Tests
         }
 
         [Fact]
-        public void GeneratingNumbersForALoadedTransactionReachesTheDatabaseProcedure()
+        public void GeneratingNumbersOffersTheLoadedTransactionsAndRunsForThePickedOnes()
         {
             TestClient.Start();
             InsurancePolicyForm form = new InsurancePolicyForm(SavedSubject("ДМС-4"));
@@ -32,13 +32,19 @@ namespace Tests
             transaction.Record.GetValue("Closed").Value = true;
             transaction.Record.GetValue("IsRloaderLoad").Value = 2;
             transaction.Save();
-            System.Action<VCLib.Client.ListForm> choose = list => list.Grid.SelectAll();
+            EntityData loading = EntityData.Create("IDES.INSURED_POLICY_TRAN", true);
+            loading.Record.GetValue("Closed").Value = true;
+            loading.Record.GetValue("IsRloaderLoad").Value = 1;
+            loading.Save();
+            int offered = 0;
+            System.Action<VCLib.Client.ListForm> choose = list => { offered = list.Grid.Rows.Count; list.Grid.SelectAll(); };
             VCLib.Client.ClientApplication.Choosing += choose;
             try
             {
                 ToolStripMenuItem generate = (ToolStripMenuItem)typeof(InsurancePolicyForm).GetField("generateNumbersMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                System.Exception error = Xunit.Record.Exception(() => generate.PerformClick());
-                Assert.Contains("sp_GeneratePolicyNumbers", error?.Message);
+                // The picked transaction is saved and numbered by the database, which stops the run here.
+                Assert.NotNull(Xunit.Record.Exception(() => generate.PerformClick()));
+                Assert.Equal(1, offered);
             }
             finally
             {

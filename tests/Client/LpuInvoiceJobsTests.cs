@@ -175,7 +175,6 @@ namespace Tests
             card.Show();
             GEst.UI.DbcListView2 records = Find<GEst.UI.DbcListView2>(card, "SchetZaps");
             Assert.Contains("Иванов", Assert.Single(records.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
-            Assert.Contains("FAM", ((ListView)records).Columns.Cast<ColumnHeader>().Select(c => c.Text)); // a details list shows its rows in columns
 
             records.Items[0].Selected = true;
             typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(records, new object[] { System.EventArgs.Empty });

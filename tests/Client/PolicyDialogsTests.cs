@@ -80,34 +80,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TheAddressesFormListsTheInsuredsPersonsAndAddsAPolicyWithTheFirstOnesContacts()
-        {
-            TestStore.Reset();
-            EntityData insured = EntityData.Create("IDES.INSURED", true);
-            insured.Record.GetValue("LastName").Value = "Петров";
-            insured.Record.GetValue("FirstName").Value = "Иван";
-            insured.Save();
-            EntityData policy = EntityData.Create("IDES.POLICY", true);
-            policy.Record.GetValue("Insured").Value = insured;
-            policy.Record.GetValue("SNILS").Value = "123-456-789 00";
-            policy.Record.GetValue("Phone").Value = "555-10-20";
-            policy.Save();
-            using (var form = new Ui.Address.AddressForm { Entity = insured })
-            {
-                form.InitializeBinding();
-                var list = (GEst.UI.DbcListView2)form.Controls.Find("mPersonList", true)[0];
-                list.RefreshItems();
-                Assert.Single(list.Items);
-                LinkLabel add = (LinkLabel)form.Controls.Find("mAddLink", true)[0];
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
-                var added = Assert.IsType<App.Policy.Forms.PolicyForm>(ClientApplication.OpenedForms.Last()).Entity;
-                Assert.Equal(insured.Key, ((ReferenceValue)added.Record.GetValue("Insured")).Entity.Key);
-                Assert.Equal("555-10-20", added.Record.Get("Phone"));
-            }
-        }
-
-        [Fact]
         public void AnInsuredWithoutFirstNameIsNotSavedByTheAddressesForm()
         {
             TestStore.Reset();

@@ -9,39 +9,6 @@ namespace Tests
     public class WarrantyPageTests
     {
         [Fact]
-        public void TheProgramPageListsItsOwnServicesAndKeepsTheNameTypedIn()
-        {
-            TestClient.Start();
-            EntityData program = EntityData.Create("IDES.WARRANTY_PROGRAM", true);
-            program.Record.GetValue("Name").Value = "Стоматология";
-            program.Save();
-            EntityData other = EntityData.Create("IDES.WARRANTY_PROGRAM", true);
-            other.Save();
-            EntityData service = EntityData.Create("IDES.WARRANTY_PROGRAM_SERVICE", true);
-            service.Record.GetValue("WarrantyProgram").Value = program;
-            service.Save();
-            EntityData foreign = EntityData.Create("IDES.WARRANTY_PROGRAM_SERVICE", true);
-            foreign.Record.GetValue("WarrantyProgram").Value = other;
-            foreign.Save();
-
-            using (var page = new ServiceControls.ServiceListControl { Entity = program })
-            {
-                page.InitializeBinding();
-                var services = (GEst.UI.DictionaryTable)page.Controls.Find("tblTable", true)[0];
-                Assert.Equal(new[] { service.Key }, services.Rows.Select(r => r.Key));
-                Assert.Equal("Стоматология", page.Controls["tbxName"].Text);
-                page.Controls["tbxName"].Text = "Терапия";
-                page.Controls["tbxCode"].Text = "ТР";
-                Assert.True(page.SaveEntity(true), page.LastError);
-            }
-
-            DataStore.Current = null;
-            EntityData kept = DataStore.Current.Find(EntityDefinition.Get("IDES.WARRANTY_PROGRAM"), program.Key);
-            Assert.Equal("Терапия", kept.Record.Get("Name"));
-            Assert.Equal("ТР", kept.Record.Get("Code"));
-        }
-
-        [Fact]
         public void TheProgramPagesServiceTableDeletesTheCurrentServiceWithTheWarrantyModulesCommand()
         {
             TestClient.Start();

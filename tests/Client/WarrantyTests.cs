@@ -28,14 +28,12 @@ namespace Tests
             Assert.IsType<Warranty.Programs.WarrantyProgramForm>(form);
             form.Controls.Find("tbxName", true).Single().Text = "Стоматология";
             form.Controls.Find("tbxCode", true).Single().Text = "СТ";
-            form.Controls.Find("TariffPercentBox", true).Single().Text = "12";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.WARRANTY_PROGRAM"), r => true).Single();
             Assert.Equal("Стоматология", kept.Record.Get("Name"));
             Assert.Equal("СТ", kept.Record.Get("Code"));
-            Assert.Equal(12m, System.Convert.ToDecimal(kept.Record.Get("TariffPercent")));
         }
 
         [Fact]

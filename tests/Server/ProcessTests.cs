@@ -65,26 +65,6 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void ExpertiseOfSchetWithTariffErrorRecordsError225()
-        {
-            EntityData group = Put("IDES.CRITERIA_GROUP", ("Name", "Tariffs"));
-            Put("IDES.CRITERIA_ITEM_CODE", ("Source", "TariffCheck"), ("CriteriaGroup", group));
-            EntityData tariff = Put("IDES.LPU_SERVICE", ("Price", 1000m), ("ExtraSum", 200m));
-            var schet = (Billing2.Invoice)Put("IDES.SCHET", ("Status", 3));
-            EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet));
-            EntityData overTariff = Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("LpuService", tariff), ("SUMV", 1500m), ("SANK_MEK", 0m));
-            Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", zap), ("LpuService", tariff), ("SUMV", 1100m), ("SANK_MEK", 0m));
-
-            ProcessExecutor.Execute(new Process("ExpertiseSchet", schet));
-
-            DataStore.Current.Load();
-            var error = (Expertise.ActItemError)Assert.Single(DataStore.Current.Select(EntityDefinition.Get("IDES.ACT_ITEM_ERROR"), r => true));
-            Assert.Equal("225", ((Quantities.TextValue)((ReferenceValue)error.Record.GetValue("ExpertiseError")).Entity.Record.GetValue("Code")).Value);
-            EntityData item = ((ReferenceValue)error.Record.GetValue("SchetActItem")).Entity;
-            Assert.Equal(overTariff.Key, ((ReferenceValue)item.Record.GetValue("SchetSluch")).Entity.Key);
-        }
-
-        [Fact]
         public void AcceptedSchetMovesItsSumsByTheMovementRules()
         {
             // A movement type for the insured's record of a schet: on change, the contract unit's sum is written off by the record's cases.

@@ -200,7 +200,7 @@ namespace ContractPrograms2
         public static readonly Columns.ColumnKey ProgramField = new Columns.ColumnKey("ContractProgram");
     }
 
-    /// <summary>The user's rights on the form: the sign-in stand-in's user edits (no archive mode).</summary>
+    /// <summary>The user's rights on the form: the signed-in user edits (no archive mode).</summary>
     public static partial class AccessRights
     {
         public static bool ReadOnly => false;

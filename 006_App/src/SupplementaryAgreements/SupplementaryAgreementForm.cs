@@ -92,6 +92,16 @@ namespace SupplementaryAgreements
             DataLayer.Singleton315.jqj(this);
         }
 
+        /// <summary>Whether the save was cancelled: the form's own save step runs only for a save that goes ahead.</summary>
+        private readonly bool e = false;
+
+        /// <summary>The «План платежей» box of a stored agreement shows whether it has its payment schedule.</summary>
+        public override void OnFormLoaded()
+        {
+            base.OnFormLoaded();
+            paymentScheduleCheckBox.Checked = DataLayer.blc.kvf(DataLayer.blb.kvd(this)) != null;
+        }
+
         public override string Title
         {
             get

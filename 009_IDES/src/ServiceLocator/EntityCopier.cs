@@ -8,7 +8,7 @@ namespace ServiceLocator
 {
     public static partial class EntityCopier
     {
-        /// <summary>The entity in the session (the stand-in has one, so the entity itself).</summary>
+        /// <summary>The entity in the session (the program has one, so the entity itself).</summary>
         public static EntityData Copy(EntityData entity, object session) => entity;
     }
 }

@@ -40,7 +40,7 @@ namespace ServiceLocator
         public List<EntityData> SelectEntities()
         {
             Definitions.EntityDefinition definition = Definitions.EntityDefinition.Get(Name)
-                ?? throw new NotSupportedException("The table " + Name + " is not in the stand-in's store");
+                ?? throw new NotSupportedException("The table " + Name + " is not in the store");
             IEnumerable<EntityData> rows = DataStore.Current.Select(definition, null)
                 .Where(e => Criteria == null || __nb75dea943e97984e81c281da.Criteria.IsTrue(Criteria, e));
             return (MaxRows > 0 ? rows.Take(MaxRows) : rows).ToList();

@@ -11,7 +11,7 @@ namespace ServiceLocator
         /// <summary>Sets up the holder with the description of what it keeps.</summary>
         public static void LoadBaseConfigParameter(Runtime2.RecordMapBase holder, string description) => holder.Description = description;
 
-        /// <summary>Starts a load of the holder's items (the stand-in's holders load under their lock).</summary>
+        /// <summary>Starts a load of the holder's items (holders load under their lock).</summary>
         public static void BeginUpdate(Runtime2.RecordMapBase holder, Dictionary<string, object> parameters)
         {
         }

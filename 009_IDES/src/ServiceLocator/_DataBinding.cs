@@ -17,7 +17,7 @@ namespace ServiceLocator
 
         public static EntityData CreateEntity(string dataName, bool initialize) => EntityData.Create(dataName, initialize);
 
-        /// <summary>The entity as the session of the running process holds it (the stand-in has one session).</summary>
+        /// <summary>The entity as the session of the running process holds it (the program has one session).</summary>
         public static EntityData GetEntity(EntityData entity, object session) => entity;
     }
 }

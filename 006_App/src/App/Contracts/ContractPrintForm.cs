@@ -22,6 +22,16 @@ namespace App.Contracts
             InitializeComponent();
         }
 
+        /// <summary>The card edits the contract as its view (MainOfficeCodes), over the contract's own record.</summary>
+        public override void InitControls()
+        {
+            Entity = Entity?.AsSharedView();
+            base.InitControls();
+        }
+
+        /// <summary>Saves the contract (the form's values written first); whether it was saved.</summary>
+        private new bool Save() => SaveEntity(false);
+
         protected override void CustomInitControls()
         {
             // The base form binds its own controls first; the controls below are added to that

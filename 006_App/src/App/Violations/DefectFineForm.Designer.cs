@@ -1,25 +1,9 @@
 namespace App.Violations
 {
-    using System.Collections.Generic;
     using System.Windows.Forms;
-    using Domain;
 
     public partial class DefectFineForm
     {
-        /// <summary>The deny reasons of the combo box by code.</summary>
-        private SortedList<string, DENYSTD> denyReasons;
-
-        /// <summary>A line of the combo box: a deny reason (its code and name).</summary>
-        private partial struct ErrorEntry
-        {
-            public DENYSTD Reason { get; }
-
-            public ErrorEntry(DENYSTD reason) : this(new ValidationError(reason.Code, reason.Name))
-            {
-                Reason = reason;
-            }
-        }
-
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

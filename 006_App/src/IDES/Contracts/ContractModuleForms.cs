@@ -75,7 +75,7 @@ namespace Ides.Contracts
         }
     }
 
-    /// <summary>Sub-contract of a contract subject with a department of the contractor (IDES.CONTRACT_SUBJECT_UNIT): the project's sub-contract form with its programs and LPU contracts (AddProgramsToGroupForm).</summary>
+    /// <summary>Sub-contract of a contract subject with a department of the contractor (IDES.CONTRACT_SUBJECT_UNIT): the sub-contract form with its programs and LPU contracts (AddProgramsToGroupForm).</summary>
     public class ContractSubjectUnitForm : ContractPrograms2.AddProgramsToGroupForm
     {
     }
@@ -96,7 +96,7 @@ namespace Ides.Contracts
         }
     }
 
-    /// <summary>Agreement of a contract subject (IDES.AGREEMENT): the project's agreement form with its programs and payment schedule (SupplementaryAgreementForm).</summary>
+    /// <summary>Agreement of a contract subject (IDES.AGREEMENT): the agreement form with its programs and payment schedule (SupplementaryAgreementForm).</summary>
     public class AgreementForm : SupplementaryAgreements.SupplementaryAgreementForm
     {
     }
@@ -109,17 +109,17 @@ namespace Ides.Contracts
         }
     }
 
-    /// <summary>Payment schedule of an agreement (IDES.PAYMENT_SCHEDULE): the project's list of its payments (TrusteePaymentListForm).</summary>
+    /// <summary>Payment schedule of an agreement (IDES.PAYMENT_SCHEDULE): the list of its payments (TrusteePaymentListForm).</summary>
     public class PaymentScheduleForm : TrusteePaymentList.TrusteePaymentListForm
     {
     }
 
-    /// <summary>Scheduled payment (IDES.SCHEDULED_PAYMENT): the project's card of it and its trustee payments (TrusteePaymentPickerForm).</summary>
+    /// <summary>Scheduled payment (IDES.SCHEDULED_PAYMENT): the card of it and its trustee payments (TrusteePaymentPickerForm).</summary>
     public class ScheduledPaymentForm : TrusteePaymentPicker.TrusteePaymentPickerForm
     {
     }
 
-    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT): the project's LPU contract editor (ContractEditorForm) and, for a contract with an LPU, the page of that LPU (PriceImport.LpuContractControl: its contracts, price and services).</summary>
+    /// <summary>Contract with an LPU (IDES.LPU_CONTRACT): the LPU contract editor (ContractEditorForm) and, for a contract with an LPU, the page of that LPU (PriceImport.LpuContractControl: its contracts, price and services).</summary>
     public class LpuContractForm : App.Contracts.ContractEditor.ContractEditorForm
     {
         protected override void CustomInitControls()

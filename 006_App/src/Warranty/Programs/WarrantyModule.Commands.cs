@@ -1,5 +1,4 @@
 using VCLib.Client;
-using System.Linq;
 using __n311cf7ddb24ca552cab15fc6;
 
 namespace Warranty.Programs
@@ -50,24 +49,9 @@ namespace Warranty.Programs
         public static readonly AttributeKey ID = new AttributeKey("InsuranceCompanyID");
     }
 
-    /// <summary>A warranty program (IDES.WARRANTY_PROGRAM): the project's page of the program (ServiceListControl: its name, code, comment, status, type and services), with the program's percents below it, which the page has no boxes for.</summary>
+    /// <summary>A warranty program (IDES.WARRANTY_PROGRAM): the page of the program (ServiceListControl: its name, code, comment, status, type and services).</summary>
     public class WarrantyProgramForm : ServiceControls.ServiceListControl
     {
-        protected override void CustomInitControls()
-        {
-            base.CustomInitControls();
-            int top = Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Bottom).DefaultIfEmpty(0).Max() + 8;
-            foreach (string name in new[] { "TariffPercent", "WorkingPercent", "HiddenPercent" })
-            {
-                GEst.UI.DbcNumBox box = new GEst.UI.DbcNumBox { Name = name + "Box", Location = new System.Drawing.Point(110, top), Size = new System.Drawing.Size(120, 20) };
-                Controls.Add(new System.Windows.Forms.Label { Text = name, Location = new System.Drawing.Point(8, top + 3), AutoSize = true });
-                Controls.Add(box);
-                GEst.UI.ControlUtils.SetBindableField(box, name);
-                RegisterControl(box);
-                top += 26;
-            }
-            ClientSize = new System.Drawing.Size(ClientSize.Width, top + 8);
-        }
     }
 
     // The other forms the warranty module opens: a DictionaryForm of the entity's attributes each.

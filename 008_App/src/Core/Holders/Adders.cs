@@ -3,10 +3,10 @@ namespace Core.Holders
     public static partial class Adders
     {
         /// <summary>
-        /// Adds the item to a calculated list. The stand-in's lists are the rows that refer back to their
+        /// Adds the item to a calculated list. Lists are the rows that refer back to their
         /// entity, so a list that a rule fills has no place for the item: the call fails.
         /// </summary>
-        public static void Add(global::Acts.EntityCollection list, object item) => throw new System.NotSupportedException("The stand-in keeps no calculated lists (" + list.GetType().Name + ")");
+        public static void Add(global::Acts.EntityCollection list, object item) => throw new System.NotSupportedException("No calculated lists are kept (" + list.GetType().Name + ")");
     }
 }
 

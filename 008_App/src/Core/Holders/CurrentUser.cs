@@ -5,7 +5,7 @@ namespace Core.Holders
     public static partial class CurrentUser
     {
         /// <summary>
-        /// The user who started the program (the sign-in stand-in grants that user): the IDES.USERS
+        /// The user who started the program, whom the sign-in service grants: the IDES.USERS
         /// row whose key appSettings "SignInUser" names, else the program's row, made on first use
         /// when the store has none.
         /// </summary>

@@ -4,7 +4,7 @@ namespace Core.Holders
     {
         /// <summary>
         /// Schedules the process and hands its output to the callback's HandleProcessOutput, on the
-        /// host's thread when a host is given. The stand-in uses neither of the two other arguments.
+        /// host's thread when a host is given. Neither of the two other arguments is used.
         /// </summary>
         public static void Launch(global::VCLib.Common.Process process, global::__n1935857bf82fb69d6fe3c279.__nf246da0f5194cea0aa78c189 host, object progress, global::Processing.ProcessHandlerBase callback, object state)
         {

@@ -2,7 +2,7 @@ namespace Core.Holders
 {
     public static partial class ServerClock
     {
-        /// <summary>The time of the server, which in the stand-in runs in the calling program.</summary>
+        /// <summary>The time of the server, which runs in the calling program.</summary>
         public static System.DateTime Now() => System.DateTime.Now;
     }
 }

@@ -12,7 +12,7 @@ namespace Ides.Agreements
 
         [System.NonSerialized] private VCLib.Server.ColumnList columns;
 
-        /// <summary>The columns a reload brings (the stand-in's store reads whole rows).</summary>
+        /// <summary>The columns a reload brings (the store reads whole rows).</summary>
         public VCLib.Server.ColumnList Columns { get => columns; set => columns = value; }
     }
 }

@@ -57,7 +57,7 @@ namespace IDES.Entities
             return item;
         }
 
-        /// <summary>Reads the items again from the store (the columns: the stand-in reads whole rows).</summary>
+        /// <summary>Reads the items again from the store (the columns: the store reads whole rows).</summary>
         public void Load(VCLib.Server.ColumnList columns)
         {
             items = null;

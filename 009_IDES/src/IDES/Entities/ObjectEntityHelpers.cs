@@ -13,7 +13,7 @@ namespace IDES.Entities
 
         public static void IncludePath(VCLib.Server.ColumnList options, Expressions.Expression path) => options.Add(path);
 
-        /// <summary>The value a new entity gets in the column: none (the stand-in's model keeps no defaults).</summary>
+        /// <summary>The value a new entity gets in the column: none (the model keeps no defaults).</summary>
         public static object GetDefaultValue(Columns.ColumnKey column) => null;
     }
 

@@ -9,9 +9,6 @@ namespace App.Forms.PolicyPrint
     {
         private GEst.UI.DbcTextBox tbTable;
 
-        /// <summary>The print field the form edits.</summary>
-        private PolicyPrintEntity PrintField => Record;
-
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

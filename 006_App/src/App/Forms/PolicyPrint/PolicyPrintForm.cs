@@ -10,6 +10,8 @@ namespace App.Forms.PolicyPrint
     public partial class PolicyPrintForm : DataFormBase
     {
         private System.ComponentModel.IContainer components;
+        /// <summary>The print field the form edits.</summary>
+        private PolicyPrintEntity PrintField => Record;
         private GEst.UI.DbcTextBox tbName;
         private GEst.UI.DbcTextBox tbPath;
         private GEst.UI.DbcTextBox tbFormat;

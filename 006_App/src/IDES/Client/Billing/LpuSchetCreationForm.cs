@@ -6,7 +6,7 @@ using VCLib.SDProcessing;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of a schet (IDES.SCHET): the project's schet summary (AccountRegistryForm: number, LPU and its code, date, insurer, comment, period, sums, records, send and act), with the record code (CODE) that the schet's rule requires and the summary has no box for; a double click opens a record's card.</summary>
+    /// <summary>The LPU's card of a schet (IDES.SCHET): the schet summary (AccountRegistryForm: number, LPU and its code, date, insurer, comment, period, sums, records, send and act), with the record code (CODE) that the schet's rule requires and the summary has no box for; a double click opens a record's card.</summary>
     public class LpuSchetCreationForm : AccountRegistry.AccountRegistryForm
     {
         protected override void CustomInitControls()

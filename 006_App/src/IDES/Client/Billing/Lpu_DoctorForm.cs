@@ -4,7 +4,7 @@ using GEst.UI;
 
 namespace Ides.Client.Billing
 {
-    /// <summary>The LPU's card of its doctor (IDES.LPU_DOCTOR): the project's doctor form.</summary>
+    /// <summary>The LPU's card of its doctor (IDES.LPU_DOCTOR): the doctor form.</summary>
     public class Lpu_DoctorForm : LpuDoctorForms.LpuDoctorForm
     {
     }

@@ -27,7 +27,7 @@ namespace Ides.Client.Billing
             service.LookupOpening += (s, e) =>
             {
                 if (GEst.Expression.BooleanExpression.Parse("SchetZap.Schet.Lpu").Evaluate(Entity) is VCLib.Entities.EntityData lpu)
-                    service.Filter = GEst.Expression.BooleanExpression.Create("LpuPrice.Lpu = " + lpu.Key);
+                    service.Filter = __nb75dea943e97984e81c281da.Criteria.Equal(GEst.Expression.BooleanExpression.Parse("LpuPrice.Lpu"), GEst.Expression.Expr.Reference(lpu, null));
             };
             CardLayout.Add(this, fields, "Код услуги", new DbcTextBox(), "LpuServiceNumber");
             CardLayout.Add(this, fields, "Номер программы", new DbcTextBox(), "WarProgNumber");

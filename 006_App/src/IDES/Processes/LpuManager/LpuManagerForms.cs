@@ -22,7 +22,7 @@ namespace Ides.Processes.LpuManager
     {
     }
 
-    /// <summary>LPU (IDES.LPU): the project's LPU data form.</summary>
+    /// <summary>LPU (IDES.LPU): the LPU data form.</summary>
     public class LpuEditForm : LpuDataForms.LpuDataForm
     {
     }

@@ -2,12 +2,12 @@ using Ides.Dictionaries;
 
 namespace Ides.Processes.MovementTypes
 {
-    /// <summary>Movement type (IDES.MOVEMENT_TYPE): the project's movement type form.</summary>
+    /// <summary>Movement type (IDES.MOVEMENT_TYPE): the movement type form.</summary>
     public class MovementTypeEditForm : global::MovementTypes.MovementTypeForm
     {
     }
 
-    /// <summary>Rest type (IDES.REST_TYPE): the project's rest type form.</summary>
+    /// <summary>Rest type (IDES.REST_TYPE): the rest type form.</summary>
     public class RestTypeEditForm : RestTypes.RestTypeForm
     {
     }

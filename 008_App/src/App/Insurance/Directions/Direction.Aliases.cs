@@ -40,14 +40,14 @@ namespace App.Insurance.Directions
         /// <summary>The services reserved by the direction; those added are saved with it.</summary>
         public ServiceList Services => new ServiceList(this);
 
-        /// <summary>Reads a stored direction's row again (the stand-in's store reads whole rows and follows references when read).</summary>
+        /// <summary>Reads a stored direction's row again (the store reads whole rows and follows references when read).</summary>
         public void Refresh(__nd98599f87f6c9169782301b5.AttributeCollector attributes)
         {
             if (!IsNew())
                 Reload();
         }
 
-        /// <summary>Computes the direction's calculated values; the stand-in's model gives a direction none to store.</summary>
+        /// <summary>Computes the direction's calculated values; the model gives a direction none to store.</summary>
         public void Recalculate(bool deep, bool all)
         {
         }
