@@ -437,10 +437,13 @@ namespace VCLib.Common
             return tracer;
         }
 
-        /// <summary>Appends the process to the run that the tracer traces (nothing for no process).</summary>
+        /// <summary>
+        /// Appends the process to the run that the tracer traces (nothing for no process). The run is a change set of
+        /// entities: a process that the run already holds for the same entity (e.g. the save of a record) is not appended again.
+        /// </summary>
         public static void AppendProcessToECSTracer(Process tracer, Process process)
         {
-            if (process != null)
+            if (process != null && !tracer.SubProcesses.Any(traced => traced.Name == process.Name && CurrentSender(process) != null && Equals(CurrentSender(traced), CurrentSender(process))))
                 tracer.AddSubprocess(process);
         }
 

@@ -46,8 +46,9 @@ namespace __n311cf7ddb24ca552cab15fc6
         /// <summary>
         /// The value that the expression gives for the entity: a path is followed through the
         /// references and gives the value of its last attribute (an entity for a reference, the
-        /// collection's entities for a collection), or null where a reference on the way is empty or
-        /// an entity on the way has no attribute of the name.
+        /// collection's entities for a collection, the value the entity computes for a field that holds
+        /// none, e.g. a record's SluchSum), or null where a reference on the way is empty or an entity
+        /// on the way has no attribute of the name.
         /// </summary>
         public virtual object Evaluate(object target)
         {
@@ -63,7 +64,7 @@ namespace __n311cf7ddb24ca552cab15fc6
                 else if (cell is Acts.EntityCollection collection)
                     value = collection.Items;
                 else
-                    value = cell.Value;
+                    value = cell.Value ?? entity.GetCalculatedValue(name);
             }
             return value;
         }

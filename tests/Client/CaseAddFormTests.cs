@@ -93,7 +93,7 @@ namespace Tests
             EntityData record = NewRecord(1, false);
             EntityData lpu = ((ReferenceValue)((ReferenceValue)record.Record.GetValue("Schet")).Entity.Record.GetValue("Lpu")).Entity;
             EntityData policy = DataStore.Current.Select(EntityDefinition.Get("IDES.POLICY"), r => true).Single();
-            EntityData executed = Stored("IDES.DIRECTION", ("Number", "Н1-2026"), ("Policy", policy), ("Lpu", lpu), ("Department", Stored("IDES.DEPARTMENT", ("Lpu", lpu))));
+            EntityData executed = Stored("IDES.DIRECTION", ("Number", "Н1-2026"), ("Policy", policy), ("Lpu", lpu));
             executed.Record.GetValue("ReserveExecuteInfo").Value = Stored("IDES.RESERVE_EXECUTE_INFO", ("Direction", executed));
             DataStore.Current.Write(executed.Record);
             Cases.CaseAddForm form = Open(record);

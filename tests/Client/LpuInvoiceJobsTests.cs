@@ -121,8 +121,7 @@ namespace Tests
             EntityData insurer = Stored("IDES.CONTRACTOR", ("Name", "СК Надежда"), ("Code", "77"));
             EntityData insured = Stored("IDES.INSURED", ("LastName", "Иванов"), ("FirstName", "Иван"), ("Birthday", new System.DateTime(1980, 5, 1)));
             EntityData policy = Stored("IDES.POLICY", ("Number", "7700"), ("Insured", insured), ("Contractor", insurer));
-            EntityData department = Stored("IDES.DEPARTMENT", ("Code", "01"), ("Lpu", ProcessFactory.Context.LPU));
-            Stored("IDES.DIRECTION", ("Number", "Н1-2026"), ("Summa", 2000m), ("Policy", policy), ("Lpu", ProcessFactory.Context.LPU), ("Department", department),
+            Stored("IDES.DIRECTION", ("Number", "Н1-2026"), ("Summa", 2000m), ("Policy", policy), ("Lpu", ProcessFactory.Context.LPU), // as the direction card stores it
                 ("ContractSubjectLinkLpuContract", Stored("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("Number", "D-12"), ("AttachType", 4))), ("TreatmentBeginDate", new System.DateTime(2026, 12, 1)), ("TreatmentEndDate", new System.DateTime(2026, 12, 3)));
             Ides.Forms.MainForm main = new Ides.Forms.MainForm();
             main.BuildModuleMenus();
@@ -151,7 +150,7 @@ namespace Tests
             Assert.Equal("7700", record.Record.Get("PolicyNumber"));
             EntityData sluch = Assert.Single((Acts.EntityCollection)record.Record.GetValue("SchetSluchs"));
             Assert.Equal("Н1-2026", ((ReferenceValue)sluch.Record.GetValue("Direction")).Entity.Record.Get("Number"));
-            Assert.Equal("01", ((ReferenceValue)sluch.Record.GetValue("Department")).Entity.Record.Get("Code"));
+            Assert.Equal("0101", sluch.Record.Get("LpuCode"));
             Assert.Equal(new System.DateTime(2026, 12, 1), sluch.Record.Get("DATE_1"));
         }
 

@@ -56,7 +56,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AcceptingTwoSchetsInARowWritesOffTheRestByBoth()
+        public void AcceptingTwoSchetsInARowWritesOffEachOfTheirRecordsOnce()
         {
             // On change of an insured's record, its sum is written off the rest of the policy's contract unit.
             EntityData movement = Put("IDES.MOVEMENT_TYPE", ("Name", "Write-off"), ("MovementTypeEntity", (long)EntityDefinition.Get("IDES.SCHET_ZAP").Id));
@@ -70,8 +70,9 @@ namespace Tests
                 EntityData schet = Put("IDES.SCHET", ("Status", 4));
                 foreach (decimal sum in sums)
                 {
-                    EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet.Key), ("Policy", policy.Key), ("SluchSum", sum));
-                    Put("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", zap.Key), ("SUMV", sum), ("DATE_2", new DateTime(2026, 11, 30)));
+                    EntityData zap = Put("IDES.SCHET_ZAP", ("Schet", schet.Key), ("Policy", policy.Key)); // its SluchSum is its cases' sum
+                    foreach (decimal part in sums.Length == 1 ? new[] { 1000m, 900m } : new[] { sum }) // the first schet's record holds two cases
+                        Put("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", zap.Key), ("SUMV", part), ("DATE_2", new DateTime(2026, 11, 30)));
                 }
             }
             IDES.ServerApp.App.Stop();

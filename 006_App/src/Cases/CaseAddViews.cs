@@ -354,7 +354,7 @@ namespace Cases
         public static readonly ColumnKey LPU = new ColumnKey("Lpu");
         public static readonly ColumnKey DATE_BEGIN = new ColumnKey("TreatmentBeginDate");
         public static readonly ColumnKey DATE_END = new ColumnKey("TreatmentEndDate");
-        public static readonly ColumnKey DEPARTMENT = new ColumnKey("Department");
+        public static readonly ColumnKey DEPARTMENT = new ColumnKey("Lpu");
         public static readonly ColumnKey CONTRACT_LINK = new ColumnKey("ContractSubjectLinkLpuContract");
 
         private DirectionFieldNames(EntityData entity) : base(entity)
@@ -369,7 +369,7 @@ namespace Cases
 
         public EntityData Lpu => Ref("Lpu");
 
-        public DepartmentEntity Department => (DepartmentEntity)Ref("Department");
+        public DepartmentEntity Department => (DepartmentEntity)Ref("Lpu");
 
         public ContractLinkEntity ContractLink => (ContractLinkEntity)Ref("ContractSubjectLinkLpuContract");
 
@@ -380,11 +380,11 @@ namespace Cases
         public object ClosedDate => Value("ClosedDate");
     }
 
-    /// <summary>A department of an LPU (IDES.DEPARTMENT).</summary>
+    /// <summary>The department a direction is sent to: the model keeps its LPU (IDES.LPU), which is its own organisation and has no parent.</summary>
     public sealed class DepartmentEntity : CaseFormView
     {
-        public static readonly ColumnKey PARENT = new ColumnKey("Parent");
-        public static readonly ColumnKey ORGANIZATION = new ColumnKey("Lpu");
+        public static readonly ColumnKey PARENT = null;
+        public static readonly ColumnKey ORGANIZATION = null;
 
         private DepartmentEntity(EntityData entity) : base(entity)
         {
@@ -394,12 +394,12 @@ namespace Cases
 
         public static implicit operator EntityData(DepartmentEntity view) => view?.Entity;
 
-        public DepartmentEntity Parent => (DepartmentEntity)Ref("Parent");
+        public DepartmentEntity Parent => null;
 
-        public OrganizationEntity Organization => (OrganizationEntity)Ref("Lpu");
+        public OrganizationEntity Organization => (OrganizationEntity)Entity;
     }
 
-    /// <summary>The LPU of a department (IDES.LPU).</summary>
+    /// <summary>The LPU of a direction (IDES.LPU).</summary>
     public sealed class OrganizationEntity : CaseFormView
     {
         public static readonly ColumnKey CODE = new ColumnKey("Code");
