@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using GEst.UI;
@@ -125,24 +124,6 @@ namespace Cases
 			ClientSize = new Size(600, 480);
 			Controls.AddRange(new Control[] { panelSearch, groupBoxPatient, panelDirection, linkAddCase, linkOpenCase, groupBoxCase, table3 });
 			Text = "Случай через полис";
-		}
-
-		/// <summary>The current record changed: its controls, its cases and the direction link are brought up to date.</summary>
-		private void ChangedActiveRow()
-		{
-			if (CurrentRecord == null)
-				return;
-			RefreshBindings();
-			groupBoxCase.RefreshData();
-			RefreshDirectionLink();
-		}
-
-		/// <summary>The direction link shows while the record's policy has open directions of the schet's LPU and none is chosen.</summary>
-		private void RefreshDirectionLink()
-		{
-			List<System.Guid> directionIds = linkDirection.Tag as List<System.Guid>;
-			linkDirection.Visible = CurrentRecord != null && CurrentRecord.Policy != null && _SelectedDirectionDataItem == null
-				&& directionIds != null && directionIds.Count > 0;
 		}
 	}
 }
