@@ -171,6 +171,10 @@ namespace VCLib.Entities
                         referenced.Save();
                     record.Set(column, referenced.Key);
                 }
+            // A stored row keeps what was stored meanwhile (by another form's save) where this record changed nothing.
+            if (!record.IsNew && record.Key != null && Table(record.Definition.Name).TryGetValue(NormalizeKey(record.Key), out var stored))
+                foreach (var value in stored.Where(v => !record.IsChanged(v.Key)).ToList())
+                    record.Set(value.Key, value.Value);
             foreach (var attribute in record.Definition.Attributes.Where(a => !string.IsNullOrEmpty(a.JoinOf)).ToList())
                 record.Set(attribute.Name, string.Join(" ", attribute.JoinOf.Split(' ').Select(c => Convert.ToString(record.Get(c))).Where(v => v != "")));
             if (record.Key == null)

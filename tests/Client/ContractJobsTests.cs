@@ -622,6 +622,7 @@ namespace Tests
             DataStore.Current = null;
             EntityData link = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT"), r => true).Single();
             Assert.Equal(lpuContract.Key, ((ReferenceValue)link.Record.GetValue("LpuContract")).Entity.Key);
+            Assert.Equal("Л-21", link.Record.Get("Number"));
             EntityData unit = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), r => true).Single();
             Assert.Equal(unit.Key, ((ReferenceValue)link.Record.GetValue("ContractSubjectUnit")).Entity.Key);
         }

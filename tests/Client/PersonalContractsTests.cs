@@ -74,6 +74,39 @@ namespace Tests
         }
 
         [Fact]
+        public void APersonalContractIsAddedToAPolicyAddedOnTheInsuredsAddressesForm()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData office = Saved("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            EntityData unit = Saved("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"), ("InsuranceCompany", office));
+            EntityData insured = Saved("IDES.INSURED", ("LastName", "Петрова"), ("FirstName", "Анна"));
+            Saved("IDES.POLICY", ("Number", "П-7"), ("Insured", insured), ("ContractSubjectUnit", unit));
+            ToolStripMenuItem policies = (ToolStripMenuItem)window.MainMenuStrip.Items["PolicyClientModule"];
+            policies.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == "Застрахованные").PerformClick();
+            VCLibDataForm addresses = ((ListForm)ClientApplication.OpenedForms.Last()).OpenRow();
+            addresses.InitializeBinding();
+            Click(addresses, "mAddLink");
+            VCLibDataForm policyForm = Assert.IsType<App.Policy.Forms.PolicyForm>(ClientApplication.OpenedForms.Last());
+            policyForm.InitializeBinding();
+            Assert.True(policyForm.SaveEntity(true), policyForm.LastError);
+
+            Ui.PersonalContract.PersonalContractForm form = OpenForInsured(window, insured);
+            ListView persons = (ListView)form.Controls.Find("ResultGrid", true).Single();
+            Assert.NotEqual(System.IntPtr.Zero, persons.Handle);
+            persons.Items.Cast<ListViewItem>().Single(i => Equals(((EntityData)i.Tag).Key, policyForm.Entity.Key)).Selected = true;
+            Click(form, "AddLink");
+            App.Contracts.ContractPrintForm card = Assert.IsType<App.Contracts.ContractPrintForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            card.Controls["_textBoxNum"].Text = "ИД-2";
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            EntityData contract = DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_CONTRACT"), r => true).Single();
+            Assert.Equal(policyForm.Entity.Key, contract.Record.Get("Policy"));
+            Assert.Equal(office.Key, contract.Record.Get("InsuranceCompany"));
+        }
+
+        [Fact]
         public void WithoutAChosenPersonTheContractListAddsNothing()
         {
             Ides.Forms.MainForm window = TestClient.Start();

@@ -112,6 +112,27 @@ namespace Tests
             Assert.Equal(((ReferenceValue)first.Record.GetValue("Insured")).Entity.Key, ((ReferenceValue)kept.Record.GetValue("Insured")).Entity.Key);
         }
 
+        [Fact]
+        public void NamesChangedOnTheNewPersonsPolicyFormStayAfterTheAddressesFormsOk()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            StorePolicy("DMS-9", "Petrov");
+            MenuEntry(window, "Застрахованные").PerformClick();
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenedForms.Last()).OpenRow();
+            form.InitializeBinding();
+            Click(form, "mAddLink");
+            var policy = Assert.IsType<App.Policy.Forms.PolicyForm>(ClientApplication.OpenedForms.Last());
+            policy.InitializeBinding();
+            policy.Controls.Find("surnameTextBox", true)[0].Text = "Sidorov";
+            policy.Controls.Find("firstNameTextBox", true)[0].Text = "Ivan";
+            Assert.True(policy.SaveEntity(true), policy.LastError);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.INSURED"), r => true).Single();
+            Assert.Equal("Sidorov Ivan", kept.Record.Get("FIO"));
+        }
+
         private static void Click(Control form, string link) =>
             typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(form.Controls.Find(link, true)[0], new object[] { new LinkLabelLinkClickedEventArgs(null) });

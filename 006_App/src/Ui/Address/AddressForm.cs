@@ -60,7 +60,8 @@ namespace Ui.Address
                 Person.ContactByPhoneAttribute,
                 Person.WorkPhoneAttribute,
                 Person.WorkFaxAttribute,
-                Person.ContactByMailAttribute };
+                Person.ContactByMailAttribute,
+                Person.ContractAttribute };
             // Each contact attribute is requested under Insured/Persons, so every person has the
             // fields PersonListUserAdd copies from the first person.
             foreach (PathElement lAttribute in lPersonAttributes)
@@ -123,6 +124,8 @@ namespace Ui.Address
                     lPerson.WorkFax.Value = lFirst.WorkFax.Value;
                 }
                 lPerson.ContactByMail.Value = lFirst.ContactByMail.Value;
+                // The new person is insured under the first person's contract unit.
+                lPerson.SetContractSubjectUnit(lFirst.Contract);
             }
             ((UserListModel)e).Items.Add(lPerson.OpenEditor(true, null, this, this.mPersonList.ListPath) as Person);
         }
