@@ -96,6 +96,9 @@ namespace VCLib.Entities
             VCLib.Client.VCLibDataForm form = VCLib.Client.ClientApplication.OpenForm(this);
             if (form == null)
                 return null;
+            // The form it was opened over shows what the saved card stored of that form's entity.
+            if (VCLib.Client.ClientApplication.ShowForms && form.DialogResult == System.Windows.Forms.DialogResult.OK)
+                (owner as VCLib.Client.VCLibDataForm)?.ShowStored();
             return !VCLib.Client.ClientApplication.ShowForms || form.DialogResult == System.Windows.Forms.DialogResult.OK ? form : null;
         }
 

@@ -146,6 +146,16 @@ namespace VCLib.Client
                 controller.Write();
         }
 
+        /// <summary>Shows the entity as it is stored now (what another form saved of it), keeping what was changed on this form.</summary>
+        public void ShowStored()
+        {
+            if (Entity == null || Entity.IsNew())
+                return;
+            WriteValues();
+            Entity.Record.Store.Refresh(Entity.Record);
+            LoadValues();
+        }
+
         private void WriteValue(Control control)
         {
             EntityData owner = BoundOwner(control, out string field);

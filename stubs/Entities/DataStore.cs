@@ -172,9 +172,7 @@ namespace VCLib.Entities
                     record.Set(column, referenced.Key);
                 }
             // A stored row keeps what was stored meanwhile (by another form's save) where this record changed nothing.
-            if (!record.IsNew && record.Key != null && Table(record.Definition.Name).TryGetValue(NormalizeKey(record.Key), out var stored))
-                foreach (var value in stored.Where(v => !record.IsChanged(v.Key)).ToList())
-                    record.Set(value.Key, value.Value);
+            Refresh(record);
             foreach (var attribute in record.Definition.Attributes.Where(a => !string.IsNullOrEmpty(a.JoinOf)).ToList())
                 record.Set(attribute.Name, string.Join(" ", attribute.JoinOf.Split(' ').Select(c => Convert.ToString(record.Get(c))).Where(v => v != "")));
             if (record.Key == null)
@@ -183,6 +181,14 @@ namespace VCLib.Entities
             Table(record.Definition.Name)[record.Key] = new Dictionary<string, object>(record.Values);
             record.AcceptChanges();
             Persist();
+        }
+
+        /// <summary>Takes into a stored record the row's values as stored now, for the columns that the record has not changed.</summary>
+        public void Refresh(Record record)
+        {
+            if (!record.IsNew && record.Key != null && Table(record.Definition.Name).TryGetValue(NormalizeKey(record.Key), out var stored))
+                foreach (var value in stored.Where(v => !record.IsChanged(v.Key)).ToList())
+                    record.Take(value.Key, value.Value);
         }
 
         public void Remove(Record record)

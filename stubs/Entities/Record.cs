@@ -43,6 +43,13 @@ namespace VCLib.Entities
             values[column] = value;
         }
 
+        /// <summary>Takes the column's stored value as its value, unchanged.</summary>
+        internal void Take(string column, object value)
+        {
+            values[column] = value;
+            saved[column] = value;
+        }
+
         public bool IsChanged(string column) => !Equals(Get(column), saved.TryGetValue(column, out object value) ? value : null);
 
         public bool HasChanges

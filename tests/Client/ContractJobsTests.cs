@@ -616,7 +616,7 @@ namespace Tests
             ClientApplication.Choosing += choose;
             try { ClickLink(form, "llSelectLpuContracts"); }
             finally { ClientApplication.Choosing -= choose; }
-            Assert.Single(((ListView)form.Controls.Find("lvLpuContracts", true).Single()).Items);
+            Assert.Equal("Л-21", Assert.Single(((ListView)form.Controls.Find("lvLpuContracts", true).Single()).Items.Cast<ListViewItem>()).Text);
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;

@@ -141,6 +141,7 @@ namespace ContractPrograms2
             gbPrograms.Size = new System.Drawing.Size(664, 252);
             gbPrograms.Text = "Программы";
             columnHeader1.Text = "Договор ЛПУ";
+            columnHeader1.Tag = "Number";
             columnHeader1.Width = 400;
             lvLpuContracts.Columns.Add(columnHeader1);
             lvLpuContracts.Location = new System.Drawing.Point(8, 20);
