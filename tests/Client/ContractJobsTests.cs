@@ -616,12 +616,13 @@ namespace Tests
             ClientApplication.Choosing += choose;
             try { ClickLink(form, "llSelectLpuContracts"); }
             finally { ClientApplication.Choosing -= choose; }
-            Assert.Single(((ListView)form.Controls.Find("lvLpuContracts", true).Single()).Items);
+            Assert.Equal("Л-21", Assert.Single(((ListView)form.Controls.Find("lvLpuContracts", true).Single()).Items.Cast<ListViewItem>()).Text);
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
             EntityData link = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT"), r => true).Single();
             Assert.Equal(lpuContract.Key, ((ReferenceValue)link.Record.GetValue("LpuContract")).Entity.Key);
+            Assert.Equal("Л-21", link.Record.Get("Number"));
             EntityData unit = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), r => true).Single();
             Assert.Equal(unit.Key, ((ReferenceValue)link.Record.GetValue("ContractSubjectUnit")).Entity.Key);
         }
