@@ -79,6 +79,14 @@ namespace GEst.UI
             Format = DateTimePickerFormat.Short;
         }
 
+        /// <summary>A click into the date of an empty box (beside its check box) gives it a date, whose part clicked then takes typed digits and Up/Down.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!Checked && e.X > ClientSize.Height)
+                Checked = true;
+            base.OnMouseDown(e);
+        }
+
         [DefaultValue(null)]
         public string BindableField { get; set; }
 

@@ -1,5 +1,5 @@
 // Stand-in for the vendor's dictionary table (GEst.UI) as the warranty program page calls it: the user's
-// add (the table's add button, which the page's handler answers with the rows it made), the rows the
+// add (the table's add button, which the page's handler answers with the rows it made, shown at once), the rows the
 // table shows as a selection and the values a path gives over them, the table's list commands (found by
 // name, run as a click), the excluded rows and relation of a dictionary item, the names of the cost and
 // service commands of a list, the key of a stored entity, and the error message box.
@@ -15,7 +15,10 @@ namespace GEst.UI
     {
         private UserAddEventHandler userAdd;
 
-        /// <summary>The user asked to add rows (the add button): the page's handler makes them, the table opens no form of its own.</summary>
+        /// <summary>The rows the page's handler added: shown after the stored rows until they are stored.</summary>
+        private readonly List<EntityData> added = new List<EntityData>();
+
+        /// <summary>The user asked to add rows (the add button): the page's handler makes them, the table shows them and opens no form of its own.</summary>
         public event UserAddEventHandler UserAdd
         {
             add
@@ -31,7 +34,9 @@ namespace GEst.UI
         {
             foreach (VCLib.Common.Process process in e.Processes.Where(p => p.Name == EntityData.CreateCommandId))
             {
-                userAdd?.Invoke(this, new UserAddEventArgs());
+                UserAddEventArgs args = new UserAddEventArgs();
+                userAdd?.Invoke(this, args);
+                added.AddRange(args.AddedItems);
                 process.Handled = true;
             }
         }

@@ -72,6 +72,7 @@ namespace GEst.UI
             if (definition == null)
                 return;
             Rows.AddRange(DataStore.Current.Select(definition, row => true).Where(row => Holds(Settings.Filter, row) && Holds(Settings.SubQuery, row)));
+            Rows.AddRange(added.Where(row => row.IsNew()));
             List<string> columns = new List<string>();
             for (Definitions.EntityDefinition d = definition; d != null; d = d.BaseEntity)
                 columns.AddRange(d.Attributes.Where(a => a is ScalarAttributes.ScalarAttribute || a is References.ReferenceAttribute).Select(a => a.Name).Where(n => !hidden.Contains(n)));

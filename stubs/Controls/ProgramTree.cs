@@ -228,8 +228,8 @@ namespace VCLib.Expressions
         /// <summary>Whether the rows are those NOT among the values.</summary>
         public bool Negate { get; set; }
 
-        /// <summary>The attribute of the row compared with the values.</summary>
-        public __n311cf7ddb24ca552cab15fc6.AttributeKey LinkProperty { get; set; }
+        /// <summary>The column of the rows of Source whose values the row is compared with (Path).</summary>
+        public __n311cf7ddb24ca552cab15fc6.AttributeKey LinkProperty { get => Path; set => Path = value; }
     }
 }
 

@@ -67,11 +67,11 @@ namespace Dates
     [Serializable]
     public partial class DateValue : DataValue
     {
-        /// <summary>The date; an empty column reads as DateTime.MinValue.</summary>
+        /// <summary>The date; an empty column reads as DateTime.MinValue, which written back leaves it empty.</summary>
         public new DateTime Value
         {
             get { return base.Value == null ? DateTime.MinValue : Convert.ToDateTime(base.Value, CultureInfo.InvariantCulture); }
-            set { base.Value = value; }
+            set { base.Value = value == DateTime.MinValue ? (object)null : value; }
         }
 
         public bool IsValueEmpty => IsEmpty;

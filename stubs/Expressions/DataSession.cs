@@ -1,7 +1,7 @@
 // Stand-in for the vendor's filter groups (GEst.Expression): a group of conditions joined with And
 // or Or that a list or a link box selects its rows by (DataSession), the builders of a comparison and
 // a constant, and (VCLib.Expressions.LexemBuilder) the condition that a row is among the values that
-// a path gives over the rows of an entity.
+// a path gives over the rows of an entity that meet its condition.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,7 +63,7 @@ namespace GEst.Expression
 
 namespace VCLib.Expressions
 {
-    /// <summary>The condition that a row is among the values that Path gives over the rows of Source (Negate: that it is not).</summary>
+    /// <summary>The condition that a row is among the values that Path gives over the rows of Source that meet Condition (Negate: that it is not).</summary>
     [Serializable]
     public partial class LexemBuilder : AttributeKey
     {
@@ -80,13 +80,21 @@ namespace VCLib.Expressions
         /// <summary>Whether each value counts once.</summary>
         public bool Distinct { get; set; }
 
-        /// <summary>The values that Path gives over the rows of Source.</summary>
+        /// <summary>The values that Path gives over the rows of Source that meet Condition.</summary>
         public IEnumerable<object> GetValues()
         {
-            IEnumerable<object> values = new __naebf51706cd1bceaacb53499.DataQuery(Source).Execute().Rows
-                .Select(row => Path == null ? row : Path.Evaluate(row))
+            IEnumerable<object> values = new __naebf51706cd1bceaacb53499.DataQuery(Source, Condition).Execute().Rows
+                .Select(row => Path == null ? row : Read(row))
                 .Where(value => value != null);
             return Distinct ? values.Distinct() : values;
+        }
+
+        /// <summary>The path's value on a row of Source; a name the row lacks is, as the database names columns, a key's name: the row's reference to that key's entity.</summary>
+        private object Read(VCLib.Entities.EntityData row)
+        {
+            References.ReferenceAttribute column = Path.Names.Length == 1 && row.Definition.GetAttribute(Path.Name) == null
+                ? row.Definition.AllAttributes.OfType<References.ReferenceAttribute>().FirstOrDefault(a => a.Target?.KeyAttribute?.Name == Path.Name) : null;
+            return column == null ? Path.Evaluate(row) : new AttributeKey(column.Name).Evaluate(row);
         }
 
         public override object Evaluate(object target) => (Reaching ? Reaches(target) : GetValues().Any(value => Filters.Criterion.AreEqual(value, target))) != Negate;

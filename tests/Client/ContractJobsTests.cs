@@ -35,13 +35,13 @@ namespace Tests
             return subject;
         }
 
-        private static Ides.Contracts.ContractSubjectForm OpenFromTheContractList(Ides.Forms.MainForm window)
+        private static Ides.Contracts.ContractSubjectForm OpenFromTheContractList(Ides.Forms.MainForm window, int row = 0)
         {
             ToolStripMenuItem menu = (ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"];
             menu.DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ДМС").PerformClick();
             ListForm list = (ListForm)ClientApplication.OpenedForms.Last();
             list.Grid.BindingContext = new BindingContext();
-            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            list.Grid.CurrentCell = list.Grid.Rows[row].Cells[0];
             var form = Assert.IsType<Ides.Contracts.ContractSubjectForm>(list.OpenRow());
             form.InitializeBinding();
             return form;
@@ -259,6 +259,47 @@ namespace Tests
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM"), r => true).Single();
             Assert.Equal(agreement.Key, ((ReferenceValue)kept.Record.GetValue("Agreement")).Entity.Key);
             Assert.Equal(subject.Key, ((ReferenceValue)agreement.Record.GetValue("ContractSubject")).Entity.Key);
+        }
+
+        [Fact]
+        public void ASecondAgreementAddedOnTheContractCardKeepsItsOwnDatesWhenReopened()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubjectOf2026("ДМС-25");
+            EntityData program = Row("IDES.CONTRACT_PROGRAM");
+            EntityData first = EntityData.Create("IDES.AGREEMENT", true);
+            first.Record.Set("ContractSubject", subject.Key);
+            first.Record.Set("Form", 0);
+            first.Record.Set("DateBegin", new System.DateTime(2026, 1, 1));
+            first.Record.Set("DateEnd", new System.DateTime(2026, 12, 31));
+            DataStore.Current.Write(first.Record);
+            Row("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM", ("Agreement", first.Key), ("ContractProgram", program.Key), ("TariffPercent", 5m));
+            var form = Assert.IsType<Ides.Contracts.AgreementForm>(Agreements(OpenFromTheContractList(window)).AddRow());
+            form.InitializeBinding();
+            var begin = (GEst.UI.VCLibDateBox)form.Controls.Find("agreementDateBox", true).Single();
+            Assert.True(begin.Enabled);
+            begin.BoundValue = new System.DateTime(2026, 3, 1);
+            ((GEst.UI.VCLibDateBox)form.Controls.Find("startDateBox", true).Single()).BoundValue = new System.DateTime(2026, 12, 31);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(typeof(SupplementaryAgreements.SupplementaryAgreementForm).GetField("addLinkLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            var link = Assert.IsType<Ides.Contracts.AgreementProgramForm>(ClientApplication.OpenedForms.Last());
+            link.InitializeBinding();
+            ((GEst.UI.IBindableControl)link.Controls.Find("ContractProgramBox", true).Single()).BoundValue = program;
+            ((GEst.UI.IBindableControl)link.Controls.Find("TariffPercentBox", true).Single()).BoundValue = "5";
+            Assert.True(link.SaveEntity(true), link.LastError);
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            var agreements = Agreements(OpenFromTheContractList(window));
+            agreements.SetCurrent(agreements.Rows2.Single(a => !Equals(a.Key, first.Key)));
+            var reopened = Assert.IsType<Ides.Contracts.AgreementForm>(agreements.OpenRow());
+            reopened.InitializeBinding();
+            Assert.Equal(new System.DateTime(2026, 3, 1), ((GEst.UI.VCLibDateBox)reopened.Controls.Find("agreementDateBox", true).Single()).BoundValue);
+            Assert.True(reopened.SaveEntity(true), reopened.LastError);
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT"), r => !Equals(r.Key, first.Key)).Single();
+            Assert.Equal(new System.DateTime(2026, 3, 1), System.Convert.ToDateTime(kept.Record.Get("DateBegin")).Date);
+            Assert.Equal(1, System.Convert.ToInt32(kept.Record.Get("Form")));
         }
 
         [Fact]
@@ -624,6 +665,27 @@ namespace Tests
             Assert.Equal(lpuContract.Key, ((ReferenceValue)link.Record.GetValue("LpuContract")).Entity.Key);
             EntityData unit = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), r => true).Single();
             Assert.Equal(unit.Key, ((ReferenceValue)link.Record.GetValue("ContractSubjectUnit")).Entity.Key);
+        }
+
+        [Fact]
+        public void ASecondContractsNewSubContractOffersTheLpuContractsLinkedOnlyToTheFirstContracts()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-23").Key));
+            StoredSubject("ДМС-24");
+            foreach (string number in new[] { "Л-23", "Л-24" })
+                Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("ContractSubjectUnit", unit.Key), ("LpuContract", Row("IDES.LPU_CONTRACT", ("Number", number), ("IsActive", true),
+                    ("DateBegin", System.DateTime.Today.AddDays(-1)), ("DateEnd", System.DateTime.Today.AddDays(1))).Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window, 1).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.AddRow());
+            form.Show();
+            int offered = -1;
+            System.Action<ListForm> choose = list => offered = list.Grid.Rows.Count;
+            ClientApplication.Choosing += choose;
+            try { ClickLink(form, "llSelectLpuContracts"); }
+            finally { ClientApplication.Choosing -= choose; }
+
+            Assert.Equal(2, offered);
         }
 
         [Fact]

@@ -48,7 +48,8 @@ namespace Tests
             VCLibDataForm form = AddThroughMenu(window, "Программы страхования");
             form.Controls.Find("tbxName", true).Single().Text = "Стоматология";
 
-            // The services table's Добавить (on the new program) offers the medical services; the chosen one joins the program, kept on OK.
+            // The services table's Добавить (on the new program) offers the medical services; the chosen one joins the program, shown at once and kept on OK.
+            var services = (GEst.UI.DictionaryTable)form.Controls.Find("tblTable", true).Single();
             System.Action<ListForm> choose = list =>
             {
                 list.Grid.BindingContext = new BindingContext();
@@ -58,10 +59,10 @@ namespace Tests
             ClientApplication.Choosing += choose;
             try
             {
-                var services = (GEst.UI.DictionaryTable)form.Controls.Find("tblTable", true).Single();
                 services.Controls.OfType<ToolStrip>().Single().Items["AddButton"].PerformClick();
             }
             finally { ClientApplication.Choosing -= choose; }
+            Assert.Equal(service.Key, ((ReferenceValue)Assert.Single(services.Rows).Record.GetValue("MedicalService")).Entity.Key);
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;

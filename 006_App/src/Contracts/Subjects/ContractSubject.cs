@@ -26,7 +26,8 @@ namespace Contracts.Subjects
             set { Record.GetValue("JurContract").Value = value; }
         }
 
-        public Acts.EntityCollection AGREEMENTS => (Acts.EntityCollection)Record.GetValue("Agreements");
+        /// <summary>The agreements of the subject as its card's list keeps them (a new one added there among them).</summary>
+        public VCLib.Entities.LinkedCollection AGREEMENTS => new VCLib.Entities.LinkedCollection(this, "Agreements");
 
         public Dates.DateValue BEGIN_DATE => (Dates.DateValue)Record.GetValue("IssueDate");
 
