@@ -606,10 +606,13 @@ namespace VCLib.WinForms.Controls
                 if (filter != null && !Convert.ToBoolean(filter.Evaluate(row)))
                     continue;
                 Records.Add(row);
-                ListViewItem item = new ListViewItem(columns.Select(c => Convert.ToString(new AttributeKey(c.Split('.').Select(n => new AttributeKey(n)).ToArray()).Evaluate(row))).DefaultIfEmpty(Convert.ToString(row.Key)).ToArray());
+                ListViewItem item = new ListViewItem(columns.Select(c => Text(new AttributeKey(c.Split('.').Select(n => new AttributeKey(n)).ToArray()).Evaluate(row))).DefaultIfEmpty(Convert.ToString(row.Key)).ToArray());
                 Items.Add(item);
             }
         }
+
+        /// <summary>The text of a cell: a collection's (the row's errors, its services) is the number of its rows.</summary>
+        private static string Text(object value) => value is ICollection rows ? Convert.ToString(rows.Count) : Convert.ToString(value);
 
         public void RefreshData(bool keepSelection, bool async) => LoadData();
 

@@ -121,7 +121,7 @@ namespace VCLib.Entities
         }
 
         /// <summary>The caption of the row (its name, or its text where it has none).</summary>
-        public string Caption => Definition.GetAttribute("Name") != null && Convert.ToString(Record.Get("Name")) is string name && name.Length > 0 ? name : ToString();
+        public string Caption => Definition.GetAttribute(Definition.CaptionName) != null && Convert.ToString(Record.Get(Definition.CaptionName)) is string name && name.Length > 0 ? name : ToString();
 
         public object Id => Key;
 

@@ -154,11 +154,17 @@ namespace VCLib.Entities
             return record;
         }
 
-        /// <summary>The next free number key of an entity.</summary>
+        /// <summary>
+        /// The next free number key of an entity: the entities derived from one base share its sequence, as rows of
+        /// one table, so that a key names one row of the base entity.
+        /// </summary>
         public long NextKey(EntityDefinition definition)
         {
-            var table = Table(definition.Name);
-            return table.Keys.OfType<long>().DefaultIfEmpty(0).Max() + 1;
+            EntityDefinition root = definition;
+            while (root.BaseEntity != null)
+                root = root.BaseEntity;
+            var names = EntityModel.Current.Entities.Where(e => e.IsOf(root)).Select(e => e.Name).Append(definition.Name).Distinct();
+            return names.SelectMany(name => Table(name).Keys.OfType<long>()).DefaultIfEmpty(0).Max() + 1;
         }
 
         public void Write(Record record)

@@ -33,7 +33,8 @@ namespace VCLib.Entities
         }
 
         /// <summary>
-        /// Entity elements carry Name, Table ("schema.table"), Key and Base; Attribute elements carry
+        /// Entity elements carry Name, Table ("schema.table"), Key, Base and Caption (the attribute that names a row where
+        /// that isn't Name); Attribute elements carry
         /// Name, Type (the value class), Column, Required, Sum (a sum that the database computes,
         /// "Collection.Column"), Join (a text it computes from other columns, "LastName FirstName"), Last (a
         /// reference it computes: the row of a collection with the greatest value, "Collection.Column"), and Target (an entity) for references
@@ -73,6 +74,8 @@ namespace VCLib.Entities
                 }
                 if (e.GetAttribute("Key") != "")
                     entity.KeyAttribute = (ScalarAttribute)entity.Attributes[e.GetAttribute("Key")];
+                if (e.GetAttribute("Caption") != "")
+                    entity.CaptionAttribute = e.GetAttribute("Caption");
             }
             EntityCatalogue.Register(model);
             foreach (XmlElement e in entities)

@@ -35,7 +35,8 @@ namespace Collections2
             return this;
         }
 
-        public QueryResult WhereKey(object key) => Where(Definition.KeyAttribute.Name, key);
+        /// <summary>Adds the condition on the key (an entity given as the key stands for its own).</summary>
+        public QueryResult WhereKey(object key) => Where(Definition.KeyAttribute.Name, key is EntityData entity ? entity.Key : key);
 
         private bool Accepts(Record record)
         {

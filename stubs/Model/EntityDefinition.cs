@@ -18,6 +18,10 @@ namespace Definitions
         public readonly AttributeCollection Attributes = new AttributeCollection();
         /// <summary>The class that the program registered for the entity's rows.</summary>
         public Type ClrType;
+        /// <summary>The attribute that names a row (its caption): the model's, else its base entity's, else Name.</summary>
+        public string CaptionAttribute;
+
+        public string CaptionName => CaptionAttribute ?? BaseEntity?.CaptionName ?? "Name";
 
         public EntityDefinition(string name, TableInfo table)
         {

@@ -1,7 +1,8 @@
 // Stand-in for the database procedures that load the table staged by the DBF schet import (schema idb,
 // filled by the DBF converter) into the program's entities: each staged row gives the entities of the
 // procedure's kind, the file's fields going to the entities' attributes of the same name (FAM, N_ZAP,
-// SUMV, DATE_2 ...), the schet being loaded and each case given the service of its code in the LPU's price;
+// SUMV, DATE_2 ...), the schet being loaded with its LPU's code, its cases' sum and period and the file's fields of
+// the schet, and each case given the service of its code in the LPU's price;
 // and the procedure that adds a medical service to the dictionary.
 // The contract procedure (ContractProcedures.cs) is registered here as well.
 using System;
@@ -24,20 +25,22 @@ namespace VCLib.Server
             // the schet is loaded (status 4), from the LPU of the user who loads it, to the insurer @InsuranceCompany (where the
             // server names none, the user's insurer). A case's service is the LPU's, as its case card and the reserve
             // service find it: the service of the case's code (LpuServiceNumber) in the LPU's actual price.
+            // The schet holds what the schet creation gives an LPU's schet: the LPU's code (CODLPU); its sum (SUMMAV) and
+            // period are its cases': from the first DATE_1 to the last DATE_2, the year and month of the cases' accounting
+            // period (DATE_2, which the schet's acceptance gives their records as their base period); then the file's own
+            // fields of the schet (NSCHET, DSCHET ...: those of the schet's attributes that no record or case holds).
             Register("sp_LoadDBFSchet", values =>
             {
                 object schet = KeyOf(values["@Schet"]);
                 EntityData loaded = DataStore.Current.Find(EntityDefinition.Get("IDES.SCHET"), schet);
                 EntityData lpu = VCLib.SDProcessing.ProcessFactory.Context.LPU;
-                loaded.Record.Set("Status", 4);
-                loaded.Record.Set("Lpu", lpu?.Key);
-                loaded.Record.Set("InsuranceCompany", values["@InsuranceCompany"] == null || values["@InsuranceCompany"] == DBNull.Value
-                    ? VCLib.Client.ClientContext.GetCurrentInsuranceCompany()?.Key : KeyOf(values["@InsuranceCompany"]));
-                DataStore.Current.Write(loaded.Record);
-                foreach (Record row in Staged("DMS_SCHET"))
+                List<Record> rows = Staged("DMS_SCHET").ToList();
+                List<EntityData> cases = new List<EntityData>();
+                foreach (Record row in rows)
                 {
                     EntityData zap = Load("IDES.SCHET_ZAP", row, ("Schet", schet));
                     EntityData sluch = Load("IDES.SCHET_SLUCH", row, ("Schet", schet), ("SchetZap", zap.Key));
+                    cases.Add(sluch);
                     object service = ServiceOf(lpu, sluch.Record.Get("LpuServiceNumber"));
                     if (service != null)
                     {
@@ -45,6 +48,26 @@ namespace VCLib.Server
                         DataStore.Current.Write(sluch.Record);
                     }
                 }
+                DateTime? end = cases.Max(c => (DateTime?)c.Record.Get("DATE_2"));
+                loaded.Record.Set("CODLPU", lpu?.Record.Get("Code"));
+                loaded.Record.Set("SUMMAV", cases.Sum(c => Convert.ToDecimal(c.Record.Get("SUMV") ?? 0m)));
+                loaded.Record.Set("DATBEG", cases.Min(c => (DateTime?)c.Record.Get("DATE_1")));
+                loaded.Record.Set("DATEND", end);
+                loaded.Record.Set("YEAR", (long?)end?.Year);
+                loaded.Record.Set("MONTH", (long?)end?.Month);
+                foreach (Record row in rows.Take(1))
+                    foreach (var column in row.Definition.Attributes)
+                    {
+                        var attribute = Field(loaded.Definition, column.Name);
+                        if (attribute != null && attribute != loaded.Definition.KeyAttribute && row.Get(column.Name) != null
+                            && Field(EntityDefinition.Get("IDES.SCHET_ZAP"), column.Name) == null && Field(EntityDefinition.Get("IDES.SCHET_SLUCH"), column.Name) == null)
+                            loaded.Record.Set(attribute.Name, Typed(row.Get(column.Name), attribute.ValueType));
+                    }
+                loaded.Record.Set("Status", 4);
+                loaded.Record.Set("Lpu", lpu?.Key);
+                loaded.Record.Set("InsuranceCompany", values["@InsuranceCompany"] == null || values["@InsuranceCompany"] == DBNull.Value
+                    ? VCLib.Client.ClientContext.GetCurrentInsuranceCompany()?.Key : KeyOf(values["@InsuranceCompany"]));
+                DataStore.Current.Write(loaded.Record);
             });
             // A new medical service (the dictionaries' CreateMedService): its code, name, specification and group.
             Register("sp_AddMedicalService", values =>

@@ -18,6 +18,35 @@ namespace Tests
             return entity;
         }
 
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control) =>
+            control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        [Fact]
+        public void RefreshOnARequestOpenedFromTheRequestsListReloadsItAndStopsAtItsDistrictsProcedure()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData lpu = Stored("IDES.LPU", "Code", "101", "Rajon", Stored("IDES.RAJON", "Code", "77"));
+            EntityData request = Stored("IDES.MEDICAL_REQUEST", "Number", 7L, "Lpu", lpu);
+            EntityData item = Stored("IDES.MEDICAL_REQUEST_ITEM", "MedicalRequest", request, "SchetSluch", Stored("IDES.SCHET_SLUCH", "IDCASE", 501L));
+            Stored("IDES.MEDICAL_ERROR", "MedicalRequestItem", item);
+            Stored("IDES.MEDICAL_ERROR", "MedicalRequestItem", item);
+            Stored("IDES.MEDICAL_REQEST_SUBITEM", "MedicalRequestItem", item);
+
+            ((System.Windows.Forms.ToolStripMenuItem)window.MainMenuStrip.Items["MedicalExpertiseClientModule"]).DropDownItems.OfType<System.Windows.Forms.ToolStripMenuItem>().First(i => i.Text == "Заявки").PerformClick();
+            var list = (VCLib.Client.ListForm)VCLib.Client.ClientApplication.OpenedForms.Last();
+            list.Grid.BindingContext = new System.Windows.Forms.BindingContext();
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            var form = Assert.IsType<ErrorDisplay.RequestItemsForm>(list.OpenRow());
+            form.Show();
+            // The case's code, then the number of its errors and of its services.
+            var grid = ((VCLib.WinForms.Controls.RecordEditor)form.Controls.Find("recordEditor1", true).Single()).dbcGrid;
+            Assert.Equal(new[] { "501", "2", "1" }, grid.Items[0].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Select(c => c.Text));
+
+            var refresh = Descendants(form).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Обновить");
+            Assert.Contains("77Request", Assert.Throws<NotSupportedException>(() => refresh.PerformClick()).Message);
+            form.Close();
+        }
+
         [Fact]
         public void AnMeeReasonChosenOnACaseOfTheRequestWithholdsTheReasonsPercentOfTheCaseAmount()
         {

@@ -84,20 +84,27 @@ namespace Tests
             Assert.Equal(94799.5m, EntityData.Load(rest.Definition, rest.Partition, rest.Key).Record.Get("CommonSum"));
         }
 
-        /// <summary>A zipped DBF register of a record a sum (N_ZAP 1, 2 ..., FAM Петров), each case of the LPU's service A01.001.</summary>
+        /// <summary>
+        /// A zipped DBF register Р-17 of a record a sum (N_ZAP 1, 2 ..., FAM Петров), each case of the LPU's service A01.001,
+        /// treated from the 10th to the 20th of January of this year.
+        /// </summary>
         private static byte[] DbfUpload(params decimal[] sums)
         {
             string dbf = Path.Combine(Path.GetTempPath(), "reestr.dbf");
             var fields = new NetTopologySuite.IO.Esri.Dbf.Fields.DbfField[]
             {
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("NSCHET", 15),
                 new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("N_ZAP", 6, 0),
                 new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("FAM", 20),
                 new NetTopologySuite.IO.Esri.Dbf.Fields.DbfNumericDecimalField("SUMV", 12, 2),
                 new NetTopologySuite.IO.Esri.Dbf.Fields.DbfCharacterField("LPUSERVICE", 20),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfDateField("DATE_1"),
+                new NetTopologySuite.IO.Esri.Dbf.Fields.DbfDateField("DATE_2"),
             };
             using (var writer = new NetTopologySuite.IO.Esri.Dbf.DbfWriter(dbf, fields, System.Text.Encoding.GetEncoding(866)))
                 for (int i = 0; i < sums.Length; i++)
-                    writer.Write(new System.Collections.Generic.Dictionary<string, object> { ["N_ZAP"] = i + 1m, ["FAM"] = "Петров", ["SUMV"] = sums[i], ["LPUSERVICE"] = "A01.001" });
+                    writer.Write(new System.Collections.Generic.Dictionary<string, object> { ["NSCHET"] = "Р-17", ["N_ZAP"] = i + 1m, ["FAM"] = "Петров", ["SUMV"] = sums[i], ["LPUSERVICE"] = "A01.001",
+                        ["DATE_1"] = new DateTime(DateTime.Today.Year, 1, 10), ["DATE_2"] = new DateTime(DateTime.Today.Year, 1, 20 - i) });
             byte[] upload;
             using (var output = new MemoryStream())
             {
@@ -155,6 +162,30 @@ namespace Tests
             Assert.Equal("225", ((ReferenceValue)error.Record.GetValue("ExpertiseError")).Entity.Record.Get("Code"));
             EntityData sluch = ((ReferenceValue)((ReferenceValue)error.Record.GetValue("SchetActItem")).Entity.Record.GetValue("SchetSluch")).Entity;
             Assert.Equal(1500m, sluch.Record.Get("SUMV"));
+        }
+
+        [Fact]
+        public void AnAcceptedLoadedDbfRegisterIsChosenForAMedicalExpertiseWithItsLpusCodeNumberSumAndPeriod()
+        {
+            EntityData lpu = Put("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
+            VCLib.SDProcessing.ProcessFactory.Context.LPU = (App.Lpus.Lpu2)EntityData.Load(lpu.Definition, lpu.Partition, lpu.Key);
+            try
+            {
+                ClientApplication.RunCommand("TakeReestr", "IDES.SCHET", DbfUpload(1500m, 1100m));
+            }
+            finally
+            {
+                VCLib.SDProcessing.ProcessFactory.Context.LPU = null;
+            }
+            Command("Загруженные", "CloseReestrBase").PerformClick();
+
+            // The register chooser of a new medical expertise lists the accepted schets of the LPU's code and the period.
+            var chooser = new LpuItems.ReestrSelectForm { Entity = EntityData.Create("IDES.MEDICAL_EXPERTISE", true) };
+            chooser.Show();
+            EntityData schet = Assert.Single(((GEst.UI.DictionaryTable)chooser.Controls.Find("reestrGrid", true).Single()).Rows);
+            chooser.Close();
+            Assert.Equal(new object[] { "0101", "Р-17", 2600m, (long)DateTime.Today.Year, 1L, new DateTime(DateTime.Today.Year, 1, 10), new DateTime(DateTime.Today.Year, 1, 20) },
+                new[] { "CODLPU", "NSCHET", "SUMMAV", "YEAR", "MONTH", "DATBEG", "DATEND" }.Select(c => schet.Record.Get(c)));
         }
 
         [Fact]
