@@ -108,6 +108,9 @@ namespace Tests
             form.InitializeBinding();
             form.Controls.Find("txtNumber", true).Single().Text = "Отдел 1";
             Assert.True(form.SaveEntity(true), form.LastError);
+            var reopened = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            reopened.Show();
+            Assert.Single(reopened.Controls.Find("OkButton", true));
 
             DataStore.Current = null;
             EntityData unit = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_UNIT"), r => true).Single();

@@ -58,7 +58,7 @@ namespace ContractPrograms2
         /// <summary>Whether the contract has other sub-contracts besides this one.</summary>
         public bool IsSupplement => MainContract != null && MainContract.Supplements.Count > 1;
 
-        public override bool Equals(object other) => other is LexemCodes unit && ReferenceEquals(unit.entity, entity);
+        public override bool Equals(object other) => other is LexemCodes unit && Equals(unit.entity, entity);
 
         public override int GetHashCode() => entity.GetHashCode();
 
