@@ -262,6 +262,7 @@ namespace Tests
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM"), r => true).Single();
             Assert.Equal(agreement.Key, ((ReferenceValue)kept.Record.GetValue("Agreement")).Entity.Key);
             Assert.Equal(subject.Key, ((ReferenceValue)agreement.Record.GetValue("ContractSubject")).Entity.Key);
+            Assert.Equal(5m, kept.Record.Get("TariffPercent"));
         }
 
         [Fact]

@@ -32,6 +32,7 @@ namespace Ides.Dictionaries
                 Control control = attribute is References.ReferenceAttribute ? new VCLibLinkBox()
                     : attribute?.ValueType == typeof(Dates.DateValue) ? new VCLibDateBox()
                     : attribute?.ValueType == typeof(Flags.BoolValue) ? (Control)new DbcCheckBox()
+                    : attribute?.ValueType == typeof(Amounts.MoneyValue) ? new DbcNumBox()
                     : new DbcTextBox();
                 control.Name = name + "Box";
                 control.Location = new Point(140, top);
