@@ -143,22 +143,13 @@ namespace GEst.UI
     /// <summary>Lets the user choose a row of the entity of the current one in its list.</summary>
     public static partial class Knowledge
     {
-        /// <summary>The chosen row, as the same kind of object as the current one (an entity or a view of one); null when cancelled. A row added in the list opens in the list's context (its name) and is kept in the folder of the owner form's row.</summary>
+        /// <summary>The chosen row, as the same kind of object as the current one (an entity or a view of one); null when cancelled. A row added in the list opens in the list's context (its name).</summary>
         public static object GetSelectedItem(object current, bool modal, string listName, IWin32Window owner, object parameters)
         {
             EntityData entity = current as EntityData ?? (current as Domain.DomainObject)?.Entity;
             if (entity == null)
                 return null;
-            List<object> stored = DataStore.Current.Keys(entity.Definition, null);
             EntityData chosen = VCLib.Client.FormManager.SelectRecord(new VCLib.Client.DictionaryItem { ListName = entity.DataName, DisplayName = listName, TypeFilter = listName });
-            string folder = MedicalExpertiseModels.MedicalExpertise2.FolderVar.Name;
-            if ((owner as VCLib.Client.VCLibDataForm)?.Entity is EntityData ownerRow && ownerRow.Definition.GetAttribute(folder) != null)
-                foreach (object key in DataStore.Current.Keys(entity.Definition, null).Except(stored))
-                {
-                    EntityData added = EntityData.Load(entity.Definition, entity.Partition, key);
-                    added.Record.GetValue(folder).Value = ownerRow.Record.GetValue(folder).Value;
-                    added.Save();
-                }
             return chosen == null || current is EntityData ? (object)chosen : Activator.CreateInstance(current.GetType(), chosen);
         }
     }

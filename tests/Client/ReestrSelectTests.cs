@@ -155,9 +155,6 @@ namespace Tests
             finally { VCLib.Client.ClientApplication.Choosing -= choose; }
             Assert.Equal(1, chosen);
             Assert.True(card.SaveEntity(true), card.LastError);
-            // The expertise picked into in the chooser is kept in the card's folder, whose list shows it too.
-            folderList.RefreshRows();
-            Assert.Equal(2, folderList.Grid.Rows.Count);
 
             DataStore.Current = null;
             Assert.Contains(DataStore.Current.Select(Definitions.EntityDefinition.Get("IDES.MEDICAL_EXPERTISE_SCHET"), r => true),
