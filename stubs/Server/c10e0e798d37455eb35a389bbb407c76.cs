@@ -31,7 +31,8 @@ namespace c10e0e798d37455eb35a389bbb407c76
         /// Runs the sum movement that the holder's rules ask for (SumMovementProcess): each rule
         /// (IDES.SUM_MOVEMENT_RULE) writes the value of its expression (AssignValueLexem), read on the
         /// entity of the process, to the attribute that its path (PathToEdit) names, and the entity
-        /// that holds that attribute (the instance the expressions read) is saved.
+        /// that holds that attribute (the instance the expressions read) is saved. A rule whose path
+        /// reaches no row moves nothing.
         /// </summary>
         public override void Execute(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
@@ -43,8 +44,10 @@ namespace c10e0e798d37455eb35a389bbb407c76
                 string[] path = ((string)rule.Record.Get("PathToEdit")).Split('.');
                 object value = GEst.Expression.BooleanExpression.Parse((string)rule.Record.Get("AssignValueLexem")).Evaluate(entity);
                 EntityData holder = entity;
-                for (int i = 0; i < path.Length - 1; i++)
+                for (int i = 0; holder != null && i < path.Length - 1; i++)
                     holder = EntityGraph.Reference(holder, path[i]);
+                if (holder == null)
+                    continue;
                 holder.Record.GetValue(path[path.Length - 1]).Value = value is DataValue data ? data.Value : value;
                 holder.Save();
             }

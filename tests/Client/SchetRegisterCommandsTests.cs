@@ -42,6 +42,15 @@ namespace Tests
             return Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last()).Controls.OfType<ToolStrip>().Single().Items[command];
         }
 
+        /// <summary>On change of an insured's record, its sum is written off the rest of the policy's contract unit.</summary>
+        private static void PutWriteOffRule()
+        {
+            EntityData movement = Put("IDES.MOVEMENT_TYPE", ("Name", "Write-off"), ("MovementTypeEntity", (long)EntityDefinition.Get("IDES.SCHET_ZAP").Id));
+            EntityData initiation = Put("IDES.MOVEMENT_INITIATION_ENTITY", ("MovementType", movement.Key), ("ActivationOrder", 1L));
+            Put("IDES.SUM_MOVEMENT_RULE", ("MovementInitiationEntity", initiation.Key), ("ActiveRule", true), ("EditType", "4"), ("ActivationOrder", 1L),
+                ("PathToEdit", "Policy.ContractSubjectUnit.SumRest.CommonSum"), ("AssignValueLexem", "Policy.ContractSubjectUnit.SumRest.CommonSum - SluchSum"));
+        }
+
         [Fact]
         public void CloseReestrBaseAcceptsTheSchetThroughTheProcessingSchetsHolder()
         {
@@ -58,11 +67,7 @@ namespace Tests
         [Fact]
         public void AcceptingTwoSchetsInARowWritesOffEachOfTheirRecordsOnce()
         {
-            // On change of an insured's record, its sum is written off the rest of the policy's contract unit.
-            EntityData movement = Put("IDES.MOVEMENT_TYPE", ("Name", "Write-off"), ("MovementTypeEntity", (long)EntityDefinition.Get("IDES.SCHET_ZAP").Id));
-            EntityData initiation = Put("IDES.MOVEMENT_INITIATION_ENTITY", ("MovementType", movement.Key), ("ActivationOrder", 1L));
-            Put("IDES.SUM_MOVEMENT_RULE", ("MovementInitiationEntity", initiation.Key), ("ActiveRule", true), ("EditType", "4"), ("ActivationOrder", 1L),
-                ("PathToEdit", "Policy.ContractSubjectUnit.SumRest.CommonSum"), ("AssignValueLexem", "Policy.ContractSubjectUnit.SumRest.CommonSum - SluchSum"));
+            PutWriteOffRule();
             EntityData rest = Put("IDES.SUM_REST", ("CommonSum", 100000m));
             EntityData policy = Put("IDES.POLICY", ("ContractSubjectUnit", Put("IDES.CONTRACT_SUBJECT_UNIT", ("SumRest", rest.Key)).Key));
             foreach (decimal[] sums in new[] { new[] { 1900m }, new[] { 2500m, 800.5m } })
@@ -169,6 +174,10 @@ namespace Tests
         public void AnAcceptedLoadedDbfRegisterIsChosenForAMedicalExpertiseWithItsLpusCodeNumberSumAndPeriod()
         {
             EntityData lpu = Put("IDES.LPU", ("Code", "0101"), ("Name", "Поликлиника 1"));
+            // The loaded records have no policy: the write-off's path reaches no row and moves nothing.
+            PutWriteOffRule();
+            IDES.ServerApp.App.Stop();
+            IDES.ServerApp.App.Start();
             VCLib.SDProcessing.ProcessFactory.Context.LPU = (App.Lpus.Lpu2)EntityData.Load(lpu.Definition, lpu.Partition, lpu.Key);
             try
             {
