@@ -137,7 +137,14 @@ namespace GEst.UI
 {
     public static partial class MessageBoxEx
     {
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        /// <summary>Shows the message box (while forms are not shown: keeps the text in ShownMessages and answers OK).</summary>
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            if (VCLib.Client.ClientApplication.ShowForms)
+                return MessageBox.Show(owner, text, caption, buttons, icon);
+            VCLib.Client.ClientApplication.ShownMessages.Add(text);
+            return DialogResult.OK;
+        }
     }
 
     /// <summary>Lets the user choose a row of the entity of the current one in its list.</summary>

@@ -50,9 +50,13 @@ namespace GEst.UI
         [Browsable(false), DefaultValue(null)]
         public AttributePath DisplayAttributes { get; set; }
 
+        /// <summary>What a row's item holds (its Tag) of its entity: null, the entity itself; else the object the form reads the row as.</summary>
+        [Browsable(false), DefaultValue(null)]
+        public Func<EntityData, object> RowObject { get; set; }
+
         /// <summary>The entity of the chosen row.</summary>
         [Browsable(false)]
-        public EntityData SelectedEntity => SelectedItems.Count == 0 ? null : SelectedItems[0].Tag as EntityData;
+        public EntityData SelectedEntity => SelectedItems.Count == 0 ? null : SelectedItems[0].Tag as EntityData ?? (SelectedItems[0].Tag as Domain.DomainObject)?.Entity;
 
         /// <summary>The link that adds a row: a new entity of the collection, pointing back at the form's entity (filled in its form where a module opens one).</summary>
         [DefaultValue(null)]
@@ -91,7 +95,7 @@ namespace GEst.UI
                 foreach (EntityData entity in entities)
                 {
                     object text = DisplayAttributes != null ? DisplayAttributes.Evaluate(entity) : entity;
-                    ListViewItem item = new ListViewItem(RecordUtils.ToString(text)) { Tag = entity };
+                    ListViewItem item = new ListViewItem(RecordUtils.ToString(text)) { Tag = RowObject == null ? entity : RowObject(entity) };
                     // A column whose header names an attribute path (its Tag) shows that attribute of the row.
                     for (int i = 0; i < base.Columns.Count; i++)
                         if (base.Columns[i].Tag is string path)

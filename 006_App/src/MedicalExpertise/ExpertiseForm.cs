@@ -45,7 +45,7 @@ namespace MedicalExpertise
             label3 = new Label { Text = "Реестры", Dock = DockStyle.Left, Width = 80 };
             labelReestrs = new LinkLabel { Name = "labelReestrs", Text = "Добавить реестры", Dock = DockStyle.Fill };
             panel6.Controls.AddRange(new Control[] { labelReestrs, label3 });
-            listReestrs = new GEst.UI.DbcListView2 { Name = "listReestrs", Dock = DockStyle.Fill, DisplayAttributes = AttributePath.Of(new Columns.ColumnKey("Schet"), new Columns.ColumnKey("NSCHET")) };
+            listReestrs = new GEst.UI.DbcListView2 { Name = "listReestrs", Dock = DockStyle.Fill, DisplayAttributes = AttributePath.Of(new Columns.ColumnKey("Schet"), new Columns.ColumnKey("NSCHET")), RowObject = e => new ExpertiseReestr(e) };
             button2 = new Button { Name = "button2", Text = "Отменить отбор", Dock = DockStyle.Bottom };
             splitContainer1.Panel1.Controls.AddRange(new Control[] { listReestrs, button2, panel6 });
             splitContainer2 = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };

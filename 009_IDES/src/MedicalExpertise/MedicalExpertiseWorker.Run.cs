@@ -20,6 +20,8 @@ namespace MedicalExpertise
 		/// </summary>
 		public override void Execute(Process process, ProcessOutput aggregationResult)
 		{
+			if (process.Name == "MedicalExpertiseCancel")
+				Cancel(process);
 			if (process.Name != "MedicalExpertiseProcess")
 				return;
 			var cases = ((IEnumerable)process["Argument"] ?? new object[0]).Cast<object>()
@@ -78,6 +80,22 @@ namespace MedicalExpertise
 				ExpertiseRun.Dispose(groups);
 			}
 			aggregationResult.Result = counts.Count;
+		}
+
+		/// <summary>
+		/// Cancels the selection (MedicalExpertiseCancel) in the expertise schets that are the
+		/// process's argument: the items that the selection made for their cases go with their
+		/// errors, by the process's sub-processes after the handler; the expertise schets stay.
+		/// </summary>
+		private static void Cancel(Process process)
+		{
+			foreach (object record in (IEnumerable)process["Argument"])
+				foreach (EntityData item in ((Acts.EntityCollection)((record as Domain.DomainObject)?.Entity ?? (EntityData)record).Record.GetValue("MedicalExpertiseItems")).Items)
+				{
+					foreach (EntityData error in ((Acts.EntityCollection)item.Record.GetValue("MedicalExpertiseErrors")).Items)
+						process.AddProcess(KernelProcesses.Delete(error));
+					process.AddProcess(KernelProcesses.Delete(item));
+				}
 		}
 	}
 }
