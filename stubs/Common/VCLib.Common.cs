@@ -36,13 +36,13 @@ namespace VCLib.Common
         }
     }
 
-    /// <summary>A file given to a process as its argument: the path where the server keeps it.</summary>
+    /// <summary>A file given to a process as its argument: a result of no entity (what a "Save" runner takes), with the path where the server keeps it.</summary>
     [Serializable]
-    public partial class ProcessFileInfo
+    public partial class ProcessFileInfo : Collections2.QueryResult
     {
         public string Path { get; }
 
-        public ProcessFileInfo(string path)
+        public ProcessFileInfo(string path) : base(null, null)
         {
             Path = path;
         }

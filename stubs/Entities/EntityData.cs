@@ -82,12 +82,14 @@ namespace VCLib.Entities
                 null, new object[] { definition, partition, key }, null);
         }
 
-        /// <summary>Validates the entity and writes its record to the store.</summary>
+        /// <summary>Validates the entity and writes its record to the store in its kernel process, which its object process "Save" runs (stubs/Processes/EntityProcesses.cs).</summary>
         public void Save()
         {
             ValidationResult result = Validate(new ValidationContext(this));
             if (!result.IsValid)
                 throw new ValidationException(result);
+            if (!VCLib.Common.ProcessRegistry.Writes(this, "Save", VCLib.Common.KernelProcesses.Save(this)))
+                return;
             OnSaving();
             // Saved as one unit with what it reaches: while its record is written (and a new entity it references,
             // such as its new owner, is saved first), it is among the rows of that entity's collections.
@@ -110,7 +112,8 @@ namespace VCLib.Entities
 
         public void Delete()
         {
-            Record.Store.Remove(Record);
+            if (VCLib.Common.ProcessRegistry.Writes(this, "Delete", VCLib.Common.KernelProcesses.Delete(this)))
+                Record.Store.Remove(Record);
         }
 
         /// <summary>Reads the entity's record again through its identity query.</summary>
@@ -736,11 +739,11 @@ namespace VCLib.Entities
         /// <summary>Sets the values of the new entity (InitializeDefaults).</summary>
         internal void InitializeNew() => InitializeDefaults();
 
-        /// <summary>The entity as the view declared for its data name, or itself.</summary>
+        /// <summary>The entity as the view declared for its data name (a new one: over the same record), or itself.</summary>
         public EntityData AsView()
         {
             Type view = FindView(DataName);
-            return view == null ? this : (EntityData)AsType(view);
+            return view == null ? this : IsNew() ? AsSharedView() : (EntityData)AsType(view);
         }
     }
 }

@@ -67,7 +67,7 @@ namespace VCLib.Common
             switch (process["Argument"])
             {
                 case VCLib.Entities.EntityData entity: return entity.DataName;
-                case Collections2.QueryResult query: return query.Definition.Name;
+                case Collections2.QueryResult query: return query.Definition?.Name;
                 default: return null;
             }
         }
@@ -97,18 +97,19 @@ namespace VCLib.Common
                 watchers.Clear();
         }
 
-        public static void NotifyStage(ProcessStage stage, Process process, ProcessOutput output)
+        /// <summary>Calls OnProcess of the process's runner (where given) and of its watchers at the stage.</summary>
+        public static void NotifyStage(ProcessStage stage, Process process, ProcessOutput output, Processing.ProcessHandlerBase runner = null)
         {
             List<Processing.ProcessHandlerBase> list;
             lock (watchers)
-                list = watchers.Where(w => w.Item1.Matches(process)).Select(w => w.Item2).Distinct().ToList();
+                list = new[] { runner }.Where(r => r != null).Concat(watchers.Where(w => w.Item1.Matches(process)).Select(w => w.Item2)).Distinct().ToList();
             foreach (Processing.ProcessHandlerBase handler in list)
                 handler.OnProcess(stage, process, output);
         }
 
         /// <summary>
-        /// Runs the process with its stages: the watchers at Initial and Before, the handler (unless
-        /// a watcher cancelled), Executed, the handler's second step (Complete, which acts on what
+        /// Runs the process with its stages (at each the handler's OnProcess, then the watchers'): Initial and Before, the handler's Execute (unless
+        /// a watcher or the handler cancelled), Executed, the handler's second step (Complete, which acts on what
         /// Execute left for it), the queued operations (each taken off the queue as it runs), InternalEnd, the sub-processes, Completed.
         /// </summary>
         public static ProcessOutput RunStaged(Process process)
@@ -116,19 +117,15 @@ namespace VCLib.Common
             ProcessOutput output = new ProcessOutput();
             Process outer = current;
             current = process;
+            Processing.ProcessHandlerBase handler = FindHandler(process, out Func<Processing.ProcessHandlerBase> create) ? create() : null;
             try
             {
-                NotifyStage(ProcessStage.Initial, process, output);
-                NotifyStage(ProcessStage.Before, process, output);
+                NotifyStage(ProcessStage.Initial, process, output, handler);
+                NotifyStage(ProcessStage.Before, process, output, handler);
                 if (process.Cancel)
                     return output;
-                Processing.ProcessHandlerBase handler = null;
-                if (FindHandler(process, out Func<Processing.ProcessHandlerBase> create))
-                {
-                    handler = create();
-                    handler.Execute(process, output);
-                }
-                NotifyStage(ProcessStage.Executed, process, output);
+                handler?.Execute(process, output);
+                NotifyStage(ProcessStage.Executed, process, output, handler);
                 handler?.Complete(process, output);
                 foreach (object operation in process.Operations.ToArray())
                     if (!process.Operations.Remove(operation))
@@ -137,7 +134,7 @@ namespace VCLib.Common
                         run.Run(process);
                     else if (operation is Process next)
                         RunStaged(next);
-                NotifyStage(ProcessStage.InternalEnd, process, output);
+                NotifyStage(ProcessStage.InternalEnd, process, output, handler);
             }
             finally
             {
@@ -146,7 +143,7 @@ namespace VCLib.Common
             if (process["SubProcesses"] is List<Process> subProcesses)
                 foreach (Process next in subProcesses.ToArray())
                     RunStaged(next);
-            NotifyStage(ProcessStage.Completed, process, output);
+            NotifyStage(ProcessStage.Completed, process, output, handler);
             return output;
         }
 

@@ -195,14 +195,14 @@ namespace Tests.Server
         [Fact]
         public void ApplicationServiceOpensLoadsAndClosesATransaction()
         {
-            EntityData contractor = Make("IDES.CONTRACTOR", "Code", "K-1", "Name", "Works");
+            EntityData contractor = Make("IDES.CONTRACTOR", "Code", "0K-1", "Name", "Works");
             EntityData contract = Make("IDES.CONTRACT_SUBJECT", "Number", "C-1", "IssueDate", new DateTime(2026, 1, 1));
             Make("IDES.CONTRACT_SUBJECT_UNIT", "ContractSubject", contract, "Contractor", contractor);
             const string name = "IDES.Server.Services.Applications.v2.ApplicationService";
 
             var (tran, load, close) = Run(() =>
             {
-                Apps.Transaction t = Call<Apps.v2.IApplicationsService, Apps.Transaction>(name, s => s.GetTransaction(new Apps.Selector { ContractorCode = "K-1", ContractNumber = "C-1" }));
+                Apps.Transaction t = Call<Apps.v2.IApplicationsService, Apps.Transaction>(name, s => s.GetTransaction(new Apps.Selector { ContractorCode = "0K-1", ContractNumber = "C-1" }));
                 Apps.Result l = Call<Apps.v2.IApplicationsService, Apps.Result>(name, s => s.LoadApplications(new Apps.v2.Applications
                 {
                     TransactionId = t.Id.GetValueOrDefault(),

@@ -12,6 +12,6 @@ namespace ServiceLocator
             new System.Runtime.CompilerServices.ConditionalWeakTable<EntityData, __nd98599f87f6c9169782301b5.AttributeCollector>();
 
         /// <summary>The attribute paths that a load of the entity brings along (the store follows references when read).</summary>
-        public static __nd98599f87f6c9169782301b5.AttributeCollector GetIncludes(EntityData entity) => includes.GetOrCreateValue(entity);
+        public static __nd98599f87f6c9169782301b5.AttributeCollector GetIncludes(EntityData entity) => includes.GetValue(entity, e => new __nd98599f87f6c9169782301b5.AttributeCollector());
     }
 }
