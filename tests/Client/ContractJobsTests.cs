@@ -673,6 +673,42 @@ namespace Tests
         }
 
         [Fact]
+        public void AnLpuContractWithALimitChosenOnASubContractGivesTheLinkItsRestAndHistoryAndAReferralOfTheUnitIsOfferedIt()
+        {
+            Ides.Forms.MainForm window = TestClient.StartWithServerModules();
+            StoredSubject("ДМС-25");
+            Row("IDES.LPU_CONTRACT", ("Number", "Л-25"), ("IsActive", true), ("MoneyLimit", 50000m), ("DateBegin", System.DateTime.Today.AddDays(-1)), ("DateEnd", System.DateTime.Today.AddDays(1)));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var form = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.AddRow());
+            form.Show();
+            int offered = 0;
+            System.Action<ListForm> choose = list => { offered = list.Grid.Rows.Count; list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
+            ClientApplication.Choosing += choose;
+            try
+            {
+                ClickLink(form, "llSelectLpuContracts");
+                Assert.True(form.SaveEntity(true), form.LastError);
+
+                DataStore.Current = null;
+                EntityData link = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT"), r => true).Single();
+                Assert.NotNull(((ReferenceValue)link.Record.GetValue("SumRest")).Entity);
+                EntityData history = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT_HISTORY"), r => true).Single();
+                Assert.Equal(link.Key, history.Record.Get("ContractSubjectLinkLpuContract"));
+                Assert.Equal(50000m, System.Convert.ToDecimal(history.Record.Get("Change")));
+
+                EntityData direction = EntityData.Create("IDES.DIRECTION", true);
+                direction.Record.Set("ContractSubjectUnit", link.Record.Get("ContractSubjectUnit"));
+                direction.Record.Set("Policy", Row("IDES.POLICY", ("Number", "25"), ("ContractSubjectUnit", link.Record.Get("ContractSubjectUnit"))).Key);
+                VCLibDataForm card = ClientApplication.OpenForm(direction);
+                card.InitializeBinding();
+                offered = -1;
+                Click(card, "serviceLinkBox");
+            }
+            finally { ClientApplication.Choosing -= choose; }
+            Assert.Equal(1, offered);
+        }
+
+        [Fact]
         public void ASecondContractsNewSubContractOffersTheLpuContractsLinkedOnlyToTheFirstContracts()
         {
             Ides.Forms.MainForm window = TestClient.Start();
