@@ -115,5 +115,31 @@ namespace Tests
             EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACTOR"), r => "Филиал".Equals(r.Get("Name"))).Single();
             Assert.Equal(holding.Key, ((ReferenceValue)kept.Record.GetValue("ParentID")).Entity.Key);
         }
+
+        [Fact]
+        public void AContractorsShortCodeIsStoredPaddedAndASecondContractorWithThatCodeIsRefused()
+        {
+            Ides.Forms.MainForm main = TestClient.StartWithServerModules();
+            ToolStripMenuItem menu = (ToolStripMenuItem)main.MainMenuStrip.Items["DictionariesClientModule"];
+            menu.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == "Контрагенты").PerformClick();
+            var tree = (TreeForms.HierarchyTreeForm)ClientApplication.OpenedForms.Last();
+            tree.Show();
+            tree.SelectNodeForItem();
+            VCLibDataForm form = null;
+            foreach (string name in new[] { "Аптека", "Оптика" })
+            {
+                Find<TreeView>(tree, "treeView").SelectedNode = Find<TreeView>(tree, "treeView").Nodes[0];
+                tree.ExecuteCommand(new GEst.UI.FormCommand("Создать", "COMMAND_CREATE", "IDES.CONTRACTOR"));
+                form = Assert.IsType<ContractForms.ContractorForm>(ClientApplication.OpenedForms.Last());
+                form.InitializeBinding();
+                Find<Control>(form, "SHORT_NAME").Text = name;
+                Find<Control>(form, "UGRP_ID_2").Text = "12";
+                Assert.Equal(name == "Аптека", form.SaveEntity(true));
+            }
+            Assert.Equal("Запись IDES.CONTRACTOR не сохранена", form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal("0012", DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACTOR"), r => true).Single().Record.Get("Code"));
+        }
     }
 }

@@ -187,6 +187,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ARecordAddedToALoadedSchetIsRefusedWithTheMessageThatOnlyAnOpenSchetTakesRecords()
+        {
+            TestClient.StartWithServerModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            Stored("IDES.SCHET", ("CODE", 502), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 4));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "OtherSeason").PerformClick();
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            list.OpenRow();
+            LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            card.Show();
+            LinkLabel add = Descendants(card).OfType<LinkLabel>().First(l => l.Text == "Добавить" && l.Visible);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
+            LpuSchetZapCreationForm recordCard = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
+            recordCard.InitializeBinding();
+            Find<Control>(recordCard, "textBoxSurname").Text = "Иванов";
+
+            Assert.False(recordCard.SaveEntity(true));
+            Assert.Equal("Добавления записи возможно только в открытый счет.", recordCard.LastError);
+            Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_ZAP"), r => true));
+        }
+
+        [Fact]
         public void ACaseOpenedOutsideTheLpusSchetCreationOpensInTheReferralModulesCard()
         {
             TestClient.Start();

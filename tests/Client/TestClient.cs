@@ -34,6 +34,13 @@ namespace Tests
         public static Ides.Forms.MainForm StartWithServerModules()
         {
             Ides.Forms.MainForm form = Start();
+            StartServerModules();
+            return form;
+        }
+
+        /// <summary>Starts the server modules whose processes the client runs itself (appSettings ServerModules).</summary>
+        public static void StartServerModules()
+        {
             var server = new __nafee6276dd208e7b6fb413c3.ModuleStarter(false);
             server.AddModule((ab33956f00eb420fa2fe7fcb6a2715f1.__n5b0f23b68f5f446c1025979c)System.Activator.CreateInstance(
                 typeof(__nafee6276dd208e7b6fb413c3.ModuleStarter).Assembly.GetType("IdesStartup.IdesModule"), server));
@@ -41,7 +48,6 @@ namespace Tests
             __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = () => server;
             server.StartModules();
             __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
-            return form;
         }
     }
 }
