@@ -142,6 +142,7 @@ namespace GEst.UI
             base.OnClick(e);
             if (string.IsNullOrEmpty(TargetName) || !Enabled)
                 return;
+            DropDown?.Invoke(this, EventArgs.Empty);
             // The rows offered are those that meet the box's filter (where the form gave it one).
             VCLib.Client.SelectedGroup chosen = VCLib.Client.ClientApplication.SelectObjects(new VCLib.Client.DictionaryItem { ListName = TargetName, DisplayName = TargetName, TypeFilter = (FindForm() as VCLib.Client.VCLibDataForm)?.ContextName, FilterExpression = Filter }, true);
             if (chosen != null && chosen.Count > 0)
@@ -150,6 +151,9 @@ namespace GEst.UI
                 OnValueChosen();
             }
         }
+
+        /// <summary>The chooser is about to open (the form may set the filter of its rows).</summary>
+        public event EventHandler DropDown;
 
         /// <summary>The text shown instead of the referenced entity's.</summary>
         [DefaultValue("")]

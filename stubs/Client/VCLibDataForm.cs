@@ -97,7 +97,7 @@ namespace VCLib.Client
             initialized = true;
             CustomInitControls();
             InitControls();
-            LoadValues();
+            BindControls();
             OnFormLoaded();
             RefreshState();
             BindTabPages(this);

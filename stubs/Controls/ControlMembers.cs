@@ -101,7 +101,7 @@ namespace VCLib.Common
         /// <summary>Applies the changes of the edited copy to the entity.</summary>
         public static void ApplyChanges(EntityData entity, EntityData copy, PersistMode mode, object parameters) => entity.ApplyChanges(copy, mode, parameters);
 
-        /// <summary>The entity of the data name with the key.</summary>
-        public static EntityData Load(string dataName, object key) => DataStore.Current.Select(Definitions.EntityDefinition.Get(dataName), r => Equals(r.Key, key)).FirstOrDefault();
+        /// <summary>The entity of the data name with the key (or the key's Guid).</summary>
+        public static EntityData Load(string dataName, object key) => DataStore.Current.Select(Definitions.EntityDefinition.Get(dataName), r => Equals(r.Key, key) || key is Guid guid && Identifiers.IdValue.ToGuid(r.Key) == guid).FirstOrDefault();
     }
 }

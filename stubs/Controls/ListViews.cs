@@ -135,11 +135,8 @@ namespace GEst.UI
 
         private void OnAddClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (UserAdd != null)
-            {
-                AddUserRows();
+            if (UserAdd != null && AddUserRows())
                 return;
-            }
             if (!(Rows is Acts.EntityCollection collection))
                 return;
             EntityData item = EntityData.Create(collection.ItemDefinition.Name, true);
@@ -150,6 +147,8 @@ namespace GEst.UI
             if (VCLib.Client.ClientApplication.FindRoute(VCLib.Client.CommandRoutes.OpenForm, item.DataName) == null || VCLib.Client.ClientApplication.OpenForm(item) == null)
                 item.Save();
             RefreshItems();
+            if (!item.IsNew())
+                OnItemsAdded(new[] { item });
         }
 
         private void OnDeleteClicked(object sender, LinkLabelLinkClickedEventArgs e)

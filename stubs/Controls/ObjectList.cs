@@ -1,7 +1,8 @@
 // Stand-in for the vendor's object-list controls (GEst.Controls.ObjectList) as the contract's form
 // (InsurancePolicyForm) uses them: a grid of the rows of a collection of the form's entity whose
 // current row the detail controls added to it show and edit, a grid of a collection of the current
-// row, a list panel over an entity's rows (a dictionary item's filter) and a grid over a list definition.
+// row, a list panel over an entity's rows (a dictionary item's filter) and a grid over a list definition
+// (its entity's rows that meet its filter, in its layout's columns; a double click activates a row).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -82,10 +83,10 @@ namespace GEst.Controls.ObjectList
             CurrentChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        private static object Display(EntityData row, string path)
+        protected static object Display(EntityData row, string path)
         {
             object value = row;
-            foreach (string name in path.Split('.'))
+            foreach (string name in path == null ? new string[0] : path.Split('.'))
             {
                 EntityData entity = value as EntityData;
                 if (entity == null || entity.Definition.GetAttribute(name) == null)
@@ -255,9 +256,18 @@ namespace GEst.Controls.ObjectList
         }
     }
 
-    /// <summary>A grid over a list definition (entity, filter, column layouts).</summary>
+    /// <summary>A grid over a list definition (entity, filter, column layouts); a double click on a row raises RowActivated.</summary>
     public partial class DefinitionGrid : EntityRowGrid<EntityData>
     {
+        public DefinitionGrid()
+        {
+            CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < Rows2.Count)
+                    RowActivated?.Invoke(this, new RowActivatedEventArgs(this));
+            };
+        }
+
         public bool AutoRefresh { get; set; }
 
         public ListDefinition Definition { get; set; }
@@ -266,8 +276,37 @@ namespace GEst.Controls.ObjectList
 
         public event EventHandler<RowActivatedEventArgs> RowActivated;
 
+        /// <summary>With AutoRefresh the grid shows the definition's rows again.</summary>
+        public override void Refresh()
+        {
+            if (AutoRefresh)
+                Reload(false, false);
+            base.Refresh();
+        }
+
+        /// <summary>Shows the stored rows of the definition's entity that meet its filter, in the columns of its first layout (header, width; width 0 hides the column); a key column holds the key's Guid.</summary>
         public void Reload(bool append, bool async)
         {
+            Definitions.EntityDefinition definition = Definition == null ? null : Definitions.EntityDefinition.Get(Definition.ClassName);
+            if (definition == null)
+                return;
+            ColumnLayout layout = Definition.Layouts?.FirstOrDefault();
+            Filter = Definition.filterDatas as GEst.Expression.DataSession;
+            Columns = layout?.Paths;
+            Show(DataStore.Current.Select(definition, r => true));
+            DataGridViewColumnCollection columns = ((DataGridView)this).Columns;
+            for (int i = 0; layout?.Columns != null && i < layout.Columns.Count && i < columns.Count; i++)
+            {
+                columns[i].HeaderText = layout.Columns[i].Text;
+                columns[i].Visible = layout.Columns[i].Width > 0;
+                if (layout.Columns[i].Width > 0)
+                    columns[i].Width = layout.Columns[i].Width;
+                string path = Columns[i];
+                int last = path.LastIndexOf('.');
+                for (int r = 0; r < Rows2.Count; r++)
+                    if (Display(Rows2[r], last < 0 ? null : path.Substring(0, last)) is EntityData owner && owner.Definition.KeyAttribute?.Name == path.Substring(last + 1))
+                        base.Rows[r].Cells[i].Value = Identifiers.IdValue.ToGuid(owner.Key);
+            }
         }
     }
 

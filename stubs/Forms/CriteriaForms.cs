@@ -106,18 +106,24 @@ namespace GEst.UI
 
         public void SetDeleteLinkLabel(LinkLabel link) => DeleteLinkLabel = link;
 
-        /// <summary>The link raises UserAdd; the rows the handler makes join the collection (pointing back at the form's entity) and are saved.</summary>
+        /// <summary>The link raises UserAdd; the rows the handler makes join the collection (pointing back at the form's entity) and are saved, then ItemsAdded.</summary>
         public void SetAddLinkLabel(LinkLabel link)
         {
             link.LinkClicked += (sender, e) => AddUserRows();
         }
 
-        private void AddUserRows()
+        /// <summary>Rows were added to the list by its add link.</summary>
+        public event UserListEventHandler ItemsAdded;
+
+        /// <summary>Raises UserAdd and adds the rows the handler made; false when the handler neither made rows nor refused or took the add (the list then adds its own row).</summary>
+        private bool AddUserRows()
         {
             UserListModel model = new UserListModel();
             UserAdd?.Invoke(this, model);
-            if (model.Cancel)
-                return;
+            if (model.Cancel || model.Handled)
+                return true;
+            if (model.Items.Count == 0)
+                return false;
             EntityData owner = (FindForm() as VCLib.Client.VCLibDataForm)?.Entity;
             var collection = Rows as Acts.EntityCollection;
             var inverse = collection == null ? null : collection.Record.Definition.GetAttribute(collection.Column) as InverseReferences.InverseReferenceAttribute;
@@ -130,6 +136,18 @@ namespace GEst.UI
                 item.Save();
             }
             RefreshItems();
+            OnItemsAdded(model.Items);
+            return true;
+        }
+
+        private void OnItemsAdded(IEnumerable<EntityData> rows)
+        {
+            UserListModel added = new UserListModel();
+            foreach (EntityData row in rows)
+                if (row != null)
+                    added.Items.Add(row);
+            if (added.Items.Count > 0)
+                ItemsAdded?.Invoke(this, added);
         }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for the vendor's print assistant (GEst.UI): the data source of an entity's printed form
-// and the assistant that prints it with a report template (the plain report engine's document).
+// and the assistant that prints it with a report template (the plain report engine's document); the
+// check of a date box's text as it is left, and the bound text box that Refresh shows its value again.
 using System;
 
 namespace GEst.UI
@@ -48,6 +49,13 @@ namespace GEst.UI
     {
         /// <summary>The attribute the box is bound to.</summary>
         public Columns.ColumnKey BoundAttribute { get => BindableField == null ? null : new Columns.ColumnKey(BindableField); set => BindableField = value?.Name; }
+
+        /// <summary>Shows the value of its attribute again (a form's handler changed it on the entity), then redraws.</summary>
+        public override void Refresh()
+        {
+            RefreshValue();
+            base.Refresh();
+        }
     }
 
     public partial class VCLibDateBox

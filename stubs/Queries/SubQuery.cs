@@ -1,6 +1,6 @@
-// Stand-in for the vendor's sub-query condition (GEst.Expression): the condition that some row of
-// another entity meets a filter, where the filter's paths may read the row of the outer query
-// (OuterLevel); the rows being tested are kept while the filter runs.
+// Stand-in for the vendor's sub-query condition (GEst.Expression): the condition that some row (or,
+// negated, no row) of another entity meets a filter, where the filter's paths may read the row of the
+// outer query (OuterLevel); the rows being tested are kept while the filter runs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +23,7 @@ namespace GEst.Expression
         /// <summary>The condition the rows must meet (null: any row).</summary>
         public Lexem Filter { get; set; }
 
-        /// <summary>Whether a row of the entity meets the filter, the tested row being the outer one.</summary>
+        /// <summary>Whether a row of the entity meets the filter (negated: none does), the tested row being the outer one.</summary>
         public override object Evaluate(object target)
         {
             if (outerRows == null)
@@ -31,7 +31,7 @@ namespace GEst.Expression
             outerRows.Add(target);
             try
             {
-                return new __naebf51706cd1bceaacb53499.DataQuery(EntityName, Filter).Execute().Count > 0;
+                return new __naebf51706cd1bceaacb53499.DataQuery(EntityName, Filter).Execute().Count > 0 != IsNegated;
             }
             finally
             {

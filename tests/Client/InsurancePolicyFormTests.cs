@@ -2,6 +2,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Definitions;
+using GEst.Controls.ObjectList;
 using Insurance.Contracts.Forms;
 using VCLib.Entities;
 using Xunit;
@@ -63,6 +64,41 @@ namespace Tests
 
             ErrorProvider errors = (ErrorProvider)typeof(VCLib.Client.VCLibDataForm).GetField("errorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             Assert.Equal("Выберите предприятие", errors.GetError(form.Controls.Find("enterpriseLinkBox", true).Single()));
+        }
+
+        [Fact]
+        public void TheInsurersPoliciesTabListsTheUnitsLoadedPoliciesAndADoubleClickOpensTheirTransaction()
+        {
+            TestClient.Start();
+            Contracts.Subjects.ContractSubject subject = SavedSubject("ДМС-5");
+            EntityData contractor = EntityData.Create("IDES.CONTRACTOR", true);
+            contractor.Save();
+            EntityData contract = subject.JUR_CONTRACT;
+            contract.Record.GetValue("Contractor").Value = contractor;
+            contract.Save();
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Record.GetValue("ContractSubject").Value = subject;
+            unit.Save();
+            EntityData transaction = EntityData.Create("IDES.INSURED_POLICY_TRAN", true);
+            transaction.Record.GetValue("FileName").Value = "staff.dbf";
+            transaction.Record.GetValue("Users").Value = Core.Holders.CurrentUserProvider.GetCurrentUser();
+            transaction.Save();
+            EntityData loaded = EntityData.Create("IDES.INSURER_POLICY", true);
+            loaded.Record.GetValue("ContractSubjectUnit").Value = unit;
+            loaded.Record.GetValue("InsuredPolicyTran").Value = transaction;
+            loaded.Save();
+            InsurancePolicyForm form = new InsurancePolicyForm(subject);
+            form.InitializeBinding();
+
+            TabControl tabs = form.Controls.OfType<TabControl>().Single();
+            Assert.NotEqual(System.IntPtr.Zero, tabs.Handle); // a tab control tells of the chosen page once it has its window
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "Полисы страховщика");
+            DataGridView grid = tabs.SelectedTab.Controls.OfType<DefinitionGrid>().Single();
+            Assert.Equal("staff.dbf", grid.Rows.Cast<DataGridViewRow>().Single().Cells[2].Value);
+            Assert.Equal("Название файла", grid.Columns[2].HeaderText);
+            grid.Rows[0].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
+            Assert.Equal(transaction.Key, ((VCLib.Client.VCLibDataForm)VCLib.Client.ClientApplication.OpenedForms.Last()).Entity.Key);
         }
     }
 }

@@ -63,5 +63,34 @@ namespace Tests
             Assert.Equal("Petrova", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("LastName").Value);
             Assert.Equal("Petrova Anna", ((ReferenceValue)stored.Record.GetValue("Insured")).Entity.Record.GetValue("FIO").Value);
         }
+
+        [Fact]
+        public void ThePolicyCardFillsThePayerFromTheContractAndCopiesTheActualAddress()
+        {
+            TestClient.Start();
+            EntityData contractor = EntityData.Create("IDES.CONTRACTOR", true);
+            contractor.Record.GetValue("Name").Value = "Ромашка";
+            contractor.Save();
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Record.GetValue("Contractor").Value = contractor;
+            unit.Save();
+            EntityData address = EntityData.Create("IDES.ADDRESS", true);
+            address.Save();
+            EntityData policy = StorePolicy("DMS-3", StoreInsured("Orlova"));
+            policy.Record.GetValue("ContractSubjectUnit").Value = unit;
+            policy.Record.GetValue("AddressReal").Value = address;
+            policy.Save();
+
+            VCLibDataForm form = ClientApplication.OpenForm(policy);
+            form.InitializeBinding();
+            foreach (string button in new[] { "fillPayer", "copyAddressButton" })
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.Controls.Find(button, true)[0], new object[] { System.EventArgs.Empty });
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            EntityData stored = EntityData.Load(policy.Definition, policy.Partition, policy.Key);
+            Assert.Equal(contractor.Key, ((ReferenceValue)stored.Record.GetValue("Payer")).Entity.Key);
+            Assert.Equal(address.Key, ((ReferenceValue)stored.Record.GetValue("AddressLegal")).Entity.Key);
+        }
     }
 }

@@ -131,6 +131,7 @@ namespace DirectionForms
             this.elc.SetBounds(8, 532, 556, 120);
             this.elc.MouseClick += new MouseEventHandler(this.OnServicesMouseClick);
             this.elc.UserAdd += new UserAddEventHandler(this.OnBeforeAddServices);
+            this.elc.ItemsAdded += new UserListEventHandler(this.OnServicesAdded);
             this.addItemLink.Text = "Добавить";
             this.addItemLink.SetBounds(8, 656, 80, 16);
             this.removeItemLink.Text = "Удалить";

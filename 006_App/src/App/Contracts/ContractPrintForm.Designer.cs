@@ -11,6 +11,8 @@ namespace App.Contracts
         private DbcTextBox _textBoxSum;
         private DbcTextBox _textBoxTax;
         private DbcTextBox _textBoxCountDays;
+        private Label _labelCost;
+        private DbcTextBox _textBoxCost;
 
         private void InitializeComponent()
         {
@@ -24,11 +26,15 @@ namespace App.Contracts
             _labelMonth = new Label { Text = "Дней", Location = new Point(8, 142), AutoSize = true };
             _textBoxCountDays = new DbcTextBox { Name = "_textBoxCountDays", Location = new Point(120, 140), Size = new Size(180, 20) };
             _dateBoxPersonalContract = new VCLibDateBox { Name = "_dateBoxPersonalContract", Location = new Point(310, 62), Size = new Size(140, 20) };
+            _labelCost = new Label { Text = "Стоимость", Location = new Point(310, 90), AutoSize = true };
+            _textBoxCost = new DbcTextBox { Name = "_textBoxCost", BindableField = "Cost", Location = new Point(310, 114), Size = new Size(140, 20) };
+            RegisterControl(_textBoxCost);
+            _textBoxCost.TextChanged += TextBoxCost_TextChanged;
             _labelFio = new Label { Text = "ФИО", Location = new Point(8, 168), AutoSize = true };
             _dbcLinkBoxCONTRACTOR = new DbcLinkBox2 { Name = "_dbcLinkBoxCONTRACTOR", Location = new Point(120, 166), Size = new Size(330, 20) };
             _button1 = new Button { Text = "Печать", Location = new Point(375, 196), Size = new Size(75, 24) };
             _button1.Click += buttonPrint_Click;
-            Controls.AddRange(new Control[] { _labelHeader, _textBoxNum, _labelBankId, _textBoxSum, _labelBankStuff, _textBoxTax, _labelMonth, _textBoxCountDays, _dateBoxPersonalContract, _labelFio, _dbcLinkBoxCONTRACTOR, _button1 });
+            Controls.AddRange(new Control[] { _labelHeader, _textBoxNum, _labelBankId, _textBoxSum, _labelBankStuff, _textBoxTax, _labelMonth, _textBoxCountDays, _dateBoxPersonalContract, _labelCost, _textBoxCost, _labelFio, _dbcLinkBoxCONTRACTOR, _button1 });
             ClientSize = new Size(460, 228);
             Name = "ContractPrintForm";
             Text = "Печать договора";

@@ -5,6 +5,9 @@ namespace App.Policy.Forms
 		private GEst.UI.DbcComboBoxTbl blankKindBox;
 		private GEst.UI.DbcListView2 appealsGrid;
 		private GEst.UI.DbcListView2 insurerHistoryList;
+		private System.Windows.Forms.Button fillPayer;
+		private System.Windows.Forms.Button copyAddressButton;
+		private System.Windows.Forms.Button markButton;
 
 		/// <summary>The policy the form edits, as its view (the entity under the name the form gives it).</summary>
 		private new RENVIFEN.Entities.PolicyDocument DataObject
@@ -112,6 +115,9 @@ namespace App.Policy.Forms
 			this.blankKindBox = new GEst.UI.DbcComboBoxTbl();
 			this.appealsGrid = new GEst.UI.DbcListView2();
 			this.insurerHistoryList = new GEst.UI.DbcListView2();
+			this.fillPayer = new System.Windows.Forms.Button();
+			this.copyAddressButton = new System.Windows.Forms.Button();
+			this.markButton = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			this.menuStrip.Name = "menuStrip";
 			this.printPolicyMenuItem.Name = "printPolicyMenuItem";
@@ -127,7 +133,7 @@ namespace App.Policy.Forms
 			this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel.AutoScroll = true;
-			this.tableLayoutPanel.RowCount = 26;
+			this.tableLayoutPanel.RowCount = 27;
 			this.label9.Name = "label9";
 			this.label9.Text = "Фамилия";
 			this.label9.AutoSize = true;
@@ -344,6 +350,7 @@ namespace App.Policy.Forms
 			this.payerLinkBox.TabIndex = 23;
 			this.tableLayoutPanel.Controls.Add(this.label24, 0, 23);
 			this.tableLayoutPanel.Controls.Add(this.payerLinkBox, 1, 23);
+			this.payerLinkBox.DropDown += new System.EventHandler(this.payerLinkBox_DropDown);
 			this.label25.Name = "label25";
 			this.label25.Text = "Куратор";
 			this.label25.AutoSize = true;
@@ -362,6 +369,16 @@ namespace App.Policy.Forms
 			this.terminationReasonComboBox.TabIndex = 25;
 			this.tableLayoutPanel.Controls.Add(this.label26, 0, 25);
 			this.tableLayoutPanel.Controls.Add(this.terminationReasonComboBox, 1, 25);
+			this.fillPayer.Name = "fillPayer";
+			this.fillPayer.Text = "Плательщик из договора";
+			this.fillPayer.AutoSize = true;
+			this.fillPayer.Click += new System.EventHandler(this.fillPayer_Click);
+			this.markButton.Name = "markButton";
+			this.markButton.Text = "Отметить";
+			this.markButton.AutoSize = true;
+			this.markButton.Click += new System.EventHandler(this.markButton_Click);
+			this.tableLayoutPanel.Controls.Add(this.markButton, 0, 26);
+			this.tableLayoutPanel.Controls.Add(this.fillPayer, 1, 26);
 			this.surnameTextBox.Leave += new System.EventHandler(this.nameTextBox_Leave);
 			this.firstNameTextBox.Leave += new System.EventHandler(this.nameTextBox_Leave);
 			this.patronymicTextBox.Leave += new System.EventHandler(this.nameTextBox_Leave);
@@ -384,12 +401,18 @@ namespace App.Policy.Forms
 			this.clearAddressButton.Text = "Очистить";
 			this.clearAddressButton.AutoSize = true;
 			this.clearAddressButton.Click += new System.EventHandler(this.clearAddressButton_Click);
+			this.copyAddressButton.Name = "copyAddressButton";
+			this.copyAddressButton.Text = "Фактический в регистрации";
+			this.copyAddressButton.AutoSize = true;
+			this.copyAddressButton.Dock = System.Windows.Forms.DockStyle.Left;
+			this.copyAddressButton.Click += new System.EventHandler(this.copyAddressButton_Click);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.groupBox1.Height = 45;
 			this.clearAddressButton.Dock = System.Windows.Forms.DockStyle.Left;
 			this.createAddressButton.Dock = System.Windows.Forms.DockStyle.Left;
 			this.addressSwitchButton.Dock = System.Windows.Forms.DockStyle.Left;
+			this.groupBox1.Controls.Add(this.copyAddressButton);
 			this.groupBox1.Controls.Add(this.clearAddressButton);
 			this.groupBox1.Controls.Add(this.createAddressButton);
 			this.groupBox1.Controls.Add(this.addressSwitchButton);
@@ -403,6 +426,7 @@ namespace App.Policy.Forms
 			this.attachmentsListView.Name = "attachmentsListView";
 			this.attachmentsListView.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.attachmentsListView.DoubleClick += new System.EventHandler(this.listView_DoubleClick);
+			this.attachmentsListView.UserAdd += new GEst.UI.UserAddEventHandler(this.listView_UserAdd);
 			this.tabPage1.Controls.Add(this.attachmentsListView);
 			this.addAttachmentLinkLabel.Name = "addAttachmentLinkLabel";
 			this.addAttachmentLinkLabel.Text = "Добавить";
@@ -434,6 +458,7 @@ namespace App.Policy.Forms
 			this.appealsGrid.Name = "appealsGrid";
 			this.appealsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appealsGrid.DoubleClick += new System.EventHandler(this.listView_DoubleClick);
+			this.appealsGrid.UserAdd += new GEst.UI.UserAddEventHandler(this.appealsGrid_UserAdd);
 			this.tabPage4.Controls.Add(this.appealsGrid);
 			this.addAppealLinkLabel.Name = "addAppealLinkLabel";
 			this.addAppealLinkLabel.Text = "Добавить";
