@@ -79,8 +79,10 @@ namespace GEst.UI
 
     public partial class UserAddEventArgs
     {
+        private bool cancel;
+
         /// <summary>Whether the add is refused.</summary>
-        public bool Cancel { get; set; }
+        public bool Cancel { get => cancel; set { cancel = value; LeftToList = !value; } }
 
         /// <summary>The rows the handler made, which the list adds.</summary>
         public List<EntityData> AddedItems { get; } = new List<EntityData>();
@@ -115,14 +117,14 @@ namespace GEst.UI
         /// <summary>Rows were added to the list by its add link.</summary>
         public event UserListEventHandler ItemsAdded;
 
-        /// <summary>Raises UserAdd and adds the rows the handler made; false when the handler neither made rows nor refused or took the add (the list then adds its own row).</summary>
+        /// <summary>Raises UserAdd and adds the rows the handler made; false when the handler left the add to the list (the list then adds its own row).</summary>
         private bool AddUserRows()
         {
             UserListModel model = new UserListModel();
             UserAdd?.Invoke(this, model);
             if (model.Cancel || model.Handled)
                 return true;
-            if (model.Items.Count == 0)
+            if (model.Items.Count == 0 && model.LeftToList)
                 return false;
             EntityData owner = (FindForm() as VCLib.Client.VCLibDataForm)?.Entity;
             var collection = Rows as Acts.EntityCollection;

@@ -118,5 +118,23 @@ namespace Tests
 
             Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.PERSONAL_CONTRACT"), r => true));
         }
+
+        [Fact]
+        public void ACostTypedInThePersonalContractCardGivesItsSumAndTax()
+        {
+            TestClient.Start();
+            EntityData contract = Saved("IDES.PERSONAL_CONTRACT", ("TariffPercent", 13m));
+            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Индивидуальные договора", ListName = "IDES.PERSONAL_CONTRACT" });
+            App.Contracts.ContractPrintForm card = Assert.IsType<App.Contracts.ContractPrintForm>(list.OpenRow());
+            card.InitializeBinding();
+            card.Controls["_textBoxCost"].Text = "1000";
+            Assert.Equal(990m, decimal.Parse(card.Controls["_textBoxSum"].Text));
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            EntityData stored = EntityData.Load(contract.Definition, contract.Partition, contract.Key);
+            Assert.Equal(990m, System.Convert.ToDecimal(stored.Record.Get("InsuredSum")));
+            Assert.Equal(128.70m, System.Convert.ToDecimal(stored.Record.Get("InsuredPremium")));
+        }
     }
 }

@@ -92,5 +92,38 @@ namespace Tests
             Assert.Equal(contractor.Key, ((ReferenceValue)stored.Record.GetValue("Payer")).Entity.Key);
             Assert.Equal(address.Key, ((ReferenceValue)stored.Record.GetValue("AddressLegal")).Entity.Key);
         }
+
+        [Fact]
+        public void ThePolicysBaselineExaminationOffersOnlyTheLpuContractsOfItsContract()
+        {
+            TestClient.Start();
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Save();
+            EntityData link = EntityData.Create("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", true);
+            link.Record.GetValue("ContractSubjectUnit").Value = unit;
+            link.Save();
+            EntityData.Create("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", true).Save();
+            EntityData examination = EntityData.Create("IDES.BASELINE_EXAMINATION", true);
+            examination.Record.GetValue("ContractSubjectLinkLpuContract").Value = link;
+            examination.Save();
+            EntityData policy = StorePolicy("DMS-4", StoreInsured("Sokolova"));
+            policy.Record.GetValue("BaselineExamination").Value = examination;
+            policy.Save();
+
+            VCLibDataForm form = ClientApplication.OpenForm(policy);
+            form.InitializeBinding();
+            int offered = -1;
+            System.Action<ListForm> choose = list => offered = list.Grid.Rows.Count;
+            ClientApplication.Choosing += choose;
+            try
+            {
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.Controls.Find("ContractSubjectLinkLpuContractVCLibLinkBox", true)[0], new object[] { System.EventArgs.Empty });
+            }
+            finally
+            {
+                ClientApplication.Choosing -= choose;
+            }
+            Assert.Equal(1, offered);
+        }
     }
 }

@@ -458,7 +458,6 @@ namespace App.Policy.Forms
 			this.appealsGrid.Name = "appealsGrid";
 			this.appealsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appealsGrid.DoubleClick += new System.EventHandler(this.listView_DoubleClick);
-			this.appealsGrid.UserAdd += new GEst.UI.UserAddEventHandler(this.appealsGrid_UserAdd);
 			this.tabPage4.Controls.Add(this.appealsGrid);
 			this.addAppealLinkLabel.Name = "addAppealLinkLabel";
 			this.addAppealLinkLabel.Text = "Добавить";
