@@ -442,7 +442,8 @@ namespace VCLib.Expressions
             DataName = dataName;
         }
 
-        public override object Evaluate(object target) => (target as EntityData)?.DataName == DataName;
+        /// <summary>Whether the row is of the entity (RENVIFEN.X names IDES.X).</summary>
+        public override object Evaluate(object target) => (target as EntityData)?.DataName == (Definitions.EntityDefinition.Get(DataName)?.Name ?? DataName);
     }
 }
 
