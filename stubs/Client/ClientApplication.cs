@@ -99,7 +99,7 @@ namespace VCLib.Client
 
         /// <summary>
         /// Runs a process that the client itself serves: COMMAND_OPEN_LIST of a dictionary item,
-        /// COMMAND_OPEN_FORM of a form (shown) or of an entity (its form through the routes), SaveEntity
+        /// COMMAND_OPEN_FORM of a form (shown) or of an entity (its form in the process's context, else through the routes), SaveEntity
         /// of an entity (saved); any other process is a command routed to a module.
         /// </summary>
         public static void RunProcess(Process process)
@@ -108,6 +108,8 @@ namespace VCLib.Client
                 OpenList(item);
             else if (process.Name == CommandRoutes.OpenForm && process.Value is Form form)
                 ShowForm(form);
+            else if (process.Name == CommandRoutes.OpenForm && process.Value is EntityData card && process["Context"] is string context)
+                VCLib.SDProcessing.CustomFormAdministrator.ShowForm(card, true, context, null);
             else if (process.Name == CommandRoutes.OpenForm && process.Value is EntityData entity)
                 OpenForm(entity);
             else if (process.Name == "SaveEntity" && process.Value is EntityData saved)

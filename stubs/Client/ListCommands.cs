@@ -48,10 +48,10 @@ namespace VCLib.Client
             ModuleCommands.Show(Controls.OfType<ToolStrip>().First(), SelectedEntity ?? EntityData.Create(DataName, false), Item?.TypeFilter, RunModuleCommand, this);
         }
 
-        /// <summary>Runs a module's command for the current row (through the command routes) under a process of the list (whose marked rows it may take); the list is read again after it.</summary>
+        /// <summary>Runs a module's command for the current row (through the command routes) under a process of the list (whose marked rows it may take, and which gives the list's dictionary item as its parameters); the list is read again after it.</summary>
         public void RunModuleCommand(string name)
         {
-            ClientApplication.RunCommand(name, DataName, SelectedEntity?.AsSharedView(), new VCLib.Common.Process(name, this));
+            ClientApplication.RunCommand(name, DataName, SelectedEntity?.AsSharedView(), new VCLib.Common.Process(name, this) { ["ListFormParametersParamName"] = Item });
             RefreshRows();
         }
     }

@@ -135,8 +135,8 @@ namespace VCLib.Client
         /// <summary>Whether the link opens the entity's list form (else the list of the menu's page).</summary>
         public bool IsListFormMenuLink { get; set; }
 
-        /// <summary>The values the list's rows are filtered by (e.g. the key of the row whose children it shows).</summary>
-        public object FilterValues { get; set; }
+        /// <summary>The values the list's rows are filtered by: the row (or its key) whose children it shows, its Parent.</summary>
+        public object FilterValues { get => Parent; set => Parent = value; }
     }
 
     public partial class SelectedGroup
@@ -167,7 +167,8 @@ namespace VCLib.Common
             Cancel = cancel;
         }
 
-        public object Get(string name) => this[name];
+        /// <summary>The parameter of the name, else the one of the process it runs under (a list's command: the list's parameters).</summary>
+        public object Get(string name) => this[name] ?? Previous?.Get(name);
 
         /// <summary>The chosen rows the command runs for (its argument: the rows, or the one row).</summary>
         public IEnumerable<T> GetSelectedObjects<T>(object session) where T : EntityData

@@ -1,7 +1,7 @@
 // Stand-in for the vendor's generated domain types of the request items form (namespace Domain: a
 // request's case with its violations, the items of a request, deny reasons, cases, services), its
 // record editor grid (VCLib.WinForms.Controls.RecordEditor: the rows of a table binding, selection,
-// list commands as processes) and the data helpers it calls (metadata reader, record links, pickers,
+// list commands as processes, the modules' commands on its tool bar) and the data helpers it calls (metadata reader, record links, pickers,
 // stored procedure runner, process parameters).
 using System;
 using System.Collections;
@@ -404,10 +404,12 @@ namespace VCLib.Common
 
     public static partial class ProcessHelper
     {
-        /// <summary>The process of the name on the entity.</summary>
+        /// <summary>The process that opens the entity's card in the context of the name (run, it shows the card the modules give for that context).</summary>
         public static Process Create(EntityData entity, bool interactive, string name, object owner, object context)
         {
-            Process process = new Process(name, entity);
+            Process process = new Process(VCLib.Client.CommandRoutes.OpenForm, entity);
+            process["Context"] = name;
+            process["Owner"] = owner;
             process.Interactive = interactive;
             return process;
         }
@@ -558,19 +560,46 @@ namespace GEst.UI
 
 namespace VCLib.WinForms.Controls
 {
-    /// <summary>A grid of the rows of a table binding with its list commands.</summary>
+    /// <summary>A grid of the rows of a table binding with its list commands: the commands the started modules define for the current row in the context of the binding's owner (its data name), on a tool bar.</summary>
     public partial class RecordEditor : UserControl
     {
         public DbcGrid dbcGrid = new DbcGrid();
+
+        private readonly ToolStrip tools = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Name = "Commands" };
 
         public RecordEditor()
         {
             dbcGrid.Dock = DockStyle.Fill;
             Controls.Add(dbcGrid);
+            Controls.Add(tools);
+            dbcGrid.SelectedIndexChanged += (s, e) => ShowCommands();
         }
 
         /// <summary>Shows the binding's columns.</summary>
         public void Initialize() => dbcGrid.LoadData();
+
+        private EntityData CurrentRow => dbcGrid.SelectedIndices.Count == 0 ? null : dbcGrid.Records[dbcGrid.SelectedIndices[0]];
+
+        private void ShowCommands()
+        {
+            if (CurrentRow == null)
+                tools.Items.Clear();
+            else
+                VCLib.Client.ModuleCommands.Show(tools, CurrentRow, dbcGrid.Binding?.Context?.DataName, RunCommand);
+        }
+
+        /// <summary>Runs a command on the selected rows: the form's handler (ProcessRequest) first; a command it leaves opens the row's card in the command's context (a form command) or goes to the module that routes it.</summary>
+        public void RunCommand(string name)
+        {
+            EntityData row = CurrentRow;
+            if (row == null || dbcGrid.RunCommand(name, null))
+                return;
+            if ((tools.Items[name]?.Tag as VCLib.Client.ItemEntry)?.Item is Domain.OpenFormItem)
+                VCLib.SDProcessing.CustomFormAdministrator.ShowForm(row, true, name, FindForm());
+            else
+                VCLib.Client.ClientApplication.RunCommand(name, row.DataName, row.AsSharedView());
+            dbcGrid.RefreshData(false, false);
+        }
     }
 
     public partial class DbcGrid : ListView

@@ -151,6 +151,9 @@ namespace VCLib.Common
         /// </summary>
         public ProcessOutput Execute()
         {
+            // A process that opens an entity's card in a context shows it; its output is the entity when the card was accepted.
+            if (Name == VCLib.Client.CommandRoutes.OpenForm && Value is EntityData card && this["Context"] is string context)
+                return new ProcessOutput { Result = VCLib.SDProcessing.CustomFormAdministrator.ShowForm(card, Interactive, context, this["Owner"]) };
             bool saves = Records.Count > 0;
             foreach (Record record in Records.ToArray())
                 record.Store.Write(record);

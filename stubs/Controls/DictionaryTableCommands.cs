@@ -18,10 +18,10 @@ namespace GEst.UI
                 VCLib.Client.ModuleCommands.Show(Controls.OfType<ToolStrip>().First(), SelectedRow ?? EntityData.Create(Settings.EntityName, false), Settings.RelationName, RunModuleCommand);
         }
 
-        /// <summary>Runs a module's command for the current row (through the command routes); the rows are read again after it.</summary>
+        /// <summary>Runs a module's command for the current row (through the command routes) under a process that gives the table's list parameters; the rows are read again after it.</summary>
         public void RunModuleCommand(string name)
         {
-            VCLib.Client.ClientApplication.RunCommand(name, Settings.EntityName, SelectedRow, new VCLib.Common.Process(name, this));
+            VCLib.Client.ClientApplication.RunCommand(name, Settings.EntityName, SelectedRow, new VCLib.Common.Process(name, this) { ["ListFormParametersParamName"] = Settings });
             Reload(false, false);
         }
     }

@@ -1,7 +1,7 @@
 // Stand-in for the vendor's list of an entity's collection (GEst.UI.DbcListView2), the members that
 // the forms set: the collection attribute it shows, the attributes shown per row (or per column, a
 // column's header naming its attribute path), the links that add
-// and delete a row, and the editor that edits the chosen row's attribute.
+// and delete a row (the rows added given to the form), and the editor that edits the chosen row's attribute.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -149,8 +149,19 @@ namespace GEst.UI
             // A row of an entity that a module opens a form for is filled in that form, whose OK saves it.
             if (VCLib.Client.ClientApplication.FindRoute(VCLib.Client.CommandRoutes.OpenForm, item.DataName) == null || VCLib.Client.ClientApplication.OpenForm(item) == null)
                 item.Save();
+            // The row kept is given to the form (ItemsSelected), and kept with what the form set on it.
+            if (ItemsSelected != null && !item.IsNew())
+            {
+                UserListModel model = new UserListModel();
+                model.Items.Add(item);
+                ItemsSelected(this, model);
+                item.Save();
+            }
             RefreshItems();
         }
+
+        /// <summary>The rows that the add link added (saved).</summary>
+        public event UserListEventHandler ItemsSelected;
 
         private void OnDeleteClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {

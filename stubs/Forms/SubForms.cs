@@ -87,7 +87,7 @@ namespace VCLib.Client
         public void SetQueryGenerator(string field) => BindableField = field;
 
         /// <summary>
-        /// The entity an embedded form edits: setting it shows its values; reading it writes the
+        /// The entity an embedded form edits: setting it shows its values (and brings the form's enabled state up to date); reading it writes the
         /// controls' values into it (with no entity of its own, the holding form's reference stays).
         /// </summary>
         [Browsable(false)]
@@ -105,6 +105,7 @@ namespace VCLib.Client
                 Entity = value as EntityData;
                 InitializeBinding();
                 LoadValues();
+                UpdateEnabledState();
             }
         }
     }

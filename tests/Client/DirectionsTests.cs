@@ -202,5 +202,20 @@ namespace Tests
             Assert.Equal(service.Key, ((ReferenceValue)reserve.Record.GetValue("LpuService")).Entity.Key);
             Assert.Equal(1500m, Convert.ToDecimal(EntityData.Load(direction.Definition, direction.Partition, direction.Key).Record.Get("Summa")));
         }
+
+        [Fact]
+        public void TheClosedMenuEntryListsTheDirections()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            Row("IDES.DIRECTION", ("Number", "1"));
+            EntityData closed = Row("IDES.DIRECTION", ("Number", "2"));
+            closed.Record.Set("ReserveExecuteInfo", Row("IDES.RESERVE_EXECUTE_INFO", ("Direction", closed.Key)).Key);
+            DataStore.Current.Write(closed.Record);
+
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["ManagerClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Закрытые").PerformClick();
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+            Assert.Equal("IDES.DIRECTION", list.DataName);
+            Assert.Contains("2", ((System.Data.DataTable)list.Grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Number"]));
+        }
     }
 }

@@ -72,5 +72,23 @@ namespace Tests
             Assert.Equal(reason.Key, ((ReferenceValue)error.Record.GetValue("DenyReason")).Entity.Key);
             Assert.Equal(request.Key, ((ReferenceValue)error.Record.GetValue("MedicalRequest")).Entity.Key);
         }
+
+        [Fact]
+        public void ACaseChosenInTheRequestsCardShowsTheModulesCommandsAndItsDescriptionOpensTheDescriptionForm()
+        {
+            TestClient.Start();
+            EntityData request = Stored("IDES.MEDICAL_REQUEST", "Number", 8L);
+            Stored("IDES.MEDICAL_REQUEST_ITEM", "MedicalRequest", request, "SchetSluch", Stored("IDES.SCHET_SLUCH", "IDCASE", 502L));
+            var form = Assert.IsType<ErrorDisplay.RequestItemsForm>(VCLib.Client.ClientApplication.OpenForm(request));
+            form.Show();
+            var editor = (VCLib.WinForms.Controls.RecordEditor)form.Controls.Find("recordEditor1", true).Single();
+            editor.dbcGrid.Items[0].Selected = true;
+
+            var tools = editor.Controls.OfType<System.Windows.Forms.ToolStrip>().Single();
+            Assert.Contains("Описание нарушения", tools.Items.Cast<System.Windows.Forms.ToolStripItem>().Select(i => i.Text));
+            Assert.Contains("Открыть карту", tools.Items.Cast<System.Windows.Forms.ToolStripItem>().Select(i => i.Text));
+            tools.Items["WriteDescription"].PerformClick();
+            Assert.IsType<Treatment.MedicalDescription.MedicalDescriptionForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
+        }
     }
 }

@@ -131,6 +131,7 @@ namespace Ides.Directions
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
             elems.__n2a85f6490906b84b8a54513c = DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, DataLayer.qk.gpm(0),
                 __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.ASC);
+            items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
             elems = DataLayer.ahh.idx();
             elems.eeca4882db474897a29e1cfb06f93830 = "Счета";
