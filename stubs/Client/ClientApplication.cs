@@ -3,6 +3,8 @@
 // grid list form; COMMAND_OPEN_FORM runs the process of the module that registered the route for the
 // entity (its ExecuteProcess), which queues a COMMAND_OPEN_FORM process with the form it made; the
 // form is then shown over the entity (the process's argument, which the module set as the form's context).
+// A chooser list shows the modules' list commands as a list does; a row's COMMAND_MODIFY that no module
+// routes opens the row's form.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -82,6 +84,8 @@ namespace VCLib.Client
                 ClientManager.Present(process);
             if (command == CommandRoutes.Delete && module == null && argument is EntityData deleted)
                 new SelectedGroup { deleted }.Delete(MainWindow);
+            if (command == EntityData.COMMAND_MODIFY && module == null && argument is EntityData modified)
+                OpenForm(modified);
             if (module == null && process.SubProcesses.Count == 0)
                 return null;
             foreach (Process next in process.SubProcesses.ToArray())
@@ -140,6 +144,7 @@ namespace VCLib.Client
             {
                 ApplyFilter(list, item);
                 list.MakeSelection();
+                list.DefineModuleCommands(item);
                 OpenedForms.Add(list);
                 if (ShowForms && list.ShowDialog(MainWindow) != DialogResult.OK)
                     return null;

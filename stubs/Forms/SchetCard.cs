@@ -1,7 +1,8 @@
 // Stand-in for the vendor's action form and object list (GEst.UI.ObjectList) as the schet register's
 // record card uses them: a data form over one entity (EditedObject) whose controls are bound to its
 // attributes and which refreshes, saves and reloads it; the list control that shows the rows of a
-// request's entity meeting the request's condition; the actions run on an entity (command routes);
+// request's entity meeting the request's condition; the actions run on an entity (command routes; an
+// action that no module runs as a command opens the entity's form in the context of the action's name);
 // and the type presenters: the form class that presents an entity of a data name when a
 // COMMAND_OPEN_FORM is routed to no module (the modules' step handlers have seen the process).
 using System;
@@ -209,7 +210,20 @@ namespace GEst.UI
         public static void DoActionByName(GEst.UI.ObjectList.EntityObjectList entities, string name, bool modal, bool refresh, object parameters)
         {
             foreach (EntityData entity in entities)
-                ClientApplication.RunCommand(name, entity.DataName, entity);
+                if (ClientApplication.RunCommand(name, entity.DataName, entity) == null)
+                    OpenInContext(entity, name);
+        }
+
+        /// <summary>An action that no module runs as a command: the modules' cases open the entity's form in the context of the action's name; where none gives one (the view it chose has no form), the user is told.</summary>
+        private static void OpenInContext(EntityData entity, string name)
+        {
+            VCLib.Common.Process open = new VCLib.Common.Process(CommandRoutes.OpenForm, entity) { ["Context"] = name };
+            foreach (ClientModule module in ClientApplication.Modules.ToList())
+                module.HandleStepResult(CommandStage.Command, open, new VCLib.Common.ProcessOutput());
+            foreach (VCLib.Common.Process next in open.SubProcesses.ToArray())
+                ClientApplication.RunProcess(next);
+            if (open.SubProcesses.Count == 0)
+                MessageBox.Show(string.Format("Для {0} не зарегистрирована форма {1}", entity.DataName, (IEntityViewStorage.Of(entity).TryGetValue("View", out object view) ? ((ReestrHandler)view).Name : null) ?? name), name);
         }
 
         public static void DoActionByNameAsync(GEst.UI.ObjectList.EntityObjectList entities, bool modal, string name, object parameters) => DoActionByName(entities, name, modal, false, parameters);

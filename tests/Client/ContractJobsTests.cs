@@ -164,6 +164,36 @@ namespace Tests
             DataStore.Current = null;
             Assert.Equal("Л-7", EntityData.Load(contract.Definition, contract.Partition, contract.Key).Record.Get("Number"));
         }
+        [Fact]
+        public void AnLpuServiceOnTheLpuContractCardOpensAndIsAddedInTheLpuManagersCard()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData lpu = Row("IDES.LPU", ("Name", "Поликлиника 2"), ("LicenseDateEnd", new System.DateTime(2030, 1, 1)));
+            EntityData price = Row("IDES.LPU_PRICE", ("Lpu", lpu.Key));
+            Row("IDES.LPU_SERVICE", ("LpuPrice", price.Key), ("Price", 800m));
+            Row("IDES.LPU_CONTRACT", ("Lpu", lpu.Key));
+            ((ToolStripMenuItem)window.MainMenuStrip.Items["JurContractClientModule"]).DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Договора ЛПУ").PerformClick();
+            GEst.UI.ItemsPageBase page = ClientApplication.OpenedForms.Last().Controls.OfType<GEst.UI.ItemsPageBase>().Single();
+            page.Controls.OfType<TreeView>().Single().SelectedNode = page.Controls.OfType<TreeView>().Single().Nodes[0];
+            page.Controls.OfType<ToolStrip>().Single().Items["Open"].PerformClick();
+            var card = Assert.IsType<Ides.Contracts.LpuContractForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            var services = (GEst.UI.DictionaryTable)card.Controls.Find("tblServices", true).Single();
+
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(services.Controls.Find("Grid", true).Single(), new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Assert.IsType<Ides.Processes.LpuManager.LpuContractorServiceEditForm>(ClientApplication.OpenedForms.Last());
+            services.Controls.OfType<ToolStrip>().Single().Items["AddButton"].PerformClick();
+            var added = Assert.IsType<Ides.Processes.LpuManager.LpuContractorServiceEditForm>(ClientApplication.OpenedForms.Last());
+            added.InitializeBinding();
+            ((GEst.UI.IBindableControl)added.Controls.Find("PriceBox", true).Single()).BoundValue = "950";
+            ((GEst.UI.IBindableControl)added.Controls.Find("LpuPriceBox", true).Single()).BoundValue = price;
+            Assert.True(added.SaveEntity(true), added.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal(new[] { 800m, 950m }, DataStore.Current.Select(EntityDefinition.Get("IDES.LPU_SERVICE"), r => true).Select(s => System.Convert.ToDecimal(s.Record.Get("Price"))));
+        }
+
             [Fact]
         public void AProgramAddedOnASubContractOfTheCardIsKeptUnderIt()
         {
@@ -577,6 +607,38 @@ namespace Tests
             try { Click(subContract, "btnMovements"); }
             finally { ClientApplication.Choosing -= see; }
             Assert.Equal(new[] { from.Key, to.Key }.Select(System.Convert.ToString), listed);
+        }
+
+        [Fact]
+        public void MovementsOfASubContractAreChangedAndDeletedWithTheModulesCommands()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-18").Key));
+            EntityData changed = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractSubjectUnit", unit.Key), ("Reason", "Перевод"));
+            EntityData deleted = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("TargetContractSubjectUnit", unit.Key));
+            var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
+            var subContract = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
+            subContract.InitializeBinding();
+            System.Action<ListForm> use = list =>
+            {
+                list.Grid.BindingContext = new BindingContext();
+                ToolStrip tools = list.Controls.OfType<ToolStrip>().Single();
+                list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+                tools.Items["COMMAND_MODIFY"].PerformClick();
+                var form = Assert.IsType<ContractProgramMovement.ContractProgramMovementForm>(ClientApplication.OpenedForms.Last());
+                form.InitializeBinding();
+                form.Controls.Find("ReasonTextBox", true).Single().Text = "Возврат";
+                Assert.True(form.SaveEntity(true), form.LastError);
+                list.Grid.CurrentCell = list.Grid.Rows[1].Cells[0];
+                tools.Items["COMMAND_DELETE"].PerformClick();
+            };
+            ClientApplication.Choosing += use;
+            try { Click(subContract, "btnMovements"); }
+            finally { ClientApplication.Choosing -= use; }
+
+            DataStore.Current = null;
+            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_PROGRAM_MOVEMENT"), r => true).Single();
+            Assert.Equal(new object[] { changed.Key, "Возврат" }, new[] { kept.Key, kept.Record.Get("Reason") });
         }
 
         [Fact]

@@ -202,6 +202,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AGroupAddedInTheSetGroupChooserIsStoredAndGivenToTheSchet()
+        {
+            EntityData schet = Put("IDES.SCHET", ("Status", 5));
+            System.Action<ListForm> add = list =>
+            {
+                var form = Assert.IsType<SchetGroup.SchetGroupForm>(list.AddRow());
+                form.InitializeBinding();
+                form.Controls.Find("NameDbcTextBox", true).Single().Text = "Стационар";
+                Assert.True(form.SaveEntity(true), form.LastError);
+                list.RefreshRows();
+                list.Grid.BindingContext = new BindingContext();
+                list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            };
+            ClientApplication.Choosing += add;
+            try { Command("Принятые", "SetSchetGroup").PerformClick(); }
+            finally { ClientApplication.Choosing -= add; }
+
+            DataStore.Current = null;
+            Assert.Equal("Стационар", ((ReferenceValue)EntityData.Load(schet.Definition, schet.Partition, schet.Key).Record.GetValue("SchetGroup")).Entity.Record.Get("Name"));
+        }
+
+        [Fact]
         public void OpenReestrActOpensTheSchetsActWhichSavesItsNumber()
         {
             EntityData act = Put("IDES.SCHET_ACT", ("TotalCost", 900m));

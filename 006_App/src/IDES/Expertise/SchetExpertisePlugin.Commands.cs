@@ -23,6 +23,7 @@ namespace Ides.Expertise
 			group.Add(CreateSchetList("Принятые", new[] { 5 }, "AcceptedSchets"));
 			ClientManager.RegisterTypePresenter("IDES.SCHET", typeof(SchetZapForm));
 			ClientManager.RegisterTypePresenter("IDES.SCHET_ACT", typeof(SchetActForm));
+			ClientManager.RegisterTypePresenter("IDES.SCHET_GROUP", typeof(global::SchetGroup.SchetGroupForm));
 			ClientApplication.RegisterRoute("TakeReestr", null, this);
 			ClientApplication.RegisterRoute("TakeReestrRVL", null, this);
 			foreach (string command in new[] { "DoExpertise", "OpenReestrAct", "CloseReestrBase", "SetSchetGroup" })

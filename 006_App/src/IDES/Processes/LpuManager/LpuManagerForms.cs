@@ -30,6 +30,9 @@ namespace Ides.Processes.LpuManager
     /// <summary>Service of an LPU or of an LPU contractor (IDES.LPU_SERVICE, IDES.LPU_CONTRACTOR_SERVICE).</summary>
     public class LpuContractorServiceEditForm : DictionaryForm
     {
+        public LpuContractorServiceEditForm() : base("Code", "Name", "Price", "ExtraSum", "MedicalService", "LpuPrice")
+        {
+        }
     }
 
     /// <summary>Doctor of the LPU (IDES.LPU_DOCTOR) opened from the schet creation.</summary>
