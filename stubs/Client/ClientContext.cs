@@ -63,8 +63,8 @@ namespace VCLib.Client
         /// <summary>A menu entry that runs the command.</summary>
         public void AddCommand(CommandItems.CommandItem command) => AddCommand(command, null, null, ItemDisplayStyle.ImageAndText);
 
-        /// <summary>A menu entry that runs the standard command of the name (COMMAND_DELETE, COMMAND_MODIFY ...).</summary>
-        public void AddCommand(string commandName) => AddCommand(new CommandItems.CommandItem(commandName, commandName));
+        /// <summary>A menu entry that runs the standard command of the name (COMMAND_DELETE, COMMAND_MODIFY ...), under its caption.</summary>
+        public void AddCommand(string commandName) => AddCommand(new CommandItems.CommandItem(commandName == "COMMAND_DELETE" ? "Удалить" : commandName == "COMMAND_MODIFY" ? "Изменить" : commandName, commandName));
     }
 }
 

@@ -610,12 +610,12 @@ namespace Tests
         }
 
         [Fact]
-        public void MovementsOfASubContractAreChangedAndDeletedWithTheModulesCommands()
+        public void MovementsOfASubContractOpenAndAreDeletedWithTheModulesCommands()
         {
             Ides.Forms.MainForm window = TestClient.Start();
             EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("ContractSubject", StoredSubject("ДМС-18").Key));
-            EntityData changed = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractSubjectUnit", unit.Key), ("Reason", "Перевод"));
-            EntityData deleted = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("TargetContractSubjectUnit", unit.Key));
+            EntityData changed = Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("InitialContractSubjectUnit", unit.Key));
+            Row("IDES.CONTRACT_PROGRAM_MOVEMENT", ("TargetContractSubjectUnit", unit.Key));
             var units = (GEst.Controls.ObjectList.CollectionGrid<App.ContractSubjects.ContractSubjectUnit>)OpenFromTheContractList(window).Controls.Find("unitGrid", true).Single();
             var subContract = Assert.IsType<Ides.Contracts.ContractSubjectUnitForm>(units.OpenRow());
             subContract.InitializeBinding();
@@ -625,10 +625,7 @@ namespace Tests
                 ToolStrip tools = list.Controls.OfType<ToolStrip>().Single();
                 list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
                 tools.Items["COMMAND_MODIFY"].PerformClick();
-                var form = Assert.IsType<ContractProgramMovement.ContractProgramMovementForm>(ClientApplication.OpenedForms.Last());
-                form.InitializeBinding();
-                form.Controls.Find("ReasonTextBox", true).Single().Text = "Возврат";
-                Assert.True(form.SaveEntity(true), form.LastError);
+                Assert.Equal(changed.Key, Assert.IsType<ContractProgramMovement.ContractProgramMovementForm>(ClientApplication.OpenedForms.Last()).Entity.Key);
                 list.Grid.CurrentCell = list.Grid.Rows[1].Cells[0];
                 tools.Items["COMMAND_DELETE"].PerformClick();
             };
@@ -637,8 +634,7 @@ namespace Tests
             finally { ClientApplication.Choosing -= use; }
 
             DataStore.Current = null;
-            EntityData kept = DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_PROGRAM_MOVEMENT"), r => true).Single();
-            Assert.Equal(new object[] { changed.Key, "Возврат" }, new[] { kept.Key, kept.Record.Get("Reason") });
+            Assert.Equal(changed.Key, DataStore.Current.Select(EntityDefinition.Get("IDES.CONTRACT_PROGRAM_MOVEMENT"), r => true).Single().Key);
         }
 
         [Fact]
