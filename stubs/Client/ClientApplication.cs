@@ -104,7 +104,7 @@ namespace VCLib.Client
         /// <summary>
         /// Runs a process that the client itself serves: COMMAND_OPEN_LIST of a dictionary item,
         /// COMMAND_OPEN_FORM of a form (shown) or of an entity (its form in the process's context, else through the routes), SaveEntity
-        /// of an entity (saved); any other process is a command routed to a module.
+        /// of an entity (saved with the rows added to its collections); any other process is a command routed to a module.
         /// </summary>
         public static void RunProcess(Process process)
         {
@@ -117,7 +117,7 @@ namespace VCLib.Client
             else if (process.Name == CommandRoutes.OpenForm && process.Value is EntityData entity)
                 OpenForm(entity);
             else if (process.Name == "SaveEntity" && process.Value is EntityData saved)
-                saved.Save();
+                EntityGraph.SaveChanges(saved);
             else
                 RunCommand(process.Name, (process.Value as EntityData)?.DataName, process.Value);
         }

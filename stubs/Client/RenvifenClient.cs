@@ -135,8 +135,8 @@ namespace VCLib.Client
         /// <summary>Whether the link opens the entity's list form (else the list of the menu's page).</summary>
         public bool IsListFormMenuLink { get; set; }
 
-        /// <summary>The values the list's rows are filtered by: the row (or its key) whose children it shows, its Parent.</summary>
-        public object FilterValues { get => Parent; set => Parent = value; }
+        /// <summary>The values the list's rows are filtered by: the row (or its key) whose children it shows, its Parent (of an LPU's list, the LPU's actual price).</summary>
+        public object FilterValues { get => Parent is PriceImport.LpuModel lpu ? ((ReferenceValue)((EntityData)lpu).Record.GetValue("ActualLpuPrice")).Entity : Parent; set => Parent = value; }
     }
 
     public partial class SelectedGroup

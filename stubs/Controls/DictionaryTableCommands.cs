@@ -18,12 +18,16 @@ namespace GEst.UI
                 VCLib.Client.ModuleCommands.Show(Controls.OfType<ToolStrip>().First(), SelectedRow ?? EntityData.Create(Settings.EntityName, false), Settings.RelationName, RunModuleCommand);
         }
 
-        /// <summary>Runs a module's command for the current row (through the command routes) under a process that gives the table's list parameters; the rows are read again after it.</summary>
+        /// <summary>Runs a module's command for the current row (through the command routes) under a process that gives the table's list parameters; the rows are read again after it, and those of the page's tables whose entities the page tracks (the rows it made show in their table).</summary>
         public void RunModuleCommand(string name)
         {
             VCLib.Client.ClientApplication.RunCommand(name, Settings.EntityName, SelectedRow, new VCLib.Common.Process(name, this) { ["ListFormParametersParamName"] = Settings });
-            Reload(false, false);
+            System.Collections.Generic.List<string> tracked = (FindForm() as VCLib.SDProcessing.ISDTrackableControl)?.GetEntitiesToTrack() ?? GetEntitiesToTrack();
+            foreach (DictionaryTable table in Tables(FindForm() ?? (Control)this).Where(t => t == this || t.GetEntitiesToTrack().Any(tracked.Contains)))
+                table.Reload(false, false);
         }
+
+        private static System.Collections.Generic.IEnumerable<DictionaryTable> Tables(Control control) => control is DictionaryTable table ? new[] { table } : control.Controls.Cast<Control>().SelectMany(Tables);
     }
 }
 

@@ -97,10 +97,10 @@ namespace GEst.Expression
         {
         }
 
-        /// <summary>The path as an attribute expression (read through the references one after the other).</summary>
+        /// <summary>The path as an attribute expression (read through the references one after the other; a path of an outer query's row reads that row).</summary>
         public static implicit operator AttributeKey(Path path)
         {
-            return path == null ? null : new AttributeKey(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(path.Names, name => new AttributeKey(name))));
+            return path == null ? null : path.OuterLevel > 0 ? new OuterPath(path) : new AttributeKey(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(path.Names, name => new AttributeKey(name))));
         }
     }
 

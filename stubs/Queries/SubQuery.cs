@@ -44,10 +44,24 @@ namespace GEst.Expression
         {
             if (path.OuterLevel > 0 && outerRows != null && outerRows.Count >= path.OuterLevel)
                 target = outerRows[outerRows.Count - path.OuterLevel];
-            return ((AttributeKey)path).Evaluate(target);
+            return new AttributeKey(path.Names.Select(name => new AttributeKey(name)).ToArray()).Evaluate(target);
         }
 
         public override string ToString() => "exists (" + EntityName + " where " + Filter + ")";
+    }
+
+    /// <summary>A path of the outer query's row (OuterLevel) as an expression: it reads that row while the sub-query runs.</summary>
+    [Serializable]
+    public partial class OuterPath : AttributeKey
+    {
+        private readonly Path path;
+
+        public OuterPath(Path path) : base(path.Text, path.Names)
+        {
+            this.path = path;
+        }
+
+        public override object Evaluate(object target) => SubQuery.EvaluatePath(path, target);
     }
 
     public partial class Path

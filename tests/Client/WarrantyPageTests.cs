@@ -32,5 +32,45 @@ namespace Tests
             DataStore.Current = null;
             Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.WARRANTY_PROGRAM_SERVICE"), r => true));
         }
+
+        [Fact]
+        public void TheLpuPagesServiceCopiedIntoAContractorsPriceIsListedInItsContractorServices()
+        {
+            TestClient.Start();
+            EntityData lpu = Row("IDES.LPU", ("Name", "Поликлиника 1"), ("LicenseDateEnd", new System.DateTime(2030, 1, 1)));
+            EntityData price = Row("IDES.LPU_PRICE", ("Lpu", lpu.Key), ("DateBegin", System.DateTime.Today));
+            lpu.Record.Set("ActualLpuPrice", price.Key);
+            DataStore.Current.Write(lpu.Record);
+            Row("IDES.LPU_SERVICE", ("LpuPrice", price.Key), ("Code", "A1"), ("Name", "Приём терапевта"), ("Price", 800m));
+            EntityData contractor = Row("IDES.CONTRACTOR", ("Name", "ООО Ромашка"));
+            EntityData contract = Row("IDES.LPU_CONTRACT", ("Lpu", lpu.Key), ("DateBegin", new System.DateTime(2020, 1, 1)), ("DateEnd", new System.DateTime(2030, 1, 1)));
+            Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("LpuContract", contract.Key), ("ContractSubjectUnit", Row("IDES.CONTRACT_SUBJECT_UNIT", ("Contractor", contractor.Key), ("ContractSubject", Row("IDES.CONTRACT_SUBJECT").Key)).Key));
+
+            using (var page = new PriceImport.LpuContractControl { Entity = lpu })
+            {
+                page.InitializeBinding();
+                var services = (GEst.UI.DictionaryTable)page.Controls.Find("tblServices", true)[0];
+                var grid = (System.Windows.Forms.DataGridView)services.Controls["Grid"];
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                System.Action<VCLib.Client.ListForm> choose = list => { list.Grid.BindingContext = new System.Windows.Forms.BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0]; };
+                VCLib.Client.ClientApplication.Choosing += choose;
+                try { services.Controls.OfType<System.Windows.Forms.ToolStrip>().Single().Items["GenerateContractorService"].PerformClick(); }
+                finally { VCLib.Client.ClientApplication.Choosing -= choose; }
+                var contractorServices = (GEst.UI.DictionaryTable)page.Controls.Find("tblContractorServices", true)[0];
+                EntityData copy = contractorServices.Rows.Single();
+                Assert.Equal("Приём терапевта", copy.Record.Get("Name"));
+                Assert.Equal(contractor.Key, ((ReferenceValue)copy.Record.GetValue("Contractor")).Entity.Key);
+                Assert.Equal(price.Key, ((ReferenceValue)copy.Record.GetValue("LpuPrice")).Entity.Key);
+            }
+        }
+
+        private static EntityData Row(string dataName, params (string column, object value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (var (column, value) in values)
+                entity.Record.Set(column, value);
+            DataStore.Current.Write(entity.Record);
+            return entity;
+        }
     }
 }

@@ -3,8 +3,8 @@ using __n311cf7ddb24ca552cab15fc6;
 namespace PriceImport
 {
     // The keys under which the LPU contract page filters and shows its lists: a price row's LPU
-    // (through its price list), a contract link's contract subject (through its unit) and LPU contract, an
-    // LPU contract's LPU and dates, and the columns of a contractor's price row.
+    // (through its price list), a contract link's contractor (through its unit) and LPU contract, an
+    // LPU contract's LPU and dates, and the columns of a contractor's price row (its contractor the one the links are of).
 
     public static partial class AssignPersonModel
     {
@@ -19,7 +19,7 @@ namespace PriceImport
 
     public static partial class LexemCodes
     {
-        public static readonly AttributeKey Subject = new AttributeKey("ContractSubject");
+        public static readonly AttributeKey Subject = new AttributeKey("Contractor");
     }
 
     public static partial class LpuContractModel
@@ -31,7 +31,7 @@ namespace PriceImport
 
     public static partial class AddressRecord
     {
-        public static readonly Columns.ColumnKey ContractSubject = new Columns.ColumnKey("ContractSubject");
+        public static readonly Columns.ColumnKey ContractSubject = new Columns.ColumnKey("Contractor");
         public static readonly Columns.ColumnKey Lpu = new Columns.ColumnKey("Lpu");
         public static readonly Columns.ColumnKey Contractor = new Columns.ColumnKey("Contractor");
     }
