@@ -385,7 +385,7 @@ namespace App.Policy.Forms
 			this.addressGroupBox.Name = "addressGroupBox";
 			this.addressGroupBox.Text = "Адрес регистрации";
 			this.addressGroupBox.Dock = System.Windows.Forms.DockStyle.Top;
-			this.addressGroupBox.Height = 150;
+			this.addressGroupBox.Height = 175;
 			this.addressForm.Name = "addressForm";
 			this.addressForm.IsDataForm = true;
 			this.addressForm.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -404,7 +404,7 @@ namespace App.Policy.Forms
 			this.copyAddressButton.Name = "copyAddressButton";
 			this.copyAddressButton.Text = "Фактический в регистрации";
 			this.copyAddressButton.AutoSize = true;
-			this.copyAddressButton.Dock = System.Windows.Forms.DockStyle.Left;
+			this.copyAddressButton.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.copyAddressButton.Click += new System.EventHandler(this.copyAddressButton_Click);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -412,12 +412,12 @@ namespace App.Policy.Forms
 			this.clearAddressButton.Dock = System.Windows.Forms.DockStyle.Left;
 			this.createAddressButton.Dock = System.Windows.Forms.DockStyle.Left;
 			this.addressSwitchButton.Dock = System.Windows.Forms.DockStyle.Left;
-			this.groupBox1.Controls.Add(this.copyAddressButton);
 			this.groupBox1.Controls.Add(this.clearAddressButton);
 			this.groupBox1.Controls.Add(this.createAddressButton);
 			this.groupBox1.Controls.Add(this.addressSwitchButton);
 			this.addressGroupBox.Controls.Add(this.addressForm);
 			this.addressGroupBox.Controls.Add(this.groupBox1);
+			this.addressGroupBox.Controls.Add(this.copyAddressButton);
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
