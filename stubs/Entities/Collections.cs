@@ -36,6 +36,10 @@ namespace Acts
                     if (Added.TryGetValue(Record, out List<EntityData> added))
                         items.AddRange(added.Where(e => e.IsNew() && entities.Contains(e.Definition)
                             && Equals(e.Record.Get(Attribute.BackReference.Name), Record.Key) && !items.Contains(e)));
+                // To the watchers of its kernel insert, a new row, and a new row that it references (saved with it), is one of its owner's rows.
+                if (VCLib.Common.ProcessRegistry.ProcessBefore is VCLib.Common.Process kernel && kernel.Name == "KERNEL_INSERT" && (kernel["Argument"] as Collections2.QueryResult)?.Entity is EntityData inserted)
+                    items.AddRange(new[] { inserted }.Concat(inserted.Record.Values.Values.OfType<EntityData>()).Distinct().Where(e => e.IsNew() && entities.Contains(e.Definition) && !items.Contains(e)
+                        && (e.Record.Get(Attribute.BackReference.Name) is EntityData owner ? owner.Record == Record || (Record.Key != null && Equals(owner.Key, Record.Key)) : Record.Key != null && Equals(e.Record.Get(Attribute.BackReference.Name), Record.Key))).ToList());
                 return items;
             }
         }

@@ -97,14 +97,28 @@ namespace VCLib.Common
                 watchers.Clear();
         }
 
+        [ThreadStatic] private static Process before;
+
+        /// <summary>The process whose runner and watchers are called at its Before stage on this thread (before its handler runs), or null.</summary>
+        public static Process ProcessBefore => before;
+
         /// <summary>Calls OnProcess of the process's runner (where given) and of its watchers at the stage.</summary>
         public static void NotifyStage(ProcessStage stage, Process process, ProcessOutput output, Processing.ProcessHandlerBase runner = null)
         {
             List<Processing.ProcessHandlerBase> list;
             lock (watchers)
                 list = new[] { runner }.Where(r => r != null).Concat(watchers.Where(w => w.Item1.Matches(process)).Select(w => w.Item2)).Distinct().ToList();
-            foreach (Processing.ProcessHandlerBase handler in list)
-                handler.OnProcess(stage, process, output);
+            Process outer = before;
+            before = stage == ProcessStage.Before ? process : null;
+            try
+            {
+                foreach (Processing.ProcessHandlerBase handler in list)
+                    handler.OnProcess(stage, process, output);
+            }
+            finally
+            {
+                before = outer;
+            }
         }
 
         /// <summary>

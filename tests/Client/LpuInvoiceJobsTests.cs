@@ -215,6 +215,35 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewRecordAndItsCaseEnteredOnTheOpenSchetTakeTheSchetsNextNumbers()
+        {
+            TestClient.StartWithServerModules();
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            EntityData schet = Stored("IDES.SCHET", ("CODE", 503), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 1));
+            Stored("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", Stored("IDES.SCHET_ZAP", ("Schet", schet), ("N_ZAP", 4L))), ("IDCASE", 7L));
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, "CreateSchetZap").PerformClick();
+            LpuSchetZapCreationForm card = Assert.IsType<LpuSchetZapCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            Find<Control>(card, "textBoxSurname").Text = "Иванов";
+            card.Entity.Record.GetValue("Policy").Value = Stored("IDES.POLICY", ("Number", "7700")); // the policy its search finds
+            SchetSluchCreationForm caseCard = AddCase(card);
+            caseCard.InitializeBinding();
+            foreach (string field in new[] { "DIAGN", "SUMV", "LpuServiceNumber", "WarProgNumber", "LpuDogNum" })
+                Find<Control>(caseCard, field).Text = "1";
+            Find<GEst.UI.VCLibDateBox>(caseCard, "DATE_1").BoundValue = Find<GEst.UI.VCLibDateBox>(caseCard, "DATE_2").BoundValue = new System.DateTime(2026, 12, 1);
+            Assert.True(caseCard.SaveEntity(true), caseCard.LastError);
+            Assert.True(card.SaveEntity(true), card.LastError);
+
+            DataStore.Current = null;
+            EntityData record = DataStore.Current.Select(EntityDefinition.Get("IDES.SCHET_ZAP"), r => "Иванов".Equals(r.Get("FAM"))).Single();
+            Assert.Equal(5, System.Convert.ToInt32(record.Record.Get("N_ZAP")));
+            Assert.Equal(8, System.Convert.ToInt32(Assert.Single((Acts.EntityCollection)record.Record.GetValue("SchetSluchs")).Record.Get("IDCASE")));
+        }
+
+        [Fact]
         public void ACaseOpenedOutsideTheLpusSchetCreationOpensInTheReferralModulesCard()
         {
             TestClient.Start();
