@@ -164,8 +164,12 @@ namespace VCLib.Entities
             while (root.BaseEntity != null)
                 root = root.BaseEntity;
             var names = EntityModel.Current.Entities.Where(e => e.IsOf(root)).Select(e => e.Name).Append(definition.Name).Distinct();
-            return names.SelectMany(name => Table(name).Keys.OfType<long>()).DefaultIfEmpty(0).Max() + 1;
+            lock (given)
+                return given[root] = Math.Max(names.SelectMany(name => Table(name).Keys.OfType<long>()).DefaultIfEmpty(0).Max(), given.TryGetValue(root, out long last) ? last : 0) + 1;
         }
+
+        /// <summary>The last key given for each base entity: a key given to a new entity whose row is not written yet is not given again.</summary>
+        private readonly Dictionary<EntityDefinition, long> given = new Dictionary<EntityDefinition, long>();
 
         public void Write(Record record)
         {

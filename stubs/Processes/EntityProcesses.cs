@@ -18,6 +18,9 @@ namespace VCLib.Common
         {
             if (current != null && current.Name.StartsWith("KERNEL_") && ReferenceEquals((current["Argument"] as Collections2.QueryResult)?.Entity?.Record, entity.Record))
                 return true;
+            // A new entity takes its key when its save begins, so that the handler and the watchers (the entity trace) know it.
+            if (name == "Save" && entity.Record.Key == null)
+                entity.Record.Key = entity.Record.Store.NextKey(entity.Definition);
             Process process = new Process(name, new Collections2.QueryResult(entity));
             process.AddCommand(kernel);
             ProcessOutput output;

@@ -187,6 +187,24 @@ namespace Tests
             Assert.NotNull(EntityTrace.EntityTraceCache.Instance.FindEntity("IDES.COUNTRY"));
         }
 
+        [Fact]
+        public void ACountrySavedWhileTheTraceNamesItsEntityGetsItsTraceEvent()
+        {
+            TestClient.Start();
+            object trace = Put("IDES.ENTITY_TRACE", ("Active", true), ("Entities", (long)EntityDefinition.Get("IDES.COUNTRY").Id)); // as the trace's form stores it
+            TestClient.StartServerModules(); // the trace holder reads the traces when the module starts
+            VCLibDataForm form = ((ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Страны", ListName = "IDES.COUNTRY" })).AddRow();
+            form.InitializeBinding();
+            form.Controls["NameBox"].Text = "Россия";
+            form.Controls["Alpha3Box"].Text = "RUS";
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            VCLib.Entities.Record traced = DataStore.Current.Select(EntityDefinition.Get("IDES.ENTITY_TRACE_EVENT"), r => true).Single().Record;
+            object country = DataStore.Current.Keys(EntityDefinition.Get("IDES.COUNTRY"), null).Single();
+            Assert.Equal(new object[] { trace, System.Convert.ToString(country), true }, new[] { traced.Get("EntityTrace"), traced.Get("ObjectID"), traced.Get("New") });
+        }
+
         private static object Put(string dataName, params (string Column, object Value)[] values)
         {
             EntityData row = EntityData.Create(dataName, false);
