@@ -212,6 +212,9 @@ namespace VCLib.Client
         private static void ShowForm(Form form)
         {
             OpenedForms.Add(form);
+            // Mono's ShowDialog disables every open form, the data forms embedded in the dialog too: those enabled till then are enabled again as its window is made.
+            List<Form> embedded = Application.OpenForms.Cast<Form>().Where(f => f.Enabled && form.Contains(f)).ToList();
+            form.HandleCreated += (s, e) => { embedded.ForEach(f => f.Enabled = true); embedded.Clear(); };
             if (ShowForms)
                 form.ShowDialog(MainWindow);
         }

@@ -185,6 +185,8 @@ namespace VCLib.Client
                 Entity?.Save();
                 if (Entity != null)
                     EntityGraph.SaveChanges(Entity);
+                foreach (VCLibDataForm embedded in boundControls.OfType<VCLibDataForm>().Where(f => f.SaveRequired && f.Entity != null))
+                    EntityGraph.SaveChanges(embedded.Entity);
             }
             catch (Exception error) when (error is ValidationResults.ValidationException || error is VCLib.Common.ValidationException || error is ArgumentException || error is InvalidOperationException)
             {

@@ -102,6 +102,9 @@ namespace Tests
             EntityData link = EntityData.Create("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", true);
             link.Record.GetValue("ContractSubjectUnit").Value = unit;
             link.Save();
+            EntityData other = EntityData.Create("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", true);
+            other.Record.GetValue("ContractSubjectUnit").Value = unit;
+            other.Save();
             EntityData.Create("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", true).Save();
             EntityData examination = EntityData.Create("IDES.BASELINE_EXAMINATION", true);
             examination.Record.GetValue("ContractSubjectLinkLpuContract").Value = link;
@@ -113,7 +116,7 @@ namespace Tests
             VCLibDataForm form = ClientApplication.OpenForm(policy);
             form.InitializeBinding();
             int offered = -1;
-            System.Action<ListForm> choose = list => offered = list.Grid.Rows.Count;
+            System.Action<ListForm> choose = list => { offered = list.Grid.Rows.Count; list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[1].Cells[0]; };
             ClientApplication.Choosing += choose;
             try
             {
@@ -123,7 +126,10 @@ namespace Tests
             {
                 ClientApplication.Choosing -= choose;
             }
-            Assert.Equal(1, offered);
+            Assert.Equal(2, offered);
+            Assert.True(form.SaveEntity(true), form.LastError);
+            DataStore.Current = null;
+            Assert.Equal(other.Key, ((ReferenceValue)EntityData.Load(examination.Definition, examination.Partition, examination.Key).Record.GetValue("ContractSubjectLinkLpuContract")).Entity.Key);
         }
     }
 }
