@@ -215,7 +215,7 @@ namespace Tests
             ((ToolStripMenuItem)window.MainMenuStrip.Items["ManagerClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Закрытые").PerformClick();
             ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
             Assert.Equal("IDES.DIRECTION", list.DataName);
-            Assert.Contains("2", ((System.Data.DataTable)list.Grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Number"]));
+            Assert.Equal(new object[] { "2" }, ((System.Data.DataTable)list.Grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Number"]));
         }
     }
 }

@@ -4,7 +4,7 @@ namespace DataLayer
 {
     public static partial class aim
     {
-        /// <summary>The rows of the data name (those the criteria accept, any where none) as a value of a condition.</summary>
-        public static __n311cf7ddb24ca552cab15fc6.AttributeKey igx(string dataName, __nb75dea943e97984e81c281da.Criteria criteria, object attributes) => GEst.Expression.Expr.Subquery(dataName, criteria, attributes);
+        /// <summary>The empty reference to a row of the data name (no row) as a value of a condition: a path equal to it is empty.</summary>
+        public static __n311cf7ddb24ca552cab15fc6.AttributeKey igx(string dataName, object key, object partition) => GEst.Expression.Expr.Null(dataName);
     }
 }
