@@ -153,6 +153,7 @@ namespace GEst.UI
             // The row kept is given to the form (ItemsSelected), and kept with what the form set on it.
             if (ItemsSelected != null && !item.IsNew())
             {
+                item = item.AsSharedView();
                 UserListModel model = new UserListModel();
                 model.Items.Add(item);
                 ItemsSelected(this, model);

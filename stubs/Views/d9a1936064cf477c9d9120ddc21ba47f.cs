@@ -4,9 +4,22 @@
 // of values a filter leaves out.
 namespace d9a1936064cf477c9d9120ddc21ba47f
 {
-    /// <summary>A program of an agreement (IDES.AGREEMENT_LINK_CONTRACT_PROGRAM).</summary>
+    /// <summary>A program of an agreement (IDES.AGREEMENT_LINK_CONTRACT_PROGRAM), the view of the data name.</summary>
+    [VCLib.Entities.EntityView("IDES.AGREEMENT_LINK_CONTRACT_PROGRAM")]
     public partial class __na514fc2a0f19c82ac6685fa3 : Ides.AgreementLinks.AgreementLinkContractProgram
     {
+        public __na514fc2a0f19c82ac6685fa3()
+        {
+        }
+
+        protected __na514fc2a0f19c82ac6685fa3(Definitions.EntityDefinition od, Sessions.Partition apartment, object pkValue) : base(od, apartment, pkValue)
+        {
+        }
+
+        protected __na514fc2a0f19c82ac6685fa3(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
         /// <summary>The agreement the program belongs to.</summary>
         public static readonly __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e __n6bf26d32c9bdb4ca1b53176e = new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e("Agreement");
         /// <summary>The contract program.</summary>

@@ -72,6 +72,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TheContractCardKeepsItsNumberWhenACardShownOverItDisablesIt()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData subject = StoredSubject("ДМС-30");
+            Ides.Contracts.ContractSubjectForm form = OpenFromTheContractList(window);
+            form.Show();
+            form.Enabled = false;
+            form.Enabled = true;
+            Assert.True(form.SaveEntity(true), form.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal("ДМС-30", EntityData.Load(subject.Definition, subject.Partition, subject.Key).Record.Get("Number"));
+        }
+
+        [Fact]
         public void ANewContractorAddedInTheContractsCustomerChooserIsStored()
         {
             Ides.Forms.MainForm window = TestClient.Start();
