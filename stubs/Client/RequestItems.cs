@@ -592,9 +592,10 @@ namespace VCLib.WinForms.Controls
         public void RunCommand(string name)
         {
             EntityData row = CurrentRow;
+            bool formCommand = ((tools.Items[name]?.Tag as VCLib.Client.ItemEntry)?.Item as ToolStripItem)?.Tag is Domain.OpenFormItem; // read before the form's handler reloads the grid, which takes the commands off
             if (row == null || dbcGrid.RunCommand(name, null))
                 return;
-            if ((tools.Items[name]?.Tag as VCLib.Client.ItemEntry)?.Item is Domain.OpenFormItem)
+            if (formCommand)
                 VCLib.SDProcessing.CustomFormAdministrator.ShowForm(row, true, name, FindForm());
             else
                 VCLib.Client.ClientApplication.RunCommand(name, row.DataName, row.AsSharedView());

@@ -90,5 +90,19 @@ namespace Tests
             tools.Items["WriteDescription"].PerformClick();
             Assert.IsType<Treatment.MedicalDescription.MedicalDescriptionForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
         }
+
+        [Fact]
+        public void CostCorrectionOnACaseOfTheRequestsCardOpensTheCostCorrectionForm()
+        {
+            TestClient.Start();
+            EntityData request = Stored("IDES.MEDICAL_REQUEST", "Number", 9L);
+            Stored("IDES.MEDICAL_REQUEST_ITEM", "MedicalRequest", request, "SchetSluch", Stored("IDES.SCHET_SLUCH", "IDCASE", 503L));
+            var form = Assert.IsType<ErrorDisplay.RequestItemsForm>(VCLib.Client.ClientApplication.OpenForm(request));
+            form.Show();
+            var editor = (VCLib.WinForms.Controls.RecordEditor)form.Controls.Find("recordEditor1", true).Single();
+            editor.dbcGrid.Items[0].Selected = true;
+            editor.Controls.OfType<System.Windows.Forms.ToolStrip>().Single().Items["COST_CORRECT"].PerformClick();
+            Assert.IsType<Treatment.ManualAdjustment.ManualAdjustmentForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
+        }
     }
 }
