@@ -400,7 +400,7 @@ namespace ContractForms
             // 
             this.tabPage2.Controls.Add(this.linkLabel2);
             this.tabPage2.Controls.Add(this.linkLabel1);
-            this.tabPage2.Controls.Add(this.DbcFormButtonPanel1);
+            this.tabPage2.Controls.Add(this.dbcFormButtonPanel2);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "Фактический адрес";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -409,7 +409,7 @@ namespace ContractForms
             // 
             this.tabPage3.Controls.Add(this.linkLabel5);
             this.tabPage3.Controls.Add(this.linkLabel3);
-            this.tabPage3.Controls.Add(this.dbcFormButtonPanel2);
+            this.tabPage3.Controls.Add(this.DbcFormButtonPanel1);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Text = "Юридический адрес";
             this.tabPage3.UseVisualStyleBackColor = true;
