@@ -150,22 +150,16 @@ namespace GEst.UI
             // A row of an entity that a module opens a form for is filled in that form, whose OK saves it.
             if (VCLib.Client.ClientApplication.FindRoute(VCLib.Client.CommandRoutes.OpenForm, item.DataName) == null || VCLib.Client.ClientApplication.OpenForm(item) == null)
                 item.Save();
-            // The row kept is given to the form (ItemsSelected), and kept with what the form set on it.
-            if (ItemsSelected != null && !item.IsNew())
+            // The row kept is given to the form (ItemsAdded) as the view its rows are read as, and kept with what the form set on it.
+            if (!item.IsNew())
             {
                 item = item.AsSharedView();
-                UserListModel model = new UserListModel();
-                model.Items.Add(item);
-                ItemsSelected(this, model);
-                item.Save();
+                OnItemsAdded(new[] { item });
+                if (item.IsModified)
+                    item.Save();
             }
             RefreshItems();
-            if (!item.IsNew())
-                OnItemsAdded(new[] { item });
         }
-
-        /// <summary>The rows that the add link added (saved).</summary>
-        public event UserListEventHandler ItemsSelected;
 
         private void OnDeleteClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {

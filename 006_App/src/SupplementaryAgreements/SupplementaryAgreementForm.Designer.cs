@@ -25,7 +25,7 @@ namespace SupplementaryAgreements
             dtq = new ListViewSettings { Name = "programsListView", Location = new Point(6, 20), Size = new Size(490, 150), View = View.Details, FullRowSelect = true };
             dtq.Columns.AddRange(new[] { columnHeader1, columnHeader2, columnHeader3, columnHeader4 });
             dtq.Validating += OnListValidating;
-            dtq.ItemsSelected += OnItemsSelected;
+            dtq.ItemsAdded += OnItemsSelected;
             addLinkLabel = new LinkLabel { Text = "Добавить", Location = new Point(6, 176), AutoSize = true };
             removeLinkLabel = new LinkLabel { Text = "Удалить", Location = new Point(80, 176), AutoSize = true };
             groupBox.Controls.AddRange(new Control[] { dtq, addLinkLabel, removeLinkLabel });
