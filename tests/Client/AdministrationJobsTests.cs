@@ -171,19 +171,7 @@ namespace Tests
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
-            var server = new __nafee6276dd208e7b6fb413c3.ModuleStarter(false);
-            server.AddModule((ab33956f00eb420fa2fe7fcb6a2715f1.__n5b0f23b68f5f446c1025979c)System.Activator.CreateInstance(
-                typeof(__nafee6276dd208e7b6fb413c3.ModuleStarter).Assembly.GetType("IdesStartup.IdesModule"), server));
-            var running = __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider;
-            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = () => server;
-            try
-            {
-                server.StartModules();
-            }
-            finally
-            {
-                __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
-            }
+            TestClient.StartServerModules();
             Assert.NotNull(EntityTrace.EntityTraceCache.Instance.FindEntity("IDES.COUNTRY"));
         }
 

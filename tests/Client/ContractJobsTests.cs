@@ -377,14 +377,7 @@ namespace Tests
         /// a policy of a sub-contract whose personal sum holds the second of its two programs; the Полисы list's tool strip on that policy.</summary>
         private static ToolStrip PolicyListWithPersonalSum(out EntityData policy, out EntityData first, out EntityData second)
         {
-            Ides.Forms.MainForm window = TestClient.Start();
-            var server = new __nafee6276dd208e7b6fb413c3.ModuleStarter(false);
-            server.AddModule((ab33956f00eb420fa2fe7fcb6a2715f1.__n5b0f23b68f5f446c1025979c)System.Activator.CreateInstance(
-                typeof(__nafee6276dd208e7b6fb413c3.ModuleStarter).Assembly.GetType("IdesStartup.IdesModule"), server));
-            var running = __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider;
-            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = () => server;
-            server.StartModules();
-            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
+            Ides.Forms.MainForm window = TestClient.StartWithServerModules();
             StoredSubject("Д-0");
             EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
             unit.Record.GetValue("ContractSubject").Value = StoredSubject("Д-1");

@@ -29,6 +29,29 @@ namespace Tests
 
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
+        /// <summary>Signs the user in as LPU 0101 of insurer 77 and stores their schet of the record code and status.</summary>
+        private static EntityData StoredSchetOfTheSignedInLpu(int code, int status)
+        {
+            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
+            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
+            return Stored("IDES.SCHET", ("CODE", code), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", status));
+        }
+
+        /// <summary>The main menu's schet list of the entry, its first schet opened in its card.</summary>
+        private static LpuSchetCreationForm OpenSchetCard(string entry)
+        {
+            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
+            main.BuildModuleMenus();
+            MenuItem(main.MainMenuStrip.Items, entry).PerformClick();
+            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
+            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
+            list.OpenRow();
+            LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
+            card.InitializeBinding();
+            card.Show();
+            return card;
+        }
+
         /// <summary>«Добавить случай» on the record card: the case card that the module opens for the record's new case.</summary>
         private static SchetSluchCreationForm AddCase(LpuSchetZapCreationForm card)
         {
@@ -158,20 +181,10 @@ namespace Tests
         public void TheLpusOpenSchetReopenedFromItsListShowsItsRecordsWhoseCardShowsTheirCases()
         {
             TestClient.StartModules();
-            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
-            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
-            EntityData schet = Stored("IDES.SCHET", ("CODE", 501), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 1));
+            EntityData schet = StoredSchetOfTheSignedInLpu(501, 1);
             EntityData record = Stored("IDES.SCHET_ZAP", ("Schet", schet), ("FAM", "Иванов"));
             Stored("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", record), ("NHISTORY", "H-21"), ("LpuDogNum", "D-21"));
-            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
-            main.BuildModuleMenus();
-            MenuItem(main.MainMenuStrip.Items, "MoshSeason").PerformClick();
-            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
-            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
-            list.OpenRow();
-            LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
-            card.InitializeBinding();
-            card.Show();
+            LpuSchetCreationForm card = OpenSchetCard("MoshSeason");
             GEst.UI.DbcListView2 records = Find<GEst.UI.DbcListView2>(card, "SchetZaps");
             Assert.Contains("Иванов", Assert.Single(records.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
 
@@ -190,18 +203,8 @@ namespace Tests
         public void ARecordAddedToALoadedSchetIsRefusedWithTheMessageThatOnlyAnOpenSchetTakesRecords()
         {
             TestClient.StartWithServerModules();
-            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
-            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
-            Stored("IDES.SCHET", ("CODE", 502), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 4));
-            Ides.Forms.MainForm main = new Ides.Forms.MainForm();
-            main.BuildModuleMenus();
-            MenuItem(main.MainMenuStrip.Items, "OtherSeason").PerformClick();
-            ListForm list = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last());
-            list.Grid.CurrentCell = list.Grid.Rows[0].Cells[0];
-            list.OpenRow();
-            LpuSchetCreationForm card = Assert.IsType<LpuSchetCreationForm>(ClientApplication.OpenedForms.Last());
-            card.InitializeBinding();
-            card.Show();
+            StoredSchetOfTheSignedInLpu(502, 4);
+            LpuSchetCreationForm card = OpenSchetCard("OtherSeason");
             LinkLabel add = Descendants(card).OfType<LinkLabel>().First(l => l.Text == "Добавить" && l.Visible);
             typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(add, new object[] { new LinkLabelLinkClickedEventArgs(add.Links[0]) });
@@ -218,9 +221,7 @@ namespace Tests
         public void ANewRecordAndItsCaseEnteredOnTheOpenSchetTakeTheSchetsNextNumbers()
         {
             TestClient.StartWithServerModules();
-            ProcessFactory.Context.LPU = (App.Lpus.Lpu2)Stored("IDES.LPU", ("Code", "0101"));
-            ProcessFactory.CurrentInsurance = (Insurance6.InsuranceCompany)Stored("IDES.INSURANCE_COMPANY", ("Code", "77"));
-            EntityData schet = Stored("IDES.SCHET", ("CODE", 503), ("Lpu", ProcessFactory.Context.LPU), ("InsuranceCompany", ProcessFactory.CurrentInsurance), ("Status", 1));
+            EntityData schet = StoredSchetOfTheSignedInLpu(503, 1);
             Stored("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", Stored("IDES.SCHET_ZAP", ("Schet", schet), ("N_ZAP", 4L))), ("IDCASE", 7L));
             Ides.Forms.MainForm main = new Ides.Forms.MainForm();
             main.BuildModuleMenus();

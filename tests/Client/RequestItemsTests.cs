@@ -73,8 +73,8 @@ namespace Tests
             Assert.Equal(request.Key, ((ReferenceValue)error.Record.GetValue("MedicalRequest")).Entity.Key);
         }
 
-        [Fact]
-        public void ACaseChosenInTheRequestsCardShowsTheModulesCommandsAndItsDescriptionOpensTheDescriptionForm()
+        /// <summary>The tool bar of the case grid of a request's card, the request of one case opened as the module opens it and its case chosen.</summary>
+        private static System.Windows.Forms.ToolStrip CaseCommandsOfARequestsCard()
         {
             TestClient.Start();
             EntityData request = Stored("IDES.MEDICAL_REQUEST", "Number", 8L);
@@ -83,8 +83,13 @@ namespace Tests
             form.Show();
             var editor = (VCLib.WinForms.Controls.RecordEditor)form.Controls.Find("recordEditor1", true).Single();
             editor.dbcGrid.Items[0].Selected = true;
+            return editor.Controls.OfType<System.Windows.Forms.ToolStrip>().Single();
+        }
 
-            var tools = editor.Controls.OfType<System.Windows.Forms.ToolStrip>().Single();
+        [Fact]
+        public void ACaseChosenInTheRequestsCardShowsTheModulesCommandsAndItsDescriptionOpensTheDescriptionForm()
+        {
+            var tools = CaseCommandsOfARequestsCard();
             Assert.Contains("Описание нарушения", tools.Items.Cast<System.Windows.Forms.ToolStripItem>().Select(i => i.Text));
             Assert.Contains("Открыть карту", tools.Items.Cast<System.Windows.Forms.ToolStripItem>().Select(i => i.Text));
             tools.Items["WriteDescription"].PerformClick();
@@ -94,14 +99,7 @@ namespace Tests
         [Fact]
         public void CostCorrectionOnACaseOfTheRequestsCardOpensTheCostCorrectionForm()
         {
-            TestClient.Start();
-            EntityData request = Stored("IDES.MEDICAL_REQUEST", "Number", 9L);
-            Stored("IDES.MEDICAL_REQUEST_ITEM", "MedicalRequest", request, "SchetSluch", Stored("IDES.SCHET_SLUCH", "IDCASE", 503L));
-            var form = Assert.IsType<ErrorDisplay.RequestItemsForm>(VCLib.Client.ClientApplication.OpenForm(request));
-            form.Show();
-            var editor = (VCLib.WinForms.Controls.RecordEditor)form.Controls.Find("recordEditor1", true).Single();
-            editor.dbcGrid.Items[0].Selected = true;
-            editor.Controls.OfType<System.Windows.Forms.ToolStrip>().Single().Items["COST_CORRECT"].PerformClick();
+            CaseCommandsOfARequestsCard().Items["COST_CORRECT"].PerformClick();
             Assert.IsType<Treatment.ManualAdjustment.ManualAdjustmentForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
         }
     }

@@ -46,8 +46,14 @@ namespace Tests
                 typeof(__nafee6276dd208e7b6fb413c3.ModuleStarter).Assembly.GetType("IdesStartup.IdesModule"), server));
             var running = __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider;
             __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = () => server;
-            server.StartModules();
-            __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
+            try
+            {
+                server.StartModules();
+            }
+            finally
+            {
+                __nafee6276dd208e7b6fb413c3.ModuleStarter.StarterProvider = running;
+            }
         }
     }
 }
