@@ -78,8 +78,9 @@ namespace GEst.UI
                 columns.AddRange(d.Attributes.Where(a => a is ScalarAttributes.ScalarAttribute || a is References.ReferenceAttribute).Select(a => a.Name).Where(n => !hidden.Contains(n)));
             foreach (string column in columns.Distinct())
                 grid.Columns.Add(column, column);
+            // A reference column shows the referenced row by its caption.
             foreach (EntityData row in Rows)
-                grid.Rows[grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)Convert.ToString(row.Record.GetValue(c.Name))).ToArray())].Tag = row;
+                grid.Rows[grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c => (object)(row.Record.GetValue(c.Name) is ReferenceValue reference ? RecordUtils.ToString(reference.Entity) : Convert.ToString(row.Record.GetValue(c.Name)))).ToArray())].Tag = row;
         }
 
         private static bool Holds(object condition, EntityData row)

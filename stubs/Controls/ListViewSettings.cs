@@ -72,7 +72,7 @@ namespace GEst.UI
             {
                 ListViewItem item = new ListViewItem { Tag = entity };
                 if (__nb7d79eab9b0ea22442c3f665 == null || __nb7d79eab9b0ea22442c3f665.Count == 0)
-                    item.Text = entity.ToString();
+                    item.Text = entity.Caption;
                 else
                 {
                     for (int i = 0; i < __nb7d79eab9b0ea22442c3f665.Count; i++)

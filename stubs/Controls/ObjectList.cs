@@ -63,8 +63,8 @@ namespace GEst.Controls.ObjectList
             foreach (string path in paths)
                 base.Columns.Add(path, path);
             base.Rows.Clear();
-            foreach (T row in rows)
-                base.Rows.Add(paths.Select(p => Display(row, p)).ToArray());
+            foreach (T row in rows) // a referenced row shows by its caption
+                base.Rows.Add(paths.Select(p => Display(row, p)).Select(v => v is EntityData shown ? shown.Caption : v).ToArray());
             current = rows.Count > 0 ? 0 : -1;
             filling = false;
         }
