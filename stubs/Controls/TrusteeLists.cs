@@ -1,6 +1,6 @@
 // Stand-in for the vendor's list settings and entity editing (VCLib.Common, VCLib.Client, GEst.UI) as the
 // trustee payment forms call them: a list's columns (attributes and sums over a collection), its sort,
-// the condition that a row is of an entity, a collection's new and added rows, the edit of an entity in
+// the condition that a row is of an entity, a collection's new, added and removed rows, the edit of an entity in
 // its form and the return of its changes to the entity it was copied from.
 using System;
 using System.Linq;
@@ -264,12 +264,31 @@ namespace Acts
                 Added.GetValue(Record, r => new System.Collections.Generic.List<EntityData>()).Add(item);
         }
 
-        /// <summary>Takes the row out of the collection (its back reference no longer points at the owner).</summary>
+        /// <summary>Takes the row out of the collection (its back reference no longer points at the owner); the owner's save deletes it from the store.</summary>
         public void Remove(EntityData item)
         {
             if (item != null && Equals(item.Record.Get(Attribute.BackReference.Name), Record.Key))
+            {
                 item.Record.Set(Attribute.BackReference.Name, null);
+                lock (Removed)
+                    Removed.GetValue(Record, r => new System.Collections.Generic.List<EntityData>()).Add(item);
+            }
         }
+
+        /// <summary>Deletes from the store the stored rows taken out of the record's collections since its last save.</summary>
+        internal static void DeleteRemoved(Record owner)
+        {
+            System.Collections.Generic.List<EntityData> removed;
+            lock (Removed)
+                if (Removed.TryGetValue(owner, out removed))
+                    Removed.Remove(owner);
+            foreach (EntityData item in removed ?? new System.Collections.Generic.List<EntityData>())
+                if (!item.IsNew())
+                    item.Delete();
+        }
+
+        /// <summary>The rows taken out of the collections of a record and not yet deleted.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Record, System.Collections.Generic.List<EntityData>> Removed = new System.Runtime.CompilerServices.ConditionalWeakTable<Record, System.Collections.Generic.List<EntityData>>();
 
         /// <summary>The rows added to the collections of a record and not yet saved.</summary>
         internal static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Record, System.Collections.Generic.List<EntityData>> Added = new System.Runtime.CompilerServices.ConditionalWeakTable<Record, System.Collections.Generic.List<EntityData>>();

@@ -89,7 +89,11 @@ namespace VCLib.Entities
             if (!result.IsValid)
                 throw new ValidationException(result);
             if (!VCLib.Common.ProcessRegistry.Writes(this, "Save", VCLib.Common.KernelProcesses.Save(this)))
+            {
+                // Once the entity is stored, the rows taken out of its collections are deleted.
+                Acts.EntityCollection.DeleteRemoved(Record);
                 return;
+            }
             OnSaving();
             // Saved as one unit with what it reaches: while its record is written (and a new entity it references,
             // such as its new owner, is saved first), it is among the rows of that entity's collections.

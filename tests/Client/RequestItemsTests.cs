@@ -73,12 +73,14 @@ namespace Tests
             Assert.Equal(request.Key, ((ReferenceValue)error.Record.GetValue("MedicalRequest")).Entity.Key);
         }
 
-        /// <summary>The tool bar of the case grid of a request's card, the request of one case opened as the module opens it and its case chosen.</summary>
-        private static System.Windows.Forms.ToolStrip CaseCommandsOfARequestsCard()
+        /// <summary>The tool bar of the case grid of a request's card, the request of one case (with its errors) opened as the module opens it and its case chosen.</summary>
+        private static System.Windows.Forms.ToolStrip CaseCommandsOfARequestsCard(int errors = 0)
         {
             TestClient.Start();
             EntityData request = Stored("IDES.MEDICAL_REQUEST", "Number", 8L);
-            Stored("IDES.MEDICAL_REQUEST_ITEM", "MedicalRequest", request, "SchetSluch", Stored("IDES.SCHET_SLUCH", "IDCASE", 502L));
+            EntityData item = Stored("IDES.MEDICAL_REQUEST_ITEM", "MedicalRequest", request, "SchetSluch", Stored("IDES.SCHET_SLUCH", "IDCASE", 502L));
+            for (int i = 0; i < errors; i++)
+                Stored("IDES.MEDICAL_ERROR", "MedicalRequestItem", item);
             var form = Assert.IsType<ErrorDisplay.RequestItemsForm>(VCLib.Client.ClientApplication.OpenForm(request));
             form.Show();
             var editor = (VCLib.WinForms.Controls.RecordEditor)form.Controls.Find("recordEditor1", true).Single();
@@ -101,6 +103,14 @@ namespace Tests
         {
             CaseCommandsOfARequestsCard().Items["COST_CORRECT"].PerformClick();
             Assert.IsType<Treatment.ManualAdjustment.ManualAdjustmentForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
+        }
+
+        [Fact]
+        public void NoViolationsOnACaseOfTheRequestsCardDeletesTheCasesErrorsFromTheStore()
+        {
+            CaseCommandsOfARequestsCard(2).Items["DeleteErrors"].PerformClick();
+            DataStore.Current = null;
+            Assert.Empty(DataStore.Current.Select(EntityDefinition.Get("IDES.MEDICAL_ERROR"), r => true));
         }
     }
 }
