@@ -40,7 +40,7 @@ namespace VCLib.Client
         }
 
         /// <summary>The entity of the current row, or null.</summary>
-        public EntityData SelectedEntity => SelectedKey is object key ? EntityData.Load(Definition, Sessions.Partition.Default, key) : null;
+        public EntityData SelectedEntity => SelectedKey is object key ? DataStore.Current.Find(Definition, key) : null;
 
         private void ShowModuleCommands()
         {

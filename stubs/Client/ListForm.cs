@@ -43,7 +43,7 @@ namespace VCLib.Client
         /// <summary>The rows of the entity that the list shows (all when null).</summary>
         public Func<Record, bool> Condition { get; set; }
 
-        /// <summary>Reads the entity's rows of the store into the grid: one column per scalar attribute.</summary>
+        /// <summary>Reads the entity's rows of the store (those of its derived entities too) into the grid: one column per scalar attribute.</summary>
         public void RefreshRows()
         {
             EntityDefinition definition = Definition;
@@ -56,7 +56,7 @@ namespace VCLib.Client
                     columns.InsertRange(0, b.Attributes.Where(a => !(a is InverseReferences.InverseReferenceAttribute) && !columns.Contains(a.Name)).Select(a => a.Name).ToList());
                 foreach (string column in columns)
                     table.Columns.Add(column, typeof(string));
-                foreach (EntityData entity in DataStore.Current.Select(definition, Condition ?? (r => true)))
+                foreach (EntityData entity in EntityModel.Current.Entities.Where(e => e.IsOf(definition)).SelectMany(e => DataStore.Current.Select(e, Condition ?? (r => true))))
                     table.Rows.Add(columns.Select(c => (object)Convert.ToString(entity.Record.Get(c))).ToArray());
             }
             Grid.DataSource = table;
@@ -76,7 +76,7 @@ namespace VCLib.Client
         {
             EntityDefinition definition = Definition;
             string text = Convert.ToString(((DataRowView)row.DataBoundItem)[definition.KeyAttribute.Name]);
-            return DataStore.Current.Keys(definition, r => true).FirstOrDefault(k => Convert.ToString(k) == text);
+            return EntityModel.Current.Entities.Where(e => e.IsOf(definition)).SelectMany(e => DataStore.Current.Keys(e, null)).FirstOrDefault(k => Convert.ToString(k) == text);
         }
 
         /// <summary>Turns the list into a selection: an OK button, several rows may be chosen.</summary>
@@ -94,7 +94,7 @@ namespace VCLib.Client
             SelectedGroup group = new SelectedGroup();
             foreach (DataGridViewRow row in Grid.SelectedRows)
                 if (KeyOf(row) is object key)
-                    group.Add(EntityData.Load(Definition, Sessions.Partition.Default, key));
+                    group.Add(DataStore.Current.Find(Definition, key));
             return group;
         }
 

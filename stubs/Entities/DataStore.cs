@@ -220,7 +220,9 @@ namespace VCLib.Entities
         public EntityData Find(EntityDefinition definition, object key)
         {
             key = NormalizeKey(key);
-            return key != null && Table(definition.Name).ContainsKey(key) ? EntityData.Load(definition, Sessions.Partition.Default, key) : null;
+            // The key of a base entity names a row of an entity derived from it too (they share its keys).
+            EntityDefinition entity = key == null ? null : EntityModel.Current.Entities.Where(e => e.IsOf(definition)).Prepend(definition).FirstOrDefault(e => Table(e.Name).ContainsKey(key));
+            return entity == null ? null : EntityData.Load(entity, Sessions.Partition.Default, key);
         }
 
         public List<EntityData> Select(EntityDefinition definition, Func<Record, bool> condition)

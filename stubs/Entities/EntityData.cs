@@ -397,7 +397,7 @@ namespace VCLib.Entities
 
         /// <summary>
         /// The value of a field: the value that the entity's rule computes for it, the sum or the last row
-        /// that the database computes for it (the model's Sum, Last), or else the stored value (the referenced
+        /// that the database computes for it (the model's Sum, Last), the key of the top row of a chain (Root), or else the stored value (the referenced
         /// entity for a reference).
         /// </summary>
         public object GetCalculatedValue(string column)
@@ -416,6 +416,13 @@ namespace VCLib.Entities
                 string[] path = attribute.LastOf.Split('.');
                 return System.Linq.Enumerable.LastOrDefault(System.Linq.Enumerable.ThenBy(System.Linq.Enumerable.OrderBy((Acts.EntityCollection)Record.GetValue(path[0]),
                     item => item.Record.Get(path[1]) as IComparable), item => item.Key as IComparable));
+            }
+            if (!string.IsNullOrEmpty(attribute.RootOf))
+            {
+                EntityData top = this;
+                while (((ReferenceValue)top.Record.GetValue(attribute.RootOf)).Entity is EntityData up)
+                    top = up;
+                return top.Key;
             }
             DataValue value = Record.GetValue(column);
             return value is ReferenceValue reference ? reference.Entity : value.Value;

@@ -37,7 +37,8 @@ namespace VCLib.Entities
         /// that isn't Name); Attribute elements carry
         /// Name, Type (the value class), Column, Required, Sum (a sum that the database computes,
         /// "Collection.Column"), Join (a text it computes from other columns, "LastName FirstName"), Last (a
-        /// reference it computes: the row of a collection with the greatest value, "Collection.Column"), and Target (an entity) for references
+        /// reference it computes: the row of a collection with the greatest value, "Collection.Column"), Root (the key it
+        /// computes of the row at the top of a chain of references, "Reference"), and Target (an entity) for references
         /// and collections, with BackReference (the target's reference attribute) for collections.
         /// </summary>
         public static void Load(EntityModel model, params XmlDocument[] documents)
@@ -70,6 +71,7 @@ namespace VCLib.Entities
                     attribute.SumOf = a.GetAttribute("Sum");
                     attribute.JoinOf = a.GetAttribute("Join");
                     attribute.LastOf = a.GetAttribute("Last");
+                    attribute.RootOf = a.GetAttribute("Root");
                     entity.Add(attribute);
                 }
                 if (e.GetAttribute("Key") != "")

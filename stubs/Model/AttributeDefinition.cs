@@ -26,6 +26,8 @@ namespace Attributes
         public string JoinOf;
         /// <summary>For a reference that the database computes: the row of a collection with the greatest value of a column ("Collection.Column").</summary>
         public string LastOf;
+        /// <summary>For a key that the database computes: the reference whose chain it follows to the top row (the row itself where the reference is empty).</summary>
+        public string RootOf;
 
         public AttributeDefinition(string name, string columnName, TableInfo table)
         {

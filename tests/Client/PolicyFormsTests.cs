@@ -94,6 +94,51 @@ namespace Tests
         }
 
         [Fact]
+        public void ThePolicyCardTakesNoPayerFromAContractorWithABranchAndOffersItsGroup()
+        {
+            TestClient.Start();
+            EntityData head = EntityData.Create("IDES.CONTRACTOR", true);
+            head.Save();
+            EntityData branch = EntityData.Create("IDES.INDIVIDUAL_PERSON", true);
+            branch.Record.GetValue("ParentID").Value = head;
+            branch.Save();
+            EntityData.Create("IDES.INDIVIDUAL_PERSON", true).Save();
+            EntityData unit = EntityData.Create("IDES.CONTRACT_SUBJECT_UNIT", true);
+            unit.Record.GetValue("Contractor").Value = head;
+            unit.Save();
+            EntityData policy = StorePolicy("DMS-5", StoreInsured("Zaitseva"));
+            policy.Record.GetValue("ContractSubjectUnit").Value = unit;
+            policy.Record.GetValue("Payer").Value = head;
+            policy.Save();
+
+            VCLibDataForm form = ClientApplication.OpenForm(policy);
+            form.InitializeBinding();
+            System.Reflection.MethodInfo click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            click.Invoke(form.Controls.Find("fillPayer", true)[0], new object[] { System.EventArgs.Empty });
+            Assert.Null(form.Entity.Record.GetValue("Payer").Value);
+            string[] offered = null;
+            System.Action<ListForm> choose = list =>
+            {
+                list.Grid.BindingContext = new BindingContext();
+                offered = list.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContractorID"].Value as string).ToArray();
+                list.Grid.CurrentCell = list.Grid.Rows[System.Array.IndexOf(offered, branch.Key.ToString())].Cells[0];
+            };
+            ClientApplication.Choosing += choose;
+            try
+            {
+                click.Invoke(form.Controls.Find("payerLinkBox", true)[0], new object[] { System.EventArgs.Empty });
+            }
+            finally
+            {
+                ClientApplication.Choosing -= choose;
+            }
+            Assert.Equal(new[] { head.Key, branch.Key, policy.Record.GetValue("Contractor").Value }.Select(k => k.ToString()).OrderBy(k => k), offered.OrderBy(k => k));
+            Assert.True(form.SaveEntity(true), form.LastError);
+            DataStore.Current = null;
+            Assert.Equal(branch.Key, ((ReferenceValue)EntityData.Load(policy.Definition, policy.Partition, policy.Key).Record.GetValue("Payer")).Entity.Key);
+        }
+
+        [Fact]
         public void ThePolicysBaselineExaminationOffersOnlyTheLpuContractsOfItsContract()
         {
             TestClient.Start();

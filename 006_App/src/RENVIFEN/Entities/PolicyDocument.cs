@@ -182,12 +182,12 @@ namespace RENVIFEN.Entities
         public VCLib.Common.Collections.NumericValue RegionCode => new VCLib.Common.Collections.NumericValue(Value("RegionCode"));
 
         /// <summary>The contractor this one is a branch of.</summary>
-        public ContractorDocument Parent => (ContractorDocument)Reference("Parent");
+        public ContractorDocument Parent => (ContractorDocument)Reference("ParentID");
 
         /// <summary>The head contractor of the group (itself where it is no branch).</summary>
         public ContractorDocument Head => Parent == null ? this : Parent.Head;
 
-        public List<EntityData> Branches => Items("Branches");
+        public List<EntityData> Branches => Items("Children");
     }
 
     /// <summary>The contract (unit) of a policy (IDES.CONTRACT_SUBJECT_UNIT).</summary>
