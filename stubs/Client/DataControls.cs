@@ -50,10 +50,11 @@ namespace GEst.UI
         [DefaultValue(null)]
         public string BindableField { get; set; }
 
+        /// <summary>The number typed (null: none); a text that reads as no number is given as it is, for the form to refuse.</summary>
         [Browsable(false)]
         public virtual object BoundValue
         {
-            get => decimal.TryParse(Text, out decimal value) ? (object)value : null;
+            get => string.IsNullOrEmpty(Text) ? null : decimal.TryParse(Text, out decimal value) ? (object)value : Text;
             set => Text = value == null ? "" : Convert.ToString(value);
         }
     }

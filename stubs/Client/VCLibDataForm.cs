@@ -10,7 +10,9 @@ using VCLib.Entities;
 // entity and binds each registered data control to an attribute of it (the control's BindableField):
 // on load it puts the attribute values into the controls, on OK it writes them back and saves the
 // entity (EntityData.Save); a validation failure shows the entity's own message beside the control
-// of the attribute and in a message box, and the form stays open.
+// of the attribute and in a message box, and the form stays open; a text typed for an amount (or in a
+// number box) is written as its number, and one that is no number leaves the stored value and is
+// refused as a validation failure is.
 namespace VCLib.Client
 {
     public partial class VCLibDataForm : GEst.UI.BaseForm
@@ -140,6 +142,7 @@ namespace VCLib.Client
         {
             if (Entity == null)
                 return;
+            refusals = new ValidationResults.ValidationResult();
             foreach (Control control in boundControls.Where(c => !loadedValues.TryGetValue(c, out object loaded) || !Equals(((IBindableControl)c).BoundValue, loaded)).ToList())
                 WriteValue(control);
             foreach (GEst.Controls.ObjectList.IEntityController controller in controllers)
@@ -156,11 +159,39 @@ namespace VCLib.Client
             LoadValues();
         }
 
+        /// <summary>The message of a text that an amount (or a number box) doesn't take.</summary>
+        private const string NotANumber = "Введите число";
+
+        /// <summary>The bound controls whose text their attribute refused at the last writing of the values.</summary>
+        private ValidationResults.ValidationResult refusals = new ValidationResults.ValidationResult();
+
+        /// <summary>Whether the control holds a text that its attribute refused (the control keeps it until it is changed).</summary>
+        internal bool HoldsRefusedText(Control control) => errorProvider.GetError(control) == NotANumber;
+
+        /// <summary>
+        /// Writes the control's value into its attribute, as the attribute's type keeps it: the text of an amount
+        /// (or of a number box) is the number it reads as, a decimal; a text that reads as none leaves the stored
+        /// value as it was, marked beside the control as a failed validation is.
+        /// </summary>
         private void WriteValue(Control control)
         {
             EntityData owner = BoundOwner(control, out string field);
-            if (owner != null)
-                owner.Record.GetValue(field).Value = ((IBindableControl)control).BoundValue;
+            if (owner == null)
+                return;
+            object value = ((IBindableControl)control).BoundValue;
+            if (value is string text && (control is DbcNumBox || owner.Definition.GetAttribute(field).ValueType == typeof(Amounts.MoneyValue)))
+            {
+                if (!decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out decimal amount))
+                {
+                    refusals.Add(owner, ControlUtils.GetBindableField(control), NotANumber);
+                    errorProvider.SetError(control, NotANumber);
+                    return;
+                }
+                value = amount;
+            }
+            if (HoldsRefusedText(control))
+                errorProvider.SetError(control, "");
+            owner.Record.GetValue(field).Value = value;
         }
 
         /// <summary>The entity that holds the bound control's attribute (its path followed), and the attribute's name; null when the control is bound to no attribute the entity has.</summary>
@@ -179,6 +210,8 @@ namespace VCLib.Client
             try
             {
                 WriteValues();
+                if (!refusals.IsValid)
+                    throw new ValidationResults.ValidationException(refusals);
                 if (!ConfirmSave(silent))
                     return false;
                 Save();

@@ -78,11 +78,11 @@ namespace GEst.UI
 {
     public partial class DbcTextBox
     {
-        /// <summary>Shows the value of the box's attribute of its form's entity again (after another control changed it); a box of an attribute the form's entity lacks (a row's, which its list shows) keeps its value.</summary>
+        /// <summary>Shows the value of the box's attribute of its form's entity again (after another control changed it); a box of an attribute the form's entity lacks (a row's, which its list shows) keeps its value, and so does a box whose text its attribute refused.</summary>
         public void RefreshValue()
         {
             VCLib.Client.VCLibDataForm form = FindForm() as VCLib.Client.VCLibDataForm;
-            if (form?.Entity == null || string.IsNullOrEmpty(BindableField) || form.Entity.Definition.GetAttribute(BindableField.Split('.')[0]) == null)
+            if (form?.Entity == null || form.HoldsRefusedText(this) || string.IsNullOrEmpty(BindableField) || form.Entity.Definition.GetAttribute(BindableField.Split('.')[0]) == null)
                 return;
             AttributeKey path = new AttributeKey(BindableField.Split('.').Select(name => new AttributeKey(name)).ToArray());
             object value = path.Evaluate(form.Entity);

@@ -549,6 +549,7 @@ namespace VCLib.Client
                 return true;
             WriteValues();
             ValidationResult result = Entity.Check();
+            result.Merge(refusals);
             foreach (var message in result.Messages)
             {
                 Control control = BoundControls.FirstOrDefault(c => GEst.UI.ControlUtils.GetBindableField(c) == message.Attribute);

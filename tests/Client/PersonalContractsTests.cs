@@ -136,5 +136,23 @@ namespace Tests
             Assert.Equal(990m, System.Convert.ToDecimal(stored.Record.Get("InsuredSum")));
             Assert.Equal(128.70m, System.Convert.ToDecimal(stored.Record.Get("InsuredPremium")));
         }
+
+        [Fact]
+        public void TheCostIsStoredAsANumberAndATextThatIsNoNumberIsRefusedKeepingTheStoredCost()
+        {
+            TestClient.Start();
+            EntityData contract = Saved("IDES.PERSONAL_CONTRACT", ("TariffPercent", 13m));
+            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Индивидуальные договора", ListName = "IDES.PERSONAL_CONTRACT" });
+            App.Contracts.ContractPrintForm card = Assert.IsType<App.Contracts.ContractPrintForm>(list.OpenRow());
+            card.InitializeBinding();
+            card.Controls["_textBoxCost"].Text = "1000";
+            Assert.True(card.SaveEntity(true), card.LastError);
+            card.Controls["_textBoxCost"].Text = "1000р";
+            Assert.False(card.SaveEntity(true));
+            Assert.Contains("Введите число", card.LastError);
+
+            DataStore.Current = null;
+            Assert.Equal(1000m, EntityData.Load(contract.Definition, contract.Partition, contract.Key).Record.Get("Cost"));
+        }
     }
 }
