@@ -56,7 +56,7 @@ namespace VCLib.Client
                     columns.InsertRange(0, b.Attributes.Where(a => !(a is InverseReferences.InverseReferenceAttribute) && !columns.Contains(a.Name)).Select(a => a.Name).ToList());
                 foreach (string column in columns)
                     table.Columns.Add(column, typeof(string));
-                foreach (EntityData entity in EntityModel.Current.Entities.Where(e => e.IsOf(definition)).SelectMany(e => DataStore.Current.Select(e, Condition ?? (r => true))))
+                foreach (EntityData entity in definition.WithDerived.SelectMany(e => DataStore.Current.Select(e, Condition ?? (r => true))))
                     table.Rows.Add(columns.Select(c => (object)Convert.ToString(entity.Record.Get(c))).ToArray());
             }
             Grid.DataSource = table;
@@ -76,7 +76,7 @@ namespace VCLib.Client
         {
             EntityDefinition definition = Definition;
             string text = Convert.ToString(((DataRowView)row.DataBoundItem)[definition.KeyAttribute.Name]);
-            return EntityModel.Current.Entities.Where(e => e.IsOf(definition)).SelectMany(e => DataStore.Current.Keys(e, null)).FirstOrDefault(k => Convert.ToString(k) == text);
+            return definition.WithDerived.SelectMany(e => DataStore.Current.Keys(e, null)).FirstOrDefault(k => Convert.ToString(k) == text);
         }
 
         /// <summary>Turns the list into a selection: an OK button, several rows may be chosen.</summary>

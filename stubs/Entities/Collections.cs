@@ -24,7 +24,7 @@ namespace Acts
                 if (Attribute.BackReference == null)
                     return new List<EntityData>();
                 // The rows of the item entity are those of the entities derived from it too.
-                List<EntityDefinition> entities = EntityModel.Current.Entities.Where(e => e.IsOf(ItemDefinition)).ToList();
+                List<EntityDefinition> entities = ItemDefinition.WithDerived.ToList();
                 List<EntityData> items = Record.Key == null ? new List<EntityData>()
                     : Ordered(entities.SelectMany(entity => Record.Store.Select(entity, row => Equals(row.Get(Attribute.BackReference.Name), Record.Key))).Select(Known).ToList());
                 // A new row being saved together with this (new) owner is one of its rows already.

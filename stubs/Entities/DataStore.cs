@@ -163,7 +163,7 @@ namespace VCLib.Entities
             EntityDefinition root = definition;
             while (root.BaseEntity != null)
                 root = root.BaseEntity;
-            var names = EntityModel.Current.Entities.Where(e => e.IsOf(root)).Select(e => e.Name).Append(definition.Name).Distinct();
+            var names = root.WithDerived.Select(e => e.Name).Append(definition.Name).Distinct();
             lock (given)
                 return given[root] = Math.Max(names.SelectMany(name => Table(name).Keys.OfType<long>()).DefaultIfEmpty(0).Max(), given.TryGetValue(root, out long last) ? last : 0) + 1;
         }
@@ -221,7 +221,7 @@ namespace VCLib.Entities
         {
             key = NormalizeKey(key);
             // The key of a base entity names a row of an entity derived from it too (they share its keys).
-            EntityDefinition entity = key == null ? null : EntityModel.Current.Entities.Where(e => e.IsOf(definition)).Prepend(definition).FirstOrDefault(e => Table(e.Name).ContainsKey(key));
+            EntityDefinition entity = key == null ? null : definition.WithDerived.Prepend(definition).FirstOrDefault(e => Table(e.Name).ContainsKey(key));
             return entity == null ? null : EntityData.Load(entity, Sessions.Partition.Default, key);
         }
 

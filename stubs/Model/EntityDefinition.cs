@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Attributes;
 using ScalarAttributes;
 using Tables;
@@ -59,6 +60,9 @@ namespace Definitions
                     return true;
             return false;
         }
+
+        /// <summary>The entity and the entities of the model derived from it (whose rows are rows of this entity too).</summary>
+        public IEnumerable<EntityDefinition> WithDerived => EntityModel.Current.Entities.Where(e => e.IsOf(this));
 
         public static EntityDefinition Get(string name) => EntityModel.Current.Find(name);
 

@@ -37,7 +37,7 @@ namespace Querying
         {
             EntityDefinition definition = EntityDefinition.Get(EntityName) ?? throw new ArgumentException("Unknown entity " + EntityName);
             var result = new VCLib.Common.EntityCollection();
-            foreach (EntityDefinition entity in EntityModel.Current.Entities.Where(e => e.IsOf(definition)))
+            foreach (EntityDefinition entity in definition.WithDerived)
                 foreach (EntityData item in DataStore.Current.Select(entity, null))
                 {
                     if (Top > 0 && result.Count >= Top)

@@ -51,7 +51,7 @@ namespace __naebf51706cd1bceaacb53499
         {
             EntityDefinition definition = EntityDefinition.Get(EntityName) ?? throw new ArgumentException("Unknown entity " + EntityName);
             var result = new VCLib.Common.EntityCollection();
-            foreach (EntityDefinition entity in EntityModel.Current.Entities.Where(e => e.IsOf(definition)))
+            foreach (EntityDefinition entity in definition.WithDerived)
                 foreach (EntityData item in DataStore.Current.Select(entity, null))
                     if ((Filter == null || __nb75dea943e97984e81c281da.Criteria.IsTrue(Filter, item)) && Links.All(l => l.Finds(item)))
                         result.Add(item.AsView());
