@@ -15,5 +15,15 @@ namespace Tests
                 File.Delete(DataStore.Current.FilePath);
             DataStore.Current.Load();
         }
+
+        /// <summary>A row written to the store as it is (the data that the jobs start from).</summary>
+        public static EntityData Row(string dataName, params (string column, object value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (var (column, value) in values)
+                entity.Record.Set(column, value);
+            DataStore.Current.Write(entity.Record);
+            return entity;
+        }
     }
 }

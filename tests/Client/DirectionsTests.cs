@@ -21,22 +21,12 @@ namespace Tests
             module.RegisterDictionaries(new ItemGroup("ManagerClientModule"), editor ? new Hashtable { { "DirectionsEditor", "true" } } : new Hashtable());
         }
 
-        /// <summary>A row written to the store as it is (the data that the jobs start from).</summary>
-        private static EntityData Row(string dataName, params (string column, object value)[] values)
-        {
-            EntityData entity = EntityData.Create(dataName, true);
-            foreach (var (column, value) in values)
-                entity.Record.Set(column, value);
-            DataStore.Current.Write(entity.Record);
-            return entity;
-        }
-
         /// <summary>A contract unit with its link to an LPU contract of this year.</summary>
         private static (EntityData unit, EntityData link) UnitWithLpuContract()
         {
-            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"));
-            EntityData contract = Row("IDES.LPU_CONTRACT", ("Number", "Л-1"), ("DateBegin", new DateTime(DateTime.Today.Year, 1, 1)), ("DateEnd", new DateTime(DateTime.Today.Year, 12, 31)));
-            EntityData link = Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("Number", "1"), ("LpuContract", contract.Key), ("ContractSubjectUnit", unit.Key));
+            EntityData unit = TestStore.Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"));
+            EntityData contract = TestStore.Row("IDES.LPU_CONTRACT", ("Number", "Л-1"), ("DateBegin", new DateTime(DateTime.Today.Year, 1, 1)), ("DateEnd", new DateTime(DateTime.Today.Year, 12, 31)));
+            EntityData link = TestStore.Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("Number", "1"), ("LpuContract", contract.Key), ("ContractSubjectUnit", unit.Key));
             return (unit, link);
         }
 
@@ -46,7 +36,7 @@ namespace Tests
             StartDirectionsModule();
             Assert.Contains("COMMAND_OPEN_FORM|IDES.DIRECTION", ClientApplication.Routes);
             var (unit, link) = UnitWithLpuContract();
-            EntityData direction = Row("IDES.DIRECTION", ("Number", "7"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
+            EntityData direction = TestStore.Row("IDES.DIRECTION", ("Number", "7"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
 
             VCLibDataForm form = ClientApplication.OpenForm(direction);
             Assert.IsType<DirectionForms.DirectionForm>(form);
@@ -67,8 +57,8 @@ namespace Tests
         {
             StartDirectionsModule();
             var (unit, link) = UnitWithLpuContract();
-            EntityData insured = Row("IDES.INSURED", ("LastName", "Иванов"), ("FirstName", "Иван"), ("FIO", "Иванов Иван"));
-            EntityData policy = Row("IDES.POLICY", ("Number", "1"), ("Insured", insured.Key), ("ContractSubjectUnit", unit.Key));
+            EntityData insured = TestStore.Row("IDES.INSURED", ("LastName", "Иванов"), ("FirstName", "Иван"), ("FIO", "Иванов Иван"));
+            EntityData policy = TestStore.Row("IDES.POLICY", ("Number", "1"), ("Insured", insured.Key), ("ContractSubjectUnit", unit.Key));
 
             // "Направить" opens the search; the user finds the insured (by the policy number), chooses his
             // policy, adds a direction, fills its card and confirms it, then closes the search.
@@ -121,12 +111,12 @@ namespace Tests
         public void ChangingTheProgramOfACaseOnTheCasesListStoresTheChosenProgramOfItsUnit()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"));
-            EntityData other = Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
-            EntityData program = Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
-            EntityData schet = Row("IDES.SCHET", ("Status", 5));
-            EntityData zap = Row("IDES.SCHET_ZAP", ("Schet", schet.Key));
-            EntityData sluch = Row("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", zap.Key), ("ContractProgram", program.Key));
+            EntityData unit = TestStore.Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Группа 1"));
+            EntityData other = TestStore.Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
+            EntityData program = TestStore.Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
+            EntityData schet = TestStore.Row("IDES.SCHET", ("Status", 5));
+            EntityData zap = TestStore.Row("IDES.SCHET_ZAP", ("Schet", schet.Key));
+            EntityData sluch = TestStore.Row("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", zap.Key), ("ContractProgram", program.Key));
 
             ((ToolStripMenuItem)window.MainMenuStrip.Items["ManagerClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Случаи").PerformClick();
             ToolStripItem change = Assert.IsType<ListForm>(ClientApplication.OpenedForms.Last()).Controls.OfType<ToolStrip>().Single().Items["ChangeSluchProgramProcess"];
@@ -142,7 +132,7 @@ namespace Tests
         {
             StartDirectionsModule();
             var (unit, link) = UnitWithLpuContract();
-            EntityData direction = Row("IDES.DIRECTION", ("Number", "8"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
+            EntityData direction = TestStore.Row("IDES.DIRECTION", ("Number", "8"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
 
             VCLibDataForm form = ClientApplication.OpenForm(direction);
             form.InitializeBinding();
@@ -156,7 +146,7 @@ namespace Tests
         {
             StartDirectionsModule(editor: false);
             var (unit, link) = UnitWithLpuContract();
-            EntityData direction = Row("IDES.DIRECTION", ("Number", "9"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
+            EntityData direction = TestStore.Row("IDES.DIRECTION", ("Number", "9"), ("IssueDate", DateTime.Today), ("ContractSubjectUnit", unit.Key), ("ContractSubjectLinkLpuContract", link.Key));
 
             VCLibDataForm form = ClientApplication.OpenForm(direction);
             form.InitializeBinding();
@@ -169,14 +159,14 @@ namespace Tests
         {
             StartDirectionsModule();
             var (unit, link) = UnitWithLpuContract();
-            unit.Record.Set("Contractor", Row("IDES.CONTRACTOR", ("Name", "ООО Ромашка")).Key);
+            unit.Record.Set("Contractor", TestStore.Row("IDES.CONTRACTOR", ("Name", "ООО Ромашка")).Key);
             DataStore.Current.Write(unit.Record);
-            EntityData program = Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
-            EntityData policy = Row("IDES.POLICY", ("Number", "1"), ("ContractSubjectUnit", unit.Key));
-            EntityData lpu = Row("IDES.LPU", ("Name", "Поликлиника"));
-            EntityData service = Row("IDES.LPU_SERVICE", ("Code", "A1"), ("Name", "Приём терапевта"), ("Price", 500m), ("LpuPrice", Row("IDES.LPU_PRICE", ("Lpu", lpu.Key)).Key));
-            Row("IDES.LPU_SERVICE", ("Code", "B1"), ("Price", 900m), ("LpuPrice", Row("IDES.LPU_PRICE", ("Lpu", Row("IDES.LPU", ("Name", "Другое")).Key)).Key));
-            EntityData direction = Row("IDES.DIRECTION", ("Number", "10"), ("IssueDate", DateTime.Today), ("Summa", 1000m), ("ContractSubjectUnit", unit.Key),
+            EntityData program = TestStore.Row("IDES.CONTRACT_PROGRAM", ("ContractSubjectUnit", unit.Key));
+            EntityData policy = TestStore.Row("IDES.POLICY", ("Number", "1"), ("ContractSubjectUnit", unit.Key));
+            EntityData lpu = TestStore.Row("IDES.LPU", ("Name", "Поликлиника"));
+            EntityData service = TestStore.Row("IDES.LPU_SERVICE", ("Code", "A1"), ("Name", "Приём терапевта"), ("Price", 500m), ("LpuPrice", TestStore.Row("IDES.LPU_PRICE", ("Lpu", lpu.Key)).Key));
+            TestStore.Row("IDES.LPU_SERVICE", ("Code", "B1"), ("Price", 900m), ("LpuPrice", TestStore.Row("IDES.LPU_PRICE", ("Lpu", TestStore.Row("IDES.LPU", ("Name", "Другое")).Key)).Key));
+            EntityData direction = TestStore.Row("IDES.DIRECTION", ("Number", "10"), ("IssueDate", DateTime.Today), ("Summa", 1000m), ("ContractSubjectUnit", unit.Key),
                 ("ContractSubjectLinkLpuContract", link.Key), ("ContractProgram", program.Key), ("Policy", policy.Key), ("Lpu", lpu.Key));
 
             // «Добавить услуги ЛПУ» offers the services of the direction's LPU; the user picks one.
@@ -207,9 +197,9 @@ namespace Tests
         public void TheClosedMenuEntryListsTheDirections()
         {
             Ides.Forms.MainForm window = TestClient.Start();
-            Row("IDES.DIRECTION", ("Number", "1"));
-            EntityData closed = Row("IDES.DIRECTION", ("Number", "2"));
-            closed.Record.Set("ReserveExecuteInfo", Row("IDES.RESERVE_EXECUTE_INFO", ("Direction", closed.Key)).Key);
+            TestStore.Row("IDES.DIRECTION", ("Number", "1"));
+            EntityData closed = TestStore.Row("IDES.DIRECTION", ("Number", "2"));
+            closed.Record.Set("ReserveExecuteInfo", TestStore.Row("IDES.RESERVE_EXECUTE_INFO", ("Direction", closed.Key)).Key);
             DataStore.Current.Write(closed.Record);
 
             ((ToolStripMenuItem)window.MainMenuStrip.Items["ManagerClientModule"]).DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Закрытые").PerformClick();

@@ -120,7 +120,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ACostTypedInThePersonalContractCardGivesItsSumAndTax()
+        public void ACostTypedInThePersonalContractCardGivesItsSumAndTaxAndATextThatIsNoNumberIsRefusedKeepingTheStoredCost()
         {
             TestClient.Start();
             EntityData contract = Saved("IDES.PERSONAL_CONTRACT", ("TariffPercent", 13m));
@@ -130,29 +130,15 @@ namespace Tests
             card.Controls["_textBoxCost"].Text = "1000";
             Assert.Equal(990m, decimal.Parse(card.Controls["_textBoxSum"].Text));
             Assert.True(card.SaveEntity(true), card.LastError);
-
-            DataStore.Current = null;
-            EntityData stored = EntityData.Load(contract.Definition, contract.Partition, contract.Key);
-            Assert.Equal(990m, System.Convert.ToDecimal(stored.Record.Get("InsuredSum")));
-            Assert.Equal(128.70m, System.Convert.ToDecimal(stored.Record.Get("InsuredPremium")));
-        }
-
-        [Fact]
-        public void TheCostIsStoredAsANumberAndATextThatIsNoNumberIsRefusedKeepingTheStoredCost()
-        {
-            TestClient.Start();
-            EntityData contract = Saved("IDES.PERSONAL_CONTRACT", ("TariffPercent", 13m));
-            ListForm list = (ListForm)ClientApplication.OpenList(new DictionaryItem { DisplayName = "Индивидуальные договора", ListName = "IDES.PERSONAL_CONTRACT" });
-            App.Contracts.ContractPrintForm card = Assert.IsType<App.Contracts.ContractPrintForm>(list.OpenRow());
-            card.InitializeBinding();
-            card.Controls["_textBoxCost"].Text = "1000";
-            Assert.True(card.SaveEntity(true), card.LastError);
             card.Controls["_textBoxCost"].Text = "1000р";
             Assert.False(card.SaveEntity(true));
             Assert.Contains("Введите число", card.LastError);
 
             DataStore.Current = null;
-            Assert.Equal(1000m, EntityData.Load(contract.Definition, contract.Partition, contract.Key).Record.Get("Cost"));
+            EntityData stored = EntityData.Load(contract.Definition, contract.Partition, contract.Key);
+            Assert.Equal(1000m, stored.Record.Get("Cost"));
+            Assert.Equal(990m, System.Convert.ToDecimal(stored.Record.Get("InsuredSum")));
+            Assert.Equal(128.70m, System.Convert.ToDecimal(stored.Record.Get("InsuredPremium")));
         }
     }
 }

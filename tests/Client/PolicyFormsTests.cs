@@ -19,6 +19,24 @@ namespace Tests
             return insured;
         }
 
+        /// <summary>Clicks the form's control of that name.</summary>
+        private static void Click(Control form, string name) => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .Invoke(form.Controls.Find(name, true)[0], new object[] { System.EventArgs.Empty });
+
+        /// <summary>Clicks the form's link box of that name, the chooser it opens handed to choose.</summary>
+        private static void ClickChoosing(Control form, string box, System.Action<ListForm> choose)
+        {
+            ClientApplication.Choosing += choose;
+            try
+            {
+                Click(form, box);
+            }
+            finally
+            {
+                ClientApplication.Choosing -= choose;
+            }
+        }
+
         /// <summary>A stored policy of the insured person with an insurer.</summary>
         private static EntityData StorePolicy(string number, EntityData insured)
         {
@@ -84,7 +102,7 @@ namespace Tests
             VCLibDataForm form = ClientApplication.OpenForm(policy);
             form.InitializeBinding();
             foreach (string button in new[] { "fillPayer", "copyAddressButton" })
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.Controls.Find(button, true)[0], new object[] { System.EventArgs.Empty });
+                Click(form, button);
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
@@ -113,25 +131,15 @@ namespace Tests
 
             VCLibDataForm form = ClientApplication.OpenForm(policy);
             form.InitializeBinding();
-            System.Reflection.MethodInfo click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            click.Invoke(form.Controls.Find("fillPayer", true)[0], new object[] { System.EventArgs.Empty });
+            Click(form, "fillPayer");
             Assert.Null(form.Entity.Record.GetValue("Payer").Value);
             string[] offered = null;
-            System.Action<ListForm> choose = list =>
+            ClickChoosing(form, "payerLinkBox", list =>
             {
                 list.Grid.BindingContext = new BindingContext();
                 offered = list.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContractorID"].Value as string).ToArray();
                 list.Grid.CurrentCell = list.Grid.Rows[System.Array.IndexOf(offered, branch.Key.ToString())].Cells[0];
-            };
-            ClientApplication.Choosing += choose;
-            try
-            {
-                click.Invoke(form.Controls.Find("payerLinkBox", true)[0], new object[] { System.EventArgs.Empty });
-            }
-            finally
-            {
-                ClientApplication.Choosing -= choose;
-            }
+            });
             Assert.Equal(new[] { head.Key, branch.Key, policy.Record.GetValue("Contractor").Value }.Select(k => k.ToString()).OrderBy(k => k), offered.OrderBy(k => k));
             Assert.True(form.SaveEntity(true), form.LastError);
             DataStore.Current = null;
@@ -161,16 +169,7 @@ namespace Tests
             VCLibDataForm form = ClientApplication.OpenForm(policy);
             form.InitializeBinding();
             int offered = -1;
-            System.Action<ListForm> choose = list => { offered = list.Grid.Rows.Count; list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[1].Cells[0]; };
-            ClientApplication.Choosing += choose;
-            try
-            {
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.Controls.Find("ContractSubjectLinkLpuContractVCLibLinkBox", true)[0], new object[] { System.EventArgs.Empty });
-            }
-            finally
-            {
-                ClientApplication.Choosing -= choose;
-            }
+            ClickChoosing(form, "ContractSubjectLinkLpuContractVCLibLinkBox", list => { offered = list.Grid.Rows.Count; list.Grid.BindingContext = new BindingContext(); list.Grid.CurrentCell = list.Grid.Rows[1].Cells[0]; });
             Assert.Equal(2, offered);
             Assert.True(form.SaveEntity(true), form.LastError);
             DataStore.Current = null;

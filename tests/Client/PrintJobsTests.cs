@@ -11,16 +11,6 @@ namespace Tests
     [Collection("EntityModel")]
     public class PrintJobsTests
     {
-        /// <summary>A row written to the store as it is (the data that the jobs start from).</summary>
-        private static EntityData Row(string dataName, params (string column, object value)[] values)
-        {
-            EntityData entity = EntityData.Create(dataName, true);
-            foreach (var (column, value) in values)
-                entity.Record.Set(column, value);
-            DataStore.Current.Write(entity.Record);
-            return entity;
-        }
-
         /// <summary>The path of the document of the template (the plain report engine's), none there yet.</summary>
         private static string Document(string template)
         {
@@ -36,10 +26,10 @@ namespace Tests
         public void PrintOnTheContractCardsPoliciesTabMakesThePolicyDocumentOfTheSelectedPolicy()
         {
             TestClient.Start();
-            EntityData contract = Row("IDES.JUR_CONTRACT");
-            EntityData subject = Row("IDES.CONTRACT_SUBJECT", ("Number", "ДМС-8"), ("JurContract", contract.Key));
-            EntityData unit = Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Отдел 1"), ("ContractSubject", subject.Key));
-            Row("IDES.POLICY", ("Number", "8001"), ("ContractSubjectUnit", unit.Key));
+            EntityData contract = TestStore.Row("IDES.JUR_CONTRACT");
+            EntityData subject = TestStore.Row("IDES.CONTRACT_SUBJECT", ("Number", "ДМС-8"), ("JurContract", contract.Key));
+            EntityData unit = TestStore.Row("IDES.CONTRACT_SUBJECT_UNIT", ("Specification", "Отдел 1"), ("ContractSubject", subject.Key));
+            TestStore.Row("IDES.POLICY", ("Number", "8001"), ("ContractSubjectUnit", unit.Key));
             string document = Document("Policy");
 
             var form = Assert.IsType<Ides.Contracts.ContractSubjectForm>(ClientApplication.OpenForm(subject));

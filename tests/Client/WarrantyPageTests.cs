@@ -37,14 +37,14 @@ namespace Tests
         public void TheLpuPagesServiceCopiedIntoAContractorsPriceIsListedInItsContractorServices()
         {
             TestClient.Start();
-            EntityData lpu = Row("IDES.LPU", ("Name", "Поликлиника 1"), ("LicenseDateEnd", new System.DateTime(2030, 1, 1)));
-            EntityData price = Row("IDES.LPU_PRICE", ("Lpu", lpu.Key), ("DateBegin", System.DateTime.Today));
+            EntityData lpu = TestStore.Row("IDES.LPU", ("Name", "Поликлиника 1"), ("LicenseDateEnd", new System.DateTime(2030, 1, 1)));
+            EntityData price = TestStore.Row("IDES.LPU_PRICE", ("Lpu", lpu.Key), ("DateBegin", System.DateTime.Today));
             lpu.Record.Set("ActualLpuPrice", price.Key);
             DataStore.Current.Write(lpu.Record);
-            Row("IDES.LPU_SERVICE", ("LpuPrice", price.Key), ("Code", "A1"), ("Name", "Приём терапевта"), ("Price", 800m));
-            EntityData contractor = Row("IDES.CONTRACTOR", ("Name", "ООО Ромашка"));
-            EntityData contract = Row("IDES.LPU_CONTRACT", ("Lpu", lpu.Key), ("DateBegin", new System.DateTime(2020, 1, 1)), ("DateEnd", new System.DateTime(2030, 1, 1)));
-            Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("LpuContract", contract.Key), ("ContractSubjectUnit", Row("IDES.CONTRACT_SUBJECT_UNIT", ("Contractor", contractor.Key), ("ContractSubject", Row("IDES.CONTRACT_SUBJECT").Key)).Key));
+            TestStore.Row("IDES.LPU_SERVICE", ("LpuPrice", price.Key), ("Code", "A1"), ("Name", "Приём терапевта"), ("Price", 800m));
+            EntityData contractor = TestStore.Row("IDES.CONTRACTOR", ("Name", "ООО Ромашка"));
+            EntityData contract = TestStore.Row("IDES.LPU_CONTRACT", ("Lpu", lpu.Key), ("DateBegin", new System.DateTime(2020, 1, 1)), ("DateEnd", new System.DateTime(2030, 1, 1)));
+            TestStore.Row("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("LpuContract", contract.Key), ("ContractSubjectUnit", TestStore.Row("IDES.CONTRACT_SUBJECT_UNIT", ("Contractor", contractor.Key), ("ContractSubject", TestStore.Row("IDES.CONTRACT_SUBJECT").Key)).Key));
 
             using (var page = new PriceImport.LpuContractControl { Entity = lpu })
             {
@@ -62,15 +62,6 @@ namespace Tests
                 Assert.Equal(contractor.Key, ((ReferenceValue)copy.Record.GetValue("Contractor")).Entity.Key);
                 Assert.Equal(price.Key, ((ReferenceValue)copy.Record.GetValue("LpuPrice")).Entity.Key);
             }
-        }
-
-        private static EntityData Row(string dataName, params (string column, object value)[] values)
-        {
-            EntityData entity = EntityData.Create(dataName, true);
-            foreach (var (column, value) in values)
-                entity.Record.Set(column, value);
-            DataStore.Current.Write(entity.Record);
-            return entity;
         }
     }
 }
