@@ -129,7 +129,7 @@ namespace VCLib.Client
         /// where a reference on the way is empty. The entities on the way are the graph's (EntityGraph),
         /// so the form's save saves the changes written into them.
         /// </summary>
-        protected EntityData PathOwner(ref string field)
+        protected virtual EntityData PathOwner(ref string field)
         {
             EntityData owner = Entity;
             if (string.IsNullOrEmpty(field) || field.IndexOf('.') < 0)

@@ -48,7 +48,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AStoredContractOpensFromTheListAndKeepsTheNumberSeriesAndDatesTypedIn()
+        public void AStoredContractOpensFromTheListAndKeepsTheNumberSeriesDatesAndFreeSumTypedInButNoFreeSumThatIsNoNumber()
         {
             Ides.Forms.MainForm window = TestClient.Start();
             EntityData subject = StoredSubject("ДМС-1");
@@ -61,6 +61,11 @@ namespace Tests
             begin.Value = new System.DateTime(2026, 2, 1);
             begin.Checked = true;
             ((DateTimePicker)form.Controls.Find("endDateBox", true).Single()).Checked = true;
+            Control freeSum = form.Controls.Find("FreeSumBox", true).Single();
+            freeSum.Text = "12x";
+            Assert.False(form.SaveEntity(true));
+            Assert.Equal("FreeSum: Введите число", form.LastError);
+            freeSum.Text = "5000";
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
@@ -69,6 +74,7 @@ namespace Tests
             Assert.Equal("АБ", stored.Record.Get("Series"));
             Assert.Equal(new System.DateTime(2026, 2, 1), stored.Record.Get("IssueDate"));
             Assert.Equal(System.DateTime.Today, stored.Record.Get("DateEnd"));
+            Assert.Equal(5000m, stored.Record.Get("FreeSum"));
         }
 
         [Fact]

@@ -36,13 +36,16 @@ namespace Ides.Contracts
                 subjects.Add(subject);
             base.CustomInitControls();
             int top = ClientSize.Height + 8;
-            foreach (string name in new[] { "StatementNumber", "FreeSum" })
+            foreach (string name in SubjectFields)
                 top = AddField(name, top);
             ClientSize = new System.Drawing.Size(ClientSize.Width, top + 8);
             Text = subject.Definition.Name;
         }
 
-        /// <summary>A control filled from the subject's attribute and written back on save.</summary>
+        /// <summary>The subject's attributes that the form shows in its own controls.</summary>
+        private static readonly string[] SubjectFields = { "StatementNumber", "FreeSum" };
+
+        /// <summary>A control bound to the subject's attribute (the form loads, checks and writes it as its other bound controls).</summary>
         private int AddField(string name, int top)
         {
             Attributes.AttributeDefinition attribute = subject.Definition.GetAttribute(name);
@@ -56,19 +59,17 @@ namespace Ides.Contracts
             control.Size = new System.Drawing.Size(300, 20);
             Controls.Add(new System.Windows.Forms.Label { Text = name, Location = new System.Drawing.Point(12, top + 3), AutoSize = true });
             Controls.Add(control);
-            VCLib.Entities.DataValue value = subject.Record.GetValue(name);
-            ((IBindableControl)control).BoundValue = value is VCLib.Entities.ReferenceValue reference ? reference.Entity : value.Value;
-            subjectControls[name] = (IBindableControl)control;
+            SetPropertyBinding(control, name);
+            RegisterControl(control);
             return top + 26;
         }
 
-        private readonly System.Collections.Generic.Dictionary<string, IBindableControl> subjectControls = new System.Collections.Generic.Dictionary<string, IBindableControl>();
+        /// <summary>The subject's own fields are the subject's attributes, the others the contract's.</summary>
+        protected override VCLib.Entities.EntityData PathOwner(ref string field) => System.Array.IndexOf(SubjectFields, field) >= 0 ? subject : base.PathOwner(ref field);
 
-        /// <summary>Writes the subject's fields and saves the subject with its contract (a new contract is saved with it).</summary>
+        /// <summary>Saves the subject with its contract (a new contract is saved with it).</summary>
         protected override void Save()
         {
-            foreach (var field in subjectControls)
-                subject.Record.GetValue(field.Key).Value = field.Value.BoundValue;
             if (subject.JUR_CONTRACT == null && Context != null)
                 subject.JUR_CONTRACT = (global::Contracts3.JurContract)Context;
             subject.Save();
