@@ -124,6 +124,7 @@ namespace GEst.UI
             set
             {
                 TableName = value;
+                DisplayMember = nameof(EntityData.Caption);
                 Definitions.EntityDefinition definition = value == null ? null : Definitions.EntityDefinition.Get(value);
                 DataSource = definition == null ? null : DataStore.Current.Select(definition, row => true);
             }

@@ -11,7 +11,7 @@ namespace RENVIFEN.Entities
     /// </summary>
     public partial class EntityDocument : CommandContexts.CommandContext
     {
-        public string Description => Convert.ToString(Entity);
+        public string Description => GEst.UI.RecordUtils.ToString(Entity);
 
         /// <summary>The model new entities are made in.</summary>
         public ObjectModel Context => ObjectModel.Current;
