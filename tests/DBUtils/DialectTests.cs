@@ -80,7 +80,7 @@ namespace Tests.DBUtils
                 Assert.Equal(new[] { "select 1;" }, commands.ToArray());
                 writer.Flush();
             }
-            Assert.Equal(new[] { "select 1;", "select2;goselect 3;" }, commands.ToArray());
+            Assert.Equal(new[] { "select 1;", "select" + n + "2;" + n + "go" + n + "select 3;" }, commands.ToArray());
         }
 
         [Fact]

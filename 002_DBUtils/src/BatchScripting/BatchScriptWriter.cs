@@ -173,8 +173,7 @@ namespace BatchScripting
                         if (CurrentBatch.Length != 0)
                         {
                             string line;
-                            // Lines are appended with no newline between them, so a batch holds
-                            // the lines run together.
+                            // Lines of a batch are joined by newlines.
                             if (trimLength > 0)
                             {
                                 line = CurrentBatch.ToString(0, trimLength);
@@ -207,6 +206,10 @@ namespace BatchScripting
                             }
                             else
                             {
+                                if (pendingBatch.Length > 0)
+                                {
+                                    pendingBatch.AppendLine();
+                                }
                                 pendingBatch.Append(line);
                             }
                         }
@@ -238,7 +241,19 @@ namespace BatchScripting
                 }
 
                 CurrentBatch.Clear();
-                pendingBatch.Append(line);
+                bool isSeparator =
+                    (dialect == "MSSQL2000" &&
+                     line.Equals("go", System.StringComparison.InvariantCultureIgnoreCase)) ||
+                    (dialect == "POSTGRE" &&
+                     line.Equals("--pgsql:go", System.StringComparison.InvariantCultureIgnoreCase));
+                if (!isSeparator || !noWhiteSpace)
+                {
+                    if (pendingBatch.Length > 0)
+                    {
+                        pendingBatch.AppendLine();
+                    }
+                    pendingBatch.Append(line);
+                }
             }
 
             if (pendingBatch.Length > 0)
