@@ -130,7 +130,7 @@ namespace App.Contracts.ContractUnitEditor
 			item.Filter = new SubqueryCondition( "RENVIFEN.CONTRACT_SUBJECT_UNIT", new EqualsCondition( LexemCodes.Parent, new ValueNode( Unit, null ) ) );
 			// Contracts already in the list, including rows added but not yet saved, are excluded,
 			// so the same contract is not linked twice.
-			item.ExcludedValues = ValueCollector.Collect( itemsListView.GetItems( null ), new Path( new PathNode[] { ContractUnit.Subjects, ContractSubjectUnit.Contract } ) );
+			item.ExcludedValues = ValueCollector.Collect( itemsListView.GetItems( null ), new Path( new PathNode[] { ContractSubjectUnit.Contract } ) );
 			SelectedGroup selection = SelectionDialog.Show( item );
 			// A cancelled dialog (null) or an empty selection adds nothing.
 			if ( selection != null && selection.Count > 0 )
