@@ -72,12 +72,12 @@ namespace App.Programs
 
         private void LinkLabelAddProgram_LinkClicked(object sender, EventArgs e)
         {
-            // Either selection can be null; only a non-null program selection adds anything, and
-            // the employee is used as is.
+            // Either selection can be null; something is added only when both a program and an
+            // employee are selected.
             var employee = (ContractorEmployee)_listViewEmployees.SelectedObject;
             var program = (ProgramInfoRecord)_listViewProgramInfo.SelectedObject;
 
-            if (program != null)
+            if (program != null && employee != null)
             {
                 // A program that has a WorksCharacter is a child, so the new entry is attached to
                 // that parent instead, which keeps the grouping one level deep.
