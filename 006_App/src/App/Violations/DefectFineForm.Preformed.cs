@@ -303,6 +303,11 @@ namespace App.Violations
 				DEFECT selected = (DEFECT) finesListView.SelectedItems[ 0 ].Tag;
 
 				decimal maximum = selected.DenyReason.Maximum_execution.IsNull ? decimal.Zero : selected.DenyReason.Maximum_execution.Value;
+				if ( maximum == decimal.Zero )
+				{
+					MessageBox.Show(this, "Для выбранного дефекта не задана максимальная сумма", "Ошибка");
+					return;
+				}
 				// The percent is the document amount as a share of the reason's maximum, rounded
 				// to 2 places with midpoints away from zero. For example, 1500 * 100 / 6000 =
 				// 25.00.
