@@ -171,11 +171,14 @@ namespace ContractPrograms2
 
                 DataSession filter = new DataSession();
                 DataSession subjectFilter = new DataSession(LogicalOperation.Or);
-                // Candidate subjects are the main agreement's subject or records owned by it; this
-                // dereferences MainContract.Agreement.Subject before the null checks further down.
-                subjectFilter.Add(Conditions.Equal(Expressions.Property(AddressRecord.OwnerField), Expressions.Entity(this.Contract.MainContract.Agreement.Subject, null)));
-                subjectFilter.Add(Conditions.Equal(Expressions.Property(AddressRecord.SubjectField), Expressions.Entity(this.Contract.MainContract.Agreement.Subject, null)));
-                filter.Add(subjectFilter);
+                // Candidate subjects are the main agreement's subject or records owned by it, when
+                // a main agreement subject exists.
+                if (this.Contract.MainContract != null && this.Contract.MainContract.Agreement != null && this.Contract.MainContract.Agreement.Subject != null)
+                {
+                    subjectFilter.Add(Conditions.Equal(Expressions.Property(AddressRecord.OwnerField), Expressions.Entity(this.Contract.MainContract.Agreement.Subject, null)));
+                    subjectFilter.Add(Conditions.Equal(Expressions.Property(AddressRecord.SubjectField), Expressions.Entity(this.Contract.MainContract.Agreement.Subject, null)));
+                    filter.Add(subjectFilter);
+                }
 
                 if (this.Contract != null && this.Contract.MainContract != null && this.Contract.MainContract.Supplements.Count > 0)
                 {
@@ -388,6 +391,7 @@ namespace ContractPrograms2
                 if (!string.IsNullOrEmpty(reason) && group.Children.Count == 0)
                 {
                     MessageBox.Show(string.Format("Невозможно использовать программу как группу: {0}", reason), "Добавление подгруппы", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    ((LexemCodes)this.Contract.Original).Programs.Remove(program);
                     return;
                 }
                 program.Group = group;
@@ -396,7 +400,11 @@ namespace ContractPrograms2
                 program.Group.Children.Add(program);
             }
 
-            ((UserListModel)e).Items.Add(VCLib.Client.Client.ProcessEntity(program, true, this.ParentForm, this, this.treePrograms.PropertyPath) as ContractProgram);
+            ContractProgram edited = VCLib.Client.Client.ProcessEntity(program, true, this.ParentForm, this, this.treePrograms.PropertyPath) as ContractProgram;
+            if (edited != null)
+            {
+                ((UserListModel)e).Items.Add(edited);
+            }
         }
 
         private void treePrograms_ItemsAdded(object sender, UserListModel e)
