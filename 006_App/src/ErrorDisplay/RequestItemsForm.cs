@@ -360,7 +360,7 @@ namespace ErrorDisplay
                         if (violation.Case.WithholdingViolation != null
                                     || (!violation.WithheldAmount.IsNull && violation.WithheldAmount.Value != decimal.Zero))
                         {
-                            MessageBox.Show(this, string.Format("По случаю {0} сумма уже удержана. См. заявку номер {1}", violation.Case.Number.Value, violation.Case.WithholdingViolation.Request.Number.Value), "Ошибка");
+                            MessageBox.Show(this, string.Format("По случаю {0} сумма уже удержана. См. заявку номер {1}", violation.Case.Number.Value, (violation.Case.WithholdingViolation != null ? (object)violation.Case.WithholdingViolation.Request.Number.Value : string.Empty)), "Ошибка");
                             args.Handled = true;
                             return;
                         }
