@@ -504,10 +504,11 @@ namespace MedicalExpertise.Invoices
                 ListItem item = (ListItem)CompressionKind.GetSelectedItem(itemsCheckedListBox);
 
                 // An item with no code and error code "426" shows the error message in place of a
-                // code. It returns before the tag is set.
+                // code. The tag is set to this item before it returns.
                 if (ValueChecks.IsEmpty(ListItemValues.GetCode(item)) &&
                     TextComparer.AreEqual(ThemeAccent.ToText(ErrorInfo.GetCode(ListItemErrors.GetError(item))), "426"))
                 {
+                    Singleton109.SetTag(textBox1, item);
                     Singleton110.SetText(textBox1, ThemeAccent.ToText(ErrorInfo.GetMessage(ListItemErrors.GetError(item))));
                     Singleton097.SetVisible(textBox1, true);
                     Singleton097.SetVisible(linkLabel2, true);
@@ -544,7 +545,7 @@ namespace MedicalExpertise.Invoices
 
         private void OnDeleteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // The tag holds the item last shown with a code. With no tag there is nothing to
+            // The tag holds the item last shown in the code box. With no tag there is nothing to
             // delete.
             if (PageOrder.GetTag(textBox1) != null)
             {
