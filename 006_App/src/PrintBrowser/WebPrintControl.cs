@@ -100,6 +100,7 @@ namespace PrintBrowser
                 _wb.Navigate("about:blank");
                 do
                 {
+                    Application.DoEvents();
                 }
                 while (_wb.IsBusy);
             }
