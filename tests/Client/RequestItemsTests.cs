@@ -99,10 +99,12 @@ namespace Tests
         }
 
         [Fact]
-        public void CostCorrectionOnACaseOfTheRequestsCardOpensTheCostCorrectionForm()
+        public void CostCorrectionOnACaseOfTheRequestsCardOpensTheCostCorrectionFormThatSavesWithTheAmountsLeftEmpty()
         {
             CaseCommandsOfARequestsCard().Items["COST_CORRECT"].PerformClick();
-            Assert.IsType<Treatment.ManualAdjustment.ManualAdjustmentForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
+            var form = Assert.IsType<Treatment.ManualAdjustment.ManualAdjustmentForm>(VCLib.Client.ClientApplication.OpenedForms.Last());
+            // Amounts left empty count as zero.
+            Assert.True(form.SaveEntity(false), form.LastError);
         }
 
         [Fact]

@@ -122,18 +122,14 @@ namespace Treatment.ManualAdjustment
             {
                 Domain.Violation oneCSetting = (Domain.Violation)this.GetRow();
 
-                // These conversions discard their result, so the decimal casts below still read
-                // the raw stored values.
+                // Empty amounts count as zero; stored values are converted to decimal.
+                decimal period_of_grace_end = decimal.Zero;
+                decimal period_of_grace_begin = decimal.Zero;
                 if (!DataLayer.ValueChecks.IsEmpty(DataLayer.ViolationFields.GetPeriodOfGraceEnd(oneCSetting)))
-                    DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationFields.GetPeriodOfGraceEnd(oneCSetting));
+                    period_of_grace_end = DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationFields.GetPeriodOfGraceEnd(oneCSetting));
 
                 if (!DataLayer.ValueChecks.IsEmpty(DataLayer.ViolationFields.GetPeriodOfGraceBegin(oneCSetting)))
-                    DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationFields.GetPeriodOfGraceBegin(oneCSetting));
-
-                // The unboxing cast needs a boxed decimal. An empty or differently typed value
-                // throws here and is not reported as a validation message.
-                decimal period_of_grace_end = (decimal)DataLayer.EntityValues.GetValue(oneCSetting, Domain.Violation.PeriodOfGraceEnd);
-                decimal period_of_grace_begin = (decimal)DataLayer.EntityValues.GetValue(oneCSetting, Domain.Violation.PeriodOfGraceBegin);
+                    period_of_grace_begin = DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationFields.GetPeriodOfGraceBegin(oneCSetting));
                 // A missing treatment cost counts as zero. With zero cost, any positive amount
                 // fails the upper-bound check below.
                 decimal cost = DataLayer.ValueChecks.IsEmpty(DataLayer.TreatmentCaseFields.GetCost(DataLayer.ViolationRelations.GetTreatmentCase(oneCSetting))) ? decimal.Zero : DataLayer.ValueConverter.ToDecimal(DataLayer.TreatmentCaseFields.GetCost(DataLayer.ViolationRelations.GetTreatmentCase(oneCSetting)));
