@@ -422,7 +422,9 @@ namespace TreeForms {
       attributes.Add(new FieldRef("TreeLevel"));
       attributes.Add(new FieldRef("LeftIndex"));
       attributes.Add(new FieldRef("RightIndex"));
-      attributes.AddRange(context.Attributes);
+      if (context != null) {
+        attributes.AddRange(context.Attributes);
+      }
       foreach (QueryExpression field in GetSortOrder().Fields) {
         attributes.AddRange(field.GetAttributes(null));
       }
