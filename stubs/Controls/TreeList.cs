@@ -44,7 +44,7 @@ namespace VC.Entities
 
 namespace VC.Entities.Expressions
 {
-    /// <summary>The condition that a row lies between the bounds of depth below the root (no root: each row counts from itself, depth 0).</summary>
+    /// <summary>The condition that a row lies between the bounds of depth below the root (no root: below the top of the tree, whose rows have depth 0).</summary>
     [Serializable]
     public partial class HierarchyCriteria : AttributeKey
     {
@@ -67,7 +67,15 @@ namespace VC.Entities.Expressions
         {
             int depth = 0;
             EntityData row = target as EntityData;
-            if (root != null)
+            if (root == null)
+            {
+                for (object parent = row?.Record.Get("ParentID"); parent != null && depth < 1000; depth++)
+                {
+                    row = DataStore.Current.Find(row.Definition, parent);
+                    parent = row?.Record.Get("ParentID");
+                }
+            }
+            else
             {
                 depth = -1;
                 for (int steps = 0; row != null && steps < 1000; steps++)

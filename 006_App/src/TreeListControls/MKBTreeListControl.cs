@@ -49,7 +49,6 @@ namespace TreeListControls
 
 			EntityQuery query = new EntityQuery(this.EntityName);
 			DataSession criteria = new DataSession();
-			criteria.Add(new HierarchyCriteria(this.EntityName, null, BoundKind.Inclusive, 0, BoundKind.Exclusive, 1));
 			criteria.Add(new EqualCriteria(MKBFields.Parent, new ConstantValue(e.Key, null)));
 			query.Criteria = criteria;
 			SortFieldList sortFields = new SortFieldList(1);
