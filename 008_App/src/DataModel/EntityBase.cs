@@ -48,9 +48,6 @@ namespace DataModel
 
         protected static void setValue(DataValue target, object value) => target.Value = value;
 
-        protected static VCSoft.VCLib.SDProcessing.EntityDataObject.PropertyDescriptor PropertyDescriptor(string name) =>
-            new VCSoft.VCLib.SDProcessing.EntityDataObject.PropertyDescriptor(name);
-
         /// <summary>A new entity of the data name; with initialize its defaults are set.</summary>
         public static EntityData getData(string dataName, bool initialize) => Core.Holders.ObjectFactory.Create(dataName, initialize);
 

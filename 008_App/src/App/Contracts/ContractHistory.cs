@@ -158,14 +158,14 @@ namespace App.Contracts
 			/// Descriptors name the same property keys used by the getters above; the strings must
 			/// match.
 			/// </summary>
-			public static PropertyDescriptor historyIdColumn  = PropertyDescriptor("HistoryID");
-			public static PropertyDescriptor stopedColumn  = PropertyDescriptor("Stoped");
-			public static PropertyDescriptor jurContractIdColumn  = PropertyDescriptor("JurContractID");
-			public static PropertyDescriptor changesetColumn  = PropertyDescriptor("Changeset");
-			public static PropertyDescriptor changeTypeColumn  = PropertyDescriptor("ChangeType");
-			public static PropertyDescriptor contractorColumn  = PropertyDescriptor("Contractor");
-			public static PropertyDescriptor usersColumn  = PropertyDescriptor("Users");
-			public static PropertyDescriptor contractSubjectsColumn  = PropertyDescriptor("ContractSubjects");
+			public static PropertyDescriptor historyIdColumn  = new PropertyDescriptor("HistoryID");
+			public static PropertyDescriptor stopedColumn  = new PropertyDescriptor("Stoped");
+			public static PropertyDescriptor jurContractIdColumn  = new PropertyDescriptor("JurContractID");
+			public static PropertyDescriptor changesetColumn  = new PropertyDescriptor("Changeset");
+			public static PropertyDescriptor changeTypeColumn  = new PropertyDescriptor("ChangeType");
+			public static PropertyDescriptor contractorColumn  = new PropertyDescriptor("Contractor");
+			public static PropertyDescriptor usersColumn  = new PropertyDescriptor("Users");
+			public static PropertyDescriptor contractSubjectsColumn  = new PropertyDescriptor("ContractSubjects");
 		#endregion
 	}
 }
