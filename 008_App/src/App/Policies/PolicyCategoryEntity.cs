@@ -86,7 +86,7 @@ namespace App.Policies
         {
             if (IsDeleted())
             {
-                BoolWriter.Write(IsActive, true);
+                BoolWriter.Write(IsActive, false);
             }
             base.OnSaving();
         }
