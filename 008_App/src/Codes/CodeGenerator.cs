@@ -14,6 +14,11 @@ namespace Codes
         /// </summary>
         public static string GetCode(System.Guid id)
         {
+            if (codeCache == null)
+            {
+                codeCache = new System.Collections.Generic.SortedList<System.Guid, string>();
+                nextIndex = 1;
+            }
             if (codeCache.ContainsKey(id))
             {
                 return codeCache[id];
