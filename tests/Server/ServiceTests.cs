@@ -167,9 +167,10 @@ namespace Tests.Server
             Make("IDES.LPU_SERVICE", "LpuPrice", price, "Code", "U-1", "Name", "Consultation", "MedicalService", medical, "Price", 10m);
             EntityData lpuContract = Make("IDES.LPU_CONTRACT", "Lpu", lpu, "Number", "LC-1", "DateBegin", DateTime.Today.AddYears(-1), "DateEnd", DateTime.Today.AddYears(1));
             EntityData link = Make("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", "AttachType", "4", "ContractSubjectUnit", unit, "LpuContract", lpuContract);
-            // The link's service permissions (made when it is saved) take a condition that excepts the service.
+            // The link's service permissions (made when it is saved) take a condition that excepts the service; a later save keeps them.
             if (forbidden != null)
                 Make("IDES.EXCEPTION_CONDITION", "Exception", link.Record.Get("ServicePermissions"), "Name", "Needs approval", "Filter", forbidden);
+            link.Save();
             const string name = "IDES.Server.Services.Reserve.ReserverService";
 
             var (reserve, close) = Run(() =>

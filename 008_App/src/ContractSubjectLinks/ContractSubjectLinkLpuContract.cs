@@ -69,24 +69,28 @@ namespace ContractSubjectLinks
         #region Custom
 
         /// <summary>
-        /// Every save replaces Exception, DirectionException and ServicePermissions with newly
-        /// created IDES.EXCEPTION objects from this object's context, so any values assigned
-        /// through the setters before saving are overwritten.
+        /// A save fills any unset Exception, DirectionException and ServicePermissions with newly
+        /// created IDES.EXCEPTION objects from this object's context; values already assigned
+        /// are kept.
         /// </summary>
         protected override void OnSaving()
         {
             // The shared saving handler runs before the link-specific defaults, so whatever it
-            // sets on these attributes is replaced by the lines that follow.
+            // sets on these attributes is kept by the lines that follow.
             SavingHandler.OnSaving(this);
             // The third argument to CreateObject is true for all three exception objects.
-            LinkSetters.SetException(this, (Exceptions.ExceptionRecord)(object)ContextFactory.CreateObject(ObjectContext.GetContext(this), "IDES.EXCEPTION", true));
-            LinkSetters.SetDirectionException(this, (Exceptions.ExceptionRecord)(object)ContextFactory.CreateObject(ObjectContext.GetContext(this), "IDES.EXCEPTION", true));
+            if (Exception() == null)
+                LinkSetters.SetException(this, (Exceptions.ExceptionRecord)(object)ContextFactory.CreateObject(ObjectContext.GetContext(this), "IDES.EXCEPTION", true));
+            if (DirectionException() == null)
+                LinkSetters.SetDirectionException(this, (Exceptions.ExceptionRecord)(object)ContextFactory.CreateObject(ObjectContext.GetContext(this), "IDES.EXCEPTION", true));
+            if (ServicePermissions() != null)
+                return;
             LinkSetters.SetServicePermissions(this, (Exceptions.ExceptionRecord)(object)ContextFactory.CreateObject(ObjectContext.GetContext(this), "IDES.EXCEPTION", true));
             // Service permissions must be assigned before this line, because it reads them back
             // and allows IDES.LPU_SERVICE on the object just created; swapping it above the setter
             // would grant the permission on the old object.
             PermissionWriter.Allow(PermissionReader.Read(LinkGetters.GetServicePermissions(this)), "IDES.LPU_SERVICE");
-            // The counter is reset to 0 on every save, not only the first one.
+            // The counter is set to 0 only when the service permissions are first created.
             NumberWriter.Set(LinkCounters.Get(this), 0);
         }
 
