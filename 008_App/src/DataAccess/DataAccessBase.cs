@@ -80,12 +80,23 @@ namespace DataAccess
         /// <returns></returns>
         public static IDataReader OpenReader(string path, string query)
         {
-            // The connection is disposed on return, so the returned reader is tied to a closed
-            // connection.
-            using (TConnection connection = GetConnection(path))
+            // The connection stays open for the returned reader and is closed when the reader is
+            // closed.
+            TConnection connection = GetConnection(path);
+            try
             {
                 connection.Open();
-                return ExecuteReader(query, connection);
+                using (TCommand command = new TCommand())
+                {
+                    command.CommandText = query.Contains(" ") ? query : "select * from " + query;
+                    command.Connection = connection;
+                    return command.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+            }
+            catch
+            {
+                connection.Dispose();
+                throw;
             }
         }
 
