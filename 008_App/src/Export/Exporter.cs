@@ -78,7 +78,16 @@ namespace Export
                     result.Exported++;
                     // The callback fires only after a successful commit.
                     if (asf != null)
-                        asf(record, state);
+                    {
+                        try
+                        {
+                            asf(record, state);
+                        }
+                        catch (Exception callbackError)
+                        {
+                            ErrorLog.Write(ExceptionHelper.GetFullMessage(callbackError), callbackError, record);
+                        }
+                    }
                 }
                 catch (Exception error)
                 {
