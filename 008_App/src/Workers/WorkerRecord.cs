@@ -98,13 +98,17 @@ namespace Workers {
 						if(!Core.Holders.EmptyChecks.IsEmpty(Core.Holders.WorkerGetters.GetSnils(this)) && !Core.Holders.StringChecks.IsNullOrEmpty(Core.Holders.Trimmer.Trim(Core.Holders.Replacer.Replace(Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetSnils(this)), '-', ' ')))) {
 								string snils = Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetSnils(this));
 								// The layout must be exactly 14 characters, with '-' at indexes 3
-								// and 7 and a space at 11. This fixes Split below to four parts,
-								// so parts[index] for index 0..3 cannot run past the end.
+								// and 7 and a space at 11. Split below must then give exactly four
+								// parts, which is checked before parts[index] for index 0..3 is read.
 								if(Core.Holders.TextLength.Of(snils) == 14 && Core.Holders.CharReader.CharAt(snils, 3) == '-' && Core.Holders.CharReader.CharAt(snils, 7) == '-' && Core.Holders.CharReader.CharAt(snils, 11) == ' ') {
 										string[] parts = Core.Holders.Splitter.Split(snils, new char[] { ' ', '-' });
 										int[] values = new int[4];
 										bool valid = true;
-										for(int index = 0; index < 4; index++) {
+										if(parts.Length != 4) {
+												Core.Holders.Errors.Add(result, this, snilsKey, "Неправильный формат СНИЛСа. Введите СНИЛС в формате XXX-XXX-XXX XX.");
+												valid = false;
+										}
+										for(int index = 0; valid && index < 4; index++) {
 												// A group that passes the layout check but holds a
 												// non-digit stops the loop after one error, and the
 												// checksum is then skipped.
