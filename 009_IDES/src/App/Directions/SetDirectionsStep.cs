@@ -88,7 +88,8 @@ namespace App.Directions
                     CommonOperations.SendObjects(doProcess, targetMovement.GetInsertProcess());
                 }
 
-                // sluchsByParam is not checked for null, unlike the referral list.
+                // sluchsByParam is checked for null, like the referral list.
+                if (sluchsByParam != null)
                 foreach (CaseRecord item in sluchsByParam)
                 {
                     item.Direction = outParam;
