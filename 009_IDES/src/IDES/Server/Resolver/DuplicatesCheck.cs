@@ -31,7 +31,7 @@ namespace IDES.Server.Resolver
         /// shares one cache, and CollectRequiredAttributes and Dispose reset it for all of them.
         /// </summary>
         static Dictionary<Guid, Dictionary<int, List<int>>> _sluchs;
-        ReaderWriterLockSlim rwl = new ReaderWriterLockSlim();
+        static ReaderWriterLockSlim rwl = new ReaderWriterLockSlim();
         public void CollectRequiredAttributes(AttributeCollector pc, AddressElement schet)
         {
             pc.Add(Criteria.FromPath(new AttributeKey[] { CaseRecord.RKey, ContainerEntity.Реестр_ФЛКKey, SchetEntity.БольшойТекст1Key }));
@@ -40,7 +40,7 @@ namespace IDES.Server.Resolver
             pc.Add(Criteria.FromPath(new AttributeKey[] { CaseRecord.RKey, ContainerEntity.Реестр_ФЛКKey, SchetEntity.Ид_Объекта20Key }));
             pc.Add(Criteria.FromPath(new AttributeKey[] { CaseRecord.RKey, ContainerEntity.Ид_Объекта14Key }));
             pc.Add(Criteria.FromAttribute(CaseRecord.Ид_ОбъектаKey));
-            rwl.EnterReadLock();
+            rwl.EnterWriteLock();
             try
             {
                 // Each collection pass starts from an empty cache, so every registry is sent to
@@ -49,7 +49,7 @@ namespace IDES.Server.Resolver
             }
             finally
             {
-                rwl.ExitReadLock();
+                rwl.ExitWriteLock();
             }
         }
 
@@ -59,7 +59,7 @@ namespace IDES.Server.Resolver
             tmpdesc = null;
             if (f != null)
             {
-                rwl.EnterReadLock();
+                rwl.EnterWriteLock();
                 try
                 {
                     // The service is called at most once per registry until the cache is reset.
@@ -127,15 +127,16 @@ namespace IDES.Server.Resolver
                 }
                 finally
                 {
-                    rwl.ExitReadLock();
+                    rwl.ExitWriteLock();
                 }
                 rwl.EnterWriteLock();
                 try
                 {
                     // The lookup needs both keys to match: the record number from Ид_Объекта14 and
                     // the case ID from Ид_Объекта.
-                    if (_sluchs[f.R.Реестр_ФЛК.Ид_Объекта20.Код].ContainsKey(f.R.Ид_Объекта14.код) && 
-                        _sluchs[f.R.Реестр_ФЛК.Ид_Объекта20.Код][f.R.Ид_Объекта14.код].Contains(f.Ид_Объекта.код)) 
+                    if (_sluchs.TryGetValue(f.R.Реестр_ФЛК.Ид_Объекта20.Код, out Dictionary<int, List<int>> cached) &&
+                        cached.ContainsKey(f.R.Ид_Объекта14.код) && 
+                        cached[f.R.Ид_Объекта14.код].Contains(f.Ид_Объекта.код)) 
                     {
                         tmpdesc = "Найдет дубликат случая";
                         // "425" is the error code reported for a duplicate case.
@@ -237,7 +238,15 @@ namespace IDES.Server.Resolver
         /// </summary>
         public void Dispose()
         {
-            _sluchs.Clear();
+            rwl.EnterWriteLock();
+            try
+            {
+                _sluchs?.Clear();
+            }
+            finally
+            {
+                rwl.ExitWriteLock();
+            }
         }
 
     }
