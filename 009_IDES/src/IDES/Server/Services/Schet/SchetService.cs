@@ -50,6 +50,7 @@ namespace IDES.Server.Services.Schet
             try
             {
                 var schet = (SchetEntity)ObjectCache.Get("IDES.SCHET", info.SchetID);
+                SecurityClient.CheckRLS(schet, true);
                 schet.Number = info.Number;
                 schet.FilialCode = info.FilialCode;
                 // The row-level check runs after the new number and branch code are set, so the
