@@ -82,10 +82,20 @@ namespace MedicalActs
         foreach (MedicalActCase actCase in RequestCollections.GetCases(request))
         {
 
-          // Cases not flagged for the requested expertise type are skipped, so the unlinking
-          // branches further down are reached only for flagged cases.
-          if (actType == 0 && (ValueChecks.IsNull(CaseExpertiseFlags.GetMee(actCase)) || !BoolConverter.ToBoolean(CaseExpertiseFlags.GetMee(actCase)))) continue;
-          if (actType == 1 && (ValueChecks.IsNull(CaseExpertiseFlags.GetEkmp(actCase)) || !BoolConverter.ToBoolean(CaseExpertiseFlags.GetEkmp(actCase)))) continue;
+          // Cases not flagged for the requested expertise type are unlinked from their act of
+          // that type and skipped.
+          if (actType == 0 && (ValueChecks.IsNull(CaseExpertiseFlags.GetMee(actCase)) || !BoolConverter.ToBoolean(CaseExpertiseFlags.GetMee(actCase))))
+          {
+            if (CaseActReader.GetMeeAct(actCase) != null)
+              CaseActWriter.SetMeeAct(actCase, null);
+            continue;
+          }
+          if (actType == 1 && (ValueChecks.IsNull(CaseExpertiseFlags.GetEkmp(actCase)) || !BoolConverter.ToBoolean(CaseExpertiseFlags.GetEkmp(actCase))))
+          {
+            if (CaseActReader.GetEkmpAct(actCase) != null)
+              CaseActWriter.SetEkmpAct(actCase, null);
+            continue;
+          }
 
           MedicalAct medicalAct = null;
           foreach (MedicalAct existingAct in RequestCollections.GetMedicalActs(request))
@@ -105,6 +115,11 @@ namespace MedicalActs
                 {
                   DecimalAttributeWriter.Write(MedicalActSumField.Get(medicalAct), decimal.Zero);
                   CountAttributeWriter.Write(MedicalActCountField.Get(medicalAct), 0);
+                  if (MedicalActTotals.Get(medicalAct) != null)
+                  {
+                    DecimalAttributeWriter.Write(TotalSumField.Get(MedicalActTotals.Get(medicalAct)), decimal.Zero);
+                    CountAttributeWriter.Write(TotalCountField.Get(MedicalActTotals.Get(medicalAct)), 0);
+                  }
                   processedActIds.Add(SchetImporter.ToGuid(MedicalActIdField.Get(medicalAct)));
                 }
                 // The closed check comes after the reset, but the throw aborts the process before
