@@ -54,9 +54,8 @@ namespace MedicalExpertise
             var rl = (SortedList<Int32, ResolverGroup>)parameters["SortedList<int, ResolversList>"];
             // Режим И.
             var andMode = (Boolean)parameters["AndMode"];
-            // The three lookup lists are only read here. Items and errors created in this method
-            // are never added to them. A later group or row with the same key therefore creates
-            // another entity instead of reusing it.
+            // Items and errors created in this method are added to miS and meeS, so a later group
+            // or row with the same key reuses them.
             var meS = (SortedList<Guid, ExpertiseCase>)parameters["SortedList<Guid, MEDICAL_EXPERTISE_SCHET>"];
             var miS = (SortedList<Guid, ExpertiseItem>)parameters["SortedList<Guid, MEDICAL_EXPERTISE_ITEM>"];
             var meeS = (SortedList<String, ExpertiseErrorItem>)parameters["SortedList<string, MEDICAL_EXPERTISE_ERROR>"];
@@ -123,7 +122,9 @@ namespace MedicalExpertise
                             if (!andMode || (andMode && strList.Count >= diagnosticsCombination.ResolverList.Count))
                             {
                                 // Поиск записи в ФЛК по ключу.
-                                if (!miS.TryGetValue((Guid)row[G.Псевдоним.ИДЗП], out var item))
+                                ExpertiseItem item;
+                                lock (storeLock)
+                                if (!miS.TryGetValue((Guid)row[G.Псевдоним.ИДЗП], out item))
                                 {
                                     // The item's case comes from meS by the record key. A missing
                                     // key throws KeyNotFoundException and ends the slice.
@@ -136,6 +137,7 @@ namespace MedicalExpertise
                                         // Keeps the record key on the item, so error lookups below
                                         // can build "key;code".
                                         item.GUID_ZAP = row[G.Псевдоним.ИДЗП];
+                                        miS[(Guid)row[G.Псевдоним.ИДЗП]] = item;
                                     }
                                     // The count is added only when a new item is created, not when
                                     // an existing item from miS is reused.
@@ -153,7 +155,9 @@ namespace MedicalExpertise
                                 foreach (var s in strList)
                                 {
                                     // Поиск описателя ОО по ключу.
-                                    if (!meeS.TryGetValue($"{O.ObD(item.GUID_ZAP)};{s}", out var meError))
+                                    ExpertiseErrorItem meError;
+                                    lock (storeLock)
+                                    if (!meeS.TryGetValue($"{O.ObD(item.GUID_ZAP)};{s}", out meError))
                                     {
                                         // The new error entity is created and added to the process
                                         // before its code is checked. An unknown code therefore
@@ -164,6 +168,7 @@ namespace MedicalExpertise
                                             meError = (ExpertiseErrorItem)apartment.NewEntity("IDES.MEDICAL_EXPERTISE_ERROR", true);
                                             // Сохранение записей в ФЛК.
                                             meError.ITEM = item;
+                                            meeS[$"{O.ObD(item.GUID_ZAP)};{s}"] = meError;
                                         }
                                         // Пометка записи ошибки как загруженной.
                                         meError.State.IsLoaded = true;
