@@ -96,7 +96,14 @@ namespace MedicalExpertise
 
 									// When the row already has an item in the preloaded list, that
 									// item is reused and only its missing errors are inserted.
-									if (!items.TryGetValue((Guid)row.Id, out item))
+									bool itemFound;
+
+									lock (itemLock)
+									{
+										itemFound = items.TryGetValue((Guid)row.Id, out item);
+									}
+
+									if (!itemFound)
 									{
 										lock (itemLock)
 										{
@@ -106,6 +113,7 @@ namespace MedicalExpertise
 											// abandoned.
 											item.ExpertiseRecord = (MedicalExpertiseRecord)records[Guid.Parse(Convert.ToString(row.Owner.Id))].Clone(null);
 											item.Row = (QueryRow)row.Clone(null);
+											items[(Guid)row.Id] = item;
 										}
 
 										lock (resultLock)
@@ -121,12 +129,21 @@ namespace MedicalExpertise
 
 										// Errors are keyed as "rowId;code", so an error that is
 										// already stored for the row is not inserted again.
-										if (!errors.TryGetValue(String.Format("{0};{1}", item.Row.Id, code), out error))
+										string errorKey = String.Format("{0};{1}", item.Row.Id, code);
+										bool errorFound;
+
+										lock (itemLock)
+										{
+											errorFound = errors.TryGetValue(errorKey, out error);
+										}
+
+										if (!errorFound)
 										{
 											lock (itemLock)
 											{
 												error = (MedicalExpertiseError)apartment.CreateEntity("IDES.MEDICAL_EXPERTISE_ERROR", true);
 												error.Item = item;
+												errors[errorKey] = error;
 											}
 
 											error.IsActive.Value = true;
