@@ -16,29 +16,29 @@ namespace Addresses
         /// Each column name here must match the key used by the matching _Fields indexer below.
         /// "IsDelete" is the only one in mixed case, so the exact spelling matters.
         /// </summary>
-        private static readonly object SteadGuidColumn = ColumnFactory.Create("STEADGUID");
-        private static readonly object NumberColumn = ColumnFactory.Create("NUMBER");
-        private static readonly object RegionCodeColumn = ColumnFactory.Create("REGIONCODE");
-        private static readonly object PostalCodeColumn = ColumnFactory.Create("POSTALCODE");
-        private static readonly object IfnsFlColumn = ColumnFactory.Create("IFNSFL");
-        private static readonly object TerritorialIfnsFlColumn = ColumnFactory.Create("TERRIFNSFL");
-        private static readonly object IfnsUlColumn = ColumnFactory.Create("IFNSUL");
-        private static readonly object TerritorialIfnsUlColumn = ColumnFactory.Create("TERRIFNSUL");
-        private static readonly object OkatoColumn = ColumnFactory.Create("OKATO");
-        private static readonly object OktmoColumn = ColumnFactory.Create("OKTMO");
-        private static readonly object UpdateDateColumn = ColumnFactory.Create("UPDATEDATE");
-        private static readonly object ParentGuidColumn = ColumnFactory.Create("PARENTGUID");
-        private static readonly object SteadIdColumn = ColumnFactory.Create("STEADID");
-        private static readonly object PrevIdColumn = ColumnFactory.Create("PREVID");
-        private static readonly object NextIdColumn = ColumnFactory.Create("NEXTID");
-        private static readonly object OperStatusColumn = ColumnFactory.Create("OPERSTATUS");
-        private static readonly object StartDateColumn = ColumnFactory.Create("STARTDATE");
-        private static readonly object EndDateColumn = ColumnFactory.Create("ENDDATE");
-        private static readonly object CadNumColumn = ColumnFactory.Create("CADNUM");
-        private static readonly object IsDeleteColumn = ColumnFactory.Create("IsDelete");
-        private static readonly object LiveStatusColumn = ColumnFactory.Create("LIVESTATUS");
-        private static readonly object DivTypeColumn = ColumnFactory.Create("DIVTYPE");
-        private static readonly object NormDocColumn = ColumnFactory.Create("NORMDOC");
+        private static readonly object SteadGuidColumn = "STEADGUID";
+        private static readonly object NumberColumn = "NUMBER";
+        private static readonly object RegionCodeColumn = "REGIONCODE";
+        private static readonly object PostalCodeColumn = "POSTALCODE";
+        private static readonly object IfnsFlColumn = "IFNSFL";
+        private static readonly object TerritorialIfnsFlColumn = "TERRIFNSFL";
+        private static readonly object IfnsUlColumn = "IFNSUL";
+        private static readonly object TerritorialIfnsUlColumn = "TERRIFNSUL";
+        private static readonly object OkatoColumn = "OKATO";
+        private static readonly object OktmoColumn = "OKTMO";
+        private static readonly object UpdateDateColumn = "UPDATEDATE";
+        private static readonly object ParentGuidColumn = "PARENTGUID";
+        private static readonly object SteadIdColumn = "STEADID";
+        private static readonly object PrevIdColumn = "PREVID";
+        private static readonly object NextIdColumn = "NEXTID";
+        private static readonly object OperStatusColumn = "OPERSTATUS";
+        private static readonly object StartDateColumn = "STARTDATE";
+        private static readonly object EndDateColumn = "ENDDATE";
+        private static readonly object CadNumColumn = "CADNUM";
+        private static readonly object IsDeleteColumn = "IsDelete";
+        private static readonly object LiveStatusColumn = "LIVESTATUS";
+        private static readonly object DivTypeColumn = "DIVTYPE";
+        private static readonly object NormDocColumn = "NORMDOC";
 
         /// <summary>
         /// Binds the entity to "FIAS.STEAD". If this name changes, Create and FindByKey must change

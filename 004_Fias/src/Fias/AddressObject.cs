@@ -455,48 +455,48 @@ namespace Fias
 		/// </summary>
 		static AddressObject()
 		{
-			PROP_AOGUID = ColumnFactory.Create("AOGUID");
-			PROP_FORMALNAME = ColumnFactory.Create("FORMALNAME");
-			PROP_REGIONCODE = ColumnFactory.Create("REGIONCODE");
-			PROP_AUTOCODE = ColumnFactory.Create("AUTOCODE");
-			PROP_AREACODE = ColumnFactory.Create("AREACODE");
-			PROP_CITYCODE = ColumnFactory.Create("CITYCODE");
-			PROP_CTARCODE = ColumnFactory.Create("CTARCODE");
-			PROP_PLACECODE = ColumnFactory.Create("PLACECODE");
-			PROP_PLANCODE = ColumnFactory.Create("PLANCODE");
-			PROP_STREETCODE = ColumnFactory.Create("STREETCODE");
-			PROP_EXTRCODE = ColumnFactory.Create("EXTRCODE");
-			PROP_SEXTCODE = ColumnFactory.Create("SEXTCODE");
-			PROP_OFFNAME = ColumnFactory.Create("OFFNAME");
-			PROP_POSTALCODE = ColumnFactory.Create("POSTALCODE");
-			PROP_IFNSFL = ColumnFactory.Create("IFNSFL");
-			PROP_IFNSUL = ColumnFactory.Create("IFNSUL");
-			PROP_TERRIFNSFL = ColumnFactory.Create("TERRIFNSFL");
-			PROP_TERRIFNSUL = ColumnFactory.Create("TERRIFNSUL");
-			PROP_OKATO = ColumnFactory.Create("OKATO");
-			PROP_OKTMO = ColumnFactory.Create("OKTMO");
-			PROP_UPDATEDATE = ColumnFactory.Create("UPDATEDATE");
-			PROP_SHORTNAME = ColumnFactory.Create("SHORTNAME");
-			PROP_AOLEVEL = ColumnFactory.Create("AOLEVEL");
-			PROP_PARENTGUID = ColumnFactory.Create("PARENTGUID");
-			PROP_AOID = ColumnFactory.Create("AOID");
-			PROP_PREVID = ColumnFactory.Create("PREVID");
-			PROP_NEXTID = ColumnFactory.Create("NEXTID");
-			PROP_CODE = ColumnFactory.Create("CODE");
-			PROP_PLAINCODE = ColumnFactory.Create("PLAINCODE");
-			PROP_CENTSTATUS = ColumnFactory.Create("CENTSTATUS");
-			PROP_OPERSTATUS = ColumnFactory.Create("OPERSTATUS");
-			PROP_CURRSTATUS = ColumnFactory.Create("CURRSTATUS");
-			PROP_STARTDATE = ColumnFactory.Create("STARTDATE");
-			PROP_ENDDATE = ColumnFactory.Create("ENDDATE");
-			PROP_CADNUM = ColumnFactory.Create("CADNUM");
+			PROP_AOGUID = "AOGUID";
+			PROP_FORMALNAME = "FORMALNAME";
+			PROP_REGIONCODE = "REGIONCODE";
+			PROP_AUTOCODE = "AUTOCODE";
+			PROP_AREACODE = "AREACODE";
+			PROP_CITYCODE = "CITYCODE";
+			PROP_CTARCODE = "CTARCODE";
+			PROP_PLACECODE = "PLACECODE";
+			PROP_PLANCODE = "PLANCODE";
+			PROP_STREETCODE = "STREETCODE";
+			PROP_EXTRCODE = "EXTRCODE";
+			PROP_SEXTCODE = "SEXTCODE";
+			PROP_OFFNAME = "OFFNAME";
+			PROP_POSTALCODE = "POSTALCODE";
+			PROP_IFNSFL = "IFNSFL";
+			PROP_IFNSUL = "IFNSUL";
+			PROP_TERRIFNSFL = "TERRIFNSFL";
+			PROP_TERRIFNSUL = "TERRIFNSUL";
+			PROP_OKATO = "OKATO";
+			PROP_OKTMO = "OKTMO";
+			PROP_UPDATEDATE = "UPDATEDATE";
+			PROP_SHORTNAME = "SHORTNAME";
+			PROP_AOLEVEL = "AOLEVEL";
+			PROP_PARENTGUID = "PARENTGUID";
+			PROP_AOID = "AOID";
+			PROP_PREVID = "PREVID";
+			PROP_NEXTID = "NEXTID";
+			PROP_CODE = "CODE";
+			PROP_PLAINCODE = "PLAINCODE";
+			PROP_CENTSTATUS = "CENTSTATUS";
+			PROP_OPERSTATUS = "OPERSTATUS";
+			PROP_CURRSTATUS = "CURRSTATUS";
+			PROP_STARTDATE = "STARTDATE";
+			PROP_ENDDATE = "ENDDATE";
+			PROP_CADNUM = "CADNUM";
 			// The only column name in mixed case; the property getter uses the same spelling, so
 			// both must change together if either does.
-			PROP_IsDelete = ColumnFactory.Create("IsDelete");
-			PROP_ACTSTATUS = ColumnFactory.Create("ACTSTATUS");
-			PROP_LIVESTATUS = ColumnFactory.Create("LIVESTATUS");
-			PROP_DIVTYPE = ColumnFactory.Create("DIVTYPE");
-			PROP_NORMDOC = ColumnFactory.Create("NORMDOC");
+			PROP_IsDelete = "IsDelete";
+			PROP_ACTSTATUS = "ACTSTATUS";
+			PROP_LIVESTATUS = "LIVESTATUS";
+			PROP_DIVTYPE = "DIVTYPE";
+			PROP_NORMDOC = "NORMDOC";
 		}
 
 		#endregion

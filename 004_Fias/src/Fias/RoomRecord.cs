@@ -280,24 +280,24 @@ namespace Fias
 			/// </summary>
 			static RoomRecord()
 			{
-				wz = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("RoomID");
-				fdc14512cc6f47728dccfeea5a2c060a = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("RoomGUID");
-				c03b43586a0640149cc939e0c73e9821 = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("REGIONCODE");
-				b2940a314e7940cd80ff0c1f97cbae31 = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("FLATNUMBER");
-				xa = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("FLATTYPE");
-				adc8061840be411eb1d0ae2d3d261af6 = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("ROOMNUMBER");
-				ec3317afecaa4680b942dfc513e44505 = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("ROOMTYPE");
-				xb = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("POSTALCODE");
-				xc = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("UPDATEDATE");
-				xd = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("PREVID");
-				xe = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("NEXTID");
-				ae93672454bf4f64b6b7c74f6c8d81d4 = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("StartDate");
-				xf = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("EndDate");
-				xg = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("CadNum");
-				d8f77f89641d4d27a06d98dd762f1610 = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("IsDelete");
-				xh = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("LiveStatus");
-				ee5dd0e49ded4899838427aed7b0759e = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("HouseGUID");
-				xi = ServiceLocator.ColumnFactory.b01b02ee8a6043d69056fe5780270672("Normdoc");
+				wz = "RoomID";
+				fdc14512cc6f47728dccfeea5a2c060a = "RoomGUID";
+				c03b43586a0640149cc939e0c73e9821 = "REGIONCODE";
+				b2940a314e7940cd80ff0c1f97cbae31 = "FLATNUMBER";
+				xa = "FLATTYPE";
+				adc8061840be411eb1d0ae2d3d261af6 = "ROOMNUMBER";
+				ec3317afecaa4680b942dfc513e44505 = "ROOMTYPE";
+				xb = "POSTALCODE";
+				xc = "UPDATEDATE";
+				xd = "PREVID";
+				xe = "NEXTID";
+				ae93672454bf4f64b6b7c74f6c8d81d4 = "StartDate";
+				xf = "EndDate";
+				xg = "CadNum";
+				d8f77f89641d4d27a06d98dd762f1610 = "IsDelete";
+				xh = "LiveStatus";
+				ee5dd0e49ded4899838427aed7b0759e = "HouseGUID";
+				xi = "Normdoc";
 			}
 		}
 	}

@@ -108,13 +108,13 @@ namespace FiasHouseParams
         /// These column names repeat the literals in the accessors above; renaming one side alone
         /// makes queries and reads disagree.
         /// </summary>
-        public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");
-        public static readonly string ObjectIdField = ServiceLocator.ColumnFactory.Create("OBJECTID");
-        public static readonly string TypeIdField = ServiceLocator.ColumnFactory.Create("TYPEID");
-        public static readonly string ValueField = ServiceLocator.ColumnFactory.Create("VALUE");
-        public static readonly string UpdateDateField = ServiceLocator.ColumnFactory.Create("UPDATEDATE");
-        public static readonly string StartDateField = ServiceLocator.ColumnFactory.Create("STARTDATE");
-        public static readonly string EndDateField = ServiceLocator.ColumnFactory.Create("ENDDATE");
+        public static readonly string IdField = "ID";
+        public static readonly string ObjectIdField = "OBJECTID";
+        public static readonly string TypeIdField = "TYPEID";
+        public static readonly string ValueField = "VALUE";
+        public static readonly string UpdateDateField = "UPDATEDATE";
+        public static readonly string StartDateField = "STARTDATE";
+        public static readonly string EndDateField = "ENDDATE";
 
         #endregion
     }

@@ -109,17 +109,17 @@ namespace FiasHouseTypes
         public static HouseType FindByKey(object key, Session session = null) { return session == null ? (HouseType)ServiceLocator.EntityLocator.Find("FIAS.HOUSE_TYPES", key) : (HouseType)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.HOUSE_TYPES", key); }
         #endregion
         #region Field Names
-        public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");
-        public static readonly string NameField = ServiceLocator.ColumnFactory.Create("NAME");
-        public static readonly string ShortNameField = ServiceLocator.ColumnFactory.Create("SHORTNAME");
+        public static readonly string IdField = "ID";
+        public static readonly string NameField = "NAME";
+        public static readonly string ShortNameField = "SHORTNAME";
         /// <summary>
         /// Maps to DESC, matching the Description accessor.
         /// </summary>
-        public static readonly string DescriptionField = ServiceLocator.ColumnFactory.Create("DESC");
-        public static readonly string UpdateDateField = ServiceLocator.ColumnFactory.Create("UPDATEDATE");
-        public static readonly string StartDateField = ServiceLocator.ColumnFactory.Create("STARTDATE");
-        public static readonly string EndDateField = ServiceLocator.ColumnFactory.Create("ENDDATE");
-        public static readonly string IsActiveField = ServiceLocator.ColumnFactory.Create("ISACTIVE");
+        public static readonly string DescriptionField = "DESC";
+        public static readonly string UpdateDateField = "UPDATEDATE";
+        public static readonly string StartDateField = "STARTDATE";
+        public static readonly string EndDateField = "ENDDATE";
+        public static readonly string IsActiveField = "ISACTIVE";
 
         #endregion
     }

@@ -117,18 +117,18 @@ namespace FiasMunHierarchy
         public static MunHierarchy FindByKey(object key, Session session = null) { return session == null ? (MunHierarchy)ServiceLocator.EntityLocator.Find("FIAS.MUN_HIERARCHY", key) : (MunHierarchy)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.MUN_HIERARCHY", key); }
         #endregion
         #region Field Names
-        public static readonly string IdField = ServiceLocator.ColumnFactory.Create("ID");
-        public static readonly string ObjectIdField = ServiceLocator.ColumnFactory.Create("OBJECTID");
+        public static readonly string IdField = "ID";
+        public static readonly string ObjectIdField = "OBJECTID";
         /// <summary>
         /// Must match the column read by ParentObjId.
         /// </summary>
-        public static readonly string ParentObjIdField = ServiceLocator.ColumnFactory.Create("PARENTOBJID");
-        public static readonly string OktmoField = ServiceLocator.ColumnFactory.Create("OKTMO");
-        public static readonly string UpdateDateField = ServiceLocator.ColumnFactory.Create("UPDATEDATE");
-        public static readonly string StartDateField = ServiceLocator.ColumnFactory.Create("STARTDATE");
-        public static readonly string EndDateField = ServiceLocator.ColumnFactory.Create("ENDDATE");
-        public static readonly string IsActiveField = ServiceLocator.ColumnFactory.Create("ISACTIVE");
-        public static readonly string PathField = ServiceLocator.ColumnFactory.Create("PATH");
+        public static readonly string ParentObjIdField = "PARENTOBJID";
+        public static readonly string OktmoField = "OKTMO";
+        public static readonly string UpdateDateField = "UPDATEDATE";
+        public static readonly string StartDateField = "STARTDATE";
+        public static readonly string EndDateField = "ENDDATE";
+        public static readonly string IsActiveField = "ISACTIVE";
+        public static readonly string PathField = "PATH";
 
         #endregion
     }

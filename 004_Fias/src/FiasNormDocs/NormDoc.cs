@@ -103,16 +103,16 @@ namespace FiasNormDocs
         public static NormDoc FindByKey(object key, Session session = null) { return session == null ? (NormDoc)ServiceLocator.EntityLocator.Find("FIAS.NORMDOC", key) : (NormDoc)ServiceLocator.KeyedRecordLookup.Find(session, "FIAS.NORMDOC", key); }
         #endregion
         #region Field Names
-        public static readonly string NormDocIdField = ServiceLocator.ColumnFactory.Create("NormDocID");
-        public static readonly string DocNameField = ServiceLocator.ColumnFactory.Create("DocName");
-        public static readonly string DocDateField = ServiceLocator.ColumnFactory.Create("DocDate");
-        public static readonly string DocNumField = ServiceLocator.ColumnFactory.Create("DocNum");
-        public static readonly string DocTypeField = ServiceLocator.ColumnFactory.Create("DocType");
+        public static readonly string NormDocIdField = "NormDocID";
+        public static readonly string DocNameField = "DocName";
+        public static readonly string DocDateField = "DocDate";
+        public static readonly string DocNumField = "DocNum";
+        public static readonly string DocTypeField = "DocType";
         /// <summary>
         /// Column spelling DocIMGID must match the DocImgId accessor.
         /// </summary>
-        public static readonly string DocImgIdField = ServiceLocator.ColumnFactory.Create("DocIMGID");
-        public static readonly string IsDeleteField = ServiceLocator.ColumnFactory.Create("IsDelete");
+        public static readonly string DocImgIdField = "DocIMGID";
+        public static readonly string IsDeleteField = "IsDelete";
 
         #endregion
     }

@@ -110,9 +110,9 @@ namespace Fias.AddressObjectDivisions
 		/// </summary>
 		static AddressObjectDivision()
 		{
-			idColumn = ColumnFactory.Create("ID");
-			parentIdColumn = ColumnFactory.Create("PARENTID");
-			childIdColumn = ColumnFactory.Create("CHILDID");
+			idColumn = "ID";
+			parentIdColumn = "PARENTID";
+			childIdColumn = "CHILDID";
 		}
     }
 }

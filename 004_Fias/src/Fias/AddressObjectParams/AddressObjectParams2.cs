@@ -145,13 +145,13 @@ namespace Fias.AddressObjectParams
 		/// </summary>
 		static AddressObjectParams2()
 		{
-			idColumn = ColumnFactory.Create("ID");
-			objectIdColumn = ColumnFactory.Create("OBJECTID");
-			typeIdColumn = ColumnFactory.Create("TYPEID");
-			valueColumn = ColumnFactory.Create("VALUE");
-			updateDateColumn = ColumnFactory.Create("UPDATEDATE");
-			startDateColumn = ColumnFactory.Create("STARTDATE");
-			endDateColumn = ColumnFactory.Create("ENDDATE");
+			idColumn = "ID";
+			objectIdColumn = "OBJECTID";
+			typeIdColumn = "TYPEID";
+			valueColumn = "VALUE";
+			updateDateColumn = "UPDATEDATE";
+			startDateColumn = "STARTDATE";
+			endDateColumn = "ENDDATE";
 		}
     }
 }

@@ -173,15 +173,15 @@ namespace Fias.AddressObjectTypes
 		/// </summary>
 		static AddressObjectType()
 		{
-			idColumn = ColumnFactory.Create("ID");
-			levelColumn = ColumnFactory.Create("LEVEL");
-			shortNameColumn = ColumnFactory.Create("SHORTNAME");
-			nameColumn = ColumnFactory.Create("NAME");
-			descColumn = ColumnFactory.Create("DESC");
-			updateDateColumn = ColumnFactory.Create("UPDATEDATE");
-			startDateColumn = ColumnFactory.Create("STARTDATE");
-			endDateColumn = ColumnFactory.Create("ENDDATE");
-			isActiveColumn = ColumnFactory.Create("ISACTIVE");
+			idColumn = "ID";
+			levelColumn = "LEVEL";
+			shortNameColumn = "SHORTNAME";
+			nameColumn = "NAME";
+			descColumn = "DESC";
+			updateDateColumn = "UPDATEDATE";
+			startDateColumn = "STARTDATE";
+			endDateColumn = "ENDDATE";
+			isActiveColumn = "ISACTIVE";
 		}
     }
 }

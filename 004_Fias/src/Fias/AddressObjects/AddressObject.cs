@@ -235,20 +235,20 @@ namespace Fias.AddressObjects
 		/// </summary>
 		static AddressObject()
 		{
-			idColumn = ColumnFactory.Create("ID");
-			objectIdColumn = ColumnFactory.Create("OBJECTID");
-			objectGuidColumn = ColumnFactory.Create("OBJECTGUID");
-			nameColumn = ColumnFactory.Create("NAME");
-			typeNameColumn = ColumnFactory.Create("TYPENAME");
-			levelColumn = ColumnFactory.Create("LEVEL");
-			operTypeIdColumn = ColumnFactory.Create("OPERTYPEID");
-			updateDateColumn = ColumnFactory.Create("UPDATEDATE");
-			startDateColumn = ColumnFactory.Create("STARTDATE");
-			endDateColumn = ColumnFactory.Create("ENDDATE");
-			isActualColumn = ColumnFactory.Create("ISACTUAL");
-			isActiveColumn = ColumnFactory.Create("ISACTIVE");
-			regionCodeColumn = ColumnFactory.Create("REGIONCODE");
-			postalCodeColumn = ColumnFactory.Create("POSTALCODE");
+			idColumn = "ID";
+			objectIdColumn = "OBJECTID";
+			objectGuidColumn = "OBJECTGUID";
+			nameColumn = "NAME";
+			typeNameColumn = "TYPENAME";
+			levelColumn = "LEVEL";
+			operTypeIdColumn = "OPERTYPEID";
+			updateDateColumn = "UPDATEDATE";
+			startDateColumn = "STARTDATE";
+			endDateColumn = "ENDDATE";
+			isActualColumn = "ISACTUAL";
+			isActiveColumn = "ISACTIVE";
+			regionCodeColumn = "REGIONCODE";
+			postalCodeColumn = "POSTALCODE";
 		}
     }
 }

@@ -155,15 +155,15 @@ namespace Fias.Adm
 		/// </summary>
 		static AdmHierarchy()
 		{
-			kz = ColumnFactory.b01b02ee8a6043d69056fe5780270672("ID");
-			la = ColumnFactory.b01b02ee8a6043d69056fe5780270672("OBJECTID");
-			lb = ColumnFactory.b01b02ee8a6043d69056fe5780270672("PARENTOBJID");
-			lc = ColumnFactory.b01b02ee8a6043d69056fe5780270672("REGIONCODE");
-			ld = ColumnFactory.b01b02ee8a6043d69056fe5780270672("AREACODE");
-			le = ColumnFactory.b01b02ee8a6043d69056fe5780270672("CITYCODE");
-			lf = ColumnFactory.b01b02ee8a6043d69056fe5780270672("PLACECODE");
-			lg = ColumnFactory.b01b02ee8a6043d69056fe5780270672("PLANCODE");
-			effe7f78fe72415e9d404eb3b8a17ace = ColumnFactory.b01b02ee8a6043d69056fe5780270672("STREETCODE");
+			kz = "ID";
+			la = "OBJECTID";
+			lb = "PARENTOBJID";
+			lc = "REGIONCODE";
+			ld = "AREACODE";
+			le = "CITYCODE";
+			lf = "PLACECODE";
+			lg = "PLANCODE";
+			effe7f78fe72415e9d404eb3b8a17ace = "STREETCODE";
 		}
 	}
 }

@@ -201,24 +201,24 @@ namespace Fias.DeletedRooms
         /// </summary>
         static DeletedRoom()
         {
-            ajRoomID = ColumnFactory.Create("RoomID");
-            ajRoomGUID = ColumnFactory.Create("RoomGUID");
-            ajREGIONCODE = ColumnFactory.Create("REGIONCODE");
-            ajFLATNUMBER = ColumnFactory.Create("FLATNUMBER");
-            ajFLATTYPE = ColumnFactory.Create("FLATTYPE");
-            ajROOMNUMBER = ColumnFactory.Create("ROOMNUMBER");
-            ajROOMTYPE = ColumnFactory.Create("ROOMTYPE");
-            ajPOSTALCODE = ColumnFactory.Create("POSTALCODE");
-            ajUPDATEDATE = ColumnFactory.Create("UPDATEDATE");
-            ajPREVID = ColumnFactory.Create("PREVID");
-            ajNEXTID = ColumnFactory.Create("NEXTID");
-            ajStartDate = ColumnFactory.Create("StartDate");
-            ajEndDate = ColumnFactory.Create("EndDate");
-            ajCadNum = ColumnFactory.Create("CadNum");
-            ajIsDelete = ColumnFactory.Create("IsDelete");
-            ajLiveStatus = ColumnFactory.Create("LiveStatus");
-            ajHouseGUID = ColumnFactory.Create("HouseGUID");
-            ajNormdoc = ColumnFactory.Create("Normdoc");
+            ajRoomID = "RoomID";
+            ajRoomGUID = "RoomGUID";
+            ajREGIONCODE = "REGIONCODE";
+            ajFLATNUMBER = "FLATNUMBER";
+            ajFLATTYPE = "FLATTYPE";
+            ajROOMNUMBER = "ROOMNUMBER";
+            ajROOMTYPE = "ROOMTYPE";
+            ajPOSTALCODE = "POSTALCODE";
+            ajUPDATEDATE = "UPDATEDATE";
+            ajPREVID = "PREVID";
+            ajNEXTID = "NEXTID";
+            ajStartDate = "StartDate";
+            ajEndDate = "EndDate";
+            ajCadNum = "CadNum";
+            ajIsDelete = "IsDelete";
+            ajLiveStatus = "LiveStatus";
+            ajHouseGUID = "HouseGUID";
+            ajNormdoc = "Normdoc";
         }
     }
 }

@@ -222,29 +222,29 @@ namespace Fias.DeletedSteads
         /// </summary>
         static DeletedStead()
         {
-            ajSTEADGUID = ColumnFactory.Create("STEADGUID");
-            ajNUMBER = ColumnFactory.Create("NUMBER");
-            ajREGIONCODE = ColumnFactory.Create("REGIONCODE");
-            ajPOSTALCODE = ColumnFactory.Create("POSTALCODE");
-            ajIFNSFL = ColumnFactory.Create("IFNSFL");
-            ajTERRIFNSFL = ColumnFactory.Create("TERRIFNSFL");
-            ajIFNSUL = ColumnFactory.Create("IFNSUL");
-            ajTERRIFNSUL = ColumnFactory.Create("TERRIFNSUL");
-            ajOKATO = ColumnFactory.Create("OKATO");
-            ajOKTMO = ColumnFactory.Create("OKTMO");
-            ajUPDATEDATE = ColumnFactory.Create("UPDATEDATE");
-            ajPARENTGUID = ColumnFactory.Create("PARENTGUID");
-            ajSTEADID = ColumnFactory.Create("STEADID");
-            ajPREVID = ColumnFactory.Create("PREVID");
-            ajNEXTID = ColumnFactory.Create("NEXTID");
-            ajOPERSTATUS = ColumnFactory.Create("OPERSTATUS");
-            ajSTARTDATE = ColumnFactory.Create("STARTDATE");
-            ajENDDATE = ColumnFactory.Create("ENDDATE");
-            ajCADNUM = ColumnFactory.Create("CADNUM");
-            ajIsDelete = ColumnFactory.Create("IsDelete");
-            ajLIVESTATUS = ColumnFactory.Create("LIVESTATUS");
-            ajDIVTYPE = ColumnFactory.Create("DIVTYPE");
-            ajNORMDOC = ColumnFactory.Create("NORMDOC");
+            ajSTEADGUID = "STEADGUID";
+            ajNUMBER = "NUMBER";
+            ajREGIONCODE = "REGIONCODE";
+            ajPOSTALCODE = "POSTALCODE";
+            ajIFNSFL = "IFNSFL";
+            ajTERRIFNSFL = "TERRIFNSFL";
+            ajIFNSUL = "IFNSUL";
+            ajTERRIFNSUL = "TERRIFNSUL";
+            ajOKATO = "OKATO";
+            ajOKTMO = "OKTMO";
+            ajUPDATEDATE = "UPDATEDATE";
+            ajPARENTGUID = "PARENTGUID";
+            ajSTEADID = "STEADID";
+            ajPREVID = "PREVID";
+            ajNEXTID = "NEXTID";
+            ajOPERSTATUS = "OPERSTATUS";
+            ajSTARTDATE = "STARTDATE";
+            ajENDDATE = "ENDDATE";
+            ajCADNUM = "CADNUM";
+            ajIsDelete = "IsDelete";
+            ajLIVESTATUS = "LIVESTATUS";
+            ajDIVTYPE = "DIVTYPE";
+            ajNORMDOC = "NORMDOC";
         }
     }
 }

@@ -92,13 +92,13 @@ namespace Fias.ObjectLevels
 		/// </summary>
 		static ObjectLevel()
 		{
-			levelColumn = ServiceLocator.ColumnFactory.Create( "LEVEL" );
-			nameColumn = ServiceLocator.ColumnFactory.Create( "NAME" );
-			shortNameColumn = ServiceLocator.ColumnFactory.Create( "SHORTNAME" );
-			updateDateColumn = ServiceLocator.ColumnFactory.Create( "UPDATEDATE" );
-			startDateColumn = ServiceLocator.ColumnFactory.Create( "STARTDATE" );
-			endDateColumn = ServiceLocator.ColumnFactory.Create( "ENDDATE" );
-			isActiveColumn = ServiceLocator.ColumnFactory.Create( "ISACTIVE" );
+			levelColumn = "LEVEL";
+			nameColumn = "NAME";
+			shortNameColumn = "SHORTNAME";
+			updateDateColumn = "UPDATEDATE";
+			startDateColumn = "STARTDATE";
+			endDateColumn = "ENDDATE";
+			isActiveColumn = "ISACTIVE";
 		}
 		#endregion Static Constructor
 	}

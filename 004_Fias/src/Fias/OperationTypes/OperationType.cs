@@ -106,14 +106,14 @@ namespace Fias.OperationTypes
 		/// </summary>
 		static OperationType()
 		{
-			idColumn = ServiceLocator.ColumnFactory.Create( "ID" );
-			nameColumn = ServiceLocator.ColumnFactory.Create( "NAME" );
-			shortNameColumn = ServiceLocator.ColumnFactory.Create( "SHORTNAME" );
-			descriptionColumn = ServiceLocator.ColumnFactory.Create( "DESC" );
-			updateDateColumn = ServiceLocator.ColumnFactory.Create( "UPDATEDATE" );
-			startDateColumn = ServiceLocator.ColumnFactory.Create( "STARTDATE" );
-			endDateColumn = ServiceLocator.ColumnFactory.Create( "ENDDATE" );
-			isActiveColumn = ServiceLocator.ColumnFactory.Create( "ISACTIVE" );
+			idColumn = "ID";
+			nameColumn = "NAME";
+			shortNameColumn = "SHORTNAME";
+			descriptionColumn = "DESC";
+			updateDateColumn = "UPDATEDATE";
+			startDateColumn = "STARTDATE";
+			endDateColumn = "ENDDATE";
+			isActiveColumn = "ISACTIVE";
 		}
 		#endregion Static Constructor
 	}

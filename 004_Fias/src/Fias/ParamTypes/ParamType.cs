@@ -97,14 +97,14 @@ namespace Fias.ParamTypes
 		/// </summary>
 		static ParamType()
 		{
-			idColumn = ServiceLocator.ColumnFactory.Create( "ID" );
-			nameColumn = ServiceLocator.ColumnFactory.Create( "NAME" );
-			codeColumn = ServiceLocator.ColumnFactory.Create( "CODE" );
-			descriptionColumn = ServiceLocator.ColumnFactory.Create( "DESC" );
-			updateDateColumn = ServiceLocator.ColumnFactory.Create( "UPDATEDATE" );
-			startDateColumn = ServiceLocator.ColumnFactory.Create( "STARTDATE" );
-			endDateColumn = ServiceLocator.ColumnFactory.Create( "ENDDATE" );
-			isActiveColumn = ServiceLocator.ColumnFactory.Create( "ISACTIVE" );
+			idColumn = "ID";
+			nameColumn = "NAME";
+			codeColumn = "CODE";
+			descriptionColumn = "DESC";
+			updateDateColumn = "UPDATEDATE";
+			startDateColumn = "STARTDATE";
+			endDateColumn = "ENDDATE";
+			isActiveColumn = "ISACTIVE";
 		}
 		#endregion Static Constructor
 	}

@@ -112,12 +112,12 @@ namespace App.Data.Files
         #region FIAS_FILE field DefValues
         // Поле идентификатора файла. таблица: FIAS_FILE
         // идентифиатор загрузки ФИАС
-        static readonly string FiasFileIdColumn = ServiceLocator.ColumnFactory.Create("FiasFileID");
+        static readonly string FiasFileIdColumn = "FiasFileID";
         // Имя файла из которого была выполнена загрузка. таблица: FIAS_FILE
         // Имя файла из которого была выполнена загрузка
-        static readonly string FileNameColumn = ServiceLocator.ColumnFactory.Create("FileName");
+        static readonly string FileNameColumn = "FileName";
         // Дата загрузки
-        static readonly string DateLoadColumn = ServiceLocator.ColumnFactory.Create("DateLoad");
+        static readonly string DateLoadColumn = "DateLoad";
         #endregion
     }
 }

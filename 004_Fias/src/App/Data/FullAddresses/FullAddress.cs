@@ -126,15 +126,15 @@ namespace App.Data.FullAddresses
         #endregion
         #region FullADDR field DefValues
         // уникальный идентификатор записи
-        static readonly string AoGuidColumn = ServiceLocator.ColumnFactory.Create("AOGUID");
+        static readonly string AoGuidColumn = "AOGUID";
         // Адрес строкой
-        static readonly string AddrStringColumn = ServiceLocator.ColumnFactory.Create("AddrString");
+        static readonly string AddrStringColumn = "AddrString";
         // идентифиатор адресного пространства
-        static readonly string AddrIdColumn = ServiceLocator.ColumnFactory.Create("AddrID");
+        static readonly string AddrIdColumn = "AddrID";
         // фиас дома
-        static readonly string HouseGuidColumn = ServiceLocator.ColumnFactory.Create("HouseGuid");
+        static readonly string HouseGuidColumn = "HouseGuid";
         // Признак актуальности
-        static readonly string ActualColumn = ServiceLocator.ColumnFactory.Create("Actual");
+        static readonly string ActualColumn = "Actual";
         #endregion
     }
 }

@@ -140,23 +140,23 @@ namespace App.Data.FullAddresses2
         #endregion
         #region FullADDR2 field DefValues
         // уникальный идентификатор записи
-        static readonly string AoGuidColumn = ServiceLocator.ColumnFactory.Create("AOGUID");
+        static readonly string AoGuidColumn = "AOGUID";
         /// <summary>
         /// Integer address object id column; paired with the guid column above.
         /// </summary>
-        static readonly string AoIdColumn = ServiceLocator.ColumnFactory.Create("AOID");
+        static readonly string AoIdColumn = "AOID";
         // Адрес строкой
-        static readonly string AddrStringColumn = ServiceLocator.ColumnFactory.Create("AddrString");
+        static readonly string AddrStringColumn = "AddrString";
         // идентифиатор адресного пространства
-        static readonly string AddrIdColumn = ServiceLocator.ColumnFactory.Create("AddrID");
+        static readonly string AddrIdColumn = "AddrID";
         // фиас дома
-        static readonly string HouseGuidColumn = ServiceLocator.ColumnFactory.Create("HouseGuid");
+        static readonly string HouseGuidColumn = "HouseGuid";
         /// <summary>
         /// Integer house id column, paired with the house guid column above.
         /// </summary>
-        static readonly string HouseIdColumn = ServiceLocator.ColumnFactory.Create("HouseID");
+        static readonly string HouseIdColumn = "HouseID";
         // Признак актуальности
-        static readonly string ActualColumn = ServiceLocator.ColumnFactory.Create("Actual");
+        static readonly string ActualColumn = "Actual";
         #endregion
     }
 }

@@ -199,22 +199,22 @@ namespace App.Fias.HouseVersions
 		/// </summary>
 		static HouseVersionEntity()
 		{
-			RecordIdColumn = ColumnFactory.Create( "ID" );
-			ObjectIdColumn = ColumnFactory.Create( "OBJECTID" );
-			ObjectGuidColumn = ColumnFactory.Create( "OBJECTGUID" );
-			HouseNumColumn = ColumnFactory.Create( "HOUSENUM" );
-			AddNum1Column = ColumnFactory.Create( "ADDNUM1" );
-			AddNum2Column = ColumnFactory.Create( "ADDNUM2" );
-			HouseTypeColumn = ColumnFactory.Create( "HOUSETYPE" );
-			AddType1Column = ColumnFactory.Create( "ADDTYPE1" );
-			AddType2Column = ColumnFactory.Create( "ADDTYPE2" );
-			OperTypeIdColumn = ColumnFactory.Create( "OPERTYPEID" );
-			UpdateDateColumn = ColumnFactory.Create( "UPDATEDATE" );
-			StartDateColumn = ColumnFactory.Create( "STARTDATE" );
-			EndDateColumn = ColumnFactory.Create( "ENDDATE" );
-			IsActualColumn = ColumnFactory.Create( "ISACTUAL" );
-			IsActiveColumn = ColumnFactory.Create( "ISACTIVE" );
-			PostalCodeColumn = ColumnFactory.Create( "PostalCode" );
+			RecordIdColumn = "ID";
+			ObjectIdColumn = "OBJECTID";
+			ObjectGuidColumn = "OBJECTGUID";
+			HouseNumColumn = "HOUSENUM";
+			AddNum1Column = "ADDNUM1";
+			AddNum2Column = "ADDNUM2";
+			HouseTypeColumn = "HOUSETYPE";
+			AddType1Column = "ADDTYPE1";
+			AddType2Column = "ADDTYPE2";
+			OperTypeIdColumn = "OPERTYPEID";
+			UpdateDateColumn = "UPDATEDATE";
+			StartDateColumn = "STARTDATE";
+			EndDateColumn = "ENDDATE";
+			IsActualColumn = "ISACTUAL";
+			IsActiveColumn = "ISACTIVE";
+			PostalCodeColumn = "PostalCode";
 		}
     }
 }

@@ -268,30 +268,30 @@ namespace App.Fias.Houses
 		/// </summary>
 		static HouseEntity()
 		{
-			HouseIdColumn = ColumnFactory.Create( "HouseID" );
-			HouseGuidColumn = ColumnFactory.Create( "HouseGUID" );
-			PostalCodeColumn = ColumnFactory.Create( "PostalCode" );
-			FiasCodeColumn = ColumnFactory.Create( "IFNSFL" );
-			TerritorialFiasCodeColumn = ColumnFactory.Create( "TERRIFNSFL" );
-			IfnsUlColumn = ColumnFactory.Create( "IFNSUL" );
-			TerritorialIfnsUlColumn = ColumnFactory.Create( "TERRIFNSUL" );
-			OkatoColumn = ColumnFactory.Create( "OKATO" );
-			OktmoColumn = ColumnFactory.Create( "OKTMO" );
-			UpdateDateColumn = ColumnFactory.Create( "UpdateDate" );
-			HouseNumColumn = ColumnFactory.Create( "HouseNum" );
-			EstateStatusColumn = ColumnFactory.Create( "ESTSTATUS" );
-			BuildNumColumn = ColumnFactory.Create( "BUILDNUM" );
-			StrucNumColumn = ColumnFactory.Create( "StrucNum" );
-			StrStatusColumn = ColumnFactory.Create( "StrStatus" );
-			AogUidColumn = ColumnFactory.Create( "AOGUID" );
-			StartDateColumn = ColumnFactory.Create( "StartDate" );
-			EndDateColumn = ColumnFactory.Create( "EndDate" );
-			StatStatusColumn = ColumnFactory.Create( "StatStatus" );
-			CounterColumn = ColumnFactory.Create( "Counter" );
-			CadNumColumn = ColumnFactory.Create( "CadNum" );
-			IsDeleteColumn = ColumnFactory.Create( "IsDelete" );
-			DivTypeColumn = ColumnFactory.Create( "DIVTYPE" );
-			NormDocumentColumn = ColumnFactory.Create( "NormDOC" );
+			HouseIdColumn = "HouseID";
+			HouseGuidColumn = "HouseGUID";
+			PostalCodeColumn = "PostalCode";
+			FiasCodeColumn = "IFNSFL";
+			TerritorialFiasCodeColumn = "TERRIFNSFL";
+			IfnsUlColumn = "IFNSUL";
+			TerritorialIfnsUlColumn = "TERRIFNSUL";
+			OkatoColumn = "OKATO";
+			OktmoColumn = "OKTMO";
+			UpdateDateColumn = "UpdateDate";
+			HouseNumColumn = "HouseNum";
+			EstateStatusColumn = "ESTSTATUS";
+			BuildNumColumn = "BUILDNUM";
+			StrucNumColumn = "StrucNum";
+			StrStatusColumn = "StrStatus";
+			AogUidColumn = "AOGUID";
+			StartDateColumn = "StartDate";
+			EndDateColumn = "EndDate";
+			StatStatusColumn = "StatStatus";
+			CounterColumn = "Counter";
+			CadNumColumn = "CadNum";
+			IsDeleteColumn = "IsDelete";
+			DivTypeColumn = "DIVTYPE";
+			NormDocumentColumn = "NormDOC";
 		}
     }
 }
