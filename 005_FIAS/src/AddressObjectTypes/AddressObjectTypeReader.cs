@@ -28,9 +28,9 @@ namespace AddressObjectTypes
                 case 0:
                     // ID is the only value here passed through AttributeValues.Required. Every
                     // other attribute is treated as optional.
-                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ID"))));
+                    return long.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ID"))), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
-                    var levelAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("LEVEL"));
+                    var levelAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("LEVEL"));
                     // An absent LEVEL gives null rather than an empty string, so the import can
                     // tell missing from blank. Here LEVEL stays text, while the address object
                     // reader converts it to an integer.
@@ -38,22 +38,22 @@ namespace AddressObjectTypes
                         return default;
                     return AttributeValues.Text(levelAttribute);
                 case 2:
-                    var nameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("NAME"));
+                    var nameAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NAME"));
                     if (nameAttribute is null)
                         return default;
                     return AttributeValues.Text(nameAttribute);
                 case 3:
-                    var shortNameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("SHORTNAME"));
+                    var shortNameAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("SHORTNAME"));
                     if (shortNameAttribute is null)
                         return default;
                     return AttributeValues.Text(shortNameAttribute);
                 case 4:
-                    var descAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("DESC"));
+                    var descAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("DESC"));
                     if (descAttribute is null)
                         return default;
                     return AttributeValues.Text(descAttribute);
                 case 5:
-                    var updateDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("UPDATEDATE"));
+                    var updateDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("UPDATEDATE"));
                     string updateDateText;
                     // Absence is resolved to null first, so DateConverter is never handed a
                     // missing value.
@@ -63,18 +63,18 @@ namespace AddressObjectTypes
                     }
                     else
                     {
-                        updateDateText = AttributeValues.Text(updateDateAttribute);
+                        updateDateText = (string)updateDateAttribute;
                     }
                     var updateDate = updateDateText;
                     // Only non-null text reaches DateConverter. An empty attribute is still
                     // non-null and is passed on as is.
                     if (updateDate is { })
                     {
-                        return DateConverter.ToDate(updateDate);
+                        return System.DateTime.Parse(updateDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 6:
-                    var startDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("STARTDATE"));
+                    var startDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("STARTDATE"));
                     string startDateText;
                     if (startDateAttribute is null)
                     {
@@ -82,16 +82,16 @@ namespace AddressObjectTypes
                     }
                     else
                     {
-                        startDateText = AttributeValues.Text(startDateAttribute);
+                        startDateText = (string)startDateAttribute;
                     }
                     var startDate = startDateText;
                     if (startDate is { })
                     {
-                        return DateConverter.ToDate(startDate);
+                        return System.DateTime.Parse(startDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 7:
-                    var endDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ENDDATE"));
+                    var endDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ENDDATE"));
                     string endDateText;
                     if (endDateAttribute is null)
                     {
@@ -99,16 +99,16 @@ namespace AddressObjectTypes
                     }
                     else
                     {
-                        endDateText = AttributeValues.Text(endDateAttribute);
+                        endDateText = (string)endDateAttribute;
                     }
                     var endDate = endDateText;
                     if (endDate is { })
                     {
-                        return DateConverter.ToDate(endDate);
+                        return System.DateTime.Parse(endDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 8:
-                    var isActiveAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ISACTIVE"));
+                    var isActiveAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ISACTIVE"));
                     string isActiveText;
                     if (isActiveAttribute is null)
                     {
@@ -116,7 +116,7 @@ namespace AddressObjectTypes
                     }
                     else
                     {
-                        isActiveText = AttributeValues.Text(isActiveAttribute);
+                        isActiveText = (string)isActiveAttribute;
                     }
                     var isActive = isActiveText;
                     // "1" and "true" give true, and "0" and "false" give false, without calling
@@ -124,7 +124,7 @@ namespace AddressObjectTypes
                     // binds tighter than ||, the two negations guard only the parser call.
                     if (isActive is { })
                     {
-                        return StringComparison.IsEqual(isActive, "1") || StringComparison.IsEqual(isActive, "true") || !(StringComparison.IsEqual(isActive, "0")) && !(StringComparison.IsEqual(isActive, "false")) && BooleanParser.Parse(isActive);
+                        return string.Equals(isActive, "1") || string.Equals(isActive, "true") || !(string.Equals(isActive, "0")) && !(string.Equals(isActive, "false")) && bool.Parse(isActive);
                     }
                     // A missing ISACTIVE counts as false, not null, so this column always gets a
                     // value.

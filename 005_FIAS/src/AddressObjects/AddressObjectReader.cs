@@ -24,27 +24,27 @@ namespace AddressObjects
                 case 0:
                     // ID and OBJECTID are both required integers. ID is the row's own key, and
                     // OBJECTID is kept separately as its own column.
-                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ID"))));
+                    return long.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ID"))), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
-                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("OBJECTID"))));
+                    return long.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("OBJECTID"))), System.Globalization.CultureInfo.InvariantCulture);
                 case 2:
                     // OBJECTGUID is required and converted with GuidConverter instead of being
                     // stored as text.
-                    return GuidConverter.ToGuid(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("OBJECTGUID"))));
+                    return System.Guid.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("OBJECTGUID"))));
                 case 3:
-                    var nameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("NAME"));
+                    var nameAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NAME"));
                     if (nameAttribute is null)
                         return default;
                     return AttributeValues.Text(nameAttribute);
                 case 4:
-                    var typeNameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("TYPENAME"));
+                    var typeNameAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("TYPENAME"));
                     if (typeNameAttribute is null)
                         return default;
                     return AttributeValues.Text(typeNameAttribute);
                 case 5:
                     // Unlike the type readers, LEVEL here is numeric. A missing attribute gives
                     // null, and present text is passed to ValueConverter.ToInteger.
-                    var levelAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("LEVEL"));
+                    var levelAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("LEVEL"));
                     string levelText;
                     if (levelAttribute is null)
                     {
@@ -52,18 +52,18 @@ namespace AddressObjects
                     }
                     else
                     {
-                        levelText = AttributeValues.Text(levelAttribute);
+                        levelText = (string)levelAttribute;
                     }
                     var level = levelText;
                     // Text that is present but empty still reaches ValueConverter.ToInteger. Only
                     // an absent attribute is turned into null.
                     if (level is { })
                     {
-                        return ValueConverter.ToInteger(level);
+                        return long.Parse(level, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 6:
-                    var operTypeIdAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("OPERTYPEID"));
+                    var operTypeIdAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("OPERTYPEID"));
                     string operTypeIdText;
                     if (operTypeIdAttribute is null)
                     {
@@ -71,18 +71,18 @@ namespace AddressObjects
                     }
                     else
                     {
-                        operTypeIdText = AttributeValues.Text(operTypeIdAttribute);
+                        operTypeIdText = (string)operTypeIdAttribute;
                     }
                     var operTypeId = operTypeIdText;
                     // OPERTYPEID follows the same rule as LEVEL: null when absent, integer
                     // conversion otherwise.
                     if (operTypeId is { })
                     {
-                        return ValueConverter.ToInteger(operTypeId);
+                        return long.Parse(operTypeId, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 7:
-                    var updateDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("UPDATEDATE"));
+                    var updateDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("UPDATEDATE"));
                     string updateDateText;
                     if (updateDateAttribute is null)
                     {
@@ -90,18 +90,18 @@ namespace AddressObjects
                     }
                     else
                     {
-                        updateDateText = AttributeValues.Text(updateDateAttribute);
+                        updateDateText = (string)updateDateAttribute;
                     }
                     var updateDate = updateDateText;
                     // Only present text reaches DateConverter. The same pattern repeats for
                     // STARTDATE and ENDDATE.
                     if (updateDate is { })
                     {
-                        return DateConverter.ToDate(updateDate);
+                        return System.DateTime.Parse(updateDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 8:
-                    var startDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("STARTDATE"));
+                    var startDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("STARTDATE"));
                     string startDateText;
                     if (startDateAttribute is null)
                     {
@@ -109,16 +109,16 @@ namespace AddressObjects
                     }
                     else
                     {
-                        startDateText = AttributeValues.Text(startDateAttribute);
+                        startDateText = (string)startDateAttribute;
                     }
                     var startDate = startDateText;
                     if (startDate is { })
                     {
-                        return DateConverter.ToDate(startDate);
+                        return System.DateTime.Parse(startDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 9:
-                    var endDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ENDDATE"));
+                    var endDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ENDDATE"));
                     string endDateText;
                     if (endDateAttribute is null)
                     {
@@ -126,16 +126,16 @@ namespace AddressObjects
                     }
                     else
                     {
-                        endDateText = AttributeValues.Text(endDateAttribute);
+                        endDateText = (string)endDateAttribute;
                     }
                     var endDate = endDateText;
                     if (endDate is { })
                     {
-                        return DateConverter.ToDate(endDate);
+                        return System.DateTime.Parse(endDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 10:
-                    var isActualAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ISACTUAL"));
+                    var isActualAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ISACTUAL"));
                     string isActualText;
                     if (isActualAttribute is null)
                     {
@@ -143,20 +143,20 @@ namespace AddressObjects
                     }
                     else
                     {
-                        isActualText = AttributeValues.Text(isActualAttribute);
+                        isActualText = (string)isActualAttribute;
                     }
                     var isActual = isActualText;
                     // ISACTUAL uses the same flag rule as ISACTIVE. "1" or "true" gives true, "0"
                     // or "false" gives false, and any other text goes to BooleanParser.Parse.
                     if (isActual is { })
                     {
-                        return StringComparison.IsEqual(isActual, "1") || StringComparison.IsEqual(isActual, "true") || !(StringComparison.IsEqual(isActual, "0")) && !(StringComparison.IsEqual(isActual, "false")) && BooleanParser.Parse(isActual);
+                        return string.Equals(isActual, "1") || string.Equals(isActual, "true") || !(string.Equals(isActual, "0")) && !(string.Equals(isActual, "false")) && bool.Parse(isActual);
                     }
                     // An absent ISACTUAL gives false, so rows without the flag are counted as not
                     // actual rather than unknown.
                     return false;
                 case 11:
-                    var isActiveAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ISACTIVE"));
+                    var isActiveAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ISACTIVE"));
                     string isActiveText;
                     if (isActiveAttribute is null)
                     {
@@ -164,14 +164,14 @@ namespace AddressObjects
                     }
                     else
                     {
-                        isActiveText = AttributeValues.Text(isActiveAttribute);
+                        isActiveText = (string)isActiveAttribute;
                     }
                     var isActive = isActiveText;
                     // ISACTIVE is read independently of ISACTUAL. A row can carry one, both or
                     // neither, and each flag defaults to false on its own.
                     if (isActive is { })
                     {
-                        return StringComparison.IsEqual(isActive, "1") || StringComparison.IsEqual(isActive, "true") || !(StringComparison.IsEqual(isActive, "0")) && !(StringComparison.IsEqual(isActive, "false")) && BooleanParser.Parse(isActive);
+                        return string.Equals(isActive, "1") || string.Equals(isActive, "true") || !(string.Equals(isActive, "0")) && !(string.Equals(isActive, "false")) && bool.Parse(isActive);
                     }
                     return false;
                 default:

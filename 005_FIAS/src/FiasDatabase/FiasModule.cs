@@ -32,9 +32,9 @@ namespace FiasDatabase
 
 		public override void RegisterProcesses()
 		{
-			Fias.Internal.Support.fz.un("FIAS.Server");
+			System.Configuration.ConfigurationManager.GetSection("FIAS.Server");
 
-			Fias.Internal.Support.gd.uu(this.__n31bae38a64d401378fb8e246, Fias.Internal.Support.gb.fc5b50de979d49b9a27774f4e18d3e7f(Fias.Internal.Support.ga.up(this), "LoadFIASProcessHandler"), Fias.Internal.Support.gc.us(typeof(FiasImport.FiasImporter).TypeHandle));
+			Fias.Internal.Support.gd.uu(this.__n31bae38a64d401378fb8e246, Fias.Internal.Support.ga.up(this) + "." + "LoadFIASProcessHandler", Type.GetTypeFromHandle(typeof(FiasImport.FiasImporter).TypeHandle));
 		}
 
 		public override void OnShutdown() { }
@@ -48,19 +48,19 @@ namespace FiasDatabase
 		{
 			try
 			{
-				var fConnString = Fias.Internal.Support.ca.nq();
+				var fConnString = System.Configuration.ConfigurationManager.ConnectionStrings["FIAS"].ConnectionString;
 
 				string fDataBaseName = string.Empty;
 
 				// The split is naive: the first item containing "Initial Catalog" wins, and its
 				// value after '=' is not trimmed.
-				var fBuffer = Fias.Internal.Support.ge.uw(fConnString, new char[] { ';' });
+				var fBuffer = fConnString.Split(new char[] { ';' });
 
 				foreach (var fItem in fBuffer)
 				{
-					if (Fias.Internal.Support.bg.mi(fItem, "Initial Catalog"))
+					if (fItem.Contains("Initial Catalog"))
 					{
-						var fCatalogBuffer = Fias.Internal.Support.ge.uw(fItem, new char[] { '=' });
+						var fCatalogBuffer = fItem.Split(new char[] { '=' });
 
 						if (fCatalogBuffer.Length > 1)
 						{
@@ -72,25 +72,25 @@ namespace FiasDatabase
 				}
 
 				// With no catalog name nothing is detached and no error is raised.
-				if (Fias.Internal.Support.StringComparison.c4143382d64e4e718531ef00176afb1b(fDataBaseName, string.Empty))
+				if (!string.Equals(fDataBaseName, string.Empty))
 				{
 					// The connection goes to master because a database cannot be detached from a
 					// connection that uses it.
-					using (var fConnection = Fias.Internal.Support.gf.fc5b50de979d49b9a27774f4e18d3e7f(@"Data Source=(LocalDB)\v11.0;Initial Catalog=master;Integrated Security=True"))
+					using (var fConnection = new SqlConnection(@"Data Source=(LocalDB)\v11.0;Initial Catalog=master;Integrated Security=True"))
 					{
-						Fias.Internal.Support.gg.uz(fConnection);
+						fConnection.Open();
 
 						// ROLLBACK IMMEDIATE ends open sessions so the detach does not block;
 						// doubling ']' keeps the name inside its brackets.
-						using (var fCommand = Fias.Internal.Support.gh.fc5b50de979d49b9a27774f4e18d3e7f(Fias.Internal.Support.dg.f9173dc4ecfb496aab641493b3682f17("ALTER DATABASE [{0}] SET OFFLINE WITH ROLLBACK IMMEDIATE", fDataBaseName.Replace("]", "]]")), fConnection))
+						using (var fCommand = new SqlCommand(string.Format("ALTER DATABASE [{0}] SET OFFLINE WITH ROLLBACK IMMEDIATE", fDataBaseName.Replace("]", "]]")), fConnection))
 						{
-							Fias.Internal.Support.gi.f0dbe5de3b2d4a4ea5ea912fa7559639(fCommand);
+							fCommand.ExecuteNonQuery();
 						}
 
-						using (var fCommand = Fias.Internal.Support.gh.fc5b50de979d49b9a27774f4e18d3e7f("exec sp_detach_db @dbname", fConnection))
+						using (var fCommand = new SqlCommand("exec sp_detach_db @dbname", fConnection))
 						{
 							fCommand.Parameters.AddWithValue("@dbname", fDataBaseName);
-							Fias.Internal.Support.gi.f0dbe5de3b2d4a4ea5ea912fa7559639(fCommand);
+							fCommand.ExecuteNonQuery();
 						}
 					}
 				}
@@ -100,7 +100,7 @@ namespace FiasDatabase
 			{
 				// Any failure is rethrown wrapped, with the original exception kept as the inner
 				// exception.
-				throw Fias.Internal.Support.gj.fc5b50de979d49b9a27774f4e18d3e7f("Error: Fail to detach LocalDB file", e);
+				throw new Exception("Error: Fail to detach LocalDB file", e);
 			}
 		}
 	}

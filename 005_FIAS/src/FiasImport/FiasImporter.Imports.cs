@@ -17,7 +17,7 @@ namespace FiasImport
         public override void Execute(Process process, ProcessOutput output)
         {
             String путь = (String)process["ParamZip"];
-            String строкаСоединения = Fias.Internal.Support.ca.nq();
+            String строкаСоединения = System.Configuration.ConfigurationManager.ConnectionStrings["FIAS"].ConnectionString;
             List<KeyValuePair<SqlBulkCopy, XmlRowReader>> загрузки = new List<KeyValuePair<SqlBulkCopy, XmlRowReader>>();
             if (process.Name == "LoadFIASFiles")
             {   // распаковать архив во временную папку

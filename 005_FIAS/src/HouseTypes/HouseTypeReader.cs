@@ -23,26 +23,26 @@ namespace HouseTypes
             {
                 case 0:
                     // ID is the only value here passed through AttributeValues.Required.
-                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ID"))));
+                    return long.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ID"))), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
-                    var nameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("NAME"));
+                    var nameAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NAME"));
                     // An absent NAME gives null, not an empty string. SHORTNAME and DESC follow
                     // the same rule.
                     if (nameAttribute is null)
                         return default;
                     return AttributeValues.Text(nameAttribute);
                 case 2:
-                    var shortNameAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("SHORTNAME"));
+                    var shortNameAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("SHORTNAME"));
                     if (shortNameAttribute is null)
                         return default;
                     return AttributeValues.Text(shortNameAttribute);
                 case 3:
-                    var descAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("DESC"));
+                    var descAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("DESC"));
                     if (descAttribute is null)
                         return default;
                     return AttributeValues.Text(descAttribute);
                 case 4:
-                    var isActiveAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ISACTIVE"));
+                    var isActiveAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ISACTIVE"));
                     string isActiveText;
                     if (isActiveAttribute is null)
                     {
@@ -50,7 +50,7 @@ namespace HouseTypes
                     }
                     else
                     {
-                        isActiveText = AttributeValues.Text(isActiveAttribute);
+                        isActiveText = (string)isActiveAttribute;
                     }
                     var isActive = isActiveText;
                     // "1" and "true" give true, and "0" and "false" give false, without calling
@@ -58,12 +58,12 @@ namespace HouseTypes
                     // binds tighter than ||, the negations guard only that parser call.
                     if (isActive is { })
                     {
-                        return StringComparison.IsEqual(isActive, "1") || StringComparison.IsEqual(isActive, "true") || !(StringComparison.IsEqual(isActive, "0")) && !(StringComparison.IsEqual(isActive, "false")) && BooleanParser.Parse(isActive);
+                        return string.Equals(isActive, "1") || string.Equals(isActive, "true") || !(string.Equals(isActive, "0")) && !(string.Equals(isActive, "false")) && bool.Parse(isActive);
                     }
                     // A missing ISACTIVE gives false, so this column is never null.
                     return false;
                 case 5:
-                    var updateDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("UPDATEDATE"));
+                    var updateDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("UPDATEDATE"));
                     string updateDateText;
                     if (updateDateAttribute is null)
                     {
@@ -71,18 +71,18 @@ namespace HouseTypes
                     }
                     else
                     {
-                        updateDateText = AttributeValues.Text(updateDateAttribute);
+                        updateDateText = (string)updateDateAttribute;
                     }
                     var updateDate = updateDateText;
                     // A missing date gives null. Text that is present, even if empty, is passed to
                     // DateConverter.ToDate. STARTDATE and ENDDATE below behave the same way.
                     if (updateDate is { })
                     {
-                        return DateConverter.ToDate(updateDate);
+                        return System.DateTime.Parse(updateDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 6:
-                    var startDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("STARTDATE"));
+                    var startDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("STARTDATE"));
                     string startDateText;
                     if (startDateAttribute is null)
                     {
@@ -90,16 +90,16 @@ namespace HouseTypes
                     }
                     else
                     {
-                        startDateText = AttributeValues.Text(startDateAttribute);
+                        startDateText = (string)startDateAttribute;
                     }
                     var startDate = startDateText;
                     if (startDate is { })
                     {
-                        return DateConverter.ToDate(startDate);
+                        return System.DateTime.Parse(startDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 case 7:
-                    var endDateAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ENDDATE"));
+                    var endDateAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ENDDATE"));
                     string endDateText;
                     if (endDateAttribute is null)
                     {
@@ -107,12 +107,12 @@ namespace HouseTypes
                     }
                     else
                     {
-                        endDateText = AttributeValues.Text(endDateAttribute);
+                        endDateText = (string)endDateAttribute;
                     }
                     var endDate = endDateText;
                     if (endDate is { })
                     {
-                        return DateConverter.ToDate(endDate);
+                        return System.DateTime.Parse(endDate, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 default:

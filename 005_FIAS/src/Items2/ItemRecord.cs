@@ -30,15 +30,15 @@ namespace Items2
             {
                 case 0:
                     // ID and OBJECTID have no presence check, unlike PARENTOBJID below.
-                    return ValueConverter.Get((string)Xd.Attribute("ID"));
+                    return long.Parse((string)Xd.Attribute("ID"), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
-                    return ValueConverter.Get((string)Xd.Attribute("OBJECTID"));
+                    return long.Parse((string)Xd.Attribute("OBJECTID"), System.Globalization.CultureInfo.InvariantCulture);
                 case 2:
                     // PARENTOBJID is optional; when it is absent the result is null rather than a
                     // converted value.
                     var parentObjId = Xd.Attribute("PARENTOBJID") == null ? null : (string)Xd.Attribute("PARENTOBJID");
                     if (parentObjId != null)
-                        return ValueConverter.Get(parentObjId);
+                        return long.Parse(parentObjId, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 3:
                     // OKTMO and PATH are returned as raw strings and are never converted.
@@ -46,22 +46,22 @@ namespace Items2
                 case 4:
                     var updateDate = Xd.Attribute("UPDATEDATE") == null ? null : (string)Xd.Attribute("UPDATEDATE");
                     if (updateDate != null)
-                        return DateConverter.Get(updateDate);
+                        return DateTime.Parse(updateDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 5:
                     var startDate = Xd.Attribute("STARTDATE") == null ? null : (string)Xd.Attribute("STARTDATE");
                     if (startDate != null)
-                        return DateConverter.Get(startDate);
+                        return DateTime.Parse(startDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 6:
                     var endDate = Xd.Attribute("ENDDATE") == null ? null : (string)Xd.Attribute("ENDDATE");
                     if (endDate != null)
-                        return DateConverter.Get(endDate);
+                        return DateTime.Parse(endDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 7:
                     var isActive = Xd.Attribute("ISACTIVE") == null ? null : (string)Xd.Attribute("ISACTIVE");
                     if (isActive != null)
-                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && BooleanParser.Parse(isActive);
+                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && bool.Parse(isActive);
                     return false;
                 case 8:
                     return Xd.Attribute("PATH") == null ? null : (string)Xd.Attribute("PATH");

@@ -21,12 +21,12 @@ namespace ItemsModel
             switch (f)
             {
                 case 0:
-                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("ID"))));
+                    return long.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ID"))), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
                     // OBJECTID is required here as well, so every row carries an object reference.
-                    return ValueConverter.ToInteger(AttributeValues.Required(AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("OBJECTID"))));
+                    return long.Parse(AttributeValues.Required(ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("OBJECTID"))), System.Globalization.CultureInfo.InvariantCulture);
                 case 2:
-                    var parentObjIdAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("PARENTOBJID"));
+                    var parentObjIdAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("PARENTOBJID"));
                     string parentObjIdText;
                     if (parentObjIdAttribute is null)
                     {
@@ -34,46 +34,46 @@ namespace ItemsModel
                     }
                     else
                     {
-                        parentObjIdText = AttributeValues.Text(parentObjIdAttribute);
+                        parentObjIdText = (string)parentObjIdAttribute;
                     }
                     var parentObjId = parentObjIdText;
                     // A missing PARENTOBJID gives null rather than 0, so a row without a parent
                     // stays distinguishable from a parent ID of 0.
                     if (parentObjId is { })
                     {
-                        return ValueConverter.ToInteger(parentObjId);
+                        return long.Parse(parentObjId, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     return default;
                 // The region, area, city, place, plan and street codes are kept as raw text and
                 // never converted to numbers. Any formatting in the source, such as leading zeros,
                 // is preserved.
                 case 3:
-                    var regionCodeAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("REGIONCODE"));
+                    var regionCodeAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("REGIONCODE"));
                     if (regionCodeAttribute is null)
                         return default;
                     return AttributeValues.Text(regionCodeAttribute);
                 case 4:
-                    var areaCodeAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("AREACODE"));
+                    var areaCodeAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("AREACODE"));
                     if (areaCodeAttribute is null)
                         return default;
                     return AttributeValues.Text(areaCodeAttribute);
                 case 5:
-                    var cityCodeAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("CITYCODE"));
+                    var cityCodeAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("CITYCODE"));
                     if (cityCodeAttribute is null)
                         return default;
                     return AttributeValues.Text(cityCodeAttribute);
                 case 6:
-                    var placeCodeAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("PLACECODE"));
+                    var placeCodeAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("PLACECODE"));
                     if (placeCodeAttribute is null)
                         return default;
                     return AttributeValues.Text(placeCodeAttribute);
                 case 7:
-                    var planCodeAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("PLANCODE"));
+                    var planCodeAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("PLANCODE"));
                     if (planCodeAttribute is null)
                         return default;
                     return AttributeValues.Text(planCodeAttribute);
                 case 8:
-                    var streetCodeAttribute = AttributeLookup.Find(ElementAccess.CurrentElement(this), NameFactory.Create("STREETCODE"));
+                    var streetCodeAttribute = ElementAccess.CurrentElement(this).Attribute(System.Xml.Linq.XName.Get("STREETCODE"));
                     if (streetCodeAttribute is null)
                         return default;
                     return AttributeValues.Text(streetCodeAttribute);

@@ -30,7 +30,7 @@ namespace NormativeDocuments
             {
                 case 0:
                     // NORMDOCID goes to GuidConverter.GetString with no presence check.
-                    return GuidConverter.GetString((string)Xd.Attribute("NORMDOCID"));
+                    return Guid.Parse((string)Xd.Attribute("NORMDOCID"));
                 case 1:
                     return Xd.Attribute("DOCNAME") == null ? null : (string)Xd.Attribute("DOCNAME");
                 case 2:

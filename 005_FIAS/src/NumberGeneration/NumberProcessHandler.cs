@@ -31,15 +31,15 @@ namespace NumberGeneration
 		{
 			string fHandlerName = Fias.Internal.Support.av.lp(f);
 
-			if (!Fias.Internal.Support.StringComparison.ls(fHandlerName, "GenerateNumberProcess")
-			&& !Fias.Internal.Support.StringComparison.ls(fHandlerName, "ServerConfigurationProcess"))
+			if (!string.Equals(fHandlerName, "GenerateNumberProcess")
+			&& !string.Equals(fHandlerName, "ServerConfigurationProcess"))
 			{
 				return;
 			}
 
 			// Number generation only gets a flag set here; the number itself is produced in
 			// RunNumberGeneration.
-			if (Fias.Internal.Support.StringComparison.ls(fHandlerName, "GenerateNumberProcess"))
+			if (string.Equals(fHandlerName, "GenerateNumberProcess"))
 			{
 				Fias.Internal.Support.ey.sq(f, true);
 				return;
@@ -48,13 +48,13 @@ namespace NumberGeneration
 			// The command is read with "as string", so a non-string value gives null and the
 			// lookup runs on null.
 			var fCommand = Fias.Internal.Support.au.ln(f) as string;
-			var fKind = Fias.Internal.Support.fa.st(Fias.Internal.Support.ez.dfff859d9c3c47ddaef755e55f5047b0(), fCommand);
+			var fKind = System.Configuration.ConfigurationManager.AppSettings[fCommand];
 
 			// "GetDateTime" returns the server time instead of the looked-up value, which is still
 			// computed first.
-			if (Fias.Internal.Support.StringComparison.ls(fCommand, "GetDateTime"))
+			if (string.Equals(fCommand, "GetDateTime"))
 			{
-				Fias.Internal.Support.fb.sv(@as, f, Fias.Internal.Support.bt.a63fdbbfb4164f42a492a251980eb5bb());
+				Fias.Internal.Support.fb.sv(@as, f, DateTime.Now);
 			}
 			else
 			{
@@ -64,7 +64,7 @@ namespace NumberGeneration
 
 		public override void Complete(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
 		{
-			if (Fias.Internal.Support.StringComparison.ls(Fias.Internal.Support.av.lp(f), "GenerateNumberProcess"))
+			if (string.Equals(Fias.Internal.Support.av.lp(f), "GenerateNumberProcess"))
 			{
 				// EntityID and NumberName are hard casts and throw if they are missing or of the
 				// wrong type; Count is optional.
@@ -78,29 +78,29 @@ namespace NumberGeneration
 				var fTransaction = Fias.Internal.Support.fc.sx(ref fCancellationToken);
 				using (var fCmd = Fias.Internal.Support.fe.tb(Fias.Internal.Support.fd.sz()))
 				{
-					Fias.Internal.Support.fg.tf(fCmd, Fias.Internal.Support.ff.td(fTransaction));
-					Fias.Internal.Support.fh.th(fCmd, fTransaction);
-					Fias.Internal.Support.fi.fe7eb755ae134544957328acc8b6ff14(fCmd, "sp_GenerateNumber");
-					Fias.Internal.Support.fj.a4763a90a00d4970abbfe279f8467d4e(fCmd, CommandType.StoredProcedure);
+					fCmd.Connection = fTransaction.Connection;
+					fCmd.Transaction = fTransaction;
+					fCmd.CommandText = "sp_GenerateNumber";
+					fCmd.CommandType = CommandType.StoredProcedure;
 
-					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@EntityID", fEntityID));
-					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@NumberName", fNumberName));
+					fCmd.Parameters.Add(Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@EntityID", fEntityID));
+					fCmd.Parameters.Add(Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@NumberName", fNumberName));
 					// @count is sent only when Count is present, so the procedure's own default
 					// applies otherwise.
 					if (fCount != null)
 					{
-						Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@count", (int)fCount));
+						fCmd.Parameters.Add(Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("@count", (int)fCount));
 					}
 
 					// The return value is read from this parameter after execution; a null value
 					// would make the int cast throw.
 					var fResultParameter = Fias.Internal.Support.fl.fc5b50de979d49b9a27774f4e18d3e7f("Result", null);
-					Fias.Internal.Support.fn.e5dcb48be13f4292904b37da0449f919(fResultParameter, ParameterDirection.ReturnValue);
-					Fias.Internal.Support.fm.a9a8158b5f05465681b0a4df32511d0d(Fias.Internal.Support.fk.tl(fCmd), fResultParameter);
+					fResultParameter.Direction = ParameterDirection.ReturnValue;
+					fCmd.Parameters.Add(fResultParameter);
 
 					Fias.Internal.Support.fo.tq(fCmd, __nfc0c06f2be9ed9605f2a1225.ExecuteKind.NonQuery, fCancellationToken, null);
 
-					var fResult = (int)Fias.Internal.Support.fp.ts(fResultParameter);
+					var fResult = (int)fResultParameter.Value;
 
 					// -1 marks a procedure failure and records an error on the process, but the -1
 					// is still written to the output below.

@@ -30,7 +30,7 @@ namespace ObjectLevels
             {
                 case 0:
                     // LEVEL is the key and is converted with no presence check.
-                    return ValueConverter.Get((string)Xd.Attribute("LEVEL"));
+                    return long.Parse((string)Xd.Attribute("LEVEL"), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
                     return Xd.Attribute("NAME") == null ? null : (string)Xd.Attribute("NAME");
                 case 2:
@@ -39,23 +39,23 @@ namespace ObjectLevels
                     // An absent date yields null; only present values reach DateConverter.
                     var startDate = Xd.Attribute("STARTDATE") == null ? null : (string)Xd.Attribute("STARTDATE");
                     if (startDate != null)
-                        return DateConverter.Get(startDate);
+                        return DateTime.Parse(startDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 4:
                     var endDate = Xd.Attribute("ENDDATE") == null ? null : (string)Xd.Attribute("ENDDATE");
                     if (endDate != null)
-                        return DateConverter.Get(endDate);
+                        return DateTime.Parse(endDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 5:
                     var updateDate = Xd.Attribute("UPDATEDATE") == null ? null : (string)Xd.Attribute("UPDATEDATE");
                     if (updateDate != null)
-                        return DateConverter.Get(updateDate);
+                        return DateTime.Parse(updateDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 6:
                     var isActive = Xd.Attribute("ISACTIVE") == null ? null : (string)Xd.Attribute("ISACTIVE");
                     // Known literals skip parsing, and a missing ISACTIVE reads as false.
                     if (isActive != null)
-                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && BooleanParser.Parse(isActive);
+                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && bool.Parse(isActive);
                     return false;
                 default:
                     // Indices outside 0 to 6 throw.

@@ -30,7 +30,7 @@ namespace ParamTypes
             {
                 case 0:
                     // ID is converted unconditionally; only this attribute is treated as required.
-                    return ValueConverter.Get((string)Xd.Attribute("ID"));
+                    return long.Parse((string)Xd.Attribute("ID"), System.Globalization.CultureInfo.InvariantCulture);
                 case 1:
                     return Xd.Attribute("NAME") == null ? null : (string)Xd.Attribute("NAME");
                 case 2:
@@ -42,24 +42,24 @@ namespace ParamTypes
                     // Dates reach DateConverter only when present, so a missing one stays null.
                     var updateDate = Xd.Attribute("UPDATEDATE") == null ? null : (string)Xd.Attribute("UPDATEDATE");
                     if (updateDate != null)
-                        return DateConverter.Get(updateDate);
+                        return DateTime.Parse(updateDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 5:
                     var startDate = Xd.Attribute("STARTDATE") == null ? null : (string)Xd.Attribute("STARTDATE");
                     if (startDate != null)
-                        return DateConverter.Get(startDate);
+                        return DateTime.Parse(startDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 6:
                     var endDate = Xd.Attribute("ENDDATE") == null ? null : (string)Xd.Attribute("ENDDATE");
                     if (endDate != null)
-                        return DateConverter.Get(endDate);
+                        return DateTime.Parse(endDate, System.Globalization.CultureInfo.InvariantCulture);
                     return null;
                 case 7:
                     var isActive = Xd.Attribute("ISACTIVE") == null ? null : (string)Xd.Attribute("ISACTIVE");
                     // Known literals skip parsing; other values go to BooleanParser.Parse, and an
                     // absent ISACTIVE gives false.
                     if (isActive != null)
-                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && BooleanParser.Parse(isActive);
+                        return isActive == "1" || isActive == "true" || isActive != "0" && isActive != "false" && bool.Parse(isActive);
                     return false;
                 default:
                     // Indices outside 0 to 7 throw.

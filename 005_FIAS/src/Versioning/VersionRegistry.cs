@@ -30,7 +30,7 @@ namespace Versioning
 
 				by = new List<string>();
 
-				var fDate = Fias.Internal.Support.bt.de42d633b69c4997b03734188432859f();
+				var fDate = DateTime.Now;
 
 				var fTicks = fDate.Ticks;
 				// "X8" pads to at least 8 hex digits, but ticks have about 15, so stamps share a
@@ -39,7 +39,7 @@ namespace Versioning
 
 				// A client version greater than the current stamp cannot be trusted, so every key
 				// is reported as changed.
-				if (Fias.Internal.Support.ft.ud(f, @as) > 0)
+				if (string.CompareOrdinal(f, @as) > 0)
 				{
 					foreach (string key in this.innerHashtable.Keys)
 					{
@@ -53,7 +53,7 @@ namespace Versioning
 				{
 					// A key has changed when its stored stamp is greater than the client's
 					// version.
-					if (Fias.Internal.Support.ft.ud(pair.Value, f) > 0)
+					if (string.CompareOrdinal(pair.Value, f) > 0)
 					{
 						by.Add(pair.Key);
 					}
@@ -81,7 +81,7 @@ namespace Versioning
 			try
 			{
 				this.groupedKeys.Add(f, @as);
-				this.innerHashtable.Add(f, Fias.Internal.Support.bt.de42d633b69c4997b03734188432859f().Ticks.ToString("X8"));
+				this.innerHashtable.Add(f, DateTime.Now.Ticks.ToString("X8"));
 			}
 
 			finally
@@ -116,11 +116,11 @@ namespace Versioning
 								{
 									if (!this.innerHashtable.ContainsKey(value))
 									{
-										this.innerHashtable.Add(value, Fias.Internal.Support.bt.de42d633b69c4997b03734188432859f().Ticks.ToString("X8"));
+										this.innerHashtable.Add(value, DateTime.Now.Ticks.ToString("X8"));
 									}
 									else
 									{
-										this.innerHashtable[value] = Fias.Internal.Support.bt.de42d633b69c4997b03734188432859f().Ticks.ToString("X8");
+										this.innerHashtable[value] = DateTime.Now.Ticks.ToString("X8");
 									}
 
 								}

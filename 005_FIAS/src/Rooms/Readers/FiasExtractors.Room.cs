@@ -10,98 +10,98 @@ namespace Rooms.Readers {
         public override object GetValue(int f) {
             switch (f) {
                 case 0:
-                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMID"))));
+                    return System.Guid.Parse((string)Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ROOMID")));
                 case 1:
-                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMGUID")) == null)) {
+                    if ((Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ROOMGUID")) == null)) {
                         return null;
                     }
-                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMGUID"))));
+                    return System.Guid.Parse((string)Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ROOMGUID")));
                 case 2:
-                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("HOUSEGUID")) == null)) {
+                    if ((Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("HOUSEGUID")) == null)) {
                         return null;
                     }
-                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("HOUSEGUID"))));
+                    return System.Guid.Parse((string)Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("HOUSEGUID")));
                 case 3:
-                    System.Xml.Linq.XAttribute regionCodeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("REGIONCODE"));
+                    System.Xml.Linq.XAttribute regionCodeAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("REGIONCODE"));
                     if ((regionCodeAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(regionCodeAttribute);
                 case 4:
-                    System.Xml.Linq.XAttribute flatNumberAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("FLATNUMBER"));
+                    System.Xml.Linq.XAttribute flatNumberAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("FLATNUMBER"));
                     if ((flatNumberAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(flatNumberAttribute);
                 case 5:
-                    System.Xml.Linq.XAttribute flatTypeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("FLATTYPE"));
+                    System.Xml.Linq.XAttribute flatTypeAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("FLATTYPE"));
                     if ((flatTypeAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(flatTypeAttribute);
                 case 6:
-                    System.Xml.Linq.XAttribute roomNumberAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMNUMBER"));
+                    System.Xml.Linq.XAttribute roomNumberAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ROOMNUMBER"));
                     if ((roomNumberAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(roomNumberAttribute);
                 case 7:
-                    System.Xml.Linq.XAttribute roomTypeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ROOMTYPE"));
+                    System.Xml.Linq.XAttribute roomTypeAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ROOMTYPE"));
                     if ((roomTypeAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(roomTypeAttribute);
                 case 8:
-                    System.Xml.Linq.XAttribute cadNumAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("CADNUM"));
+                    System.Xml.Linq.XAttribute cadNumAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("CADNUM"));
                     if ((cadNumAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(cadNumAttribute);
                 case 9:
-                    System.Xml.Linq.XAttribute postalCodeAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("POSTALCODE"));
+                    System.Xml.Linq.XAttribute postalCodeAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("POSTALCODE"));
                     if ((postalCodeAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(postalCodeAttribute);
                 case 10:
-                    System.Xml.Linq.XAttribute updateDateAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("UPDATEDATE"));
+                    System.Xml.Linq.XAttribute updateDateAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("UPDATEDATE"));
                     if ((updateDateAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(updateDateAttribute);
                 case 11:
-                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("PREVID")) == null)) {
+                    if ((Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("PREVID")) == null)) {
                         return null;
                     }
-                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("PREVID"))));
+                    return System.Guid.Parse((string)Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("PREVID")));
                 case 12:
-                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NEXTID")) == null)) {
+                    if ((Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NEXTID")) == null)) {
                         return null;
                     }
-                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NEXTID"))));
+                    return System.Guid.Parse((string)Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NEXTID")));
                 case 13:
-                    System.Xml.Linq.XAttribute startDateAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("STARTDATE"));
+                    System.Xml.Linq.XAttribute startDateAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("STARTDATE"));
                     if ((startDateAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(startDateAttribute);
                 case 14:
-                    System.Xml.Linq.XAttribute endDateAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("ENDDATE"));
+                    System.Xml.Linq.XAttribute endDateAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("ENDDATE"));
                     if ((endDateAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(endDateAttribute);
                 case 15:
-                    System.Xml.Linq.XAttribute liveStatusAttribute = Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("LIVESTATUS"));
+                    System.Xml.Linq.XAttribute liveStatusAttribute = Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("LIVESTATUS"));
                     if ((liveStatusAttribute == null)) {
                         return null;
                     }
                     return Fias.Internal.Support.AttributeValues.AsValue(liveStatusAttribute);
                 case 16:
-                    if ((Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NORMDOC")) == null)) {
+                    if ((Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NORMDOC")) == null)) {
                         return null;
                     }
-                    return Fias.Internal.Support.GuidConverter.Parse(Fias.Internal.Support.AttributeValues.AsString(Fias.Internal.Support.AttributeLookup.GetAttribute(Fias.Internal.Support.ElementAccess.GetCurrentElement(this), Fias.Internal.Support.NameFactory.GetName("NORMDOC"))));
+                    return System.Guid.Parse((string)Fias.Internal.Support.ElementAccess.GetCurrentElement(this).Attribute(System.Xml.Linq.XName.Get("NORMDOC")));
                 default:
                     throw Fias.Internal.Support.Errors.FieldOutOfRange();
             }
