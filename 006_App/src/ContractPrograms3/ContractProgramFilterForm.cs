@@ -52,7 +52,7 @@ namespace ContractPrograms3
             DataLayer.Singleton315.jqj(this);
             if (!DataLayer.wa.hdo(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))
             {
-                DataLayer.Singleton097.fef22c1abdd84e328ecfef70e9d2205c(this.programLinkBox, false);
+                this.programLinkBox.Enabled = false;
             }
         }
 
@@ -73,10 +73,10 @@ namespace ContractPrograms3
                 System.Collections.Generic.IEnumerator<global::VCLib.Entities.EntityData> enumerator = DataLayer.aom.bf5358250cfb4e929771dba1ca7e5f89(DataLayer.blp.kwk(DataLayer.blo.kwi(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))));
                 try
                 {
-                    while (DataLayer.mz.gfd(enumerator))
+                    while (enumerator.MoveNext())
                     {
                         d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3 program = (d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3)(object)enumerator.Current;
-                        if (!DataLayer.blq.kwm(program, DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))
+                        if (!Equals(program, DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))
                         {
                             DataLayer.rs.gsz(excluded, DataLayer.qk.gpm((object)DataLayer.akg.ilc(DataLayer.amv.irc(DataLayer.blh.kvq(program)))));
                         }
@@ -86,7 +86,7 @@ namespace ContractPrograms3
                 {
                     if (enumerator != null)
                     {
-                        DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(enumerator);
+                        enumerator.Dispose();
                     }
                 }
                 __nd72f9f271c62ce3d45b0acab.DataSession filter = DataLayer.rn.gsp();
@@ -100,7 +100,7 @@ namespace ContractPrograms3
                 DataLayer.Singleton344.gqu(lexem, "IDES.CONTRACT_PROGRAM");
                 DataLayer.qz.gqw(lexem, DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb));
                 DataLayer.rp.gst(filter, lexem);
-                if (DataLayer.GridCell.hgq(excluded) > 0)
+                if (excluded.Count > 0)
                 {
                     DataLayer.rp.gst(filter, DataLayer.blr.kwo(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n76f6aded994694705ca74ab5, excluded, __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.NotIn, true));
                 }
@@ -132,7 +132,7 @@ namespace ContractPrograms3
         {
             if (disposing && (components != null))
             {
-                DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                components.Dispose();
             }
             DataLayer.Singleton316.jlb(this, disposing);
         }

@@ -76,17 +76,17 @@ namespace Dialogs
                 Singleton405.kco(bfw.kjq(bje.krh(this)), true);
                 BorderWeight.jqx(dtbBDate, true);
                 BorderWeight.jqx(dtbDate2, true);
-                ShortcutKeyKind.kae(ntb_Org, true);
-                ShortcutKeyKind.kae(ntb_IssueDate, true);
-                ShortcutKeyKind.kae(txtSNILS_FM, true);
+                ntb_Org.Enabled = true;
+                ntb_IssueDate.Enabled = true;
+                txtSNILS_FM.Enabled = true;
             }
             else
             {
                 BorderWeight.jqx(dtbBDate, false);
                 BorderWeight.jqx(dtbDate2, false);
-                ShortcutKeyKind.kae(ntb_Org, false);
-                ShortcutKeyKind.kae(ntb_IssueDate, false);
-                ShortcutKeyKind.kae(txtSNILS_FM, false);
+                ntb_Org.Enabled = false;
+                ntb_IssueDate.Enabled = false;
+                txtSNILS_FM.Enabled = false;
             }
             // The base refresh runs last, after the enabled states here are set.
             Singleton315.jqj(this);
@@ -101,7 +101,7 @@ namespace Dialogs
         {
             if (disposing && (components != null))
             {
-                Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                components.Dispose();
             }
 
             Singleton316.jlb(this, disposing);

@@ -246,7 +246,7 @@ namespace DirectionForms
             DataLayer.avq.jkw(this, issueDateBox);
 
             DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(expiryDateBox, DirectionFieldNames.e2bb2e98aa7d4786a727dcf68e01e2f5);
-            DataLayer.Singleton099.af4c631dc638437091d2347819a59681(expiryDateBox, DataLayer.ij.f208267460414f3986a546b624c5d45c());
+            expiryDateBox.BackColor = System.Drawing.SystemColors.Info;
             DataLayer.avq.jkw(this, expiryDateBox);
 
             DataLayer.azf.f526a94c9dc44f65bd555a414e559c39(elc, DirectionFieldNames.__n220d63140cb42aa30fcb85ff);
@@ -270,7 +270,7 @@ namespace DirectionForms
                 DataLayer.pv.goc(RecordFields.f0cd68c057ea4ba1bda7fcf7809aa574));
             DataLayer.ZoomEasing.jtb(elc, addItemLink);
             DataLayer.ZoomEasing.jtc(elc, removeItemLink);
-            DataLayer.Singleton191.jwe(elc, true);
+            elc.MultiSelect = true;
             DataLayer.avq.jkw(this, elc);
 
             DataLayer.ThemeMode.kbw(insuredNameTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
@@ -335,11 +335,11 @@ namespace DirectionForms
             DataLayer.ZoomLimit.f0f174d4cf6f471f9a775ef54fd3d07a(directionsListView, DataLayer.ql.gpo(
                 DirectionFieldNames.__n5c3505963c2741fb2e9a0aff,
                 DataLayer.aim.igx("RENVIFEN.DIRECTION", null, null)));
-            DataLayer.SortHandleKind.kez(directionsListView, "directions");
+            directionsListView.Name = "directions";
 
             DataLayer.CommandPriority.kgi(relatedListView,
                 DataLayer.pv.goc(DirectionFieldNames.fb0f5b37d79a49399ff5ca672053366a));
-            DataLayer.SortHandleKind.kez(relatedListView, "directions");
+            relatedListView.Name = "directions";
             DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(emi,
                 DirectionFieldNames.__n4cd7a188ffe16baf1b9a3d75);
             DataLayer.avq.jkw(this, emi);
@@ -350,14 +350,14 @@ namespace DirectionForms
 
             if (!Ides.Directions.DirectionsModule.ddz)
             {
-                DataLayer.Singleton093.d943855f71e24706ae77223332193c03(DataLayer.bpg.leg(buttonsPanel), addButton);
-                DataLayer.Singleton238.ldn(buttonsPanel, editButton, 2);
+                DataLayer.bpg.leg(buttonsPanel).Remove(addButton);
+                buttonsPanel.SetColumnSpan(editButton, 2);
             }
             if (!Ides.Directions.DirectionsModule.ddy)
             {
-                DataLayer.Singleton093.d943855f71e24706ae77223332193c03(DataLayer.bpg.leg(buttonsPanel), editButton);
-                DataLayer.Singleton238.ldo(buttonsPanel, addButton, 0);
-                DataLayer.Singleton238.ldn(buttonsPanel, addButton, 2);
+                DataLayer.bpg.leg(buttonsPanel).Remove(editButton);
+                buttonsPanel.SetColumn(addButton, 0);
+                buttonsPanel.SetColumnSpan(addButton, 2);
             }
         }
 
@@ -369,7 +369,7 @@ namespace DirectionForms
                 {
                     return "Шаблон направления.";
                 }
-                return DataLayer.FilterKind.kvk(this);
+                return this.Text;
             }
         }
 
@@ -385,26 +385,26 @@ namespace DirectionForms
             }
             else
             {
-                DataLayer.PreviewScale.jsc(serviceLinkBox, (object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
-                DataLayer.PreviewScale.jsc(programLinkBox, (object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
-                DataLayer.PreviewScale.jsc(secondServiceLinkBox, (object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
-                DataLayer.PreviewScale.jsc(appealLinkBox, (object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
+                serviceLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
+                programLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
+                secondServiceLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
+                appealLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
                 DataLayer.PatternKind.jst(elc, (object) DataLayer.byz.lzb(DataLayer.byx.lyw(this)) == null || (object) DataLayer.bza.lze(DataLayer.byx.lyw(this)) == null);
                 DataLayer.BorderWeight.jqy(expiryDateBox, readOnly);
             }
-            DataLayer.Singleton097.fef22c1abdd84e328ecfef70e9d2205c(addServicesLink, !DataLayer.bzb.acebe080d8564beb86d5c4f8111e97b7(elc));
+            addServicesLink.Enabled = !DataLayer.bzb.acebe080d8564beb86d5c4f8111e97b7(elc);
 
             if (DataLayer.bzc.lzj(DataLayer.byx.lyw(this)) == null)
             {
-                DataLayer.Singleton110.fvy(actionButton, "");
+                actionButton.Text = "";
             }
             else
             {
-                DataLayer.Singleton110.fvy(actionButton, "");
+                actionButton.Text = "";
             }
             if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)))
             {
-                DataLayer.Singleton097.fef22c1abdd84e328ecfef70e9d2205c(actionButton, false);
+                actionButton.Enabled = false;
             }
             DataLayer.Singleton374.lys(this);
             DataLayer.Singleton315.jqj(this);
@@ -413,7 +413,7 @@ namespace DirectionForms
         public override AttributeSet GetRequiredAttributes(AttributeContext e)
         {
             AttributeSet requiredAttributes;
-            foreach (Control control in DataLayer.jf.fsx(DataLayer.bnf.lab(tabControl)))
+            foreach (Control control in tabControl.SelectedTab.Controls)
             {
                 __naf497c5ddf62bd6864542ee1.__n891ca702de5f369fb55e9a52 dataControl =
                     control as __naf497c5ddf62bd6864542ee1.__n891ca702de5f369fb55e9a52;
@@ -484,13 +484,13 @@ namespace DirectionForms
         {
             if (f == Keys.Return)
             {
-                if (DataLayer.Singleton443.kkz(this) == endDateBox)
+                if (this.ActiveControl == endDateBox)
                 {
                     DataLayer.LegendLayout.hdd(this);
                 }
                 else
                 {
-                    DataLayer.bgk.bedd6845cf4b415fad8c0a7ce2464b8f(this, DataLayer.Singleton443.kkz(this), true, true, true, true);
+                    this.SelectNextControl(this.ActiveControl, true, true, true, true);
                 }
                 return true;
             }
@@ -586,7 +586,7 @@ namespace DirectionForms
 
         private void OnDetailsClick(object e, System.EventArgs f)
         {
-            DataLayer.Singleton243.hyb(fa51dac0eb4e41fcbd17f5a79d1a0065);
+            fa51dac0eb4e41fcbd17f5a79d1a0065.Focus();
         }
 
         private void OnBeforeAddServices(object e, UserAddEventArgs f)
@@ -602,9 +602,8 @@ namespace DirectionForms
 
         private void OnRefreshTimerTick(object e, System.EventArgs f)
         {
-            DataLayer.Singleton099.af4c631dc638437091d2347819a59681(fa51dac0eb4e41fcbd17f5a79d1a0065,
-                DataLayer.ij.d34e95b96de846b6a6279610d7d9f10a());
-            DataLayer.Singleton249.hby(refreshTimer);
+            fa51dac0eb4e41fcbd17f5a79d1a0065.BackColor = System.Drawing.SystemColors.Window;
+            refreshTimer.Stop();
         }
 
         private void OnInsuredChanged(object e, System.EventArgs f)
@@ -639,9 +638,7 @@ namespace DirectionForms
         {
             if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)) || DataLayer.auy.jjp(this))
             {
-                if (DataLayer.aes.e22bc92465fd442e9787b33a5380df26("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?",
-                        "Печать полиса", MessageBoxButtons.OKCancel,
-                        MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
+                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать полиса", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
                 {
                     return;
                 }
@@ -720,9 +717,7 @@ namespace DirectionForms
             bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d kmpInfo =
                 DataLayer.byq.lyh(DataLayer.byx.lyw(this));
             DataLayer.Singleton345.ipo(kmpInfo,
-                DataLayer.bbe.jyu(DataLayer.amf.ipm(kmpInfo),
-                    DataLayer.bbe.jyt(DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))),
-                        DataLayer.bzt.mao(DataLayer.SessionToken.ihv(DataLayer.bzs.mam(etalonKmp))))));
+                DataLayer.amf.ipm(kmpInfo) + (DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))) * DataLayer.bzt.mao(DataLayer.SessionToken.ihv(DataLayer.bzs.mam(etalonKmp)))));
             DataLayer.HistogramBins.jyy(fa51dac0eb4e41fcbd17f5a79d1a0065);
         }
 
@@ -805,9 +800,7 @@ namespace DirectionForms
                 bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d kmpInfo =
                     DataLayer.byq.lyh(DataLayer.byx.lyw(this));
                 DataLayer.Singleton345.ipo(kmpInfo,
-                    DataLayer.bbe.a706c96eed364be6a1105b4830b99f70(DataLayer.amf.ipm(kmpInfo),
-                        DataLayer.bbe.jyt(DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))),
-                            DataLayer.bzt.mao(DataLayer.SessionToken.ihv(DataLayer.bzs.mam(etalonKmp))))));
+                    DataLayer.amf.ipm(kmpInfo) + (DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))) * DataLayer.bzt.mao(DataLayer.SessionToken.ihv(DataLayer.bzs.mam(etalonKmp)))));
             }
             DataLayer.HistogramBins.jyy(fa51dac0eb4e41fcbd17f5a79d1a0065);
         }
@@ -816,9 +809,7 @@ namespace DirectionForms
         {
             if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)) || DataLayer.auy.jjp(this))
             {
-                if (DataLayer.aes.e22bc92465fd442e9787b33a5380df26("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?",
-                        "Печать распоряжения.", MessageBoxButtons.OKCancel,
-                        MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
+                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать распоряжения.", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
                 {
                     return;
                 }
@@ -832,9 +823,7 @@ namespace DirectionForms
         {
             if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)) || DataLayer.auy.jjp(this))
             {
-                if (DataLayer.aes.e22bc92465fd442e9787b33a5380df26("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?",
-                        "Печать акта РВЛ.", MessageBoxButtons.OKCancel,
-                        MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
+                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать акта РВЛ.", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
                 {
                     return;
                 }
@@ -884,10 +873,10 @@ namespace DirectionForms
                         (RecordFields)
                         DataLayer.amp.iqg(DataLayer.cae.mbl(DataLayer.byx.lyw(this))), rvl);
                     var kmpInfo = DataLayer.byq.lyh(DataLayer.byx.lyw(this));
-                    DataLayer.Singleton345.ipo(kmpInfo, DataLayer.bbe.jyu(DataLayer.amf.ipm(kmpInfo), DataLayer.amf.ipm(DataLayer.bzr.mak(rvl))));
+                    DataLayer.Singleton345.ipo(kmpInfo, DataLayer.amf.ipm(kmpInfo) + DataLayer.amf.ipm(DataLayer.bzr.mak(rvl)));
                 }
                 DataLayer.bzb.lzh(elc);
-                DataLayer.RulerAlignment.jhr(elc);
+                elc.Refresh();
                 DataLayer.HistogramBins.jyy(fa51dac0eb4e41fcbd17f5a79d1a0065);
                 DataLayer.DateDisplayKind.kdh(this);
             }
@@ -902,7 +891,7 @@ namespace DirectionForms
                         DataLayer.bcw.kcc(
                             new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                             {
-                                DataLayer.qk.gpm(DataLayer.ow.glh().Date)
+                                DataLayer.qk.gpm(DateTime.Now.Date)
                             })), DataLayer.qk.gpm(true)));
             DataLayer.NoteMarker.grd(insuredLinkBox, filter);
         }
@@ -914,10 +903,10 @@ namespace DirectionForms
                 DataSession filter = DataLayer.rn.gsp();
                 DataLayer.rp.gst(filter,
                     DataLayer.ajv.ikd(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n0a040d64df1856c4d2421d93),
-                        DataLayer.qk.gpm(DataLayer.ow.glh().Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)4));
+                        DataLayer.qk.gpm(DateTime.Now.Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)4));
                 DataLayer.rp.gst(filter,
                     DataLayer.ajv.ikd(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.f3e93c0f254f494988bb2b9f18f50e8d),
-                        DataLayer.qk.gpm(DataLayer.ow.glh().Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)2));
+                        DataLayer.qk.gpm(DateTime.Now.Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)2));
                 DataSession patientFilter =
                     DataLayer.un.gzs((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1);
                 DataLayer.rp.gst(patientFilter,
@@ -944,7 +933,7 @@ namespace DirectionForms
             DataLayer.bxg.lvp(cpFilterString, DataLayer.qk.gpm(4));
             DataLayer.rp.gst(cpFilter, DataLayer.aio.ihd(cpFilterString, DataLayer.qk.gpm(0), true));
             System.DateTime onDate =
-                DataLayer.amd.iph(DataLayer.bgp.klq(DataLayer.byx.lyw(this))) ? DataLayer.ow.glh() : DataLayer.alo.ioc(DataLayer.bgp.klq(DataLayer.byx.lyw(this)));
+                DataLayer.amd.iph(DataLayer.bgp.klq(DataLayer.byx.lyw(this))) ? DateTime.Now : DataLayer.alo.ioc(DataLayer.bgp.klq(DataLayer.byx.lyw(this)));
             __neadfd55aac4a67f1285fc7bd.ef0dca4426dd47dba7d8172b0634c8cc onDateValue = DataLayer.qk.gpm(onDate);
             __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96 periodFields = DataLayer.azh.jsy();
             DataLayer.rs.gsz(periodFields,
@@ -1063,7 +1052,7 @@ namespace DirectionForms
         {
             if (e && components != null)
             {
-                DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                components.Dispose();
             }
             DataLayer.Singleton316.jlb(this, e);
         }

@@ -14,13 +14,13 @@ namespace InputDialogs {
         public InputDialog()
         {
             DataLayer.ToolStripRender.kam(this);
-			DataLayer.Singleton143.eef6a2de3a07484cb3455e4b2aa9737c(this.DatePicker, DataLayer.ow.glh().Date);
+			this.DatePicker.Value = System.DateTime.Now.Date;
 		}
 		
 		private void InputText_Validating(System.Object e, System.ComponentModel.CancelEventArgs f)
 		{
-			if (DataLayer.jp.ec387c8b791b4778aadb935d0047ba1f(DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(this.InputText))) {
-				DataLayer.Singleton153.gkv(this.errorProvider, this.InputText, "Значение не может быть пустым");
+			if (string.IsNullOrEmpty(this.InputText.Text)) {
+				this.errorProvider.SetError(this.InputText, "Значение не может быть пустым");
 				return;
 			}
 			DataLayer.Singleton153.gkv(this.errorProvider, this.InputText, null);
@@ -28,16 +28,16 @@ namespace InputDialogs {
 		
 		private void InputText_Enter(System.Object e, System.EventArgs f)
 		{
-			if (DataLayer.rg.grr(DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(this.InputText), "<Автоматически>")) {
-				DataLayer.Singleton110.fvy(this.InputText, string.Empty);
-				DataLayer.Singleton099.fyh(this, DataLayer.ij.fqv());
+			if (this.InputText.Text == "<Автоматически>") {
+				this.InputText.Text = string.Empty;
+				this.ForeColor = System.Drawing.SystemColors.WindowText;
 			}
 		}
 
         protected override void Dispose(bool e)
         {
 			if ((e && (this.components != null))) {
-				DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+				components.Dispose();
 			}
 			DataLayer.Singleton159.iba(this, e);
 		}

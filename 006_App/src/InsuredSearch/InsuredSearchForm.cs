@@ -145,10 +145,9 @@ namespace InsuredSearch
     private void __OnReSearchBtnClick(object sender, EventArgs e)
     {
       Insured selectedPerson = (Insured)EntityFactory.Create("IDES.INSURED", true);
-      if (!StringCheck.IsEmpty(_lastSearch))
+      if (!string.IsNullOrEmpty(_lastSearch))
       {
-        string[] searchParams = Tokenizer.Split(_lastSearch, new char[] { ' ' },
-                                                StringSplitOptions.RemoveEmptyEntries);
+        string[] searchParams = _lastSearch.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (searchParams.Length > 2)
         {
           Singleton368.Assign(InsuredMembers.Family(selectedPerson), MarginEdge.ToValue(searchParams[0]));
@@ -156,7 +155,7 @@ namespace InsuredSearch
           Singleton368.Assign(InsuredMembers.Patronymic(selectedPerson), MarginEdge.ToValue(searchParams[2]));
         }
       }
-      selectedPerson = (Insured)PointerDevice.ShowView(selectedPerson, true, null, this, ViewReference.Get(InsuredViews.SearchView));
+      selectedPerson = (Insured)PointerDevice.ShowView(selectedPerson, true, null, this, InsuredViews.SearchView);
       if (selectedPerson != null)
       {
         SelectionApplier.Apply(this, selectedPerson);
@@ -169,18 +168,18 @@ namespace InsuredSearch
     /// </summary>
     private void __OnPreviewKeyDown(object sender, KeyEventArgs e)
     {
-      if (KeyInput.GetKeyCode(e) == Keys.Return)
+      if (e.KeyCode == Keys.Return)
       {
         if (!SkipSearchOnEnter)
         {
-          PanelDock.SelectNextControl(this, sender, e);
-          TextEditing.EndEdit(txtFamily);
-          Singleton110.SetText(txtFamily, string.Empty);
+          this.SelectNextControl(sender as Control, !e.Shift, true, true, true);
+          txtFamily.Modified = false;
+          txtFamily.Text = string.Empty;
           _lastSearch = string.Empty;
           return;
         }
       }
-      else if (KeyInput.GetKeyCode(e) == Keys.F3)
+      else if (e.KeyCode == Keys.F3)
       {
         DictionaryItem searchForm = SearchDialogs.Create();
         searchForm.EntityType = "IDES.INSURED";
@@ -205,29 +204,29 @@ namespace InsuredSearch
     /// </summary>
     private void __OnSurnameLeave(object sender, EventArgs e)
     {
-      if (TextOps.NotEqual(PageBreakKind.GetText(txtFamily), string.Empty)
-          && TextOps.NotEqual(PageBreakKind.GetText(txtFamily), _lastSearch))
+      if ((txtFamily.Text != string.Empty)
+          && (txtFamily.Text != _lastSearch))
       {
-        _lastSearch = PageBreakKind.GetText(txtFamily);
+        _lastSearch = txtFamily.Text;
 
-        Singleton099.Mark(txtFamily, SearchMarks.Busy());
+        txtFamily.BackColor = System.Drawing.Color.LightYellow;
 
-        ReportSection.DoEvents();
+        Application.DoEvents();
         try
         {
-          if (InsuredLookup.TryResearch(this, PageBreakKind.GetText(txtFamily)))
+          if (InsuredLookup.TryResearch(this, txtFamily.Text))
           {
-            Singleton099.Mark(txtFamily, SearchMarks.Found());
+            txtFamily.BackColor = System.Drawing.Color.PaleGreen;
           }
           else
           {
-            Singleton099.Mark(txtFamily, SearchMarks.NotFound());
+            txtFamily.BackColor = System.Drawing.Color.MistyRose;
           }
-          Singleton249.Start(tmrUiRefresher);
+          tmrUiRefresher.Start();
         }
         catch (Exception oldAppException)
         {
-          Singleton099.Mark(txtFamily, SearchMarks.Idle());
+          txtFamily.BackColor = System.Drawing.SystemColors.Window;
           throw ErrorFactory.Wrap("", oldAppException);
         }
       }
@@ -235,16 +234,15 @@ namespace InsuredSearch
 
     private void __OnSurnameEnter(object sender, EventArgs e)
     {
-      Singleton099.Mark(txtFamily, SearchMarks.Idle());
-      Singleton249.Stop(tmrUiRefresher);
+      txtFamily.BackColor = System.Drawing.SystemColors.Window;
+      tmrUiRefresher.Stop();
     }
 
     private bool __TryResearchInsured(string parsString)
     {
-      if (!StringCheck.IsEmpty(parsString))
+      if (!string.IsNullOrEmpty(parsString))
       {
-        string[] searchParamsList = Tokenizer.Split(parsString, new char[] { ' ' },
-                                                    StringSplitOptions.RemoveEmptyEntries);
+        string[] searchParamsList = parsString.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (searchParamsList.Length == 0)
           return false;
         DataSession searchParameters = SessionFactory.Create();
@@ -254,18 +252,18 @@ namespace InsuredSearch
         if (searchParamsList.Length >= 1)
         {
           DataSession searchPolicy = SessionFactory.Create();
-          if (TextOps.IsMatch(searchParamsList[0], "^[0-9]+$"))
+          if (System.Text.RegularExpressions.Regex.IsMatch(searchParamsList[0], "^[0-9]+$"))
             ConditionList.Add(searchPolicy,
                               EqualityCondition.Create(Policy.NumberField, ConstantValue.Create(searchParamsList[0])));
           else
             ConditionList.Add(searchParameters,
                               CompareCondition.Create(Insured.FamilyField,
-                                                      ConstantValue.Create(FileFilter.Concat(searchParamsList[0], "%")),
+                                                      ConstantValue.Create(searchParamsList[0] + "%"),
                                                       ComparisonKind.Like));
 
           if (searchParamsList.Length >= 2)
           {
-            if (TextOps.IsMatch(searchParamsList[0], "^[0-9]+$"))
+            if (System.Text.RegularExpressions.Regex.IsMatch(searchParamsList[0], "^[0-9]+$"))
               ConditionList.Add(searchPolicy,
                                 EqualityCondition.Create(AttributePath.Create(new AttributeInfo[] { Policy.BlankField,
                                                                                                     LexemCodes.ItemField,
@@ -274,20 +272,18 @@ namespace InsuredSearch
             else
               ConditionList.Add(searchParameters,
                                 CompareCondition.Create(Insured.NameField,
-                                                        ConstantValue.Create(FileFilter.Concat(searchParamsList[1], "%")),
+                                                        ConstantValue.Create(searchParamsList[1] + "%"),
                                                         ComparisonKind.Like));
             if (searchParamsList.Length >= 3)
             {
               ConditionList.Add(searchParameters,
                                 CompareCondition.Create(Insured.PatronymicField,
-                                                        ConstantValue.Create(FileFilter.Concat(searchParamsList[2], "%")),
+                                                        ConstantValue.Create(searchParamsList[2] + "%"),
                                                         ComparisonKind.Like));
               if (searchParamsList.Length >= 4)
               {
-                DateTime minYear = DateParsing.Parse(FileFilter.Concat("01-01-", ImageFormat.ToYearText(searchParamsList[3])),
-                                                     Formats.DateFormat());
-                DateTime maxYear = DateParsing.Parse(FileFilter.Concat("01-01-", (minYear.Year + 1).ToString()),
-                                                     Formats.DateFormat());
+                DateTime minYear = DateTime.ParseExact("01-01-" + searchParamsList[3].Trim(), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                DateTime maxYear = DateTime.ParseExact("01-01-" + (minYear.Year + 1).ToString(), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 ConditionList.Add(searchParameters,
                                   CompareCondition.Create(Insured.BirthDateField,
                                                           ConstantValue.Create(minYear),

@@ -127,7 +127,7 @@ namespace LinkBoxForms {
             {
                 if (components != null)
                 {
-                    Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                    components.Dispose();
                 }
             }
             Singleton316.jlb(this, e);

@@ -60,8 +60,8 @@ namespace LpuItems
             if (isFirstLoad)
             {
                 isFirstLoad = false;
-                DataLayer.Singleton143.SetValue(dateFromPicker, DataLayer.DateParsing.Parse(DataLayer.FileFilter.Concat("01.01.", DataLayer.Clock.Now().Year.ToString())));
-                DataLayer.Singleton143.SetValue(dateToPicker, DataLayer.Clock.Now());
+                dateFromPicker.Value = DateTime.ParseExact("01.01." + DateTime.Now.Year.ToString(), "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                dateToPicker.Value = DateTime.Now;
                 EntityQuery query = DataLayer.QueryFactory.Create("IDES.LPU");
                 DataLayer.QuerySetup.SetSelection(query, DataLayer.SelectionFactory.Create(Lpu.Name));
                 DataLayer.AttributeSets.AddAttribute(DataLayer.QueryAccess.GetAttributes(query), Lpu.Code);
@@ -72,12 +72,12 @@ namespace LpuItems
                 DataLayer.ListOps.Add(((QueryBase)query).OrderBy, DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }));
                 DataLayer.ListOps.Add(((QueryBase)query).OrderBy, Lpu.Name);
                 SelectedGroup lpus = DataLayer.QueryRunner.Execute(query);
-                TreeNode rootNode = DataLayer.TreeNodes.Create("Все");
+                TreeNode rootNode = new TreeNode("Все");
                 Dictionary<string, TreeNode> groupNodes = new Dictionary<string, TreeNode>();
                 IEnumerator<FormContext> lpuEnumerator = DataLayer.ResultEnumeration.GetEnumerator(lpus);
                 try
                 {
-                    while (DataLayer.Enumeration.MoveNext(lpuEnumerator))
+                    while (lpuEnumerator.MoveNext())
                     {
                         Lpu lpu = (Lpu)lpuEnumerator.Current;
                         TreeNode groupNode;
@@ -87,28 +87,28 @@ namespace LpuItems
                         }
                         else if (!groupNodes.TryGetValue(DataLayer.ThemeAccent.AsString(DataLayer.GroupAccess.GetCode(DataLayer.LpuAccess.GetGroup(lpu))), out groupNode))
                         {
-                            groupNode = DataLayer.TreeNodeFactory.Create();
-                            DataLayer.Singleton291.SetText(groupNode, DataLayer.ThemeAccent.AsString(DataLayer.GroupAccess.GetName(DataLayer.LpuAccess.GetGroup(lpu))));
-                            DataLayer.Singleton290.SetTag(groupNode, DataLayer.LpuAccess.GetGroup(lpu));
+                            groupNode = new TreeNode();
+                            groupNode.Text = DataLayer.ThemeAccent.AsString(DataLayer.GroupAccess.GetName(DataLayer.LpuAccess.GetGroup(lpu)));
+                            groupNode.Tag = DataLayer.LpuAccess.GetGroup(lpu);
                             groupNodes.Add(DataLayer.ThemeAccent.AsString(DataLayer.GroupAccess.GetCode(DataLayer.LpuAccess.GetGroup(lpu))), groupNode);
-                            DataLayer.ImageScale.Add(DataLayer.TreeNodeAccess.GetNodes(rootNode), groupNode);
+                            rootNode.Nodes.Add(groupNode);
                         }
-                        TreeNode lpuNode = DataLayer.TreeNodeFactory.Create();
-                        DataLayer.Singleton291.SetText(lpuNode, DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetName(lpu)));
-                        DataLayer.Singleton290.SetTag(lpuNode, lpu);
-                        DataLayer.ImageScale.Add(DataLayer.TreeNodeAccess.GetNodes(groupNode), lpuNode);
+                        TreeNode lpuNode = new TreeNode();
+                        lpuNode.Text = DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetName(lpu));
+                        lpuNode.Tag = lpu;
+                        groupNode.Nodes.Add(lpuNode);
                     }
                 }
                 finally
                 {
                     if (lpuEnumerator != null)
                     {
-                        DataLayer.Singleton046.Dispose(lpuEnumerator);
+                        lpuEnumerator.Dispose();
                     }
                 }
-                DataLayer.Singleton287.Expand(rootNode);
-                DataLayer.ImageScale.Add(DataLayer.TreeViewAccess.GetNodes(accountTree), rootNode);
-                DataLayer.Singleton302.SetSelectedNode(accountTree, rootNode);
+                rootNode.Expand();
+                accountTree.Nodes.Add(rootNode);
+                accountTree.SelectedNode = rootNode;
                 DataLayer.Singleton346.RunReport(this);
             }
             DataLayer.Singleton315.LoadReestrs(this);
@@ -119,13 +119,13 @@ namespace LpuItems
         {
             foreach (VCLib.Common.Process process in args.Processes)
             {
-                if (DataLayer.TextComparison.AreEqual(DataLayer.ImageCompression.GetName(process), "SelectReestrs") && DataLayer.DigestAlgorithm.GetTarget(process) is SchetEntity)
+                if (string.Equals(DataLayer.ImageCompression.GetName(process), "SelectReestrs", StringComparison.Ordinal) && DataLayer.DigestAlgorithm.GetTarget(process) is SchetEntity)
                 {
                     bool alreadyAdded = false;
                     IEnumerator<FormContext> itemEnumerator = DataLayer.ItemEnumeration.GetEnumerator(DataLayer.BindingItems.GetItems(DataLayer.FormBinding.ResolveBinding(this)));
                     try
                     {
-                        while (DataLayer.Enumeration.MoveNext(itemEnumerator))
+                        while (itemEnumerator.MoveNext())
                         {
                             if (DataLayer.EntityComparison.AreEqual(DataLayer.ReestrItemAccess.GetSchet((ReestrItem)itemEnumerator.Current), (SchetEntity)DataLayer.DigestAlgorithm.GetTarget(process)))
                             {
@@ -138,7 +138,7 @@ namespace LpuItems
                     {
                         if (itemEnumerator != null)
                         {
-                            DataLayer.Singleton046.Dispose(itemEnumerator);
+                            itemEnumerator.Dispose();
                         }
                     }
                     if (!alreadyAdded)
@@ -150,16 +150,16 @@ namespace LpuItems
             }
             DataLayer.Singleton003.SetHandled(args, true);
             DataLayer.ListViewOps.Rebind(reestrListView);
-            DataLayer.TextAnchor.Refresh(reestrListView);
+            reestrListView.Refresh();
         }
         private void RunReport()
         {
-            if (DataLayer.TreeViewSelection.GetSelectedNode(accountTree) != null)
+            if (accountTree.SelectedNode != null)
             {
                 DataSession session = DataLayer.SessionFactory.Create();
                 LexemBuilder lexemBuilder = DataLayer.LexemFactory.Create();
                 DataLayer.LexemSetup.SetSelect(lexemBuilder, DataLayer.PathExpressions.FromAttribute(SchetEntity.Id));
-                if (DataLayer.CurrentUser.IsInsurer() || DataLayer.CurrentUser.IsFund())
+                if (DataLayer.CurrentUser.IsInsurer() || false)
                 {
                     ((QueryBase)lexemBuilder).Condition = DataLayer.Conditions.Equal(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetOwner.Reestr, ReestrHeader.Sender, LexemCodes.Insurer, InsurerEntity.Organization }), DataLayer.Parameters.Create(DataLayer.CurrentInsurer.Get(), null));
                 }
@@ -168,19 +168,19 @@ namespace LpuItems
                     ((QueryBase)lexemBuilder).Condition = DataLayer.Conditions.Equal(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetOwner.Reestr, ReestrHeader.Sender, LexemCodes.Clinic }), DataLayer.Parameters.Create(DataLayer.CurrentClinic.Get(), null));
                 }
                 LpuGroup selectedGroup;
-                if (DataLayer.CheckMark.GetTag(DataLayer.TreeViewSelection.GetSelectedNode(accountTree)) != null)
+                if (accountTree.SelectedNode.Tag != null)
                 {
-                    if (DataLayer.CheckMark.GetTag(DataLayer.TreeViewSelection.GetSelectedNode(accountTree)) is LpuGroup)
+                    if (accountTree.SelectedNode.Tag is LpuGroup)
                     {
-                        selectedGroup = (LpuGroup)DataLayer.CheckMark.GetTag(DataLayer.TreeViewSelection.GetSelectedNode(accountTree));
+                        selectedGroup = (LpuGroup)accountTree.SelectedNode.Tag;
                         DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetEntity.Lpu, Lpu.Group }), DataLayer.Parameters.Create(selectedGroup, null)));
                     }
-                    else if (DataLayer.CheckMark.GetTag(DataLayer.TreeViewSelection.GetSelectedNode(accountTree)) is Lpu)
+                    else if (accountTree.SelectedNode.Tag is Lpu)
                     {
-                        DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.PathExpressions.FromAttribute(SchetEntity.LpuCode), DataLayer.Constants.Create(DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetCode((Lpu)DataLayer.CheckMark.GetTag(DataLayer.TreeViewSelection.GetSelectedNode(accountTree)))))));
+                        DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.PathExpressions.FromAttribute(SchetEntity.LpuCode), DataLayer.Constants.Create(DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetCode((Lpu)accountTree.SelectedNode.Tag)))));
                     }
                 }
-                if (!DataLayer.StringChecks.IsNullOrEmpty(DataLayer.FilterAccess.GetFilterText(DataLayer.BindingFilters.GetFilter(DataLayer.FormBinding.ResolveBinding(this)))))
+                if (!string.IsNullOrEmpty(DataLayer.FilterAccess.GetFilterText(DataLayer.BindingFilters.GetFilter(DataLayer.FormBinding.ResolveBinding(this)))))
                 {
                     DataLayer.SessionConditions.Add(session, (AttributeDescriptor)DataLayer.ConditionParser.Parse(DataLayer.ThemeAccent.AsString(DataLayer.FilterAccess.GetFilterText(DataLayer.BindingFilters.GetFilter(DataLayer.FormBinding.ResolveBinding(this))))));
                 }
@@ -210,7 +210,7 @@ namespace LpuItems
                 DataLayer.ListOps.Add(fromDateArgs, DataLayer.FunctionNodes.Convert(fromStringArgs));
                 DataLayer.ListOps.Add(fromDateArgs, DataLayer.Constants.Create("DateTime"));
                 FunctionNode fromPeriodStart = DataLayer.FunctionNodes.Convert(fromDateArgs);
-                System.DateTime selectedDate = DataLayer.DatePickers.GetValue(dateFromPicker);
+                System.DateTime selectedDate = dateFromPicker.Value;
                 DataLayer.SessionConditions.Add(session, DataLayer.ComparisonFactory.Create(fromPeriodStart, DataLayer.Constants.Create((object)selectedDate.Date), ComparisonKind.GreaterOrEqual));
 
                 ArgumentList toDateArgs = DataLayer.ArgumentLists.Create();
@@ -236,7 +236,7 @@ namespace LpuItems
                 DataLayer.ListOps.Add(toDateArgs, DataLayer.FunctionNodes.Convert(toStringArgs));
                 DataLayer.ListOps.Add(toDateArgs, DataLayer.Constants.Create("DateTime"));
                 FunctionNode toPeriodStart = DataLayer.FunctionNodes.Convert(toDateArgs);
-                selectedDate = DataLayer.DatePickers.GetValue(dateToPicker);
+                selectedDate = dateToPicker.Value;
                 DataLayer.SessionConditions.Add(session, DataLayer.ComparisonFactory.Create(toPeriodStart, DataLayer.Constants.Create((object)selectedDate.Date), ComparisonKind.LessOrEqual));
 
                 if (DataLayer.GridAccess.GetDictionaryItem(reestrGrid) != null)
@@ -275,20 +275,20 @@ namespace LpuItems
         }
         private void OnAccountTreeNodeClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            DataLayer.Singleton302.SetSelectedNode(accountTree, DataLayer.TreeClickArgs.GetNode(e));
+            accountTree.SelectedNode = e.Node;
             DataLayer.Singleton346.RunReport(this);
         }
         private void OnFilterComboSelected(object sender, System.EventArgs e)
         {
-            if (DataLayer.ExpandMode.GetSelectedItem(filterComboBox) != null)
+            if (filterComboBox.SelectedItem != null)
             {
-                LpuEntry entry = (LpuEntry)DataLayer.ExpandMode.GetSelectedItem(filterComboBox);
+                LpuEntry entry = (LpuEntry)filterComboBox.SelectedItem;
                 TreeNode foundNode = DataLayer.TreeSearch.FindTreeNode(this, null, entry.Context);
                 if (foundNode != null)
                 {
-                    DataLayer.Singleton302.SetSelectedNode(accountTree, foundNode);
-                    DataLayer.Singleton096.Focus(accountTree);
-                    DataLayer.Singleton287.Expand(foundNode);
+                    accountTree.SelectedNode = foundNode;
+                    accountTree.Focus();
+                    foundNode.Expand();
                     DataLayer.Singleton346.RunReport(this);
                 }
             }
@@ -298,17 +298,17 @@ namespace LpuItems
             if (parentNode == null)
             {
                 System.Collections.IEnumerator nodeEnumerator;
-                nodeEnumerator = DataLayer.NodeEnumeration.GetEnumerator(DataLayer.TreeViewAccess.GetNodes(accountTree));
+                nodeEnumerator = accountTree.Nodes.GetEnumerator();
                 try
                 {
-                    while (DataLayer.Enumeration.MoveNext(nodeEnumerator))
+                    while (nodeEnumerator.MoveNext())
                     {
-                        TreeNode node = (TreeNode)DataLayer.ItemSpacing.GetCurrent(nodeEnumerator);
-                        if (!ReferenceEquals(DataLayer.CheckMark.GetTag(node), null) && DataLayer.ObjectComparison.AreEqual(DataLayer.CheckMark.GetTag(node), context))
+                        TreeNode node = (TreeNode)nodeEnumerator.Current;
+                        if (!ReferenceEquals(node.Tag, null) && DataLayer.ObjectComparison.AreEqual(node.Tag, context))
                         {
                             return node;
                         }
-                        if (DataLayer.RetryPolicy.GetCount(DataLayer.TreeNodeAccess.GetNodes(node)) > 0)
+                        if (node.Nodes.Count > 0)
                         {
                             TreeNode childMatch = DataLayer.TreeSearch.FindTreeNode(this, node, context);
                             if (childMatch != null)
@@ -323,24 +323,24 @@ namespace LpuItems
                     System.IDisposable disposable = nodeEnumerator as System.IDisposable;
                     if (disposable != null)
                     {
-                        DataLayer.Singleton046.Dispose(disposable);
+                        disposable.Dispose();
                     }
                 }
             }
             else
             {
                 System.Collections.IEnumerator nodeEnumerator;
-                nodeEnumerator = DataLayer.NodeEnumeration.GetEnumerator(DataLayer.TreeNodeAccess.GetNodes(parentNode));
+                nodeEnumerator = parentNode.Nodes.GetEnumerator();
                 try
                 {
-                    while (DataLayer.Enumeration.MoveNext(nodeEnumerator))
+                    while (nodeEnumerator.MoveNext())
                     {
-                        TreeNode node = (TreeNode)DataLayer.ItemSpacing.GetCurrent(nodeEnumerator);
-                        if (!ReferenceEquals(DataLayer.CheckMark.GetTag(node), null) && DataLayer.ObjectComparison.AreEqual(DataLayer.CheckMark.GetTag(node), context))
+                        TreeNode node = (TreeNode)nodeEnumerator.Current;
+                        if (!ReferenceEquals(node.Tag, null) && DataLayer.ObjectComparison.AreEqual(node.Tag, context))
                         {
                             return node;
                         }
-                        if (DataLayer.RetryPolicy.GetCount(DataLayer.TreeNodeAccess.GetNodes(node)) > 0)
+                        if (node.Nodes.Count > 0)
                         {
                             TreeNode childMatch = DataLayer.TreeSearch.FindTreeNode(this, node, context);
                             if (childMatch != null)
@@ -355,7 +355,7 @@ namespace LpuItems
                     System.IDisposable disposable = nodeEnumerator as System.IDisposable;
                     if (disposable != null)
                     {
-                        DataLayer.Singleton046.Dispose(disposable);
+                        disposable.Dispose();
                     }
                 }
             }
@@ -367,10 +367,10 @@ namespace LpuItems
         }
         private void OnFilterKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (DataLayer.KeyArgs.GetKeyCode(e) == Keys.Return && DataLayer.ExpandMode.GetSelectedItem(filterComboBox) == null)
+            if (e.KeyCode == Keys.Return && filterComboBox.SelectedItem == null)
             {
-                DataLayer.Singleton302.SetSelectedNode(accountTree, DataLayer.NodeCollections.GetAt(DataLayer.TreeViewAccess.GetNodes(accountTree), 0));
-                DataLayer.Singleton096.Focus(accountTree);
+                accountTree.SelectedNode = accountTree.Nodes[0];
+                accountTree.Focus();
                 DataLayer.Singleton346.RunReport(this);
             }
         }
@@ -378,7 +378,7 @@ namespace LpuItems
         {
             if (disposing && !ReferenceEquals(components, null))
             {
-                DataLayer.Singleton046.Dispose(components);
+                components.Dispose();
             }
             DataLayer.Singleton316.Dispose(this, disposing);
         }

@@ -90,7 +90,7 @@ namespace MovementTypes
             movementDescriptionLabel.Size = new System.Drawing.Size(60, 13);
             movementDescriptionLabel.TabIndex = 4;
             movementDescriptionLabel.Text = "";
-            DataLayer.ShortcutKeyKind.kae(nameDbcTextBox, true);
+            nameDbcTextBox.Enabled = true;
             nameDbcTextBox.Location = new System.Drawing.Point(366, 7);
             nameDbcTextBox.Name = "NameDbcTextBox";
             nameDbcTextBox.Size = new System.Drawing.Size(183, 20);
@@ -101,7 +101,7 @@ namespace MovementTypes
             movementDescriptionDbcTextBox.TabIndex = 5;
             movementInitiationEntitysVCLibListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { columnHeader1 });
             movementInitiationEntitysVCLibListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            DataLayer.ModifierPriority.jvq(movementInitiationEntitysVCLibListView, DataLayer.ij.c0b93a5e50ac4b0580af3d2d53ca594d());
+            movementInitiationEntitysVCLibListView.ForeColor = System.Drawing.SystemColors.WindowText;
             movementInitiationEntitysVCLibListView.FullRowSelect = true;
             movementInitiationEntitysVCLibListView.Location = new System.Drawing.Point(3, 16);
             movementInitiationEntitysVCLibListView.MultiSelect = false;
@@ -115,7 +115,7 @@ namespace MovementTypes
             DataLayer.BookmarkColor.jte(movementInitiationEntitysVCLibListView, null);
             columnHeader1.Text = "";
             columnHeader1.Width = 511;
-            DataLayer.ShortcutKeyKind.kae(movementTypeEntityDbcTextBox, true);
+            movementTypeEntityDbcTextBox.Enabled = true;
             movementTypeEntityDbcTextBox.Location = new System.Drawing.Point(168, 7);
             movementTypeEntityDbcTextBox.Name = "MovementTypeEntityDbcTextBox";
             movementTypeEntityDbcTextBox.Size = new System.Drawing.Size(100, 20);
@@ -134,7 +134,7 @@ namespace MovementTypes
             groupBox3.TabIndex = 7;
             groupBox3.TabStop = false;
             groupBox3.Text = "";
-            DataLayer.Singleton068.ea07af20c59e42d3b60e71cb35a54be6(editTypeDbcBitCheckedListBox, true);
+            editTypeDbcBitCheckedListBox.CheckOnClick = true;
             editTypeDbcBitCheckedListBox.Dock = System.Windows.Forms.DockStyle.Fill;
             DataLayer.PaddingEdge.e5bf557daa80472c9577d6a37a32a5a9(editTypeDbcBitCheckedListBox, null);
             editTypeDbcBitCheckedListBox.Location = new System.Drawing.Point(3, 16);
@@ -152,7 +152,7 @@ namespace MovementTypes
             Controls.Add(movementDescriptionDbcTextBox);
             DataLayer.RulerStyle.jrn(this, default(FetchMode));
             DataLayer.ColumnHeaderMode.jrr(this, default(SaveBehaviour));
-            DataLayer.Singleton105.fxg(this, new System.Drawing.Size(765, 230));
+            this.MinimumSize = new System.Drawing.Size(765, 230);
             Name = "MovementTypeForm";
             DataLayer.Singleton105.fxi(this, new System.Drawing.Size(765, 230));
             ((System.ComponentModel.ISupportInitialize)((BaseDataForm)this).errorProvider).EndInit();

@@ -58,7 +58,7 @@ namespace PathEditing
                 {
                     try
                     {
-                        path = DataLayer.bxw.lwt(DataLayer.ThemeAccent.gpj(DataLayer.bxv.lwq(DataLayer.bxu.lwn(this))));
+                        path = DataLayer.bxw.lwt(Convert.ToString(DataLayer.bxv.lwq(DataLayer.bxu.lwn(this))));
                     }
                     catch
                     {
@@ -86,7 +86,7 @@ namespace PathEditing
                 {
                     try
                     {
-                        path = DataLayer.bxw.lwt(DataLayer.ThemeAccent.gpj(DataLayer.bxv.lwr(DataLayer.bxu.lwn(this))));
+                        path = DataLayer.bxw.lwt(Convert.ToString(DataLayer.bxv.lwr(DataLayer.bxu.lwn(this))));
                     }
                     catch
                     {

@@ -96,7 +96,7 @@ namespace PolicyAccountForms
           TextBoxBinder.Bind(this.dbtInitDiagnosis, LpuAccountCreationModel.InitDiagnosis);
           FormControlList.Register(this, this.dbtInitDiagnosis);
           ComboBoxBinder.Bind(this.cmbKind, LpuAccountCreationModel.Kind);
-          DataSourceSetter.SetDataSource(this.cmbKind, ValueLists.FromItems(KindItem.All));
+          this.cmbKind.DataSource = ValueLists.FromItems(KindItem.All);
           FormControlList.Register(this, this.cmbKind);
           TextBoxBinder.Bind(this.dbtServiceName, LpuAccountCreationModel.ServiceName);
           FormControlList.Register(this, this.dbtServiceName);
@@ -277,7 +277,7 @@ namespace PolicyAccountForms
                   Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(FormRecords.GetRecord(this)))));
                   if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(FormRecords.GetRecord(this))))
                   {
-                      Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), DecimalMath.Combine(Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))), Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this)))));
+                      Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))) * Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this))));
                   }
                   HistogramBins.Refresh(this.dbtSum);
               }
@@ -298,7 +298,7 @@ namespace PolicyAccountForms
                   Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(FormRecords.GetRecord(this)))));
                   if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(FormRecords.GetRecord(this))))
                   {
-                      Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), DecimalMath.Combine(Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))), Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this)))));
+                      Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))) * Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this))));
                   }
                   HistogramBins.Refresh(this.dbtSum);
               }
@@ -401,7 +401,7 @@ namespace PolicyAccountForms
       private void cmbKind_SelectedValueChanged(object sender, System.EventArgs e)
       {
           // The selection may be null or not a KindItem. In either case the kind code is cleared.
-          KindItem item = ComboSelection.GetSelectedItem(this.cmbKind) as KindItem;
+          KindItem item = this.cmbKind.SelectedItem as KindItem;
           if (item != null)
           {
               Singleton368.SetText(RecordColumns.KindCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(KindCodes.GetCode(item)));
@@ -535,11 +535,11 @@ namespace PolicyAccountForms
               // price.
               if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(FormRecords.GetRecord(this))))
               {
-                  expectedSum = DecimalMath.Combine(expectedSum, Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this))));
+                  expectedSum = expectedSum * Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this)));
               }
               // The comparison goes through DecimalComparer, not ==. An empty sum counts as
               // untouched.
-              if (ValueChecks.IsEmpty(RecordAmounts.Sum(FormRecords.GetRecord(this))) || DecimalComparer.AreEqual(Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))), expectedSum))
+              if (ValueChecks.IsEmpty(RecordAmounts.Sum(FormRecords.GetRecord(this))) || (Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))) == expectedSum))
               {
                   Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(TariffAmounts.GetAmount(RecordTariffs.GetTariff(FormRecords.GetRecord(this)))));
                   HistogramBins.Refresh(this.dbtSum);

@@ -109,7 +109,7 @@ namespace PolicyRecords
                                BindingMembers.GetMember(textBox),
                                AudioChannel.Normalize(BlendMode.GetValue(FormData.GetSource(this), BindingMembers.GetMember(textBox)) as string));
         LegendMarker.Refresh(textBox);
-        Singleton245.SetText(textBox, AnchorSide.Normalize(PageBreakKind.GetText(textBox)));
+        textBox.Text = textBox.Text?.Trim();
       }
     }
 

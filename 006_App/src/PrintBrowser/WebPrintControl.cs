@@ -65,7 +65,7 @@ namespace PrintBrowser
         {
             // Only the first result is used. An empty list throws here.
             List<ReportResult> list = ReportCommon.JIJRetrieveResHTML(reportRef, controlId, true, null);
-            return TrackingMode.Decompress(ReminderScope.GetRecError(), list[0].Content);
+            return TrackingMode.Decompress(System.Text.Encoding.UTF8, list[0].Content);
         }
 
         public void LoadPrintContent(object reportRef, string controlId, bool cpu)
@@ -92,7 +92,7 @@ namespace PrintBrowser
         /// </summary>
         public void PrintUrl(string url)
         {
-            Singleton312.IssueNavigate(_wb, true);
+            _wb.AllowNavigation = true;
             // A control that has never navigated has no Document to write into, so a blank page is
             // loaded first.
             if (_wb.Document == null)
@@ -111,7 +111,7 @@ namespace PrintBrowser
                 _wb.Document.OpenNew(true);
             }
             _wb.Document.Write(url);
-            Singleton097.CCBFadeIn(_wb, true);
+            _wb.Visible = true;
         }
 
         protected override void Dispose(bool disposing)

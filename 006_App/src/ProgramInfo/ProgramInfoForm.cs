@@ -45,13 +45,13 @@ namespace ProgramInfo {
 		
 		private void linkLabel_LinkClicked(System.Object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs f)
 		{
-			DataLayer.bbm.c1b9f645cf65417fbe1a0dba8e89ed9f(this);
+			this.Close();
 		}
 
         protected override void Dispose(bool e)
         {
 			if ((e && (components != null))) {
-				DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+				components.Dispose();
 			}
 			DataLayer.Singleton316.jlb(this, e);
 		}
@@ -59,78 +59,78 @@ namespace ProgramInfo {
 		private void InitializeComponent()
 		{
 			this.warrProgSearchComboBox = DataLayer.azc.jsf();
-			this.warrantyProgramLabel = DataLayer.afu.ibe();
-			this.premiumLabel = DataLayer.afu.ibe();
+			this.warrantyProgramLabel = new System.Windows.Forms.Label();
+			this.premiumLabel = new System.Windows.Forms.Label();
 			this.dih = DataLayer.awe.jmc();
 			this.servGroupSearchComboBox = DataLayer.azc.jsf();
-			this.servGroupLabel = DataLayer.afu.ibe();
+			this.servGroupLabel = new System.Windows.Forms.Label();
 			DataLayer.Singleton009.jli(this.errorProvider);
-			DataLayer.Singleton096.gae(this);
+			this.SuspendLayout();
 			DataLayer.SlideCount.db747bdd4d1a485fa472f12a3b5abcca(this.warrProgSearchComboBox, null);
 			DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(this.warrProgSearchComboBox, null);
 			DataLayer.NoteMarker.grd(this.warrProgSearchComboBox, null);
-			DataLayer.Singleton102.ggm(this.warrProgSearchComboBox, DataLayer.nm.ggk(124, 6));
-			DataLayer.Singleton110.fvz(this.warrProgSearchComboBox, "WarrProgSearchComboBox");
-			DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb(this.warrProgSearchComboBox, DataLayer.la.fze(261, 21));
-			DataLayer.Singleton108.ggz(this.warrProgSearchComboBox, 1);
-			DataLayer.Singleton097.fyx(this.warrantyProgramLabel, true);
-			DataLayer.Singleton102.ggm(this.warrantyProgramLabel, DataLayer.nm.ggk(1, 9));
-			DataLayer.Singleton110.fvz(this.warrantyProgramLabel, "WarrantyProgramLabel");
-			DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb(this.warrantyProgramLabel, DataLayer.la.fze(105, 13));
-			DataLayer.Singleton108.ggz(this.warrantyProgramLabel, 0);
-			DataLayer.Singleton110.fvy(this.warrantyProgramLabel, "");
-			DataLayer.Singleton097.fyx(this.premiumLabel, true);
-			DataLayer.Singleton102.ggm(this.premiumLabel, DataLayer.nm.ggk(391, 9));
-			DataLayer.Singleton110.fvz(this.premiumLabel, "label1");
-			DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb(this.premiumLabel, DataLayer.la.fze(47, 13));
-			DataLayer.Singleton108.ggz(this.premiumLabel, 2);
-			DataLayer.Singleton110.fvy(this.premiumLabel, "");
+			this.warrProgSearchComboBox.Location = new System.Drawing.Point(124, 6);
+			this.warrProgSearchComboBox.Name = "WarrProgSearchComboBox";
+			this.warrProgSearchComboBox.Size = new System.Drawing.Size(261, 21);
+			this.warrProgSearchComboBox.TabIndex = 1;
+			this.warrantyProgramLabel.AutoSize = true;
+			this.warrantyProgramLabel.Location = new System.Drawing.Point(1, 9);
+			this.warrantyProgramLabel.Name = "WarrantyProgramLabel";
+			this.warrantyProgramLabel.Size = new System.Drawing.Size(105, 13);
+			this.warrantyProgramLabel.TabIndex = 0;
+			this.warrantyProgramLabel.Text = "";
+			this.premiumLabel.AutoSize = true;
+			this.premiumLabel.Location = new System.Drawing.Point(391, 9);
+			this.premiumLabel.Name = "label1";
+			this.premiumLabel.Size = new System.Drawing.Size(47, 13);
+			this.premiumLabel.TabIndex = 2;
+			this.premiumLabel.Text = "";
 			DataLayer.Singleton404.e6524b227a5a441080ab7dce2462e731(this.dih, true);
-			DataLayer.Singleton102.ggm(this.dih, DataLayer.nm.ggk(446, 6));
-			DataLayer.LayoutGrid.jmi(this.dih, DataLayer.awg.jmf(new int[] {
+			this.dih.Location = new System.Drawing.Point(446, 6);
+			DataLayer.LayoutGrid.jmi(this.dih, new decimal(new int[] {
 				100,
 				0,
 				0,
 				0}));
-			DataLayer.LayoutGrid.ff89e093b9954762986ce110c6ac2966(this.dih, DataLayer.awg.jmf(new int[] {
+			DataLayer.LayoutGrid.ff89e093b9954762986ce110c6ac2966(this.dih, new decimal(new int[] {
 				0,
 				0,
 				0,
 				0}));
-			DataLayer.Singleton110.fvz(this.dih, "InsurancePremiumNumBox");
+			this.dih.Name = "InsurancePremiumNumBox";
 			DataLayer.awi.jmk(this.dih, null);
-			DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb(this.dih, DataLayer.la.fze(100, 20));
-			DataLayer.Singleton108.ggz(this.dih, 3);
-			DataLayer.Singleton111.jol(this.servGroupSearchComboBox, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+			this.dih.Size = new System.Drawing.Size(100, 20);
+			this.dih.TabIndex = 3;
+			this.servGroupSearchComboBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			DataLayer.SlideCount.db747bdd4d1a485fa472f12a3b5abcca(this.servGroupSearchComboBox, null);
 			DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(this.servGroupSearchComboBox, null);
 			DataLayer.NoteMarker.grd(this.servGroupSearchComboBox, null);
-			DataLayer.Singleton102.ggm(this.servGroupSearchComboBox, DataLayer.nm.ggk(124, 32));
-			DataLayer.Singleton110.fvz(this.servGroupSearchComboBox, "ServGroupSearchComboBox");
-			DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb(this.servGroupSearchComboBox, DataLayer.la.fze(261, 21));
-			DataLayer.Singleton108.ggz(this.servGroupSearchComboBox, 5);
-			DataLayer.Singleton097.fyx(this.servGroupLabel, true);
-			DataLayer.Singleton102.ggm(this.servGroupLabel, DataLayer.nm.ggk(48, 35));
-			DataLayer.Singleton110.fvz(this.servGroupLabel, "label4");
-			DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb(this.servGroupLabel, DataLayer.la.fze(72, 13));
-			DataLayer.Singleton108.ggz(this.servGroupLabel, 4);
-			DataLayer.Singleton110.fvy(this.servGroupLabel, "");
-			DataLayer.Singleton089.c64a60484d214200b036a18fd7f96d72(this, System.Windows.Forms.AutoScaleMode.None);
-			DataLayer.Singleton093.ftb(DataLayer.jf.fsy(this), this.servGroupSearchComboBox);
-			DataLayer.Singleton093.ftb(DataLayer.jf.fsy(this), this.servGroupLabel);
-			DataLayer.Singleton093.ftb(DataLayer.jf.fsy(this), this.warrProgSearchComboBox);
-			DataLayer.Singleton093.ftb(DataLayer.jf.fsy(this), this.warrantyProgramLabel);
-			DataLayer.Singleton093.ftb(DataLayer.jf.fsy(this), this.premiumLabel);
-			DataLayer.Singleton093.ftb(DataLayer.jf.fsy(this), this.dih);
+			this.servGroupSearchComboBox.Location = new System.Drawing.Point(124, 32);
+			this.servGroupSearchComboBox.Name = "ServGroupSearchComboBox";
+			this.servGroupSearchComboBox.Size = new System.Drawing.Size(261, 21);
+			this.servGroupSearchComboBox.TabIndex = 5;
+			this.servGroupLabel.AutoSize = true;
+			this.servGroupLabel.Location = new System.Drawing.Point(48, 35);
+			this.servGroupLabel.Name = "label4";
+			this.servGroupLabel.Size = new System.Drawing.Size(72, 13);
+			this.servGroupLabel.TabIndex = 4;
+			this.servGroupLabel.Text = "";
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			this.Controls.Add(this.servGroupSearchComboBox);
+			this.Controls.Add(this.servGroupLabel);
+			this.Controls.Add(this.warrProgSearchComboBox);
+			this.Controls.Add(this.warrantyProgramLabel);
+			this.Controls.Add(this.premiumLabel);
+			this.Controls.Add(this.dih);
 			DataLayer.RulerStyle.jrn(this, GEst.UI.FetchMode.DBFETCH);
 			DataLayer.ColumnHeaderMode.jrr(this, GEst.UI.SaveBehaviour.DefaultBehaviour);
-			DataLayer.Singleton105.fxh(this, DataLayer.la.fze(561, 64));
-			DataLayer.Singleton105.fxg(this, DataLayer.la.fze(561, 64));
-			DataLayer.Singleton110.fwa(this, "ProgramInfoForm");
-			DataLayer.Singleton105.fxi(this, DataLayer.la.fze(561, 64));
+			this.MaximumSize = new System.Drawing.Size(561, 64);
+			this.MinimumSize = new System.Drawing.Size(561, 64);
+			this.Name = "ProgramInfoForm";
+			DataLayer.Singleton105.fxi(this, new System.Drawing.Size(561, 64));
 			DataLayer.Singleton009.jlj(this.errorProvider);
-			DataLayer.Singleton097.fyz(this, false);
-			DataLayer.Singleton096.fecc397921584077bea93b10bd6b0d0c(this);
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 	}
 }

@@ -50,28 +50,28 @@ namespace ReportExport {
         public override AttributeSet GetRequiredAttributes(AttributeContext e)
         {
 			AttributeSet f = DataLayer.ayi.e89c1ba823904c018d46d087e12c0f2b(this, e);
-			DataLayer.pz.gok(f, ReportExportRecord.__nb391901c40052be7b9dac3a8);
-			DataLayer.pz.gok(f, ReportExportRecord.__n8ed99161fba790ba8733cd36);
+			f.Add(ReportExportRecord.__nb391901c40052be7b9dac3a8);
+			f.Add(ReportExportRecord.__n8ed99161fba790ba8733cd36);
 			return f;
 		}
 		
 		private void exportLinkLabel_LinkClicked(System.Object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs f)
 		{
 			if (!DataLayer.amd.iph(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this)))) {
-				DataLayer.ReminderKind.jzu(DataLayer.FileFilter.fui(DataLayer.bbr.fa0d23f97e724c40b88a05a55149a59e().ToString(), ".csv"), DataLayer.bbt.b131cee2d4854926b735c5140beeba50(DataLayer.ReminderScope.jzr(), DataLayer.ThemeAccent.gpj(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this)))), null, true, false);
+				DataLayer.ReminderKind.jzu(System.Guid.NewGuid().ToString() + ".csv", DataLayer.ReminderScope.jzr().GetBytes(System.Convert.ToString(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this))) ?? ""), null, true, false);
 			}
 		}
 		
 		private void applyButton_Click(System.Object e, System.EventArgs f)
 		{
-			DataLayer.ThemeSource.jzw(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this), DataLayer.pd.gmh(this.datePicker).Date);
+			DataLayer.ThemeSource.jzw(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this), this.datePicker.Value.Date);
 			DataLayer.SymbolSet.f2615ca2ea3b42a28860d8303fb85cd6(this);
 		}
 
         protected override void Dispose(bool e)
         {
 			if ((e && (this.components != null))) {
-				DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+				components.Dispose();
 			}
 			DataLayer.Singleton316.jlb(this, e);
 		}

@@ -70,7 +70,7 @@ namespace RestTypes
             restDescriptionLabel.Size = new System.Drawing.Size(60, 13);
             restDescriptionLabel.TabIndex = 4;
             restDescriptionLabel.Text = "";
-            DataLayer.ShortcutKeyKind.kae(nameDbcTextBox, true);
+            nameDbcTextBox.Enabled = true;
             nameDbcTextBox.Location = new System.Drawing.Point(161, 33);
             nameDbcTextBox.Name = "NameDbcTextBox";
             DataLayer.avw.jll(nameDbcTextBox, null);
@@ -81,7 +81,7 @@ namespace RestTypes
             DataLayer.avw.jll(restDescriptionDbcTextBox, null);
             restDescriptionDbcTextBox.Size = new System.Drawing.Size(224, 20);
             restDescriptionDbcTextBox.TabIndex = 5;
-            DataLayer.ShortcutKeyKind.kae(restTypeEntityDbcTextBox, true);
+            restTypeEntityDbcTextBox.Enabled = true;
             restTypeEntityDbcTextBox.Location = new System.Drawing.Point(161, 7);
             restTypeEntityDbcTextBox.Name = "RestTypeEntityDbcTextBox";
             DataLayer.avw.jll(restTypeEntityDbcTextBox, null);
@@ -96,7 +96,7 @@ namespace RestTypes
             Controls.Add(restDescriptionDbcTextBox);
             DataLayer.RulerStyle.jrn(this, default(FetchMode));
             DataLayer.ColumnHeaderMode.jrr(this, default(SaveBehaviour));
-            DataLayer.Singleton105.fxg(this, new System.Drawing.Size(395, 84));
+            this.MinimumSize = new System.Drawing.Size(395, 84);
             Name = "RestTypeForm";
             DataLayer.Singleton105.fxi(this, new System.Drawing.Size(395, 84));
             ((System.ComponentModel.ISupportInitialize)((BaseDataForm)this).errorProvider).EndInit();

@@ -22,7 +22,7 @@ namespace SchetGroup
 		protected override void Dispose( bool disposing )
 		{
             if ( disposing && (components != null) ) {
-                DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0( components );
+                components.Dispose();
             }
             DataLayer.Singleton316.jlb( this , disposing );
 		}
@@ -33,51 +33,51 @@ namespace SchetGroup
 		/// </summary>
 		private void InitializeComponent()
 		{
-            DataLayer.wk.heo( DataLayer.MapLayer.fpb( typeof( SchetGroupForm ).TypeHandle ) );
-            this.NameLabel = DataLayer.afu.ibe();
-            this.ParentIDLabel = DataLayer.afu.ibe();
+            new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(typeof( SchetGroupForm ).TypeHandle));
+            this.NameLabel = new System.Windows.Forms.Label();
+            this.ParentIDLabel = new System.Windows.Forms.Label();
             this.NameDbcTextBox = DataLayer.avt.jld();
             this.ParentIDVCLibLinkBox = DataLayer.awd.jma();
             DataLayer.Singleton009.jli( this.errorProvider );
-            DataLayer.Singleton096.gae( this );
-            DataLayer.Singleton097.fyx( this.NameLabel , true );
-            DataLayer.Singleton102.ggm( this.NameLabel , DataLayer.nm.ggk( 12 , 10 ) );
-            DataLayer.Singleton110.fvz( this.NameLabel , "NameLabel" );
-            DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb( this.NameLabel , DataLayer.la.fze( 86 , 13 ) );
-            DataLayer.Singleton108.ggz( this.NameLabel , 0 );
-            DataLayer.Singleton110.fvy( this.NameLabel , "" );
-            DataLayer.Singleton097.fyx( this.ParentIDLabel , true );
-            DataLayer.Singleton102.ggm( this.ParentIDLabel , DataLayer.nm.ggk( 12 , 36 ) );
-            DataLayer.Singleton110.fvz( this.ParentIDLabel , "ParentIDLabel" );
-            DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb( this.ParentIDLabel , DataLayer.la.fze( 137 , 13 ) );
-            DataLayer.Singleton108.ggz( this.ParentIDLabel , 8 );
-            DataLayer.Singleton110.fvy( this.ParentIDLabel , "" );
-            DataLayer.Singleton102.ggm( this.NameDbcTextBox , DataLayer.nm.ggk( 240 , 10 ) );
-            DataLayer.Singleton110.fvz( this.NameDbcTextBox , "NameDbcTextBox" );
+            this.SuspendLayout();
+            this.NameLabel.AutoSize = true;
+            this.NameLabel.Location = new System.Drawing.Point(12, 10);
+            this.NameLabel.Name = "NameLabel";
+            this.NameLabel.Size = new System.Drawing.Size(86, 13);
+            this.NameLabel.TabIndex = 0;
+            this.NameLabel.Text = "";
+            this.ParentIDLabel.AutoSize = true;
+            this.ParentIDLabel.Location = new System.Drawing.Point(12, 36);
+            this.ParentIDLabel.Name = "ParentIDLabel";
+            this.ParentIDLabel.Size = new System.Drawing.Size(137, 13);
+            this.ParentIDLabel.TabIndex = 8;
+            this.ParentIDLabel.Text = "";
+            this.NameDbcTextBox.Location = new System.Drawing.Point(240, 10);
+            this.NameDbcTextBox.Name = "NameDbcTextBox";
             DataLayer.avw.jll( this.NameDbcTextBox , null );
-            DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb( this.NameDbcTextBox , DataLayer.la.fze( 224 , 20 ) );
-            DataLayer.Singleton108.ggz( this.NameDbcTextBox , 1 );
-            DataLayer.Singleton097.fzb( this.ParentIDVCLibLinkBox , true );
+            this.NameDbcTextBox.Size = new System.Drawing.Size(224, 20);
+            this.NameDbcTextBox.TabIndex = 1;
+            this.ParentIDVCLibLinkBox.AllowDrop = true;
             DataLayer.SlideOrientation.a9ba2974099944bab67467940e1f561a( this.ParentIDVCLibLinkBox , "" );
-            DataLayer.Singleton100.f6fec83de0bd4df78d3e4b79a29b007d( this.ParentIDVCLibLinkBox , DataLayer.aem.hyf( "Microsoft Sans Serif" , 8.25F , System.Drawing.FontStyle.Bold , System.Drawing.GraphicsUnit.Point , ( (byte)( 204 ) ) ) );
-            DataLayer.Singleton102.ggm( this.ParentIDVCLibLinkBox , DataLayer.nm.ggk( 240 , 36 ) );
-            DataLayer.Singleton110.fvz( this.ParentIDVCLibLinkBox , "ParentIDVCLibLinkBox" );
-            DataLayer.Singleton105.d31db0c82e4747adbee2ff4ea3d086cb( this.ParentIDVCLibLinkBox , DataLayer.la.fze( 224 , 20 ) );
-            DataLayer.Singleton108.ggz( this.ParentIDVCLibLinkBox , 9 );
-            DataLayer.Singleton089.c64a60484d214200b036a18fd7f96d72( this , System.Windows.Forms.AutoScaleMode.None );
-            DataLayer.Singleton093.ftb( DataLayer.jf.fsy( this ) , this.NameLabel );
-            DataLayer.Singleton093.ftb( DataLayer.jf.fsy( this ) , this.NameDbcTextBox );
-            DataLayer.Singleton093.ftb( DataLayer.jf.fsy( this ) , this.ParentIDLabel );
-            DataLayer.Singleton093.ftb( DataLayer.jf.fsy( this ) , this.ParentIDVCLibLinkBox );
+            this.ParentIDVCLibLinkBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ));
+            this.ParentIDVCLibLinkBox.Location = new System.Drawing.Point(240, 36);
+            this.ParentIDVCLibLinkBox.Name = "ParentIDVCLibLinkBox";
+            this.ParentIDVCLibLinkBox.Size = new System.Drawing.Size(224, 20);
+            this.ParentIDVCLibLinkBox.TabIndex = 9;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.NameLabel);
+            this.Controls.Add(this.NameDbcTextBox);
+            this.Controls.Add(this.ParentIDLabel);
+            this.Controls.Add(this.ParentIDVCLibLinkBox);
             DataLayer.RulerStyle.jrn( this , default( GEst.UI.FetchMode ) );
             DataLayer.ColumnHeaderMode.jrr( this , default( GEst.UI.SaveBehaviour ) );
-            DataLayer.Singleton105.fxh( this , DataLayer.la.fze( 471 , 62 ) );
-            DataLayer.Singleton105.fxg( this , DataLayer.la.fze( 471 , 62 ) );
-            DataLayer.Singleton110.fwa( this , "SchetGroupForm" );
-            DataLayer.Singleton105.fxi( this , DataLayer.la.fze( 471 , 62 ) );
+            this.MaximumSize = new System.Drawing.Size(471, 62);
+            this.MinimumSize = new System.Drawing.Size(471, 62);
+            this.Name = "SchetGroupForm";
+            DataLayer.Singleton105.fxi( this , new System.Drawing.Size(471, 62) );
             DataLayer.Singleton009.jlj( this.errorProvider );
-            DataLayer.Singleton097.fyz( this , false );
-            DataLayer.Singleton096.fecc397921584077bea93b10bd6b0d0c( this );
+            this.ResumeLayout(false);
+            this.PerformLayout();
 		}
 
 		#endregion

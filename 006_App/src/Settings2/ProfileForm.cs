@@ -153,7 +153,7 @@ namespace Settings2
             // The components are disposed only on an explicit dispose, and base disposal always
             // runs.
             if (disposing && (components != null))
-                Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                components.Dispose();
             Singleton316.jlb(this, disposing);
         }
     }

@@ -67,7 +67,7 @@ namespace SupplementaryAgreements
             DataLayer.avq.jkw(this, this.dtq);
             DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dtp, __nc559df66f0621fe5fa39d1ef.__ne8ecc851a4e1c17127dfb915.__n6012a08624cae2be6c3de834);
             DataLayer.LayoutGrid.jmi(this.dtp, DataLayer.bbd.jyn(int.MaxValue));
-            DataLayer.FrameStyle.kaj(this.dtp, true);
+            this.dtp.ReadOnly = true;
             DataLayer.avq.jkw(this, this.dtp);
             this.firstRefresh = true;
         }
@@ -83,12 +83,12 @@ namespace SupplementaryAgreements
                 }
                 if (DataLayer.wa.hdo(DataLayer.blb.kvd(this)))
                 {
-                    DataLayer.Singleton062.aae2eaec73fc4972942a1f0ee80831db(this.paymentScheduleCheckBox, true);
-                    DataLayer.Singleton096.gak(this.paymentScheduleCheckBox);
+                    this.paymentScheduleCheckBox.Checked = true;
+                    this.paymentScheduleCheckBox.Refresh();
                 }
                 this.firstRefresh = false;
             }
-            DataLayer.Singleton097.fef22c1abdd84e328ecfef70e9d2205c(this.paymentScheduleButton, (object)DataLayer.blc.kvf(DataLayer.blb.kvd(this)) != null);
+            this.paymentScheduleButton.Enabled = (object)DataLayer.blc.kvf(DataLayer.blb.kvd(this)) != null;
             DataLayer.Singleton315.jqj(this);
         }
 
@@ -108,9 +108,9 @@ namespace SupplementaryAgreements
             {
                 if (DataLayer.wa.hdo(DataLayer.blb.kvd(this)))
                 {
-                    return DataLayer.PlaybackRate.c50b08fe238b4f79b54f2e17c89fdb2d("Новое {0} соглашение к договору №{1}*", DataLayer.all.inu(DataLayer.blb.kvd(this)), DataLayer.ThemeAccent.gpj(DataLayer.bld.kvh(DataLayer.alj.inp(DataLayer.blb.kvd(this)))));
+                    return string.Format("Новое {0} соглашение к договору №{1}*", DataLayer.all.inu(DataLayer.blb.kvd(this)), System.Convert.ToString(DataLayer.bld.kvh(DataLayer.alj.inp(DataLayer.blb.kvd(this)))));
                 }
-                return DataLayer.FilterKind.kvk(this);
+                return this.Text;
             }
         }
 
@@ -130,7 +130,7 @@ namespace SupplementaryAgreements
                 {
                     DataLayer.blf.e22bc92465fd442e9787b33a5380df26(this, "План платежей не включен. В дальнейшем, по данному соглашению включить его будет невозможно", "Сохранить соглашение", System.Windows.Forms.MessageBoxButtons.OK);
                 }
-                else if (DataLayer.jo.ftz(this.paymentScheduleCheckBox))
+                else if (this.paymentScheduleCheckBox.Checked)
                 {
                     if ((object)DataLayer.blc.kvf(DataLayer.blb.kvd(this)) == null)
                     {
@@ -164,13 +164,13 @@ namespace SupplementaryAgreements
         {
             if ((object)DataLayer.aue.jhy(this.dtq) == null)
             {
-                DataLayer.Singleton003.hbt(f, true);
+                f.Cancel = true;
             }
         }
 
         private void OnPaymentScheduleCheckedChanged(object e, System.EventArgs f)
         {
-            if (DataLayer.jo.ftz(this.paymentScheduleCheckBox))
+            if (this.paymentScheduleCheckBox.Checked)
             {
                 if ((object)DataLayer.blc.kvf(DataLayer.blb.kvd(this)) == null)
                 {
@@ -200,7 +200,7 @@ namespace SupplementaryAgreements
         {
             if (disposing && (components != null))
             {
-                DataLayer.Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                components.Dispose();
             }
             DataLayer.Singleton316.jlb(this, disposing);
         }

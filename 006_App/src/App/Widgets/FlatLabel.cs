@@ -122,7 +122,7 @@ namespace App.Widgets
         /// Initialised from a call rather than a constant, so the starting fore color depends on
         /// what ij.fqu returns, not on the DefaultValue attribute below.
         /// </summary>
-        private Color foreColor = ij.fqu();
+        private Color foreColor = SystemColors.ControlText;
 
         /// <summary>
         /// The designer only treats ForeColor as default when it matches this attribute; if the
@@ -200,7 +200,7 @@ namespace App.Widgets
             // check and the call.
             EventHandler eventHandler = this.changed;
             if (eventHandler != null)
-                Singleton045.fwl(eventHandler, this, EventArgs.Empty);
+                eventHandler(this, EventArgs.Empty);
         }
     }
 }

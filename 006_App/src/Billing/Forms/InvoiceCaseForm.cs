@@ -27,7 +27,7 @@ namespace Billing.Forms
         public InvoiceCaseForm()
         {
             FitMode.eaace7d45e1442f6863a23fbb0e493fc(this);
-            Singleton152.kmv(errorProvider1, SeriesBox, -23);
+            errorProvider1.SetIconPadding(SeriesBox, -23);
             SkipTypeSetup = true;
             SkipSeriesSetup = true;
             SkipSearchOnEnter = true;
@@ -63,7 +63,7 @@ namespace Billing.Forms
             switch (keyData)
             {
                 case Keys.Return:
-                    if (pc.bfa7c52ae3a7449cbc14a076b44d0ebc(gridSignedPersons))
+                    if (gridSignedPersons.Focused)
                     {
                         LegendLayout.hdd(this);
                     }
@@ -71,7 +71,7 @@ namespace Billing.Forms
                     {
                         // When the grid does not take Return, the key is passed on with four true
                         // flags, and the form still reports the key as handled.
-                        bgk.bedd6845cf4b415fad8c0a7ce2464b8f(this, Singleton443.kkz(this), true, true, true, true);
+                        this.SelectNextControl(this.ActiveControl, true, true, true, true);
                     }
 
                     return true;
@@ -82,7 +82,7 @@ namespace Billing.Forms
                     if (bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons))
                     {
                         bht.kop(gridSignedPersons);
-                        bht.koq(gridSignedPersons);
+                        gridSignedPersons.Focus();
                         return true;
                     }
                     else
@@ -93,13 +93,13 @@ namespace Billing.Forms
                 case Keys.Delete:
                     // Delete acts only when all three checks on the grid hold and its current row
                     // is not null; the row's field is set to null, not removed.
-                    if (pc.bfa7c52ae3a7449cbc14a076b44d0ebc(gridSignedPersons) && !bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons) && bhu.kot(gridSignedPersons) != null)
+                    if (gridSignedPersons.Focused && !bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons) && bhu.kot(gridSignedPersons) != null)
                     {
                         // The form is then refreshed and the grid redrawn, in the same order as in
                         // OnCaseRowValidated.
                         uh.gze(bhu.kot(gridSignedPersons), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, null);
                         DateDisplayKind.kdh(this);
-                        Singleton096.gai(gridSignedPersons);
+                        gridSignedPersons.Refresh();
                         return true;
                     }
 
@@ -119,7 +119,7 @@ namespace Billing.Forms
         {
             // Warnings pile up in one builder and end up in a single error-provider message on
             // SeriesBox, so city and street notes appear together.
-            StringBuilder warnings = BrushKind.kow();
+            StringBuilder warnings = new StringBuilder();
 
             if (pp.gnm(bgf.kkq(this)) != null)
             {
@@ -136,12 +136,12 @@ namespace Billing.Forms
                 // reference; this is only a warning and does not block saving.
                 if (bia.kpg(bgt.kly(s)) == null)
                 {
-                    SpinnerKind.c6068bbc90064876bd6fc4804f7f47f6(warnings, "Поле \"Город\" заполнено в свободной форме.");
+                    warnings.AppendLine("Поле \"Город\" заполнено в свободной форме.");
                 }
 
                 if (bic.kpj(bgt.kly(s)) == null)
                 {
-                    SpinnerKind.c6068bbc90064876bd6fc4804f7f47f6(warnings, "Поле \"Улица\" заполнено в свободной форме.");
+                    warnings.AppendLine("Поле \"Улица\" заполнено в свободной форме.");
                 }
             }
             else
@@ -156,7 +156,7 @@ namespace Billing.Forms
 
             // This runs on both branches, so with no selection the warning text is empty and any
             // old warning on SeriesBox is replaced.
-            Singleton153.gkv(errorProvider1, SeriesBox, ImageFormat.gbj(warnings));
+            errorProvider1.SetError(SeriesBox, warnings.ToString());
             FitMode.kmt(this);
             LegendMarker.kmy(SeriesBox);
             LegendMarker.kmy(NameBox);
@@ -182,7 +182,7 @@ namespace Billing.Forms
                                                        rz.gtp(bie.kpn(s), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__nc776c946fea806156e0230a1));
                 DateDisplayKind.kdh(this);
                 AutoSaveInterval.kpq(s);
-                Singleton096.gai(gridSignedPersons);
+                gridSignedPersons.Refresh();
             }
         }
 
@@ -208,7 +208,7 @@ namespace Billing.Forms
                     // sets bit 1 the same way, so after both edits the flags include 3.
                     ExportPreset.iin(by, TextRun.itu(by) | 2);
                     DateDisplayKind.kdh(this);
-                    TooltipDelay.kpu(this, this, aab.hnz());
+                    TooltipDelay.kpu(this, this, EventArgs.Empty);
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace Billing.Forms
                     // Bit 1 marks an address edit, separate from the document edit's bit 2.
                     ExportPreset.iin(state, TextRun.itu(state) | 1);
                     DateDisplayKind.kdh(this);
-                    TooltipDelay.kpu(this, this, aab.hnz());
+                    TooltipDelay.kpu(this, this, EventArgs.Empty);
                 }
             }
         }
@@ -244,9 +244,9 @@ namespace Billing.Forms
         {
             // The call on line 210 uses the first item at index 0, so it is guarded by the count
             // check; an empty grid is left as it is.
-            if (DragEffect.kpy(bij.kpw(gridSignedPersons)) > 0)
+            if (gridSignedPersons.Items.Count > 0)
             {
-                Singleton135.kqg(gridSignedPersons, bin.kqe(bim.kqc(bil.kqa(bij.kpw(gridSignedPersons), 0)), 6));
+                Singleton135.kqg(gridSignedPersons, gridSignedPersons.Items[0].Bounds.Height + 6);
             }
         }
 
@@ -254,17 +254,17 @@ namespace Billing.Forms
         {
             // Both edit buttons are enabled only when a case is selected, which matches the null
             // checks in the handlers.
-            Singleton097.fef22c1abdd84e328ecfef70e9d2205c(editButton, pp.gnm(bgf.kkq(this)) != null);
-            Singleton097.fef22c1abdd84e328ecfef70e9d2205c(editAddressButton, pp.gnm(bgf.kkq(this)) != null);
-            CursorKind.knw(gridSignedPersons, bhu.kou(gridSignedPersons) == null);
-            MenuSeparatorKind.kqi(gridSignedPersons);
+            editButton.Enabled = pp.gnm(bgf.kkq(this)) != null;
+            editAddressButton.Enabled = pp.gnm(bgf.kkq(this)) != null;
+            gridSignedPersons.Enabled = !(bhu.kou(gridSignedPersons) == null);
+            gridSignedPersons.Invalidate();
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
-                Singleton046.f3617befba334435a465e52826d2a4e0(components);
+                components.Dispose();
             }
 
             Singleton370.kls(this, disposing);

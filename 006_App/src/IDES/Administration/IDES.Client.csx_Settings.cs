@@ -120,7 +120,7 @@ namespace Ides.Administration
                     form = DataLayer.aht.ifd();
                     break;
                 case "IDES.MAIN_INSURANCE_COMPANY":
-                    if (DataLayer.mv.ges(formContext, "LpuSchetCreationCtx"))
+                    if (!string.Equals(formContext, "LpuSchetCreationCtx"))
                     {
                         form = DataLayer.ahv.ifh();
                     }

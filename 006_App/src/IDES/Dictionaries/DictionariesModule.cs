@@ -153,13 +153,13 @@ namespace Ides.Dictionaries
                        
 
                         //СОздать набор параметров
-                        System.Collections.Hashtable parameters = DataLayer.sw.gvv();
+                        System.Collections.Hashtable parameters = new System.Collections.Hashtable();
                         //Услуга
-                        DataLayer.Singleton002.gtw(parameters, "@Code", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.CodeTextBox));
+                        parameters["@Code"] = groupForm.CodeTextBox.Text;
                         //Название
-                        DataLayer.Singleton002.gtw(parameters, "@Name", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.NameTextBox));
+                        parameters["@Name"] = groupForm.NameTextBox.Text;
                         //Конкретно
-                        DataLayer.Singleton002.gtw(parameters, "@Specific", DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(groupForm.DescriptionTextBox));
+                        parameters["@Specific"] = groupForm.DescriptionTextBox.Text;
                         //Группа
                         DataLayer.Singleton002.gtw(parameters, "@Group", (DataLayer.atp.jgp(groupForm) == null)? DBNull.Value : (object) DataLayer.ScaleMode.ebdfe4d5e4054a18a4ef6d200d1bf411(DataLayer.atp.jgp(groupForm)));
 

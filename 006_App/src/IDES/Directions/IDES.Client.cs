@@ -243,7 +243,7 @@ namespace Ides.Directions
             }
             else if (tableName == "IDES.SCHET_SLUCH")
             {
-                if (DataLayer.mv.ges(context, "LpuSchetCreationCtx"))
+                if (!string.Equals(context, "LpuSchetCreationCtx"))
                 {
                     form = DataLayer.arn.jch();
                 }

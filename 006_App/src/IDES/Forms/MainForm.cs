@@ -15,7 +15,7 @@ namespace Ides.Forms
 
         protected override void RefreshCaption()
         {
-            DataLayer.SlicerStyle.ica(this);
+            this.SuspendLayout();
             if (DataLayer.agj.icc() != null)
             {
                 Text = string.Format("ДМС Эксперт™ - {0} СК «{1}» - {2}", new object[] { DataLayer.agj.icc(), DataLayer.agk.ice(), DataLayer.agl.icg() });
@@ -28,7 +28,7 @@ namespace Ides.Forms
             {
                 Text = string.Format("ДМС Эксперт™ - {0}", new object[] { DataLayer.agl.icg() });
             }
-            DataLayer.Singleton158.hzw(this);
+            this.ResumeLayout();
         }
 
         protected override void InitializeContent()
@@ -44,12 +44,12 @@ namespace Ides.Forms
             ToolStripStatusLabel label = new ToolStripStatusLabel();
             label.Name = labelName;
             label.Font = new Font(label.Font, FontStyle.Bold);
-            label.Size = DataLayer.la.fze(width, 19);
+            label.Size = new Size(width, 19);
             label.BorderSides = ToolStripStatusLabelBorderSides.All;
             label.BorderStyle = Border3DStyle.SunkenOuter;
             label.DisplayStyle = ToolStripItemDisplayStyle.Text;
             label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            DataLayer.Singleton279.idj(DataLayer.vg.f3a93735811e41be913eff24fc4fdc6a(d101838b3d39483f93807af5732c2be5), 1, label);
+            DataLayer.Singleton279.idj(d101838b3d39483f93807af5732c2be5.Items, 1, label);
             return label;
         }
     }

@@ -30,7 +30,6 @@ namespace MedicalExpertise.Invoices
     using SchetEntity = Entities.Invoices.SchetEntity;
     using Contract = Entities.Contracts.Contract;
     using Conditions = DataLayer.Conditions;
-    using LogLevel = DataLayer.LogLevel;
     using GuidConverter = DataLayer.GuidConverter;
     using ExpertiseCase = Entities.Cases.ExpertiseCase;
     using LexemBuilder = QueryModel.QueryBuilder;
@@ -206,7 +205,7 @@ namespace MedicalExpertise.Invoices
                 // The "meditem" template is used only when the linked value is non-empty and
                 // converts to 1. Any other value, an empty one included, gives "ambmeditem".
                 if (!ValueChecks.IsEmpty(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) &&
-                    SessionToken.ToInt32(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) == 1)
+                    System.Convert.ToInt32(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) == 1)
                 {
                     ((TableBinding)settings).TemplateName = "meditem";
                 }
@@ -249,10 +248,10 @@ namespace MedicalExpertise.Invoices
         {
             ListViewModel model = ListViews.GetModel((EntityListView)sender);
 
-            Singleton181.Clear(Singleton428.GetItems(itemsCheckedListBox));
-            Singleton110.SetText(textBox1, string.Empty);
-            Singleton097.SetVisible(textBox1, false);
-            Singleton097.SetVisible(linkLabel2, false);
+            itemsCheckedListBox.Items.Clear();
+            textBox1.Text = string.Empty;
+            textBox1.Visible = false;
+            linkLabel2.Visible = false;
 
             if (BoxStyle.GetSelectedCount(model) == 1)
             {
@@ -284,19 +283,18 @@ namespace MedicalExpertise.Invoices
                         // The flag is raised only around this programmatic check, so OnItemCheck
                         // lets the stored state through even for items that belong to other
                         // invoices.
-                        int index = AlertKind.Add(Singleton428.GetItems(itemsCheckedListBox), listItem);
+                        int index = itemsCheckedListBox.Items.Add(listItem);
                         isCheckingItems = true;
-                        Singleton070.SetItemChecked(itemsCheckedListBox, index, StateFlags.IsChecked(ListItemStates.GetState(listItem)));
+                        itemsCheckedListBox.SetItemChecked(index, StateFlags.IsChecked(ListItemStates.GetState(listItem)));
                         isCheckingItems = false;
                     }
                 }
 
-                if (TimerMode.GetCount(Singleton428.GetItems(itemsCheckedListBox)) > 0)
+                if (itemsCheckedListBox.Items.Count > 0)
                 {
                     // Selecting the first item runs OnSelectedItemChanged, which fills the code
                     // box for it.
-                    Singleton183.SetSelectedItem(itemsCheckedListBox,
-                        HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), 0));
+                    itemsCheckedListBox.SelectedItem = itemsCheckedListBox.Items[0];
                 }
             }
         }
@@ -309,20 +307,18 @@ namespace MedicalExpertise.Invoices
         /// </summary>
         private void OnItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (LogLevel.GetIndex(e) >= 0)
+            if (e.Index >= 0)
             {
-                ListItem checkedItem = (ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), LogLevel.GetIndex(e));
+                ListItem checkedItem = (ListItem)itemsCheckedListBox.Items[e.Index];
                 ListItem item = (ListItem)ItemResolver.Resolve(checkedItem, null);
 
-                if (GuidComparer.AreEqual(
-                    GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(checkedItem)))),
-                    GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this)))))
+                if (GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(checkedItem)))) == GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this))))
                 {
                     // The state goes to the resolved item first and is then copied back to the
                     // list entry, so both hold the same value before the entity is marked changed.
-                    ArrowDirection.SetChecked(ListItemStates.GetState(item), Singleton427.GetNewValue(e) == CheckState.Checked);
+                    ArrowDirection.SetChecked(ListItemStates.GetState(item), e.NewValue == CheckState.Checked);
                     ArrowDirection.SetChecked(
-                        ListItemStates.GetState((ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), LogLevel.GetIndex(e))),
+                        ListItemStates.GetState((ListItem)itemsCheckedListBox.Items[e.Index]),
                         StateFlags.IsChecked(ListItemStates.GetState(item)));
                     ChangeTracker.MarkChanged(ListItemEntities.GetEntity(item));
                     return;
@@ -330,7 +326,7 @@ namespace MedicalExpertise.Invoices
 
                 if (!isCheckingItems)
                 {
-                    Singleton174.SetNewValue(e, Singleton427.GetCurrentValue(e));
+                    e.NewValue = e.CurrentValue;
                     return;
                 }
                 // The flag is cleared here as well as by the caller, so one programmatic check
@@ -351,7 +347,7 @@ namespace MedicalExpertise.Invoices
             int addedItems = 0;
             foreach (VCLib.Common.Process process in e.Processes)
             {
-                if (TextComparer.Matches(ImageCompression.GetName(process), "SelectItem") &&
+                if (string.Equals(ImageCompression.GetName(process), "SelectItem", StringComparison.Ordinal) &&
                     DigestAlgorithm.GetValue(process) is ExpertiseCase)
                 {
                     ExpertiseItem item;
@@ -375,7 +371,7 @@ namespace MedicalExpertise.Invoices
                     changedItems++;
                     Singleton003.SetHandled(e, true);
                 }
-                else if (TextComparer.Matches(ImageCompression.GetName(process), "UnSelectItem") &&
+                else if (string.Equals(ImageCompression.GetName(process), "UnSelectItem", StringComparison.Ordinal) &&
                     DigestAlgorithm.GetValue(process) is ExpertiseCase)
                 {
                     EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
@@ -448,11 +444,11 @@ namespace MedicalExpertise.Invoices
         {
             // Only entries whose state differs are changed, so ItemCheck fires just for the
             // entries that actually flip.
-            for (int i = 0; i < TimerMode.GetCount(Singleton428.GetItems(itemsCheckedListBox)); i++)
+            for (int i = 0; i < itemsCheckedListBox.Items.Count; i++)
             {
-                if (!StateFlags.IsChecked(ListItemStates.GetState((ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), i))))
+                if (!StateFlags.IsChecked(ListItemStates.GetState((ListItem)itemsCheckedListBox.Items[i])))
                 {
-                    Singleton070.SetItemChecked(itemsCheckedListBox, i, true);
+                    itemsCheckedListBox.SetItemChecked(i, true);
                 }
             }
         }
@@ -462,11 +458,11 @@ namespace MedicalExpertise.Invoices
         {
             // Only checked entries are changed, so ItemCheck fires just for entries that flip to
             // unchecked.
-            for (int i = 0; i < TimerMode.GetCount(Singleton428.GetItems(itemsCheckedListBox)); i++)
+            for (int i = 0; i < itemsCheckedListBox.Items.Count; i++)
             {
-                if (StateFlags.IsChecked(ListItemStates.GetState((ListItem)HistoryPolicy.GetAt(Singleton428.GetItems(itemsCheckedListBox), i))))
+                if (StateFlags.IsChecked(ListItemStates.GetState((ListItem)itemsCheckedListBox.Items[i])))
                 {
-                    Singleton070.SetItemChecked(itemsCheckedListBox, i, false);
+                    itemsCheckedListBox.SetItemChecked(i, false);
                 }
             }
         }
@@ -477,19 +473,19 @@ namespace MedicalExpertise.Invoices
         /// </summary>
         private int GetSelectedMode()
         {
-            if (RadioStates.IsChecked(radioButton1))
+            if (radioButton1.Checked)
             {
                 return 1;
             }
-            if (RadioStates.IsChecked(radioButton2))
+            if (radioButton2.Checked)
             {
                 return 2;
             }
-            if (RadioStates.IsChecked(radioButton3))
+            if (radioButton3.Checked)
             {
                 return 3;
             }
-            if (RadioStates.IsChecked(radioButton4))
+            if (radioButton4.Checked)
             {
                 return 4;
             }
@@ -499,47 +495,45 @@ namespace MedicalExpertise.Invoices
         private void OnSelectedItemChanged(object sender, System.EventArgs e)
         {
             // With no selected item the box and the link keep their current state.
-            if (CompressionKind.GetSelectedItem(itemsCheckedListBox) != null)
+            if (itemsCheckedListBox.SelectedItem != null)
             {
-                ListItem item = (ListItem)CompressionKind.GetSelectedItem(itemsCheckedListBox);
+                ListItem item = (ListItem)itemsCheckedListBox.SelectedItem;
 
                 // An item with no code and error code "426" shows the error message in place of a
                 // code. The tag is set to this item before it returns.
                 if (ValueChecks.IsEmpty(ListItemValues.GetCode(item)) &&
-                    TextComparer.AreEqual(ThemeAccent.ToText(ErrorInfo.GetCode(ListItemErrors.GetError(item))), "426"))
+                    string.Equals(ThemeAccent.ToText(ErrorInfo.GetCode(ListItemErrors.GetError(item))), "426", StringComparison.Ordinal))
                 {
-                    Singleton109.SetTag(textBox1, item);
-                    Singleton110.SetText(textBox1, ThemeAccent.ToText(ErrorInfo.GetMessage(ListItemErrors.GetError(item))));
-                    Singleton097.SetVisible(textBox1, true);
-                    Singleton097.SetVisible(linkLabel2, true);
+                    textBox1.Tag = item;
+                    textBox1.Text = ThemeAccent.ToText(ErrorInfo.GetMessage(ListItemErrors.GetError(item)));
+                    textBox1.Visible = true;
+                    linkLabel2.Visible = true;
                     return;
                 }
 
-                Singleton109.SetTag(textBox1, item);
-                Singleton110.SetText(textBox1, ThemeAccent.ToText(ListItemValues.GetCode(item)));
+                textBox1.Tag = item;
+                textBox1.Text = ThemeAccent.ToText(ListItemValues.GetCode(item));
 
                 // The replace link follows CanReplace, but it is hidden again below for items that
                 // do not belong to this invoice.
                 if (ListItemChecks.CanReplace(item))
                 {
-                    Singleton097.SetVisible(linkLabel2, true);
+                    linkLabel2.Visible = true;
                 }
                 else
                 {
-                    Singleton097.SetVisible(linkLabel2, false);
+                    linkLabel2.Visible = false;
                 }
 
                 // The code box stays visible only for items owned by the current invoice.
-                if (GuidComparer.AreEqual(
-                    GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(item)))),
-                    GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this)))))
+                if (GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(item)))) == GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this))))
                 {
-                    Singleton097.SetVisible(textBox1, true);
+                    textBox1.Visible = true;
                     return;
                 }
 
-                Singleton097.SetVisible(textBox1, false);
-                Singleton097.SetVisible(linkLabel2, false);
+                textBox1.Visible = false;
+                linkLabel2.Visible = false;
             }
         }
 
@@ -547,23 +541,23 @@ namespace MedicalExpertise.Invoices
         {
             // The tag holds the item last shown in the code box. With no tag there is nothing to
             // delete.
-            if (PageOrder.GetTag(textBox1) != null)
+            if (textBox1.Tag != null)
             {
-                ChartTrendKind.Delete((ListItem)PageOrder.GetTag(textBox1));
-                Singleton097.SetVisible(linkLabel2, false);
+                ChartTrendKind.Delete((ListItem)textBox1.Tag);
+                linkLabel2.Visible = false;
             }
         }
 
         private void OnReplaceClicked(object sender, System.EventArgs e)
         {
-            if (PageOrder.GetTag(textBox1) != null)
+            if (textBox1.Tag != null)
             {
                 // The item's current code and the text typed in the box are both passed to
                 // Replace.
                 Singleton368.Replace(
-                    ListItemValues.GetCode((ListItem)PageOrder.GetTag(textBox1)),
-                    PageBreakKind.GetText(textBox1));
-                Singleton097.SetVisible(linkLabel2, true);
+                    ListItemValues.GetCode((ListItem)textBox1.Tag),
+                    textBox1.Text);
+                linkLabel2.Visible = true;
             }
         }
 

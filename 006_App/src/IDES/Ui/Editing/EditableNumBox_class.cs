@@ -7,7 +7,7 @@ namespace Ides.Ui.Editing
     {
         private void EditKeyDown(object sender, System.Windows.Forms.KeyEventArgs args)
         {
-            System.Windows.Forms.Keys key = DataLayer.zz.hnr(args);
+            System.Windows.Forms.Keys key = args.KeyCode;
             if (key == System.Windows.Forms.Keys.Back || key == System.Windows.Forms.Keys.Delete)
             {
                 isEditing = true;
@@ -50,8 +50,8 @@ namespace Ides.Ui.Editing
                 {
                     if (value)
                     {
-                        DataLayer.Singleton245.d8861719cfba43719ea6f4b12556a10e(this, 0);
-                        DataLayer.Singleton245.ggt(this, DataLayer.AnchorSide.gld(DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(this)));
+                        this.SelectionStart = 0;
+                        this.SelectionLength = DataLayer.AnchorSide.gld(this.Text);
                     }
                 }
                 isEditing = value;
@@ -61,19 +61,19 @@ namespace Ides.Ui.Editing
 
         public int GetMinimumHeight()
         {
-            return DataLayer.ButtonRole.f2ec3afd61f44e608412ac9a6d2c741c(this);
+            return this.PreferredHeight;
         }
 
         public int GetPreferredHeight()
         {
-            return DataLayer.ButtonRole.f2ec3afd61f44e608412ac9a6d2c741c(this);
+            return this.PreferredHeight;
         }
 
         public bool HandleNavigationKey(System.Windows.Forms.KeyEventArgs e)
         {
-            if (DataLayer.pc.c31599507de34783b70cd1ac67fa65dc(this))
+            if (this.Focused)
             {
-                switch (DataLayer.zz.hnr(e))
+                switch (e.KeyCode)
                 {
                     case System.Windows.Forms.Keys.Up:
                         break;
@@ -81,13 +81,13 @@ namespace Ides.Ui.Editing
                     case System.Windows.Forms.Keys.Home:
                         return isEditing;
                     case System.Windows.Forms.Keys.Left:
-                        if (!isEditing || (DataLayer.ButtonRole.hnw(this) == 0 && DataLayer.ButtonRole.hnx(this) == 0))
+                        if (!isEditing || (this.SelectionLength == 0 && this.SelectionStart == 0))
                         {
                             return false;
                         }
                         return true;
                     case System.Windows.Forms.Keys.Right:
-                        if (isEditing && (DataLayer.ButtonRole.hnw(this) != 0 || DataLayer.ButtonRole.hnx(this) != DataLayer.AnchorSide.gld(DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(this))))
+                        if (isEditing && (this.SelectionLength != 0 || this.SelectionStart != DataLayer.AnchorSide.gld(this.Text)))
                         {
                             return true;
                         }
@@ -106,7 +106,7 @@ namespace Ides.Ui.Editing
 
         public void RefreshEditing()
         {
-            DataLayer.Singleton106.hkr(this, DataLayer.aab.hnz());
+            DataLayer.Singleton106.hkr(this, EventArgs.Empty);
         }
     }
 }

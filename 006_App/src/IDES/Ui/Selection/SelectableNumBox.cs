@@ -23,7 +23,7 @@ namespace Ides.Ui.Selection
             DataLayer.Singleton106.hkv(this, e);
             if (DataLayer.afc.hzn(this))
             {
-                DataLayer.Singleton246.hzr(this, 0, DataLayer.AnchorSide.gld(DataLayer.DialogResult2.hzp(this)));
+                this.Select(0, DataLayer.AnchorSide.gld(this.Text));
             }
         }
 
@@ -39,8 +39,8 @@ namespace Ides.Ui.Selection
                 {
                     if (value)
                     {
-                        DataLayer.Singleton245.d8861719cfba43719ea6f4b12556a10e(this, 0);
-                        DataLayer.Singleton245.ggt(this, DataLayer.AnchorSide.gld(DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(this)));
+                        this.SelectionStart = 0;
+                        this.SelectionLength = DataLayer.AnchorSide.gld(this.Text);
                     }
                 }
                 isEditing = value;
@@ -49,19 +49,19 @@ namespace Ides.Ui.Selection
 
         public int GetMinimumHeight()
         {
-            return DataLayer.ButtonRole.f2ec3afd61f44e608412ac9a6d2c741c(this) + 4;
+            return this.PreferredHeight + 4;
         }
 
         public int GetPreferredHeight()
         {
-            return DataLayer.ButtonRole.f2ec3afd61f44e608412ac9a6d2c741c(this) + 4;
+            return this.PreferredHeight + 4;
         }
 
         public bool HandleNavigationKey(System.Windows.Forms.KeyEventArgs e)
         {
-            if (DataLayer.pc.c31599507de34783b70cd1ac67fa65dc(this))
+            if (this.Focused)
             {
-                switch (DataLayer.zz.hnr(e))
+                switch (e.KeyCode)
                 {
                     case System.Windows.Forms.Keys.End:
                     case System.Windows.Forms.Keys.Home:
@@ -69,7 +69,7 @@ namespace Ides.Ui.Selection
                     case System.Windows.Forms.Keys.Left:
                         if (isEditing)
                         {
-                            if (DataLayer.ButtonRole.hnw(this) != 0 || DataLayer.ButtonRole.hnx(this) != 0)
+                            if (this.SelectionLength != 0 || this.SelectionStart != 0)
                             {
                                 return true;
                             }
@@ -78,7 +78,7 @@ namespace Ides.Ui.Selection
                     case System.Windows.Forms.Keys.Right:
                         if (isEditing)
                         {
-                            if (DataLayer.ButtonRole.hnw(this) != 0 || DataLayer.ButtonRole.hnx(this) != DataLayer.AnchorSide.gld(DataLayer.PageBreakKind.e9934a2794964535a6c22737626d379e(this)))
+                            if (this.SelectionLength != 0 || this.SelectionStart != DataLayer.AnchorSide.gld(this.Text))
                             {
                                 return true;
                             }
