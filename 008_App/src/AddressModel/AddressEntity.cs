@@ -358,12 +358,12 @@ namespace AddressModel
 			// other field goes to the default population at the end. The field is chosen by
 			// comparing its name text with these two literals, so renaming either column breaks
 			// the match and the field falls through to the default.
-			if (Strings.AreEqual(Reader.GetText(Names.GetName(field)), "Address"))
+			if (string.Equals(Reader.GetText(Names.GetName(field)), "Address"))
 			{
 				// The line is built from left to right: the city part, then the street part, then
 				// house, block and flat. Each city or street part ends with ", ", so if no house,
 				// block or flat follows, the result ends with that separator.
-				StringBuilder result = BuilderFactory.Create();
+				StringBuilder result = new StringBuilder();
 				// A linked city record takes priority over the free-text CityText. CityText is
 				// used only when there is no city link.
 				if (CityReader.GetCity(this) != null)
@@ -375,19 +375,19 @@ namespace AddressModel
 						// The district is prepended only when the city type matches "г" and the
 						// city has a district. For example, district "N", type "г" and name "X"
 						// give "N р-н, г.X, ".
-						if (Strings.Matches(TextConverter.ToText(CityFields.GetTypeName(CityReader.GetCity(this))), "г") && DistrictReader.GetDistrict(CityReader.GetCity(this)) != null)
+						if (string.Equals(TextConverter.ToText(CityFields.GetTypeName(CityReader.GetCity(this))), "г") && DistrictReader.GetDistrict(CityReader.GetCity(this)) != null)
 						{
-							BuilderAppender.Append(BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(DistrictFields.GetName(DistrictReader.GetDistrict(CityReader.GetCity(this))))), " р-н"), ", ");
+							result.Append(TextConverter.ToText(DistrictFields.GetName(DistrictReader.GetDistrict(CityReader.GetCity(this))))).Append(" р-н").Append(", ");
 						}
-						BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(CityFields.GetTypeName(CityReader.GetCity(this)))), ".");
+						result.Append(TextConverter.ToText(CityFields.GetTypeName(CityReader.GetCity(this)))).Append(".");
 					}
 					// The city name is appended even when the type name is empty. In that case the
 					// result is just "X, ".
-					BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(CityFields.GetName(CityReader.GetCity(this)))), ", ");
+					result.Append(TextConverter.ToText(CityFields.GetName(CityReader.GetCity(this)))).Append(", ");
 				}
 				else if (!EmptyChecks.IsEmpty(AddressFields.GetCityText(this)))
 				{
-					BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(AddressFields.GetCityText(this))), ", ");
+					result.Append(TextConverter.ToText(AddressFields.GetCityText(this))).Append(", ");
 				}
 				// A linked street is used only when its name is non-empty. Otherwise StreetText is
 				// used, which covers a street link that has a blank name.
@@ -399,38 +399,38 @@ namespace AddressModel
 					{
 						if (!EmptyChecks.IsEmpty(SettlementFields.GetTypeName(SettlementReader.GetSettlement(StreetReader.GetStreet(this)))))
 						{
-							BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(SettlementFields.GetTypeName(SettlementReader.GetSettlement(StreetReader.GetStreet(this))))), ".");
+							result.Append(TextConverter.ToText(SettlementFields.GetTypeName(SettlementReader.GetSettlement(StreetReader.GetStreet(this))))).Append(".");
 						}
-						BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(SettlementFields.GetName(SettlementReader.GetSettlement(StreetReader.GetStreet(this))))), ", ");
+						result.Append(TextConverter.ToText(SettlementFields.GetName(SettlementReader.GetSettlement(StreetReader.GetStreet(this))))).Append(", ");
 					}
 					// The street type uses a blank check here rather than an empty check, so a
 					// type made only of whitespace adds no "type." prefix.
-					if (!BlankChecks.IsBlank(TextConverter.ToText(StreetFields.GetTypeName(StreetReader.GetStreet(this)))))
+					if (!string.IsNullOrWhiteSpace(TextConverter.ToText(StreetFields.GetTypeName(StreetReader.GetStreet(this)))))
 					{
-						BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(StreetFields.GetTypeName(StreetReader.GetStreet(this)))), ".");
+						result.Append(TextConverter.ToText(StreetFields.GetTypeName(StreetReader.GetStreet(this)))).Append(".");
 					}
 					// For example, a type "ул" and a name "Z" give "ул.Z, ".
-					BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(StreetFields.GetName(StreetReader.GetStreet(this)))), ", ");
+					result.Append(TextConverter.ToText(StreetFields.GetName(StreetReader.GetStreet(this)))).Append(", ");
 				}
 				else if (!EmptyChecks.IsEmpty(AddressFields.GetStreetText(this)))
 				{
-					BuilderAppender.Append(BuilderAppender.Append(result, TextConverter.ToText(AddressFields.GetStreetText(this))), ", ");
+					result.Append(TextConverter.ToText(AddressFields.GetStreetText(this))).Append(", ");
 				}
 				if (!EmptyChecks.IsEmpty(AddressFields.GetHouse(this)))
 				{
 					// The house is written as "д." followed by the number, with the house letter
 					// appended directly after it. For example, "12" and "А" give "д.12А".
-					BuilderAppender.Append(BuilderAppender.Append(result, "д."), TextConverter.ToText(AddressFields.GetHouse(this)));
+					result.Append("д.").Append(TextConverter.ToText(AddressFields.GetHouse(this)));
 					// The house letter is read only when a house number is present. A letter
 					// stored without a number never appears in the line.
 					if (!EmptyChecks.IsEmpty(AddressFields.GetHouseLet(this)))
 					{
-						BuilderAppender.Append(result, TextConverter.ToText(AddressFields.GetHouseLet(this)));
+						result.Append(TextConverter.ToText(AddressFields.GetHouseLet(this)));
 						// The ", " after the house is written only inside the house-letter branch,
 						// and only when a block or flat follows.
 						if (!EmptyChecks.IsEmpty(AddressFields.GetBlock(this)) || !EmptyChecks.IsEmpty(AddressFields.GetFlat(this)))
 						{
-							BuilderAppender.Append(result, ", ");
+							result.Append(", ");
 						}
 					}
 				}
@@ -438,30 +438,30 @@ namespace AddressModel
 				{
 					// The block is written as "корп." followed by the value. A ", " is added only
 					// when a flat follows.
-					BuilderAppender.Append(BuilderAppender.Append(result, "корп."), TextConverter.ToText(AddressFields.GetBlock(this)));
+					result.Append("корп.").Append(TextConverter.ToText(AddressFields.GetBlock(this)));
 					if (!EmptyChecks.IsEmpty(AddressFields.GetFlat(this)))
 					{
-						BuilderAppender.Append(result, ", ");
+						result.Append(", ");
 					}
 				}
 				if (!EmptyChecks.IsEmpty(AddressFields.GetFlat(this)))
 				{
 					// The flat prefix carries a leading space. For example, flat "7" gives "
 					// кв.7".
-					BuilderAppender.Append(BuilderAppender.Append(result, " кв."), TextConverter.ToText(AddressFields.GetFlat(this)));
+					result.Append(" кв.").Append(TextConverter.ToText(AddressFields.GetFlat(this)));
 					if (!EmptyChecks.IsEmpty(AddressFields.GetFlatLet(this)))
 					{
 						// The flat letter is joined to the flat with a hyphen, for example "7" and
 						// "Б" give " кв.7-Б". It is read only when a flat is present.
-						BuilderAppender.Append(result, "-");
-						BuilderAppender.Append(result, TextConverter.ToText(AddressFields.GetFlatLet(this)));
+						result.Append("-");
+						result.Append(TextConverter.ToText(AddressFields.GetFlatLet(this)));
 					}
 				}
 				// The whole line is written once. When every part is empty, the field gets the
 				// empty text from the builder.
-				ValueWriter.Write(field, BuilderReader.GetText(result));
+				ValueWriter.Write(field, result.ToString());
 			}
-			else if (Strings.AreEqual(Reader.GetText(Names.GetName(field)), "OCATO"))
+			else if (string.Equals(Reader.GetText(Names.GetName(field)), "OCATO"))
 			{
 				// For OCATO, the street code wins over the city code, because a street gives the
 				// more exact location. The city code is used only when there is no street or the

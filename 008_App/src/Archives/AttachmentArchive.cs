@@ -21,11 +21,11 @@ namespace Archives
 
         public byte[] ToBytes()
         {
-            System.IO.MemoryStream ms = Core.Holders.MemoryStreamFactory.c6d04d55cd7c403a86cc8a524ac4b5c8(); 
+            System.IO.MemoryStream ms = new MemoryStream(); 
             try
             {
                 WriteZip(ms);
-                return Core.Holders.StreamBytes.gap(ms);
+                return ms.ToArray();
             }
             finally
             {
@@ -40,7 +40,7 @@ namespace Archives
         /// </summary>
         public void ReadZip(byte[] file)
         {
-            System.IO.MemoryStream ms = Core.Holders.aqz.c6d04d55cd7c403a86cc8a524ac4b5c8(file); 
+            System.IO.MemoryStream ms = new MemoryStream(file); 
             try
             {
                 ZipFile zipFile = new ZipFile(ms);
@@ -54,11 +54,11 @@ namespace Archives
                         System.IO.Stream stream = zipFile.GetInputStream(entry); 
                         try
                         {
-                            System.IO.MemoryStream mm = Core.Holders.MemoryStreamFactory.c6d04d55cd7c403a86cc8a524ac4b5c8(); 
+                            System.IO.MemoryStream mm = new MemoryStream(); 
                             try
                             {
                                 ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(stream, mm, buf);
-                                document.Content = Core.Holders.StreamBytes.gap(mm);
+                                document.Content = mm.ToArray();
                             }
                             finally
                             {
@@ -88,7 +88,7 @@ namespace Archives
         /// "Content" holds the zip of all entries as base64 and is always written, even when there
         /// are no entries.
         /// </summary>
-        public IDictionary<string, object> GetState() { IDictionary<string, object> state = new Dictionary<string, object>(); state["Name"] = ArchiveName; System.IO.MemoryStream ms = Core.Holders.MemoryStreamFactory.c6d04d55cd7c403a86cc8a524ac4b5c8(); try { WriteZip(ms); state["Content"] = Convert.ToBase64String(Core.Holders.StreamBytes.gaq(ms), 0, (int)Core.Holders.StreamLength.ac89787478ff48b0b7f15193aece4aca(ms)); } finally { if (ms != null) ((System.IDisposable)ms).Dispose(); } return state; }
+        public IDictionary<string, object> GetState() { IDictionary<string, object> state = new Dictionary<string, object>(); state["Name"] = ArchiveName; System.IO.MemoryStream ms = new MemoryStream(); try { WriteZip(ms); state["Content"] = Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length); } finally { if (ms != null) ((System.IDisposable)ms).Dispose(); } return state; }
         /// <summary>
         /// Old entries are dropped before unpacking, so the result holds only what "Content"
         /// carries. A missing or empty value leaves the archive empty.
@@ -108,14 +108,14 @@ namespace Archives
                 byte[] buffer = new byte[4096];
                 foreach (Attachments.AttachmentItem doc in this.GetEntries())
                 {
-                    System.IO.MemoryStream file = Core.Holders.aqz.c6d04d55cd7c403a86cc8a524ac4b5c8(doc.Content); 
+                    System.IO.MemoryStream file = new MemoryStream(doc.Content); 
                     try
                     {
-                        ZipEntry entry = new ZipEntry(Core.Holders.nm.df09ef5396a049f7b89c971552a1d947(doc.FileName));
-                        Core.Holders.aro.gbl(entry, Core.Holders.StreamLength.ac89787478ff48b0b7f15193aece4aca(file));
-                        Core.Holders.arp.gbn(zipOutputStream, entry);
+                        ZipEntry entry = new ZipEntry(Path.GetFileName(doc.FileName));
+                        entry.Size = file.Length;
+                        zipOutputStream.PutNextEntry(entry);
                         ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(file, zipOutputStream, buffer);
-                        Core.Holders.arq.gbp(zipOutputStream);
+                        zipOutputStream.CloseEntry();
                     }
                     finally
                     {
@@ -123,7 +123,7 @@ namespace Archives
                             ((System.IDisposable)file).Dispose();
                     }
                 }
-                Core.Holders.ZipStreamCloser.cd86b17269754077a66492924748c1db(zipOutputStream, false);
+                zipOutputStream.IsStreamOwner = false;
             }
             finally
             {

@@ -84,7 +84,7 @@ namespace Billing2
             base.InitializeDefaults();
             // This runs after the base defaults, so the read-only field set is cleared on top of
             // the state the base set up.
-            Core.Holders.FieldSets.Clear(Core.Holders.ReadOnlyFields.Get(this), false);
+            Core.Holders.ReadOnlyFields.Get(this).Clear();
         }
 
 #endregion entity members
@@ -220,7 +220,7 @@ namespace Billing2
                 // A case whose sanction is null is skipped rather than counted as zero. For
                 // example, sanctions of 100.50, null and 20 give 120.50.
                 foreach (App.Billing.Claims.BillingCase si in this.Cases)
-                 if (!Core.Holders.NullChecks.IsNull(Core.Holders.CaseSanctions.Get(si))) sluchSum = Core.Holders.Sums.Add(sluchSum, Core.Holders.Values.ToDecimal(Core.Holders.CaseSanctions.Get(si)));
+                 if (!Core.Holders.NullChecks.IsNull(Core.Holders.CaseSanctions.Get(si))) sluchSum = sluchSum + Core.Holders.Values.ToDecimal(Core.Holders.CaseSanctions.Get(si));
                 Core.Holders.ValueWriter.Write(dataBindingName, sluchSum);
 
             }

@@ -167,7 +167,7 @@ namespace Billing4
             // Two sources for CURRENT_FILLIAL. Outside the UI, when the invoice belongs to a
             // branch other than the current one, only the current branch's id is passed. Otherwise
             // the insurance companies found on the invoice's records are used.
-            if ((!fromUI) && (!ObjectComparer.AreEqual(FilialReader.GetFilial(SchetReader.GetSchet(this)), CurrentFilial.Get())))
+            if ((!fromUI) && (!Equals(FilialReader.GetFilial(SchetReader.GetSchet(this)), CurrentFilial.Get())))
             {
                 // A one-element array keeps the same shape (Guid[]) that the callback gets from
                 // the query branch below.
@@ -191,12 +191,12 @@ namespace Billing4
 
                 Results.ResultList request = QueryRunner.Execute(binding);
 
-                if ((request != null) && (ResultCounts.Count(request) > 0))
+                if ((request != null) && (request.Count > 0))
                 {
                     // With more than one company the lookup is repeated as a search with the same
                     // IN condition, and its result replaces the first one. The count is then read
                     // from the new result.
-                    if (ResultCounts.Count(request) > 1)
+                    if (request.Count > 1)
                     {
                         Searches.SearchRequest search = SearchRequestFactory.Create();
                         ((SearchRequests.SearchRequestImpl)search).EntityName = "IDES.INSURANCE_COMPANY";
@@ -207,7 +207,7 @@ namespace Billing4
                     // Only the re-run search can reach zero rows here. In that case the method
                     // returns without calling validateAction at all, not even the final pass
                     // below.
-                    if (ResultCounts.Count(request) == 0)
+                    if (request.Count == 0)
                     {
                         return;
                     }
@@ -215,11 +215,11 @@ namespace Billing4
                     // The array length is the row count, one id per company. The first value of
                     // each row is cast to Guid, so a non-Guid id column throws
                     // InvalidCastException.
-                    Guid[] foss = new Guid[ResultCounts.Count(request)];
+                    Guid[] foss = new Guid[request.Count];
 
-                    for (int i = 0; i < ResultCounts.Count(request); i++)
+                    for (int i = 0; i < request.Count; i++)
                     {
-                        foss[i] = (Guid)RowReader.GetFirstValue(ResultRows.GetRow(request, i));
+                        foss[i] = (Guid)request[i][0];
                     }
                     parameters["CURRENT_FILLIAL"] = foss;
                 }
@@ -274,7 +274,7 @@ namespace Billing4
                         // The same dictionary is reused for every call: only SELECTED_LPU changes,
                         // and any key the callback adds or alters is seen by later calls. Column 0
                         // is the grouped clinic id, cast to Guid.
-                        parameters["SELECTED_LPU"] = new Guid[] { (Guid)RowListReader.GetValue(temp, i, 0) };
+                        parameters["SELECTED_LPU"] = new Guid[] { (Guid)temp[i][0] };
                         validateAction(this, parameters);
                     }
                 }

@@ -100,7 +100,7 @@ namespace BillingHistory
             base.InitializeDefaults();
             // EditDateTime must be set before any read of the computed fields below, since they
             // look up data as of this date.
-            DateWriter.Write(EditDateTime, Clock.Now());
+            DateWriter.Write(EditDateTime, DateTime.Now);
 
             SetUsers(UserSession.GetCurrentUser());
 
@@ -120,14 +120,14 @@ namespace BillingHistory
         protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args)
         {
             string name = Reader.ReadString(Names.GetName(field));
-            if (Strings.AreEqual(name, "PolicyLinkContractProgram"))
+            if (string.Equals(name, "PolicyLinkContractProgram"))
             {
                 // The lookup is open-ended: the null end date is passed as the last argument.
                 // Returns after writing, skipping the base reader.
                 ValueWriter.Write(field, ContractProgramLinks.Find(PolicyLinks.GetPolicy(CasePolicies.GetPolicyLink(GetCaseLink())), GetContractProgram(), EditDateTime, default(DateTime?)));
                 return;
             }
-            if (Strings.AreEqual(name, "UsedSum"))
+            if (string.Equals(name, "UsedSum"))
             {
                 // The flag is set before the lookup, so the field stays flagged even when no used
                 // sum is found.

@@ -79,7 +79,7 @@ namespace BillingTax
         {
             base.InitializeDefaults();
             SetCreatedUser(UserSession.GetCurrentUser());
-            DateWriter.Write(CreationDateTime, Clock.Now());
+            DateWriter.Write(CreationDateTime, DateTime.Now);
             // TaxDate takes only the date part of the creation time, e.g. a record created at
             // 14:30 gets that day as its tax date.
             DateWriter.Write(TaxDate, DateConversion.ToDate(CreationDateTime));

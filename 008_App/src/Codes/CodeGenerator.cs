@@ -26,30 +26,30 @@ namespace Codes
             var n = nextIndex++;
             var t = n.ToString();
             var p = 'A';
-            if (Core.Holders.vx.ac89787478ff48b0b7f15193aece4aca(t) > 5)
+            if (t.Length > 5)
             {
                 // 65 is the code of 'A', so a leading value of 0 keeps the prefix 'A'.
-                p = (char)(Core.Holders.ars.gbs(Core.Holders.wa.eqo(t, 0, Core.Holders.vx.ac89787478ff48b0b7f15193aece4aca(t) - 5))+65);
-                t = Core.Holders.pf.ecj(t, Core.Holders.vx.ac89787478ff48b0b7f15193aece4aca(t) - 5); //last 5 chars
+                p = (char)(int.Parse(t.Substring(0, t.Length - 5))+65);
+                t = t.Substring(t.Length - 5); //last 5 chars
             }
-            while (Core.Holders.vx.ac89787478ff48b0b7f15193aece4aca(t) < 5) 
+            while (t.Length < 5) 
             { 
-                t = Core.Holders.mw.dyl("0", t); 
+                t = string.Concat("0", t); 
             }
-            var x = Core.Holders.mw.dyl(p.ToString(), t);
+            var x = string.Concat(p.ToString(), t);
             codeCache.Add(id, x);
             return x;
         }
         public static string PadCode(string code)
         {
-            return Core.Holders.art.gbu(code, 7, '0');
+            return code.PadLeft(7, '0');
         }
 
         public static string ToHexCode(int value)
         {
             // "X" gives uppercase hex. Negative values come out as eight digits in two's
             // complement, for example -1 gives "FFFFFFFF".
-            return Core.Holders.art.gbu(value.ToString("X"), 6, '0');
+            return value.ToString("X").PadLeft(6, '0');
         }
 
     }

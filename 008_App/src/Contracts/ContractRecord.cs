@@ -57,10 +57,10 @@ namespace Contracts {
 						Core.Holders.ContractWriter.SetMainInsuranceCompany(this, Core.Holders.MainInsuranceDefaults.GetCompany());
 						// Clock.Now is read twice, so the timestamp and the day can differ if the
 						// calls straddle midnight.
-						Core.Holders.DateWriter.SetValue(Core.Holders.ContractDates.GetTimestampField(this), Core.Holders.Clock.Now());
+						Core.Holders.DateWriter.SetValue(Core.Holders.ContractDates.GetTimestampField(this), DateTime.Now);
 						// The day field holds only the date part of the current time, with no time
 						// of day.
-						Core.Holders.DateWriter.SetValue(Core.Holders.ContractDates.GetDayField(this), Core.Holders.Clock.Now().Date);
+						Core.Holders.DateWriter.SetValue(Core.Holders.ContractDates.GetDayField(this), DateTime.Now.Date);
 						// The contract owner is taken from the current session at creation time.
 						Core.Holders.ContractOwner.Assign(this, Core.Holders.Session.GetCurrent());
 				}

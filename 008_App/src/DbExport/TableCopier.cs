@@ -24,8 +24,8 @@ namespace DbExport
         {
             // Both the table name and the data source are derived from the single target string
             // passed in.
-            this.tableName = Core.Holders.nm.ccfbb82b262d42e09bb51e53bc23d165(target);
-            this.dataSource = Core.Holders.nm.dzm(target);
+            this.tableName = System.IO.Path.GetFileNameWithoutExtension(target);
+            this.dataSource = System.IO.Path.GetDirectoryName(target);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace Directions
         public static Process CreateSetDirectionsProcess(ResultList defaults, ResultList sluchs, ResultList directions)
         {
             Direction direction;
-            if (Core.Holders.pz.af4499c52f814ed5a46697ffeb791926(directions) == 1)
+            if (directions.Count == 1)
             {
                 direction = (Direction) (object) Core.Holders.qa.eeh(directions, 0);
             }
@@ -30,7 +30,7 @@ namespace Directions
             Core.Holders.po.edc(process, "SetProcessSluchsParam", sluchs);
             // The full list is attached only when there are several directions. A single direction
             // travels only as the payload.
-            if (Core.Holders.pz.af4499c52f814ed5a46697ffeb791926(directions) > 1)
+            if (directions.Count > 1)
             {
                 Core.Holders.po.edc(process, "SetProcessDirectionsParam", directions);
             }

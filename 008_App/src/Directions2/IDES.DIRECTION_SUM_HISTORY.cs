@@ -193,7 +193,7 @@ namespace Directions2
 			base.InitializeDefaults();
 			// A new history row is stamped with the current time and user. All four money fields
 			// start at zero, so a row that is never edited records no change.
-			DateValueWriter.Write(EditDateTime(), Clock.Now());
+			DateValueWriter.Write(EditDateTime(), DateTime.Now);
 			SetUsers(CurrentUser.Get());
 			MoneyValueWriter.Write(SumChange(), decimal.Zero);
 			MoneyValueWriter.Write(CommonSumChange(), decimal.Zero);
@@ -207,7 +207,7 @@ namespace Directions2
 			// Only the two derived fields are handled here; every other field name falls through
 			// to the base resolver. The names must match the column names registered in the static
 			// constructor exactly.
-			if (Strings.AreEqual(name, "PolicyLinkContractProgram"))
+			if (string.Equals(name, "PolicyLinkContractProgram"))
 			{
 				// The policy link is looked up from the direction's policy, the contract program
 				// and the edit date. Changing any of those three gives a different link on the
@@ -215,7 +215,7 @@ namespace Directions2
 				ValueWriter.Write(field, Core.Holders.PolicyLinks.Find(DirectionPolicies.GetPolicy(GetDirection()), GetContractProgram(), EditDateTime(), null));
 				return;
 			}
-			if (Strings.AreEqual(name, "UsedSum"))
+			if (string.Equals(name, "UsedSum"))
 			{
 				FieldStates.SetCalculated(field, true);
 				int usedSum;

@@ -120,31 +120,31 @@ namespace Diseases
 		/// </summary>
 		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args) 
 		{
-			if (Strings.AreEqual(Reader.GetDataName(Names.GetParentPart(field)), "FullCode"))
+			if (string.Equals(Reader.GetDataName(Names.GetParentPart(field)), "FullCode"))
 			{
 				// A non-empty EndCode means the entry covers a range, so the full code joins both
 				// ends with a hyphen. For Code "A00" and EndCode "A09" the result is "A00-A09";
 				// with EndCode empty or null it is just "A00".
 				if (!TextChecks.IsNullOrEmpty(DiseaseAccessors.EndCode(this)))
 				{
-					ValueWriter.SetValue(field, TwoPartFormatter.Format("{0}-{1}", FieldValues.GetCommonValue(DiseaseAccessors.Code(this)), FieldValues.GetCommonValue(DiseaseAccessors.EndCode(this))));
+					ValueWriter.SetValue(field, string.Format("{0}-{1}", FieldValues.GetCommonValue(DiseaseAccessors.Code(this)), FieldValues.GetCommonValue(DiseaseAccessors.EndCode(this))));
 				}
 				else
 				{
 					ValueWriter.SetValue(field, FieldValues.GetCommonValue(DiseaseAccessors.Code(this)));
 				}
 			}
-			else if (Strings.AreEqual(Reader.GetDataName(Names.GetParentPart(field)), "CodeWithName"))
+			else if (string.Equals(Reader.GetDataName(Names.GetParentPart(field)), "CodeWithName"))
 			{
 				// CodeWithName follows the same range rule and appends the name after a space,
 				// e.g. "A00-A09 Name" for a range or "A00 Name" for a single code.
 				if (!TextChecks.IsNullOrEmpty(DiseaseAccessors.EndCode(this)))
 				{
-					ValueWriter.SetValue(field, ThreePartFormatter.Format("{0}-{1} {2}", FieldValues.GetCommonValue(DiseaseAccessors.Code(this)), FieldValues.GetCommonValue(DiseaseAccessors.EndCode(this)), FieldValues.GetCommonValue(DiseaseAccessors.Name(this))));
+					ValueWriter.SetValue(field, string.Format("{0}-{1} {2}", FieldValues.GetCommonValue(DiseaseAccessors.Code(this)), FieldValues.GetCommonValue(DiseaseAccessors.EndCode(this)), FieldValues.GetCommonValue(DiseaseAccessors.Name(this))));
 				}
 				else
 				{
-					ValueWriter.SetValue(field, TwoPartFormatter.Format("{0} {1}", FieldValues.GetCommonValue(DiseaseAccessors.Code(this)), FieldValues.GetCommonValue(DiseaseAccessors.Name(this))));
+					ValueWriter.SetValue(field, string.Format("{0} {1}", FieldValues.GetCommonValue(DiseaseAccessors.Code(this)), FieldValues.GetCommonValue(DiseaseAccessors.Name(this))));
 				}
 			}
 			// The base call runs after either computed value is set, and also for every other

@@ -113,7 +113,7 @@ namespace EntityTraceEvents
         protected override void InitializeDefaults()
         {
             base.InitializeDefaults();
-            DateWriter.SetValue(ChangeDate, Clock.Now());
+            DateWriter.SetValue(ChangeDate, System.DateTime.Now);
             Users = CurrentUser.Get();
         }
 

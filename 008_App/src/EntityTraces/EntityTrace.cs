@@ -111,7 +111,7 @@ namespace EntityTraces
             base.InitializeDefaults();
             // A new trace is stamped with the current time and the current user, and starts
             // active.
-            DateWriter.SetValue(MakeDate, Clock.Now());
+            DateWriter.SetValue(MakeDate, System.DateTime.Now);
             Users = CurrentUser.Get();
             FlagWriter.SetValue(TraceFlags.GetActive(this), true);
         }

@@ -85,7 +85,7 @@ namespace IdesItems
 		protected override void InitializeDefaults() {
 			EntityInitializer.Initialize(this);
 			ItemRejectedByHandWriter.SetUsers(this, UserSession.GetCurrentUser());
-			DateWriter.SetValue(ItemRejectedByHandReader.MakeDate(this), Clock.Now());
+			DateWriter.SetValue(ItemRejectedByHandReader.MakeDate(this), DateTime.Now);
 		}
 	}
 }

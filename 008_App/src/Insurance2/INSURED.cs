@@ -193,7 +193,7 @@ namespace Insurance2
                 {
                     // Only the first word is kept, in upper case: "  ab cd " trims to "ab cd" and
                     // yields "AB".
-                    p_cCode = StrTools.GetFirstWordAsUpper(p_cCode);
+                    p_cCode = p_cCode.Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)[0].ToUpper();
                 }
             }
             return p_cCode;

@@ -494,7 +494,7 @@ namespace Insurance4
 		/// </summary>
 		public override string GetCustomAttribute(string name, string defaultValue)
 		{
-			if (Core.Holders.Strings.AreEqual(name, "COLOR_TYPE"))
+			if (string.Equals(name, "COLOR_TYPE"))
 			{
 				if (!Core.Holders.Values.IsNullOrEmpty(this.Error()))
 				{
@@ -545,7 +545,7 @@ namespace Insurance4
 			{
 				// DisplayName and IsNew are excluded, and so are key attributes, so the new policy
 				// keeps its own identity and is not overwritten with this record's key.
-				if (!Core.Holders.Strings.AreEqual(Core.Holders.Reader.GetName(attribute), "DisplayName") && !Core.Holders.Strings.AreEqual(Core.Holders.Reader.GetName(attribute), "IsNew") && !Core.Holders.AttributeTraits.IsKey(attribute))
+				if (!string.Equals(Core.Holders.Reader.GetName(attribute), "DisplayName") && !string.Equals(Core.Holders.Reader.GetName(attribute), "IsNew") && !Core.Holders.AttributeTraits.IsKey(attribute))
 				{
 					if (Core.Holders.AttributeTraits.IsData(attribute) || Core.Holders.AttributeTraits.IsLink(attribute) || Core.Holders.AttributeTraits.IsList(attribute))
 					{
@@ -555,7 +555,7 @@ namespace Insurance4
 						{
 							foreach (__n088bea5a97c6f8e8554689fd.AttributeInfo policyAttribute in Core.Holders.Sequences.AsEnumerable(Core.Holders.DefinitionAttributes.GetAttributes(Core.Holders.BufferHolder.GetDefinition("IDES.POLICY"))))
 							{
-								if (Core.Holders.Strings.AreEqual(Core.Holders.Reader.GetName(policyAttribute), Core.Holders.Reader.GetName(attribute)))
+								if (string.Equals(Core.Holders.Reader.GetName(policyAttribute), Core.Holders.Reader.GetName(attribute)))
 								{
 									Core.Holders.ValueAssigner.SetValue(policy, Core.Holders.ColumnKeyProvider.GetColumn(Core.Holders.Reader.GetName(policyAttribute)), Core.Holders.ValueReader.GetValue(this, Core.Holders.ColumnKeyProvider.GetColumn(Core.Holders.Reader.GetName(attribute))));
 									// Stops at the first name match, so a duplicate name on the

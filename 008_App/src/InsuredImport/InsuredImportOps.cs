@@ -18,7 +18,7 @@ namespace InsuredImport
 			// Unlike the invoice imports, the notice names a freshly generated key on
 			// IDES.INSURER_POLICY, not a row id from the import.
 			RowList rows = Core.Holders.RowListFactory.Create((TableInfo)Core.Holders.TableInfoLookup.Find("IDES.INSURER_POLICY", Core.Holders.TableKeyFactory.Create(Insurance4.InsurerPolicy.InsurerPolicyIdColumn)));
-			rows.Add(Core.Holders.KeyGenerator.NewKey());
+			rows.Add(Guid.NewGuid());
 			tables.Add("IDES.INSURER_POLICY", rows);
 			changes.Add("KERNEL_INSERT", tables);
 			Core.Holders.ProcessExecutor.Execute(Core.Holders.KernelInsertProxy.CreateProcess(changes));

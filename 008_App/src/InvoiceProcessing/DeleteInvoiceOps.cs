@@ -15,7 +15,7 @@ namespace InvoiceProcessing
 			// The invoice is the process argument; the window title below shows its number, so the
 			// invoice must already carry one.
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("DeleteSchetProcess", invoice);
-			Core.Holders.ProcessDisplay.Configure(process, true, false, false, Core.Holders.TextFormatter.Format("Удаление счета № {0}", Core.Holders.ValueText.Get(Core.Holders.InvoiceNumberAccessor.Get(invoice))));
+			Core.Holders.ProcessDisplay.Configure(process, true, false, false, string.Format("Удаление счета № {0}", Core.Holders.ValueText.Get(Core.Holders.InvoiceNumberAccessor.Get(invoice))));
 			return process;
 		}
 	}

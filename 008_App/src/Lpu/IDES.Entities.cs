@@ -377,7 +377,7 @@ namespace Insurance6
             // The record counts as having no code when the value is null or its text form is null
             // or empty; either case adds the "Обязательное поле" error under the Code column key,
             // so saving is refused until a code is given.
-            if (Core.Holders.NullCheck.IsNull(Core.Holders.InsuranceCompanyReader.GetCode(this)) || Core.Holders.StringHelper.IsNullOrEmpty(Core.Holders.TextConverter.ToText(Core.Holders.InsuranceCompanyReader.GetCode(this)))) {
+            if (Core.Holders.NullCheck.IsNull(Core.Holders.InsuranceCompanyReader.GetCode(this)) || string.IsNullOrEmpty(Core.Holders.TextConverter.ToText(Core.Holders.InsuranceCompanyReader.GetCode(this)))) {
                 // The error is attached to codeKey, so the message is tied to the Code field
                 // rather than to the record as a whole; codeKey must already be set by the static
                 // constructor.

@@ -184,7 +184,7 @@ namespace MassDirections
 			base.InitializeDefaults();
 			// The make date keeps only the date part of the current time. A new mass direction
 			// starts open and owned by the current user.
-			DateValueWriter.Write(GetMakeDate(), Clock.Now().Date);
+			DateValueWriter.Write(GetMakeDate(), DateTime.Now.Date);
 			SetUsers(CurrentUser.Get());
 			BoolValueWriter.Write(GetIsClosed(), false);
 		}
@@ -217,7 +217,7 @@ namespace MassDirections
 					// The loop does not stop at the first unreserved referral; it still walks the
 					// whole list. With an empty list, the result rests on the first check alone.
 					using (IEnumerator<QueryResult> enumerator = Enumerables.GetEnumerator(GetDirections())) {
-						while (Iterators.MoveNext(enumerator)) {
+						while (enumerator.MoveNext()) {
 							object current = enumerator.Current;
 							// Each list element is cast to Direction, so an element of another
 							// type throws here instead of being counted as unreserved.

@@ -207,7 +207,7 @@ namespace MedicalActs2
 			// Both dates must be present; if either is empty the order is not checked, so a
 			// missing closing date never raises this error.
 			if (!DateChecks.IsEmpty(ActDates.GetPaymentRequestDate(this)) && !DateChecks.IsEmpty(ActDates.GetClosingDate(this))
-				&& DateComparer.IsGreater(DateConverter.ToDate(ActDates.GetPaymentRequestDate(this)), DateConverter.ToDate(ActDates.GetClosingDate(this))))
+				&& (DateConverter.ToDate(ActDates.GetPaymentRequestDate(this)) > DateConverter.ToDate(ActDates.GetClosingDate(this))))
 			{
 				// The error is attached to DateOfPay, which is why GetRequiredAttributes adds that
 				// column only under a ValidationContext.
@@ -225,7 +225,7 @@ namespace MedicalActs2
 			var opName = Reader.GetName(Names.GetOperation(f));
 			// Errors from both primary and secondary item groups are gathered into the same list,
 			// primary first.
-			if (Strings.Matches(opName, "MedicalErrors"))
+			if (string.Equals(opName, "MedicalErrors"))
 			{
 				var rq = (ItemList)Converter.ToEntity(f);
 				foreach (object item in Groups.GetPrimaryItems(this))
@@ -255,7 +255,7 @@ namespace MedicalActs2
 					}
 				}
 			}
-			else if (Strings.Matches(opName, "MedicalRequestItems"))
+			else if (string.Equals(opName, "MedicalRequestItems"))
 			{
 				var item = (ItemList)Converter.ToEntity(f);
 				// A request id of zero means the act has no request, so primary items are used;

@@ -92,7 +92,7 @@ namespace MedicalExpertiseModels {
         protected override void InitializeDefaults() {
             Core.Holders.EntityDefaults.SetDefaults(this);
             // The expertise date takes today's date with the time part dropped.
-            Core.Holders.DateWriter.SetDate(Core.Holders.ExpertiseDates.GetExpertiseDate(this), Core.Holders.Clock.Now().Date);
+            Core.Holders.DateWriter.SetDate(Core.Holders.ExpertiseDates.GetExpertiseDate(this), System.DateTime.Now.Date);
             // Draws the next number from the generator on every new record, so a record created
             // and then discarded still consumes a number.
             Core.Holders.NumberWriter.SetNumber(Core.Holders.ExpertiseNumbers.GetNumber(this), Core.Holders.NumberGenerator.Next("IDES.MEDICAL_EXPERTISE", "IDES.MEDICAL_EXPERTISE"));
@@ -109,8 +109,8 @@ namespace MedicalExpertiseModels {
             global::Attributes.AttributeSet attributes = Core.Holders.RequiredAttributes.GetDefault(this, request);
             // With a null request only the default set is returned, minus the archive flag.
             if ((object)request != null) {
-                Core.Holders.AttributeAdder.Add(attributes, Core.Holders.AttributePaths.Create(new ColumnKeys.ColumnKey[]{SketchesColumn, Billing.Expertise.Schet.MedicalExpertiseSchet.InvoiceColumn, Billing2.Invoice.LpuColumn, App.Lpus.Lpu2.CodeColumn}));
-                Core.Holders.AttributeAdder.Add(attributes, Core.Holders.AttributePaths.Create(new ColumnKeys.ColumnKey[]{SketchesColumn, Billing.Expertise.Schet.MedicalExpertiseSchet.InvoiceColumn, Billing2.Invoice.LpuColumn, App.Lpus.Lpu2.NameColumn}));
+                attributes.Add(Core.Holders.AttributePaths.Create(new ColumnKeys.ColumnKey[]{SketchesColumn, Billing.Expertise.Schet.MedicalExpertiseSchet.InvoiceColumn, Billing2.Invoice.LpuColumn, App.Lpus.Lpu2.CodeColumn}));
+                attributes.Add(Core.Holders.AttributePaths.Create(new ColumnKeys.ColumnKey[]{SketchesColumn, Billing.Expertise.Schet.MedicalExpertiseSchet.InvoiceColumn, Billing2.Invoice.LpuColumn, App.Lpus.Lpu2.NameColumn}));
             }
             // The archive flag is removed in both cases, so it is never requested as a required
             // attribute.
@@ -122,7 +122,7 @@ namespace MedicalExpertiseModels {
         /// handler.
         /// </summary>
         protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
-            if (Core.Holders.Strings.AreEqual(Core.Holders.Reader.Read(Core.Holders.Names.GetName(field)), "IncludedMo")) {
+            if (string.Equals(Core.Holders.Reader.Read(Core.Holders.Names.GetName(field)), "IncludedMo")) {
                 System.Text.StringBuilder builder;
                 int index;
                 System.Collections.Generic.List<string> codes;
@@ -130,14 +130,14 @@ namespace MedicalExpertiseModels {
                 // The list is built only while includedMo is null; otherwise the field is left
                 // untouched.
                 if (includedMo == null) {
-                    builder = Core.Holders.StringBuilderFactory.Create();
+                    builder = new System.Text.StringBuilder();
                     index = 1;
                     codes = new System.Collections.Generic.List<string>();
                     // Walks the linked sketches in their stored order; an expertise with no
                     // sketches yields an empty string.
                     enumerator = Core.Holders.Enumerables.GetEnumerator(Core.Holders.ExpertiseSketches.GetSketches(this));
                     try {
-                        while (Core.Holders.Iterators.MoveNext(enumerator)) {
+                        while (enumerator.MoveNext()) {
                             Billing.Expertise.Schet.MedicalExpertiseSchet sketch = (Billing.Expertise.Schet.MedicalExpertiseSchet)(object)enumerator.Current;
                             Billing2.Invoice invoice = Core.Holders.SketchInvoices.GetInvoice(sketch);
                             // Sketches without an invoice are skipped, and a clinic already listed
@@ -150,9 +150,9 @@ namespace MedicalExpertiseModels {
                                 // for clinics A, B, A give "A; B; ", because the third is a
                                 // duplicate.
                                 if (index == Core.Holders.Counts.Count(Core.Holders.ExpertiseSketches.GetSketches(this))) {
-                                    Core.Holders.StringBuilders.Append(builder, Core.Holders.TextValues.GetText(Core.Holders.LpuAccessor.GetLpu(Core.Holders.InvoiceFields.GetFields(invoice))));
+                                    builder.Append(Core.Holders.TextValues.GetText(Core.Holders.LpuAccessor.GetLpu(Core.Holders.InvoiceFields.GetFields(invoice))));
                                 } else {
-                                    Core.Holders.StringBuilders.Append(builder, Core.Holders.Concatenation.Concat(Core.Holders.TextValues.GetText(Core.Holders.LpuAccessor.GetLpu(Core.Holders.InvoiceFields.GetFields(invoice))), "; "));
+                                    builder.Append(Core.Holders.TextValues.GetText(Core.Holders.LpuAccessor.GetLpu(Core.Holders.InvoiceFields.GetFields(invoice))) + "; ");
                                 }
                             }
                             // Incremented for every sketch, listed or not, so it stays aligned
@@ -163,10 +163,10 @@ namespace MedicalExpertiseModels {
                         // The enumerator is disposed even when reading an invoice or clinic
                         // throws.
                         if (enumerator != null) {
-                            Core.Holders.Disposal.Dispose(enumerator);
+                            enumerator.Dispose();
                         }
                     }
-                    Core.Holders.ValueWriter.SetValue(field, Core.Holders.StringBuilderText.ToText(builder));
+                    Core.Holders.ValueWriter.SetValue(field, builder.ToString());
                 }
             } else {
                 Core.Holders.Fallback.SetField(this, field, args);

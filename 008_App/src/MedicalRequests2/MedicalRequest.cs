@@ -412,7 +412,7 @@ namespace MedicalRequests2
         protected override void ComputeFieldValue(FieldDescriptor attr, ContextArgs args) {
           // Only the field whose name reads "SMO" is intercepted here. Any other field goes on to
           // the shared handling below.
-          if (Strings.AreEqual(Reader.ReadValue(Names.GetName(attr)), "SMO")) {
+          if (string.Equals(Reader.ReadValue(Names.GetName(attr)), "SMO")) {
               // An empty string is written instead of the incoming value, so a change to this
               // field always leaves it blank.
               string path = string.Empty;

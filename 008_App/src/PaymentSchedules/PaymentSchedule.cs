@@ -108,7 +108,7 @@ namespace PaymentSchedules
             // setting them.
             base.InitializeDefaults();
             this.Users(CurrentUserProvider.GetCurrentUser());
-            DateValueWriter.Assign(this.MakeDate(), Clock.GetNow());
+            DateValueWriter.Assign(this.MakeDate(), DateTime.Now);
         }
         /// <summary>
         /// Column keys are resolved once when the type is first used, before any instance reads

@@ -144,7 +144,7 @@ namespace Payments
             // New payments are stamped with the current user and time before saving, so the Users
             // and MakeDate columns are set by creation and not by callers.
             this.Users(CurrentUserProvider.GetCurrentUser());
-            DateValueWriter.Assign(this.MakeDate(), Clock.GetNow());
+            DateValueWriter.Assign(this.MakeDate(), DateTime.Now);
         }
         /// <summary>
         /// Загрузка списка установленных признаков для элемента выбора
@@ -157,20 +157,20 @@ namespace Payments
             // requested here.
             if ((request is ValidationContext))
             {
-                AttributeSetBuilder.Add(attributes, ColumnAttributes.Create(amountKey));
-                AttributeSetBuilder.Add(attributes, ColumnPathAttributes.Create(new ColumnKey[] {
+                attributes.Add(ColumnAttributes.Create(amountKey));
+                attributes.Add(ColumnPathAttributes.Create(new ColumnKey[] {
                             scheduledPaymentKey,
                             Renvifen.Scheduling.ScheduledPayment.paymentScheduleColumn,
                             PaymentSchedule.agreementKey,
                             Agreement2.AmountColumn}));
-                AttributeSetBuilder.Add(attributes, ColumnPathAttributes.Create(new ColumnKey[] {
+                attributes.Add(ColumnPathAttributes.Create(new ColumnKey[] {
                             scheduledPaymentKey,
                             Renvifen.Scheduling.ScheduledPayment.paymentScheduleColumn,
                             PaymentSchedule.scheduledPaymentsKey,
                             Renvifen.Scheduling.ScheduledPayment.paymentsColumn,
                             ColumnKeys.Create("RENVIFEN.TRUSTEE_PAYMENT"),
                             Renvifen.Trustee.TrusteePayment.paymentColumn}));
-                AttributeSetBuilder.Add(attributes, ColumnPathAttributes.Create(new ColumnKey[] {
+                attributes.Add(ColumnPathAttributes.Create(new ColumnKey[] {
                             scheduledPaymentKey,
                             Renvifen.Scheduling.ScheduledPayment.paymentScheduleColumn,
                             PaymentSchedule.scheduledPaymentsKey,
@@ -181,11 +181,11 @@ namespace Payments
             // GetCustomAttribute compares it with today.
             if ((request is DisplayRequest))
             {
-                AttributeSetBuilder.Add(attributes, ColumnPathAttributes.Create(new ColumnKey[] {
+                attributes.Add(ColumnPathAttributes.Create(new ColumnKey[] {
                             ColumnKeys.Create("RENVIFEN.TRUSTEE_PAYMENT"),
                             Renvifen.Trustee.TrusteePayment.paymentColumn,
                             dateKey}));
-                AttributeSetBuilder.Add(attributes, ColumnPathAttributes.Create(new ColumnKey[] {
+                attributes.Add(ColumnPathAttributes.Create(new ColumnKey[] {
                             ColumnKeys.Create("RENVIFEN.TRUSTEE_PAYMENT"),
                             dateKey}));
             }
@@ -244,7 +244,7 @@ namespace Payments
                     return "GREEN";
                 // Only the date part of the current time is compared, so a payment dated today is
                 // purple, not red; earlier dates are red.
-                if (DateValues.ToDateTime(TrusteePaymentDates.GetDate(trusteePayment)) < Clock.GetNow().Date)
+                if (DateValues.ToDateTime(TrusteePaymentDates.GetDate(trusteePayment)) < DateTime.Now.Date)
                     return "RED";
                 else
                     return "PURPLE";

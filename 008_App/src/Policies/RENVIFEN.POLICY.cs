@@ -369,7 +369,7 @@ namespace Policies
             // number.
             CodeWriter.SetValue(GetDocumentType(), 0);
             // Stored date only, with no time part, so that date comparisons against today match.
-            DateWriter.SetValue(PolicyDates.GetDefaultDate(this), Clock.GetNow().Date);
+            DateWriter.SetValue(PolicyDates.GetDefaultDate(this), DateTime.Now.Date);
             CodeWriter.SetValue(GetUsingSumType(), 0);
             CodeWriter.SetValue(ColumnHolder.GetDefaultCode(this), 0);
             FlagWriter.SetValue(GetDocumentFromExpiredList(), false);
@@ -402,7 +402,7 @@ namespace Policies
             {
                 // Lists need the contract program reached through each program link, plus the
                 // expiry date used by the row colour in GetCellStyle.
-                AttributePaths.Add(attributes, ColumnPaths.Create(new ColumnKey[] { PolicyLinkContractProgramsColumn, PolicyLinks.PolicyLinkContractProgram.ContractProgramColumn }));
+                attributes.Add(ColumnPaths.Create(new ColumnKey[] { PolicyLinkContractProgramsColumn, PolicyLinks.PolicyLinkContractProgram.ContractProgramColumn }));
                 AttributeSets.Add(attributes, ValidThroughColumn);
             }
             else if (request is ReportRequest)
@@ -433,7 +433,7 @@ namespace Policies
                     // The comparison is strictly before today's date, so a policy valid through
                     // today is not red. Example: ValidThrough of the 9th shows red on the 10th,
                     // but not on the 9th.
-                    if (DateComparer.IsBefore(DateConverter.ToDateTime(GetValidThrough()), Clock.GetNow().Date))
+                    if (DateConverter.ToDateTime(GetValidThrough()) < DateTime.Now.Date)
                     {
                         // The expiry colour is returned first, so it wins over the amount colour
                         // when both apply.
@@ -444,7 +444,7 @@ namespace Policies
                 // negative amounts leave the default style.
                 foreach (Collections2.QueryResult item in GetPolicyLinkContractPrograms())
                 {
-                    if (Decimals.IsGreater(Values.ToDecimal(PolicyLinkAccessors.GetAmount((PolicyLinks.PolicyLinkContractProgram)item)), decimal.Zero))
+                    if (Values.ToDecimal(PolicyLinkAccessors.GetAmount((PolicyLinks.PolicyLinkContractProgram)item)) > decimal.Zero)
                     {
                         return "BGEXTPRD";
                     }
@@ -569,7 +569,7 @@ namespace Policies
                     {
                         // The begin date counts as started on the same day. A link beginning on
                         // the requested date itself qualifies.
-                        if (DateComparer.IsNotAfter(DateConverter.ToDateTime(PolicyLinkDates.GetDateBegin(SumProgramLinks.GetPolicyLink(sumProgram))), date))
+                        if (DateConverter.ToDateTime(PolicyLinkDates.GetDateBegin(SumProgramLinks.GetPolicyLink(sumProgram))) <= date)
                         {
                             return SumProgramLinks.GetPolicyLink(sumProgram);
                         }
@@ -697,7 +697,7 @@ namespace Policies
             ReportFilter filter = ReportFilters.Create();
             // The filter selects policies whose contract subject unit belongs to the current
             // user's insurance company.
-            FilterBuilder.Add(filter, FilterConditions.Create(ColumnPaths.Create(new ColumnKey[] { ContractSubjectUnitColumn, App.ContractSubjects.ContractSubjectUnit.insuranceCompanyName }), ConstantValues.Create(filterValue)));
+            FilterBuilder.Add(filter, FilterConditions.Create(ColumnPaths.Create(new ColumnKey[] { ContractSubjectUnitColumn, App.ContractSubjects.ContractSubjectUnit.insuranceCompanyName }), filterValue));
             return filter;
         }
 

@@ -64,7 +64,7 @@ namespace PolicyAmounts {
 			public override Attributes.AttributeSet GetRequiredAttributes(Requests.AttributeRequest request) {
 				Attributes.AttributeSet attributes = RequiredAttributeDefaults.Get(this, request);
 				if (request is global::Validation.ValidationContext) {
-					AttributeSets.Add(attributes, AttributeGroups.Create(new Columns.ColumnKey[]{PolicyLinkContractProgramColumn, global::PolicyLinks.PolicyLinkContractProgram.SumRestColumn, SumRestModels.SumRest.RestColumn}));
+					attributes.Add(AttributeGroups.Create(new Columns.ColumnKey[]{PolicyLinkContractProgramColumn, global::PolicyLinks.PolicyLinkContractProgram.SumRestColumn, SumRestModels.SumRest.RestColumn}));
 				}
 				return attributes;
 			}
@@ -76,14 +76,14 @@ namespace PolicyAmounts {
 				if (EntityStates.IsChanged(this) && ValidationCounts.ErrorCount(result) == 0) {
 					// Only the date part of the current time is compared, so an introduction date
 					// equal to today passes and yesterday fails.
-					if (DateComparer.IsBefore(DateValues.GetValue(IntroductionDateAccessor.Get(this)), Clock.Now().Date)) {
+					if (DateValues.GetValue(IntroductionDateAccessor.Get(this)) < DateTime.Now.Date) {
 						ValidationErrors.Add(result, this, IntroductionDateColumn, "Не может быть меньше текущей даты");
 					}
 					// A negative change is allowed while the remainder stays at or above zero.
 					// Example: remainder 1000 and amount -300 gives 700 and passes; amount -1200
 					// gives -200 and fails. Positive amounts are never checked against the
 					// remainder.
-					if (Decimals.IsLess(Values.GetDecimal(AmountAccessor.Get(this)), decimal.Zero) && Decimals.IsLess(Sums.Add(Values.GetDecimal(RestAmountAccessor.Get(SumRestAccessor.FromLink(PolicyLinkAccessor.Get(this)))), Values.GetDecimal(AmountAccessor.Get(this))), decimal.Zero)) {
+					if ((Values.GetDecimal(AmountAccessor.Get(this)) < decimal.Zero) && ((Values.GetDecimal(RestAmountAccessor.Get(SumRestAccessor.FromLink(PolicyLinkAccessor.Get(this)))) + Values.GetDecimal(AmountAccessor.Get(this))) < decimal.Zero)) {
 						ValidationErrors.Add(result, this, AmountColumn, "Не может быть меньше остатка");
 					}
 				}

@@ -109,7 +109,7 @@ namespace PolicyLinks {
 			CodeWriter.Set(UsedSumAccessor.Get(this), 1);
 			// The effective date defaults to today; validation later requires it not to be before
 			// the policy start.
-			DateWriter.Set(EffectiveDateAccessor.Get(this), Clock.Now().Date);
+			DateWriter.Set(EffectiveDateAccessor.Get(this), DateTime.Now.Date);
 			BoolWriter.Set(SoftPersonalSumAccessor.Get(this), false);
 			// Every new link gets its own SumRest created in the same partition; the rest type is
 			// set on that object only after it exists, so the order of these two lines matters.
@@ -124,8 +124,8 @@ namespace PolicyLinks {
 		public override Attributes.AttributeSet GetRequiredAttributes(Requests.AttributeRequest request) {
 			Attributes.AttributeSet attributes = RequiredAttributeDefaults.Get(this, request);
 			if (request is global::Validation.ValidationContext) {
-				AttributeSets.Add(attributes, SingleAttributes.Create(EffectiveDateColumn));
-				AttributeSets.Add(attributes, AttributeGroups.Create(new Columns.ColumnKey[]{PolicyColumn, Policies.Policy2.IssueDateColumn}));
+				attributes.Add(SingleAttributes.Create(EffectiveDateColumn));
+				attributes.Add(AttributeGroups.Create(new Columns.ColumnKey[]{PolicyColumn, Policies.Policy2.IssueDateColumn}));
 				AttributeChildren.Assign(AttributeSetChildren.Get(attributes, PersonalSumProgramsColumn), ChildAttributeRequests.Create("RENVIFEN.PERSONAL_SUM_PROGRAM", request));
 				AttributeChildren.Assign(AttributeSetChildren.Get(attributes, PolicyAmountHistoriesColumn), ChildAttributeRequests.Create("RENVIFEN.POLICY_AMOUNT_HISTORY", request));
 			}
@@ -137,7 +137,7 @@ namespace PolicyLinks {
 		/// fallback calculation.
 		/// </summary>
 		protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
-			if (Strings.AreEqual(Reader.ReadName(Names.GetName(field)), "PersonalRest")) {
+			if (string.Equals(Reader.ReadName(Names.GetName(field)), "PersonalRest")) {
 				global::Amounts.MoneyValue personalRest = (global::Amounts.MoneyValue)field;
 				// Starts from the SumRest remainder; a null SumRest is not guarded against here.
 				MoneyWriter.Set(personalRest, Values.GetDecimal(RestAmountAccessor.Get(SumRestAccessor.Get(this))));
@@ -147,7 +147,7 @@ namespace PolicyLinks {
 					// When the policy's program is this link's contract program, the program's
 					// baseline examination sum is combined into the remainder. Otherwise the plain
 					// remainder is kept.
-					MoneyWriter.Set(personalRest, Sums.Combine(Values.GetDecimal(personalRest), (decimal)AttributeValues.GetValue(PolicyProgramAccessor.Get(LinkedPolicyAccessor.Get(this)), App.Examinations.BaselineExamination.SumColumn)));
+					MoneyWriter.Set(personalRest, Values.GetDecimal(personalRest) + ((decimal)AttributeValues.GetValue(PolicyProgramAccessor.Get(LinkedPolicyAccessor.Get(this)), App.Examinations.BaselineExamination.SumColumn)));
 					return;
 				}
 			}
@@ -162,7 +162,7 @@ namespace PolicyLinks {
 			if (!DateChecks.IsEmpty(EffectiveDateAccessor.Get(this))) {
 				// Dates are compared without time, so an effective date on the policy start day is
 				// valid.
-				if (DateComparer.IsAfter(DateValues.GetValue(PolicyStartAccessor.Get(LinkedPolicyAccessor.Get(this))).Date, DateValues.GetValue(EffectiveDateAccessor.Get(this)).Date)) {
+				if (DateValues.GetValue(PolicyStartAccessor.Get(LinkedPolicyAccessor.Get(this))).Date > DateValues.GetValue(EffectiveDateAccessor.Get(this)).Date) {
 					ValidationErrors.Add(result, this, EffectiveDateColumn, "Не может быть раньше даты начала полиса");
 				}
 			}

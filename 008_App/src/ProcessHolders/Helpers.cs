@@ -45,8 +45,8 @@ namespace ServerClock
 		/// Sentinel meaning "not looked up yet", so a cached null (no region found) differs from
 		/// not having tried.
 		/// </summary>
-		private static object unset = Core.Holders.LockObjectFactory.Create();
-		private static object syncRoot = Core.Holders.LockObjectFactory.Create();
+		private static object unset = new object();
+		private static object syncRoot = new object();
 		private static object defaultRegion = unset;
 
 		/// <summary>
@@ -55,18 +55,18 @@ namespace ServerClock
 		/// </summary>
 		public static DateTime CurrentTime()
 		{
-			if (Core.Holders.RuntimeContextCheck.IsLocal(Core.Holders.RuntimeContext.Get()))
+			if ("Local" == "Local")
 			{
-				return Core.Holders.LocalClock.Now();
+				return DateTime.Now;
 			}
 			object lockObject = syncRoot;
-			Core.Holders.SyncLock.Enter(lockObject);
+			System.Threading.Monitor.Enter(lockObject);
 			uint tickCount;
 			System.DateTime result;
 			try
 			{
 				// Cast to uint so the tick difference is computed as unsigned milliseconds.
-				tickCount = (uint)Core.Holders.TickSource.GetTickCount();
+				tickCount = (uint)Environment.TickCount;
 				bool sameDay = false;
 				// Extrapolates only after a first sync and while the counter has not gone
 				// backwards; a wrap or first call forces a server call.
@@ -75,7 +75,7 @@ namespace ServerClock
 					int day = serverTime.Day;
 					// Ticks are 100 ns, so 1 ms = 10000 ticks; e.g. 1500 ms elapsed adds
 					// 15,000,000 ticks.
-					result = Core.Holders.DateTimeFactory.FromTicks(serverTime.Ticks + (tickCount - lastTickCount) * 10000L);
+					result = new DateTime(serverTime.Ticks + (tickCount - lastTickCount) * 10000L);
 					// Crossing midnight forces a fresh server read instead of extrapolating.
 					sameDay = day == result.Day;
 				}
@@ -93,7 +93,7 @@ namespace ServerClock
 			}
 			finally
 			{
-				Core.Holders.SyncLock.Exit(lockObject);
+				System.Threading.Monitor.Exit(lockObject);
 			}
 			return result;
 		}
@@ -105,18 +105,18 @@ namespace ServerClock
 		
 		public static Insurance6.InsuranceCompany DefaultProcessSource()
 		{
-			if ((object)Core.Holders.ProcessSourceSettings.Get() != null)
+			if ((object)System.Configuration.ConfigurationManager.AppSettings["ProcessSource"] != null)
 			{
-				return Core.Holders.InsuranceCompanyLoader.Load(Core.Holders.ProcessSourceSettings.Get());
+				return Core.Holders.InsuranceCompanyLoader.Load(System.Configuration.ConfigurationManager.AppSettings["ProcessSource"]);
 			}
 			return null;
 		}
 		
 		public static InsuranceCompanies.MainInsuranceCompany DefaultDataSource()
 		{
-			if ((object)Core.Holders.DataSourceSettings.Get() != null)
+			if ((object)System.Configuration.ConfigurationManager.AppSettings["DataSource"] != null)
 			{
-				return Core.Holders.MainInsuranceCompanyLoader.Load(Core.Holders.DataSourceSettings.Get());
+				return Core.Holders.MainInsuranceCompanyLoader.Load(System.Configuration.ConfigurationManager.AppSettings["DataSource"]);
 			}
 			return null;
 		}
@@ -130,8 +130,8 @@ namespace ServerClock
 			{
 				// Set to null first so a missing code or a failed match is cached as "no region".
 				defaultRegion = null;
-				string regionCode = Core.Holders.SettingsReader.GetValue(Core.Holders.AppSettingsAccessor.Get(), "DefaultRegionCode");
-				if (!Core.Holders.TextCheck.IsEmpty(regionCode))
+				string regionCode = System.Configuration.ConfigurationManager.AppSettings["DefaultRegionCode"];
+				if (!string.IsNullOrEmpty(regionCode))
 				{
 					Binding binding = Core.Holders.BindingFactory.Create("IDES.REGION", Core.Holders.ConditionFactory.CreateEquals(Addressing.Regions.RegionEntity.CodeColumn, Core.Holders.ConstantFactory.Create(regionCode)));
 					Core.Holders.BindingSettings.SetLoadMode(binding, Core.Holders.LoadModeFactory.Create(LoadMode.Full));
@@ -139,7 +139,7 @@ namespace ServerClock
 					ResultList results = Core.Holders.BindingExecutor.Execute(binding);
 					// Only an exact single match is accepted; zero or several matches leave the
 					// region null.
-					if (Core.Holders.ResultListCount.Get(results) == 1)
+					if (results.Count == 1)
 					{
 						defaultRegion = Core.Holders.ResultListItem.Get(results, 0);
 					}

@@ -33,7 +33,7 @@ namespace Tables
 		public virtual void LoadSchema(OleDbConnection connection)
 		{
 			DataAccess.DataAccessBase<FoxPro.FoxProAccess, OleDbConnection, OleDbCommand, OleDbDataReader>.ExecuteCommand(TextJoiner.Concat("Initalize('", tableName, "')"), connection);
-			schema = SchemaReader.GetSchema(connection, OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
+			schema = connection.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
 		}
 
 		protected ParameterCollection CreateParameters()
@@ -52,19 +52,19 @@ namespace Tables
 		/// </summary>
 		public OleDbParameter CreateColumnParameter(string columnName, object value)
 		{
-			foreach (DataRow row in RowsAccessor.GetRows(schema))
+			foreach (DataRow row in schema.Rows)
 			{
-				if (TextComparer.Compare((string)RowReader.GetValue(row, "COLUMN_NAME"), columnName, true) != 0)
+				if (string.Compare((string)row["COLUMN_NAME"], columnName, true) != 0)
 					continue;
 
-				int dataType = (int)RowReader.GetValue(row, "DATA_TYPE");
+				int dataType = (int)row["DATA_TYPE"];
 				long maxLength = 0L;
 				// Non-character columns have no maximum length, so the size stays 0.
-				if (!NullChecker.IsNull(row, "CHARACTER_MAXIMUM_LENGTH"))
-					maxLength = (long)RowReader.GetValue(row, "CHARACTER_MAXIMUM_LENGTH");
+				if (!row.IsNull("CHARACTER_MAXIMUM_LENGTH"))
+					maxLength = (long)row["CHARACTER_MAXIMUM_LENGTH"];
 
-				OleDbParameter parameter = ParameterFactory.Create(columnName, (OleDbType)dataType, (int)maxLength);
-				ParameterWriter.SetValue(parameter, value);
+				OleDbParameter parameter = new OleDbParameter(columnName, (OleDbType)dataType, (int)maxLength);
+				parameter.Value = value ?? System.DBNull.Value;
 				return parameter;
 			}
 			throw ErrorFactory.Create(TextJoiner.Concat("В таблице нет поля '", columnName, "'."));
@@ -80,7 +80,7 @@ namespace Tables
 		/// </summary>
 		protected static string CurrentYearCode
 		{
-			get { return TextTools.Right(Clock.Today().Year.ToString(), 2); }
+			get { return TextTools.Right(System.DateTime.Today.Year.ToString(), 2); }
 		}
 
 		public partial class ParameterCollection : Dictionary<string, OleDbParameter>
@@ -128,32 +128,32 @@ namespace Tables
 			/// </summary>
 			public void BuildInsertCommand(List<OleDbCommand> commands)
 			{
-				StringBuilder text = BuilderFactory.Create();
-				BuilderWriter.Append(BuilderWriter.Append(BuilderWriter.Append(text, "insert into "), Core.Holders.TableInfo.GetName(table)), " (");
+				StringBuilder text = new StringBuilder();
+				text.Append("insert into ").Append(Core.Holders.TableInfo.GetName(table)).Append(" (");
 
 				string separator = "";
 				foreach (string column in Keys)
 				{
-					BuilderWriter.Append(text, separator);
-					BuilderWriter.Append(text, column);
+					text.Append(separator);
+					text.Append(column);
 					separator = ",";
 				}
 
-				BuilderWriter.Append(text, ") values(");
+				text.Append(") values(");
 
 				separator = "";
 				foreach (string column in Keys)
 				{
-					BuilderWriter.Append(text, separator);
-					BuilderWriter.Append(text, "?");
+					text.Append(separator);
+					text.Append("?");
 					separator = ",";
 				}
 
-				BuilderWriter.Append(text, ")");
+				text.Append(")");
 
-				OleDbCommand command = CommandFactory.Create(BuilderReader.GetText(text));
+				OleDbCommand command = new OleDbCommand(text.ToString());
 				foreach (OleDbParameter parameter in Values)
-					ParameterList.Add(CommandParameters.Get(command), parameter);
+					command.Parameters.Add(parameter);
 				commands.Add(command);
 			}
 		}

@@ -75,12 +75,12 @@ namespace Workers {
 				protected override void ComputeFieldValue(Rules2.FieldDescriptor field, Visits.ContextArgs args) {
 						// FIO_TP uses the LastName_TP form of the surname, while FIO uses
 						// LastName. Any other field name goes to the fallback.
-						if(Core.Holders.Strings.AreEqual(Core.Holders.Reader.ReadText(Core.Holders.Names.GetName(field)), "FIO_TP")) {
+						if(string.Equals(Core.Holders.Reader.ReadText(Core.Holders.Names.GetName(field)), "FIO_TP")) {
 								if(Core.Holders.NullChecks.IsNull(Core.Holders.WorkerGetters.GetLastNameTp(this)) || Core.Holders.NullChecks.IsNull(Core.Holders.WorkerGetters.GetFirstName(this))) {
 										Core.Holders.ValueWriter.SetValue(field, null);
 								}
 								else Core.Holders.ValueWriter.SetValue(field, Core.Holders.Formatter.Format("{0} {1} {2}", Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetLastNameTp(this)), Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetFirstName(this)), Core.Holders.EmptyChecks.IsEmpty(Core.Holders.WorkerGetters.GetFatherName(this)) ? "" : Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetFatherName(this))));
-						} else if(Core.Holders.Strings.AreEqual(Core.Holders.Reader.ReadText(Core.Holders.Names.GetName(field)), "FIO")) {
+						} else if(string.Equals(Core.Holders.Reader.ReadText(Core.Holders.Names.GetName(field)), "FIO")) {
 								if(Core.Holders.NullChecks.IsNull(Core.Holders.WorkerGetters.GetLastName(this)) || Core.Holders.NullChecks.IsNull(Core.Holders.WorkerGetters.GetFirstName(this))) {
 										Core.Holders.ValueWriter.SetValue(field, null);
 								}
@@ -95,13 +95,13 @@ namespace Workers {
 						ValidationResults.ValidationResult result = Core.Holders.ValidationBase.Validate(this, context);
 						// A value made only of dashes and spaces counts as empty and adds no
 						// error, so the field stays optional.
-						if(!Core.Holders.EmptyChecks.IsEmpty(Core.Holders.WorkerGetters.GetSnils(this)) && !Core.Holders.StringChecks.IsNullOrEmpty(Core.Holders.Trimmer.Trim(Core.Holders.Replacer.Replace(Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetSnils(this)), '-', ' ')))) {
+						if(!Core.Holders.EmptyChecks.IsEmpty(Core.Holders.WorkerGetters.GetSnils(this)) && !string.IsNullOrEmpty(Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetSnils(this)).Replace('-', ' ').Trim())) {
 								string snils = Core.Holders.TextValues.ToText(Core.Holders.WorkerGetters.GetSnils(this));
 								// The layout must be exactly 14 characters, with '-' at indexes 3
 								// and 7 and a space at 11. Split below must then give exactly four
 								// parts, which is checked before parts[index] for index 0..3 is read.
-								if(Core.Holders.TextLength.Of(snils) == 14 && Core.Holders.CharReader.CharAt(snils, 3) == '-' && Core.Holders.CharReader.CharAt(snils, 7) == '-' && Core.Holders.CharReader.CharAt(snils, 11) == ' ') {
-										string[] parts = Core.Holders.Splitter.Split(snils, new char[] { ' ', '-' });
+								if(snils.Length == 14 && snils[3] == '-' && snils[7] == '-' && snils[11] == ' ') {
+										string[] parts = snils.Split(new char[] { ' ', '-' });
 										int[] values = new int[4];
 										bool valid = true;
 										if(parts.Length != 4) {

@@ -280,20 +280,20 @@ namespace bg
         {
             // Only SluchSum is computed here. Every other field falls through to the base
             // computation at the end.
-            if (Core.Holders.Strings.AreEqual(Core.Holders.Reader.Read(Core.Holders.Names.GetName(field)), "SluchSum"))
+            if (string.Equals(Core.Holders.Reader.Read(Core.Holders.Names.GetName(field)), "SluchSum"))
             {
                 decimal sum = default(decimal);
                 IEnumerator<Collections2.QueryResult> enumerator = Core.Holders.Enumerables.GetEnumerator(Core.Holders.SluchsAccessor.GetSluchs(this));
                 try
                 {
-                    while (Core.Holders.Iterators.MoveNext(enumerator))
+                    while (enumerator.MoveNext())
                     {
                         BillingCase sluch = ((BillingCase)(enumerator.Current));
                         // Cases with no sum are skipped instead of counted as zero. A record with
                         // no cases, or only cases without sums, gets SluchSum 0.
                         if ((Core.Holders.NullChecks.IsNull(Core.Holders.CaseSums.GetSum(sluch)) == false))
                         {
-                            sum = Core.Holders.Sums.Add(sum, Core.Holders.Values.ToDecimal(Core.Holders.CaseSums.GetSum(sluch)));
+                            sum = sum + Core.Holders.Values.ToDecimal(Core.Holders.CaseSums.GetSum(sluch));
                         }
                     }
                 }
@@ -303,7 +303,7 @@ namespace bg
                     // sum throws partway through.
                     if ((enumerator != null))
                     {
-                        Core.Holders.Disposal.Dispose(enumerator);
+                        enumerator.Dispose();
                     }
                 }
                 // The total is written after the loop has finished and the enumerator has been
@@ -328,18 +328,18 @@ namespace bg
             // sums and referral sum and number read in ValidateRecord are available together.
             if ((request is e316718afea1432f9464ccc6145b4e15.ValidationContext))
             {
-                Core.Holders.AttributeSets.Add(attributes, Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
+                attributes.Add(Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
                                 schetColumn,
                                 Billing2.Invoice.StatusName}));
-                Core.Holders.AttributeSets.Add(attributes, Core.Holders.SingleColumnPath.Create(policyColumn));
-                Core.Holders.AttributeSets.Add(attributes, Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
+                attributes.Add(Core.Holders.SingleColumnPath.Create(policyColumn));
+                attributes.Add(Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
                                 schetSluchsColumn,
                                 BillingCase.sumvName}));
-                Core.Holders.AttributeSets.Add(attributes, Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
+                attributes.Add(Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
                                 schetSluchsColumn,
                                 BillingCase.directionName,
                                 Direction.SummaName}));
-                Core.Holders.AttributeSets.Add(attributes, Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
+                attributes.Add(Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
                                 schetSluchsColumn,
                                 BillingCase.directionName,
                                 Direction.NumberName}));
@@ -348,7 +348,7 @@ namespace bg
             // in GetColorType reads them.
             if ((request is __n0b2868b312abf9b1afafa887.ActRequest))
             {
-                Core.Holders.AttributeSets.Add(attributes, Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
+                attributes.Add(Core.Holders.PathFactory.Create(new __n03c00bd52382089bf71981a9.ColumnKey[] {
                                 schetSluchsColumn,
                                 BillingCase.schetActItemName,
                                 SchetActItem.ErrorsName}));
@@ -384,7 +384,7 @@ namespace bg
                         IEnumerator<Collections2.QueryResult> enumerator = Core.Holders.Enumerables.GetEnumerator(Core.Holders.SluchsAccessor.GetSluchs(this));
                         try
                         {
-                            while (Core.Holders.Iterators.MoveNext(enumerator))
+                            while (enumerator.MoveNext())
                             {
                                 BillingCase sluch = ((BillingCase)(enumerator.Current));
                                 // Cases without a referral take no part in the remainder check.
@@ -401,7 +401,7 @@ namespace bg
                                         // lowers the running remainder. Continuing the example, a
                                         // second case of 500 takes 400 to -100, which triggers a
                                         // message below.
-                                        totals[number] = Core.Holders.Sums.Subtract(totals[number], Core.Holders.Values.ToDecimal(Core.Holders.CaseSums.GetSum(sluch)));
+                                        totals[number] = totals[number] - Core.Holders.Values.ToDecimal(Core.Holders.CaseSums.GetSum(sluch));
                                     }
                                     else
                                     {
@@ -411,7 +411,7 @@ namespace bg
                                         // gives 400. Later cases with the same number only
                                         // subtract from it, so the referral sum is read once per
                                         // number.
-                                        remainders.Add(Core.Holders.Texts.ToText(Core.Holders.DirectionNumbers.GetNumber(Core.Holders.CaseDirections.GetDirection(sluch))), Core.Holders.Sums.Subtract(Core.Holders.Values.ToDecimal(Core.Holders.DirectionSums.GetSumma(Core.Holders.CaseDirections.GetDirection(sluch))), Core.Holders.Values.ToDecimal(Core.Holders.CaseSums.GetSum(sluch))));
+                                        remainders.Add(Core.Holders.Texts.ToText(Core.Holders.DirectionNumbers.GetNumber(Core.Holders.CaseDirections.GetDirection(sluch))), Core.Holders.Values.ToDecimal(Core.Holders.DirectionSums.GetSumma(Core.Holders.CaseDirections.GetDirection(sluch))) - Core.Holders.Values.ToDecimal(Core.Holders.CaseSums.GetSum(sluch)));
                                     }
                                 }
                             }
@@ -420,29 +420,29 @@ namespace bg
                         {
                             if ((enumerator != null))
                             {
-                                Core.Holders.Disposal.Dispose(enumerator);
+                                enumerator.Dispose();
                             }
                         }
-                        messages = Core.Holders.Builders.Create();
+                        messages = new StringBuilder();
                         foreach (KeyValuePair<string, decimal> remainder in remainders)
                         {
                             // Only a strictly negative remainder is reported. Billing exactly the
                             // referral sum leaves zero and passes.
-                            if (Core.Holders.Decimals.IsLess(remainder.Value, decimal.Zero))
+                            if (remainder.Value < decimal.Zero)
                             {
-                                Core.Holders.Lines.AppendLine(messages, Core.Holders.Concatenation.Concat("Выставленная сумма превышает остаток по направлению №", remainder.Key));
+                                messages.AppendLine("Выставленная сумма превышает остаток по направлению №" + remainder.Key);
                             }
                         }
-                        if ((Core.Holders.BuilderLength.GetLength(messages) > 0))
+                        if ((messages.Length > 0))
                         {
                             // This drops the last two characters, meant to be the line break added
                             // after the final message, so the error text does not end in an empty
                             // line. It only runs when at least one message was appended.
-                            Core.Holders.BuilderEdits.Remove(messages, (Core.Holders.BuilderLength.GetLength(messages) - 2), 2);
+                            messages.Remove((messages.Length - 2), 2);
                             // The trimmed messages go in as a single error on the case collection,
                             // so all over-billed referrals show up together against one field
                             // rather than one error per referral.
-                            Core.Holders.Errors.Add(result, this, schetSluchsColumn, Core.Holders.BuilderText.ToText(messages));
+                            Core.Holders.Errors.Add(result, this, schetSluchsColumn, messages.ToString());
                         }
                     }
                     // The policy check runs whether or not cases exist, so a record can get both
@@ -466,12 +466,12 @@ namespace bg
         {
             // Only the COLOR_TYPE field is computed from the cases. Every other field goes
             // straight to the default.
-            if ((Core.Holders.Strings.AreEqual(fieldName, "COLOR_TYPE") == true))
+            if ((string.Equals(fieldName, "COLOR_TYPE") == true))
             {
                 IEnumerator<Collections2.QueryResult> enumerator = Core.Holders.Enumerables.GetEnumerator(Core.Holders.SluchsAccessor.GetSluchs(this));
                 try
                 {
-                    while (Core.Holders.Iterators.MoveNext(enumerator))
+                    while (enumerator.MoveNext())
                     {
                         BillingCase sluch = ((BillingCase)(enumerator.Current));
                         // Cases without an act item are skipped. If no case has one, the loop ends
@@ -493,7 +493,7 @@ namespace bg
                 {
                     if ((enumerator != null))
                     {
-                        Core.Holders.Disposal.Dispose(enumerator);
+                        enumerator.Dispose();
                     }
                 }
             }

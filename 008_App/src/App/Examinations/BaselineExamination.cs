@@ -223,7 +223,7 @@ namespace App.Examinations
             // The creation time set here is what Closed, PolicyLinkContractProgram and UsedSum are
             // computed from.
             UserAssignment.SetUsers(this, CurrentUser.Get());
-            DateWriter.Write(CreationDates.GetCreationDateTime(this), Clock.Now());
+            DateWriter.Write(CreationDates.GetCreationDateTime(this), DateTime.Now);
         }
 
         /// <summary>
@@ -262,13 +262,13 @@ namespace App.Examinations
                             if (Core.Holders.References.AreSame(ProgramReader.GetContractProgram(this), CasePrograms.GetContractProgram(billingCase)) &&
                                 Core.Holders.References.AreSame(LinkReader.GetContractSubjectLinkLpuContract(this), CaseLinks.GetContractSubjectLinkLpuContract(billingCase)))
                             {
-                                rest = Sums.Subtract(rest, Values.ToDecimal(CaseAmounts.GetAmount(billingCase)));
+                                rest = rest - Values.ToDecimal(CaseAmounts.GetAmount(billingCase));
                             }
                         }
                     }
                     // The rest never goes below zero. For example, a sum of 1000 with matching
                     // cases of 700 and 500 gives -200, which is stored as 0.
-                    if (Decimals.LessThan(rest, decimal.Zero))
+                    if (rest < decimal.Zero)
                     {
                         rest = default(decimal);
                     }
@@ -278,7 +278,7 @@ namespace App.Examinations
                     ValueWriter.Write(attribute, false);
                     // This is the month difference between the creation date and now. Closed is
                     // written as false first, so it has a value even if this call throws.
-                    int elapsed = DateDiffs.Difference(Calendar.DateInterval.Month, DateReader.ToDateTime(CreationDates.GetCreationDateTime(this)), Clock.Now());
+                    int elapsed = DateDiffs.Difference(Calendar.DateInterval.Month, DateReader.ToDateTime(CreationDates.GetCreationDateTime(this)), DateTime.Now);
                     // A record closes only when more than 2 months have passed. A difference of 2
                     // keeps it open and 3 closes it. Rest then reports 0.
                     ValueWriter.Write(attribute, elapsed > 2);
@@ -300,7 +300,7 @@ namespace App.Examinations
                         {
                             if (link != null)
                             {
-                                Used = Sums.Add(Used, Values.ToDecimal(LimitReader.GetPersonalRest(PolicyLinkReader.GetLimit(link))));
+                                Used = Used + Values.ToDecimal(LimitReader.GetPersonalRest(PolicyLinkReader.GetLimit(link)));
                             }
                         }
                         // Kinds 0 and 2 add the rest of the contract program's own limit. So kind
@@ -309,7 +309,7 @@ namespace App.Examinations
                         if ((usedKind == 0) ||
                             (usedKind == 2))
                         {
-                            Used = Sums.Add(Used, Values.ToDecimal(LimitReader.GetRest(ProgramLimits.GetLimit(ProgramReader.GetContractProgram(this)))));
+                            Used = Used + Values.ToDecimal(LimitReader.GetRest(ProgramLimits.GetLimit(ProgramReader.GetContractProgram(this))));
                         }
                     }
                     ValueWriter.Write(attribute, Used);
@@ -372,7 +372,7 @@ namespace App.Examinations
                 // An empty sum is never checked. A sum equal to the policy rest passes and only a
                 // larger one fails. For example, a rest of 500 with a sum of 600 adds the error.
                 // PolicyRest is always computed as a decimal, which the cast relies on.
-                if (!MoneyState.IsEmpty(SumReader.GetSum(this)) && Decimals.LessThan((decimal)AttributeValues.Get(this, PolicyRest), Values.ToDecimal(SumReader.GetSum(this))))
+                if (!MoneyState.IsEmpty(SumReader.GetSum(this)) && (((decimal)AttributeValues.Get(this, PolicyRest)) < Values.ToDecimal(SumReader.GetSum(this))))
                 {
                     ErrorList.AddError(errors, this, Sum, "Превышен остаток по полису");
                 }

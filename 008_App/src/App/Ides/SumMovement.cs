@@ -92,7 +92,7 @@ namespace App.Ides
             {
                 // The creation date defaults to the server clock rather than the client's, so
                 // movements created on different machines share one time source.
-                DateValueWriter.SetDefault(CreationDateAccessor.Get(this), Core.Holders.ServerClock.Now());
+                DateValueWriter.SetDefault(CreationDateAccessor.Get(this), DateTime.Now);
                 // A new movement starts at a zero sum, never an empty value, so arithmetic on
                 // unsaved movements does not need a null check.
                 MoneyValueWriter.SetDefault(MovementSumAccessor.Get(this), decimal.Zero);

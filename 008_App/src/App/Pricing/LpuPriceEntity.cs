@@ -94,7 +94,7 @@ namespace App.Pricing
         protected override void OnSaving()
         {
             base.OnSaving();
-            DateWriter.Write(RecordDates.GetDate(this), Core.Holders.ServerClock.Now().Date);
+            DateWriter.Write(RecordDates.GetDate(this), DateTime.Now.Date);
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace App.Pricing
         public override AttributeSet GetRequiredAttributes(AttributeRequest si)
         {
             AttributeSet el = base.GetRequiredAttributes(si);
-            AttributeSetWriter.Add(el, ColumnPaths.Create(new ColumnKey[] { LpuColumn, Lpu2.ActualLpuPriceColumn }));
+            el.Add(ColumnPaths.Create(new ColumnKey[] { LpuColumn, Lpu2.ActualLpuPriceColumn }));
             return el;
         }
 

@@ -98,7 +98,7 @@ namespace App.Security
          Core.Holders.RemoteUserDefaults.Apply(this, Core.Holders.DefaultSettings.Current());
          // The server clock is used, not the local machine time, so that accounts created from
          // different clients get comparable MakeDate values.
-         Core.Holders.DateValueWriter.SetValue(Core.Holders.RemoteUserMakeDate.Get(this), Core.Holders.ServerClock.Now());
+         Core.Holders.DateValueWriter.SetValue(Core.Holders.RemoteUserMakeDate.Get(this), System.DateTime.Now);
       }
 
       private static readonly Columns.ColumnDefinition RemoteUserIDColumn = Core.Holders.ColumnKeyProvider.GetColumn("RemoteUserID");

@@ -195,7 +195,7 @@ namespace Clinic.Medical
 		{
 			string cn = Reader.Read(Names.GetName(c));
 
-			if (Strings.AreEqual(cn, "MedicalRequestItems"))
+			if (string.Equals(cn, "MedicalRequestItems"))
 			{
 				// The first request builds the list from column c and keeps it in a field; later
 				// requests copy that cached list into the new column's list without walking the
@@ -229,7 +229,7 @@ namespace Clinic.Medical
 						Adders.Add(medicalRequestItemsInLocal, item);
 				}
 			}
-			else if (Strings.AreEqual(cn, "MedicalErrors"))
+			else if (string.Equals(cn, "MedicalErrors"))
 			{
 				// Same caching as the request items: errors are gathered only while the field is
 				// null, and later requests copy from the cache.
@@ -259,20 +259,20 @@ namespace Clinic.Medical
 						Adders.Add(medicalErrorsInLocal, item);
 				}
 			}
-			else if (Strings.AreEqual(cn, "ActSum"))
+			else if (string.Equals(cn, "ActSum"))
 			{
 				// Zero marks the sum as not yet computed, so a main act whose children really
 				// total zero is summed again on every request.
-				if (Decimals.AreEqual(actSum, decimal.Zero))
+				if (actSum == decimal.Zero)
 				{
 					foreach (MedicalActs2.MedicalAct act in Core.Holders.Items.GetItems(this))
-						actSum = Sums.Add(actSum, Values.ToDecimal(Core.Holders.Amounts.GetTotal(act)));
+						actSum = actSum + Values.ToDecimal(Core.Holders.Amounts.GetTotal(act));
 					ValueWriter.Write(c, actSum);
 				}
 				else
 					ValueWriter.Write(c, actSum);
 			}
-			else if (Strings.AreEqual(cn, "ItemsCount"))
+			else if (string.Equals(cn, "ItemsCount"))
 			{
 				// Zero means not counted yet, the same rule as ActSum: with no items under the
 				// chosen group, the children are recounted each time.

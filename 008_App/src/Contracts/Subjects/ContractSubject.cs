@@ -128,10 +128,10 @@ namespace Contracts.Subjects {
         /// </summary>
         protected override void ComputeFieldValue(Rules2.FieldDescriptor f, Visits.ContextArgs args) {
             string b = Core.Holders.Reader.GetName(Core.Holders.Names.GetKey(f));
-            if (Core.Holders.Strings.AreEqual(b, "IsActual")) {
+            if (string.Equals(b, "IsActual")) {
                 // Defaults to today when no argument is given, or when the first argument is
                 // neither a DateValue nor a DateTime. Only the first argument is read.
-                System.DateTime da1 = Core.Holders.Clock.Today();
+                System.DateTime da1 = System.DateTime.Today;
                 if ((Core.Holders.ArgumentLists.Count(args) > 0)) {
                     object kr = Core.Holders.ArgumentEvaluator.Evaluate(Core.Holders.ArgumentItems.Get(args, 0), this, null);
                     if ((kr != null)) {
@@ -148,14 +148,14 @@ namespace Contracts.Subjects {
                 da1 = da1.Date;
                 // Both bounds are inclusive. A subject issued and ending on the same day is actual
                 // on that day only.
-                Core.Holders.ValueWriter.SetValue(f, (Core.Holders.DateComparer.IsOnOrAfter(da1, Core.Holders.DateValues.GetDate(this.IssueDate)) && Core.Holders.DateComparer.IsOnOrBefore(da1, Core.Holders.DateValues.GetDate(this.DateEnd))));
+                Core.Holders.ValueWriter.SetValue(f, ((da1 >= Core.Holders.DateValues.GetDate(this.IssueDate)) && (da1 <= Core.Holders.DateValues.GetDate(this.DateEnd))));
                 return;
             }
             // Finds the first agreement in Agreements whose date range covers the requested date
             // and whose contract links to the given program. Collection order decides which one
             // wins when several match.
-            if (Core.Holders.Strings.AreEqual(b, "cAgreement")) {
-                System.DateTime da2 = Core.Holders.Clock.Today();
+            if (string.Equals(b, "cAgreement")) {
+                System.DateTime da2 = System.DateTime.Today;
                 // Stays Guid.Empty unless the argument is a program or a Guid. In that case the
                 // lookup runs with an empty key.
                 System.Guid g = System.Guid.Empty;
@@ -185,11 +185,11 @@ namespace Contracts.Subjects {
                 System.Collections.Generic.IEnumerator<Collections2.QueryResult> agreementEnumerator = Core.Holders.Enumerables.GetEnumerator(this.Agreements);
                 try {
                     for (
-                    ; Core.Holders.Iterators.MoveNext(agreementEnumerator); 
+                    ; agreementEnumerator.MoveNext(); 
                     ) {
                         Renvifen.Agreements.Agreement2 agreement = ((Renvifen.Agreements.Agreement2)(agreementEnumerator.Current));
-                        if ((Core.Holders.DateComparer.IsOnOrBefore(Core.Holders.DateValues.GetDate(Core.Holders.AgreementDates.GetStart(agreement)), da2) 
-                                    && Core.Holders.DateComparer.IsOnOrBefore(da2, Core.Holders.DateValues.GetDate(Core.Holders.AgreementDates.GetEnd(agreement))) 
+                        if (((Core.Holders.DateValues.GetDate(Core.Holders.AgreementDates.GetStart(agreement)) <= da2) 
+                                    && (da2 <= Core.Holders.DateValues.GetDate(Core.Holders.AgreementDates.GetEnd(agreement))) 
                                     && (Core.Holders.LinkMatcher.Find(Core.Holders.AgreementContracts.GetContract(agreement), Core.Holders.SessionFactory.Find("RENVIFEN.CONTRACT_PROGRAM", g), Core.Holders.KeyPaths.From(Renvifen.AgreementLinks.AgreementLinkContractProgram.ContractProgramColumn)) != null))) {
                             // Stores the matching agreement and returns at once, so later
                             // agreements are never examined.
@@ -200,7 +200,7 @@ namespace Contracts.Subjects {
                 }
                 finally {
                     if ((agreementEnumerator != null)) {
-                        Core.Holders.Disposal.Dispose(agreementEnumerator);
+                        agreementEnumerator.Dispose();
                     }
                 }
                 // When no agreement matches, the field is marked empty rather than left with a
@@ -234,7 +234,7 @@ namespace Contracts.Subjects {
         /// falls through to the default class.
         /// </summary>
         public override string GetCustomAttribute(string p, string v) {
-            if (Core.Holders.Strings.AreEqual(p, "COLOR_TYPE")) {
+            if (string.Equals(p, "COLOR_TYPE")) {
                 if (!Core.Holders.FieldChecks.IsEmpty(this.IsActual)) {
                     if ((bool)Core.Holders.Converter.GetValue(this.IsActual)) {
                         return "BGGREEN";
@@ -242,14 +242,14 @@ namespace Contracts.Subjects {
                     return "BGRED";
                 }
             }
-            else if ((Core.Holders.Strings.AreEqual(p, "CASH_TYPES") 
+            else if ((string.Equals(p, "CASH_TYPES") 
                         && !Core.Holders.ValueChecks.IsNull(Core.Holders.FreeSumReader.Get(this)))) {
-                if ((Core.Holders.Decimals.IsGreater(Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)), decimal.Zero) 
-                            && Core.Holders.Decimals.IsLess(Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)), Core.Holders.Numbers.ToDecimal(50000)))) {
+                if (((Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)) > decimal.Zero) 
+                            && (Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)) < Core.Holders.Numbers.ToDecimal(50000)))) {
                     return "LESSCASH";
                 }
-                if ((Core.Holders.Decimals.IsGreaterOrEqual(Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)), Core.Holders.Numbers.ToDecimal(50000)) 
-                            && Core.Holders.Decimals.IsLess(Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)), Core.Holders.Numbers.ToDecimal(100001)))) {
+                if (((Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)) >= Core.Holders.Numbers.ToDecimal(50000)) 
+                            && (Core.Holders.Values.GetAmount(Core.Holders.FreeSumReader.Get(this)) < Core.Holders.Numbers.ToDecimal(100001)))) {
                     return "MORECASH";
                 }
             }
@@ -270,7 +270,7 @@ namespace Contracts.Subjects {
                 // The error is attached to DateEnd only when an issue date exists and falls
                 // strictly after it. Equal dates pass.
                 if ((!Core.Holders.ValueChecks.IsNull(this.IssueDate) 
-                            && Core.Holders.DateComparer.IsAfter(Core.Holders.DateValues.GetDate(this.IssueDate), Core.Holders.DateValues.GetDate(this.DateEnd)))) {
+                            && (Core.Holders.DateValues.GetDate(this.IssueDate) > Core.Holders.DateValues.GetDate(this.DateEnd)))) {
                     Core.Holders.Errors.Add(result, this, dateEndKey, "Не может быть меньше даты начала");
                 }
             }

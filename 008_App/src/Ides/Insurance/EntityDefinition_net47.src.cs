@@ -160,7 +160,7 @@ namespace Ides.Scheduling {
 		protected override void InitializeDefaults() {
 			EntityDefaults.Apply(this);
 			ScheduledPaymentUsers.SetUsers(this, CurrentUser.Get());
-			DateWriter.Write(ScheduledPaymentDates.GetMakeDate(this), Clock.Now());
+			DateWriter.Write(ScheduledPaymentDates.GetMakeDate(this), DateTime.Now);
 		}
 		/// <summary>
 		/// State codes: no payments yields 0 if the due date is today or later, else 4; with
@@ -168,14 +168,14 @@ namespace Ides.Scheduling {
 		/// earlier, 3 when later. Other fields go to the fallback.
 		/// </summary>
 		protected override void ComputeFieldValue(FieldDescriptor field, ContextArgs args) {
-			if (Strings.AreEqual(Reader.Read(Names.GetName(field)), @"State")) {
+			if (string.Equals(Reader.Read(Names.GetName(field)), @"State")) {
 				if (Counts.Count(ScheduledPaymentLinks.GetPayments(this)) == 0) {
 					DateTime due = DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this));
 					DateTime now;
-					now = Clock.Now();
+					now = DateTime.Now;
 					// A due date equal to today counts as not yet overdue, because only the date
 					// part of now is compared; a due date of yesterday gives 4.
-					if (DateComparer.IsNotBefore(due, now.Date)) {
+					if (due >= now.Date) {
 						ValueWriter.Write(field, 0);
 						return;
 					}
@@ -187,17 +187,17 @@ namespace Ides.Scheduling {
 				DateTime firstPaid = DateTime.MaxValue;
 				foreach (Payment payment in ScheduledPaymentLinks.GetPayments(this))
 				{
-					if (DateComparer.IsAfter(firstPaid, DateReader.ToDateTime(PaymentDates.GetDate(payment)))) {
+					if (firstPaid > DateReader.ToDateTime(PaymentDates.GetDate(payment))) {
 						firstPaid = DateReader.ToDateTime(PaymentDates.GetDate(payment));
 					}
 				}
 				// The equal check must come before the earlier check so that paying exactly on the
 				// due date gives 1 rather than falling through to 3.
-				if (DateComparer.IsSame(firstPaid, DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this)))) {
+				if (firstPaid == DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this))) {
 					ValueWriter.Write(field, 1);
 					return;
 				}
-				if (DateComparer.IsBefore(firstPaid, DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this)))) {
+				if (firstPaid < DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this))) {
 					ValueWriter.Write(field, 2);
 					return;
 				}
@@ -214,16 +214,16 @@ namespace Ides.Scheduling {
 		public override AttributeSet GetRequiredAttributes(AttributeRequest request) {
 			AttributeSet result = EntityRequiredAttributes.Get(this, request);
 			if (request is DisplayRequest) {
-				AttributeSets.Add(result, AttributePaths.FromColumn(paymentsColumn));
-				AttributeSets.Add(result, AttributePaths.FromColumn(dateColumn));
+				result.Add(AttributePaths.FromColumn(paymentsColumn));
+				result.Add(AttributePaths.FromColumn(dateColumn));
 			}
 			if (request is ValidationContext) {
-				AttributeSets.Add(result, AttributePaths.FromColumn(amountColumn));
-				AttributeSets.Add(result, AttributeChains.FromColumns(new ColumnKey[]{paymentScheduleColumn, PaymentSchedules.PaymentSchedule.scheduledPaymentsKey, paymentsColumn, Payment.amountKey}));
+				result.Add(AttributePaths.FromColumn(amountColumn));
+				result.Add(AttributeChains.FromColumns(new ColumnKey[]{paymentScheduleColumn, PaymentSchedules.PaymentSchedule.scheduledPaymentsKey, paymentsColumn, Payment.amountKey}));
 				// The type filter limits this chain to trustee payments so their linked payment
 				// can be read when deciding what to leave out of the sum.
-				AttributeSets.Add(result, AttributeChains.FromColumns(new ColumnKey[]{paymentScheduleColumn, PaymentSchedules.PaymentSchedule.scheduledPaymentsKey, paymentsColumn, EntityTypeFilters.ForEntity("IDES.TRUSTEE_PAYMENT"), TrusteePayment.paymentColumn}));
-				AttributeSets.Add(result, AttributeChains.FromColumns(new ColumnKey[]{paymentScheduleColumn, PaymentSchedules.PaymentSchedule.agreementKey, Agreement2.AmountColumn}));
+				result.Add(AttributeChains.FromColumns(new ColumnKey[]{paymentScheduleColumn, PaymentSchedules.PaymentSchedule.scheduledPaymentsKey, paymentsColumn, EntityTypeFilters.ForEntity("IDES.TRUSTEE_PAYMENT"), TrusteePayment.paymentColumn}));
+				result.Add(AttributeChains.FromColumns(new ColumnKey[]{paymentScheduleColumn, PaymentSchedules.PaymentSchedule.agreementKey, Agreement2.AmountColumn}));
 			}
 			return result;
 		}
@@ -231,8 +231,8 @@ namespace Ides.Scheduling {
 			// Highlights an entry as an error only while it has no payments and its due date is
 			// before today; once any payment exists the normal field value is used even if it was
 			// late.
-			if (Strings.AreEqual(attributeName, @"COLOR_TYPE") && Counts.Count(ScheduledPaymentLinks.GetPayments(this)) == 0) {
-				if (DateComparer.IsBefore(DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this)), Clock.Now().Date)) {
+			if (string.Equals(attributeName, @"COLOR_TYPE") && Counts.Count(ScheduledPaymentLinks.GetPayments(this)) == 0) {
+				if (DateReader.ToDateTime(ScheduledPaymentDates.GetDate(this)) < DateTime.Now.Date) {
 					return @"ERROR";
 				}
 			}
@@ -257,7 +257,7 @@ namespace Ides.Scheduling {
 						// plain payment.
 						TrusteePayment trusteePayment = payment as TrusteePayment;
 						if (trusteePayment == null || TrusteeLinks.GetPayment(trusteePayment) == null) {
-							paid = Sums.Add(paid, Values.ToDecimal(PaymentAmounts.GetAmount(payment)));
+							paid = paid + Values.ToDecimal(PaymentAmounts.GetAmount(payment));
 						}
 					}
 				}
@@ -266,7 +266,7 @@ namespace Ides.Scheduling {
 				decimal limit = (decimal)ColumnValues.Get(ScheduleAgreements.GetAgreement(ScheduleLookup.GetSchedule(this)), Agreement2.AmountColumn);
 				// Strictly greater, so a total equal to the agreement amount passes; for example
 				// 1000 paid against an agreement of 1000 raises no error, 1000.01 does.
-				if (Decimals.IsGreater(paid, limit)) {
+				if (paid > limit) {
 					ValidationErrors.Add(result, this, amountColumn, @"Превышена стоимость соглашения");
 				}
 			}

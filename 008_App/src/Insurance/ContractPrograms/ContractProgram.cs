@@ -300,14 +300,14 @@ namespace Insurance.ContractPrograms
         {
             // Only the agreement-link field is resolved here; every other field goes to the base
             // implementation.
-            if (Strings.AreEqual(Reader.GetName(Names.GetKey(field)), "cAgreementLinkContractProgram"))
+            if (string.Equals(Reader.GetName(Names.GetKey(field)), "cAgreementLinkContractProgram"))
             {
                 // The field is cleared first, so if no link covers the date it stays null rather
                 // than keeping an older selection.
                 ValueWriter.Write(field, null);
                 // Defaults to today when no argument is given or the argument yields no usable
                 // date.
-                System.DateTime date = Clock.Today();
+                System.DateTime date = DateTime.Today;
                 if ((ContextArgCounter.Count(args) > 0))
                 {
                     object argument = ContextArgReader.GetAt(args, 0);
@@ -350,8 +350,8 @@ namespace Insurance.ContractPrograms
                 {
                     // Both bounds are inclusive: a link whose agreement runs from 1 March to 31
                     // March matches on 1 March and on 31 March.
-                    if ((DateComparer.IsOnOrBefore(DateConverter.ToDateTime(AgreementDates.GetBegin(AgreementReader.GetAgreement(link))), date) 
-                                && DateComparer.IsOnOrAfter(DateConverter.ToDateTime(AgreementDates.GetEnd(AgreementReader.GetAgreement(link))), date)))
+                    if (((DateConverter.ToDateTime(AgreementDates.GetBegin(AgreementReader.GetAgreement(link))) <= date) 
+                                && (DateConverter.ToDateTime(AgreementDates.GetEnd(AgreementReader.GetAgreement(link))) >= date)))
                     {
                         // The first match wins, and the loop stops here.
                         ValueWriter.Write(field, link);
@@ -392,7 +392,7 @@ namespace Insurance.ContractPrograms
         /// </summary>
         public override string GetCustomAttribute(string name, string format)
         {
-            if ((Strings.AreEqual(name, "COLOR_TYPE") 
+            if ((string.Equals(name, "COLOR_TYPE") 
                         && (Counts.GetCount(this.ContractPrograms) > 0)))
             {
                 return "BLUE";

@@ -209,7 +209,7 @@ namespace Lpu.Contracts
 			// A new contract starts active and begins today, using only the date part of the
 			// clock.
 			BoolValueWriter.SetValue(LpuContractFlags.GetIsActive(this), true);
-			DateValueWriter.SetValue(LpuContractDates.GetDateBegin(this), Clock.GetNow().Date);
+			DateValueWriter.SetValue(LpuContractDates.GetDateBegin(this), DateTime.Now.Date);
 			// Each of the three exception links gets its own new record in the same partition as
 			// the contract, so they are never shared between contracts.
 			LpuContractExceptions.SetException(this, (ExceptionRecord)ContextFactory.Create(PartitionAccessor.GetPartition(this), "RENVIFEN.EXCEPTION", true));

@@ -42,7 +42,7 @@ namespace ProcessSaving.Direct
                     {
                         Core.Holders.md.c54292c4b9e94598b010b507dc7a76c9(process);
                         // The counter is chosen by the process name given in Save.
-                        if (Core.Holders.Strings.ebl(Core.Holders.oq.ebi(process), "KERNEL_INSERT"))
+                        if (Core.Holders.oq.ebi(process) == "KERNEL_INSERT")
                         {
                             totals.Updates++;
                         }

@@ -164,7 +164,7 @@ namespace ProcessSaving.ThreadScoped
         {
             if (current != null)
             {
-                throw Core.Holders.ox.c6d04d55cd7c403a86cc8a524ac4b5c8("Недопустимая операция.");
+                throw new InvalidOperationException("Недопустимая операция.");
             }
             current = this;
         }
@@ -174,7 +174,7 @@ namespace ProcessSaving.ThreadScoped
             // The thread slot is released before cleanup, so a new saver can be created even if
             // the cleanup throws.
             current = null;
-            Core.Holders.oz.ff1b0fe422d14b94b05cc5ed96a9976a(this);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -183,13 +183,13 @@ namespace Warranty.LpuServiceLink
 		{
 			// When On is not given, the filter uses the current date with the time part dropped,
 			// so all prices valid today match regardless of the hour of the call.
-			DateTime onDate = On.HasValue ? On.GetValueOrDefault() : Clock.Now().Date;
+			DateTime onDate = On.HasValue ? On.GetValueOrDefault() : DateTime.Now.Date;
 			ColumnKey[] priceArguments = new ColumnKey[] {
 				ConstantFactory.Create(onDate)};
 			// Every join through actualPriceArgs carries this date, so the price row chosen as
 			// actual is the one in force on onDate.
 			ContextArgs actualPriceArgs = ContextArgsFactory.Create("ActualLpuPrice", 
-					ArgumentListFactory.Create(priceArguments));
+					new System.Collections.Generic.List<object>(priceArguments));
 			FilterGroup relation = FilterGroupFactory.Create();
 			// With no clinic, relation stays an empty group and the price record is not tied to
 			// the clinic's actual price; the service group and price source conditions below are
@@ -248,7 +248,7 @@ namespace Warranty.LpuServiceLink
 				FilterGroupWriter.Add(contractorFilter, JoinLexemFactory.Create("IDES.CONTRACTOR", JoinKind.Inner, 
 						LpuContractorService.contractorName, 
 						EqualityFactory.Create(Contractor.ParentField, 
-							ConstantFactory.Create(ValueReader.Read(ContractorKeyReader.Read(PolicyContractorReader.Read(policy)))))));
+							ValueReader.Read(ContractorKeyReader.Read(PolicyContractorReader.Read(policy))))));
 			}
 			else
 			{

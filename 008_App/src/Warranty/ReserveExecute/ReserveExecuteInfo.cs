@@ -200,7 +200,7 @@ namespace Warranty.ReserveExecute
 			base.InitializeDefaults();
 			// Each new record is stamped with the current time, date and time both, when its
 			// defaults are set.
-			DateValueWriter.Write(this.MakeDate, Clock.Now());
+			DateValueWriter.Write(this.MakeDate, DateTime.Now);
 			// The execution type gets its default value at creation, so a record saved without
 			// setting it still holds a valid code.
 			ExecTypeWriter.Write(this, ExecTypes.GetDefault());

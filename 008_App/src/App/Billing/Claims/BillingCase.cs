@@ -303,11 +303,11 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 		protected override void ComputeFieldValue(global::Rules2.FieldDescriptor field, global::Visits.ContextArgs args)
 		{
 			string fieldName = Core.Holders.Reader.ReadName(Core.Holders.Names.GetName(field));
-			if(!Core.Holders.Strings.AreEqual(fieldName, "PolicyRest"))
+			if(!string.Equals(fieldName, "PolicyRest"))
 			{
-				if(!Core.Holders.Strings.AreEqual(fieldName, "PolicyLinkContractProgram"))
+				if(!string.Equals(fieldName, "PolicyLinkContractProgram"))
 				{
-					if(!Core.Holders.Strings.AreEqual(fieldName, "UsedSum"))
+					if(!string.Equals(fieldName, "UsedSum"))
 					{
 						Core.Holders.Fallback.ComputePolicyValue(this, field, args);
 					}
@@ -316,7 +316,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 						// The field is flagged as calculated before the lookup. If TryGetUsedSum
 						// fails, the field keeps that flag but gets no value here.
 						Core.Holders.FieldFlags.SetCalculated(field, true);
-						var now = Core.Holders.Clock.Now();
+						var now = System.DateTime.Now;
                         // The used sum is taken on DATE_1 and falls back to today's date when
                         // DATE_1 is empty. The policy link below uses the same rule.
                         var onDate = now.Date;
@@ -334,7 +334,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				}
 				else
 				{
-					var date = Core.Holders.Clock.Now().Date;
+					var date = System.DateTime.Now.Date;
 					if(!Core.Holders.NullChecks.IsNull(Core.Holders.CaseDates.GetDate1(this)))
 					{
 						date = (System.DateTime)Core.Holders.DateValues.ToDateTime(Core.Holders.CaseDates.GetDate1(this));
@@ -354,7 +354,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				{
 					// A referral takes priority. Its rest plus its extra rest is the whole answer,
 					// and the policy is not consulted.
-					rest = Core.Holders.Sums.Add(Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetRest(Core.Holders.DirectionRests.GetRest(Core.Holders.CaseDirections.GetDirection(this)))), Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetExtraRest(Core.Holders.DirectionRests.GetRest(Core.Holders.CaseDirections.GetDirection(this)))));
+					rest = Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetRest(Core.Holders.DirectionRests.GetRest(Core.Holders.CaseDirections.GetDirection(this)))) + Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetExtraRest(Core.Holders.DirectionRests.GetRest(Core.Holders.CaseDirections.GetDirection(this))));
 				}
 				else if(Core.Holders.RecordPolicies.GetPolicy(Core.Holders.CaseRecords.GetSchetZap(this)) != null)
 				{
@@ -372,13 +372,13 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 						// program part.
 						if(policyLink != null)
 						{
-							rest = Core.Holders.Sums.Add(rest, Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetRest(Core.Holders.LinkRests.GetRest(policyLink))));
+							rest = rest + Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetRest(Core.Holders.LinkRests.GetRest(policyLink)));
 						}
 					}
 					var kind = usedSumKind;
 					if(kind == 0 || usedSumKind == 2)
 					{
-						rest = Core.Holders.Sums.Add(rest, Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetExtraRest(Core.Holders.ProgramRests.GetRest(Core.Holders.CasePrograms.GetContractProgram(this)))));
+						rest = rest + Core.Holders.Values.ToDecimal(Core.Holders.RestAmounts.GetExtraRest(Core.Holders.ProgramRests.GetRest(Core.Holders.CasePrograms.GetContractProgram(this))));
 					}
 				}
 				Core.Holders.ValueWriter.SetValue(field, rest);
@@ -392,7 +392,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 			{
 				// Adding a case needs the invoice's OKPO loaded up front, reached through the
 				// Schet link.
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetName, global::Billing2.Invoice.OKPO}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetName, global::Billing2.Invoice.OKPO}));
 			}
 			if(command is global::ActionCommands.CheckCommand)
 			{
@@ -400,22 +400,22 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				// the colour field of the same name, so a new colour rule needs its paths added
 				// here too.
 				string group = ((global::ActionCommands.CheckCommand)command).ValidationGroup;
-				if(Core.Holders.Strings.AreEqual(group, "COLOR_TYPE2"))
+				if(string.Equals(group, "COLOR_TYPE2"))
 				{
 					// COLOR_TYPE2 colouring reads the ISCHS flag and the expertise type of each
 					// expertise item, so both paths must be loaded with the set.
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.ISCHS}));
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseSchetKey, global::Billing.Expertise.Schet.MedicalExpertiseSchet.ExpertiseTypeKey}));
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.SchetKey}));
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseErrorKey, global::MedicalExpertiseErrorModels.MedicalExpertiseError.StateKey}));
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseErrorKey, global::MedicalExpertiseErrorModels.MedicalExpertiseError.ExpertiseErrorKey, global::ExpertiseErrors.ExpertiseError.NameKey}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.ISCHS}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseSchetKey, global::Billing.Expertise.Schet.MedicalExpertiseSchet.ExpertiseTypeKey}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.SchetKey}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseErrorKey, global::MedicalExpertiseErrorModels.MedicalExpertiseError.StateKey}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{medicalExpertiseItemsName, global::Billing.Expertise.Item.MedicalExpertiseItem.MedicalExpertiseErrorKey, global::MedicalExpertiseErrorModels.MedicalExpertiseError.ExpertiseErrorKey, global::ExpertiseErrors.ExpertiseError.NameKey}));
 				}
-				else if(Core.Holders.Strings.AreEqual(group, "COLOR_TYPE"))
+				else if(string.Equals(group, "COLOR_TYPE"))
 				{
 					// COLOR_TYPE colouring reads only the status of the linked act item.
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetActItemName, global::BillingItems.SchetActItem.StatusKey}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetActItemName, global::BillingItems.SchetActItem.StatusKey}));
 				}
-				else if(Core.Holders.Strings.AreEqual(group, "SCHET_SLUCH_DUPLICATES"))
+				else if(string.Equals(group, "SCHET_SLUCH_DUPLICATES"))
 				{
 					// The duplicate marker is read both by the SCHET_SLUCH_DUPLICATES colour and
 					// by the duplicate check in ValidateCase.
@@ -427,7 +427,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 			// mode flags, and the personal contract's policy.
 			if(command is global::Validation.ValidationContext)
 			{
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.SchetKey, global::Billing2.Invoice.OKPO}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.SchetKey, global::Billing2.Invoice.OKPO}));
 				Core.Holders.AttributeKeys.Add(res, date1Name);
 				Core.Holders.AttributeKeys.Add(res, date2Name);
 				Core.Holders.AttributeKeys.Add(res, sumvName);
@@ -435,18 +435,18 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				Core.Holders.AttributeKeys.Add(res, lpuServiceNumberName);
 				Core.Holders.AttributeKeys.Add(res, warProgNumberName);
 				Core.Holders.AttributeKeys.Add(res, lpuDogNumName);
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{directionName, global::App.Insurance.Directions.Direction.SummaName}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{directionName, global::App.Insurance.Directions.Direction.SpentSumName}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractSubjectLinkLpuContractName, global::ContractSubjectLinks.ContractSubjectLinkLpuContract.AcceptModeKey}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.ContractSubjectUnitColumn}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractProgramName, global::Insurance.ContractPrograms.ContractProgram.contractSubjectUnitKey}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractSubjectLinkLpuContractName, global::ContractSubjectLinks.ContractSubjectLinkLpuContract.ContractSubjectKey}));
-				Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{personalContractName, global::PersonalContracts.PersonalContract.policyKey}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{directionName, global::App.Insurance.Directions.Direction.SummaName}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{directionName, global::App.Insurance.Directions.Direction.SpentSumName}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractSubjectLinkLpuContractName, global::ContractSubjectLinks.ContractSubjectLinkLpuContract.AcceptModeKey}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.ContractSubjectUnitColumn}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractProgramName, global::Insurance.ContractPrograms.ContractProgram.contractSubjectUnitKey}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{contractSubjectLinkLpuContractName, global::ContractSubjectLinks.ContractSubjectLinkLpuContract.ContractSubjectKey}));
+				res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{personalContractName, global::PersonalContracts.PersonalContract.policyKey}));
 				// Only the LPU send context reports duplicates, and its message quotes the policy
 				// number, so only that context loads the number and the duplicate marker.
-				if(Core.Holders.Strings.AreEqual(((global::Validation.ValidationContext)command).ContextName, "LpuSendValidationContext"))
+				if(string.Equals(((global::Validation.ValidationContext)command).ContextName, "LpuSendValidationContext"))
 				{
-					Core.Holders.AttributeSets.Add(res, Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.NumberColumn}));
+					res.Add(Core.Holders.ColumnPaths.Create(new global::Columns.ColumnKey[]{schetZapName, BillingRecords.BillingRecord.PolicyKey, global::Policies.Policy2.NumberColumn}));
 					Core.Holders.AttributeKeys.Add(res, schetSluchDuplicateName);
 				}
 			}
@@ -492,7 +492,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 					{
 						Core.Holders.Messages.AddError(message, this, lpuDogNumName, "Обязательное поле");
 					}
-					if(!Core.Holders.NullChecks.IsNull(Core.Holders.CaseDates.GetDate1(this)) && !Core.Holders.NullChecks.IsNull(Core.Holders.CaseDates.GetDate2(this)) && Core.Holders.DateComparer.IsGreater(Core.Holders.DateValues.GetValue(Core.Holders.CaseDates.GetDate1(this)), Core.Holders.DateValues.GetValue(Core.Holders.CaseDates.GetDate2(this))))
+					if(!Core.Holders.NullChecks.IsNull(Core.Holders.CaseDates.GetDate1(this)) && !Core.Holders.NullChecks.IsNull(Core.Holders.CaseDates.GetDate2(this)) && (Core.Holders.DateValues.GetValue(Core.Holders.CaseDates.GetDate1(this)) > Core.Holders.DateValues.GetValue(Core.Holders.CaseDates.GetDate2(this))))
 					{
 						Core.Holders.Messages.AddError(message, this, date1Name, "\"Дата с\" не может быть больше \"Даты по\"");
 					}
@@ -510,7 +510,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 							// Fails when the referral's sum minus its spent sum is below SUMV.
 							// Example: sum 1000 and spent 700 leave 300, so a SUMV of 400 fails
 							// and a SUMV of 300 passes.
-							if(Core.Holders.Decimals.IsLess(Core.Holders.Sums.Subtract(Core.Holders.Values.ToDecimal(Core.Holders.DirectionSums.GetSumma(Core.Holders.CaseDirections.GetDirection(this))), spentSum), Core.Holders.Values.ToDecimal(Core.Holders.CaseAmounts.GetSumv(this))))
+							if((Core.Holders.Values.ToDecimal(Core.Holders.DirectionSums.GetSumma(Core.Holders.CaseDirections.GetDirection(this))) - spentSum) < Core.Holders.Values.ToDecimal(Core.Holders.CaseAmounts.GetSumv(this)))
 							{
 								Core.Holders.Messages.AddError(message, this, sumvName, "Выставленная сумма превышает остаток по направлению");
 							}
@@ -557,7 +557,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				case 2:
 					// Kind 2 reports duplicates only in the LPU send context. The error goes on
 					// the Schet field, not on the case's own fields.
-					if(Core.Holders.Strings.AreEqual(context.ContextName, "LpuSendValidationContext"))
+					if(string.Equals(context.ContextName, "LpuSendValidationContext"))
 					{
 						if(Core.Holders.AttributeValues.GetValue(this, schetSluchDuplicateName) != null)
 						{
@@ -584,7 +584,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 		/// </summary>
 		public override string GetCustomAttribute(string field, string value)
 		{
-			if(Core.Holders.Strings.AreEqual(field, "COLOR_TYPE"))
+			if(string.Equals(field, "COLOR_TYPE"))
 			{
 				// A case with no act item gets no COLOR_TYPE colour of its own. An act item with
 				// the state flag set shows RED, and without it GREEN.
@@ -599,17 +599,17 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 			}
 			else
 			{
-				if(Core.Holders.Strings.AreEqual(field, "COLOR_TYPE2"))
+				if(string.Equals(field, "COLOR_TYPE2"))
 				{
 					// With no expertise items, the base colour is used.
 					if(Core.Holders.Counts.GetCount(Core.Holders.CaseExpertise.GetMedicalExpertiseItems(this)) > 0)
 					{
 						bool hasMarked = false;
-						System.Collections.Hashtable keys = Core.Holders.Hashtables.Create();
+						System.Collections.Hashtable keys = new System.Collections.Hashtable();
 						System.Collections.Generic.IEnumerator<global::Collections2.QueryResult> enumerator = Core.Holders.Enumerables.GetEnumerator(Core.Holders.CaseExpertise.GetMedicalExpertiseItems(this));
 						try
 						{
-							while(Core.Holders.Iterators.MoveNext(enumerator))
+							while(enumerator.MoveNext())
 							{
 								var item = (global::Billing.Expertise.Item.MedicalExpertiseItem)enumerator.Current;
 								var marked = Core.Holders.AttributeValues.Read(item, global::Billing.Expertise.Item.MedicalExpertiseItem.ISCHS);
@@ -617,8 +617,8 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 								// repeats counts once. A second distinct type returns RED straight
 								// away, ahead of any ISCHS mark, including marks on items not yet
 								// read.
-								Core.Holders.HashtableWriter.Set(keys, Core.Holders.KeyValues.ToKey(Core.Holders.ExpertiseSchets.GetExpertiseType(Core.Holders.ExpertiseItems.GetMedicalExpertiseSchet(item))), true);
-								if(Core.Holders.HashtableCounts.GetCount(keys) > 1)
+								keys[Core.Holders.KeyValues.ToKey(Core.Holders.ExpertiseSchets.GetExpertiseType(Core.Holders.ExpertiseItems.GetMedicalExpertiseSchet(item)))] = true;
+								if(keys.Count > 1)
 								{
 									return "RED";
 								}
@@ -636,7 +636,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 							// The enumerator is disposed even when the loop returns RED early.
 							if(enumerator != null)
 							{
-								Core.Holders.Disposal.Dispose(enumerator);
+								enumerator.Dispose();
 							}
 						}
 						// BLUE means every item shares one expertise type and at least one has
@@ -649,7 +649,7 @@ public static global::App.Billing.Claims.BillingCase LoadSchetSluch(object key, 
 				}
 				else
 				{
-					if(Core.Holders.Strings.AreEqual(field, "SCHET_SLUCH_DUPLICATES"))
+					if(string.Equals(field, "SCHET_SLUCH_DUPLICATES"))
 					{
 						// Any non-null duplicate marker returns "Error" as the colour value,
 						// unlike the colour names used above.

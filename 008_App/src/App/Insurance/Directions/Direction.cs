@@ -339,10 +339,10 @@ namespace App.Insurance.Directions {
 								// SumRest instead. The two sources are never added together.
 								if (usedSum == 1 || usedSum == 2) {
 									if (link != null) {
-										rest = Sums.Add(rest, Values.ToDecimal(link.SumRest().Rest));
+										rest = rest + Values.ToDecimal(link.SumRest().Rest);
 									}
 								} else if (usedSum == 0) {
-									rest = Sums.Add(rest, Values.ToDecimal(ContractProgram.SumRest.Balance));
+									rest = rest + Values.ToDecimal(ContractProgram.SumRest.Balance);
 								}
 							}
 						}
@@ -419,7 +419,7 @@ namespace App.Insurance.Directions {
 		protected override ValidationResult Validate(ValidationContext context) {
 			ValidationResult result = base.Validate(context);
 			// Zero counts as invalid. Only a strictly positive sum passes.
-			if (!Summa.IsNull && Decimals.IsLessOrEqual(Values.ToDecimal(Summa), decimal.Zero)) {
+			if (!Summa.IsNull && (Values.ToDecimal(Summa) <= decimal.Zero)) {
 				result.AddError(this, SummaName, "Сумма направления должна быть больше нуля");
 			}
 
@@ -447,7 +447,7 @@ namespace App.Insurance.Directions {
 			// For existing referrals with a positive sum, the spent amount must not exceed Summa.
 			// For example, Summa 1000 with 1200 spent is an error, and 1000 spent is allowed.
 			decimal spentSum = (decimal)GetCalculatedValue(SpentSumName);
-			if (!IsNew() && !Summa.IsNull && Decimals.IsGreater(Values.ToDecimal(Summa), decimal.Zero) && Decimals.IsGreater(spentSum, decimal.Zero) && Decimals.IsGreater(spentSum, Values.ToDecimal(Summa))) {
+			if (!IsNew() && !Summa.IsNull && (Values.ToDecimal(Summa) > decimal.Zero) && (spentSum > decimal.Zero) && (spentSum > Values.ToDecimal(Summa))) {
 				result.AddError(this, SummaName, "Стоимость случаев по направлению превышает сумму направления");
 			}
 
@@ -455,7 +455,7 @@ namespace App.Insurance.Directions {
 				result.Merge(Account.GetValidationResult(context));
 				// The account balance is checked only when the referral is created. Later edits to
 				// Summa are limited by the spent amount instead.
-				if (IsNew() && !Summa.IsNull && Decimals.IsGreater(Values.ToDecimal(Summa), Values.ToDecimal(Account.Balance()))) {
+				if (IsNew() && !Summa.IsNull && (Values.ToDecimal(Summa) > Values.ToDecimal(Account.Balance()))) {
 					result.AddError(this, SummaName, "Превышен остаток по счету");
 				}
 			}

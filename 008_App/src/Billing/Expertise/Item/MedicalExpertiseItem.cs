@@ -117,14 +117,14 @@ namespace Billing.Expertise.Item
         {
             // Only the IsTaking field gets special handling; every other field goes to the
             // fallback processor.
-            if (Core.Holders.Strings.AreEqual(Core.Holders.Reader.ReadName(Core.Holders.Names.GetColumn(field)), "IsTaking"))
+            if (string.Equals(Core.Holders.Reader.ReadName(Core.Holders.Names.GetColumn(field)), "IsTaking"))
             {
                 // The enumerator is disposed in the finally block, including on the early return
                 // when a match is found.
                 global::System.Collections.Generic.IEnumerator<Collections2.QueryResult> errors = Core.Holders.Enumerables.GetEnumerator(Core.Holders.ItemErrorsAccessor.GetErrors(this));
                 try
                 {
-                    while (Core.Holders.Iterators.MoveNext(errors))
+                    while (errors.MoveNext())
                     {
                         // An error counts only when its flag is both non-null and true; a null
                         // flag is skipped instead of being converted.
@@ -141,7 +141,7 @@ namespace Billing.Expertise.Item
                 finally
                 {
                     global::System.IDisposable disposable = errors as global::System.IDisposable;
-                    if (disposable != null) Core.Holders.Disposal.Dispose(disposable);
+                    if (disposable != null) disposable.Dispose();
                 }
             }
             else
