@@ -22,8 +22,8 @@ namespace ContractSubjectProcesses
                 Core.ProcessErrors.Raise(f, "Необходимо указать программу страхования");
             }
 
-            var param = Core.HashtableFactory.Create();
-            Core.HashtableMembers.Add(param, "@ContractSubjectID", Core.NullableGuid.GetValue(Core.InsuranceProgramMembers.GetContractSubjectId(program)));
+            var param = new System.Collections.Hashtable();
+            param.Add("@ContractSubjectID", Core.InsuranceProgramMembers.GetContractSubjectId(program) ?? (object)System.DBNull.Value);
 
             var spName = "sp_ClearContractSubject";
 

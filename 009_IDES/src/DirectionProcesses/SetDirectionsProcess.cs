@@ -13,7 +13,7 @@ namespace DirectionProcesses
 
         public override void Execute(Process f, ProcessOutput s)
         {
-            if (Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "SetDirectionsProcess"))
+            if (string.Equals(Core.ProcessNames.Get(f), "SetDirectionsProcess"))
             {
                 Core.ProcessFlags.SetPrimaryFlag(f, true);
                 Core.ProcessFlags.SetSecondaryFlag(f, true);
@@ -31,17 +31,17 @@ namespace DirectionProcesses
                     enumerator = Core.Enumeration.GetEnumerator(setProcessDirectionsParam);
                     try
                     {
-                        while (Core.EnumeratorOps.MoveNext(enumerator))
+                        while (enumerator.MoveNext())
                         {
                             FilterField direction = (FilterField)(object)enumerator.Current;
-                            Core.DirectionCollectionMembers.Add(directionIds, Core.DirectionItemFactory.Create(Core.NullableGuid.GetValue(Core.FilterFieldMembers.GetId(direction))));
+                            Core.DirectionCollectionMembers.Add(directionIds, Core.DirectionItemFactory.Create(Core.FilterFieldMembers.GetId(direction) ?? (object)System.DBNull.Value));
                         }
                     }
                     finally
                     {
                         if (enumerator != null)
                         {
-                            Core.DisposableOps.Dispose(enumerator);
+                            enumerator.Dispose();
                         }
                     }
 
@@ -63,7 +63,7 @@ namespace DirectionProcesses
                     enumerator = Core.Enumeration.GetEnumerator(directions);
                     try
                     {
-                        while (Core.EnumeratorOps.MoveNext(enumerator))
+                        while (enumerator.MoveNext())
                         {
                             FilterField ides = (FilterField)(object)enumerator.Current;
                             if (Core.DirectionComparer.AreSame(mainDirection, ides))
@@ -80,19 +80,16 @@ namespace DirectionProcesses
                                 // The case's second amount loses both tariff parts of this
                                 // referral. Example: 1000 less tariff 300 + 200 gives 500.
                                 var remainder = Core.CaseRecordAmounts.GetSecondAmount(caseRecord);
-                                Core.AmountWriter.SetValue(remainder, Core.DecimalOps.Subtract(Core.AmountReader.GetValue(remainder),
-                                Core.DecimalOps.Add(Core.AmountReader.GetValue(Core.TariffAmounts.GetFirstPart(Core.DirectionTariffs.Get(ides))),
-                                Core.AmountReader.GetValue(Core.TariffAmounts.GetSecondPart(Core.DirectionTariffs.Get(ides))))));
+                                Core.AmountWriter.SetValue(remainder, Core.AmountReader.GetValue(remainder) - (Core.AmountReader.GetValue(Core.TariffAmounts.GetFirstPart(Core.DirectionTariffs.Get(ides))) + Core.AmountReader.GetValue(Core.TariffAmounts.GetSecondPart(Core.DirectionTariffs.Get(ides)))));
 
                                 Core.CaseRecordData.SetDetails(caseRecord, Core.DirectionData.GetDetails(ides));
 
                                 var amount = Core.DirectionAmounts.GetAmount(ides);
                                 // The referral amount is then raised by the reduced case amount,
                                 // so the order of these steps matters.
-                                Core.AmountWriter.SetValue(amount, Core.DecimalOps.Add(Core.AmountReader.GetValue(amount), Core.AmountReader.GetValue(Core.CaseRecordAmounts.GetSecondAmount(caseRecord))));
+                                Core.AmountWriter.SetValue(amount, Core.AmountReader.GetValue(amount) + Core.AmountReader.GetValue(Core.CaseRecordAmounts.GetSecondAmount(caseRecord)));
 
-                                price = Core.DecimalOps.Add(price, Core.DecimalOps.Add(Core.AmountReader.GetValue(Core.TariffAmounts.GetFirstPart(Core.DirectionTariffs.Get(ides))),
-                                Core.AmountReader.GetValue(Core.TariffAmounts.GetSecondPart(Core.DirectionTariffs.Get(ides)))));
+                                price = price + (Core.AmountReader.GetValue(Core.TariffAmounts.GetFirstPart(Core.DirectionTariffs.Get(ides))) + Core.AmountReader.GetValue(Core.TariffAmounts.GetSecondPart(Core.DirectionTariffs.Get(ides))));
 
                                 Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.Create(ides));
                                 Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.CreateForCase(caseRecord));
@@ -103,7 +100,7 @@ namespace DirectionProcesses
                     {
                         if (enumerator != null)
                         {
-                            Core.DisposableOps.Dispose(enumerator);
+                            enumerator.Dispose();
                         }
                     }
 
@@ -116,12 +113,12 @@ namespace DirectionProcesses
                     var app = Core.CaseRecordAmounts.GetSecondAmount(mainCase);
                     // The main case and main referral each gain the total tariff moved off the
                     // others.
-                    Core.AmountWriter.SetValue(app, Core.DecimalOps.Add(Core.AmountReader.GetValue(app), price));
+                    Core.AmountWriter.SetValue(app, Core.AmountReader.GetValue(app) + price);
 
                     Core.CaseRecordData.SetDetails(mainCase, Core.DirectionData.GetDetails(mainDirection));
 
                     var cat = Core.DirectionAmounts.GetAmount(mainDirection);
-                    Core.AmountWriter.SetValue(cat, Core.DecimalOps.Add(Core.AmountReader.GetValue(cat), price));
+                    Core.AmountWriter.SetValue(cat, Core.AmountReader.GetValue(cat) + price);
 
                     Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.Create(mainDirection));
                     Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.CreateForCase(mainCase));
@@ -132,7 +129,7 @@ namespace DirectionProcesses
                 enumerator = Core.Enumeration.GetEnumerator(setProcessSluchsParam);
                 try
                 {
-                    while (Core.EnumeratorOps.MoveNext(enumerator))
+                    while (enumerator.MoveNext())
                     {
                         ProcessSource sluch = (ProcessSource)(object)enumerator.Current;
                         Core.ProcessSourceMembers.SetDirection(sluch, mainDirection);
@@ -146,7 +143,7 @@ namespace DirectionProcesses
                 {
                     if (enumerator != null)
                     {
-                        Core.DisposableOps.Dispose(enumerator);
+                        enumerator.Dispose();
                     }
                 }
             }

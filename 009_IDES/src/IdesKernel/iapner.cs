@@ -23,7 +23,7 @@ namespace IdesKernel
         public override void OnProcess(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
             //Действие на типом процесса создания элемента  
-            if (ServiceLocator.TextCompare.AreEqual(ServiceLocator.ProcessInfo.GetProcessType(process), "KERNEL_INSERT") 
+            if (string.Equals(ServiceLocator.ProcessInfo.GetProcessType(process), "KERNEL_INSERT", System.StringComparison.OrdinalIgnoreCase) 
                 && stage == ProcessStage.Before)
             {
                 //Отчет о госпитализации
@@ -51,12 +51,12 @@ namespace IdesKernel
                     var containers = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.CollectionView.AsEnumerable(ServiceLocator.CaseRecordChildren.GetContainers(schet_zap)));
                     try
                     {
-                        while (ServiceLocator.EnumeratorOps.MoveNext(containers))
+                        while (containers.MoveNext())
                         {
                             var records = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.ContainerRecords.GetRecords((ContainerEntity)(object)containers.Current));
                             try
                             {
-                                while (ServiceLocator.EnumeratorOps.MoveNext(records))
+                                while (records.MoveNext())
                                 {
                                     var rc = (CaseRecord)(object)records.Current;
                                     if (ServiceLocator.FieldState.IsEmpty(ServiceLocator.CaseRecordFields.GetNumberField(rc))) 
@@ -67,13 +67,13 @@ namespace IdesKernel
                             }
                             finally
                             {
-                                if (records != null) ServiceLocator.DisposableOps.Dispose(records);
+                                if (records != null) records.Dispose();
                             }
                         }
                     }
                     finally
                     {
-                        if (containers != null) ServiceLocator.DisposableOps.Dispose(containers);
+                        if (containers != null) containers.Dispose();
                     }
                     for (int i = 0; i < recs.Count; i++) ServiceLocator.FieldWriter.SetInt(ServiceLocator.CaseRecordFields.GetNumberField(recs[i]), (int)(max_id + i + 1));
                 }
@@ -101,7 +101,7 @@ namespace IdesKernel
                     var items = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.CollectionView.AsEnumerable(ServiceLocator.ContainerChildren.GetItems(schet_zap)));
                     try
                     {
-                        while (ServiceLocator.EnumeratorOps.MoveNext(items))
+                        while (items.MoveNext())
                         {
                             var rc = (ContainerEntity)(object)items.Current;
                             if (ServiceLocator.FieldState.IsEmpty(ServiceLocator.ContainerFields.GetNumberField(rc)))
@@ -112,7 +112,7 @@ namespace IdesKernel
                     }
                     finally
                     {
-                        if (items != null) ServiceLocator.DisposableOps.Dispose(items);
+                        if (items != null) items.Dispose();
                     }
                     for (int i = 0; i < recs.Count; i++) ServiceLocator.FieldWriter.SetInt(ServiceLocator.ContainerFields.GetNumberField(recs[i]), (int)(max_id + i + 1));
                 }

@@ -12,7 +12,7 @@ namespace MedicalActs
     // создание медицинского акта
     public override void Execute(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
     {
-      if (NameComparer.AreEqual(ProcessReader.GetName(process), "CreateMedicalActProcess") && ProcessEntityReader.GetEntity(process) is RequestEntity)
+      if (string.Equals(ProcessReader.GetName(process), "CreateMedicalActProcess") && ProcessEntityReader.GetEntity(process) is RequestEntity)
       {
         var request = (RequestEntity)ProcessEntityReader.GetEntity(process);
         // Any value other than 0 or 1 finds no main act and adds to no act; case links and totals
@@ -183,13 +183,13 @@ namespace MedicalActs
               ClaimEntity sumField = MedicalActSumField.Get(medicalAct);
               // Example: an act already at 1500.00 and a case economic-review sum of 250.50
               // becomes 1750.50.
-              DecimalAttributeWriter.Write(sumField, DecimalMath.Add(DecimalAttributeReader.Read(sumField), (decimal)EntityValues.Get(actCase, MedicalActCase.MeeSum)));
+              DecimalAttributeWriter.Write(sumField, DecimalAttributeReader.Read(sumField) + ((decimal)EntityValues.Get(actCase, MedicalActCase.MeeSum)));
               foreach (MedicalActService service in CaseServices.Get(actCase))
               {
                 ClaimEntity totalSumField = TotalSumField.Get(MedicalActTotals.Get(medicalAct));
                 // The totals entity adds up the service-level sums, kept apart from the case-level
                 // sum on the act itself.
-                DecimalAttributeWriter.Write(totalSumField, DecimalMath.Add(DecimalAttributeReader.Read(totalSumField), (decimal)EntityValues.Get(service, MedicalActService.MeeSum)));
+                DecimalAttributeWriter.Write(totalSumField, DecimalAttributeReader.Read(totalSumField) + ((decimal)EntityValues.Get(service, MedicalActService.MeeSum)));
                 var totalCountField = TotalCountField.Get(MedicalActTotals.Get(medicalAct));
                 count = IntAttributeReader.Read(totalCountField);
                 CountAttributeWriter.Write(totalCountField, count + 1);
@@ -212,11 +212,11 @@ namespace MedicalActs
               int count = IntAttributeReader.Read(countField);
               CountAttributeWriter.Write(countField, count + 1);
               ClaimEntity sumField = MedicalActSumField.Get(medicalAct);
-              DecimalAttributeWriter.Write(sumField, DecimalMath.Add(DecimalAttributeReader.Read(sumField), (decimal)EntityValues.Get(actCase, MedicalActCase.EkmpSum)));
+              DecimalAttributeWriter.Write(sumField, DecimalAttributeReader.Read(sumField) + ((decimal)EntityValues.Get(actCase, MedicalActCase.EkmpSum)));
               foreach (MedicalActService service in CaseServices.Get(actCase))
               {
                 ClaimEntity totalSumField = TotalSumField.Get(MedicalActTotals.Get(medicalAct));
-                DecimalAttributeWriter.Write(totalSumField, DecimalMath.Add(DecimalAttributeReader.Read(totalSumField), (decimal)EntityValues.Get(service, MedicalActService.EkmpSum)));
+                DecimalAttributeWriter.Write(totalSumField, DecimalAttributeReader.Read(totalSumField) + ((decimal)EntityValues.Get(service, MedicalActService.EkmpSum)));
                 var totalCountField = TotalCountField.Get(MedicalActTotals.Get(medicalAct));
                 count = IntAttributeReader.Read(totalCountField);
                 CountAttributeWriter.Write(totalCountField, count + 1);

@@ -11,7 +11,7 @@ namespace MedicalRequestProcesses
     public override void Execute( VCLib.Common.Process process, VCLib.Common.ProcessOutput output ) {
       // The handler acts only on this process name and only when its context is a RequestPackage;
       // any other process passes through untouched.
-      if( ServiceLocator.NameComparer.Matches( ServiceLocator.ProcessNames.GetName( process ), "CreateMedicalRequestsProcess" ) && ServiceLocator.ProcessContexts.GetContext( process ) is RequestPackage ) {
+      if( string.Equals(ServiceLocator.ProcessNames.GetName( process ), "CreateMedicalRequestsProcess") && ServiceLocator.ProcessContexts.GetContext( process ) is RequestPackage ) {
         RequestPackage package = ( RequestPackage )ServiceLocator.ProcessContexts.GetContext( process );
         System.Collections.Generic.SortedList<string, MedicalRequest> requestsByLpu = new System.Collections.Generic.SortedList<string, MedicalRequest>( );
         System.Collections.Generic.SortedList<string, MedicalRequestItem> itemsByCase = new System.Collections.Generic.SortedList<string, MedicalRequestItem>( );
@@ -52,38 +52,38 @@ namespace MedicalRequestProcesses
 
         System.Collections.Generic.IEnumerator<AddressElement> existingRequests = ServiceLocator.EnumeratorFactory.GetEnumerator( ServiceLocator.PackageLinks.GetMedicalRequests( package ) );
         try {
-          while( ServiceLocator.EnumeratorSteps.MoveNext( existingRequests ) ) {
+          while( existingRequests.MoveNext() ) {
             MedicalRequest request = ( MedicalRequest )( object )existingRequests.Current;
             // Only the first request found per provider is kept; any other request for the same
             // provider gets no new cases and is deleted at 145.
-            if( !requestsByLpu.ContainsKey( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.MedicalRequestLinks.GetLpu( request ) ) ) ) ) {
-              requestsByLpu.Add( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.MedicalRequestLinks.GetLpu( request ) ) ), request );
+            if( !requestsByLpu.ContainsKey( string.Format("{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.MedicalRequestLinks.GetLpu( request ) )) ) ) {
+              requestsByLpu.Add( string.Format("{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.MedicalRequestLinks.GetLpu( request ) )), request );
             }
             System.Collections.Generic.IEnumerator<AddressElement> existingItems = ServiceLocator.EnumeratorFactory.GetEnumerator( ServiceLocator.MedicalRequestItemLinks.GetItems( request ) );
             try {
-              while( ServiceLocator.EnumeratorSteps.MoveNext( existingItems ) ) {
+              while( existingItems.MoveNext() ) {
                 MedicalRequestItem item = ( MedicalRequestItem )( object )existingItems.Current;
                 // Items are keyed by case id, so a case already linked to any request keeps that
                 // item even if its provider now maps to a different request.
-                if( !itemsByCase.ContainsKey( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.RequestItemLinks.GetExpertiseCase( item ) ) ) ) ) {
-                  itemsByCase.Add( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.RequestItemLinks.GetExpertiseCase( item ) ) ), item );
+                if( !itemsByCase.ContainsKey( string.Format("{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.RequestItemLinks.GetExpertiseCase( item ) )) ) ) {
+                  itemsByCase.Add( string.Format("{0}", ServiceLocator.EntityIds.GetId( ServiceLocator.RequestItemLinks.GetExpertiseCase( item ) )), item );
                 }
               }
             } finally {
               if( existingItems != null ) {
-                ServiceLocator.Disposer.Dispose( existingItems );
+                existingItems.Dispose();
               }
             }
           }
         } finally {
           if( existingRequests != null ) {
-            ServiceLocator.Disposer.Dispose( existingRequests );
+            existingRequests.Dispose();
           }
         }
 
         System.Collections.Generic.IEnumerator<AddressElement> cases = ServiceLocator.EnumeratorFactory.GetEnumerator( ServiceLocator.PackageLinks.GetExpertiseCases( package ) );
         try {
-          while( ServiceLocator.EnumeratorSteps.MoveNext( cases ) ) {
+          while( cases.MoveNext() ) {
             ExpertiseCase expertiseCase = ( ExpertiseCase )( object )cases.Current;
             MedicalRequest request;
             SchetEntity schet = ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase );
@@ -91,17 +91,17 @@ namespace MedicalRequestProcesses
             // 2024-02-01 and the end is 2024-02-29. A month outside 1..12 makes the DateTime
             // constructor throw.
             System.DateTime periodStart = new System.DateTime( ServiceLocator.YearConverter.ToInt( ServiceLocator.SchetYearReader.GetYear( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), ServiceLocator.MonthConverter.ToInt( ServiceLocator.SchetMonthReader.GetMonth( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), 1 );
-            System.DateTime periodEnd = new System.DateTime( ServiceLocator.YearConverter.ToInt( ServiceLocator.SchetYearReader.GetYear( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), ServiceLocator.MonthConverter.ToInt( ServiceLocator.SchetMonthReader.GetMonth( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), ServiceLocator.CalendarHelper.DaysInMonth( ServiceLocator.YearConverter.ToInt( ServiceLocator.SchetYearReader.GetYear( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), ServiceLocator.MonthConverter.ToInt( ServiceLocator.SchetMonthReader.GetMonth( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ) ) );
+            System.DateTime periodEnd = new System.DateTime( ServiceLocator.YearConverter.ToInt( ServiceLocator.SchetYearReader.GetYear( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), ServiceLocator.MonthConverter.ToInt( ServiceLocator.SchetMonthReader.GetMonth( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), DateTime.DaysInMonth(ServiceLocator.YearConverter.ToInt( ServiceLocator.SchetYearReader.GetYear( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) ), ServiceLocator.MonthConverter.ToInt( ServiceLocator.SchetMonthReader.GetMonth( ServiceLocator.ExpertiseCaseLinks.GetSchet( expertiseCase ) ) )) );
             // Cases are grouped by care provider: the key is the provider of the case's Schet,
             // formatted as a string so it matches the keys built from existing requests.
-            if( !requestsByLpu.TryGetValue( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.LpuKeys.GetKey( ServiceLocator.LpuLinkValues.GetLpu( ServiceLocator.SchetLinks.GetLpuLink( schet ) ) ) ), out request ) ) {
+            if( !requestsByLpu.TryGetValue( string.Format("{0}", ServiceLocator.LpuKeys.GetKey( ServiceLocator.LpuLinkValues.GetLpu( ServiceLocator.SchetLinks.GetLpuLink( schet ) ) )), out request ) ) {
               request = ( MedicalRequest )ServiceLocator.CollectionItems.AddNew( ServiceLocator.PackageLinks.GetMedicalRequests( package ) );
               // The provider link is copied, not shared, so the request does not hold the Schet's
               // own link object.
               ServiceLocator.MedicalRequestLpuSetter.SetLpu( request, ( LpuLink )ServiceLocator.EntityCopier.Copy( ServiceLocator.SchetLinks.GetLpuLink( schet ), null ) );
               // The creation date is set only for new requests and is day precision, with no time
               // part.
-              ServiceLocator.DateFields.SetValue( ServiceLocator.MedicalRequestDates.GetCreateDate( request ), ServiceLocator.Clock.Now( ).Date );
+              ServiceLocator.DateFields.SetValue( ServiceLocator.MedicalRequestDates.GetCreateDate( request ), DateTime.Now.Date );
               ServiceLocator.DateFields.SetValue( ServiceLocator.MedicalRequestDates.GetPeriodStart( request ), periodStart );
               ServiceLocator.DateFields.SetValue( ServiceLocator.MedicalRequestDates.GetPeriodEnd( request ), periodEnd );
               ServiceLocator.ReferenceFields.SetValue( ServiceLocator.MedicalRequestTypes.GetTypeField( request ), ServiceLocator.ReferenceLookup.Find( "IDES.MEDICAL_REQUEST", "IDES.MEDICAL_REQUEST" ) );
@@ -110,7 +110,7 @@ namespace MedicalRequestProcesses
               // lookups at 86 use LpuKeys.GetKey and the load at 55 uses EntityIds.GetId. Keep all
               // three formats equal, or later cases for the same provider in this batch create
               // another request.
-              requestsByLpu.Add( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.LpuLinkValues.GetLpu( ServiceLocator.SchetLinks.GetLpuLink( schet ) ) ), request );
+              requestsByLpu.Add( string.Format("{0}", ServiceLocator.LpuLinkValues.GetLpu( ServiceLocator.SchetLinks.GetLpuLink( schet ) )), request );
             }
 
             // A request counts as used once any case in this batch maps to it; requests left
@@ -122,17 +122,17 @@ namespace MedicalRequestProcesses
             // Each request's period only ever widens: an earlier case start moves the start back,
             // and a later end moves the end forward, so the request covers every month of its
             // cases.
-            if( ServiceLocator.DateComparer.IsEarlier( periodStart, ServiceLocator.DateFieldValues.GetValue( ServiceLocator.MedicalRequestDates.GetPeriodStart( request ) ) ) ) {
+            if( periodStart < ServiceLocator.DateFieldValues.GetValue( ServiceLocator.MedicalRequestDates.GetPeriodStart( request ) ) ) {
               ServiceLocator.DateFields.SetValue( ServiceLocator.MedicalRequestDates.GetPeriodStart( request ), periodStart );
             }
 
-            if( ServiceLocator.DateComparer.IsLater( periodEnd, ServiceLocator.DateFieldValues.GetValue( ServiceLocator.MedicalRequestDates.GetPeriodEnd( request ) ) ) ) {
+            if( periodEnd > ServiceLocator.DateFieldValues.GetValue( ServiceLocator.MedicalRequestDates.GetPeriodEnd( request ) ) ) {
               ServiceLocator.DateFields.SetValue( ServiceLocator.MedicalRequestDates.GetPeriodEnd( request ), periodEnd );
             }
 
             ServiceLocator.ExpertiseCaseRequests.SetRequest( expertiseCase, request );
             MedicalRequestItem requestItem;
-            if( !itemsByCase.TryGetValue( ServiceLocator.MessageFormatter.Format( "{0}", ServiceLocator.EntityIds.GetId( expertiseCase ) ), out requestItem ) ) {
+            if( !itemsByCase.TryGetValue( string.Format("{0}", ServiceLocator.EntityIds.GetId( expertiseCase )), out requestItem ) ) {
               requestItem = ( MedicalRequestItem )ServiceLocator.CollectionItems.AddNew( ServiceLocator.MedicalRequestItemLinks.GetItems( request ) );
               // The item points to a copy of the case, while SetRequest at 109 links the original
               // case to its request.
@@ -146,7 +146,7 @@ namespace MedicalRequestProcesses
           }
         } finally {
           if( cases != null ) {
-            ServiceLocator.Disposer.Dispose( cases );
+            cases.Dispose();
           }
         }
 
@@ -154,11 +154,11 @@ namespace MedicalRequestProcesses
         // no case in the whole batch used it.
         System.Collections.Generic.IEnumerator<AddressElement> requestsToCheck = ServiceLocator.EnumeratorFactory.GetEnumerator( ServiceLocator.PackageLinks.GetMedicalRequests( package ) );
         try {
-          while( ServiceLocator.EnumeratorSteps.MoveNext( requestsToCheck ) ) {
+          while( requestsToCheck.MoveNext() ) {
             MedicalRequest request = ( MedicalRequest )( object )requestsToCheck.Current;
             System.Collections.Generic.IEnumerator<AddressElement> itemsToCheck = ServiceLocator.EnumeratorFactory.GetEnumerator( ServiceLocator.MedicalRequestItemLinks.GetItems( request ) );
             try {
-              while( ServiceLocator.EnumeratorSteps.MoveNext( itemsToCheck ) ) {
+              while( itemsToCheck.MoveNext() ) {
                 MedicalRequestItem item = ( MedicalRequestItem )( object )itemsToCheck.Current;
                 if( !usedCaseIds.Contains( ServiceLocator.SchetImporter.GetGuid( ServiceLocator.ExpertiseCaseIds.GetIdField( ServiceLocator.RequestItemLinks.GetExpertiseCase( item ) ) ) ) ) {
                   // Deletions go into the process output as commands rather than being removed
@@ -168,7 +168,7 @@ namespace MedicalRequestProcesses
               }
             } finally {
               if( itemsToCheck != null ) {
-                ServiceLocator.Disposer.Dispose( itemsToCheck );
+                itemsToCheck.Dispose();
               }
             }
 
@@ -178,7 +178,7 @@ namespace MedicalRequestProcesses
           }
         } finally {
           if( requestsToCheck != null ) {
-            ServiceLocator.Disposer.Dispose( requestsToCheck );
+            requestsToCheck.Dispose();
           }
         }
 
@@ -189,15 +189,15 @@ namespace MedicalRequestProcesses
         // for deletion above.
         System.Collections.Generic.IEnumerator<AddressElement> savedRequests = ServiceLocator.EnumeratorFactory.GetEnumerator( ServiceLocator.PackageLinks.GetMedicalRequests( package ) );
         try {
-          while( ServiceLocator.EnumeratorSteps.MoveNext( savedRequests ) ) {
+          while( savedRequests.MoveNext() ) {
             MedicalRequest request = ( MedicalRequest )( object )savedRequests.Current;
-            System.Collections.Hashtable parameters = ServiceLocator.HashtableFactory.Create( );
-            ServiceLocator.ParameterSetter.Set( parameters, "@MedicalRequest", ( object )ServiceLocator.SchetImporter.GetGuid( ServiceLocator.MedicalRequestIds.GetIdField( request ) ) );
+            System.Collections.Hashtable parameters = new Hashtable();
+            parameters["@MedicalRequest"] = ( object )ServiceLocator.SchetImporter.GetGuid( ServiceLocator.MedicalRequestIds.GetIdField( request ) );
             ServiceLocator.ProcessOutput2.Append( process, ServiceLocator.StoredProcedures2.Create( "sp_DropExpertiseRequestsItems", parameters ) );
           }
         } finally {
           if( savedRequests != null ) {
-            ServiceLocator.Disposer.Dispose( savedRequests );
+            savedRequests.Dispose();
           }
         }
       }

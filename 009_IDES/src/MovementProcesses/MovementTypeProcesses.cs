@@ -19,7 +19,7 @@ namespace MovementProcesses
   {
     static MovementTypeProcesses()
     {
-      dadfc7bbaf1242dda6bc3be5fa1a5df3 = ServiceLocator.rq.cbs();
+      dadfc7bbaf1242dda6bc3be5fa1a5df3 = new object();
     }
 
     public MovementTypeProcesses()
@@ -121,12 +121,12 @@ namespace MovementProcesses
 
     public override void OnProcess(ProcessStage stage, Process process, ProcessOutput output)
     {
-      if (stage == ProcessStage.InternalEnd && ServiceLocator.cb.cea7badfff7b4f11a5a2a8325ca7de69(ServiceLocator.ca.aqy(process), "TRANSACTIONPROCESSES"))
+      if (stage == ProcessStage.InternalEnd && string.Equals(ServiceLocator.ca.aqy(process), "TRANSACTIONPROCESSES"))
       {
         List<Process> before = new List<Process>();
         List<Process> current = new List<Process>();
         List<Process> after = new List<Process>();
-        List<Process> list = (List<Process>) ServiceLocator.gt.bct((EntityRef) ServiceLocator.rx.fb669872310341ed9b47d2422837a983(process, ServiceLocator.rw.cci("SubProcesses")));
+        List<Process> list = (List<Process>) ServiceLocator.gt.bct((EntityRef) ServiceLocator.rx.fb669872310341ed9b47d2422837a983(process, "SubProcesses"));
         foreach (Process subProcess in list)
         {
           this.ApplySumMovement(subProcess, ref before, ref after);
@@ -236,7 +236,7 @@ namespace MovementProcesses
             Process sumProcess = ServiceLocator.gd.bbh("SumMovementProcess", parameters);
             ServiceLocator.ec.c2673ca36129430e809f6425decb5a65(sumProcess, "SumMovementRules", rules);
             ServiceLocator.cl.ask(sumProcess, true);
-            if (ServiceLocator.cb.cea7badfff7b4f11a5a2a8325ca7de69(ServiceLocator.ca.aqy(process), "KERNEL_DELETE"))
+            if (string.Equals(ServiceLocator.ca.aqy(process), "KERNEL_DELETE"))
               before.Add(sumProcess);
             else
               after.Add(sumProcess);

@@ -22,24 +22,24 @@ namespace PriceImportProcesses
         {
             string processName = Core.ProcessNames.Get(f);
 
-            if (Core.StringOps.AreEqual(processName, "ImportLpuPriceProcess"))
+            if (string.Equals(processName, "ImportLpuPriceProcess"))
             {
                 var fileAsBytes = Core.ParamReader.GetValue(f) as byte[];
                 if (fileAsBytes != null)
                 {
                     // The uploaded bytes are written to a temporary file and the process parameter
                     // is replaced by its path, which ConvertAndLoadFile then reads.
-                    var filePath = Core.TempFiles.GetPath();
-                    Core.FileOps.WriteAllBytes(filePath, fileAsBytes);
+                    var filePath = Path.GetTempFileName();
+                    File.WriteAllBytes(filePath, fileAsBytes);
                     Core.ParamWriter.SetValue(f, filePath);
-                    var param = Core.HashtableFactory.Create();
+                    var param = new System.Collections.Hashtable();
                     var lpuPrice = Core.NamedParamReader.GetValue(f, "LpuPriceID") as Guid?;
                     var medicalServiceGroup = Core.NamedParamReader.GetValue(f, "IDES.MEDICAL_SERVICE_GROUP") as Guid?;
                     // Without a price list id a new Guid is used, so the loaded rows are tied to a
                     // fresh price list.
-                    Core.HashtableMembers.SetItem(param, "@LpuPrice", lpuPrice ?? Core.GuidProvider.Get());
-                    Core.HashtableMembers.SetItem(param, "@CurrentDateTime", Core.Clock.Now());
-                    Core.HashtableMembers.SetItem(param, "@MedicalServiceGroup", medicalServiceGroup);
+                    param["@LpuPrice"] = lpuPrice ?? Guid.NewGuid();
+                    param["@CurrentDateTime"] = DateTime.Now;
+                    param["@MedicalServiceGroup"] = medicalServiceGroup;
                     // The prepare procedure is added before the load procedure, so it runs first.
                     Core.ProcessChildren.Add(f, Core.DbProcesses.Create("sp_PrepareLoadXLSPrice", null));
                     Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSLpuPrice", param));
@@ -47,19 +47,19 @@ namespace PriceImportProcesses
                     Core.ProcessFlags.SetConvertFlag(f, true);
                 }
             }
-            else if (Core.StringOps.AreEqual(processName, "ImportMedicalServicesProcess"))
+            else if (string.Equals(processName, "ImportMedicalServicesProcess"))
             {
                 var fileAsBytes = Core.ParamReader.GetValue(f) as byte[];
                 if (fileAsBytes != null)
                 {
-                    var filePath = Core.TempFiles.GetPath();
-                    Core.FileOps.WriteAllBytes(filePath, fileAsBytes);
+                    var filePath = Path.GetTempFileName();
+                    File.WriteAllBytes(filePath, fileAsBytes);
                     Core.ParamWriter.SetValue(f, filePath);
-                    var param = Core.HashtableFactory.Create();
+                    var param = new System.Collections.Hashtable();
                     // Direct cast: a missing or non-Guid MedicalServiceGroupID throws here, unlike
                     // the nullable read in the price branch.
                     var medicalServiceGroup = (Guid)Core.NamedParamReader.GetValue(f, "MedicalServiceGroupID");
-                    Core.HashtableMembers.SetItem(param, "@MedicalServiceGroup", medicalServiceGroup);
+                    param["@MedicalServiceGroup"] = medicalServiceGroup;
                     Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSMedicalServices", param));
                     Core.ProcessFlags.SetConvertFlag(f, true);
                 }
@@ -68,11 +68,11 @@ namespace PriceImportProcesses
 
         public override void Complete(Process f, ProcessOutput s)
         {
-            if (Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportLpuPriceProcess")
-            || Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportMedicalServicesProcess"))
+            if (string.Equals(Core.ProcessNames.Get(f), "ImportLpuPriceProcess")
+            || string.Equals(Core.ProcessNames.Get(f), "ImportMedicalServicesProcess"))
             {
                 var filePath = Core.ParamReader.GetValue(f) as string;
-                if (!Core.PathChecks.IsEmpty(filePath))
+                if (!string.IsNullOrEmpty(filePath))
                 {
                     CancellationToken cancellationToken = default(CancellationToken);
                     IDbTransaction transaction = Core.TransactionProvider.Get(ref cancellationToken);
@@ -80,7 +80,7 @@ namespace PriceImportProcesses
                     // Staging tables are dropped and recreated on each import, so a previous
                     // import's rows do not remain.
                     param.DropExistingTables = true;
-                    if (Core.StringOps.AreEqual(Core.ProcessNames.Get(f), "ImportLpuPriceProcess"))
+                    if (string.Equals(Core.ProcessNames.Get(f), "ImportLpuPriceProcess"))
                     {
                         // The table name must match what the load procedure reads.
                         param.FilePaths = new List<FileToSQLItem> { Core.FileToSqlItemFactory.Create(filePath, "LPU_PRICE") };
@@ -95,7 +95,7 @@ namespace PriceImportProcesses
                     // The bulk load joins the same transaction, and the database name is taken
                     // from that transaction's connection.
                     param.Transaction = transaction;
-                    param.SQLDbName = Core.ConnectionMembers.GetDatabase(Core.TransactionMembers.GetConnection(transaction));
+                    param.SQLDbName = transaction.Connection.Database;
                     var converter = Core.XlsConverterFactory.Create(param);
                     try
                     {
@@ -103,9 +103,9 @@ namespace PriceImportProcesses
                     }
                     finally
                     {
-                        if (Core.PathChecks.Exists(filePath))
+                        if (File.Exists(filePath))
                         {
-                            Core.FileRemoval.Delete(filePath);
+                            File.Delete(filePath);
                         }
                     }
                 }

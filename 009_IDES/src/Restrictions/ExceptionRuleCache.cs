@@ -43,7 +43,7 @@ namespace Restrictions
             {
                 if (recordEnumerator != null)
                 {
-                    dd.atr(recordEnumerator);
+                    recordEnumerator.Dispose();
                 }
             }
 
@@ -72,7 +72,7 @@ namespace Restrictions
             {
                 if (conditionEnumerator != null)
                 {
-                    dd.atr(conditionEnumerator);
+                    conditionEnumerator.Dispose();
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace Restrictions
             {
                 if (enumerator != null)
                 {
-                    dd.atr(enumerator);
+                    enumerator.Dispose();
                 }
             }
         }
@@ -182,7 +182,7 @@ namespace Restrictions
                 {
                     if (enumerator != null)
                     {
-                        dd.atr(enumerator);
+                        enumerator.Dispose();
                     }
                 }
 

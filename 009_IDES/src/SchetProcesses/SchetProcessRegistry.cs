@@ -51,7 +51,7 @@ namespace SchetProcesses
         {
             Process sourceProcess;
             sourceProcess = gf.bbl(process);
-            if (stage == __n3b6f4a19a2f7adfcea97e6ce.ProcessStage.Executed && cb.cea7badfff7b4f11a5a2a8325ca7de69(ca.aqy(process), "SumMovementProcess"))
+            if (stage == __n3b6f4a19a2f7adfcea97e6ce.ProcessStage.Executed && string.Equals(ca.aqy(process), "SumMovementProcess"))
             {
                 Int32 movementCount;
                 movementCount = cf.art(sourceProcess, "MovementCountParam") ?? 0;
@@ -60,16 +60,16 @@ namespace SchetProcesses
                     Int32 movementCounter;
                     movementCounter = cf.art(sourceProcess, "MovementCounterParam") ?? 0;
                     Decimal percent;
-                    percent = gi.eaf4ef10ebc0410c955d4a15840420da(dx.e1ce7a1b3542473cb5c182019209f716(dx.avp(gg.bbn(movementCounter), gg.bbn(movementCount)), gh.bbp(100)), 1);
-                    if (gj.bbu(dx.fece4656f8894403972918faa4d5b4a3(percent, decimal.One), decimal.Zero))
+                    percent = Math.Round((gg.bbn(movementCounter) / gg.bbn(movementCount)) * gh.bbp(100), 1);
+                    if ((percent - decimal.One) >= decimal.Zero)
                     {
                         String comment;
                         comment = "Списание средств.";
-                        if (cb.cea7badfff7b4f11a5a2a8325ca7de69(ca.aqy(sourceProcess), "DeleteSchetProcess"))
+                        if (string.Equals(ca.aqy(sourceProcess), "DeleteSchetProcess"))
                         {
                             comment = "Возврат средств.";
                         }
-                        gl.bby(sourceProcess, gk.f777ba2aa4744be7b71845f3ef8e84ce(percent), comment);
+                        gl.bby(sourceProcess, (double)percent, comment);
                     }
                     ec.a01e65a06b9346869533655706bb90a2(sourceProcess, "MovementCounterParam", ++movementCounter);
                 }

@@ -5,7 +5,7 @@ namespace App.Medical
         
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
-            if ((ServiceLocator.StringEquality.AreEqual(ServiceLocator.ProcessNames.GetName(request), "TakeMedicalExpertiseItemProcess") && (ServiceLocator.ProcessData.GetData(request) is __n40a6d077e24861686f6fc942.CaseRecord)))
+            if ((string.Equals(ServiceLocator.ProcessNames.GetName(request), "TakeMedicalExpertiseItemProcess") && (ServiceLocator.ProcessData.GetData(request) is __n40a6d077e24861686f6fc942.CaseRecord)))
             {
                 c2005401225f496c970efcf077a7ef76.ExpertiseCase schet = ((c2005401225f496c970efcf077a7ef76.ExpertiseCase)(ServiceLocator.ProcessParameters.GetValue(request, "IDES.MEDICAL_EXPERTISE_SCHET")));
                 string reasonCode = ((string)(ServiceLocator.ProcessParameters.GetValue(request, "REASON")));
@@ -43,9 +43,9 @@ namespace App.Medical
                     while (itemEnumerator.MoveNext())
                     {
                         d03f4c9931df40caa200c88dd580bc21.ExpertiseItem cMedExpCharge = ((d03f4c9931df40caa200c88dd580bc21.ExpertiseItem)((object)(itemEnumerator.Current)));
-                        if (!codesMedExpCharges.ContainsKey(ServiceLocator.StringFormatter.Format("{0};{1}", ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemCases.GetCase(cMedExpCharge)), ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemSchets.GetSchet(cMedExpCharge)))))
+                        if (!codesMedExpCharges.ContainsKey(string.Format("{0};{1}", ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemCases.GetCase(cMedExpCharge)), ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemSchets.GetSchet(cMedExpCharge)))))
                         {
-                            codesMedExpCharges.Add(ServiceLocator.StringFormatter.Format("{0};{1}", ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemCases.GetCase(cMedExpCharge)), ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemSchets.GetSchet(cMedExpCharge))), cMedExpCharge);
+                            codesMedExpCharges.Add(string.Format("{0};{1}", ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemCases.GetCase(cMedExpCharge)), ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemSchets.GetSchet(cMedExpCharge))), cMedExpCharge);
                         }
                         System.Collections.Generic.IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> errorEnumerator = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.ExpertiseItemErrors.GetErrors(cMedExpCharge));
                         try
@@ -53,9 +53,9 @@ namespace App.Medical
                             while (errorEnumerator.MoveNext())
                             {
                                 __n489dfba82538c60d8f19dc05.ExpertiseErrorItem errorMedExpEmployee = ((__n489dfba82538c60d8f19dc05.ExpertiseErrorItem)((object)(errorEnumerator.Current)));
-                                if (!errorsMedExpEmploys.ContainsKey(ServiceLocator.StringFormatter.Format("{0};{1}", ServiceLocator.EntityIds.GetId(cMedExpCharge), ServiceLocator.ObjectText.ToText(ServiceLocator.ErrorTypeCodes.GetCode(ServiceLocator.ErrorItemTypes.GetErrorType(errorMedExpEmployee))))))
+                                if (!errorsMedExpEmploys.ContainsKey(string.Format("{0};{1}", ServiceLocator.EntityIds.GetId(cMedExpCharge), ServiceLocator.ObjectText.ToText(ServiceLocator.ErrorTypeCodes.GetCode(ServiceLocator.ErrorItemTypes.GetErrorType(errorMedExpEmployee))))))
                                 {
-                                    errorsMedExpEmploys.Add(ServiceLocator.StringFormatter.Format("{0};{1}", ServiceLocator.EntityIds.GetId(cMedExpCharge), ServiceLocator.ObjectText.ToText(ServiceLocator.ErrorTypeCodes.GetCode(ServiceLocator.ErrorItemTypes.GetErrorType(errorMedExpEmployee)))), errorMedExpEmployee);
+                                    errorsMedExpEmploys.Add(string.Format("{0};{1}", ServiceLocator.EntityIds.GetId(cMedExpCharge), ServiceLocator.ObjectText.ToText(ServiceLocator.ErrorTypeCodes.GetCode(ServiceLocator.ErrorItemTypes.GetErrorType(errorMedExpEmployee)))), errorMedExpEmployee);
                                 }
                             }
                         }
@@ -63,7 +63,7 @@ namespace App.Medical
                         {
                             if (errorEnumerator != null)
                             {
-                                ServiceLocator.Disposer.Dispose(errorEnumerator);
+                                errorEnumerator.Dispose();
                             }
                         }
                     }
@@ -72,18 +72,18 @@ namespace App.Medical
                 {
                     if (itemEnumerator != null)
                     {
-                        ServiceLocator.Disposer.Dispose(itemEnumerator);
+                        itemEnumerator.Dispose();
                     }
                 }
                 entities = ServiceLocator.EntityContexts.Create();
-                if (!codesMedExpCharges.TryGetValue(ServiceLocator.StringFormatter.Format("{0};{1}", ServiceLocator.EntityIds.GetId(error), ServiceLocator.EntityIds.GetId(schet)), out codesMedExpChargeObj))
+                if (!codesMedExpCharges.TryGetValue(string.Format("{0};{1}", ServiceLocator.EntityIds.GetId(error), ServiceLocator.EntityIds.GetId(schet)), out codesMedExpChargeObj))
                 {
                     codesMedExpChargeObj = ((d03f4c9931df40caa200c88dd580bc21.ExpertiseItem)((object)(ServiceLocator.EntityFactory.Create(entities, "IDES.MEDICAL_EXPERTISE_ITEM", true))));
                     ServiceLocator.ExpertiseItemSchetSetter.SetSchet(codesMedExpChargeObj, schet);
                     ServiceLocator.ExpertiseItemCaseSetter.SetCase(codesMedExpChargeObj, error);
                     ServiceLocator.ProcessOutput2.AddChild(process, ServiceLocator.SaveProcessFactory.Create(codesMedExpChargeObj));
                 }
-                if (!errorsMedExpEmploys.TryGetValue(ServiceLocator.StringFormatter.Format("{0};{1}", ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemCases.GetCase(codesMedExpChargeObj)), "426"), out errorMdExpEmplObj))
+                if (!errorsMedExpEmploys.TryGetValue(string.Format("{0};{1}", ServiceLocator.EntityIds.GetId(ServiceLocator.ExpertiseItemCases.GetCase(codesMedExpChargeObj)), "426"), out errorMdExpEmplObj))
                 {
                     errorMdExpEmplObj = ((__n489dfba82538c60d8f19dc05.ExpertiseErrorItem)((object)(ServiceLocator.CollectionItems.AddNew(ServiceLocator.ExpertiseItemErrors.GetErrors(codesMedExpChargeObj)))));
                     ServiceLocator.EntityStateSetter.SetState(ServiceLocator.ErrorItemStates.GetState(errorMdExpEmplObj), true);
@@ -91,8 +91,8 @@ namespace App.Medical
                     ServiceLocator.ErrorItemTypeSetter.SetErrorType(errorMdExpEmplObj, ((Runtime2.RecordMap<string, faf64a1ea75e4fc1b21fadb4f15c127f.ColumnKey>)(Expertise.ExpertiseErrorPage.ErrorTypes)).GetItem("426"));
                     ServiceLocator.ProcessOutput2.AddChild(process, ServiceLocator.SaveProcessFactory.Create(errorMdExpEmplObj));
                 }
-                System.Collections.Hashtable parameters = ServiceLocator.HashtableFactory.Create();
-                ServiceLocator.HashtableWriter.Set(parameters, "@MedicalExpertiseSchetID", ServiceLocator.EntityIds.GetId(schet));
+                System.Collections.Hashtable parameters = new System.Collections.Hashtable();
+                parameters["@MedicalExpertiseSchetID"] = ServiceLocator.EntityIds.GetId(schet);
                 VCLib.Common.Process createMedGroupsProcess = ServiceLocator.StoredProcedures2.CreateProcess("sp_CreateMedicalGroups", parameters);
                 ServiceLocator.ProcessOutput2.AddChild(process, createMedGroupsProcess);
                 ServiceLocator.ProcessRunner.Run(process);

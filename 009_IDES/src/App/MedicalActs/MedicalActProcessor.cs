@@ -25,21 +25,21 @@ namespace App.MedicalActs
             IEnumerator<AddressElement> cases;
             // The process name must match and the entity must be a MedicalAct. Otherwise the
             // main-act branch is tried.
-            if (ServiceLocator.TextCompare.AreEqual(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess") && ServiceLocator.ProcessEntity.Get(f) is MedicalAct)
+            if (string.Equals(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MedicalAct)
             {
                 act = (MedicalAct)ServiceLocator.ProcessEntity.Get(f);
                 mode = (string)ServiceLocator.ProcessParameter.Get(f, "IDES.MEDICAL_ACT");
                 confirmDate = (DateTime)ServiceLocator.ProcessParameter.Get(f, "DateConfirm");
                 // A missing confirmation date arrives as DateTime.MinValue and is replaced by the
                 // current time. The main act passes MinValue on open for this reason.
-                if (ServiceLocator.DateCompare.AreEqual(confirmDate, DateTime.MinValue))
+                if (confirmDate == DateTime.MinValue)
                 {
-                    confirmDate = ServiceLocator.Clock.GetNow();
+                    confirmDate = DateTime.Now;
                 }
 
                 // Any mode other than Close or Open does nothing: nothing is loaded, locked, or
                 // recalculated.
-                if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") || ServiceLocator.TextCompare.AreEqual(mode, "OpenMedicalActProcess"))
+                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) || string.Equals(mode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                 {
                     collector = ServiceLocator.ModelContext.CreateCollector();
                     ServiceLocator.AttributeList.Add(collector, ProcessFlags.FlagsKey);
@@ -65,14 +65,14 @@ namespace App.MedicalActs
                     // The lock is taken after loading but before any amount changes. All reads of
                     // billed and payable values below depend on the loaded paths listed above.
                     ServiceLocator.TransactionManager.Lock(act, true, true, System.Data.IsolationLevel.ReadUncommitted);
-                    if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess"))
+                    if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                     {
                         // The state and close date are set before the cases are processed. A limit
                         // failure later throws out of the method after these setters have run.
                         ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MedicalActState.Get(act), true);
                         ServiceLocator.CloseDateSetter.Set(ServiceLocator.MedicalActDocument.Get(act), confirmDate);
                     }
-                    else if (ServiceLocator.TextCompare.AreEqual(mode, "OpenMedicalActProcess"))
+                    else if (string.Equals(mode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                     {
                         ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MedicalActState.Get(act), false);
                         // Opening clears the closed flag and sets the open flag. The close date is
@@ -85,7 +85,7 @@ namespace App.MedicalActs
                     cases = ServiceLocator.EnumeratorFactory.Create((CaseList)ServiceLocator.RelatedItems.Get(act, MedicalAct.CasesKey));
                     try
                     {
-                        while (ServiceLocator.EnumeratorStep.MoveNext(cases))
+                        while (cases.MoveNext())
                         {
                             MedicalActCase actCase = (MedicalActCase)(object)cases.Current;
                             IEnumerator<AddressElement> services;
@@ -97,15 +97,15 @@ namespace App.MedicalActs
                                 // Close applies the act's deduction only when it is present and
                                 // positive. A null or zero deduction on close falls through to the
                                 // reversal path, the same as on open.
-                                if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)), decimal.Zero))
+                                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) > decimal.Zero))
                                 {
                                     // A deduction may not exceed the amount currently payable on
                                     // the case record. Otherwise the whole process is aborted with
                                     // the case number. For example, deduction 1200 against payable
                                     // 1000 throws, while 1000 against 1000 passes.
-                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)), ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
+                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) > ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
                                     {
-                                        throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                        throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
                                     }
 
                                     // Copy the act-level deduction onto the case record, then
@@ -117,10 +117,10 @@ namespace App.MedicalActs
                                     ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
                                     // The mode is always Close inside this branch, so the record
                                     // is linked to this act's case.
-                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") ? actCase : null);
+                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) ? actCase : null);
                                     // Status 2 is set when the deduction consumes the whole billed
                                     // sum (payable exactly zero). Any remainder gives status 3.
-                                    if (ServiceLocator.DecimalCompare.Equal(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))), decimal.Zero))
+                                    if (ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))) == decimal.Zero)
                                     {
                                         ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 2);
                                     }
@@ -132,16 +132,16 @@ namespace App.MedicalActs
                                     services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
                                     try
                                     {
-                                        while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                        while (services.MoveNext())
                                         {
                                             MedicalActService service = (MedicalActService)(object)services.Current;
                                             // The same limit is applied per service, against the
                                             // service detail's payable. The message reports the
                                             // number of the case record that the detail belongs
                                             // to.
-                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)), ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
+                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) > ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
                                             {
-                                                throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
+                                                throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
                                             }
 
                                             // Per service detail, payable is rebuilt as billed
@@ -160,7 +160,7 @@ namespace App.MedicalActs
                                     {
                                         if (services != null)
                                         {
-                                            ServiceLocator.EnumeratorRelease.Dispose(services);
+                                            services.Dispose();
                                         }
                                     }
                                 }
@@ -178,7 +178,7 @@ namespace App.MedicalActs
                                 // Deduction was zeroed on the line above, so this test depends
                                 // only on the retention. A positive retention gives status 3.
                                 // Otherwise the status is 1.
-                                if (ServiceLocator.DecimalCompare.Greater(ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))), decimal.Zero))
+                                if (ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))) > decimal.Zero)
                                 {
                                     ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
                                 }
@@ -198,7 +198,7 @@ namespace App.MedicalActs
                                 services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
                                 try
                                 {
-                                    while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                    while (services.MoveNext())
                                     {
                                         MedicalActService service = (MedicalActService)(object)services.Current;
                                         ClaimEntity serviceClaim = ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service));
@@ -213,7 +213,7 @@ namespace App.MedicalActs
                                 {
                                     if (services != null)
                                     {
-                                        ServiceLocator.EnumeratorRelease.Dispose(services);
+                                        services.Dispose();
                                     }
                                 }
                             }
@@ -222,19 +222,19 @@ namespace App.MedicalActs
                             {
                                 // Kind 1 acts work on retentions instead of deductions, with the
                                 // same checks, copying and status rules as kind 0.
-                                if (ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)), decimal.Zero))
+                                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) > decimal.Zero))
                                 {
                                     // A retention greater than the record's current payable aborts
                                     // the process with the case number.
-                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)), ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
+                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) > ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
                                     {
-                                        throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                        throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
                                     }
 
                                     ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)));
                                     ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
-                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), ServiceLocator.TextCompare.AreEqual(mode, "CloseMedicalActProcess") ? actCase : null);
-                                    if (ServiceLocator.DecimalCompare.Equal(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))), decimal.Zero))
+                                    ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) ? actCase : null);
+                                    if (ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))) == decimal.Zero)
                                     {
                                         ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 2);
                                     }
@@ -246,16 +246,16 @@ namespace App.MedicalActs
                                     services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
                                     try
                                     {
-                                        while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                        while (services.MoveNext())
                                         {
                                             MedicalActService service = (MedicalActService)(object)services.Current;
                                             // A per-service retention may not exceed the detail's
                                             // payable. The check and the copy happen in the same
                                             // pass, so details handled before a failing one are
                                             // already changed when the error is thrown.
-                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) && ServiceLocator.DecimalCompare.Greater(ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)), ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
+                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) > ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
                                             {
-                                                throw ServiceLocator.ErrorFactory.Create(ServiceLocator.MessageFormatter.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
+                                                throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
                                             }
 
                                             ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)));
@@ -271,7 +271,7 @@ namespace App.MedicalActs
                                     {
                                         if (services != null)
                                         {
-                                            ServiceLocator.EnumeratorRelease.Dispose(services);
+                                            services.Dispose();
                                         }
                                     }
                                 }
@@ -284,7 +284,7 @@ namespace App.MedicalActs
                                 ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), decimal.Zero);
                                 // Retention was zeroed just above, so this test depends only on
                                 // the deduction left on the case record.
-                                if (ServiceLocator.DecimalCompare.Greater(ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))), decimal.Zero))
+                                if (ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))) > decimal.Zero)
                                 {
                                     ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
                                 }
@@ -303,7 +303,7 @@ namespace App.MedicalActs
                                 services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
                                 try
                                 {
-                                    while (ServiceLocator.EnumeratorStep.MoveNext(services))
+                                    while (services.MoveNext())
                                     {
                                         MedicalActService service = (MedicalActService)(object)services.Current;
                                         ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), decimal.Zero);
@@ -315,7 +315,7 @@ namespace App.MedicalActs
                                 {
                                     if (services != null)
                                     {
-                                        ServiceLocator.EnumeratorRelease.Dispose(services);
+                                        services.Dispose();
                                     }
                                 }
                             }
@@ -325,7 +325,7 @@ namespace App.MedicalActs
                     {
                         if (cases != null)
                         {
-                            ServiceLocator.EnumeratorRelease.Dispose(cases);
+                            cases.Dispose();
                         }
                     }
 
@@ -339,21 +339,21 @@ namespace App.MedicalActs
                     // The linked invoice is recalculated on every open or close of a single act,
                     // even when nothing changed. The act must have an invoice, because its id is
                     // read unconditionally.
-                    parameters = ServiceLocator.HashtableFactory.Create();
-                    ServiceLocator.ParameterTable.Add(parameters, "@SchetID", ServiceLocator.EntityId.Get(ServiceLocator.MedicalActSchet.Get(act)));
+                    parameters = new Hashtable();
+                    parameters.Add("@SchetID", ServiceLocator.EntityId.Get(ServiceLocator.MedicalActSchet.Get(act)));
                     ServiceLocator.CommandRunner.Execute(ServiceLocator.StoredProcedures2.Create("sp_SchetRecalc", parameters));
                     return;
                 }
             }
-            else if (ServiceLocator.TextCompare.AreEqual(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess") && ServiceLocator.ProcessEntity.Get(f) is MainMedicalAct)
+            else if (string.Equals(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MainMedicalAct)
             {
                 // Main acts read their mode from a different parameter key than single acts. Any
                 // value other than Open is treated as Close.
                 string mainMode = (string)ServiceLocator.ProcessParameter.Get(f, "IDES.MAIN_MEDICAL_ACT");
                 DateTime pc = (DateTime)ServiceLocator.ProcessParameter.Get(f, "DateConfirm");
-                if (ServiceLocator.DateCompare.AreEqual(pc, DateTime.MinValue))
+                if (pc == DateTime.MinValue)
                 {
-                    pc = ServiceLocator.Clock.GetNow();
+                    pc = DateTime.Now;
                 }
 
                 MainMedicalAct mainAct = (MainMedicalAct)ServiceLocator.ProcessEntity.Get(f);
@@ -361,12 +361,12 @@ namespace App.MedicalActs
                 // below sees no acts.
                 ServiceLocator.AttributeList.Add(ServiceLocator.MainMedicalActCollector.Get(mainAct), MainMedicalAct.ActsKey);
                 ServiceLocator.MainMedicalActLoader.Load(mainAct);
-                if (ServiceLocator.TextCompare.AreEqual(mainMode, "OpenMedicalActProcess"))
+                if (string.Equals(mainMode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                 {
                     cases = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MainMedicalActActs.Get(mainAct));
                     try
                     {
-                        while (ServiceLocator.EnumeratorStep.MoveNext(cases))
+                        while (cases.MoveNext())
                         {
                             // Child acts are opened with DateTime.MinValue as the date, so each
                             // child falls back to the current time itself.
@@ -377,7 +377,7 @@ namespace App.MedicalActs
                     {
                         if (cases != null)
                         {
-                            ServiceLocator.EnumeratorRelease.Dispose(cases);
+                            cases.Dispose();
                         }
                     }
                     // The main act is reopened only after every child act has been opened without
@@ -390,7 +390,7 @@ namespace App.MedicalActs
                     cases = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MainMedicalActActs.Get(mainAct));
                     try
                     {
-                        while (ServiceLocator.EnumeratorStep.MoveNext(cases))
+                        while (cases.MoveNext())
                         {
                             // Each child act is closed with the main act's confirmation date, so
                             // all children share one close date.
@@ -401,7 +401,7 @@ namespace App.MedicalActs
                     {
                         if (cases != null)
                         {
-                            ServiceLocator.EnumeratorRelease.Dispose(cases);
+                            cases.Dispose();
                         }
                     }
                     // The main act is marked closed only after every child act has passed its

@@ -11,16 +11,16 @@ namespace App.Names
         {
             if ((name != null))
             {
-                name = ServiceLocator.StringTrimmer.Trim(name, Delimiters);
-                if ((ServiceLocator.StringLength.GetLength(name) == 0))
+                name = name.Trim(Delimiters);
+                if ((name.Length == 0))
                 {
                     return null;
                 }
                 else
                 {
-                    if ((ServiceLocator.StringLength.GetLength(name) == 1))
+                    if ((name.Length == 1))
                     {
-                        name = ServiceLocator.StringCase.ToUpper(name);
+                        name = name.ToUpper();
                     }
                     else
                     {
@@ -29,17 +29,17 @@ namespace App.Names
                         string CapitalizedText = string.Empty;
                         do
                         {
-                            IndexOf = ServiceLocator.StringSearch.IndexOfAny(name, Delimiters, I);
+                            IndexOf = name.IndexOfAny(Delimiters, I);
                             if ((IndexOf != I))
                             {
                                 if ((IndexOf > 0))
                                 {
-                                    char Delim = ServiceLocator.StringChars.GetChar(name, IndexOf);
-                                    CapitalizedText = ServiceLocator.StringConcat4.Concat(CapitalizedText, ServiceLocator.CharCase.ToUpper(ServiceLocator.StringChars.GetChar(ServiceLocator.StringCase.ToLower(ServiceLocator.StringSubstring.Substring(name, I, (IndexOf - I))), 0)).ToString(), ServiceLocator.StringCase.Normalize(ServiceLocator.StringCase.ToLower(ServiceLocator.StringSubstring.Substring(name, (I = (I + 1)), (IndexOf - I)))), Delim.ToString());
+                                    char Delim = name[IndexOf];
+                                    CapitalizedText = string.Concat(CapitalizedText, char.ToUpper(name.Substring(I, (IndexOf - I)).ToLower()[0]).ToString(), name.Substring((I = (I + 1)), (IndexOf - I)).ToLower().Normalize(), Delim.ToString());
                                 }
                                 else
                                 {
-                                    CapitalizedText = ServiceLocator.StringConcat3.Concat(CapitalizedText, ServiceLocator.CharCase.ToUpper(ServiceLocator.StringChars.GetChar(ServiceLocator.StringCase.ToLower(ServiceLocator.StringSubstringFrom.Substring(name, I++)), 0)).ToString(), ServiceLocator.StringCase.Normalize(ServiceLocator.StringSubstringFrom.Substring(name, I)));
+                                    CapitalizedText = string.Concat(CapitalizedText, char.ToUpper(name.Substring(I++).ToLower()[0]).ToString(), name.Substring(I).Normalize());
                                 }
                             }
                             I = (IndexOf + 1);

@@ -6,9 +6,9 @@ namespace App.SequenceNumbers
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
             string processName = ServiceLocator.ProcessNames.GetName(request);
-            if (!ServiceLocator.StringEquality.AreEqual(processName, "GenerateNumberProcess"))
+            if (!string.Equals(processName, "GenerateNumberProcess"))
             {
-                if (!ServiceLocator.StringEquality.AreEqual(processName, "ServerConfigurationProcess"))
+                if (!string.Equals(processName, "ServerConfigurationProcess"))
                 {
                     return;
                 }
@@ -19,10 +19,10 @@ namespace App.SequenceNumbers
                 return;
             }
             string methodName = ServiceLocator.ProcessData.GetData(request) as string;
-            string formatStr = ServiceLocator.SettingsValues.GetValue(ServiceLocator.AppSettingsAccess.GetAppSettings(), methodName);
-            if (ServiceLocator.StringEquality.AreEqual(methodName, "GetDateTime"))
+            string formatStr = System.Configuration.ConfigurationManager.AppSettings[methodName];
+            if (string.Equals(methodName, "GetDateTime"))
             {
-                ServiceLocator.ProcessResults.SetResult(output, request, ServiceLocator.ServerClock.GetNow());
+                ServiceLocator.ProcessResults.SetResult(output, request, System.DateTime.Now);
                 return;
             }
             ServiceLocator.ProcessResults.SetResult(output, request, formatStr);
@@ -34,7 +34,7 @@ namespace App.SequenceNumbers
             string numberName;
             object count;
             System.Threading.CancellationToken token = default(System.Threading.CancellationToken);
-            if (ServiceLocator.StringEquality.AreEqual(ServiceLocator.ProcessNames.GetName(request), "GenerateNumberProcess"))
+            if (string.Equals(ServiceLocator.ProcessNames.GetName(request), "GenerateNumberProcess"))
             {
                 entityID = (int)ServiceLocator.ProcessParameters.GetValue(request, "EntityID");
                 numberName = (string)ServiceLocator.ProcessParameters.GetValue(request, "NumberName");
@@ -43,21 +43,21 @@ namespace App.SequenceNumbers
                 System.Data.IDbCommand command = ServiceLocator.CommandFactory.CreateCommand(ServiceLocator.ConnectionAccess.GetConnection());
                 try
                 {
-                    ServiceLocator.CommandConnectionSetter.SetConnection(command, ServiceLocator.TransactionConnectionAccess.GetConnection(transaction));
-                    ServiceLocator.CommandTransactionSetter.SetTransaction(command, transaction);
-                    ServiceLocator.CommandTextSetter.SetText(command, "sp_GenerateNumber");
-                    ServiceLocator.CommandTypeSetter.SetCommandType(command, System.Data.CommandType.StoredProcedure);
-                    ServiceLocator.ListAdder.Add(ServiceLocator.CommandParameters.GetParameters(command), ServiceLocator.ParameterFactory.CreateParameter("@EntityID", entityID));
-                    ServiceLocator.ListAdder.Add(ServiceLocator.CommandParameters.GetParameters(command), ServiceLocator.ParameterFactory.CreateParameter("@NumberName", numberName));
+                    command.Connection = transaction.Connection;
+                    command.Transaction = transaction;
+                    command.CommandText = "sp_GenerateNumber";
+                    command.CommandType = System.Data.CommandType.StoredProcedure;
+                    command.Parameters.Add(ServiceLocator.ParameterFactory.CreateParameter("@EntityID", entityID));
+                    command.Parameters.Add(ServiceLocator.ParameterFactory.CreateParameter("@NumberName", numberName));
                     if ((count != null))
                     {
-                        ServiceLocator.ListAdder.Add(ServiceLocator.CommandParameters.GetParameters(command), ServiceLocator.ParameterFactory.CreateParameter("@count", ((int)(count))));
+                        command.Parameters.Add(ServiceLocator.ParameterFactory.CreateParameter("@count", ((int)(count))));
                     }
                     System.Data.IDbDataParameter resultParameter = ServiceLocator.ParameterFactory.CreateParameter("Result", null);
-                    ServiceLocator.ParameterDirectionSetter.SetDirection(resultParameter, System.Data.ParameterDirection.ReturnValue);
-                    ServiceLocator.ListAdder.Add(ServiceLocator.CommandParameters.GetParameters(command), resultParameter);
+                    resultParameter.Direction = System.Data.ParameterDirection.ReturnValue;
+                    command.Parameters.Add(resultParameter);
                     ServiceLocator.CommandExecutor.Execute(command, __nfc0c06f2be9ed9605f2a1225.ExecuteKind.NonQuery, token, null);
-                    int number = (int)ServiceLocator.ParameterValues.GetValue(resultParameter);
+                    int number = (int)resultParameter.Value;
                     if ((number == -1))
                     {
                         ServiceLocator.ProcessErrors.SetError(request, "");
@@ -68,7 +68,7 @@ namespace App.SequenceNumbers
                 {
                     if (command != null)
                     {
-                        ServiceLocator.Disposer.Dispose(command);
+                        command.Dispose();
                     }
                 }
             }

@@ -3,13 +3,13 @@ namespace App.Unite
     internal class ObjectUniteProcess : e2c230aa4779431ba0d21e0d495c16cd.ProcessHandlerBase
     {
         
-        private System.TimeSpan lockTimeout = ServiceLocator.TimeSpanFactory.Create(10d);
+        private System.TimeSpan lockTimeout = System.TimeSpan.FromSeconds(10d);
         
         static System.Collections.Generic.SortedList<int, System.Threading.ReaderWriterLockSlim> locks = new System.Collections.Generic.SortedList<int, System.Threading.ReaderWriterLockSlim>();
         
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
-            if (ServiceLocator.StringEquality.AreEqual(ServiceLocator.ProcessNames.GetName(request), "UniteObjectsServerProcessName"))
+            if (string.Equals(ServiceLocator.ProcessNames.GetName(request), "UniteObjectsServerProcessName"))
             {
                 int objectId = (int)(ServiceLocator.ProcessData.GetData(request));
                 ServiceLocator.ProcessOptions.SetExclusive(request, true);
@@ -44,7 +44,7 @@ namespace App.Unite
                 ServiceLocator.MonitorLock.Enter(syncRoot, ref lockTaken);
                 if (!locks.TryGetValue(objectId, out rw))
                 {
-                    rw = ServiceLocator.LockFactory.Create();
+                    rw = new System.Threading.ReaderWriterLockSlim();
                     locks.Add(objectId, rw);
                 }
             }
@@ -52,15 +52,15 @@ namespace App.Unite
             {
                 if (lockTaken)
                 {
-                    ServiceLocator.MonitorUnlock.Exit(syncRoot);
+                    System.Threading.Monitor.Exit(syncRoot);
                 }
             }
-            return ServiceLocator.WriteLocks.TryEnter(rw, timeout);
+            return rw.TryEnterWriteLock(timeout);
         }
         
         private void ExitLock(int objectId)
         {
-            ServiceLocator.WriteLockRelease.Exit(locks[objectId]);
+            locks[objectId].ExitWriteLock();
         }
     }
 }

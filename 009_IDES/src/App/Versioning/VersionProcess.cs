@@ -15,16 +15,16 @@ namespace App.Versioning
             System.Data.IDbCommand command = ServiceLocator.CommandFactory.CreateCommand(ServiceLocator.ConnectionAccess.GetConnection());
             try
             {
-                ServiceLocator.CommandTransactionSetter.SetTransaction(command, transaction);
-                ServiceLocator.CommandConnectionSetter.SetConnection(command, ServiceLocator.TransactionConnectionAccess.GetConnection(transaction));
-                ServiceLocator.CommandTextSetter.SetText(command, "select top 1 [version] from dbo.t_version");
+                command.Transaction = transaction;
+                command.Connection = transaction.Connection;
+                command.CommandText = "select top 1 [version] from dbo.t_version";
                 System.Data.IDataReader reader = (System.Data.IDataReader)ServiceLocator.CommandExecutor.Execute(command, __nfc0c06f2be9ed9605f2a1225.ExecuteKind.Reader, token, null);
                 try
                 {
-                    string version = ServiceLocator.StringConcat.Concat(ServiceLocator.VersionAccess.GetMajor(ServiceLocator.AssemblyNameVersion.GetVersion(ServiceLocator.AssemblyNames.GetName(ServiceLocator.AssemblyAccess.GetExecutingAssembly()))).ToString(), ".");
-                    if (ServiceLocator.DataReaderAccess.Read(reader))
+                    string version = string.Concat(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString(), ".");
+                    if (reader.Read())
                     {
-                        version = ServiceLocator.StringConcat.Concat(version, ServiceLocator.DataRecordAccess.GetString(reader, 0));
+                        version = string.Concat(version, reader.GetString(0));
                     }
                     ServiceLocator.ProcessResults.SetResult(output, request, version);
                     return;
@@ -33,7 +33,7 @@ namespace App.Versioning
                 {
                     if (reader != null)
                     {
-                        ServiceLocator.Disposer.Dispose(reader);
+                        reader.Dispose();
                     }
                 }
             }
@@ -41,7 +41,7 @@ namespace App.Versioning
             {
                 if (command != null)
                 {
-                    ServiceLocator.Disposer.Dispose(command);
+                    command.Dispose();
                 }
             }
         }

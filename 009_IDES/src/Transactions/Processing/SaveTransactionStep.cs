@@ -21,7 +21,7 @@ public class SaveTransactionStep : ProcessHandlerBase {
             if (stage == ProcessStage.Before) {
                 AddressElement element = bs.d14f8ca0a9fb486c851e2314d947ecd0(process) as AddressElement;
                 if (element != null) {
-                    var usage = ahk.dla(ut.cig(element), fh.azb(rw.cci("UsedSum")));
+                    var usage = ahk.dla(ut.cig(element), fh.azb("UsedSum"));
                     // Skips the copy when the usage lookup gives nothing or an empty result.
                     if (ahl.dlc(usage) != null && ahm.dle(ahl.dlc(usage)) > 0) {
                         AttributeCollector collector = ahn.dlg(ahl.dlc(usage));
@@ -34,7 +34,7 @@ public class SaveTransactionStep : ProcessHandlerBase {
                             if (ahr.c015262843424b099b0f27e836654645(path) > 0) {
                                 EntityRef entityRef = so.cdv(ahs.a6d195b92a3945679d1e71f8c575225d(path, 0), element, null) as EntityRef;
                                 if (entityRef != null && ph.bwd(entityRef)) {
-                                    object usedSum = sm.cdp(element, fh.azb(rw.cci("UsedSum")));
+                                    object usedSum = sm.cdp(element, fh.azb("UsedSum"));
                                     // Reads UsedSum from the element and writes it back under the
                                     // Direction.UsedSum name.
                                     sp.cdx(element, fh.azb(aht.dlq(Direction.UsedSum)), usedSum);
