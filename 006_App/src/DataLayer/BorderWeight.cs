@@ -1,15 +1,5 @@
 using GEst.UI;
 
-// DataLayer proxy BorderWeight
-namespace DataLayer
-{
-    public static partial class BorderWeight
-    {
-        /// <summary>Whether the date box shows its check box (an empty date is unchecked).</summary>
-        public static void f9e9ee9255684dacadf6c89139b81c71(VCLibDateBox box, bool value) => box.ShowCheckBox = value;
-    }
-}
-
 namespace DataLayer
 {
     public static partial class BorderWeight

@@ -5,8 +5,5 @@ namespace DataLayer
     {
         /// <summary>Whether the signed-in user works for an insurer (has a current insurance company).</summary>
         public static bool IsInsurer() => VCLib.Client.ClientContext.GetCurrentInsuranceCompany() != null;
-
-        /// <summary>Whether the signed-in user works for the fund (the user of the sign-in service's session; the user who started the program belongs to none).</summary>
-        public static bool IsFund() => false;
     }
 }

@@ -5,8 +5,6 @@ namespace DataLayer
 {
     public static partial class DataSourceSetter
     {
-        /// <summary>The items the combo box offers.</summary>
-        public static void SetDataSource(GEst.UI.DbcComboBoxTbl box, System.Collections.IList items) => box.DataSource = items;
 
         /// <summary>The rows the link box offers, shown by the path (null: the box's default).</summary>
         public static void SetDataSource(GEst.UI.VCLibLinkBox box, GEst.Expression.Path display) => box.DisplayAttribute = display?.Text;

@@ -3,7 +3,6 @@ namespace DataLayer
 {
     public static partial class ImageFormat
     {
-        public static string ToYearText(string text) => text.Trim();
     }
 }
 
@@ -12,7 +11,6 @@ namespace DataLayer
 {
     public static partial class ImageFormat
     {
-        public static string gbj(System.Text.StringBuilder text) => text.ToString();
     }
 }
 

@@ -25,15 +25,6 @@ namespace DataLayer
     }
 }
 
-// DataLayer proxy SessionToken: as the expertise invoice form calls it.
-namespace DataLayer
-{
-    public static partial class SessionToken
-    {
-        public static int ToInt32(string text) => Convert.ToInt32(text);
-    }
-}
-
 // DataLayer proxy SessionToken
 namespace DataLayer
 {

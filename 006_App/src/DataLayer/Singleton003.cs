@@ -1,12 +1,3 @@
-// DataLayer proxy Singleton003
-namespace DataLayer
-{
-    public static partial class Singleton003
-    {
-        /// <summary>Cancels the event.</summary>
-        public static void hbt(System.ComponentModel.CancelEventArgs args, bool cancel) => args.Cancel = cancel;
-    }
-}
 
 // DataLayer proxy Singleton003
 namespace DataLayer

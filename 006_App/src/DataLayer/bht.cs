@@ -10,8 +10,5 @@ namespace DataLayer
 
         /// <summary>Drops the edit: the rows are shown again.</summary>
         public static void kop(DbcListView2 list) => list.RefreshItems();
-
-        /// <summary>Ends the edit: the list takes the focus back.</summary>
-        public static void koq(DbcListView2 list) => list.Focus();
     }
 }

@@ -1,11 +1,3 @@
-// DataLayer proxy rg
-namespace DataLayer
-{
-    public static partial class rg
-    {
-        public static bool grr(string a, string b) => a == b;
-    }
-}
 
 // DataLayer proxy rg
 namespace DataLayer

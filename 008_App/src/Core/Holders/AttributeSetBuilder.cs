@@ -12,11 +12,3 @@ namespace Core.Holders
         public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnDefinition column) => attributes.Add(column.Name);
     }
 }
-
-namespace Core.Holders
-{
-    public static partial class AttributeSetBuilder
-    {
-        public static void Add(AttributeSet attributes, string path) => attributes.Add(path);
-    }
-}

@@ -12,11 +12,3 @@ namespace Core.Holders
         public static global::CommandItems.CommandItem Create(string name, System.Action<object> handler) => new global::CommandItems.CommandItem(name, handler);
     }
 }
-
-namespace Core.Holders
-{
-    public static partial class CommandFactory
-    {
-        public static System.Data.OleDb.OleDbCommand Create(string text) => new System.Data.OleDb.OleDbCommand(text);
-    }
-}

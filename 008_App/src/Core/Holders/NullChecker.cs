@@ -12,11 +12,3 @@ namespace Core.Holders
         public static bool IsNull(object value) => value == null || value is global::VCLib.Entities.DataValue cell && cell.IsNull;
     }
 }
-
-namespace Core.Holders
-{
-    public static partial class NullChecker
-    {
-        public static bool IsNull(System.Data.DataRow row, string column) => row.IsNull(column);
-    }
-}

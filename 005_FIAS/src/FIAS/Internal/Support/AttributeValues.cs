@@ -9,13 +9,7 @@ namespace Fias.Internal.Support
         internal static string Text(System.Xml.Linq.XAttribute attribute) => (string)attribute;
 
         /// <summary>The attribute's text (none: null).</summary>
-        internal static string AsString(System.Xml.Linq.XAttribute attribute) => (string)attribute;
-
-        /// <summary>The attribute's text (none: null).</summary>
         internal static string AsValue(System.Xml.Linq.XAttribute attribute) => (string)attribute;
-
-        /// <summary>The attribute's text (none: null).</summary>
-        internal static string ToText(System.Xml.Linq.XAttribute attribute) => (string)attribute;
 
         /// <summary>The attribute's text (none: null).</summary>
         internal static string ToValue(System.Xml.Linq.XAttribute attribute) => (string)attribute;

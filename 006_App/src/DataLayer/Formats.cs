@@ -1,9 +1,0 @@
-// DataLayer proxy Formats
-
-namespace DataLayer
-{
-    public static partial class Formats
-    {
-        public static string DateFormat() => "dd-MM-yyyy";
-    }
-}

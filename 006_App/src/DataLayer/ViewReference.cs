@@ -1,9 +1,0 @@
-// DataLayer proxy ViewReference
-
-namespace DataLayer
-{
-    public static partial class ViewReference
-    {
-        public static string Get(string view) => view;
-    }
-}

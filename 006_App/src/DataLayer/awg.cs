@@ -1,9 +1,0 @@
-// DataLayer proxy awg
-
-namespace DataLayer
-{
-    public static partial class awg
-    {
-        public static decimal jmf(int[] bits) => new decimal(bits);
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class HashtableCounts
-    {
-        public static int GetCount(System.Collections.Hashtable table) => table.Count;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class LockObjectFactory
-    {
-        public static object Create() => new object();
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class ResultListCount
-    {
-        public static int Get(global::ValidationResults.ResultList results) => results.Count;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class RowListReader
-    {
-        public static object GetValue(global::Rows.RowList rows, int row, int column) => rows[row][column];
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class RuntimeContextCheck
-    {
-        public static bool IsLocal(string context) => context == "Local";
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class StringChecks
-    {
-        public static bool IsNullOrEmpty(string text) => string.IsNullOrEmpty(text);
-    }
-}

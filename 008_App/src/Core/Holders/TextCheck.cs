@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class TextCheck
-    {
-        public static bool IsEmpty(string text) => string.IsNullOrEmpty(text);
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class TextLength
-    {
-        public static int Of(string text) => text.Length;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class TickSource
-    {
-        public static int GetTickCount() => System.Environment.TickCount;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class Trimmer
-    {
-        public static string Trim(string text) => text.Trim();
-    }
-}

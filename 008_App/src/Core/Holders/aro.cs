@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class aro
-    {
-        public static void gbl(global::ICSharpCode.SharpZipLib.Zip.ZipEntry entry, long size) => entry.Size = size;
-    }
-}

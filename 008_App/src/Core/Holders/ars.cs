@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class ars
-    {
-        public static int gbs(string text) => int.Parse(text);
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class pf
-    {
-        public static string ecj(string text, int start) => text.Substring(start);
-    }
-}

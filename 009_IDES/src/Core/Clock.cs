@@ -1,7 +1,0 @@
-namespace Core
-{
-    public static partial class Clock
-    {
-        public static System.DateTime Now() => System.DateTime.Now;
-    }
-}
