@@ -47,7 +47,7 @@ namespace NumberGeneration
 
 			// The command is read with "as string", so a non-string value gives null and the
 			// lookup runs on null.
-			var fCommand = Fias.Internal.Support.au.ln(f) as string;
+			var fCommand = f["Argument"] as string;
 			var fKind = System.Configuration.ConfigurationManager.AppSettings[fCommand];
 
 			// "GetDateTime" returns the server time instead of the looked-up value, which is still
@@ -68,9 +68,9 @@ namespace NumberGeneration
 			{
 				// EntityID and NumberName are hard casts and throw if they are missing or of the
 				// wrong type; Count is optional.
-				var fEntityID = (int)Fias.Internal.Support.ba.e89451b65a29482fa78502e0d07caa02(f, "EntityID");
-				var fNumberName = (string)Fias.Internal.Support.ba.e89451b65a29482fa78502e0d07caa02(f, "NumberName");
-				var fCount = Fias.Internal.Support.ba.e89451b65a29482fa78502e0d07caa02(f, "Count");
+				var fEntityID = (int)f["EntityID"];
+				var fNumberName = (string)f["NumberName"];
+				var fCount = f["Count"];
 
 				// A default token never signals cancellation, so this execution cannot be
 				// cancelled.

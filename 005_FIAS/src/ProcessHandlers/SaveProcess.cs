@@ -30,7 +30,7 @@ namespace ProcessHandlers
 		{
 			if (f == __n808595d2489390458a3a8822.ProcessStage.Create)
 			{
-                _ = (ExecutionResult)Fias.Internal.Support.au.ln(@as);
+                _ = (ExecutionResult)@as["Argument"];
 
                 return;
             }
@@ -38,12 +38,12 @@ namespace ProcessHandlers
 			if (f == __n808595d2489390458a3a8822.ProcessStage.Update)
             {
                 // On Update a null or non-ExecutionResult value ends the method without throwing.
-                if ((Fias.Internal.Support.au.ln(@as) as ExecutionResult) == null)
+                if ((@as["Argument"] as ExecutionResult) == null)
                 {
                     return;
                 }
 
-                _ = Fias.Internal.Support.au.ln(@as) as ExecutionResult;
+                _ = @as["Argument"] as ExecutionResult;
             }
 		}
 	}

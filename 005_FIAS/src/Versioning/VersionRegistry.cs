@@ -94,7 +94,7 @@ namespace Versioning
 		{
 			if (f == __n808595d2489390458a3a8822.ProcessStage.Update)
 			{
-				var fEntity = Fias.Internal.Support.au.ln(@as) as ExecutionResult;
+				var fEntity = @as["Argument"] as ExecutionResult;
 
 				if (fEntity != null)
 				{
