@@ -70,7 +70,7 @@ namespace ContractPrograms3
             if ((object)DataLayer.bln.a0f680e662204e728f09995cb4193590(this) != null)
             {
                 __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96 excluded = DataLayer.azh.jsy();
-                System.Collections.Generic.IEnumerator<global::VCLib.Entities.EntityData> enumerator = DataLayer.aom.bf5358250cfb4e929771dba1ca7e5f89(DataLayer.blp.kwk(DataLayer.blo.kwi(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))));
+                System.Collections.Generic.IEnumerator<global::VCLib.Entities.EntityData> enumerator = DataLayer.blp.kwk(DataLayer.blo.kwi(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())

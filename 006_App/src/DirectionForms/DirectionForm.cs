@@ -659,7 +659,7 @@ namespace DirectionForms
                 {
                     VCLib.Common.Process itemProcess = DataLayer.ue.gyy(entry);
                     object command = itemProcess != null
-                        ? DataLayer.ButtonShape.ifb(itemProcess, "VCLib.EXTRA_UI_COMMAND")
+                        ? itemProcess["VCLib.EXTRA_UI_COMMAND"]
                         : null;
                     f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf extraCommand =
                         command as f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf;
@@ -689,8 +689,7 @@ namespace DirectionForms
                 VCLib.Common.Process process = DataLayer.aia.ifr("ExtraUserMenuProcessName",
                     a9a47747cf9444d2af26b4b9ca3ac15a.__nbdfbed54ecf9e693388894e7.c8ddf26115594ed48935fa314d6ff2d5<DirectionFieldNames>(DataLayer.byx.lyw(this),
                         (b5fad243028b4cec8f1bc19443525c86.__nafd4a0b32b9336386f73931d)null));
-                DataLayer.Singleton319.ec6dadf1b2614af5b51e2ffd7fb5663f(process, "VCLib.EXTRA_UI_COMMAND",
-                    extraProcesses[DataLayer.akg.ilc(DataLayer.bzo.mae(extraProcess))]);
+                process["VCLib.EXTRA_UI_COMMAND"] = extraProcesses[DataLayer.akg.ilc(DataLayer.bzo.mae(extraProcess))];
                 DataLayer.aov.iwc(process);
             }
         }
@@ -863,7 +862,7 @@ namespace DirectionForms
             options.e91a7d58ecaf4c528d8a1e7bb32aace5 =
                 DataLayer.akh.ilf(AssignPersonModel.__nd07e5c0de3927d9d76ebedde);
             SelectedGroup result = DataLayer.ajx.ikh(options);
-            if (result != null && DataLayer.EdgeStyle.gpw(result) > 0)
+            if (result != null && result.Count > 0)
             {
                 foreach (FormContext item in result)
                 {

@@ -308,11 +308,11 @@ namespace InsuredSearch
         ((QueryBase)query).MaxRows = 2;
         found = QueryRunner.Run(query);
         selectedPerson = null;
-        if (EdgeStyle.Count(found) == 1)
+        if (found.Count == 1)
         {
-          selectedPerson = (Insured)ResultItems.Get(found, 0);
+          selectedPerson = (Insured)found[0];
         }
-        else if (EdgeStyle.Count(found) > 1)
+        else if (found.Count > 1)
         {
           DictionaryItem searchForm = SearchDialogs.Create();
           searchForm.EntityType = RulerMarker.GetEntityName(query);

@@ -68,8 +68,8 @@ namespace LpuItems
                 DataLayer.ColorBlindMode.Add(DataLayer.QueryAccess.GetAttributes(query), DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }));
                 DataLayer.ColorBlindMode.Add(DataLayer.QueryAccess.GetAttributes(query), DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Name }));
                 ((QueryBase)query).OrderBy = DataLayer.ArgumentLists.Create();
-                DataLayer.ListOps.Add(((QueryBase)query).OrderBy, DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Name }));
-                DataLayer.ListOps.Add(((QueryBase)query).OrderBy, DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }));
+                ((QueryBase)query).OrderBy.Add(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Name }));
+                ((QueryBase)query).OrderBy.Add(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }));
                 DataLayer.ListOps.Add(((QueryBase)query).OrderBy, Lpu.Name);
                 SelectedGroup lpus = DataLayer.QueryRunner.Execute(query);
                 TreeNode rootNode = new TreeNode("Все");
@@ -122,7 +122,7 @@ namespace LpuItems
                 if (string.Equals(DataLayer.ImageCompression.GetName(process), "SelectReestrs", StringComparison.Ordinal) && DataLayer.DigestAlgorithm.GetTarget(process) is SchetEntity)
                 {
                     bool alreadyAdded = false;
-                    IEnumerator<FormContext> itemEnumerator = DataLayer.ItemEnumeration.GetEnumerator(DataLayer.BindingItems.GetItems(DataLayer.FormBinding.ResolveBinding(this)));
+                    IEnumerator<FormContext> itemEnumerator = DataLayer.ItemEnumeration.GetEnumerator(DataLayer.FormBinding.ResolveBinding(this));
                     try
                     {
                         while (itemEnumerator.MoveNext())
@@ -144,7 +144,7 @@ namespace LpuItems
                     if (!alreadyAdded)
                     {
                         SchetEntity schet = (SchetEntity)DataLayer.DigestAlgorithm.GetTarget(process);
-                        DataLayer.ReestrItemSetter.SetSchet((ReestrItem)DataLayer.ItemCollections.AddNew(DataLayer.BindingItems.GetItems(DataLayer.FormBinding.ResolveBinding(this))), schet);
+                        DataLayer.ReestrItemSetter.SetSchet((ReestrItem)DataLayer.ItemCollections.AddNew(DataLayer.FormBinding.ResolveBinding(this)), schet);
                     }
                 }
             }
@@ -180,9 +180,9 @@ namespace LpuItems
                         DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.PathExpressions.FromAttribute(SchetEntity.LpuCode), DataLayer.Constants.Create(DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetCode((Lpu)accountTree.SelectedNode.Tag)))));
                     }
                 }
-                if (!string.IsNullOrEmpty(DataLayer.FilterAccess.GetFilterText(DataLayer.BindingFilters.GetFilter(DataLayer.FormBinding.ResolveBinding(this)))))
+                if (!string.IsNullOrEmpty(DataLayer.FilterAccess.GetFilterText(DataLayer.FormBinding.ResolveBinding(this))))
                 {
-                    DataLayer.SessionConditions.Add(session, (AttributeDescriptor)DataLayer.ConditionParser.Parse(DataLayer.ThemeAccent.AsString(DataLayer.FilterAccess.GetFilterText(DataLayer.BindingFilters.GetFilter(DataLayer.FormBinding.ResolveBinding(this))))));
+                    DataLayer.SessionConditions.Add(session, (AttributeDescriptor)DataLayer.ConditionParser.Parse(DataLayer.ThemeAccent.AsString(DataLayer.FilterAccess.GetFilterText(DataLayer.FormBinding.ResolveBinding(this)))));
                 }
                 DataLayer.SessionConditions.Add(session, DataLayer.Comparisons.Compare(DataLayer.PathExpressions.FromAttribute(SchetEntity.Lpu), DataLayer.NullConstants.Create(null), true));
                 DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.PathExpressions.FromAttribute(SchetEntity.StatusColumn), DataLayer.EnumValues.Create((object)5, "IDES.SCHET", "Status")));
@@ -205,10 +205,10 @@ namespace LpuItems
                 DataLayer.ArithmeticNodeSetter.SetRight(fromYearMonth, fromMonthPart);
                 DataLayer.ArithmeticNodeSetter.SetLeft(fromDayNumber, fromYearMonth);
                 DataLayer.ArithmeticNodeSetter.SetRight(fromDayNumber, DataLayer.Constants.Create((object)1));
-                DataLayer.ListOps.Add(fromStringArgs, fromDayNumber);
-                DataLayer.ListOps.Add(fromStringArgs, DataLayer.Constants.Create("String"));
-                DataLayer.ListOps.Add(fromDateArgs, DataLayer.FunctionNodes.Convert(fromStringArgs));
-                DataLayer.ListOps.Add(fromDateArgs, DataLayer.Constants.Create("DateTime"));
+                fromStringArgs.Add(fromDayNumber);
+                fromStringArgs.Add(DataLayer.Constants.Create("String"));
+                fromDateArgs.Add(DataLayer.FunctionNodes.Convert(fromStringArgs));
+                fromDateArgs.Add(DataLayer.Constants.Create("DateTime"));
                 FunctionNode fromPeriodStart = DataLayer.FunctionNodes.Convert(fromDateArgs);
                 System.DateTime selectedDate = dateFromPicker.Value;
                 DataLayer.SessionConditions.Add(session, DataLayer.ComparisonFactory.Create(fromPeriodStart, DataLayer.Constants.Create((object)selectedDate.Date), ComparisonKind.GreaterOrEqual));
@@ -231,10 +231,10 @@ namespace LpuItems
                 DataLayer.ArithmeticNodeSetter.SetRight(toYearMonth, toMonthPart);
                 DataLayer.ArithmeticNodeSetter.SetLeft(toDayNumber, toYearMonth);
                 DataLayer.ArithmeticNodeSetter.SetRight(toDayNumber, DataLayer.Constants.Create((object)1));
-                DataLayer.ListOps.Add(toStringArgs, toDayNumber);
-                DataLayer.ListOps.Add(toStringArgs, DataLayer.Constants.Create("String"));
-                DataLayer.ListOps.Add(toDateArgs, DataLayer.FunctionNodes.Convert(toStringArgs));
-                DataLayer.ListOps.Add(toDateArgs, DataLayer.Constants.Create("DateTime"));
+                toStringArgs.Add(toDayNumber);
+                toStringArgs.Add(DataLayer.Constants.Create("String"));
+                toDateArgs.Add(DataLayer.FunctionNodes.Convert(toStringArgs));
+                toDateArgs.Add(DataLayer.Constants.Create("DateTime"));
                 FunctionNode toPeriodStart = DataLayer.FunctionNodes.Convert(toDateArgs);
                 selectedDate = dateToPicker.Value;
                 DataLayer.SessionConditions.Add(session, DataLayer.ComparisonFactory.Create(toPeriodStart, DataLayer.Constants.Create((object)selectedDate.Date), ComparisonKind.LessOrEqual));

@@ -109,12 +109,12 @@ namespace PolicyAccountForms
           LinkBoxBinder.Bind(this.lkbHositate, LpuAccountCreationModel.Service);
           FormControlList.Register(this, this.lkbHositate);
           LinkBoxBinder.Bind(this.lkbDiagnosisDoc, LpuAccountCreationModel.Doctor);
-          DataSourceSetter.SetDataSource(this.lkbDiagnosisDoc, LookupSources.ForPath(Paths.FromField(LpuDoctorModel.Code)));
+          DataSourceSetter.SetDataSource(this.lkbDiagnosisDoc, Paths.FromField(LpuDoctorModel.Code));
           ProgressBarStyle.SetColumns(this.lkbDiagnosisDoc, new GEst.Expression.Path[] { Paths.FromField(LpuDoctorModel.Name), Paths.FromField(LpuDoctorModel.Code) });
           ((TableBinding)LinkBoxInternals.GetTableBinding(this.lkbDiagnosisDoc)).ContextName = "LpuSchetCreationCtx";
           FormControlList.Register(this, this.lkbDiagnosisDoc);
           LinkBoxBinder.Bind(this.lkbNurse, LpuAccountCreationModel.Nurse);
-          DataSourceSetter.SetDataSource(this.lkbNurse, LookupSources.ForPath(Paths.FromField(LpuNurseModel.Code)));
+          DataSourceSetter.SetDataSource(this.lkbNurse, Paths.FromField(LpuNurseModel.Code));
           ProgressBarStyle.SetColumns(this.lkbNurse, new GEst.Expression.Path[] { Paths.FromField(LpuNurseModel.Name), Paths.FromField(LpuNurseModel.Code) });
           ((TableBinding)LinkBoxInternals.GetTableBinding(this.lkbNurse)).ContextName = "LpuSchetCreationCtx";
           FormControlList.Register(this, this.lkbNurse);

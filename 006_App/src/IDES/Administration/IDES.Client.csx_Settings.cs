@@ -103,7 +103,7 @@ namespace Ides.Administration
                 return;
             }
 
-            string formContext = DataLayer.ButtonShape.iez(proc, "Context") as string;
+            string formContext = proc["Context"] as string;
 
             FormTemplate form = null;
 

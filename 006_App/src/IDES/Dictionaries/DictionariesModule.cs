@@ -178,11 +178,11 @@ namespace Ides.Dictionaries
                     var rootProcess = DataLayer.aor.ivu(process);
 
                     //Если флаг уже был установлен - выходим
-                    if (((bool?)DataLayer.ButtonShape.ifa(rootProcess, flagName)) == true)
+                    if (((bool?)rootProcess[flagName]) == true)
                         break;
 
                     //Устанавливаем флаг, что данная операция выполняется
-                    DataLayer.Singleton319.ijt(rootProcess, flagName, true);
+                    rootProcess[flagName] = true;
                    
                     //1 Запросим группу услуг
                     var filter1 =
@@ -219,7 +219,7 @@ namespace Ides.Dictionaries
                     DataLayer.aov.iwc(services);
                     
                     //Устанавливаем флаг, что данная операция выполняется
-                    DataLayer.Singleton319.ijt(rootProcess, flagName, true);
+                    rootProcess[flagName] = true;
 
 
                     break;

@@ -216,7 +216,7 @@ namespace Ides.Directions
                 return;
             }
 
-            string context = DataLayer.ButtonShape.iez(process, "Context") as string;
+            string context = process["Context"] as string;
             FormTemplate form = null;
             string tableName = DataLayer.AngleUnit.gxy(DataLayer.xe.hge(formContext));
             if (tableName == "IDES.DIRECTION")
@@ -225,7 +225,7 @@ namespace Ides.Directions
                 if (!(DataLayer.wa.hdo(formContext) || deb))
                 {
                     context = "ReadOnlyContext";
-                    DataLayer.Singleton319.ec6dadf1b2614af5b51e2ffd7fb5663f(process, "Context", context);
+                    process["Context"] = context;
                 }
             }
             else if (tableName == "IDES.LPU_SERVICE_LINK_RESERVE")
@@ -273,7 +273,7 @@ namespace Ides.Directions
                     var command = DataLayer.aqw.jba("Смена программы страхования",
                         DataLayer.aia.ifr("ChangeSluchProgramProcess", schetSluch));
                     ((ItemEntry) command).__n928f54cbec51605551a8165a = true;
-                    DataLayer.Singleton349.idv(group, command);
+                    group.Add(command);
                 }
             }
         }

@@ -114,9 +114,9 @@ namespace MedicalExpertise.Invoices
                 for (int i = 0; i < ScrollBarState.GetLength(columnPath); i++)
                 {
                     PathElement element = (PathElement)PathElements.GetAt(columnPath, i);
-                    if (AttributeLookup.Contains(MetadataAttributes.GetAttributes(metadata), SortKeyKind.GetName(element)))
+                    if (MetadataAttributes.GetAttributes(metadata).ContainsKey(SortKeyKind.GetName(element)))
                     {
-                        AttributeDescription description = AttributeIndexer.Get(MetadataAttributes.GetAttributes(metadata), SortKeyKind.GetName(element));
+                        AttributeDescription description = MetadataAttributes.GetAttributes(metadata)[SortKeyKind.GetName(element)];
                         if (!(description is CalculatedAttribute) || !AttributeChecks.IsStored(description))
                         {
                             ColorBlindMode.Add(attributes, PathJoiner.Join(servicePath, true, new GEst.Expression.Path[] {
@@ -274,7 +274,7 @@ namespace MedicalExpertise.Invoices
 
                 ((QueryBase)query).Condition = Conditions.Equal(
                     AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }),
-                    ConditionValues.Create(ScaleMode.GetKey((ExpertiseCase)ResultItems.GetAt(selection, 0))));
+                    ConditionValues.Create(ScaleMode.GetKey((ExpertiseCase)selection[0])));
 
                 foreach (ExpertiseItem item in QueryExecutor.Execute(query))
                 {
@@ -401,14 +401,14 @@ namespace MedicalExpertise.Invoices
                     SelectedGroup found = QueryExecutor.Execute(query);
                     // With zero matches, or with more than one, nothing is deleted or counted, but
                     // the process is still marked handled.
-                    if (EdgeStyle.GetCount(found) == 1)
+                    if (found.Count == 1)
                     {
-                        foreach (ListItem listItem in ItemListItems.GetListItems((ExpertiseItem)ResultItems.GetAt(found, 0)))
+                        foreach (ListItem listItem in ItemListItems.GetListItems((ExpertiseItem)found[0]))
                         {
                             ArrowDirection.SetChecked(ListItemStates.GetState(listItem), false);
                         }
                         changedItems++;
-                        EntityRemoval.Delete(ResultItems.GetAt(found, 0));
+                        EntityRemoval.Delete(found[0]);
                     }
                     Singleton003.SetHandled(e, true);
                 }

@@ -69,9 +69,9 @@ namespace Treatment.ManualAdjustment
             DataLayer.WindowChrome.BindListView(this.gwGridArr, DataLayer.AttributePaths.FromAttribute(Domain.Violation.AdjustmentItems));
 
             Metadata.ColumnList columns = DataLayer.ColumnLists.Create();
-            DataLayer.Singleton352.AddColumn(columns, DataLayer.AttributePathBuilder.Build(new Metadata.AttributeInfo[] { Domain.AdjustmentItem.Service, Domain.MedicalService.Kind, Domain.ServiceKind.Name }));
-            DataLayer.Singleton352.AddColumn(columns, DataLayer.AttributePaths.FromAttribute(Domain.AdjustmentItem.Quantity));
-            DataLayer.Singleton352.AddColumn(columns, DataLayer.AttributePaths.FromAttribute(Domain.AdjustmentItem.Amount));
+            columns.Add(DataLayer.AttributePathBuilder.Build(new Metadata.AttributeInfo[] { Domain.AdjustmentItem.Service, Domain.MedicalService.Kind, Domain.ServiceKind.Name }));
+            columns.Add(DataLayer.AttributePaths.FromAttribute(Domain.AdjustmentItem.Quantity));
+            columns.Add(DataLayer.AttributePaths.FromAttribute(Domain.AdjustmentItem.Amount));
             ((ListViewSettings)this.gwGridArr).Columns = columns;
             
             DataLayer.ControlRegistry.Register(this, this.gwGridArr);
