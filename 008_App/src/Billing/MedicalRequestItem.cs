@@ -182,7 +182,7 @@ namespace Billing
                 // flagged rather than set.
                 case "MedicalReqestSubitem":
                     if (Counts.Count(MedicalRequestSubitems) > 0)
-                        ValueWriter.SetValue(field, ItemLists.GetAt(MedicalRequestSubitems, 0));
+                        ValueWriter.SetValue(field, MedicalRequestSubitems[0]);
                     else
                         FieldStates.SetFlag(field, true);
                     break;

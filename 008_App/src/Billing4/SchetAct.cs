@@ -187,7 +187,7 @@ namespace Billing4
                 // Loads only the insurance company ids that occur in the subquery, so companies
                 // with no records on this invoice are never passed.
                 Bindings.Binding binding = BindingFactory.Create("IDES.INSURANCE_COMPANY", InConditionFactory.Create(Insurance6.InsuranceCompany.InsuranceCompanyIdKey, selectStatement, Comparisons.CompareMode.In));
-                BindingSetup.AddColumn(binding, ColumnFactory.Create(Insurance6.InsuranceCompany.InsuranceCompanyIdKey));
+                BindingSetup.AddColumn(binding, Insurance6.InsuranceCompany.InsuranceCompanyIdKey);
 
                 Results.ResultList request = QueryRunner.Execute(binding);
 
@@ -246,7 +246,7 @@ namespace Billing4
 
                 for (int i = 0; i < Counts.Count(LpuListReader.GetLpus(CurrentFilial.Get())); i++)
                 {
-                    kod_lpus[i] = GuidConverter.ToGuid(LpuIdReader.GetId(ActLpuReader.GetLpu((Lpu.IndividualActLpu)ListItemReader.GetItem(LpuListReader.GetLpus(CurrentFilial.Get()), i))));
+                    kod_lpus[i] = GuidConverter.ToGuid(LpuIdReader.GetId(ActLpuReader.GetLpu((Lpu.IndividualActLpu)LpuListReader.GetLpus(CurrentFilial.Get())[i])));
                 }
 
                 // Selects this invoice's cases (SCHET_SLUCH) whose contract clinic is one of the

@@ -89,7 +89,7 @@ namespace ContractSubjectLinks
             // Service permissions must be assigned before this line, because it reads them back
             // and allows IDES.LPU_SERVICE on the object just created; swapping it above the setter
             // would grant the permission on the old object.
-            PermissionWriter.Allow(PermissionReader.Read(LinkGetters.GetServicePermissions(this)), "IDES.LPU_SERVICE");
+            PermissionWriter.Allow(LinkGetters.GetServicePermissions(this), "IDES.LPU_SERVICE");
             // The counter is set to 0 only when the service permissions are first created.
             NumberWriter.Set(LinkCounters.Get(this), 0);
         }

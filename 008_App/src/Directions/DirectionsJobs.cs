@@ -27,12 +27,12 @@ namespace Directions
                 direction = (Direction) (object) Core.Holders.qa.eeh(defaults, 0);
             }
             Process process = new Process("SetDirectionsProcess", direction);
-            Core.Holders.po.edc(process, "SetProcessSluchsParam", sluchs);
+            process["SetProcessSluchsParam"] = sluchs;
             // The full list is attached only when there are several directions. A single direction
             // travels only as the payload.
             if (directions.Count > 1)
             {
-                Core.Holders.po.edc(process, "SetProcessDirectionsParam", directions);
+                process["SetProcessDirectionsParam"] = directions;
             }
             return process;
         }

@@ -17,7 +17,7 @@ namespace InsuredImport
 			TableChangeSet tables = Core.Holders.TableChangeSetFactory.Create();
 			// Unlike the invoice imports, the notice names a freshly generated key on
 			// IDES.INSURER_POLICY, not a row id from the import.
-			RowList rows = Core.Holders.RowListFactory.Create((TableInfo)Core.Holders.TableInfoLookup.Find("IDES.INSURER_POLICY", Core.Holders.TableKeyFactory.Create(Insurance4.InsurerPolicy.InsurerPolicyIdColumn)));
+			RowList rows = Core.Holders.RowListFactory.Create((TableInfo)Core.Holders.TableInfoLookup.Find("IDES.INSURER_POLICY", new[] { Insurance4.InsurerPolicy.InsurerPolicyIdColumn }));
 			rows.Add(Guid.NewGuid());
 			tables.Add("IDES.INSURER_POLICY", rows);
 			changes.Add("KERNEL_INSERT", tables);
@@ -29,10 +29,10 @@ namespace InsuredImport
 			// The file bytes are the argument; the contractor, subject, number and file name
 			// travel as named parameters.
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("ImportInsuredsProcess", buffer);
-			Core.Holders.ProcessParameters.Set(process, "IDES.CONTRACTOR", (object)contractorId);
-			Core.Holders.ProcessParameters.Set(process, "IDES.CONTRACT_SUBJECT", (object)contractSubjectId);
-			Core.Holders.ProcessParameters.Set(process, "Number", number);
-			Core.Holders.ProcessParameters.Set(process, "FileNameParam", fileName);
+			process["IDES.CONTRACTOR"] = (object)contractorId;
+			process["IDES.CONTRACT_SUBJECT"] = (object)contractSubjectId;
+			process["Number"] = number;
+			process["FileNameParam"] = fileName;
 			return process;
 		}
 	}

@@ -46,7 +46,7 @@ namespace InvoiceImport
 			// The buffer is the process argument and the target invoice travels as the SchetID
 			// parameter.
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("ImportDBFSchetsProcess", buffer);
-			Core.Holders.ProcessParameters.Set(process, "SchetID", (object)invoiceId);
+			process["SchetID"] = (object)invoiceId;
 			return process;
 		}
 	}

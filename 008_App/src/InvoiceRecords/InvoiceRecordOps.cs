@@ -38,7 +38,7 @@ namespace InvoiceRecords
 			// Uses the Profilak process name; the invoice id goes in SchetID as for the plain
 			// import.
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("ImportProfilakDBFSchetsProcess", buffer);
-			Core.Holders.ProcessParameters.Set(process, "SchetID", (object)invoiceId);
+			process["SchetID"] = (object)invoiceId;
 			return process;
 		}
 	}

@@ -17,8 +17,8 @@ namespace MedicalActStatus
 		public static void OpenOrCloseMedicalAct(MedicalActs2.MedicalAct act, string mode, System.DateTime dateConfirm)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("OpenOrCloseMedicalActProcess", act);
-			Core.Holders.ProcessParameters.Set(process, "IDES.MEDICAL_ACT", mode);
-			Core.Holders.ProcessParameters.Set(process, "DateConfirm", (object)dateConfirm);
+			process["IDES.MEDICAL_ACT"] = mode;
+			process["DateConfirm"] = (object)dateConfirm;
 			Core.Holders.ProcessExecutor.Execute(process);
 		}
 
@@ -28,8 +28,8 @@ namespace MedicalActStatus
 		public static void OpenOrCloseMainMedicalAct(Clinic.Medical.MedicalAct act, string mode, System.DateTime dateConfirm)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("OpenOrCloseMedicalActProcess", act);
-			Core.Holders.ProcessParameters.Set(process, "IDES.MAIN_MEDICAL_ACT", mode);
-			Core.Holders.ProcessParameters.Set(process, "DateConfirm", (object)dateConfirm);
+			process["IDES.MAIN_MEDICAL_ACT"] = mode;
+			process["DateConfirm"] = (object)dateConfirm;
 			Core.Holders.ProcessExecutor.Execute(process);
 		}
 	}

@@ -15,7 +15,7 @@ namespace MedicalActs
 		public static void CreateMedicalAct(MedicalRequests2.MedicalRequest request, int actType)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("CreateMedicalActProcess", request);
-			Core.Holders.ProcessParameters.Set(process, "ActType", (object)actType);
+			process["ActType"] = (object)actType;
 			Core.Holders.ProcessExecutor.Execute(process);
 		}
 	}

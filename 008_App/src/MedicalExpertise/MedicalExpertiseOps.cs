@@ -18,11 +18,11 @@ namespace MedicalExpertise
 		public static int RunMedicalExpertise(MedicalExpertiseModels.MedicalExpertise2 expertise, Billing.Expertise.Schet.MedicalExpertiseSchet[] expertiseSchets, System.Collections.IList cases, System.Collections.Generic.Dictionary<string, ColumnKey> ucoTable, bool mode)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("MedicalExpertiseProcess", cases);
-			Core.Holders.ProcessParameters.Set(process, "IDES.MEDICAL_EXPERTISE_SCHET", expertiseSchets);
-			Core.Holders.ProcessParameters.Set(process, "IDES.MEDICAL_EXPERTISE", expertise);
-			Core.Holders.ProcessParameters.Set(process, "MODE", (object)mode);
+			process["IDES.MEDICAL_EXPERTISE_SCHET"] = expertiseSchets;
+			process["IDES.MEDICAL_EXPERTISE"] = expertise;
+			process["MODE"] = (object)mode;
 			// ucoTable is passed as uco_table, keyed by string.
-			Core.Holders.ProcessParameters.Set(process, "uco_table", ucoTable);
+			process["uco_table"] = ucoTable;
 			return (int)Core.Holders.ProcessResults.GetResult(Core.Holders.ProcessExecutor.Execute(process), process);
 		}
 	}

@@ -15,8 +15,8 @@ namespace MedicalExpertiseItems
 		public static void TakeMedicalExpertiseItemWithReason(Billing.Expertise.Schet.MedicalExpertiseSchet expertiseSchet, App.Billing.Claims.BillingCase billingCase, string reason)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("TakeMedicalExpertiseItemProcess", billingCase);
-			Core.Holders.ProcessParameters.Set(process, "IDES.MEDICAL_EXPERTISE_SCHET", expertiseSchet);
-			Core.Holders.ProcessParameters.Set(process, "REASON", reason);
+			process["IDES.MEDICAL_EXPERTISE_SCHET"] = expertiseSchet;
+			process["REASON"] = reason;
 			Core.Holders.ProcessExecutor.Execute(process);
 		}
 	}

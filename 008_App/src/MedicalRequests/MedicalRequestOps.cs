@@ -15,7 +15,7 @@ namespace MedicalRequests
 		public static void CreateMedicalRequests(MedicalExpertiseModels.MedicalExpertise2 expertise, bool isSpecial)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("CreateMedicalRequestsProcess", expertise);
-			Core.Holders.ProcessParameters.Set(process, "IS_SPEC", (object)isSpecial);
+			process["IS_SPEC"] = (object)isSpecial;
 			Core.Holders.ProcessExecutor.Execute(process);
 		}
 	}

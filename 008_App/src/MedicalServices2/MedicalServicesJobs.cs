@@ -21,7 +21,7 @@ namespace MedicalServices2
         public static Process CreateMedicalServicesImportProcess(byte[] data, Guid groupId)
         {
             Process process = new Process("ImportMedicalServicesProcess", data);
-            Core.Holders.po.edc(process, "MedicalServiceGroupID", groupId);
+            process["MedicalServiceGroupID"] = groupId;
             return process;
         }
     }

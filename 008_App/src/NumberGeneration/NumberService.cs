@@ -11,8 +11,8 @@ namespace NumberGeneration
         public static int GenerateNumber(int entityId, string numberName)
         {
             Process process = new Process("GenerateNumberProcess");
-            Core.Holders.po.edc(process, "EntityID", (object) entityId);
-            Core.Holders.po.edc(process, "NumberName", numberName);
+            process["EntityID"] = (object) entityId;
+            process["NumberName"] = numberName;
             return (int) Core.Holders.pp.ede(Core.Holders.md.c54292c4b9e94598b010b507dc7a76c9(process), process);
         }
 

@@ -16,7 +16,7 @@ namespace PersonalSums2
         public static Process CreateModifyPersonalSumAmountProcess(Guid[] personalSums, decimal amount)
         {
             Process process = new Process("ModifyPersonalSumAmount", personalSums);
-            Core.Holders.po.edc(process, "Amount", amount);
+            process["Amount"] = amount;
             return process;
         }
     }

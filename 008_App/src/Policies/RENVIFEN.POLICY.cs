@@ -559,7 +559,7 @@ namespace Policies
                 // their linked policy program, and the loop returns the first match in that order.
                 // Changing the sort column or its direction flag changes which link is picked when
                 // several links start before the date.
-                CollectionSorter.Sort(policy.GetPersonalSumPrograms(), SortColumns.Create(new ColumnKey[] { new ColumnKey(ColumnPaths.Create(new ColumnKey[] { PersonalSums.PersonalSumProgram.PolicyLinkContractProgramColumn, PolicyLinks.PolicyLinkContractProgram.DateBeginColumn })) }), new bool[] { true });
+                CollectionSorter.Sort(policy.GetPersonalSumPrograms(), new ColumnKey[] { new ColumnKey(ColumnPaths.Create(new ColumnKey[] { PersonalSums.PersonalSumProgram.PolicyLinkContractProgramColumn, PolicyLinks.PolicyLinkContractProgram.DateBeginColumn })) }, new bool[] { true });
                 foreach (Collections2.QueryResult item in policy.GetPersonalSumPrograms())
                 {
                     PersonalSums.PersonalSumProgram sumProgram = (PersonalSums.PersonalSumProgram)item;

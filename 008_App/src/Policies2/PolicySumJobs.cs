@@ -17,7 +17,7 @@ namespace Policies2
         public static Process CreateAddPolicySumProgramsProcess(Guid[] policySums, Guid[] programs)
         {
             Process process = new Process("AddPolicySumProgramsProcess", policySums);
-            Core.Holders.po.edc(process, "PersonalSumPrograms", programs);
+            process["PersonalSumPrograms"] = programs;
             return process;
         }
     }

@@ -27,7 +27,7 @@ namespace PolicyConversion
 		public static VCLib.Common.Process CreateConvertPoliciesProcess(Insurance3.InsuredPolicyTran policyTran, DateTime issueDate)
 		{
 			VCLib.Common.Process process = Core.Holders.ArgumentProcessFactory.Create("ConvertInsurerPolicysProcess", policyTran);
-			Core.Holders.ProcessParameters.Set(process, "IssueDateParam", (object)issueDate);
+			process["IssueDateParam"] = (object)issueDate;
 			return process;
 		}
 	}

@@ -17,7 +17,7 @@ namespace PolicySumDeletion
         public static Process CreateDelPolicySumProgramsProcess(Guid[] policySums, Guid[] programs)
         {
             Process process = new Process("DelPolicySumProgramsProcess", policySums);
-            Core.Holders.po.edc(process, "PersonalSumPrograms", programs);
+            process["PersonalSumPrograms"] = programs;
             return process;
         }
     }

@@ -18,12 +18,12 @@ namespace Pricing
         public static Process CreateLpuPriceImportProcess(byte[] data, Guid priceId, MedicalServiceGroup group)
         {
             Process process = new Process("ImportLpuPriceProcess", data);
-            Core.Holders.po.edc(process, "LpuPriceID", priceId);
+            process["LpuPriceID"] = priceId;
             // The group parameter is optional. When the group is null, the process carries no
             // group key at all.
             if (group != null)
             {
-                Core.Holders.po.edc(process, "IDES.MEDICAL_SERVICE_GROUP", Core.Holders.ps.edm(Core.Holders.pu.edq(group)));
+                process["IDES.MEDICAL_SERVICE_GROUP"] = Core.Holders.ps.edm(Core.Holders.pu.edq(group));
             }
             return process;
         }

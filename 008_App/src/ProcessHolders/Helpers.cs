@@ -134,8 +134,8 @@ namespace ServerClock
 				if (!string.IsNullOrEmpty(regionCode))
 				{
 					Binding binding = Core.Holders.BindingFactory.Create("IDES.REGION", Core.Holders.ConditionFactory.CreateEquals(Addressing.Regions.RegionEntity.CodeColumn, Core.Holders.ConstantFactory.Create(regionCode)));
-					Core.Holders.BindingSettings.SetLoadMode(binding, Core.Holders.LoadModeFactory.Create(LoadMode.Full));
-					Core.Holders.QueryColumns.Set(Core.Holders.BindingQueryAccessor.GetQuery(binding), Core.Holders.ColumnListFactory.Create(new ColumnKey[]{Addressing.Regions.RegionEntity.RegionIDColumn, Collections2.QueryResult.ObjectColumn}));
+					Core.Holders.BindingSettings.SetLoadMode(binding, LoadMode.Full);
+					Core.Holders.QueryColumns.Set(binding, Core.Holders.ColumnListFactory.Create(new ColumnKey[]{Addressing.Regions.RegionEntity.RegionIDColumn, Collections2.QueryResult.ObjectColumn}));
 					ResultList results = Core.Holders.BindingExecutor.Execute(binding);
 					// Only an exact single match is accepted; zero or several matches leave the
 					// region null.

@@ -12,7 +12,7 @@ namespace Transactions
         public static VCLib.Common.Process CreateTransaction(System.Guid transactionGuid)
         {
             VCLib.Common.Process p = Core.Holders.ok.c6d04d55cd7c403a86cc8a524ac4b5c8("UpdateAddressComponents", null);
-            Core.Holders.po.edc(p, "TransactionGuid", transactionGuid);
+            p["TransactionGuid"] = transactionGuid;
             return p;
         }
 
@@ -21,7 +21,7 @@ namespace Transactions
             // Same setup as CreateTransaction, but the process is passed on here rather than
             // returned.
             VCLib.Common.Process process = Core.Holders.ok.c6d04d55cd7c403a86cc8a524ac4b5c8("UpdateAddressComponents", null);
-            Core.Holders.po.edc(process, "TransactionGuid", transactionGuid);
+            process["TransactionGuid"] = transactionGuid;
             Core.Holders.md.c54292c4b9e94598b010b507dc7a76c9(process);
         }
     }

@@ -343,9 +343,9 @@ namespace Insurance.ContractPrograms
                 // Sorts by agreement, then by agreement begin date, so the first link whose period
                 // covers the date wins. When periods overlap, the earliest in this order is
                 // chosen, not the most recent.
-                System.Array.Sort(sorted, ((IComparer<object>)(SortComparers.Create(SortOrders.Create(new ColumnKey[] {
+                System.Array.Sort(sorted, ((IComparer<object>)(SortComparers.Create(new ColumnKey[] {
                                     AgreementLinkContractProgram.AgreementColumn, 
-                                    Agreement2.DateBeginColumn}), true))));
+                                    Agreement2.DateBeginColumn}, true))));
                 foreach (AgreementLinkContractProgram link in links)
                 {
                     // Both bounds are inclusive: a link whose agreement runs from 1 March to 31

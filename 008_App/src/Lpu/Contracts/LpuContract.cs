@@ -217,7 +217,7 @@ namespace Lpu.Contracts
 			LpuContractExceptions.SetServicePermissions(this, (ExceptionRecord)ContextFactory.Create(PartitionAccessor.GetPartition(this), "RENVIFEN.EXCEPTION", true));
 			// The attach type code defaults to the service kind; changing this text changes which
 			// category new contracts fall under.
-			TextValueWriter.SetValue(CodeValueReader.GetValue(LpuContractCodes.GetAttachType(this)), "RENVIFEN.LPU_SERVICE");
+			TextValueWriter.SetValue(LpuContractCodes.GetAttachType(this), "RENVIFEN.LPU_SERVICE");
 			// A limit of zero and disabled taxes are the starting values until the user sets them.
 			MoneyValueWriter.SetValue(LpuContractAmounts.GetMoneyLimit(this), 0);
 			BoolValueWriter.SetValue(LpuContractFlags.GetEnableTaxes(this), false);
