@@ -14,7 +14,7 @@ namespace ContractSubjectProcesses
 
         public override void Execute(Process f, ProcessOutput s)
         {
-            InsuranceProgram program = Core.ParamReader.GetValue(f) as InsuranceProgram;
+            InsuranceProgram program = f["Argument"] as InsuranceProgram;
             // The procedure needs a contract subject id, so a missing program is reported before
             // any database call.
             if (program == null)

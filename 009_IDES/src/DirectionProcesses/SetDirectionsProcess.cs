@@ -17,9 +17,9 @@ namespace DirectionProcesses
             {
                 Core.ProcessFlags.SetPrimaryFlag(f, true);
                 Core.ProcessFlags.SetSecondaryFlag(f, true);
-                FilterField mainDirection = Core.ParamReader.GetValue(f) as FilterField;
-                ProcessParams setProcessDirectionsParam = Core.NamedParamReader.GetValue(f, "SetProcessDirectionsParam") as ProcessParams;
-                ProcessParams setProcessSluchsParam = Core.NamedParamReader.GetValue(f, "SetProcessSluchsParam") as ProcessParams;
+                FilterField mainDirection = f["Argument"] as FilterField;
+                ProcessParams setProcessDirectionsParam = f["SetProcessDirectionsParam"] as ProcessParams;
+                ProcessParams setProcessSluchsParam = f["SetProcessSluchsParam"] as ProcessParams;
                 // All saves are queued on the parent process so they run together.
                 Process parentcontract = Core.ProcessParents.Get(f, true);
                 IEnumerator<DirectionItem> enumerator;
@@ -34,7 +34,7 @@ namespace DirectionProcesses
                         while (enumerator.MoveNext())
                         {
                             FilterField direction = (FilterField)(object)enumerator.Current;
-                            Core.DirectionCollectionMembers.Add(directionIds, Core.DirectionItemFactory.Create(Core.FilterFieldMembers.GetId(direction) ?? (object)System.DBNull.Value));
+                            directionIds.Add(Core.DirectionItemFactory.Create(Core.FilterFieldMembers.GetId(direction) ?? (object)System.DBNull.Value));
                         }
                     }
                     finally
@@ -49,10 +49,10 @@ namespace DirectionProcesses
                     // tariff parts are read below.
                     DirectionQuery query = Core.DirectionQueryFactory.Create("IDES.DIRECTION", Core.FilterFactory.Create(FilterField.Id, directionIds, FilterOperator.In));
                     Core.DirectionQueryMembers.SetOptions(query, Core.QueryOptionsFactory.Create());
-                    Core.Conditions.Add(Core.QueryIncludes.Get(query), Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.TreatStatus }));
-                    Core.Conditions.Add(Core.QueryIncludes.Get(query), Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.ConsultStatus }));
-                    Core.IncludeList.Add(Core.QueryIncludes.Get(query), FilterField.Tariff);
-                    Core.IncludeList.Add(Core.QueryIncludes.Get(query), FilterField.Patient);
+                    Core.QueryIncludes.Get(query).Add(Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.TreatStatus }));
+                    Core.QueryIncludes.Get(query).Add(Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.ConsultStatus }));
+                    Core.QueryIncludes.Get(query).Add(FilterField.Tariff);
+                    Core.QueryIncludes.Get(query).Add(FilterField.Patient);
 
                     ProcessParams directions = Core.QueryExecutor.Execute(query);
 
@@ -135,7 +135,7 @@ namespace DirectionProcesses
                         Core.ProcessSourceMembers.SetDirection(sluch, mainDirection);
                         Process t = Core.SaveProcesses.Create(sluch);
                         // Saves the case with the IgnoreMovementParam flag set.
-                        Core.NamedParamWriter.SetValue(t, "IgnoreMovementParam", true);
+                        t["IgnoreMovementParam"] = true;
                         Core.ProcessChildren.Add(parentcontract, t);
                     }
                 }

@@ -20,11 +20,11 @@ protected override void LoadItems(Dictionary<string, object> _context)
   _Configuration.BeginUpdate(this, _context);
   var entities = new Dictionary<string, TraceEntity>();
   Criteria filter = new Criteria();
-  filter.Add(Condition.Equal(Condition.Field(TraceEntity.ACTIVE), Constant.Create(true)));
+  filter.Add(Condition.Equal(TraceEntity.ACTIVE, Constant.Create(true)));
   DataQuery query = DataQuery.Create("IDES.ENTITY_TRACE", filter);
   query.Context = DataContext.From(DataContext.Current());
-  ServiceLocator.Relations.Add(query.Includes, RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ATTRIBUTES }));
-  ServiceLocator.Relations.Add(query.Includes, RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ENTITIES }));
+  query.Includes.Add(RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ATTRIBUTES }));
+  query.Includes.Add(RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ENTITIES }));
   foreach (TraceEntity et in query.Execute())
   {
     TraceEntity existing;

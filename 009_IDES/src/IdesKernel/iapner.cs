@@ -34,12 +34,12 @@ namespace IdesKernel
                     //GenerationKey
                     string generationKey = "{771CCD27-039E-41DA-9AE5-98D4C0B856D3}";
                     //Если процессом уже была выполнена операция NextNumber, ничего не делаем
-                    if (ServiceLocator.ProcessValues.GetValue(replica, generationKey) != null) return;
+                    if (replica[generationKey] != null) return;
                     //Выставляем признак
-                    ServiceLocator.ProcessValueWriter.SetValue(replica, generationKey, true);
+                    replica[generationKey] = true;
                     var schet_zap = (CaseRecord)ServiceLocator.ProcessTarget.GetTarget(process);
                     ServiceLocator.RequestRepository.Attach(schet_zap, ServiceLocator.ModelContext.GetCurrent());
-                    ServiceLocator.Relations.Add(ServiceLocator.LoadOptions.GetIncludes(schet_zap), ServiceLocator.RelationPath.Create(new AttributeKey[] { 
+                    ServiceLocator.LoadOptions.GetIncludes(schet_zap).Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { 
                         CaseRecord.SchetLink, 
                         SchetEntity.ContainersLink, 
                         ContainerEntity.CaseRecordsLink, 
@@ -48,12 +48,12 @@ namespace IdesKernel
                     ServiceLocator.EntityLoader.Load(schet_zap, false);
                     var recs = new System.Collections.Generic.List<CaseRecord>();
                     int max_id = 0;
-                    var containers = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.CollectionView.AsEnumerable(ServiceLocator.CaseRecordChildren.GetContainers(schet_zap)));
+                    var containers = ServiceLocator.CaseRecordChildren.GetContainers(schet_zap).GetEnumerator();
                     try
                     {
                         while (containers.MoveNext())
                         {
-                            var records = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.ContainerRecords.GetRecords((ContainerEntity)(object)containers.Current));
+                            var records = ServiceLocator.ContainerRecords.GetRecords((ContainerEntity)(object)containers.Current).GetEnumerator();
                             try
                             {
                                 while (records.MoveNext())
@@ -85,12 +85,12 @@ namespace IdesKernel
                     //GenerationKey
                     string generationKey = "{4B337CE7-0EA9-4B2A-80CB-0AAB15F862D4}";
                     //Если процессом уже была выполнена операция NextNumber, ничего не делаем
-                    if (ServiceLocator.ProcessValues.GetValue(replica, generationKey) != null) return;
+                    if (replica[generationKey] != null) return;
                     //Выставляем признак
-                    ServiceLocator.ProcessValueWriter.SetValue(replica, generationKey, true);
+                    replica[generationKey] = true;
                     var schet_zap = (ContainerEntity)ServiceLocator.ProcessTarget.GetTarget(process);
                     ServiceLocator.RequestRepository.Attach(schet_zap, ServiceLocator.ModelContext.GetCurrent());
-                    ServiceLocator.Relations.Add(ServiceLocator.LoadOptions.GetIncludes(schet_zap), ServiceLocator.RelationPath.Create(new AttributeKey[] {
+                    ServiceLocator.LoadOptions.GetIncludes(schet_zap).Add(ServiceLocator.RelationPath.Create(new AttributeKey[] {
                         ContainerEntity.SchetLink, 
                         SchetEntity.ContainersLink, 
                         ContainerEntity.NumberLink
@@ -98,7 +98,7 @@ namespace IdesKernel
                     ServiceLocator.EntityLoader.Load(schet_zap, false);
                     var recs = new System.Collections.Generic.List<ContainerEntity>();
                     int max_id = 0;
-                    var items = ServiceLocator.EnumeratorFactory.GetEnumerator(ServiceLocator.CollectionView.AsEnumerable(ServiceLocator.ContainerChildren.GetItems(schet_zap)));
+                    var items = ServiceLocator.ContainerChildren.GetItems(schet_zap).GetEnumerator();
                     try
                     {
                         while (items.MoveNext())
@@ -170,11 +170,11 @@ namespace Expertise
         {
             AttributeCollector kp = base.BuildFieldSet();
 
-            ServiceLocator.FieldSetOps.AddField(kp, ColumnKey.ErrorCode);
-            ServiceLocator.FieldSetOps.AddField(kp, ColumnKey.Period);
-            ServiceLocator.FieldSetOps.AddField(kp, ColumnKey.Stage);
-            ServiceLocator.FieldSetOps.AddField(kp, ColumnKey.Unit);
-            ServiceLocator.FieldSetOps.AddField(kp, ColumnKey.KsgCode);
+            kp.Add(ColumnKey.ErrorCode);
+            kp.Add(ColumnKey.Period);
+            kp.Add(ColumnKey.Stage);
+            kp.Add(ColumnKey.Unit);
+            kp.Add(ColumnKey.KsgCode);
             return kp;
         }
 
@@ -212,11 +212,11 @@ namespace Users
         {
             AttributeCollector kp = ServiceLocator.EntityBaseCalls.BuildFieldSet(this);
 
-            ServiceLocator.Relations.Add(kp, ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Role, ProcessFlags.Owner }));
-            ServiceLocator.Relations.Add(kp, ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, ProcessFlags.Owner }));
-            ServiceLocator.Relations.Add(kp, ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Region, ProcessFlags.Owner }));
-            ServiceLocator.Relations.Add(kp, ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Parent, ProcessFlags.Owner }));
-            ServiceLocator.Relations.Add(kp, ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Department, ProcessFlags.Owner }));
+            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Role, ProcessFlags.Owner }));
+            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, ProcessFlags.Owner }));
+            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Region, ProcessFlags.Owner }));
+            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Parent, ProcessFlags.Owner }));
+            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Department, ProcessFlags.Owner }));
 
             return kp;
         }

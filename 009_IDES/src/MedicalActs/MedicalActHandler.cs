@@ -17,26 +17,26 @@ namespace MedicalActs
         var request = (RequestEntity)ProcessEntityReader.GetEntity(process);
         // Any value other than 0 or 1 finds no main act and adds to no act; case links and totals
         // are updated only for these two types.
-        int actType = (int)ProcessParameters.GetValue(process, "ActType"); // 0 - МЭЭ, 1 - ЭКМП
+        int actType = (int)process["ActType"]; // 0 - МЭЭ, 1 - ЭКМП
         AttributeCollector collector = ModelContext.CreateCollector();
-        ServiceLocator.Relations.Add(collector, RelationPaths.Create(RequestEntity.Registers));
-        ServiceLocator.Relations.Add(collector, RelationPaths.Create(RequestEntity.Statuses));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Owner, LinkedEntity.Organization }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.Organization }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.ChildActs }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Organization }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Cases }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.SchetColumn, SchetEntity.Organization }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Sum }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Flags, ProcessFlags.Values }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Patient }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Service }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeSum }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpSum }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeAct }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpAct }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.SchetSluchKey, CaseRecord.Container, ContainerEntity.SchetKey, SchetEntity.Organization }));
-        ServiceLocator.Relations.Add(collector, RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Flags, ProcessFlags.Values }));
+        collector.Add(RequestEntity.Registers);
+        collector.Add(RequestEntity.Statuses);
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Owner, LinkedEntity.Organization }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.Organization }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MainActs, MainMedicalAct.ChildActs }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Organization }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Cases }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.SchetColumn, SchetEntity.Organization }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Sum }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.MedicalActsColumn, MedicalAct.Flags, ProcessFlags.Values }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Patient }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Service }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeSum }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpSum }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.MeeAct }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.EkmpAct }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.SchetSluchKey, CaseRecord.Container, ContainerEntity.SchetKey, SchetEntity.Organization }));
+        collector.Add(RelationChains.Create(new AttributeKey[] { RequestEntity.Cases, MedicalActCase.Flags, ProcessFlags.Values }));
 
         RequestRepository.Load(request, collector);
         // The request is reloaded with read-uncommitted isolation so the existing acts and flags

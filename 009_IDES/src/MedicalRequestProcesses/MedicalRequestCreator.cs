@@ -20,31 +20,31 @@ namespace MedicalRequestProcesses
         AttributeCollector collector = ( AttributeCollector )ServiceLocator.ModelContext.CreateCollector( );
         // These paths preload the Schet provider, year and month, the existing items with their
         // cases, and the request state, which the loops below read.
-        ServiceLocator.Relations.Include( collector, ServiceLocator.AttributePaths.Create( new AttributeKey[] {
+        collector.Add(ServiceLocator.AttributePaths.Create( new AttributeKey[] {
           RequestPackage.ExpertiseCasesKey,
           ExpertiseCase.SchetKey,
           SchetEntity.LpuLinkKey,
           LpuLink.LpuKey
-        } ) );
-        ServiceLocator.Relations.Include( collector, ServiceLocator.AttributePaths.Create( new AttributeKey[] {
+        } ));
+        collector.Add(ServiceLocator.AttributePaths.Create( new AttributeKey[] {
           RequestPackage.ExpertiseCasesKey,
           ExpertiseCase.SchetKey,
           SchetEntity.YearKey
-        } ) );
-        ServiceLocator.Relations.Include( collector, ServiceLocator.AttributePaths.Create( new AttributeKey[] {
+        } ));
+        collector.Add(ServiceLocator.AttributePaths.Create( new AttributeKey[] {
           RequestPackage.ExpertiseCasesKey,
           ExpertiseCase.SchetKey,
           SchetEntity.MonthKey
-        } ) );
-        ServiceLocator.Relations.Include( collector, ServiceLocator.AttributePaths.Create( new AttributeKey[] {
+        } ));
+        collector.Add(ServiceLocator.AttributePaths.Create( new AttributeKey[] {
           RequestPackage.MedicalRequestsKey,
           MedicalRequest.ItemsKey,
           MedicalRequestItem.ExpertiseCaseKey
-        } ) );
-        ServiceLocator.Relations.Include( collector, ServiceLocator.AttributePaths.Create( new AttributeKey[] {
+        } ));
+        collector.Add(ServiceLocator.AttributePaths.Create( new AttributeKey[] {
           RequestPackage.MedicalRequestsKey,
           ProcessFlags.StateKey
-        } ) );
+        } ));
         ServiceLocator.RequestRepository.Load( package, collector );
         // The package loads with ReadUncommitted, so it can see rows from transactions that have
         // not committed.

@@ -39,47 +39,47 @@ namespace MovementProcesses
     protected override AttributeCollector CreateRuleSet()
     {
       AttributeCollector collector = base.CreateRuleSet();
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.a74cc111a09b41aeb350de7aae7f0106
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.f5f4e6e98a444ce39d674df3711305c2
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.e8ac042e726042d580d426a0b988304b
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.fh.azb(MovementProcess.__n78b635a9ba997b1e7700315c));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.fh.azb(MovementProcess.__n78b635a9ba997b1e7700315c));
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__na633029e3f75daf12f529964
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__naad0f9c757d10c66c2b7aae4
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__n7e0b557e810771e762e961c5
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__n9a073c41f48d8853b272e144
       }));
-      ServiceLocator.Relations.auf(collector, ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
@@ -152,21 +152,21 @@ namespace MovementProcesses
       try
       {
         __ne98092c2b55d4941c83c6fe5 ordering = ServiceLocator.td.cex();
-        ServiceLocator.tg.cfe(ordering, ServiceLocator.tf.cfb(ServiceLocator.nn.bsp(new AttributeKey[]
+        ServiceLocator.tg.cfe(ordering, ServiceLocator.nn.bsp(new AttributeKey[]
         {
           ServiceLocator.te.cez(__nadb0ab016cd0c8f1c57976a2.e8ac042e726042d580d426a0b988304b, (GEst.Common.DataType) 1),
           ServiceLocator.da.atl("0"),
           ServiceLocator.da.atl((object) 10)
-        })));
+        }));
         ServiceLocator.tg.cff(ordering, ServiceLocator.te.cez(__nadb0ab016cd0c8f1c57976a2.__nb463d28d73c0f934abd4ea2e, (GEst.Common.DataType) 1));
         SortedList<object, List<Rule>> sortedList = new SortedList<object, List<Rule>>((IComparer<object>) ServiceLocator.th.cfh(ordering, false));
-        using (IEnumerator<AddressElement> elements = ServiceLocator.EnumeratorFactory.axj(ServiceLocator.ra.cap(this.innerHashtable[levelId])))
+        using (IEnumerator<AddressElement> elements = ServiceLocator.ra.cap(this.innerHashtable[levelId]).GetEnumerator())
         {
           while (elements.MoveNext())
           {
             __nadb0ab016cd0c8f1c57976a2 element = (__nadb0ab016cd0c8f1c57976a2) (object) elements.Current;
             sortedList.Add(element, new List<Rule>());
-            using (IEnumerator<AddressElement> rules = ServiceLocator.EnumeratorFactory.axj(ServiceLocator.ti.cfj(element)))
+            using (IEnumerator<AddressElement> rules = ServiceLocator.ti.cfj(element).GetEnumerator())
             {
               while (rules.MoveNext())
               {
@@ -200,10 +200,10 @@ namespace MovementProcesses
         {
           foreach (Rule rule in rules)
           {
-            ServiceLocator.Relations.auf(collector, ServiceLocator.rz.cco(ServiceLocator.ry.ccl(rule)));
-            ServiceLocator.Relations.auf(collector, ServiceLocator.rz.ccp(ServiceLocator.ry.ccl(rule)));
+            collector.Add(ServiceLocator.rz.cco(ServiceLocator.ry.ccl(rule)));
+            collector.Add(ServiceLocator.rz.ccp(ServiceLocator.ry.ccl(rule)));
             ServiceLocator.sc.ccv(collector, ServiceLocator.sb.cct(ServiceLocator.sa.ccr(rule), null));
-            ServiceLocator.Relations.auf(collector, ServiceLocator.se.ccz(ServiceLocator.rz.ccp(ServiceLocator.ry.ccl(rule)), true, new GEst.Expression.Path[]
+            collector.Add(ServiceLocator.se.ccz(ServiceLocator.rz.ccp(ServiceLocator.ry.ccl(rule)), true, new GEst.Expression.Path[]
             {
               ServiceLocator.sd.ccx(rule)
             }));
@@ -234,7 +234,7 @@ namespace MovementProcesses
           if (this.aka.TryGetValue(ServiceLocator.fq.bad(ServiceLocator.oq.bus(parameters)), out dictionary) && dictionary.TryGetValue(ServiceLocator.ca.aqy(process), out rules) && rules.Count > 0)
           {
             Process sumProcess = ServiceLocator.gd.bbh("SumMovementProcess", parameters);
-            ServiceLocator.ec.c2673ca36129430e809f6425decb5a65(sumProcess, "SumMovementRules", rules);
+            sumProcess["SumMovementRules"] = rules;
             ServiceLocator.cl.ask(sumProcess, true);
             if (string.Equals(ServiceLocator.ca.aqy(process), "KERNEL_DELETE"))
               before.Add(sumProcess);

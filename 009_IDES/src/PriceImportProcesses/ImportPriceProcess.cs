@@ -24,17 +24,17 @@ namespace PriceImportProcesses
 
             if (string.Equals(processName, "ImportLpuPriceProcess"))
             {
-                var fileAsBytes = Core.ParamReader.GetValue(f) as byte[];
+                var fileAsBytes = f["Argument"] as byte[];
                 if (fileAsBytes != null)
                 {
                     // The uploaded bytes are written to a temporary file and the process parameter
                     // is replaced by its path, which ConvertAndLoadFile then reads.
                     var filePath = Path.GetTempFileName();
                     File.WriteAllBytes(filePath, fileAsBytes);
-                    Core.ParamWriter.SetValue(f, filePath);
+                    f["Argument"] = filePath;
                     var param = new System.Collections.Hashtable();
-                    var lpuPrice = Core.NamedParamReader.GetValue(f, "LpuPriceID") as Guid?;
-                    var medicalServiceGroup = Core.NamedParamReader.GetValue(f, "IDES.MEDICAL_SERVICE_GROUP") as Guid?;
+                    var lpuPrice = f["LpuPriceID"] as Guid?;
+                    var medicalServiceGroup = f["IDES.MEDICAL_SERVICE_GROUP"] as Guid?;
                     // Without a price list id a new Guid is used, so the loaded rows are tied to a
                     // fresh price list.
                     param["@LpuPrice"] = lpuPrice ?? Guid.NewGuid();
@@ -49,16 +49,16 @@ namespace PriceImportProcesses
             }
             else if (string.Equals(processName, "ImportMedicalServicesProcess"))
             {
-                var fileAsBytes = Core.ParamReader.GetValue(f) as byte[];
+                var fileAsBytes = f["Argument"] as byte[];
                 if (fileAsBytes != null)
                 {
                     var filePath = Path.GetTempFileName();
                     File.WriteAllBytes(filePath, fileAsBytes);
-                    Core.ParamWriter.SetValue(f, filePath);
+                    f["Argument"] = filePath;
                     var param = new System.Collections.Hashtable();
                     // Direct cast: a missing or non-Guid MedicalServiceGroupID throws here, unlike
                     // the nullable read in the price branch.
-                    var medicalServiceGroup = (Guid)Core.NamedParamReader.GetValue(f, "MedicalServiceGroupID");
+                    var medicalServiceGroup = (Guid)f["MedicalServiceGroupID"];
                     param["@MedicalServiceGroup"] = medicalServiceGroup;
                     Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSMedicalServices", param));
                     Core.ProcessFlags.SetConvertFlag(f, true);
@@ -71,7 +71,7 @@ namespace PriceImportProcesses
             if (string.Equals(Core.ProcessNames.Get(f), "ImportLpuPriceProcess")
             || string.Equals(Core.ProcessNames.Get(f), "ImportMedicalServicesProcess"))
             {
-                var filePath = Core.ParamReader.GetValue(f) as string;
+                var filePath = f["Argument"] as string;
                 if (!string.IsNullOrEmpty(filePath))
                 {
                     CancellationToken cancellationToken = default(CancellationToken);

@@ -56,7 +56,7 @@ namespace Restrictions
             query = df.atv(entityName, reserveLink);
             dh.atz(query, ei.awt(this.CreateRuleSet(), __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0));
             query.e4a70e8508644d6e9c7554e524760dc2 = true;
-            IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> conditionEnumerator = cy.ath(dm.auj(query));
+            IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> conditionEnumerator = dm.auj(query).GetEnumerator();
             try
             {
                 while (dc.atp(conditionEnumerator))
@@ -95,11 +95,11 @@ namespace Restrictions
         {
             __nd98599f87f6c9169782301b5.AttributeCollector collector;
             collector = base.CreateRuleSet();
-            dl.auh(collector, __naa32beb4ef8878565b8d6461.CaseRecord.__nd5491422c5f08f7e2dbab16a);
-            dl.auh(collector, __naa32beb4ef8878565b8d6461.CaseRecord.__na5447cb78e9667bff61da6c4);
-            ServiceLocator.Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.cfec5f4442fe4f6cafccd3ff54f78fc4 }));
-            ServiceLocator.Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c }));
-            ServiceLocator.Relations.auf(collector, dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__n4e48f8f8bf025303f78041a0 }));
+            collector.Add(__naa32beb4ef8878565b8d6461.CaseRecord.__nd5491422c5f08f7e2dbab16a);
+            collector.Add(__naa32beb4ef8878565b8d6461.CaseRecord.__na5447cb78e9667bff61da6c4);
+            collector.Add(dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.cfec5f4442fe4f6cafccd3ff54f78fc4 }));
+            collector.Add(dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c }));
+            collector.Add(dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__n4e48f8f8bf025303f78041a0 }));
             return collector;
         }
 
@@ -124,7 +124,7 @@ namespace Restrictions
                 ek.axc(this);
             }
 
-            IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> enumerator = EnumeratorFactory.axj(el.axh(ruleCondition));
+            IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> enumerator = el.axh(ruleCondition).GetEnumerator();
             try
             {
                 while (dc.atp(enumerator))
@@ -163,7 +163,7 @@ namespace Restrictions
             {
                 Boolean result = eq.axr(ep.axp(ruleCondition)) == 0;
                 message = "Запрет выполнения";
-                IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> enumerator = EnumeratorFactory.axj(el.axh(ruleCondition));
+                IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> enumerator = el.axh(ruleCondition).GetEnumerator();
                 try
                 {
                     while (dc.atp(enumerator))

@@ -71,7 +71,7 @@ namespace SchetProcesses
                         }
                         gl.bby(sourceProcess, (double)percent, comment);
                     }
-                    ec.a01e65a06b9346869533655706bb90a2(sourceProcess, "MovementCounterParam", ++movementCounter);
+                    sourceProcess["MovementCounterParam"] = ++movementCounter;
                 }
                 
             }

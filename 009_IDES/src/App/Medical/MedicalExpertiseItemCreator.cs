@@ -5,11 +5,11 @@ namespace App.Medical
         
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
-            if ((string.Equals(ServiceLocator.ProcessNames.GetName(request), "TakeMedicalExpertiseItemProcess") && (ServiceLocator.ProcessData.GetData(request) is __n40a6d077e24861686f6fc942.CaseRecord)))
+            if ((string.Equals(ServiceLocator.ProcessNames.GetName(request), "TakeMedicalExpertiseItemProcess") && (request["Argument"] is __n40a6d077e24861686f6fc942.CaseRecord)))
             {
-                c2005401225f496c970efcf077a7ef76.ExpertiseCase schet = ((c2005401225f496c970efcf077a7ef76.ExpertiseCase)(ServiceLocator.ProcessParameters.GetValue(request, "IDES.MEDICAL_EXPERTISE_SCHET")));
-                string reasonCode = ((string)(ServiceLocator.ProcessParameters.GetValue(request, "REASON")));
-                __n40a6d077e24861686f6fc942.CaseRecord error = ((__n40a6d077e24861686f6fc942.CaseRecord)(ServiceLocator.ProcessData.GetData(request)));
+                c2005401225f496c970efcf077a7ef76.ExpertiseCase schet = ((c2005401225f496c970efcf077a7ef76.ExpertiseCase)(request["IDES.MEDICAL_EXPERTISE_SCHET"]));
+                string reasonCode = ((string)(request["REASON"]));
+                __n40a6d077e24861686f6fc942.CaseRecord error = ((__n40a6d077e24861686f6fc942.CaseRecord)(request["Argument"]));
                 System.Collections.Generic.SortedList<string, d03f4c9931df40caa200c88dd580bc21.ExpertiseItem> codesMedExpCharges = new System.Collections.Generic.SortedList<string, d03f4c9931df40caa200c88dd580bc21.ExpertiseItem>();
                 System.Collections.Generic.SortedList<string, __n489dfba82538c60d8f19dc05.ExpertiseErrorItem> errorsMedExpEmploys = new System.Collections.Generic.SortedList<string, __n489dfba82538c60d8f19dc05.ExpertiseErrorItem>();
                 VCLib.Common.Process process = ServiceLocator.ProcessFactory.CreateProcess("BLANK_PROCESS");
@@ -21,17 +21,17 @@ namespace App.Medical
                     throw ServiceLocator.ExceptionFactory.Create("В справочнике ошибок нет такой ошибки.");
                 }
                 __naebf51706cd1bceaacb53499.DataQuery exchFilter = ServiceLocator.DataQueryFactory.Create("IDES.MEDICAL_EXPERTISE_ITEM");
-                ServiceLocator.DataQueryOrdering.Add(exchFilter, ServiceLocator.OrderFactory.Create(ServiceLocator.AttributePaths.FromKey(d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.CaseKey)));
-                ServiceLocator.Relations.Add(ServiceLocator.DataQueryRelations.GetRelations(exchFilter), ServiceLocator.AttributeChains.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] {
+                ServiceLocator.DataQueryOrdering.Add(exchFilter, d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.CaseKey);
+                ServiceLocator.DataQueryRelations.GetRelations(exchFilter).Add(ServiceLocator.AttributeChains.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] {
                                     d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.ErrorsKey,
                                     __n489dfba82538c60d8f19dc05.ExpertiseErrorItem.ErrorTypeKey,
                                     faf64a1ea75e4fc1b21fadb4f15c127f.ColumnKey.CodeKey}));
-                ServiceLocator.Relations.Add(ServiceLocator.DataQueryRelations.GetRelations(exchFilter), ServiceLocator.AttributePaths.FromKey(d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.SchetKey));
-                ServiceLocator.Relations.Add(ServiceLocator.DataQueryRelations.GetRelations(exchFilter), ServiceLocator.AttributeChains.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] {
+                ServiceLocator.DataQueryRelations.GetRelations(exchFilter).Add(d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.SchetKey);
+                ServiceLocator.DataQueryRelations.GetRelations(exchFilter).Add(ServiceLocator.AttributeChains.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] {
                                     d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.ErrorsKey,
                                     __n489dfba82538c60d8f19dc05.ExpertiseErrorItem.DetailsKey}));
                 __nb75dea943e97984e81c281da.Criteria em_oid = ServiceLocator.CriteriaFactory.Create();
-                ServiceLocator.CriteriaBuilder.Add(em_oid, ServiceLocator.ConditionFactory.Equal(ServiceLocator.AttributePaths.FromKey(d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.CaseKey), ServiceLocator.EntityKeys.GetKey(error, null)));
+                ServiceLocator.CriteriaBuilder.Add(em_oid, ServiceLocator.ConditionFactory.Equal(d03f4c9931df40caa200c88dd580bc21.ExpertiseItem.CaseKey, ServiceLocator.EntityKeys.GetKey(error, null)));
                 ((__ne982b8201f2601eac5e82ce6.CommandOptions)(exchFilter)).Filter = em_oid;
                 ((__ne982b8201f2601eac5e82ce6.CommandOptions)(exchFilter)).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
                 d03f4c9931df40caa200c88dd580bc21.ExpertiseItem codesMedExpChargeObj;

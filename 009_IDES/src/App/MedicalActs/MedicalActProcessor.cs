@@ -28,8 +28,8 @@ namespace App.MedicalActs
             if (string.Equals(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MedicalAct)
             {
                 act = (MedicalAct)ServiceLocator.ProcessEntity.Get(f);
-                mode = (string)ServiceLocator.ProcessParameter.Get(f, "IDES.MEDICAL_ACT");
-                confirmDate = (DateTime)ServiceLocator.ProcessParameter.Get(f, "DateConfirm");
+                mode = (string)f["IDES.MEDICAL_ACT"];
+                confirmDate = (DateTime)f["DateConfirm"];
                 // A missing confirmation date arrives as DateTime.MinValue and is replaced by the
                 // current time. The main act passes MinValue on open for this reason.
                 if (confirmDate == DateTime.MinValue)
@@ -42,25 +42,25 @@ namespace App.MedicalActs
                 if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) || string.Equals(mode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                 {
                     collector = ServiceLocator.ModelContext.CreateCollector();
-                    ServiceLocator.AttributeList.Add(collector, ProcessFlags.FlagsKey);
-                    ServiceLocator.AttributeList.Add(collector, MedicalAct.ContractKey);
+                    collector.Add(ProcessFlags.FlagsKey);
+                    collector.Add(MedicalAct.ContractKey);
                     // Every attribute path read or written below must be in this collector. A path
                     // left out here is not loaded together with the act.
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, ProcessFlags.FlagsKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, ProcessFlags.FlagsKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.ActCaseKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.StatusKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.BilledKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.PayableKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.DeductionKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.RetentionKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.ActCaseKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.BilledKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.PayableKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.DeductionKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.RetentionKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.StatusKey }));
-                    ServiceLocator.Relations.Add(collector, ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.LinkedCaseKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, ProcessFlags.FlagsKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, ProcessFlags.FlagsKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.ActCaseKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.StatusKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.BilledKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.PayableKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.DeductionKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.RetentionKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.ActCaseKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.BilledKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.PayableKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.DeductionKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.RetentionKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.StatusKey }));
+                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.LinkedCaseKey }));
                     ServiceLocator.RequestRepository.Load(act, collector);
                     // The lock is taken after loading but before any amount changes. All reads of
                     // billed and payable values below depend on the loaded paths listed above.
@@ -349,8 +349,8 @@ namespace App.MedicalActs
             {
                 // Main acts read their mode from a different parameter key than single acts. Any
                 // value other than Open is treated as Close.
-                string mainMode = (string)ServiceLocator.ProcessParameter.Get(f, "IDES.MAIN_MEDICAL_ACT");
-                DateTime pc = (DateTime)ServiceLocator.ProcessParameter.Get(f, "DateConfirm");
+                string mainMode = (string)f["IDES.MAIN_MEDICAL_ACT"];
+                DateTime pc = (DateTime)f["DateConfirm"];
                 if (pc == DateTime.MinValue)
                 {
                     pc = DateTime.Now;
@@ -359,7 +359,7 @@ namespace App.MedicalActs
                 MainMedicalAct mainAct = (MainMedicalAct)ServiceLocator.ProcessEntity.Get(f);
                 // The acts list must be added to the collector before loading, or the enumeration
                 // below sees no acts.
-                ServiceLocator.AttributeList.Add(ServiceLocator.MainMedicalActCollector.Get(mainAct), MainMedicalAct.ActsKey);
+                ServiceLocator.MainMedicalActCollector.Get(mainAct).Add(MainMedicalAct.ActsKey);
                 ServiceLocator.MainMedicalActLoader.Load(mainAct);
                 if (string.Equals(mainMode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                 {

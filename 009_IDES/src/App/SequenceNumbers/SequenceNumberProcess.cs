@@ -18,7 +18,7 @@ namespace App.SequenceNumbers
                 ServiceLocator.ProcessOptions.SetTransactional(request, true);
                 return;
             }
-            string methodName = ServiceLocator.ProcessData.GetData(request) as string;
+            string methodName = request["Argument"] as string;
             string formatStr = System.Configuration.ConfigurationManager.AppSettings[methodName];
             if (string.Equals(methodName, "GetDateTime"))
             {
@@ -36,9 +36,9 @@ namespace App.SequenceNumbers
             System.Threading.CancellationToken token = default(System.Threading.CancellationToken);
             if (string.Equals(ServiceLocator.ProcessNames.GetName(request), "GenerateNumberProcess"))
             {
-                entityID = (int)ServiceLocator.ProcessParameters.GetValue(request, "EntityID");
-                numberName = (string)ServiceLocator.ProcessParameters.GetValue(request, "NumberName");
-                count = ServiceLocator.ProcessParameters.GetValue(request, "Count");
+                entityID = (int)request["EntityID"];
+                numberName = (string)request["NumberName"];
+                count = request["Count"];
                 System.Data.IDbTransaction transaction = ServiceLocator.TransactionAccess.GetTransaction(ref token);
                 System.Data.IDbCommand command = ServiceLocator.CommandFactory.CreateCommand(ServiceLocator.ConnectionAccess.GetConnection());
                 try

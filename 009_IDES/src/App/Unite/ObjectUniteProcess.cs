@@ -11,8 +11,8 @@ namespace App.Unite
         {
             if (string.Equals(ServiceLocator.ProcessNames.GetName(request), "UniteObjectsServerProcessName"))
             {
-                int objectId = (int)(ServiceLocator.ProcessData.GetData(request));
-                ServiceLocator.ProcessOptions.SetExclusive(request, true);
+                int objectId = (int)(request["Argument"]);
+                request["Exclusive"] = true;
                 if (!TryEnterLock(objectId, lockTimeout))
                 {
                     ServiceLocator.ProcessResults.SetResult(output, request, false);
@@ -22,7 +22,7 @@ namespace App.Unite
                 {
                     VCLib.Common.Process process = ServiceLocator.ProcessFactory.CreateProcess("BLANK_PROCESS");
                     ServiceLocator.ProcessOutput2.AddChild(process, ServiceLocator.ProcessChildren.GetChild(request, 0));
-                    ServiceLocator.ProcessParameterSetter.SetParameter(process, "UniteSaveProcessParam", true);
+                    process["UniteSaveProcessParam"] = true;
                     VCLib.Common.ProcessOutput result = ServiceLocator.ProcessRunner.Run(process);
                     ServiceLocator.ProcessOutputMerger.Merge(output, result);
                     ServiceLocator.ProcessResults.SetResult(output, request, true);

@@ -23,7 +23,7 @@ public class SaveTransactionStep : ProcessHandlerBase {
                 if (element != null) {
                     var usage = ahk.dla(ut.cig(element), fh.azb("UsedSum"));
                     // Skips the copy when the usage lookup gives nothing or an empty result.
-                    if (ahl.dlc(usage) != null && ahm.dle(ahl.dlc(usage)) > 0) {
+                    if (ahl.dlc(usage) != null && ahl.dlc(usage).Count > 0) {
                         AttributeCollector collector = ahn.dlg(ahl.dlc(usage));
                         collector = aho.dli(oq.bus(element), collector);
                         RequestRepository.baj(element, collector);
