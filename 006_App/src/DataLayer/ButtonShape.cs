@@ -4,7 +4,6 @@ namespace DataLayer
     public static partial class ButtonShape
     {
         public static object iez(VCLib.Common.Process process, string name) => process[name];
-        public static object ifa(VCLib.Common.Process process, string name) => process[name];
     }
 }
 
@@ -13,6 +12,5 @@ namespace DataLayer
 {
     public static partial class ButtonShape
     {
-        public static object ifb(VCLib.Common.Process process, string name) => process[name];
     }
 }

@@ -8,7 +8,6 @@ namespace ServiceLocator
 {
     public static partial class AttributePaths
     {
-        public static __n311cf7ddb24ca552cab15fc6.AttributeKey FromKey(__n311cf7ddb24ca552cab15fc6.AttributeKey attribute) => attribute;
         public static __n311cf7ddb24ca552cab15fc6.AttributeKey Create(__n311cf7ddb24ca552cab15fc6.AttributeKey[] path) => new __n311cf7ddb24ca552cab15fc6.AttributeKey(path);
     }
 }

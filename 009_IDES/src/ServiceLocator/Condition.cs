@@ -23,9 +23,6 @@ namespace ServiceLocator
         public static Condition NotEqual(AttributeKey left, AttributeKey right, bool nullDiffers) => new Condition(left, right, CompareKind.NotEqual);
 
         public static Condition Compare(AttributeKey left, AttributeKey right, CompareKind kind) => new Condition(left, right, kind);
-
-        /// <summary>The attribute as an expression.</summary>
-        public static AttributeKey Field(AttributeKey attribute) => attribute;
     }
 
     public static partial class Constant

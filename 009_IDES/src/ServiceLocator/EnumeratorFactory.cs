@@ -9,7 +9,6 @@ namespace ServiceLocator
 {
     public static partial class EnumeratorFactory
     {
-        public static IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> axj(IEnumerable<__n3d3c631b164801b4bfb9f42c.AddressElement> elements) => elements.GetEnumerator();
 
         public static IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> Create(IEnumerable<EntityData> items) => items.ToList().GetEnumerator();
     }

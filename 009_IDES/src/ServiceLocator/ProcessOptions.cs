@@ -10,8 +10,6 @@ namespace ServiceLocator
     {
         /// <summary>Asks for the handler's second step (Complete), which runs in the process's transaction.</summary>
         public static void SetTransactional(VCLib.Common.Process process, bool value) => process.NeedFinally = value;
-        /// <summary>Marks the process to be run by one caller at a time (parameter "Exclusive").</summary>
-        public static void SetExclusive(VCLib.Common.Process process, bool value) => process["Exclusive"] = value;
         public static void SetServerOnly(VCLib.Common.Process process, bool value) => process.RunOnServer = value;
         /// <summary>Marks the process to run without showing its progress.</summary>
         public static void SetSilent(VCLib.Common.Process process, bool value) => process.Interactive = !value;

@@ -1,7 +1,0 @@
-namespace Core.Holders
-{
-    public static partial class BindingQueryAccessor
-    {
-        public static global::Bindings.Binding GetQuery(global::Bindings.Binding binding) => binding;
-    }
-}
