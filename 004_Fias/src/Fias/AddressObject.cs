@@ -77,7 +77,7 @@ namespace Fias
 			{
 				// Each getter resolves the columns and loads the named value on every access;
 				// nothing is cached in this class, so repeated reads repeat the lookup.
-				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOGUID");
+				return (GuidValue)this.Record.GetValue("AOGUID");
 			}
 		}
 		
@@ -85,7 +85,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "FORMALNAME");
+				return (TextValue)this.Record.GetValue("FORMALNAME");
 			}
 		}
 		
@@ -93,7 +93,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "REGIONCODE");
+				return (TextValue)this.Record.GetValue("REGIONCODE");
 			}
 		}
 		
@@ -101,7 +101,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AUTOCODE");
+				return (TextValue)this.Record.GetValue("AUTOCODE");
 			}
 		}
 		
@@ -109,7 +109,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AREACODE");
+				return (TextValue)this.Record.GetValue("AREACODE");
 			}
 		}
 		
@@ -117,7 +117,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CITYCODE");
+				return (TextValue)this.Record.GetValue("CITYCODE");
 			}
 		}
 		
@@ -125,7 +125,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CTARCODE");
+				return (TextValue)this.Record.GetValue("CTARCODE");
 			}
 		}
 		
@@ -133,7 +133,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PLACECODE");
+				return (TextValue)this.Record.GetValue("PLACECODE");
 			}
 		}
 		
@@ -141,7 +141,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PLANCODE");
+				return (TextValue)this.Record.GetValue("PLANCODE");
 			}
 		}
 		
@@ -149,7 +149,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "STREETCODE");
+				return (TextValue)this.Record.GetValue("STREETCODE");
 			}
 		}
 		
@@ -157,7 +157,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "EXTRCODE");
+				return (TextValue)this.Record.GetValue("EXTRCODE");
 			}
 		}
 		
@@ -165,7 +165,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "SEXTCODE");
+				return (TextValue)this.Record.GetValue("SEXTCODE");
 			}
 		}
 		
@@ -173,7 +173,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OFFNAME");
+				return (TextValue)this.Record.GetValue("OFFNAME");
 			}
 		}
 		
@@ -181,7 +181,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "POSTALCODE");
+				return (TextValue)this.Record.GetValue("POSTALCODE");
 			}
 		}
 		
@@ -189,7 +189,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IFNSFL");
+				return (TextValue)this.Record.GetValue("IFNSFL");
 			}
 		}
 		
@@ -197,7 +197,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IFNSUL");
+				return (TextValue)this.Record.GetValue("IFNSUL");
 			}
 		}
 		
@@ -205,7 +205,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "TERRIFNSFL");
+				return (TextValue)this.Record.GetValue("TERRIFNSFL");
 			}
 		}
 		
@@ -213,7 +213,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "TERRIFNSUL");
+				return (TextValue)this.Record.GetValue("TERRIFNSUL");
 			}
 		}
 		
@@ -221,7 +221,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OKATO");
+				return (TextValue)this.Record.GetValue("OKATO");
 			}
 		}
 		
@@ -229,7 +229,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OKTMO");
+				return (TextValue)this.Record.GetValue("OKTMO");
 			}
 		}
 		
@@ -237,7 +237,7 @@ namespace Fias
 		{
 			get
 			{
-				return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "UPDATEDATE");
+				return (DateValue)this.Record.GetValue("UPDATEDATE");
 			}
 		}
 		
@@ -245,7 +245,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "SHORTNAME");
+				return (TextValue)this.Record.GetValue("SHORTNAME");
 			}
 		}
 		
@@ -258,7 +258,7 @@ namespace Fias
 		{
 			get
 			{
-				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOLEVEL");
+				return (StatusValue)this.Record.GetValue("AOLEVEL");
 			}
 		}
 		
@@ -266,7 +266,7 @@ namespace Fias
 		{
 			get
 			{
-				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PARENTGUID");
+				return (GuidValue)this.Record.GetValue("PARENTGUID");
 			}
 		}
 		
@@ -274,7 +274,7 @@ namespace Fias
 		{
 			get
 			{
-				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOID");
+				return (GuidValue)this.Record.GetValue("AOID");
 			}
 		}
 		
@@ -282,7 +282,7 @@ namespace Fias
 		{
 			get
 			{
-				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PREVID");
+				return (GuidValue)this.Record.GetValue("PREVID");
 			}
 		}
 		
@@ -290,7 +290,7 @@ namespace Fias
 		{
 			get
 			{
-				return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "NEXTID");
+				return (GuidValue)this.Record.GetValue("NEXTID");
 			}
 		}
 		
@@ -298,7 +298,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CODE");
+				return (TextValue)this.Record.GetValue("CODE");
 			}
 		}
 		
@@ -306,7 +306,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PLAINCODE");
+				return (TextValue)this.Record.GetValue("PLAINCODE");
 			}
 		}
 		
@@ -314,7 +314,7 @@ namespace Fias
 		{
 			get
 			{
-				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CENTSTATUS");
+				return (StatusValue)this.Record.GetValue("CENTSTATUS");
 			}
 		}
 		
@@ -322,7 +322,7 @@ namespace Fias
 		{
 			get
 			{
-				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OPERSTATUS");
+				return (StatusValue)this.Record.GetValue("OPERSTATUS");
 			}
 		}
 		
@@ -330,7 +330,7 @@ namespace Fias
 		{
 			get
 			{
-				return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CURRSTATUS");
+				return (StatusValue)this.Record.GetValue("CURRSTATUS");
 			}
 		}
 		
@@ -338,7 +338,7 @@ namespace Fias
 		{
 			get
 			{
-				return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "STARTDATE");
+				return (DateValue)this.Record.GetValue("STARTDATE");
 			}
 		}
 		
@@ -346,7 +346,7 @@ namespace Fias
 		{
 			get
 			{
-				return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "ENDDATE");
+				return (DateValue)this.Record.GetValue("ENDDATE");
 			}
 		}
 		
@@ -354,7 +354,7 @@ namespace Fias
 		{
 			get
 			{
-				return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CADNUM");
+				return (TextValue)this.Record.GetValue("CADNUM");
 			}
 		}
 		
@@ -364,7 +364,7 @@ namespace Fias
 			{
 				// Column name kept in mixed case to match the handle created in the static
 				// constructor.
-				return (FlagValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IsDelete");
+				return (FlagValue)this.Record.GetValue("IsDelete");
 			}
 		}
 		
@@ -372,7 +372,7 @@ namespace Fias
 		{
 			get
 			{
-				return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "ACTSTATUS");
+				return (CodeValue)this.Record.GetValue("ACTSTATUS");
 			}
 		}
 		
@@ -380,7 +380,7 @@ namespace Fias
 		{
 			get
 			{
-				return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "LIVESTATUS");
+				return (CodeValue)this.Record.GetValue("LIVESTATUS");
 			}
 		}
 		
@@ -388,7 +388,7 @@ namespace Fias
 		{
 			get
 			{
-				return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DIVTYPE");
+				return (CodeValue)this.Record.GetValue("DIVTYPE");
 			}
 		}
 		
@@ -403,13 +403,13 @@ namespace Fias
 				// The stored column value is passed through ArchiveHelper.GetValue before the
 				// cast, so the getter yields a NormDoc object, not the raw column wrapper the
 				// other properties return.
-				return (NormDoc)ArchiveHelper.GetValue(DeferredLoader.Load(ColumnResolver.Resolve(this), "NORMDOC"));
+				return (NormDoc)((VCLib.Entities.ReferenceValue)this.Record.GetValue("NORMDOC")).Entity;
 			}
 			set
 			{
 				// Writes through the same "NORMDOC" column handle the getter loads, so both must
 				// keep using the same column name.
-				ReservedHelperThree.SetValue(DeferredLoader.Load(ColumnResolver.Resolve(this), "NORMDOC"), value);
+				this.Record.GetValue("NORMDOC").Value = value;
 			}
 		}
 		

@@ -61,7 +61,7 @@ namespace Fias
 			{
 				// The parent filter is built from a value computed for this instance by the
 				// deferred task queue.
-				return ServiceLocator.fo.b01b02ee8a6043d69056fe5780270672(ServiceLocator.DeferredTaskQueue.b9edbd86618f4269a3c260692447592b(this));
+				return ServiceLocator.fo.b01b02ee8a6043d69056fe5780270672(this.Key);
 			}
 			
 			/// <summary>
@@ -72,7 +72,7 @@ namespace Fias
 				// Every accessor reads its column through ColumnResolver for this instance and
 				// DeferredLoader, then casts; a cast to the wrong value type fails at run time, so
 				// the return type must match the column's stored type.
-				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "RoomID")));
+				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(this.Record.GetValue("RoomID")));
 			}
 			
 			/// <summary>
@@ -80,7 +80,7 @@ namespace Fias
 			/// </summary>
 			public __n4aa44b49bf7ee88dfecb8e37.GuidValue RoomGuid()
 			{
-				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "RoomGUID")));
+				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(this.Record.GetValue("RoomGUID")));
 			}
 			
 			/// <summary>
@@ -88,7 +88,7 @@ namespace Fias
 			/// </summary>
 			public __n6635a5f16e5f1860186ba393.TextValue RegionCode()
 			{
-				return ((__n6635a5f16e5f1860186ba393.TextValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "REGIONCODE")));
+				return ((__n6635a5f16e5f1860186ba393.TextValue)(this.Record.GetValue("REGIONCODE")));
 			}
 			
 			/// <summary>
@@ -96,7 +96,7 @@ namespace Fias
 			/// </summary>
 			public __n6635a5f16e5f1860186ba393.TextValue FlatNumber()
 			{
-				return ((__n6635a5f16e5f1860186ba393.TextValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "FLATNUMBER")));
+				return ((__n6635a5f16e5f1860186ba393.TextValue)(this.Record.GetValue("FLATNUMBER")));
 			}
 			
 			/// <summary>
@@ -105,7 +105,7 @@ namespace Fias
 			public __n7ba29619150a1f8d4c2a7b7a.StatusValue FlatType()
 			{
 				// FLATTYPE is read as a status value, unlike ROOMTYPE, which is read as text.
-				return ((__n7ba29619150a1f8d4c2a7b7a.StatusValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "FLATTYPE")));
+				return ((__n7ba29619150a1f8d4c2a7b7a.StatusValue)(this.Record.GetValue("FLATTYPE")));
 			}
 			
 			/// <summary>
@@ -113,7 +113,7 @@ namespace Fias
 			/// </summary>
 			public __n6635a5f16e5f1860186ba393.TextValue RoomNumber()
 			{
-				return ((__n6635a5f16e5f1860186ba393.TextValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "ROOMNUMBER")));
+				return ((__n6635a5f16e5f1860186ba393.TextValue)(this.Record.GetValue("ROOMNUMBER")));
 			}
 			
 			/// <summary>
@@ -121,7 +121,7 @@ namespace Fias
 			/// </summary>
 			public __n6635a5f16e5f1860186ba393.TextValue RoomType()
 			{
-				return ((__n6635a5f16e5f1860186ba393.TextValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "ROOMTYPE")));
+				return ((__n6635a5f16e5f1860186ba393.TextValue)(this.Record.GetValue("ROOMTYPE")));
 			}
 			
 			/// <summary>
@@ -129,7 +129,7 @@ namespace Fias
 			/// </summary>
 			public __n6635a5f16e5f1860186ba393.TextValue PostalCode()
 			{
-				return ((__n6635a5f16e5f1860186ba393.TextValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "POSTALCODE")));
+				return ((__n6635a5f16e5f1860186ba393.TextValue)(this.Record.GetValue("POSTALCODE")));
 			}
 			
 			/// <summary>
@@ -137,7 +137,7 @@ namespace Fias
 			/// </summary>
 			public __n69ee75e1b2054b4093de1d40.DateValue UpdateDate()
 			{
-				return ((__n69ee75e1b2054b4093de1d40.DateValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "UPDATEDATE")));
+				return ((__n69ee75e1b2054b4093de1d40.DateValue)(this.Record.GetValue("UPDATEDATE")));
 			}
 			
 			/// <summary>
@@ -145,7 +145,7 @@ namespace Fias
 			/// </summary>
 			public __n4aa44b49bf7ee88dfecb8e37.GuidValue PreviousId()
 			{
-				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "PREVID")));
+				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(this.Record.GetValue("PREVID")));
 			}
 			
 			/// <summary>
@@ -153,7 +153,7 @@ namespace Fias
 			/// </summary>
 			public __n4aa44b49bf7ee88dfecb8e37.GuidValue NextId()
 			{
-				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "NEXTID")));
+				return ((__n4aa44b49bf7ee88dfecb8e37.GuidValue)(this.Record.GetValue("NEXTID")));
 			}
 			
 			/// <summary>
@@ -161,7 +161,7 @@ namespace Fias
 			/// </summary>
 			public __n69ee75e1b2054b4093de1d40.DateValue StartDate()
 			{
-				return ((__n69ee75e1b2054b4093de1d40.DateValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "StartDate")));
+				return ((__n69ee75e1b2054b4093de1d40.DateValue)(this.Record.GetValue("StartDate")));
 			}
 			
 			/// <summary>
@@ -169,7 +169,7 @@ namespace Fias
 			/// </summary>
 			public __n69ee75e1b2054b4093de1d40.DateValue EndDate()
 			{
-				return ((__n69ee75e1b2054b4093de1d40.DateValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "EndDate")));
+				return ((__n69ee75e1b2054b4093de1d40.DateValue)(this.Record.GetValue("EndDate")));
 			}
 			
 			/// <summary>
@@ -179,7 +179,7 @@ namespace Fias
 			{
 				// The property is read from the "CadNum" column; the method name and the column
 				// name do not match, so a rename must keep the string.
-				return ((__n6635a5f16e5f1860186ba393.TextValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "CadNum")));
+				return ((__n6635a5f16e5f1860186ba393.TextValue)(this.Record.GetValue("CadNum")));
 			}
 			
 			/// <summary>
@@ -189,7 +189,7 @@ namespace Fias
 			{
 				// The column name is "IsDelete", not "IsDeleted"; the string must stay as the
 				// column is named even though the method name differs.
-				return ((FlagValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "IsDelete")));
+				return ((FlagValue)(this.Record.GetValue("IsDelete")));
 			}
 			
 			/// <summary>
@@ -197,7 +197,7 @@ namespace Fias
 			/// </summary>
 			public f3cd1de5bfac4c37a14c54be0b43488a.CodeValue LiveStatus()
 			{
-				return ((f3cd1de5bfac4c37a14c54be0b43488a.CodeValue)(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "LiveStatus")));
+				return ((f3cd1de5bfac4c37a14c54be0b43488a.CodeValue)(this.Record.GetValue("LiveStatus")));
 			}
 			
 			/// <summary>
@@ -208,7 +208,7 @@ namespace Fias
 				// The stored value under "HouseGUID" is passed through ArchiveHelper.acg and cast,
 				// so the result is a house entity rather than the raw identifier the column name
 				// suggests.
-				return ((App.Fias.Houses.HouseEntity)(ServiceLocator.ArchiveHelper.acg(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "HouseGUID"))));
+				return ((App.Fias.Houses.HouseEntity)(ServiceLocator.ArchiveHelper.acg(this.Record.GetValue("HouseGUID"))));
 			}
 			
 			/// <summary>
@@ -218,7 +218,7 @@ namespace Fias
 			{
 				// Writes through the same "HouseGUID" column handle that HouseGuid reads, so a
 				// value set here is what the getter returns for this record.
-				ServiceLocator.ReservedHelperThree.aci(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "HouseGUID"), value);
+				this.Record.GetValue("HouseGUID").Value = value;
 			}
 			
 			/// <summary>
@@ -228,7 +228,7 @@ namespace Fias
 			{
 				// Read via the "Normdoc" column, whose casing differs from the other column names;
 				// the string must match the one used in SetNormDoc and in the static constructor.
-				return ((FiasNormDocs.NormDoc)(ServiceLocator.ArchiveHelper.acg(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "Normdoc"))));
+				return ((FiasNormDocs.NormDoc)(ServiceLocator.ArchiveHelper.acg(this.Record.GetValue("Normdoc"))));
 			}
 			
 			/// <summary>
@@ -236,7 +236,7 @@ namespace Fias
 			/// </summary>
 			public void SetNormDoc(FiasNormDocs.NormDoc value)
 			{
-				ServiceLocator.ReservedHelperThree.aci(ServiceLocator.DeferredLoader.abt(ServiceLocator.ColumnResolver.abr(this), "Normdoc"), value);
+				this.Record.GetValue("Normdoc").Value = value;
 			}
 			
 			/// <summary>

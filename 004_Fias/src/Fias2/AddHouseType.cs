@@ -39,7 +39,7 @@ namespace Fias2 {
         /// reading the ID column.
         /// </summary>
         protected override QueryResult CreateIdentityQuery() {
-            return ServiceLocator.EntityCriteriaBuilder.Create(ServiceLocator.DeferredTaskQueue.GetKey(this));
+            return ServiceLocator.EntityCriteriaBuilder.Create(this.Key);
         }
         
         /// <summary>
@@ -49,42 +49,42 @@ namespace Fias2 {
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName()]
         public StatusValue Id() {
-            return ((StatusValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID")));
+            return ((StatusValue)(this.Record.GetValue("ID")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public TextValue Name() {
-            return ((TextValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "NAME")));
+            return ((TextValue)(this.Record.GetValue("NAME")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public TextValue ShortName() {
-            return ((TextValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "SHORTNAME")));
+            return ((TextValue)(this.Record.GetValue("SHORTNAME")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public TextValue Description() {
-            return ((TextValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DESC")));
+            return ((TextValue)(this.Record.GetValue("DESC")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public DateValue UpdateDate() {
-            return ((DateValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE")));
+            return ((DateValue)(this.Record.GetValue("UPDATEDATE")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public DateValue StartDate() {
-            return ((DateValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE")));
+            return ((DateValue)(this.Record.GetValue("STARTDATE")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public DateValue EndDate() {
-            return ((DateValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE")));
+            return ((DateValue)(this.Record.GetValue("ENDDATE")));
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
         public FlagValue IsActive() {
-            return ((FlagValue)(ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE")));
+            return ((FlagValue)(this.Record.GetValue("ISACTIVE")));
         }
         
         /// <summary>

@@ -51,12 +51,12 @@ namespace FiasHouseParams
         {
             // The cast must match the value type the column resolves to; a mismatch throws
             // InvalidCastException at the first read, not at load.
-            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
+            return (IntValue)this.Record.GetValue("ID");
         }
 
         public IntValue ObjectId()
         {
-            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
+            return (IntValue)this.Record.GetValue("OBJECTID");
         }
 
         /// <summary>
@@ -64,27 +64,27 @@ namespace FiasHouseParams
         /// </summary>
         public __n7ba29619150a1f8d4c2a7b7a.StatusValue TypeId()
         {
-            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "TYPEID");
+            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)this.Record.GetValue("TYPEID");
         }
 
         public __n6635a5f16e5f1860186ba393.TextValue Value()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "VALUE");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("VALUE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue UpdateDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("UPDATEDATE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue StartDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("STARTDATE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue EndDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("ENDDATE");
         }
 
         #endregion

@@ -49,39 +49,39 @@ namespace FiasHouseTypes
         /// </summary>
         public __n7ba29619150a1f8d4c2a7b7a.StatusValue Id()
         {
-            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
+            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)this.Record.GetValue("ID");
         }
 
         public __n6635a5f16e5f1860186ba393.TextValue Name()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "NAME");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("NAME");
         }
 
         public __n6635a5f16e5f1860186ba393.TextValue ShortName()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "SHORTNAME");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("SHORTNAME");
         }
 
         public __n6635a5f16e5f1860186ba393.TextValue Description()
         {
             // The property is Description but the column is DESC; the field name below must keep
             // the column spelling.
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DESC");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("DESC");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue UpdateDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("UPDATEDATE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue StartDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("STARTDATE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue EndDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("ENDDATE");
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace FiasHouseTypes
         /// </summary>
         public FlagValue IsActive()
         {
-            return (FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
+            return (FlagValue)this.Record.GetValue("ISACTIVE");
         }
 
         #endregion

@@ -44,12 +44,12 @@ namespace FiasMunHierarchy
         #region Attributes
         public __n7ba29619150a1f8d4c2a7b7a.StatusValue Id()
         {
-            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ID");
+            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)this.Record.GetValue("ID");
         }
 
         public IntValue ObjectId()
         {
-            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OBJECTID");
+            return (IntValue)this.Record.GetValue("OBJECTID");
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace FiasMunHierarchy
         /// </summary>
         public IntValue ParentObjId()
         {
-            return (IntValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "PARENTOBJID");
+            return (IntValue)this.Record.GetValue("PARENTOBJID");
         }
 
         /// <summary>
@@ -66,22 +66,22 @@ namespace FiasMunHierarchy
         /// </summary>
         public __n6635a5f16e5f1860186ba393.TextValue Oktmo()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "OKTMO");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("OKTMO");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue UpdateDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "UPDATEDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("UPDATEDATE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue StartDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "STARTDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("STARTDATE");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue EndDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ENDDATE");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("ENDDATE");
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace FiasMunHierarchy
         /// </summary>
         public FlagValue IsActive()
         {
-            return (FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "ISACTIVE");
+            return (FlagValue)this.Record.GetValue("ISACTIVE");
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace FiasMunHierarchy
         /// </summary>
         public __n6635a5f16e5f1860186ba393.TextValue Path()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "PATH");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("PATH");
         }
 
         #endregion

@@ -47,27 +47,27 @@ namespace FiasNormDocs
         /// </summary>
         public __n4aa44b49bf7ee88dfecb8e37.GuidValue NormDocId()
         {
-            return (__n4aa44b49bf7ee88dfecb8e37.GuidValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "NormDocID");
+            return (__n4aa44b49bf7ee88dfecb8e37.GuidValue)this.Record.GetValue("NormDocID");
         }
 
         public __n6635a5f16e5f1860186ba393.TextValue DocName()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DocName");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("DocName");
         }
 
         public __n69ee75e1b2054b4093de1d40.DateValue DocDate()
         {
-            return (__n69ee75e1b2054b4093de1d40.DateValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DocDate");
+            return (__n69ee75e1b2054b4093de1d40.DateValue)this.Record.GetValue("DocDate");
         }
 
         public __n6635a5f16e5f1860186ba393.TextValue DocNum()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DocNum");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("DocNum");
         }
 
         public __n7ba29619150a1f8d4c2a7b7a.StatusValue DocType()
         {
-            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DocType");
+            return (__n7ba29619150a1f8d4c2a7b7a.StatusValue)this.Record.GetValue("DocType");
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace FiasNormDocs
         /// </summary>
         public __n6635a5f16e5f1860186ba393.TextValue DocImgId()
         {
-            return (__n6635a5f16e5f1860186ba393.TextValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "DocIMGID");
+            return (__n6635a5f16e5f1860186ba393.TextValue)this.Record.GetValue("DocIMGID");
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace FiasNormDocs
         /// </summary>
         public FlagValue IsDelete()
         {
-            return (FlagValue)ServiceLocator.DeferredLoader.GetValue(ServiceLocator.ColumnResolver.Resolve(this), "IsDelete");
+            return (FlagValue)this.Record.GetValue("IsDelete");
         }
 
         #endregion

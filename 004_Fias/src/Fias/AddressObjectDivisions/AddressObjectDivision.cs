@@ -46,7 +46,7 @@ namespace Fias.AddressObjectDivisions
 		/// </summary>
 		protected override QueryResult CreateIdentityQuery()
 		{
-			return AddressObjectDivisionKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+			return AddressObjectDivisionKeyQuery.Create(this.Key);
 		}
 		/// <summary>
         /// Идентификатор записи
@@ -55,7 +55,7 @@ namespace Fias.AddressObjectDivisions
         {
             get
             {
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ID");
+                return (IntValue)this.Record.GetValue("ID");
             }
         }
 		/// <summary>
@@ -67,7 +67,7 @@ namespace Fias.AddressObjectDivisions
             {
                 // ParentId and ChildId are plain integers; nothing in this class checks that they
                 // point to existing records or form no cycle.
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "PARENTID");
+                return (IntValue)this.Record.GetValue("PARENTID");
             }
         }
 		/// <summary>
@@ -77,7 +77,7 @@ namespace Fias.AddressObjectDivisions
         {
             get
             {
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "CHILDID");
+                return (IntValue)this.Record.GetValue("CHILDID");
             }
         }
 		/// <summary>

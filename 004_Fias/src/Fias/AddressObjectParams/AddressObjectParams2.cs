@@ -39,7 +39,7 @@ namespace Fias.AddressObjectParams
 		protected override QueryResult CreateIdentityQuery()
 		{
 			// The default key is taken from DeferredTaskQueue for this instance.
-			return AddressObjectParamsKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+			return AddressObjectParamsKeyQuery.Create(this.Key);
 		}
 		/// <summary>
         /// Идентификатор записи
@@ -48,7 +48,7 @@ namespace Fias.AddressObjectParams
         {
             get
             {
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ID");
+                return (IntValue)this.Record.GetValue("ID");
             }
         }
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Fias.AddressObjectParams
             {
                 // Has the same column name and IntValue type as AddressObject.ObjectId, so values
                 // can be matched between the two tables.
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "OBJECTID");
+                return (IntValue)this.Record.GetValue("OBJECTID");
             }
         }
 		/// <summary>
@@ -72,7 +72,7 @@ namespace Fias.AddressObjectParams
             {
                 // TypeId says which parameter the Value text holds; Value is stored as text
                 // whatever the parameter type is.
-                return (StatusValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "TYPEID");
+                return (StatusValue)this.Record.GetValue("TYPEID");
             }
         }
 		/// <summary>
@@ -82,7 +82,7 @@ namespace Fias.AddressObjectParams
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "VALUE");
+                return (TextValue)this.Record.GetValue("VALUE");
             }
         }
 		/// <summary>
@@ -92,7 +92,7 @@ namespace Fias.AddressObjectParams
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "UPDATEDATE");
+                return (DateValue)this.Record.GetValue("UPDATEDATE");
             }
         }
 		/// <summary>
@@ -102,7 +102,7 @@ namespace Fias.AddressObjectParams
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "STARTDATE");
+                return (DateValue)this.Record.GetValue("STARTDATE");
             }
         }
 		/// <summary>
@@ -112,7 +112,7 @@ namespace Fias.AddressObjectParams
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ENDDATE");
+                return (DateValue)this.Record.GetValue("ENDDATE");
             }
         }
 		/// <summary>

@@ -45,7 +45,7 @@ namespace Fias.AddressObjectTypes
 		/// </summary>
 		protected override QueryResult CreateIdentityQuery()
 		{
-			return AddressObjectTypeKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+			return AddressObjectTypeKeyQuery.Create(this.Key);
 		}
 		/// <summary>
         /// Идентификатор записи
@@ -56,7 +56,7 @@ namespace Fias.AddressObjectTypes
             {
                 // Unlike the other entities, the Id here is a StatusValue rather than an IntValue,
                 // so code that reads ids from several entities cannot treat them all the same way.
-                return (StatusValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ID");
+                return (StatusValue)this.Record.GetValue("ID");
             }
         }
 		/// <summary>
@@ -68,7 +68,7 @@ namespace Fias.AddressObjectTypes
             {
                 // Level is text here but a StatusValue on AddressObject; convert one of them
                 // before comparing.
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "LEVEL");
+                return (TextValue)this.Record.GetValue("LEVEL");
             }
         }
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Fias.AddressObjectTypes
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "SHORTNAME");
+                return (TextValue)this.Record.GetValue("SHORTNAME");
             }
         }
 		/// <summary>
@@ -88,7 +88,7 @@ namespace Fias.AddressObjectTypes
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "NAME");
+                return (TextValue)this.Record.GetValue("NAME");
             }
         }
 		/// <summary>
@@ -100,7 +100,7 @@ namespace Fias.AddressObjectTypes
             {
                 // The column name DESC is passed as a plain string; any quoting it needs happens
                 // inside the persistence layer, not here.
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "DESC");
+                return (TextValue)this.Record.GetValue("DESC");
             }
         }
 		/// <summary>
@@ -110,7 +110,7 @@ namespace Fias.AddressObjectTypes
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "UPDATEDATE");
+                return (DateValue)this.Record.GetValue("UPDATEDATE");
             }
         }
 		/// <summary>
@@ -120,7 +120,7 @@ namespace Fias.AddressObjectTypes
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "STARTDATE");
+                return (DateValue)this.Record.GetValue("STARTDATE");
             }
         }
 		/// <summary>
@@ -130,7 +130,7 @@ namespace Fias.AddressObjectTypes
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ENDDATE");
+                return (DateValue)this.Record.GetValue("ENDDATE");
             }
         }
 		/// <summary>
@@ -140,7 +140,7 @@ namespace Fias.AddressObjectTypes
         {
             get
             {
-                return (FlagValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ISACTIVE");
+                return (FlagValue)this.Record.GetValue("ISACTIVE");
             }
         }
 		/// <summary>

@@ -56,7 +56,7 @@ namespace Fias.AddressObjects
 		/// </summary>
 		protected override QueryResult CreateIdentityQuery()
 		{
-			return AddressObjectKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+			return AddressObjectKeyQuery.Create(this.Key);
 		}
 		/// <summary>
         /// Идентификатор записи
@@ -68,7 +68,7 @@ namespace Fias.AddressObjects
                 // Every accessor reads through DeferredLoader by column name, so each string must
                 // match the stored column exactly; a mismatch is only seen at read time, as a
                 // failed lookup or cast.
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ID");
+                return (IntValue)this.Record.GetValue("ID");
             }
         }
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (IntValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "OBJECTID");
+                return (IntValue)this.Record.GetValue("OBJECTID");
             }
         }
 		/// <summary>
@@ -88,7 +88,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (GuidValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "OBJECTGUID");
+                return (GuidValue)this.Record.GetValue("OBJECTGUID");
             }
         }
 		/// <summary>
@@ -98,7 +98,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "NAME");
+                return (TextValue)this.Record.GetValue("NAME");
             }
         }
 		/// <summary>
@@ -108,7 +108,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "TYPENAME");
+                return (TextValue)this.Record.GetValue("TYPENAME");
             }
         }
 		/// <summary>
@@ -120,7 +120,7 @@ namespace Fias.AddressObjects
             {
                 // Level is a StatusValue here but a TextValue in AddressObjectType, so the two
                 // cannot be compared directly without converting one of them.
-                return (StatusValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "LEVEL");
+                return (StatusValue)this.Record.GetValue("LEVEL");
             }
         }
 		/// <summary>
@@ -130,7 +130,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (StatusValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "OPERTYPEID");
+                return (StatusValue)this.Record.GetValue("OPERTYPEID");
             }
         }
 		/// <summary>
@@ -140,7 +140,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "UPDATEDATE");
+                return (DateValue)this.Record.GetValue("UPDATEDATE");
             }
         }
 		/// <summary>
@@ -150,7 +150,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "STARTDATE");
+                return (DateValue)this.Record.GetValue("STARTDATE");
             }
         }
 		/// <summary>
@@ -160,7 +160,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (DateValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ENDDATE");
+                return (DateValue)this.Record.GetValue("ENDDATE");
             }
         }
 		/// <summary>
@@ -170,7 +170,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (FlagValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ISACTUAL");
+                return (FlagValue)this.Record.GetValue("ISACTUAL");
             }
         }
 		/// <summary>
@@ -180,7 +180,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (FlagValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "ISACTIVE");
+                return (FlagValue)this.Record.GetValue("ISACTIVE");
             }
         }
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "REGIONCODE");
+                return (TextValue)this.Record.GetValue("REGIONCODE");
             }
         }
 		/// <summary>
@@ -200,7 +200,7 @@ namespace Fias.AddressObjects
         {
             get
             {
-                return (TextValue)DeferredLoader.GetValue(ColumnResolver.GetColumns(this), "POSTALCODE");
+                return (TextValue)this.Record.GetValue("POSTALCODE");
             }
         }
 		/// <summary>

@@ -57,7 +57,7 @@ namespace Fias.Adm
 		/// </summary>
 		protected override QueryResult CreateIdentityQuery()
 		{
-			return KeyFactory.b01b02ee8a6043d69056fe5780270672(DeferredTaskQueue.b9edbd86618f4269a3c260692447592b(this));
+			return KeyFactory.b01b02ee8a6043d69056fe5780270672(this.Key);
 		}
 
 		/// <summary>
@@ -67,47 +67,47 @@ namespace Fias.Adm
 		/// </summary>
 		public IntValue GetId()
 		{
-			return (IntValue)DeferredLoader.abt(ColumnResolver.abr(this), "ID");
+			return (IntValue)this.Record.GetValue("ID");
 		}
 
 		public IntValue GetObjectId()
 		{
-			return (IntValue)DeferredLoader.abt(ColumnResolver.abr(this), "OBJECTID");
+			return (IntValue)this.Record.GetValue("OBJECTID");
 		}
 
 		public IntValue GetParentObjectId()
 		{
-			return (IntValue)DeferredLoader.abt(ColumnResolver.abr(this), "PARENTOBJID");
+			return (IntValue)this.Record.GetValue("PARENTOBJID");
 		}
 
 		public TextValue GetRegionCode()
 		{
-			return (TextValue)DeferredLoader.abt(ColumnResolver.abr(this), "REGIONCODE");
+			return (TextValue)this.Record.GetValue("REGIONCODE");
 		}
 
 		public TextValue GetAreaCode()
 		{
-			return (TextValue)DeferredLoader.abt(ColumnResolver.abr(this), "AREACODE");
+			return (TextValue)this.Record.GetValue("AREACODE");
 		}
 
 		public TextValue GetCityCode()
 		{
-			return (TextValue)DeferredLoader.abt(ColumnResolver.abr(this), "CITYCODE");
+			return (TextValue)this.Record.GetValue("CITYCODE");
 		}
 
 		public TextValue GetPlaceCode()
 		{
-			return (TextValue)DeferredLoader.abt(ColumnResolver.abr(this), "PLACECODE");
+			return (TextValue)this.Record.GetValue("PLACECODE");
 		}
 
 		public TextValue GetPlanCode()
 		{
-			return (TextValue)DeferredLoader.abt(ColumnResolver.abr(this), "PLANCODE");
+			return (TextValue)this.Record.GetValue("PLANCODE");
 		}
 
 		public TextValue GetStreetCode()
 		{
-			return (TextValue)DeferredLoader.abt(ColumnResolver.abr(this), "STREETCODE");
+			return (TextValue)this.Record.GetValue("STREETCODE");
 		}
 
 		#endregion

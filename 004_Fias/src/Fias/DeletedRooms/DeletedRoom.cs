@@ -54,88 +54,88 @@ namespace Fias.DeletedRooms
         {
             // The key criteria are built from the key that DeferredTaskQueue holds for this
             // instance, not from RoomId.
-            return RoomKeyCriteriaFactory.Create(DeferredTaskQueue.GetKey(this));
+            return RoomKeyCriteriaFactory.Create(this.Key);
         }
 
         /// <summary>
         /// RoomId - RoomID
         /// </summary>
-        public GuidValue RoomId { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "RoomID"); } }
+        public GuidValue RoomId { get { return (GuidValue)this.Record.GetValue("RoomID"); } }
 
         /// <summary>
         /// RoomGuid - RoomGUID
         /// </summary>
-        public GuidValue RoomGuid { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "RoomGUID"); } }
+        public GuidValue RoomGuid { get { return (GuidValue)this.Record.GetValue("RoomGUID"); } }
 
         /// <summary>
         /// RegionCode - REGIONCODE
         /// </summary>
-        public TextValue RegionCode { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "REGIONCODE"); } }
+        public TextValue RegionCode { get { return (TextValue)this.Record.GetValue("REGIONCODE"); } }
 
         /// <summary>
         /// FlatNumber - FLATNUMBER
         /// </summary>
-        public TextValue FlatNumber { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "FLATNUMBER"); } }
+        public TextValue FlatNumber { get { return (TextValue)this.Record.GetValue("FLATNUMBER"); } }
 
         /// <summary>
         /// FlatType - FLATTYPE
         /// </summary>
-        public StatusValue FlatType { get { return (StatusValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "FLATTYPE"); } }
+        public StatusValue FlatType { get { return (StatusValue)this.Record.GetValue("FLATTYPE"); } }
 
         /// <summary>
         /// RoomNumber - ROOMNUMBER
         /// </summary>
-        public TextValue RoomNumber { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "ROOMNUMBER"); } }
+        public TextValue RoomNumber { get { return (TextValue)this.Record.GetValue("ROOMNUMBER"); } }
 
         /// <summary>
         /// RoomType - ROOMTYPE
         /// </summary>
-        public TextValue RoomType { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "ROOMTYPE"); } }
+        public TextValue RoomType { get { return (TextValue)this.Record.GetValue("ROOMTYPE"); } }
 
         /// <summary>
         /// PostalCode - POSTALCODE
         /// </summary>
-        public TextValue PostalCode { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "POSTALCODE"); } }
+        public TextValue PostalCode { get { return (TextValue)this.Record.GetValue("POSTALCODE"); } }
 
         /// <summary>
         /// UpdateDate - UPDATEDATE
         /// </summary>
-        public DateValue UpdateDate { get { return (DateValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "UPDATEDATE"); } }
+        public DateValue UpdateDate { get { return (DateValue)this.Record.GetValue("UPDATEDATE"); } }
 
         /// <summary>
         /// PrevId - PREVID
         /// </summary>
-        public GuidValue PrevId { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "PREVID"); } }
+        public GuidValue PrevId { get { return (GuidValue)this.Record.GetValue("PREVID"); } }
 
         /// <summary>
         /// NextId - NEXTID
         /// </summary>
-        public GuidValue NextId { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "NEXTID"); } }
+        public GuidValue NextId { get { return (GuidValue)this.Record.GetValue("NEXTID"); } }
 
         /// <summary>
         /// StartDate - StartDate
         /// </summary>
-        public DateValue StartDate { get { return (DateValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "StartDate"); } }
+        public DateValue StartDate { get { return (DateValue)this.Record.GetValue("StartDate"); } }
 
         /// <summary>
         /// EndDate - EndDate
         /// </summary>
-        public DateValue EndDate { get { return (DateValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "EndDate"); } }
+        public DateValue EndDate { get { return (DateValue)this.Record.GetValue("EndDate"); } }
 
         /// <summary>
         /// CadNum - CadNum
         /// </summary>
-        public TextValue CadNum { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "CadNum"); } }
+        public TextValue CadNum { get { return (TextValue)this.Record.GetValue("CadNum"); } }
 
         /// <summary>
         /// IsDeleted - IsDelete
         /// </summary>
-        public FlagValue IsDeleted { get { return (FlagValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "IsDelete"); } }
+        public FlagValue IsDeleted { get { return (FlagValue)this.Record.GetValue("IsDelete"); } }
 
         /// <summary>
         /// LiveStatus - LiveStatus
         /// </summary>
-        public CodeValue LiveStatus { get { return (CodeValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "LiveStatus"); } }
+        public CodeValue LiveStatus { get { return (CodeValue)this.Record.GetValue("LiveStatus"); } }
 
 
         /// <summary>
@@ -145,8 +145,8 @@ namespace Fias.DeletedRooms
         {
             // The house link is stored in the "HouseGUID" column and resolved to a HouseEntity on
             // read; the getter and the setter must name the same column.
-            get { return (HouseEntity)ArchiveHelper.GetReference(DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "HouseGUID")); }
-            set { ReservedHelperThree.SetReference(DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "HouseGUID"), value); }
+            get { return (HouseEntity)ArchiveHelper.GetReference(this.Record.GetValue("HouseGUID")); }
+            set { this.Record.GetValue("HouseGUID").Value = value; }
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace Fias.DeletedRooms
         {
             // The normative document link uses the mixed-case "Normdoc" column here, unlike
             // "NORMDOC" in DeletedStead; keep the case as registered in the static constructor.
-            get { return (NormDoc)ArchiveHelper.GetReference(DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "Normdoc")); }
-            set { ReservedHelperThree.SetReference(DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "Normdoc"), value); }
+            get { return (NormDoc)ArchiveHelper.GetReference(this.Record.GetValue("Normdoc")); }
+            set { this.Record.GetValue("Normdoc").Value = value; }
         }
 
          /// <summary>

@@ -56,118 +56,118 @@ namespace Fias.DeletedSteads
         {
             // Key criteria come from the key DeferredTaskQueue holds for this instance, not from
             // SteadId or SteadGuid.
-            return SteadKeyCriteriaFactory.Create(DeferredTaskQueue.GetKey(this));
+            return SteadKeyCriteriaFactory.Create(this.Key);
         }
 
         /// <summary>
         /// SteadGuid - STEADGUID
         /// </summary>
-        public GuidValue SteadGuid { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "STEADGUID"); } }
+        public GuidValue SteadGuid { get { return (GuidValue)this.Record.GetValue("STEADGUID"); } }
 
         /// <summary>
         /// Number - NUMBER
         /// </summary>
-        public TextValue Number { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "NUMBER"); } }
+        public TextValue Number { get { return (TextValue)this.Record.GetValue("NUMBER"); } }
 
         /// <summary>
         /// RegionCode - REGIONCODE
         /// </summary>
-        public TextValue RegionCode { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "REGIONCODE"); } }
+        public TextValue RegionCode { get { return (TextValue)this.Record.GetValue("REGIONCODE"); } }
 
         /// <summary>
         /// PostalCode - POSTALCODE
         /// </summary>
-        public TextValue PostalCode { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "POSTALCODE"); } }
+        public TextValue PostalCode { get { return (TextValue)this.Record.GetValue("POSTALCODE"); } }
 
         /// <summary>
         /// IfnsFl - IFNSFL
         /// </summary>
-        public TextValue IfnsFl { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "IFNSFL"); } }
+        public TextValue IfnsFl { get { return (TextValue)this.Record.GetValue("IFNSFL"); } }
 
         /// <summary>
         /// TerrIfnsFl - TERRIFNSFL
         /// </summary>
-        public TextValue TerrIfnsFl { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "TERRIFNSFL"); } }
+        public TextValue TerrIfnsFl { get { return (TextValue)this.Record.GetValue("TERRIFNSFL"); } }
 
         /// <summary>
         /// IfnsUl - IFNSUL
         /// </summary>
-        public TextValue IfnsUl { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "IFNSUL"); } }
+        public TextValue IfnsUl { get { return (TextValue)this.Record.GetValue("IFNSUL"); } }
 
         /// <summary>
         /// TerrIfnsUl - TERRIFNSUL
         /// </summary>
-        public TextValue TerrIfnsUl { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "TERRIFNSUL"); } }
+        public TextValue TerrIfnsUl { get { return (TextValue)this.Record.GetValue("TERRIFNSUL"); } }
 
         /// <summary>
         /// Okato - OKATO
         /// </summary>
-        public TextValue Okato { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "OKATO"); } }
+        public TextValue Okato { get { return (TextValue)this.Record.GetValue("OKATO"); } }
 
         /// <summary>
         /// Oktmo - OKTMO
         /// </summary>
-        public TextValue Oktmo { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "OKTMO"); } }
+        public TextValue Oktmo { get { return (TextValue)this.Record.GetValue("OKTMO"); } }
 
         /// <summary>
         /// UpdateDate - UPDATEDATE
         /// </summary>
-        public DateValue UpdateDate { get { return (DateValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "UPDATEDATE"); } }
+        public DateValue UpdateDate { get { return (DateValue)this.Record.GetValue("UPDATEDATE"); } }
 
         /// <summary>
         /// ParentGuid - PARENTGUID
         /// </summary>
-        public GuidValue ParentGuid { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "PARENTGUID"); } }
+        public GuidValue ParentGuid { get { return (GuidValue)this.Record.GetValue("PARENTGUID"); } }
 
         /// <summary>
         /// SteadId - STEADID
         /// </summary>
-        public GuidValue SteadId { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "STEADID"); } }
+        public GuidValue SteadId { get { return (GuidValue)this.Record.GetValue("STEADID"); } }
 
         /// <summary>
         /// PrevId - PREVID
         /// </summary>
-        public GuidValue PrevId { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "PREVID"); } }
+        public GuidValue PrevId { get { return (GuidValue)this.Record.GetValue("PREVID"); } }
 
         /// <summary>
         /// NextId - NEXTID
         /// </summary>
-        public GuidValue NextId { get { return (GuidValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "NEXTID"); } }
+        public GuidValue NextId { get { return (GuidValue)this.Record.GetValue("NEXTID"); } }
 
         /// <summary>
         /// OperStatus - OPERSTATUS
         /// </summary>
-        public StatusValue OperStatus { get { return (StatusValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "OPERSTATUS"); } }
+        public StatusValue OperStatus { get { return (StatusValue)this.Record.GetValue("OPERSTATUS"); } }
 
         /// <summary>
         /// StartDate - STARTDATE
         /// </summary>
-        public DateValue StartDate { get { return (DateValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "STARTDATE"); } }
+        public DateValue StartDate { get { return (DateValue)this.Record.GetValue("STARTDATE"); } }
 
         /// <summary>
         /// EndDate - ENDDATE
         /// </summary>
-        public DateValue EndDate { get { return (DateValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "ENDDATE"); } }
+        public DateValue EndDate { get { return (DateValue)this.Record.GetValue("ENDDATE"); } }
 
         /// <summary>
         /// CadNum - CADNUM
         /// </summary>
-        public TextValue CadNum { get { return (TextValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "CADNUM"); } }
+        public TextValue CadNum { get { return (TextValue)this.Record.GetValue("CADNUM"); } }
 
         /// <summary>
         /// IsDeleted - IsDelete
         /// </summary>
-        public FlagValue IsDeleted { get { return (FlagValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "IsDelete"); } }
+        public FlagValue IsDeleted { get { return (FlagValue)this.Record.GetValue("IsDelete"); } }
 
         /// <summary>
         /// LiveStatus - LIVESTATUS
         /// </summary>
-        public CodeValue LiveStatus { get { return (CodeValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "LIVESTATUS"); } }
+        public CodeValue LiveStatus { get { return (CodeValue)this.Record.GetValue("LIVESTATUS"); } }
 
         /// <summary>
         /// DivType - DIVTYPE
         /// </summary>
-        public CodeValue DivType { get { return (CodeValue)DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "DIVTYPE"); } }
+        public CodeValue DivType { get { return (CodeValue)this.Record.GetValue("DIVTYPE"); } }
 
 
         /// <summary>
@@ -177,8 +177,8 @@ namespace Fias.DeletedSteads
         {
             // The normative document reference is read from and written to the "NORMDOC" column;
             // the getter and the setter must use the same column name.
-            get { return (NormDoc)ArchiveHelper.GetReference(DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "NORMDOC")); }
-            set { ReservedHelperThree.SetReference(DeferredLoader.GetColumn(ColumnResolver.GetColumns(this), "NORMDOC"), value); }
+            get { return (NormDoc)ArchiveHelper.GetReference(this.Record.GetValue("NORMDOC")); }
+            set { this.Record.GetValue("NORMDOC").Value = value; }
         }
 
          /// <summary>

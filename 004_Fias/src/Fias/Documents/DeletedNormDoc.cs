@@ -49,33 +49,33 @@ namespace Fias.Documents
 		protected override QueryResult CreateIdentityQuery()
 		{
 			// Key criteria come from the key the deferred task queue stores for this instance.
-			return DeletedNormDocKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+			return DeletedNormDocKeyQuery.Create(this.Key);
 		}
 		#endregion
 		#region Properties
 		public GuidValue NormDocId
 		{
-			get { return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "NormDocID"); }
+			get { return (GuidValue)this.Record.GetValue("NormDocID"); }
 		}
 
 		public TextValue DocName
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocName"); }
+			get { return (TextValue)this.Record.GetValue("DocName"); }
 		}
 
 		public DateValue DocDate
 		{
-			get { return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocDate"); }
+			get { return (DateValue)this.Record.GetValue("DocDate"); }
 		}
 
 		public TextValue DocNum
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocNum"); }
+			get { return (TextValue)this.Record.GetValue("DocNum"); }
 		}
 
 		public StatusValue DocType
 		{
-			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocType"); }
+			get { return (StatusValue)this.Record.GetValue("DocType"); }
 		}
 
 		/// <summary>
@@ -83,12 +83,12 @@ namespace Fias.Documents
 		/// </summary>
 		public StatusValue DocImgId
 		{
-			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DocIMGID"); }
+			get { return (StatusValue)this.Record.GetValue("DocIMGID"); }
 		}
 
 		public FlagValue IsDeleted
 		{
-			get { return (FlagValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IsDelete"); }
+			get { return (FlagValue)this.Record.GetValue("IsDelete"); }
 		}
 		#endregion
 		#region Constructor static methods

@@ -61,7 +61,7 @@ namespace Fias.Houses
 		{
 			// The key query is built from the key the deferred task queue holds for this instance,
 			// not from the HouseID property.
-			return DeletedHouseKeyQuery.Create(DeferredTaskQueue.GetKey(this));
+			return DeletedHouseKeyQuery.Create(this.Key);
 		}
 		#endregion
 		#region Properties
@@ -70,57 +70,57 @@ namespace Fias.Houses
 			// Every getter resolves this entity's columns again on each call and casts the loaded
 			// value; a column name that does not match, or a value of another type, fails only at
 			// read time.
-			get { return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "HouseID"); }
+			get { return (GuidValue)this.Record.GetValue("HouseID"); }
 		}
 
 		public GuidValue HouseGuid
 		{
-			get { return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "HouseGUID"); }
+			get { return (GuidValue)this.Record.GetValue("HouseGUID"); }
 		}
 
 		public TextValue PostalCode
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "PostalCode"); }
+			get { return (TextValue)this.Record.GetValue("PostalCode"); }
 		}
 
 		public TextValue IfnsFl
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IFNSFL"); }
+			get { return (TextValue)this.Record.GetValue("IFNSFL"); }
 		}
 
 		public TextValue TerritorialIfnsFl
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "TERRIFNSFL"); }
+			get { return (TextValue)this.Record.GetValue("TERRIFNSFL"); }
 		}
 
 		public TextValue IfnsUl
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IFNSUL"); }
+			get { return (TextValue)this.Record.GetValue("IFNSUL"); }
 		}
 
 		public TextValue TerritorialIfnsUl
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "TERRIFNSUL"); }
+			get { return (TextValue)this.Record.GetValue("TERRIFNSUL"); }
 		}
 
 		public TextValue Okato
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OKATO"); }
+			get { return (TextValue)this.Record.GetValue("OKATO"); }
 		}
 
 		public TextValue Oktmo
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "OKTMO"); }
+			get { return (TextValue)this.Record.GetValue("OKTMO"); }
 		}
 
 		public DateValue UpdateDate
 		{
-			get { return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "UpdateDate"); }
+			get { return (DateValue)this.Record.GetValue("UpdateDate"); }
 		}
 
 		public TextValue HouseNumber
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "HouseNum"); }
+			get { return (TextValue)this.Record.GetValue("HouseNum"); }
 		}
 
 		/// <summary>
@@ -129,62 +129,62 @@ namespace Fias.Houses
 		/// </summary>
 		public StatusValue EstateStatus
 		{
-			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "ESTSTATUS"); }
+			get { return (StatusValue)this.Record.GetValue("ESTSTATUS"); }
 		}
 
 		public TextValue BuildNumber
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "BUILDNUM"); }
+			get { return (TextValue)this.Record.GetValue("BUILDNUM"); }
 		}
 
 		public TextValue StructureNumber
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "StrucNum"); }
+			get { return (TextValue)this.Record.GetValue("StrucNum"); }
 		}
 
 		public TextValue StructureStatus
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "StrStatus"); }
+			get { return (TextValue)this.Record.GetValue("StrStatus"); }
 		}
 
 		public GuidValue AoGuid
 		{
-			get { return (GuidValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "AOGUID"); }
+			get { return (GuidValue)this.Record.GetValue("AOGUID"); }
 		}
 
 		public DateValue StartDate
 		{
-			get { return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "StartDate"); }
+			get { return (DateValue)this.Record.GetValue("StartDate"); }
 		}
 
 		public DateValue EndDate
 		{
-			get { return (DateValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "EndDate"); }
+			get { return (DateValue)this.Record.GetValue("EndDate"); }
 		}
 
 		public StatusValue StatisticStatus
 		{
-			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "StatStatus"); }
+			get { return (StatusValue)this.Record.GetValue("StatStatus"); }
 		}
 
 		public StatusValue Counter
 		{
-			get { return (StatusValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "Counter"); }
+			get { return (StatusValue)this.Record.GetValue("Counter"); }
 		}
 
 		public TextValue CadastralNumber
 		{
-			get { return (TextValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "CadNum"); }
+			get { return (TextValue)this.Record.GetValue("CadNum"); }
 		}
 
 		public FlagValue IsDeleted
 		{
-			get { return (FlagValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "IsDelete"); }
+			get { return (FlagValue)this.Record.GetValue("IsDelete"); }
 		}
 
 		public CodeValue DivisionType
 		{
-			get { return (CodeValue)DeferredLoader.Load(ColumnResolver.Resolve(this), "DIVTYPE"); }
+			get { return (CodeValue)this.Record.GetValue("DIVTYPE"); }
 		}
 
 		/// <summary>
@@ -193,8 +193,8 @@ namespace Fias.Houses
 		/// </summary>
 		public NormDoc NormDoc
 		{
-			get { return (NormDoc)ArchiveHelper.GetTarget(DeferredLoader.Load(ColumnResolver.Resolve(this), "NormDOC")); }
-			set { ReservedHelperThree.SetTarget(DeferredLoader.Load(ColumnResolver.Resolve(this), "NormDOC"), value); }
+			get { return (NormDoc)ArchiveHelper.GetTarget(this.Record.GetValue("NormDOC")); }
+			set { this.Record.GetValue("NormDOC").Value = value; }
 		}
 		#endregion
 		#region Constructor static methods

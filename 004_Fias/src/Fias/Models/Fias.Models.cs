@@ -126,7 +126,7 @@ namespace Fias.Models
         /// </summary>
         protected override QueryResult CreateIdentityQuery()
         {
-            return KeyCriteriaBuilder.Create(DeferredTaskQueue.GetKeyValue(this));
+            return KeyCriteriaBuilder.Create(this.Key);
         }
         
         #endregion
@@ -137,102 +137,102 @@ namespace Fias.Models
             // Every accessor resolves the columns on each call and fetches its value by column
             // name. The string must match the schema name, and the cast throws
             // InvalidCastException if the stored value type differs.
-            return (GuidValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"AOGUID");
+            return (GuidValue)this.Record.GetValue("AOGUID");
         }
 
         public TextValue FormalName()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"FORMALNAME");
+            return (TextValue)this.Record.GetValue("FORMALNAME");
         }
 
         public TextValue RegionCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"REGIONCODE");
+            return (TextValue)this.Record.GetValue("REGIONCODE");
         }
 
         public TextValue AutoCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"AUTOCODE");
+            return (TextValue)this.Record.GetValue("AUTOCODE");
         }
 
         public TextValue AreaCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"AREACODE");
+            return (TextValue)this.Record.GetValue("AREACODE");
         }
 
         public TextValue CityCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"CITYCODE");
+            return (TextValue)this.Record.GetValue("CITYCODE");
         }
 
         public TextValue CtarCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"CTARCODE");
+            return (TextValue)this.Record.GetValue("CTARCODE");
         }
 
         public TextValue PlaceCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"PLACECODE");
+            return (TextValue)this.Record.GetValue("PLACECODE");
         }
 
         public TextValue PlanCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"PLANCODE");
+            return (TextValue)this.Record.GetValue("PLANCODE");
         }
 
         public TextValue StreetCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"STREETCODE");
+            return (TextValue)this.Record.GetValue("STREETCODE");
         }
 
         public TextValue ExtrCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"EXTRCODE");
+            return (TextValue)this.Record.GetValue("EXTRCODE");
         }
 
         public TextValue SextCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"SEXTCODE");
+            return (TextValue)this.Record.GetValue("SEXTCODE");
         }
 
         public TextValue OffName()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"OFFNAME");
+            return (TextValue)this.Record.GetValue("OFFNAME");
         }
 
         public TextValue PostalCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"POSTALCODE");
+            return (TextValue)this.Record.GetValue("POSTALCODE");
         }
 
         public TextValue IfnsFl()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"IFNSFL");
+            return (TextValue)this.Record.GetValue("IFNSFL");
         }
 
         public TextValue IfnsUl()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"IFNSUL");
+            return (TextValue)this.Record.GetValue("IFNSUL");
         }
 
         public TextValue TerrIfnsFl()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"TERRIFNSFL");
+            return (TextValue)this.Record.GetValue("TERRIFNSFL");
         }
 
         public TextValue TerrIfnsUl()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"TERRIFNSUL");
+            return (TextValue)this.Record.GetValue("TERRIFNSUL");
         }
 
         public TextValue Okato()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"OKATO");
+            return (TextValue)this.Record.GetValue("OKATO");
         }
 
         public TextValue Oktmo()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"OKTMO");
+            return (TextValue)this.Record.GetValue("OKTMO");
         }
 
         /// <summary>
@@ -240,12 +240,12 @@ namespace Fias.Models
         /// </summary>
         public DateValue UpdateDate()
         {
-            return (DateValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"UPDATEDATE");
+            return (DateValue)this.Record.GetValue("UPDATEDATE");
         }
 
         public TextValue ShortName()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"SHORTNAME");
+            return (TextValue)this.Record.GetValue("SHORTNAME");
         }
 
         /// <summary>
@@ -254,12 +254,12 @@ namespace Fias.Models
         /// </summary>
         public StatusValue AoLevel()
         {
-            return (StatusValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"AOLEVEL");
+            return (StatusValue)this.Record.GetValue("AOLEVEL");
         }
 
         public GuidValue ParentGuid()
         {
-            return (GuidValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"PARENTGUID");
+            return (GuidValue)this.Record.GetValue("PARENTGUID");
         }
 
         /// <summary>
@@ -267,64 +267,64 @@ namespace Fias.Models
         /// </summary>
         public GuidValue AoId()
         {
-            return (GuidValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"AOID");
+            return (GuidValue)this.Record.GetValue("AOID");
         }
 
         public GuidValue PrevId()
         {
-            return (GuidValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"PREVID");
+            return (GuidValue)this.Record.GetValue("PREVID");
         }
 
         public GuidValue NextId()
         {
-            return (GuidValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"NEXTID");
+            return (GuidValue)this.Record.GetValue("NEXTID");
         }
 
         public TextValue Code()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"CODE");
+            return (TextValue)this.Record.GetValue("CODE");
         }
 
         public TextValue PlainCode()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"PLAINCODE");
+            return (TextValue)this.Record.GetValue("PLAINCODE");
         }
 
         public StatusValue CentStatus()
         {
-            return (StatusValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"CENTSTATUS");
+            return (StatusValue)this.Record.GetValue("CENTSTATUS");
         }
 
         public StatusValue OperStatus()
         {
-            return (StatusValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"OPERSTATUS");
+            return (StatusValue)this.Record.GetValue("OPERSTATUS");
         }
 
         public StatusValue CurrStatus()
         {
-            return (StatusValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"CURRSTATUS");
+            return (StatusValue)this.Record.GetValue("CURRSTATUS");
         }
 
         public DateValue StartDate()
         {
-            return (DateValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"STARTDATE");
+            return (DateValue)this.Record.GetValue("STARTDATE");
         }
 
         public DateValue EndDate()
         {
-            return (DateValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"ENDDATE");
+            return (DateValue)this.Record.GetValue("ENDDATE");
         }
 
         public TextValue CadNum()
         {
-            return (TextValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"CADNUM");
+            return (TextValue)this.Record.GetValue("CADNUM");
         }
 
         public FlagValue IsDelete()
         {
             // This column name is mixed case, unlike every other column of this entity. It must
             // match the name used in the static constructor and the stored schema exactly.
-            return (FlagValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"IsDelete");
+            return (FlagValue)this.Record.GetValue("IsDelete");
         }
 
         /// <summary>
@@ -333,17 +333,17 @@ namespace Fias.Models
         /// </summary>
         public CodeValue ActStatus()
         {
-            return (CodeValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"ACTSTATUS");
+            return (CodeValue)this.Record.GetValue("ACTSTATUS");
         }
 
         public CodeValue LiveStatus()
         {
-            return (CodeValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"LIVESTATUS");
+            return (CodeValue)this.Record.GetValue("LIVESTATUS");
         }
 
         public CodeValue DivType()
         {
-            return (CodeValue)DeferredLoader.GetValue(ColumnResolver.Resolve(this),"DIVTYPE");
+            return (CodeValue)this.Record.GetValue("DIVTYPE");
         }
 
         public NormDoc NormDoc()
@@ -351,14 +351,14 @@ namespace Fias.Models
             // Returns the linked regulatory document rather than the raw NORMDOC column value,
             // resolved through the reference helper. The cast throws InvalidCastException if the
             // referenced object is not a NormDoc.
-            return (NormDoc)ArchiveHelper.GetReference(DeferredLoader.GetValue(ColumnResolver.Resolve(this),"NORMDOC"));
+            return (NormDoc)ArchiveHelper.GetReference(this.Record.GetValue("NORMDOC"));
         }
         
         public void SetNormDoc(NormDoc value)
         {
             // Writes the link through the same NORMDOC column value that NormDoc() reads. A
             // document set here is therefore what the next NormDoc() call resolves.
-            ReservedHelperThree.SetReference(DeferredLoader.GetValue(ColumnResolver.Resolve(this),"NORMDOC"),value);
+            this.Record.GetValue("NORMDOC").Value = value;
         }
         #endregion
         #region Static Methods

@@ -48,19 +48,19 @@ namespace Fias.ObjectLevels
 		/// Every accessor loads its column lazily by name, so the string must match the column
 		/// created in the static constructor exactly.
 		/// </summary>
-		public StatusValue Level() { return (StatusValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "LEVEL" ); }
+		public StatusValue Level() { return (StatusValue)this.Record.GetValue("LEVEL"); }
 		
-		public TextValue Name() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "NAME" ); }
+		public TextValue Name() { return (TextValue)this.Record.GetValue("NAME"); }
 		
-		public TextValue ShortName() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "SHORTNAME" ); }
+		public TextValue ShortName() { return (TextValue)this.Record.GetValue("SHORTNAME"); }
 		
-		public DateValue UpdateDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "UPDATEDATE" ); }
+		public DateValue UpdateDate() { return (DateValue)this.Record.GetValue("UPDATEDATE"); }
 		
-		public DateValue StartDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "STARTDATE" ); }
+		public DateValue StartDate() { return (DateValue)this.Record.GetValue("STARTDATE"); }
 		
-		public DateValue EndDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ENDDATE" ); }
+		public DateValue EndDate() { return (DateValue)this.Record.GetValue("ENDDATE"); }
 		
-		public FlagValue IsActive() { return (FlagValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ISACTIVE" ); }
+		public FlagValue IsActive() { return (FlagValue)this.Record.GetValue("ISACTIVE"); }
 		
 		#endregion Instance Properties
 		

@@ -48,25 +48,25 @@ namespace Fias.OperationTypes
 		/// Column names are looked up as strings at each call, so "ID" here must match the name
 		/// registered in the static constructor.
 		/// </summary>
-		public StatusValue Id() { return (StatusValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ID" ); }
+		public StatusValue Id() { return (StatusValue)this.Record.GetValue("ID"); }
 		
-		public TextValue Name() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "NAME" ); }
+		public TextValue Name() { return (TextValue)this.Record.GetValue("NAME"); }
 		
-		public TextValue ShortName() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "SHORTNAME" ); }
+		public TextValue ShortName() { return (TextValue)this.Record.GetValue("SHORTNAME"); }
 		
 		/// <summary>
 		/// The description is stored under the column name "DESC", not "DESCRIPTION"; both this
 		/// accessor and the static constructor depend on that spelling.
 		/// </summary>
-		public TextValue Description() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "DESC" ); }
+		public TextValue Description() { return (TextValue)this.Record.GetValue("DESC"); }
 		
-		public DateValue UpdateDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "UPDATEDATE" ); }
+		public DateValue UpdateDate() { return (DateValue)this.Record.GetValue("UPDATEDATE"); }
 		
-		public DateValue StartDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "STARTDATE" ); }
+		public DateValue StartDate() { return (DateValue)this.Record.GetValue("STARTDATE"); }
 		
-		public DateValue EndDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ENDDATE" ); }
+		public DateValue EndDate() { return (DateValue)this.Record.GetValue("ENDDATE"); }
 		
-		public FlagValue IsActive() { return (FlagValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ISACTIVE" ); }
+		public FlagValue IsActive() { return (FlagValue)this.Record.GetValue("ISACTIVE"); }
 		
 		#endregion Instance Properties
 		
@@ -96,7 +96,7 @@ namespace Fias.OperationTypes
 		/// </summary>
 		protected override void ResetChanges()
 		{
-			ServiceLocator.ResourceHolder.Set( ServiceLocator.StateAccessor.Get( this ), false );
+			ServiceLocator.ResourceHolder.Set( this.Record, false );
 		}
 		
 		#region Static Constructor

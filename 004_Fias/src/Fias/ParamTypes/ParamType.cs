@@ -44,28 +44,28 @@ namespace Fias.ParamTypes
 		#endregion
 
 		#region Instance Properties
-		public StatusValue Id() { return (StatusValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ID" ); }
+		public StatusValue Id() { return (StatusValue)this.Record.GetValue("ID"); }
 		
-		public TextValue Name() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "NAME" ); }
+		public TextValue Name() { return (TextValue)this.Record.GetValue("NAME"); }
 		
 		/// <summary>
 		/// CODE is read as text, unlike ID, which comes back as a status value.
 		/// </summary>
-		public TextValue Code() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "CODE" ); }
+		public TextValue Code() { return (TextValue)this.Record.GetValue("CODE"); }
 		
 		/// <summary>
 		/// Read from the column named "DESC"; renaming either this string or the one in the static
 		/// constructor alone breaks the lookup.
 		/// </summary>
-		public TextValue Description() { return (TextValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "DESC" ); }
+		public TextValue Description() { return (TextValue)this.Record.GetValue("DESC"); }
 		
-		public DateValue UpdateDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "UPDATEDATE" ); }
+		public DateValue UpdateDate() { return (DateValue)this.Record.GetValue("UPDATEDATE"); }
 		
-		public DateValue StartDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "STARTDATE" ); }
+		public DateValue StartDate() { return (DateValue)this.Record.GetValue("STARTDATE"); }
 		
-		public DateValue EndDate() { return (DateValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ENDDATE" ); }
+		public DateValue EndDate() { return (DateValue)this.Record.GetValue("ENDDATE"); }
 		
-		public FlagValue IsActive() { return (FlagValue)ServiceLocator.DeferredLoader.Load( ServiceLocator.ColumnResolver.Resolve( this ), "ISACTIVE" ); }
+		public FlagValue IsActive() { return (FlagValue)this.Record.GetValue("ISACTIVE"); }
 		
 		#endregion Instance Properties
 		

@@ -55,24 +55,21 @@ namespace App.Data.Files
 			// Each field accessor asks the deferred loader for the named column, so the value may
 			// only be fetched when first read. The column name string must match the one in the
 			// field definitions below.
-			return (GuidValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "FiasFileID");
+			return (GuidValue)this.Record.GetValue("FiasFileID");
 		}
 		#endregion
 		#region public TextValue FileName
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public TextValue FileName()
 		{
-			return (TextValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "FileName");
+			return (TextValue)this.Record.GetValue("FileName");
 		}
 		#endregion
 		#region public DateValue DateLoad
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public DateValue DateLoad()
 		{
-			return (DateValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "DateLoad");
+			return (DateValue)this.Record.GetValue("DateLoad");
 		}
 		#endregion
         #region public static FiasFile GetFiasFile(bool fill, Session session)

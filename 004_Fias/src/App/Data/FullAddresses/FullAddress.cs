@@ -49,16 +49,14 @@ namespace App.Data.FullAddresses
 		{
 			// The column is requested by the name "AOGUID", which differs in case from the
 			// accessor name; the column name must stay as the table defines it.
-			return (GuidValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AOGUID");
+			return (GuidValue)this.Record.GetValue("AOGUID");
 		}
 		#endregion
 		#region public TextValue AddrString
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public TextValue AddrString()
 		{
-			return (TextValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AddrString");
+			return (TextValue)this.Record.GetValue("AddrString");
 		}
 		#endregion
 		#region public GuidValue AddrId
@@ -68,16 +66,14 @@ namespace App.Data.FullAddresses
 			// Here the address id is read as a guid, while the second address table reads a column
 			// of the same name as an integer, so values cannot be passed between the two entities
 			// as is.
-			return (GuidValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AddrID");
+			return (GuidValue)this.Record.GetValue("AddrID");
 		}
 		#endregion
 		#region public GuidValue HouseGuid
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public GuidValue HouseGuid()
 		{
-			return (GuidValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "HouseGuid");
+			return (GuidValue)this.Record.GetValue("HouseGuid");
 		}
 		#endregion
 		#region public FlagValue Actual
@@ -86,8 +82,7 @@ namespace App.Data.FullAddresses
 		{
 			// The actuality flag is loaded like any other column; no filtering by it is done in
 			// this class.
-			return (FlagValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "Actual");
+			return (FlagValue)this.Record.GetValue("Actual");
 		}
 		#endregion
         #region public static FullAddress GetFullAddress(bool fill, Session session)

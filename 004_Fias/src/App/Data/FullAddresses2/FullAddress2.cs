@@ -48,8 +48,7 @@ namespace App.Data.FullAddresses2
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public GuidValue AoGuid()
 		{
-			return (GuidValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AOGUID");
+			return (GuidValue)this.Record.GetValue("AOGUID");
 		}
 		#endregion
 		#region public IntValue AoId
@@ -58,16 +57,14 @@ namespace App.Data.FullAddresses2
 		{
 			// Integer id of the address object, stored next to its guid; both are loaded
 			// separately from the columns "AOID" and "AOGUID".
-			return (IntValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AOID");
+			return (IntValue)this.Record.GetValue("AOID");
 		}
 		#endregion
 		#region public TextValue AddrString
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public TextValue AddrString()
 		{
-			return (TextValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AddrString");
+			return (TextValue)this.Record.GetValue("AddrString");
 		}
 		#endregion
 		#region public IntValue AddrId
@@ -76,16 +73,14 @@ namespace App.Data.FullAddresses2
 		{
 			// Unlike the first address table, AddrID is read here as an integer; casting it to a
 			// guid value would fail.
-			return (IntValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "AddrID");
+			return (IntValue)this.Record.GetValue("AddrID");
 		}
 		#endregion
 		#region public GuidValue HouseGuid
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public GuidValue HouseGuid()
 		{
-			return (GuidValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "HouseGuid");
+			return (GuidValue)this.Record.GetValue("HouseGuid");
 		}
 		#endregion
 		#region public IntValue HouseId
@@ -93,16 +88,14 @@ namespace App.Data.FullAddresses2
 		public IntValue HouseId()
 		{
 			// Integer house id, paired with the house guid above; each comes from its own column.
-			return (IntValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "HouseID");
+			return (IntValue)this.Record.GetValue("HouseID");
 		}
 		#endregion
 		#region public FlagValue Actual
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public FlagValue Actual()
 		{
-			return (FlagValue)ServiceLocator.DeferredLoader.Load
-				(ServiceLocator.ColumnResolver.Resolve(this), "Actual");
+			return (FlagValue)this.Record.GetValue("Actual");
 		}
 		#endregion
         #region public static FullAddress2 GetFullAddress2(bool fill, Session session)

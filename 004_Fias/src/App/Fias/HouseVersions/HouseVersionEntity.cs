@@ -44,7 +44,7 @@ namespace App.Fias.HouseVersions
         protected override QueryResult CreateIdentityQuery()
         {
             // Reloads the current instance by its own key.
-            return HouseVersionKeyCriteriaFactory.Create(DeferredTaskQueue.CreateKey(this));
+            return HouseVersionKeyCriteriaFactory.Create(this.Key);
         }
 
         #endregion
@@ -56,21 +56,21 @@ namespace App.Fias.HouseVersions
             {
                 // Stored column names here are upper case ("ID", "OBJECTID"), except "PostalCode",
                 // which keeps mixed case; each string must match its stored column.
-                return (IntValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ID" );
+                return (IntValue)this.Record.GetValue("ID");
 			}
 		}
 		public IntValue ObjectId
 		{
 			get
             {
-                return (IntValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OBJECTID" );
+                return (IntValue)this.Record.GetValue("OBJECTID");
 			}
 		}
 		public GuidValue ObjectGuid
 		{
 			get
             {
-                return (GuidValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OBJECTGUID" );
+                return (GuidValue)this.Record.GetValue("OBJECTGUID");
 			}
 		}
 		public TextValue HouseNum
@@ -79,91 +79,91 @@ namespace App.Fias.HouseVersions
             {
                 // Reads "HOUSENUM", while HouseEntity.HouseNum reads "HouseNum"; the two types do
                 // not share column names.
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HOUSENUM" );
+                return (TextValue)this.Record.GetValue("HOUSENUM");
 			}
 		}
 		public TextValue AddNum1
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDNUM1" );
+                return (TextValue)this.Record.GetValue("ADDNUM1");
 			}
 		}
 		public TextValue AddNum2
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDNUM2" );
+                return (TextValue)this.Record.GetValue("ADDNUM2");
 			}
 		}
 		public StatusValue HouseType
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HOUSETYPE" );
+                return (StatusValue)this.Record.GetValue("HOUSETYPE");
 			}
 		}
 		public StatusValue AddType1
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDTYPE1" );
+                return (StatusValue)this.Record.GetValue("ADDTYPE1");
 			}
 		}
 		public StatusValue AddType2
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ADDTYPE2" );
+                return (StatusValue)this.Record.GetValue("ADDTYPE2");
 			}
 		}
 		public StatusValue OperTypeId
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OPERTYPEID" );
+                return (StatusValue)this.Record.GetValue("OPERTYPEID");
 			}
 		}
 		public DateValue UpdateDate
 		{
 			get
             {
-                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "UPDATEDATE" );
+                return (DateValue)this.Record.GetValue("UPDATEDATE");
 			}
 		}
 		public DateValue StartDate
 		{
 			get
             {
-                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "STARTDATE" );
+                return (DateValue)this.Record.GetValue("STARTDATE");
 			}
 		}
 		public DateValue EndDate
 		{
 			get
             {
-                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ENDDATE" );
+                return (DateValue)this.Record.GetValue("ENDDATE");
 			}
 		}
 		public FlagValue IsActual
 		{
 			get
             {
-                return (FlagValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ISACTUAL" );
+                return (FlagValue)this.Record.GetValue("ISACTUAL");
 			}
 		}
 		public FlagValue IsActive
 		{
 			get
             {
-                return (FlagValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ISACTIVE" );
+                return (FlagValue)this.Record.GetValue("ISACTIVE");
 			}
 		}
 		public TextValue PostalCode
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "PostalCode" );
+                return (TextValue)this.Record.GetValue("PostalCode");
 			}
 		}
 

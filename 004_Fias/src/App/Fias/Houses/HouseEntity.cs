@@ -48,7 +48,7 @@ namespace App.Fias.Houses
         {
             // The key comes from the current instance, so this request reloads the record already
             // held rather than a record chosen by a caller.
-            return HouseKeyCriteriaFactory.Create(DeferredTaskQueue.CreateKey(this));
+            return HouseKeyCriteriaFactory.Create(this.Key);
         }
 
         #endregion
@@ -60,21 +60,21 @@ namespace App.Fias.Houses
             {
                 // Each getter resolves the column by its stored name on every read, so the string
                 // must match the stored column name exactly; HouseId reads "HouseID".
-                return (GuidValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HouseID" );
+                return (GuidValue)this.Record.GetValue("HouseID");
 			}
 		}
 		public GuidValue HouseGuid
 		{
 			get
             {
-                return (GuidValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HouseGUID" );
+                return (GuidValue)this.Record.GetValue("HouseGUID");
 			}
 		}
 		public TextValue PostalCode
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "PostalCode" );
+                return (TextValue)this.Record.GetValue("PostalCode");
 			}
 		}
 		public TextValue FiasCode
@@ -83,140 +83,140 @@ namespace App.Fias.Houses
             {
                 // The property name differs from the stored column: FiasCode reads "IFNSFL" and
                 // TerritorialFiasCode reads "TERRIFNSFL".
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "IFNSFL" );
+                return (TextValue)this.Record.GetValue("IFNSFL");
 			}
 		}
 		public TextValue TerritorialFiasCode
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "TERRIFNSFL" );
+                return (TextValue)this.Record.GetValue("TERRIFNSFL");
 			}
 		}
 		public TextValue IfnsUl
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "IFNSUL" );
+                return (TextValue)this.Record.GetValue("IFNSUL");
 			}
 		}
 		public TextValue TerritorialIfnsUl
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "TERRIFNSUL" );
+                return (TextValue)this.Record.GetValue("TERRIFNSUL");
 			}
 		}
 		public TextValue Okato
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OKATO" );
+                return (TextValue)this.Record.GetValue("OKATO");
 			}
 		}
 		public TextValue Oktmo
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "OKTMO" );
+                return (TextValue)this.Record.GetValue("OKTMO");
 			}
 		}
 		public DateValue UpdateDate
 		{
 			get
             {
-                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "UpdateDate" );
+                return (DateValue)this.Record.GetValue("UpdateDate");
 			}
 		}
 		public TextValue HouseNum
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "HouseNum" );
+                return (TextValue)this.Record.GetValue("HouseNum");
 			}
 		}
 		public StatusValue EstateStatus
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "ESTSTATUS" );
+                return (StatusValue)this.Record.GetValue("ESTSTATUS");
 			}
 		}
 		public TextValue BuildNum
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "BUILDNUM" );
+                return (TextValue)this.Record.GetValue("BUILDNUM");
 			}
 		}
 		public TextValue StrucNum
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "StrucNum" );
+                return (TextValue)this.Record.GetValue("StrucNum");
 			}
 		}
 		public TextValue StrStatus
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "StrStatus" );
+                return (TextValue)this.Record.GetValue("StrStatus");
 			}
 		}
 		public GuidValue AogUid
 		{
 			get
             {
-                return (GuidValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "AOGUID" );
+                return (GuidValue)this.Record.GetValue("AOGUID");
 			}
 		}
 		public DateValue StartDate
 		{
 			get
             {
-                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "StartDate" );
+                return (DateValue)this.Record.GetValue("StartDate");
 			}
 		}
 		public DateValue EndDate
 		{
 			get
             {
-                return (DateValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "EndDate" );
+                return (DateValue)this.Record.GetValue("EndDate");
 			}
 		}
 		public StatusValue StatStatus
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "StatStatus" );
+                return (StatusValue)this.Record.GetValue("StatStatus");
 			}
 		}
 		public StatusValue Counter
 		{
 			get
             {
-                return (StatusValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "Counter" );
+                return (StatusValue)this.Record.GetValue("Counter");
 			}
 		}
 		public TextValue CadNum
 		{
 			get
             {
-                return (TextValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "CadNum" );
+                return (TextValue)this.Record.GetValue("CadNum");
 			}
 		}
 		public FlagValue IsDelete
 		{
 			get
             {
-                return (FlagValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "IsDelete" );
+                return (FlagValue)this.Record.GetValue("IsDelete");
 			}
 		}
 		public CodeValue DivType
 		{
 			get
             {
-                return (CodeValue)DeferredLoader.Load( ColumnResolver.Resolve( this ), "DIVTYPE" );
+                return (CodeValue)this.Record.GetValue("DIVTYPE");
 			}
 		}
 		public NormDoc NormDocument
@@ -226,11 +226,11 @@ namespace App.Fias.Houses
 				// NormDocument is the only column with a setter; the read goes through
 				// ArchiveHelper and the write through ReservedHelperThree, both on the same
 				// "NormDOC" column.
-				return (NormDoc)ArchiveHelper.GetValue( DeferredLoader.Load( ColumnResolver.Resolve( this ), "NormDOC" ) );
+				return (NormDoc)((VCLib.Entities.ReferenceValue)this.Record.GetValue("NormDOC")).Entity;
 			}
 			set
 			{		
-				ReservedHelperThree.SetValue( DeferredLoader.Load( ColumnResolver.Resolve( this ), "NormDOC" ), value );
+				this.Record.GetValue("NormDOC").Value = value;
 			}
 		}
 
