@@ -34,7 +34,7 @@ namespace FiasDatabase
 		{
 			System.Configuration.ConfigurationManager.GetSection("FIAS.Server");
 
-			Fias.Internal.Support.gd.uu(this.__n31bae38a64d401378fb8e246, Fias.Internal.Support.ga.up(this) + "." + "LoadFIASProcessHandler", Type.GetTypeFromHandle(typeof(FiasImport.FiasImporter).TypeHandle));
+			Fias.Internal.Support.gd.uu(this.__n31bae38a64d401378fb8e246, this.ModuleName + "." + "LoadFIASProcessHandler", Type.GetTypeFromHandle(typeof(FiasImport.FiasImporter).TypeHandle));
 		}
 
 		public override void OnShutdown() { }

@@ -21,7 +21,7 @@ namespace NumberGeneration
 	{
 		public override List<ImportTask> GetHandledProcesses()
 		{
-			var fList = Fias.Internal.Support.ax.lv(this);
+			var fList = new List<VCLib.Common.ProcessDefinition>();
 			fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("ServerConfigurationProcess", null));
 			fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("GenerateNumberProcess", null));
 			return fList;
@@ -29,7 +29,7 @@ namespace NumberGeneration
 
 		public override void Execute(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
 		{
-			string fHandlerName = Fias.Internal.Support.av.lp(f);
+			string fHandlerName = f.Name;
 
 			if (!string.Equals(fHandlerName, "GenerateNumberProcess")
 			&& !string.Equals(fHandlerName, "ServerConfigurationProcess"))
@@ -41,7 +41,7 @@ namespace NumberGeneration
 			// RunNumberGeneration.
 			if (string.Equals(fHandlerName, "GenerateNumberProcess"))
 			{
-				Fias.Internal.Support.ey.sq(f, true);
+				f.NeedFinally = true;
 				return;
 			}
 
@@ -54,17 +54,17 @@ namespace NumberGeneration
 			// computed first.
 			if (string.Equals(fCommand, "GetDateTime"))
 			{
-				Fias.Internal.Support.fb.sv(@as, f, DateTime.Now);
+				@as.Result = DateTime.Now;
 			}
 			else
 			{
-				Fias.Internal.Support.fb.sv(@as, f, fKind);
+				@as.Result = fKind;
 			}
 		}
 
 		public override void Complete(VCLib.Common.Process f, VCLib.Common.ProcessOutput @as)
 		{
-			if (string.Equals(Fias.Internal.Support.av.lp(f), "GenerateNumberProcess"))
+			if (string.Equals(f.Name, "GenerateNumberProcess"))
 			{
 				// EntityID and NumberName are hard casts and throw if they are missing or of the
 				// wrong type; Count is optional.
@@ -106,10 +106,10 @@ namespace NumberGeneration
 					// is still written to the output below.
 					if (fResult == -1)
 					{
-						Fias.Internal.Support.fq.a505495ac0f6408e92ecf3f9d710ea64(f, "Ошибка выполнения процедуры 'sp_GenerateNumber'.");
+						f.AddError("Ошибка выполнения процедуры 'sp_GenerateNumber'.");
 					}
 
-					Fias.Internal.Support.fb.sv(@as, f, fResult);
+					@as.Result = fResult;
 				}
 			}
 		}

@@ -17,7 +17,7 @@ namespace ProcessHandlers
 	{
 		public override List<ImportTask> GetHandledProcesses()
 		{
-			var fList = Fias.Internal.Support.ax.d6538c0a817e4da78534ff6eafde65ea(this);
+			var fList = new List<VCLib.Common.ProcessDefinition>();
             fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("Save", null));
 			return fList;
 		}

@@ -19,12 +19,12 @@ namespace Versioning
 			groupedKeys = new SortedList<string, List<string>>();
 			reverseIndex = new SortedList<string, List<string>>();
 
-			Fias.Internal.Support.fr.aaeca1756cd84e4ea217b22208b37efa(this, "Холдер версий");
+			this.Description = "Холдер версий";
 		}
 
 		public bool TryGetVersion(string f, out string @as, out List<string> by)
 		{
-			Fias.Internal.Support.fs.ua(this);
+			this.ItemsLock.AcquireReaderLock(System.Threading.Timeout.Infinite);
 			try
 			{
 
@@ -68,7 +68,7 @@ namespace Versioning
 
 			finally
 			{
-				Fias.Internal.Support.fs.ub(this);
+				this.ItemsLock.ReleaseReaderLock();
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace Versioning
 		/// </summary>
 		public void AddVersion(string f, List<string> @as)
 		{
-			Fias.Internal.Support.fs.d718e5bc882649ce9fe801dfee627dc3(this);
+			this.ItemsLock.AcquireWriterLock(System.Threading.Timeout.Infinite);
 			try
 			{
 				this.groupedKeys.Add(f, @as);
@@ -86,7 +86,7 @@ namespace Versioning
 
 			finally
 			{
-				Fias.Internal.Support.fs.ab654c0703cc4fca8a96471c92882859(this);
+				this.ItemsLock.ReleaseWriterLock();
 			}
 		}
 
@@ -98,16 +98,16 @@ namespace Versioning
 
 				if (fEntity != null)
 				{
-					String fTableName = Fias.Internal.Support.fu.uf(fEntity);
+					String fTableName = fEntity.Definition.Name;
 
-					Fias.Internal.Support.fs.ua(this);
+					this.ItemsLock.AcquireReaderLock(System.Threading.Timeout.Infinite);
 					try
 					{
 						// The reader lock is upgraded only when the table is indexed, so unrelated
 						// updates never take the write lock.
 						if (this.reverseIndex.ContainsKey(fTableName))
 						{
-							System.Threading.LockCookie lockerCookie = Fias.Internal.Support.fv.dad6dffc7a9549a692cc63f6c4904d3b(this);
+							System.Threading.LockCookie lockerCookie = this.ItemsLock.UpgradeToWriterLock(System.Threading.Timeout.Infinite);
 							try
 							{
 								// Every key that depends on the changed table gets a new stamp, so
@@ -134,7 +134,7 @@ namespace Versioning
 					}
 					finally
 					{
-						Fias.Internal.Support.fs.ub(this);
+						this.ItemsLock.ReleaseReaderLock();
 					}
 				}
 
@@ -146,15 +146,15 @@ namespace Versioning
 		{
 			// Adds insert, update and delete actions for every table of every key; a table listed
 			// under two keys is added twice.
-			var fList = Fias.Internal.Support.fx.d6538c0a817e4da78534ff6eafde65ea(this);
+			var fList = new List<VCLib.Common.ProcessDefinition>();
 
 			foreach (var pair in this.groupedKeys)
 			{
 				foreach (var f in pair.Value)
 				{
-					fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("KERNEL_INSERT", f));
-					fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("KERNEL_UPDATE", f));
-					fList.Add(Fias.Internal.Support.ay.fc5b50de979d49b9a27774f4e18d3e7f("KERNEL_DELETE", f));
+					fList.Add(new VCLib.Common.ProcessDefinition("KERNEL_INSERT", f));
+					fList.Add(new VCLib.Common.ProcessDefinition("KERNEL_UPDATE", f));
+					fList.Add(new VCLib.Common.ProcessDefinition("KERNEL_DELETE", f));
 				}
 			}
 
@@ -187,7 +187,7 @@ namespace Versioning
 
 		protected override void ClearItems()
 		{
-			Fias.Internal.Support.fs.fe57e030324e4002b3be39402782d49b(this);
+			this.ClearInnerItems();
 			this.reverseIndex.Clear();
 		}
 	}
