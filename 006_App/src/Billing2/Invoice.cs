@@ -3,7 +3,7 @@ namespace Billing2
     /// <summary>The column key of the schet's LPU under the name that the schet register module filters by.</summary>
     public partial class Invoice
     {
-        public static readonly Columns.ColumnKey IdLPU = Core.Holders.ColumnKeyProvider.GetColumn("Lpu");
+        public static readonly Columns.ColumnKey IdLPU = new Columns.ColumnDefinition("Lpu");
     }
 }
 
@@ -22,11 +22,11 @@ namespace Billing2
     /// <summary>The attributes and values of the schet under the names the LPU's schet creation module uses.</summary>
     public partial class Invoice
     {
-        public static readonly Columns.ColumnKey CODE_MO = Core.Holders.ColumnKeyProvider.GetColumn("CODLPU");
-        public static readonly Columns.ColumnKey STATUS = Core.Holders.ColumnKeyProvider.GetColumn("Status");
-        public static readonly Columns.ColumnKey IDSMO = Core.Holders.ColumnKeyProvider.GetColumn("InsuranceCompany");
-        public static readonly Columns.ColumnKey IDLPU = Core.Holders.ColumnKeyProvider.GetColumn("Lpu");
-        public static readonly Columns.ColumnKey ACT_ID = Core.Holders.ColumnKeyProvider.GetColumn("SchetAct");
+        public static readonly Columns.ColumnKey CODE_MO = new Columns.ColumnDefinition("CODLPU");
+        public static readonly Columns.ColumnKey STATUS = new Columns.ColumnDefinition("Status");
+        public static readonly Columns.ColumnKey IDSMO = new Columns.ColumnDefinition("InsuranceCompany");
+        public static readonly Columns.ColumnKey IDLPU = new Columns.ColumnDefinition("Lpu");
+        public static readonly Columns.ColumnKey ACT_ID = new Columns.ColumnDefinition("SchetAct");
 
         public Dates.DateValue SchetDate => AccountDate;
         public Quantities.TextValue CodeMo => LpuCode;

@@ -26,7 +26,7 @@ namespace ContractDetails2
         {
             get
             {
-                return (__n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c)DataLayer.avn.jkq(this);
+                return (__n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c)this.Entity;
             }
         }
 
@@ -37,14 +37,14 @@ namespace ContractDetails2
 
         protected override void CustomInitControls()
         {
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(this.numberTextBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n231df1486796ddce66ebccc5);
-            DataLayer.avq.jkw(this, this.numberTextBox);
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(this.issueDateBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n652c0883e50f5e6e3d3e7856);
-            DataLayer.avq.jkw(this, this.issueDateBox);
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(this.validThroughDateBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.b0950c69d91543829ab608744e17fb96);
-            DataLayer.avq.jkw(this, this.validThroughDateBox);
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(this.contractDateBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.ec64c80f48404eaca7733355e7728308);
-            DataLayer.avq.jkw(this, this.contractDateBox);
+            ControlUtils.SetBindableField(this.numberTextBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n231df1486796ddce66ebccc5);
+            this.RegisterControl((System.Windows.Forms.Control)this.numberTextBox);
+            ControlUtils.SetBindableField(this.issueDateBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n652c0883e50f5e6e3d3e7856);
+            this.RegisterControl((System.Windows.Forms.Control)this.issueDateBox);
+            ControlUtils.SetBindableField(this.validThroughDateBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.b0950c69d91543829ab608744e17fb96);
+            this.RegisterControl((System.Windows.Forms.Control)this.validThroughDateBox);
+            ControlUtils.SetBindableField(this.contractDateBox, __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.ec64c80f48404eaca7733355e7728308);
+            this.RegisterControl((System.Windows.Forms.Control)this.contractDateBox);
         }
 
         /// <summary>
@@ -63,13 +63,13 @@ namespace ContractDetails2
         private void InitializeComponent()
         {
             this.numberLabel = new System.Windows.Forms.Label();
-            this.contractDateBox = DataLayer.ayj.jqm();
+            this.contractDateBox = new VCLibDateBox();
             this.contractDateLabel = new System.Windows.Forms.Label();
-            this.numberTextBox = DataLayer.avt.jld();
-            this.validThroughDateBox = DataLayer.ayj.jqm();
+            this.numberTextBox = new DbcTextBox();
+            this.validThroughDateBox = new VCLibDateBox();
             this.issueDateLabel = new System.Windows.Forms.Label();
             this.validThroughLabel = new System.Windows.Forms.Label();
-            this.issueDateBox = DataLayer.ayj.jqm();
+            this.issueDateBox = new VCLibDateBox();
             DataLayer.Singleton009.jli(((GEst.UI.BaseDataForm)(this)).errorProvider);
             this.SuspendLayout();
             this.numberLabel.AutoSize = true;
@@ -124,8 +124,8 @@ namespace ContractDetails2
             this.Controls.Add(this.issueDateLabel);
             this.Controls.Add(this.validThroughLabel);
             this.Controls.Add(this.issueDateBox);
-            DataLayer.RulerStyle.jrn(this, GEst.UI.FetchMode.Reload);
-            DataLayer.ColumnHeaderMode.jrr(this, GEst.UI.SaveBehaviour.AllowNew);
+            this.FetchMode = GEst.UI.FetchMode.Reload;
+            this.SaveBehaviour = GEst.UI.SaveBehaviour.AllowNew;
             this.Name = "ContractForm";
             DataLayer.Singleton105.fxi(this, new System.Drawing.Size(562, 58));
             DataLayer.Singleton009.jlj(((GEst.UI.BaseDataForm)(this)).errorProvider);

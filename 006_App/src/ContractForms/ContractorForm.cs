@@ -149,7 +149,7 @@ namespace ContractForms
             // The parent key is read once, when the controls are set up, and stored as a constant;
             // a top-level contractor stands under the hierarchy's root, which has no key. A later
             // change of parent does not reach this lookup filter.
-            ugrp_id_desc_winBuilder.Add(Condition.Like(AddressRecord.PARENT_KEY, Constant.Create(this.frmEntitySet().Parent?.Key), true));
+            ugrp_id_desc_winBuilder.Add(Condition.Like(AddressRecord.PARENT_KEY, new VCLib.Expressions.ConstantExpression(this.frmEntitySet().Parent?.Key), true));
             this.UGRP_ID_DESC.SalWindow = ugrp_id_desc_winBuilder;
             this.BindControl(this.UGRP_ID_DESC);
             this.SHORT_NAME.SetQueryGenerator(AddressRecord.SHORT_NAME);

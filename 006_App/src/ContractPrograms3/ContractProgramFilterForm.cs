@@ -20,7 +20,7 @@ namespace ContractPrograms3
         {
             get
             {
-                return (d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3)DataLayer.avn.jkq(this);
+                return (d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3)this.Entity;
             }
         }
 
@@ -31,26 +31,26 @@ namespace ContractPrograms3
 
         protected override void CustomInitControls()
         {
-            DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dtz, d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__ne2ca4ab658d89aa0cb27bc59);
-            DataLayer.LayoutGrid.jmi(this.dtz, DataLayer.bbd.jyn(int.MaxValue));
-            DataLayer.avq.jkw(this, this.dtz);
-            DataLayer.bjg.f526a94c9dc44f65bd555a414e559c39(this.exceptionConditionForm, d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.addb8c3704644ef7908bac3cb3742341);
-            DataLayer.avq.jkw(this, this.exceptionConditionForm);
-            DataLayer.RowBanding.kca(this.programLinkBox, DataLayer.pv.goc(d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c));
-            DataLayer.ScrollPosition.d6cb149eb2da48bd9aa50433a4ce2f16(this.programLinkBox, "Filter UI");
-            DataLayer.avq.jkw(this, this.programLinkBox);
-            DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.due, d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n17bef6b8a6d3be941fa8ea5f);
-            DataLayer.avq.jkw(this, this.due);
+            ControlUtils.SetBindableField(this.dtz, d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__ne2ca4ab658d89aa0cb27bc59);
+            this.dtz.Maximum = DataLayer.bbd.jyn(int.MaxValue);
+            this.RegisterControl((System.Windows.Forms.Control)this.dtz);
+            ControlUtils.SetBindableField(this.exceptionConditionForm, d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.addb8c3704644ef7908bac3cb3742341);
+            this.RegisterControl((System.Windows.Forms.Control)this.exceptionConditionForm);
+            ControlUtils.SetBindableField(this.programLinkBox, DataLayer.pv.goc(d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n203e7b81e84f994d1f2c657c).Text);
+            this.programLinkBox.Caption = "Filter UI";
+            this.RegisterControl((System.Windows.Forms.Control)this.programLinkBox);
+            ControlUtils.SetBindableField(this.due, d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.__n17bef6b8a6d3be941fa8ea5f);
+            this.RegisterControl((System.Windows.Forms.Control)this.due);
         }
         
         public override void RefreshState()
         {
-            if (!DataLayer.wa.hdo(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))
+            if (!this.Entity.IsNew())
             {
-                DataLayer.ColorScheme.hek(this, true);
+                this.SetReadOnly(true);
             }
             DataLayer.Singleton315.jqj(this);
-            if (!DataLayer.wa.hdo(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))
+            if (!this.Entity.IsNew())
             {
                 this.programLinkBox.Enabled = false;
             }
@@ -67,18 +67,18 @@ namespace ContractPrograms3
 
         private void OnProgramLinkBoxFilter(object e, System.EventArgs f)
         {
-            if ((object)DataLayer.bln.a0f680e662204e728f09995cb4193590(this) != null)
+            if ((object)this.Entity != null)
             {
-                __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96 excluded = DataLayer.azh.jsy();
-                System.Collections.Generic.IEnumerator<global::VCLib.Entities.EntityData> enumerator = DataLayer.blp.kwk(DataLayer.blo.kwi(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))).GetEnumerator();
+                __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96 excluded = new __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96();
+                System.Collections.Generic.IEnumerator<global::VCLib.Entities.EntityData> enumerator = DataLayer.blp.kwk(((VCLib.Entities.ReferenceValue)this.Entity.Record.GetValue("Agreement")).Entity).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
                     {
                         d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3 program = (d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3)(object)enumerator.Current;
-                        if (!Equals(program, DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))
+                        if (!Equals(program, this.Entity))
                         {
-                            DataLayer.rs.gsz(excluded, DataLayer.qk.gpm((object)DataLayer.akg.ilc(DataLayer.amv.irc(DataLayer.blh.kvq(program)))));
+                            excluded.Add(new VCLib.Expressions.ConstantExpression((object)Identifiers.IdValue.ToGuid(DataLayer.blh.kvq(program)?.Key)));
                         }
                     }
                 }
@@ -89,36 +89,36 @@ namespace ContractPrograms3
                         enumerator.Dispose();
                     }
                 }
-                __nd72f9f271c62ce3d45b0acab.DataSession filter = DataLayer.rn.gsp();
-                DataLayer.rp.gst(filter, DataLayer.ql.gpo(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.bd78b1f183dd438f84dd4a13162bccf9 }), DataLayer.rq.gsv(DataLayer.alj.inp(DataLayer.blo.kwi(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))), null)));
-                if (!DataLayer.xq.hhq())
+                __nd72f9f271c62ce3d45b0acab.DataSession filter = new GEst.Expression.DataSession();
+                filter.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.bd78b1f183dd438f84dd4a13162bccf9 }), DataLayer.rq.gsv(DataLayer.alj.inp(((VCLib.Entities.ReferenceValue)this.Entity.Record.GetValue("Agreement")).Entity), null)));
+                if (!VCLib.Client.ModuleManager.IsAdministrator(VCLib.Client.ModuleManager.CurrentUser))
                 {
-                    DataLayer.rp.gst(filter, DataLayer.ql.gpo(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.__nfa38dfe776e9189ed633b311 }), DataLayer.rq.gsv(DataLayer.agj.icc(), null)));
+                    filter.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, __na535f75d02a70d004da02477.LexemCodes.__nfa38dfe776e9189ed633b311 }), DataLayer.rq.gsv(VCLib.Client.ClientContext.GetCurrentInsuranceCompany(), null)));
                 }
-                __nf81204200b9c287e73c95d6f.LexemBuilder lexem = DataLayer.qx.gqs();
-                DataLayer.PreviewQuality.gqy(lexem, true);
-                DataLayer.Singleton344.gqu(lexem, "IDES.CONTRACT_PROGRAM");
-                DataLayer.qz.gqw(lexem, DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb));
-                DataLayer.rp.gst(filter, lexem);
+                __nf81204200b9c287e73c95d6f.LexemBuilder lexem = new VCLib.Expressions.LexemBuilder();
+                lexem.Negate = true;
+                lexem.Source = "IDES.CONTRACT_PROGRAM";
+                lexem.Path = DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb);
+                filter.Add(lexem);
                 if (excluded.Count > 0)
                 {
-                    DataLayer.rp.gst(filter, DataLayer.blr.kwo(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n76f6aded994694705ca74ab5, excluded, __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.NotIn, true));
+                    filter.Add(DataLayer.blr.kwo(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n76f6aded994694705ca74ab5, excluded, __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.NotIn, true));
                 }
-                DataLayer.NoteMarker.grd(this.programLinkBox, filter);
+                this.programLinkBox.Filter = filter;
             }
         }
 
         private void OnSelectedProgramChanged(object e, System.EventArgs f)
         {
-            if ((object)DataLayer.blh.kvq(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)) != null)
+            if ((object)DataLayer.blh.kvq(this.Entity) != null)
             {
-                if ((object)DataLayer.bls.kwq(DataLayer.blh.kvq(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))) != null)
+                if ((object)((VCLib.Entities.ReferenceValue)DataLayer.blh.kvq(this.Entity).Record.GetValue("ContractProgram")).Entity != null)
                 {
-                    DataLayer.Singleton345.ipo(DataLayer.blt.kws(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)), DataLayer.amf.ipm(DataLayer.blv.kwy(DataLayer.blu.kwu(DataLayer.bls.kwq(DataLayer.blh.kvq(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)))))));
+                    this.Entity.Record.GetValue("TariffPercent").Value = DataLayer.amf.ipm(((VCLib.Entities.ReferenceValue)DataLayer.blh.kvq(this.Entity).Record.GetValue("ContractProgram")).Entity.Record.GetValue("WorkPercent").Value);
                 }
                 else
                 {
-                    DataLayer.Singleton345.ipo(DataLayer.blt.kws(DataLayer.bln.a0f680e662204e728f09995cb4193590(this)), DataLayer.amf.ipm(DataLayer.blv.kwy(DataLayer.blu.kwu(DataLayer.blh.kvq(DataLayer.bln.a0f680e662204e728f09995cb4193590(this))))));
+                    this.Entity.Record.GetValue("TariffPercent").Value = DataLayer.amf.ipm(DataLayer.blh.kvq(this.Entity).Record.GetValue("WorkPercent").Value);
                 }
                 DataLayer.HistogramBins.jyy(this.due);
             }

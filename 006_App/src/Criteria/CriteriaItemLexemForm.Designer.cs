@@ -39,15 +39,15 @@ namespace Criteria
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.label4 = new System.Windows.Forms.Label();
-            this.beginDateBox = DataLayer.ayj.jqm();
-            this.endDateBox = DataLayer.ayj.jqm();
+            this.beginDateBox = new GEst.UI.VCLibDateBox();
+            this.endDateBox = new GEst.UI.VCLibDateBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.errorLinkBox = DataLayer.awd.jma();
+            this.errorLinkBox = new GEst.UI.VCLibLinkBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.errNameTextBox = DataLayer.avt.jld();
-            this.makeCodeCheckBox = DataLayer.ayl.jqq();
-            this.conditionFilterEditor = DataLayer.bev.kgz();
+            this.errNameTextBox = new GEst.UI.DbcTextBox();
+            this.makeCodeCheckBox = new GEst.UI.DbcCheckBox();
+            this.conditionFilterEditor = new GEst.UI.ConditionExpressionEditor();
             DataLayer.Singleton009.jli( this.errorProvider );
             this.groupBox1.SuspendLayout();
             this.tabControl1.SuspendLayout();
@@ -87,7 +87,7 @@ namespace Criteria
             this.label4.Text = "";
             this.beginDateBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right ) ) );
             DataLayer.aym.jqs( this.beginDateBox , null );
-            DataLayer.BorderWeight.e6524b227a5a441080ab7dce2462e731( this.beginDateBox , false );
+            this.beginDateBox.ReadOnly = false;
             this.beginDateBox.ShowCheckBox = true;
             this.beginDateBox.Location = new System.Drawing.Point(339, 67);
             this.beginDateBox.Name = "beginDateBox";
@@ -96,7 +96,7 @@ namespace Criteria
             this.beginDateBox.TabIndex = 130;
             this.endDateBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right ) ) );
             DataLayer.aym.jqs( this.endDateBox , null );
-            DataLayer.BorderWeight.e6524b227a5a441080ab7dce2462e731( this.endDateBox , false );
+            this.endDateBox.ReadOnly = false;
             this.endDateBox.ShowCheckBox = true;
             this.endDateBox.Location = new System.Drawing.Point(526, 67);
             this.endDateBox.Name = "endDateBox";
@@ -119,7 +119,7 @@ namespace Criteria
             this.errorLinkBox.AllowDrop = true;
             this.errorLinkBox.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right ) ) );
-            DataLayer.SlideOrientation.a9ba2974099944bab67467940e1f561a( this.errorLinkBox , "" );
+            this.errorLinkBox.Caption = "";
             this.errorLinkBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ));
             this.errorLinkBox.Location = new System.Drawing.Point(76, 15);
             this.errorLinkBox.Name = "errorLinkBox";
@@ -152,7 +152,7 @@ namespace Criteria
             this.conditionFilterEditor.Location = new System.Drawing.Point(3, 16);
             this.conditionFilterEditor.Name = "conditionFilterEditor";
             DataLayer.bew.khb( this.conditionFilterEditor , null );
-            DataLayer.Singleton402.khe( this.conditionFilterEditor , false );
+            this.conditionFilterEditor.ReadOnly = false;
             this.conditionFilterEditor.Size = new System.Drawing.Size(631, 290);
             this.conditionFilterEditor.TabIndex = 0;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -200,20 +200,20 @@ namespace Criteria
         }
         protected override void CustomInitControls()
         {
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39( this.errNameTextBox , f6d115d2d4634bb1963192e0d8d2d6b4.cda9d11534ce47b5b88911937f109c0b.__n74c765377df469919523f9ed );
-            DataLayer.avq.jkw( this , this.errNameTextBox );
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39( this.errorLinkBox , __n9059631474303faef8f3d49d.f96bd7aa6850479c8b570bfeedada312.__n3aa06e8da4edb4ff96daf3ba );
-            DataLayer.SlideCount.eda1164144d146829d16db5c0604236c( this.errorLinkBox , DataLayer.pv.goc( bcdec569354d470a84d9537230b715a4.__n809353603ace4cb4b0705054.__n95d736132fc08d05851a05e4 ) );
-            DataLayer.avq.jkw( this , this.errorLinkBox );
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39( this.beginDateBox , f6d115d2d4634bb1963192e0d8d2d6b4.cda9d11534ce47b5b88911937f109c0b.__na20f4ba61af46c3abb2dc049 );
-            DataLayer.avq.jkw( this , this.beginDateBox );
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39( this.endDateBox , f6d115d2d4634bb1963192e0d8d2d6b4.cda9d11534ce47b5b88911937f109c0b.__nc673c9bb221749415bb7c153 );
-            DataLayer.avq.jkw( this , this.endDateBox );
-            DataLayer.axz.f526a94c9dc44f65bd555a414e559c39( this.makeCodeCheckBox , __n9059631474303faef8f3d49d.f96bd7aa6850479c8b570bfeedada312.__n2f2b06e0d07b5d18b7574244 );
-            DataLayer.avq.jkw( this , this.makeCodeCheckBox );
-            DataLayer.beq.f526a94c9dc44f65bd555a414e559c39( this.conditionFilterEditor , __n9059631474303faef8f3d49d.f96bd7aa6850479c8b570bfeedada312.__nfa98489dfdc5963ffa92ab66 );
-            DataLayer.Singleton376.kgq( this.conditionFilterEditor , System.Convert.ToString(DataLayer.cle.myq( DataLayer.cld.myo( DataLayer.cli.myx( DataLayer.clh.myv( this ) ) ) )) );
-            DataLayer.avq.jkw( this , this.conditionFilterEditor );
+            GEst.UI.ControlUtils.SetBindableField(this.errNameTextBox, f6d115d2d4634bb1963192e0d8d2d6b4.cda9d11534ce47b5b88911937f109c0b.__n74c765377df469919523f9ed);
+            this.RegisterControl((System.Windows.Forms.Control)this.errNameTextBox);
+            GEst.UI.ControlUtils.SetBindableField(this.errorLinkBox, __n9059631474303faef8f3d49d.f96bd7aa6850479c8b570bfeedada312.__n3aa06e8da4edb4ff96daf3ba);
+            this.errorLinkBox.DisplayAttribute = DataLayer.pv.goc( bcdec569354d470a84d9537230b715a4.__n809353603ace4cb4b0705054.__n95d736132fc08d05851a05e4 )?.Text;
+            this.RegisterControl((System.Windows.Forms.Control)this.errorLinkBox);
+            GEst.UI.ControlUtils.SetBindableField(this.beginDateBox, f6d115d2d4634bb1963192e0d8d2d6b4.cda9d11534ce47b5b88911937f109c0b.__na20f4ba61af46c3abb2dc049);
+            this.RegisterControl((System.Windows.Forms.Control)this.beginDateBox);
+            GEst.UI.ControlUtils.SetBindableField(this.endDateBox, f6d115d2d4634bb1963192e0d8d2d6b4.cda9d11534ce47b5b88911937f109c0b.__nc673c9bb221749415bb7c153);
+            this.RegisterControl((System.Windows.Forms.Control)this.endDateBox);
+            GEst.UI.ControlUtils.SetBindableField(this.makeCodeCheckBox, __n9059631474303faef8f3d49d.f96bd7aa6850479c8b570bfeedada312.__n2f2b06e0d07b5d18b7574244);
+            this.RegisterControl((System.Windows.Forms.Control)this.makeCodeCheckBox);
+            GEst.UI.ControlUtils.SetBindableField(this.conditionFilterEditor, __n9059631474303faef8f3d49d.f96bd7aa6850479c8b570bfeedada312.__nfa98489dfdc5963ffa92ab66);
+            this.conditionFilterEditor.DefaultFilterValue = System.Convert.ToString(DataLayer.cle.myq( DataLayer.cld.myo( DataLayer.cli.myx( this.Entity ) ) ));
+            this.RegisterControl((System.Windows.Forms.Control)this.conditionFilterEditor);
         }
         public override AttributeSet GetRequiredAttributes( AttributeContext context )
         {

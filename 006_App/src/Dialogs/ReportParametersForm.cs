@@ -27,7 +27,7 @@ namespace Dialogs
 
         private __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 CurrentEntity
         {
-            get { return (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)avn.jkq(this); }
+            get { return (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)this.Entity; }
         }
 
         /// <summary>
@@ -44,46 +44,46 @@ namespace Dialogs
         /// </summary>
         protected override void CustomInitControls()
         {
-            PaneFocus.kbq(dtbBDate, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nddde48775a996505662c22cf));
-            avq.jkw(this, dtbBDate);
-            ThemeMode.kbw(txtSNILS_FM, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.e646b8920e8b4e0b83c76b2bd526f8fd));
-            avq.jkw(this, txtSNILS_FM);
-            ThemeMode.kbw(ntb_IssueDate, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n0b540575db9d254e9f7bfdaf));
-            avq.jkw(this, ntb_IssueDate);
-            ThemeMode.kbw(ntb_Org, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.f277b9e6da404068b284bc42b3130229));
-            avq.jkw(this, ntb_Org);
-            ThemeMode.kbw(txtCodeOrg_FM, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n67747526ab2ad9534dd29cff));
-            avq.jkw(this, txtCodeOrg_FM);
-            PaneFocus.kbq(dtbDate2, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n494f9a294d1b54e22306368f));
-            avq.jkw(this, dtbDate2);
-            avr.f526a94c9dc44f65bd555a414e559c39(pdif_Sex, __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__ncab4243cb05982263b646242);
-            avq.jkw(this, pdif_Sex);
+            ControlUtils.SetBindableField(dtbBDate, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nddde48775a996505662c22cf).Text);
+            this.RegisterControl((Control)dtbBDate);
+            ControlUtils.SetBindableField(txtSNILS_FM, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.e646b8920e8b4e0b83c76b2bd526f8fd).Text);
+            this.RegisterControl((Control)txtSNILS_FM);
+            ControlUtils.SetBindableField(ntb_IssueDate, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n0b540575db9d254e9f7bfdaf).Text);
+            this.RegisterControl((Control)ntb_IssueDate);
+            ControlUtils.SetBindableField(ntb_Org, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.f277b9e6da404068b284bc42b3130229).Text);
+            this.RegisterControl((Control)ntb_Org);
+            ControlUtils.SetBindableField(txtCodeOrg_FM, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n67747526ab2ad9534dd29cff).Text);
+            this.RegisterControl((Control)txtCodeOrg_FM);
+            ControlUtils.SetBindableField(dtbDate2, pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n494f9a294d1b54e22306368f).Text);
+            this.RegisterControl((Control)dtbDate2);
+            ControlUtils.SetBindableField(pdif_Sex, __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__ncab4243cb05982263b646242);
+            this.RegisterControl((Control)pdif_Sex);
        }
 
         public override void RefreshState()
         {
             // Fields unlock when the state is empty or its flags are zero; any set flag locks the
             // date and text fields below.
-            if (amd.iph(bgv.kmh(bje.krh(this))) || 
-                                                             TextRun.itu(bgv.kmh(bje.krh(this))) == 0)
+            if (amd.iph(this.Entity.Record.GetValue("ImportFlags")) || 
+                                                             TextRun.itu(this.Entity.Record.GetValue("ImportFlags")) == 0)
             {
                 // These five calls are made only in the unlocked branch; the locked branch does
                 // not reverse them.
-                Singleton405.kco(bfx.kjx(bje.krh(this)), true);
-                Singleton405.kco(bfx.kjy(bje.krh(this)), true);
-                Singleton405.kco(bfw.kjo(bje.krh(this)), true);
-                Singleton405.kco(bfw.kjp(bje.krh(this)), true);
-                Singleton405.kco(bfw.kjq(bje.krh(this)), true);
-                BorderWeight.jqx(dtbBDate, true);
-                BorderWeight.jqx(dtbDate2, true);
+                Singleton405.kco(this.Entity.Record.GetValue("DocumentDateBegin"), true);
+                Singleton405.kco(this.Entity.Record.GetValue("DocumentDateEnd"), true);
+                Singleton405.kco(this.Entity.Record.GetValue("DocumentIssueName"), true);
+                Singleton405.kco(this.Entity.Record.GetValue("DocumentNumber"), true);
+                Singleton405.kco(this.Entity.Record.GetValue("SNILS"), true);
+                dtbBDate.ReadOnly = true;
+                dtbDate2.ReadOnly = true;
                 ntb_Org.Enabled = true;
                 ntb_IssueDate.Enabled = true;
                 txtSNILS_FM.Enabled = true;
             }
             else
             {
-                BorderWeight.jqx(dtbBDate, false);
-                BorderWeight.jqx(dtbDate2, false);
+                dtbBDate.ReadOnly = false;
+                dtbDate2.ReadOnly = false;
                 ntb_Org.Enabled = false;
                 ntb_IssueDate.Enabled = false;
                 txtSNILS_FM.Enabled = false;
@@ -94,7 +94,7 @@ namespace Dialogs
 
         private void btn_DocumentSignature_Click(object sender, EventArgs e)
         {
-            SymbolSet.jub(this);
+            this.RefreshState();
         }
 
         protected override void Dispose(bool disposing)

@@ -82,7 +82,7 @@ namespace DirectionForms
         {
             get
             {
-                return (DirectionFieldNames) DataLayer.avn.jkq(this);
+                return (DirectionFieldNames) this.Entity;
             }
         }
         #endregion
@@ -94,50 +94,50 @@ namespace DirectionForms
 
         protected override void CustomInitControls()
         {
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(numberTextBox, DirectionFieldNames.__nc4bea6ffaf4dbb21f3987a4b);
-            DataLayer.avq.jkw(this, numberTextBox);
+            ControlUtils.SetBindableField(numberTextBox, DirectionFieldNames.__nc4bea6ffaf4dbb21f3987a4b);
+            this.RegisterControl((Control)numberTextBox);
 
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(programLinkBox, DirectionFieldNames.__nfd5b210f9c332ff3969c21b0);
-            DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(programLinkBox, DataLayer.px.gog());
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            ControlUtils.SetBindableField(programLinkBox, DirectionFieldNames.__nfd5b210f9c332ff3969c21b0);
+            programLinkBox.DisplayColumns = new Attributes.AttributeSet();
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n7c4068aca805281cd1da61b3,
                 d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.addb8c3704644ef7908bac3cb3742341,
                 ExceptionFormRecord.b4f1a18d51c24526994253cc1097cf65
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n7c4068aca805281cd1da61b3,
                 d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.addb8c3704644ef7908bac3cb3742341,
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.__n81071d4d14d1b8dcb59c4f04
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n7c4068aca805281cd1da61b3,
                 d9a1936064cf477c9d9120ddc21ba47f.__na514fc2a0f19c82ac6685fa3.addb8c3704644ef7908bac3cb3742341,
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.cda1fcdcb44e48a7bd44e2d4d0de327f
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.fa1fd8232dcd4fc7a87afe427790f78a,
                 __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4.__n667f353e0abd04e0792db506
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.d24a26e11aeb4d909902279301277078,
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.fa1fd8232dcd4fc7a87afe427790f78a,
                 __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4.__n667f353e0abd04e0792db506
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
                 InsurancePolicy.__nd08147bbbb3e65333153552a,
                 ExceptionFormRecord.b4f1a18d51c24526994253cc1097cf65
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
@@ -145,7 +145,7 @@ namespace DirectionForms
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.cda1fcdcb44e48a7bd44e2d4d0de327f
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
@@ -153,10 +153,10 @@ namespace DirectionForms
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.__n81071d4d14d1b8dcb59c4f04
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(programLinkBox), DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n12f80c2eb032f882b07165b3));
-            DataLayer.avq.jkw(this, programLinkBox);
+            DataLayer.ColorBlindMode.gow(programLinkBox.DisplayColumns, DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n12f80c2eb032f882b07165b3));
+            this.RegisterControl((Control)programLinkBox);
 
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(insuredLinkBox, DirectionFieldNames.f2fc55a99d874c8d8c2339c607e89f10);
+            ControlUtils.SetBindableField(insuredLinkBox, DirectionFieldNames.f2fc55a99d874c8d8c2339c607e89f10);
             DataLayer.ProgressBarStyle.f04f622362654d34b580fb77eeeaa715(insuredLinkBox, new GEst.Expression.Path[]
             {
                 DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.fd99302714d34cb3a105542cabaf79e6),
@@ -166,39 +166,39 @@ namespace DirectionForms
                     __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__n58a1f86dbb9ad872e8fd68da
                 })
             });
-            DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(insuredLinkBox, DataLayer.px.gog());
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            insuredLinkBox.DisplayColumns = new Attributes.AttributeSet();
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n95a20b0fcb662e42114e929d,
                 ExceptionFormRecord.b4f1a18d51c24526994253cc1097cf65
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n95a20b0fcb662e42114e929d,
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.cda1fcdcb44e48a7bd44e2d4d0de327f
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n95a20b0fcb662e42114e929d,
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.__n81071d4d14d1b8dcb59c4f04
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
                 InsurancePolicy.a10bb7c97fe54681a7b459c3f4138b04,
                 __nc559df66f0621fe5fa39d1ef.__ne8ecc851a4e1c17127dfb915.__ne72079951a9e568d8df0c756
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
                 InsurancePolicy.__nd08147bbbb3e65333153552a,
                 ExceptionFormRecord.b4f1a18d51c24526994253cc1097cf65
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
@@ -206,7 +206,7 @@ namespace DirectionForms
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.cda1fcdcb44e48a7bd44e2d4d0de327f
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
@@ -214,7 +214,7 @@ namespace DirectionForms
                 ExceptionFormRecord.__n1a8b4b64a5d5296af2555eec,
                 fda108fcb8d84937848f927234b387ed.__nb7f8620343d2c9924d8f1d5e.__n81071d4d14d1b8dcb59c4f04
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.__n972bc4954a057290ba14f64c,
@@ -222,131 +222,124 @@ namespace DirectionForms
                 f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8,
                 FormContext.__nbc81404478f9749870526608
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.__n972bc4954a057290ba14f64c,
                 FormContext.__nbc81404478f9749870526608
             }));
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(insuredLinkBox),
+            DataLayer.ColorBlindMode.gow(insuredLinkBox.DisplayColumns,
                 DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc01e8814196dfdd7e8b133bc));
-            DataLayer.avq.jkw(this, insuredLinkBox);
+            this.RegisterControl((Control)insuredLinkBox);
 
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(serviceLinkBox, DirectionFieldNames.d435f45e35fe4ce9aeb51ce5d0101023);
-            DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(serviceLinkBox, DataLayer.px.gog());
-            DataLayer.qb.goq(DataLayer.qa.goo(serviceLinkBox), DataLayer.byw.lyu());
+            ControlUtils.SetBindableField(serviceLinkBox, DirectionFieldNames.d435f45e35fe4ce9aeb51ce5d0101023);
+            serviceLinkBox.DisplayColumns = new Attributes.AttributeSet();
+            DataLayer.qb.goq(serviceLinkBox.DisplayColumns, DataLayer.byw.lyu());
             ((LinkBox) serviceLinkBox).UseFrontPercent = true;
-            DataLayer.avq.jkw(this, serviceLinkBox);
+            this.RegisterControl((Control)serviceLinkBox);
 
-            DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(fa51dac0eb4e41fcbd17f5a79d1a0065,
-                DirectionFieldNames.__nc776c946fea806156e0230a1);
-            DataLayer.avq.jkw(this, fa51dac0eb4e41fcbd17f5a79d1a0065);
+            ControlUtils.SetBindableField(fa51dac0eb4e41fcbd17f5a79d1a0065, DirectionFieldNames.__nc776c946fea806156e0230a1);
+            this.RegisterControl((Control)fa51dac0eb4e41fcbd17f5a79d1a0065);
 
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(issueDateBox, DirectionFieldNames.__n36009787403c24fc3ffd9b0c);
-            DataLayer.avq.jkw(this, issueDateBox);
+            ControlUtils.SetBindableField(issueDateBox, DirectionFieldNames.__n36009787403c24fc3ffd9b0c);
+            this.RegisterControl((Control)issueDateBox);
 
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(expiryDateBox, DirectionFieldNames.e2bb2e98aa7d4786a727dcf68e01e2f5);
+            ControlUtils.SetBindableField(expiryDateBox, DirectionFieldNames.e2bb2e98aa7d4786a727dcf68e01e2f5);
             expiryDateBox.BackColor = System.Drawing.SystemColors.Info;
-            DataLayer.avq.jkw(this, expiryDateBox);
+            this.RegisterControl((Control)expiryDateBox);
 
             DataLayer.azf.f526a94c9dc44f65bd555a414e559c39(elc, DirectionFieldNames.__n220d63140cb42aa30fcb85ff);
-            elc.__nb7d79eab9b0ea22442c3f665 = DataLayer.azh.jsy();
-            DataLayer.rs.gsz(elc.__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            elc.__nb7d79eab9b0ea22442c3f665 = new __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96();
+            elc.__nb7d79eab9b0ea22442c3f665.Add(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 RecordFields.cf3dbbb5577a451896f5dcc51448a121,
                 AssignPersonModel.__n69326ad0dc1a79b9f6cc75df
             }));
-            DataLayer.rs.gsz(elc.__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            elc.__nb7d79eab9b0ea22442c3f665.Add(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 RecordFields.cf3dbbb5577a451896f5dcc51448a121,
                 AssignPersonModel.__n4d295b6be06b688733d3805c
             }));
-            DataLayer.rs.gsz(elc.__nb7d79eab9b0ea22442c3f665, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            elc.__nb7d79eab9b0ea22442c3f665.Add(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 RecordFields.cf3dbbb5577a451896f5dcc51448a121,
                 AssignPersonModel.__nd07e5c0de3927d9d76ebedde
             }));
-            DataLayer.rs.gsz(elc.__nb7d79eab9b0ea22442c3f665,
-                DataLayer.pv.goc(RecordFields.f0cd68c057ea4ba1bda7fcf7809aa574));
-            DataLayer.ZoomEasing.jtb(elc, addItemLink);
-            DataLayer.ZoomEasing.jtc(elc, removeItemLink);
+            elc.__nb7d79eab9b0ea22442c3f665.Add(DataLayer.pv.goc(RecordFields.f0cd68c057ea4ba1bda7fcf7809aa574));
+            elc.AddLinkLabel = addItemLink;
+            elc.DeleteLinkLabel = removeItemLink;
             elc.MultiSelect = true;
-            DataLayer.avq.jkw(this, elc);
+            this.RegisterControl((Control)elc);
 
-            DataLayer.ThemeMode.kbw(insuredNameTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            ControlUtils.SetBindableField(insuredNameTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n3475435f55c3fc19c8f518ff,
                 __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__n58a1f86dbb9ad872e8fd68da
-            }));
+            }).Text);
             DataLayer.bhd.kne(insuredLinkBox, insuredNameTextBox);
 
-            DataLayer.PaneFocus.kbq(birthDateBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            ControlUtils.SetBindableField(birthDateBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n3475435f55c3fc19c8f518ff,
                 __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__n25e6bfc3d532c462b84b0482
-            }));
+            }).Text);
             DataLayer.bhd.kne(insuredLinkBox, birthDateBox);
 
-            DataLayer.ThemeMode.kbw(contractTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            ControlUtils.SetBindableField(contractTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
                 InsurancePolicy.__n70a7d890e8affd05b62fec5d,
                 ContractModel.__n0d853ba0238f794e2ff32a84,
                 FormContext.__nbc81404478f9749870526608
-            }));
+            }).Text);
             DataLayer.bhd.kne(insuredLinkBox, contractTextBox);
 
-            DataLayer.ThemeMode.kbw(policyDetailsTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            ControlUtils.SetBindableField(policyDetailsTextBox, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea,
                 LexemCodes.bd78b1f183dd438f84dd4a13162bccf9,
                 __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n231df1486796ddce66ebccc5
-            }));
+            }).Text);
             DataLayer.bhd.kne(insuredLinkBox, policyDetailsTextBox);
 
-            DataLayer.RowBanding.kca(policyLinkBox, DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea));
+            ControlUtils.SetBindableField(policyLinkBox, DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__nc3a3790930b8b65219ff71ea).Text);
             DataLayer.bhd.kne(insuredLinkBox, policyLinkBox);
 
-            DataLayer.avr.f526a94c9dc44f65bd555a414e559c39(statusComboBox, DirectionFieldNames.__n354beb950a2a5e68ba50080e);
-            DataLayer.avq.jkw(this, statusComboBox);
+            ControlUtils.SetBindableField(statusComboBox, DirectionFieldNames.__n354beb950a2a5e68ba50080e);
+            this.RegisterControl((Control)statusComboBox);
 
-            DataLayer.avr.f526a94c9dc44f65bd555a414e559c39(typeComboBox, DirectionFieldNames.d04849f8ecaf4c63a5c015f1b31f1ea2);
-            DataLayer.avq.jkw(this, typeComboBox);
+            ControlUtils.SetBindableField(typeComboBox, DirectionFieldNames.d04849f8ecaf4c63a5c015f1b31f1ea2);
+            this.RegisterControl((Control)typeComboBox);
 
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(beginDateBox, DirectionFieldNames.__n1ba74fca365d8e6aa1d83017);
-            DataLayer.avq.jkw(this, beginDateBox);
+            ControlUtils.SetBindableField(beginDateBox, DirectionFieldNames.__n1ba74fca365d8e6aa1d83017);
+            this.RegisterControl((Control)beginDateBox);
 
-            DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(endDateBox, DirectionFieldNames.__n61ff3a597df5e93fd32afa10);
-            DataLayer.avq.jkw(this, endDateBox);
+            ControlUtils.SetBindableField(endDateBox, DirectionFieldNames.__n61ff3a597df5e93fd32afa10);
+            this.RegisterControl((Control)endDateBox);
 
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(appealLinkBox, DirectionFieldNames.__n8f036fc320d83879955f2859);
-            DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(appealLinkBox, DataLayer.px.gog());
-            DataLayer.ColorBlindMode.gow(DataLayer.qa.goo(appealLinkBox), DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            ControlUtils.SetBindableField(appealLinkBox, DirectionFieldNames.__n8f036fc320d83879955f2859);
+            appealLinkBox.DisplayColumns = new Attributes.AttributeSet();
+            DataLayer.ColorBlindMode.gow(appealLinkBox.DisplayColumns, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
             {
                 __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.b51ea5c148d849588cf61e5d0854c16a,
                 FormContext.__nbc81404478f9749870526608
             }));
-            DataLayer.pz.gok(DataLayer.qa.goo(appealLinkBox), __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n1952f285b5220201235c60e9);
-            DataLayer.pz.gok(DataLayer.qa.goo(appealLinkBox), __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n0ac56eeaeb667de38acf9742);
-            DataLayer.avq.jkw(this, appealLinkBox);
+            DataLayer.pz.gok(appealLinkBox.DisplayColumns, __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n1952f285b5220201235c60e9);
+            DataLayer.pz.gok(appealLinkBox.DisplayColumns, __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n0ac56eeaeb667de38acf9742);
+            this.RegisterControl((Control)appealLinkBox);
 
-            DataLayer.CommandPriority.kgi(directionsListView, DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a));
-            DataLayer.ZoomLimit.f0f174d4cf6f471f9a775ef54fd3d07a(directionsListView, DataLayer.ql.gpo(
-                DirectionFieldNames.__n5c3505963c2741fb2e9a0aff,
-                DataLayer.aim.igx("RENVIFEN.DIRECTION", null, null)));
+            ControlUtils.SetBindableField(directionsListView, DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a).Text);
+            directionsListView.RowCondition = GEst.Expression.Expression.Equal(DirectionFieldNames.__n5c3505963c2741fb2e9a0aff, DataLayer.aim.igx("RENVIFEN.DIRECTION", null, null));
             directionsListView.Name = "directions";
 
-            DataLayer.CommandPriority.kgi(relatedListView,
-                DataLayer.pv.goc(DirectionFieldNames.fb0f5b37d79a49399ff5ca672053366a));
+            ControlUtils.SetBindableField(relatedListView, DataLayer.pv.goc(DirectionFieldNames.fb0f5b37d79a49399ff5ca672053366a).Text);
             relatedListView.Name = "directions";
-            DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(emi,
-                DirectionFieldNames.__n4cd7a188ffe16baf1b9a3d75);
-            DataLayer.avq.jkw(this, emi);
+            ControlUtils.SetBindableField(emi, DirectionFieldNames.__n4cd7a188ffe16baf1b9a3d75);
+            this.RegisterControl((Control)emi);
 
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(secondServiceLinkBox,
-                DirectionFieldNames.__n9a1230aaab014c876d372d6b);
-            DataLayer.avq.jkw(this, secondServiceLinkBox);
+            ControlUtils.SetBindableField(secondServiceLinkBox, DirectionFieldNames.__n9a1230aaab014c876d372d6b);
+            this.RegisterControl((Control)secondServiceLinkBox);
 
             if (!Ides.Directions.DirectionsModule.ddz)
             {
@@ -365,7 +358,7 @@ namespace DirectionForms
         {
             get
             {
-                if (DataLayer.JustifyMode.gxa(this) != null && DataLayer.rg.grs(DataLayer.JustifyMode.gxa(this), "PrototypeContext"))
+                if (Utility.GetMdiTopMostForm(this) != null && ((Utility.GetMdiTopMostForm(this) as VCLib.Client.VCLibDataForm)?.ContextName == "PrototypeContext"))
                 {
                     return "Шаблон направления.";
                 }
@@ -375,13 +368,13 @@ namespace DirectionForms
 
         public override void RefreshState()
         {
-            bool readOnly = (int) DataLayer.wb.hdr(DataLayer.byx.lyw(this), DirectionFieldNames.__n354beb950a2a5e68ba50080e) == 1;
+            bool readOnly = (int) System.Convert.ToInt32(DataLayer.byx.lyw(this).Record.GetValue(DirectionFieldNames.__n354beb950a2a5e68ba50080e).Value ?? 0) == 1;
 
             if (readOnly
-                || DataLayer.JustifyMode.gxa(this) != null
-                && DataLayer.rg.grs(DataLayer.JustifyMode.gxa(this), "ReadOnlyContext"))
+                || Utility.GetMdiTopMostForm(this) != null
+                && ((Utility.GetMdiTopMostForm(this) as VCLib.Client.VCLibDataForm)?.ContextName == "ReadOnlyContext"))
             {
-                DataLayer.ColorScheme.hek(this, true);
+                this.SetReadOnly(true);
             }
             else
             {
@@ -389,10 +382,10 @@ namespace DirectionForms
                 programLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
                 secondServiceLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
                 appealLinkBox.Enabled = !((object) DataLayer.byy.lyy(DataLayer.byx.lyw(this)) == null);
-                DataLayer.PatternKind.jst(elc, (object) DataLayer.byz.lzb(DataLayer.byx.lyw(this)) == null || (object) DataLayer.bza.lze(DataLayer.byx.lyw(this)) == null);
-                DataLayer.BorderWeight.jqy(expiryDateBox, readOnly);
+                elc.ReadOnly = (object) DataLayer.byz.lzb(DataLayer.byx.lyw(this)) == null || (object) DataLayer.bza.lze(DataLayer.byx.lyw(this)) == null;
+                expiryDateBox.ReadOnly = readOnly;
             }
-            addServicesLink.Enabled = !DataLayer.bzb.acebe080d8564beb86d5c4f8111e97b7(elc);
+            addServicesLink.Enabled = !elc.ReadOnly;
 
             if (DataLayer.bzc.lzj(DataLayer.byx.lyw(this)) == null)
             {
@@ -402,7 +395,7 @@ namespace DirectionForms
             {
                 actionButton.Text = "";
             }
-            if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)))
+            if (DataLayer.byx.lyw(this).IsNew())
             {
                 actionButton.Enabled = false;
             }
@@ -430,12 +423,12 @@ namespace DirectionForms
                     }
                     else
                     {
-                        DataLayer.avq.jkw(this, dataControl);
+                        this.RegisterControl((Control)dataControl);
                     }
                     if (DataLayer.aud.eab3265ec1ec41c3b3c4669ca7693443(
-                            DataLayer.bif.c590192dce834e8cb0523bf100a5a6b6(dataControl), null)
+                            ControlUtils.GetBindableField(dataControl as Control), null)
                         || DataLayer.ScrollBarState.liv(
-                            DataLayer.bif.c590192dce834e8cb0523bf100a5a6b6(dataControl)) == 0)
+                            ControlUtils.GetBindableField(dataControl as Control)) == 0)
                     {
                         DataLayer.bzf.e977afcd7ad841de8f766bf4de092120(dataControl, description);
                     }
@@ -445,7 +438,7 @@ namespace DirectionForms
                             (object) description
                             != null
                                 ? DataLayer.bzg.lzp(description,
-                                    DataLayer.bif.c590192dce834e8cb0523bf100a5a6b6(dataControl), false)
+                                    ControlUtils.GetBindableField(dataControl as Control), false)
                                 : null);
                     }
                 }
@@ -557,26 +550,24 @@ namespace DirectionForms
         {
             if (DataLayer.bzh.lzr(DataLayer.byx.lyw(this)) != null)
             {
-                DataLayer.TableOfContentsKind.lar(ely,
-                    DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+                ControlUtils.SetBindableField(ely, DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                     {
                         DirectionFieldNames.__n8f036fc320d83879955f2859,
                         __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n0ac56eeaeb667de38acf9742
-                    }));
+                    }).Text);
             }
             else
             {
-                DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(ely,
-                    DirectionFieldNames.b26587190e8d49eb8ff9afca414093a8);
+                ControlUtils.SetBindableField(ely, DirectionFieldNames.b26587190e8d49eb8ff9afca414093a8);
             }
-            DataLayer.avq.jkw(this, ely);
+            this.RegisterControl((Control)ely);
             DataLayer.HistogramBins.jyy(ely);
         }
 
         private void OnSaveClick(object e, System.EventArgs f)
         {
-            DataLayer.bbb.jyc(this);
-            DataLayer.SymbolSet.jub(this);
+            this.SaveEntity(false);
+            this.RefreshState();
         }
 
         private void OnServicesMouseClick(object e, MouseEventArgs f)
@@ -611,7 +602,7 @@ namespace DirectionForms
             __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 patient = DataLayer.byy.lyy(DataLayer.byx.lyw(this));
             if (patient != null)
             {
-                DataLayer.bgo.kli(DataLayer.byx.lyw(this), DataLayer.bgn.klg(patient));
+                DataLayer.byx.lyw(this).Record.GetValue("ContractSubjectUnit").Value = DataLayer.bgn.klg(patient);
             }
             else
             {
@@ -620,13 +611,13 @@ namespace DirectionForms
             DataLayer.bzk.lzw(DataLayer.byx.lyw(this), null);
             DataLayer.bzl.lzy(DataLayer.byx.lyw(this), null);
             DataLayer.bzm.maa(DataLayer.byx.lyw(this), null);
-            DataLayer.SymbolSet.jub(this);
+            this.RefreshState();
         }
 
         private void OnApplyClick(object e, System.EventArgs f)
         {
-            DataLayer.bbb.jyc(this);
-            DataLayer.SymbolSet.jub(this);
+            this.SaveEntity(false);
+            this.RefreshState();
         }
 
         /// <summary>
@@ -636,28 +627,28 @@ namespace DirectionForms
         /// <param name="f"></param>
         private void OnPrintPolicyClick(object e, System.EventArgs f)
         {
-            if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)) || DataLayer.auy.jjp(this))
+            if (DataLayer.byx.lyw(this).IsNew() || DataLayer.auy.jjp(this))
             {
-                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать полиса", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
+                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать полиса", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !this.SaveEntity(false))
                 {
                     return;
                 }
             }
             Dictionary<Guid, f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf> extraProcesses =
                 new Dictionary<Guid, f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf>();
-            ItemGroup result = DataLayer.tz.gyo();
+            ItemGroup result = new VCLib.Client.ItemGroup();
             DataLayer.bzn.mac(__n56bbd077a7d196c36bade80f.__ne58830d703f4d90df5e6ea06.__n5671fb33c7cde109281d6bb5, result, "KmpTemplateCheckForm",
                 a9a47747cf9444d2af26b4b9ca3ac15a.__nbdfbed54ecf9e693388894e7.c8ddf26115594ed48935fa314d6ff2d5<DirectionFieldNames>(DataLayer.byx.lyw(this),
                     (b5fad243028b4cec8f1bc19443525c86.__nafd4a0b32b9336386f73931d)null),
                 (__n56bbd077a7d196c36bade80f.__ne58830d703f4d90df5e6ea06.__n31c1b18601d260cba9e270f5)1, true);
             f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf extraProcess;
-            foreach (ItemEntry item in (Collection<ItemEntry>) DataLayer.ahe.idr(result, ""))
+            foreach (ItemEntry item in (Collection<ItemEntry>) result.CreateMenuItem(""))
             {
                 ddd9abe5d0ae4b33bbd4374191e1d0d4.__n89b9db65db51277c7015dc37 entry =
                     (object) item as ddd9abe5d0ae4b33bbd4374191e1d0d4.__n89b9db65db51277c7015dc37;
                 if (entry != null)
                 {
-                    VCLib.Common.Process itemProcess = DataLayer.ue.gyy(entry);
+                    VCLib.Common.Process itemProcess = entry.Process;
                     object command = itemProcess != null
                         ? itemProcess["VCLib.EXTRA_UI_COMMAND"]
                         : null;
@@ -665,7 +656,7 @@ namespace DirectionForms
                         command as f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf;
                     if (extraCommand != null)
                     {
-                        extraProcesses.Add(DataLayer.akg.ilc(DataLayer.bzo.mae(extraCommand)), extraCommand);
+                        extraProcesses.Add(Identifiers.IdValue.ToGuid(extraCommand.Id), extraCommand);
                     }
                 }
             }
@@ -673,7 +664,7 @@ namespace DirectionForms
             {
                 return;
             }
-            DictionaryItem options = DataLayer.ahh.idx();
+            DictionaryItem options = new VCLib.Client.DictionaryItem();
             ((TableBinding) options).__n7743f6233c93600baeb280a4 =
                 "KmpTemplateCheckForm";
             options.eeca4882db474897a29e1cfb06f93830 = "Выберите шаблон";
@@ -681,42 +672,40 @@ namespace DirectionForms
                 "VCLib.EXTRA_UI_COMMAND";
             options.b75a011727694f35a31d517e0c3cb728 = DataLayer.ajv.ikd(
                 f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf.f21d7fff6b03485cb9f13224ba4aaf65,
-                DataLayer.qk.gpm(new List<Guid>(extraProcesses.Keys).ToArray()), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)
+                new VCLib.Expressions.ConstantExpression(new List<Guid>(extraProcesses.Keys).ToArray()), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)
                 6);
-            extraProcess = DataLayer.aiu.ihr(options) as f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf;
+            extraProcess = (VCLib.Client.FormManager.SelectRecord(options)?.AsView()) as f842f5b437ae41d5b0968bcbeae55e19.f94f3d349e2240edb157711c6bd30ddf;
             if (extraProcess != null)
             {
-                VCLib.Common.Process process = DataLayer.aia.ifr("ExtraUserMenuProcessName",
-                    a9a47747cf9444d2af26b4b9ca3ac15a.__nbdfbed54ecf9e693388894e7.c8ddf26115594ed48935fa314d6ff2d5<DirectionFieldNames>(DataLayer.byx.lyw(this),
+                VCLib.Common.Process process = new VCLib.Common.Process("ExtraUserMenuProcessName", a9a47747cf9444d2af26b4b9ca3ac15a.__nbdfbed54ecf9e693388894e7.c8ddf26115594ed48935fa314d6ff2d5<DirectionFieldNames>(DataLayer.byx.lyw(this),
                         (b5fad243028b4cec8f1bc19443525c86.__nafd4a0b32b9336386f73931d)null));
-                process["VCLib.EXTRA_UI_COMMAND"] = extraProcesses[DataLayer.akg.ilc(DataLayer.bzo.mae(extraProcess))];
-                DataLayer.aov.iwc(process);
+                process["VCLib.EXTRA_UI_COMMAND"] = extraProcesses[Identifiers.IdValue.ToGuid(extraProcess.Id)];
+                VCLib.Client.ClientApplication.RunSaveProcess(process);
             }
         }
 
         private void OnServiceChanged(object e, System.EventArgs f)
         {
-            DataLayer.bzp.mag(DataLayer.byx.lyw(this), DataLayer.BlendMode.gqg(DataLayer.byx.lyw(this),
+            DataLayer.byx.lyw(this).Record.GetValue("Lpu").Value = DataLayer.BlendMode.gqg(DataLayer.byx.lyw(this),
                         DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                         {
                             DirectionFieldNames.d435f45e35fe4ce9aeb51ce5d0101023,
                             d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977,
                             f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8
-                        })) as __ne1af2be30c9db8a407863250.__n7041fad43f2a1427a15e4d8b);
+                        })) as __ne1af2be30c9db8a407863250.__n7041fad43f2a1427a15e4d8b;
         }
 
         private void OnServiceAdded(object sender, UserListModel e)
         {
             RecordFields etalonKmp =
                 (RecordFields) e.cb4d9326b24048a6894541042f154a59[0];
-            if (DataLayer.amd.iph(DataLayer.byq.lyh(DataLayer.byx.lyw(this))))
+            if (DataLayer.amd.iph(new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa"))))
             {
-                DataLayer.Singleton345.ipo(DataLayer.byq.lyh(DataLayer.byx.lyw(this)), 0);
+                new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa")).Value = 0;
             }
             bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d kmpInfo =
-                DataLayer.byq.lyh(DataLayer.byx.lyw(this));
-            DataLayer.Singleton345.ipo(kmpInfo,
-                DataLayer.amf.ipm(kmpInfo) + (DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))) * DataLayer.bzt.mao(DataLayer.SessionToken.ihv(DataLayer.bzs.mam(etalonKmp)))));
+                new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa"));
+            kmpInfo.Value = DataLayer.amf.ipm(kmpInfo) + (DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))) * DataLayer.bzt.mao(etalonKmp.Record.GetValue("ServiceCount")?.Value));
             DataLayer.HistogramBins.jyy(fa51dac0eb4e41fcbd17f5a79d1a0065);
         }
 
@@ -727,7 +716,7 @@ namespace DirectionForms
                 DataLayer.Singleton374.lys(this);
                 return;
             }
-            DataLayer.bzp.mag(DataLayer.byx.lyw(this), DataLayer.bzu.maq(DataLayer.bzh.lzr(DataLayer.byx.lyw(this))));
+            DataLayer.byx.lyw(this).Record.GetValue("Lpu").Value = DataLayer.bzu.maq(DataLayer.bzh.lzr(DataLayer.byx.lyw(this)));
             if (DataLayer.byz.lzb(DataLayer.byx.lyw(this)) != null && DataLayer.bzv.mat(DataLayer.byz.lzb(DataLayer.byx.lyw(this))) != null
                 && DataLayer.bjm.kse(DataLayer.bzv.mat(DataLayer.byz.lzb(DataLayer.byx.lyw(this)))) != null
                 && !DataLayer.axe.joe(DataLayer.bjm.kse(DataLayer.bzv.mat(DataLayer.byz.lzb(DataLayer.byx.lyw(this)))), DataLayer.bzu.maq(DataLayer.bzh.lzr(DataLayer.byx.lyw(this)))))
@@ -744,19 +733,19 @@ namespace DirectionForms
                     if (DataLayer.bzv.mat(medserviceOfReferal) != null
                         && DataLayer.axe.joe(DataLayer.bjm.kse(DataLayer.bzv.mat(medserviceOfReferal)), DataLayer.bzu.maq(DataLayer.bzh.lzr(DataLayer.byx.lyw(this)))))
                     {
-                        DataLayer.bzl.lzy(DataLayer.byx.lyw(this), medserviceOfReferal);
+                        DataLayer.byx.lyw(this).Record.GetValue("ContractSubjectLinkLpuContract").Value = medserviceOfReferal;
                         break;
                     }
                 }
             }
-            DataLayer.SymbolSet.jub(this);
+            this.RefreshState();
         }
 
         public override bool ConfirmSave(bool silent)
         {
-            if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)))
+            if (DataLayer.byx.lyw(this).IsNew())
             {
-                DataLayer.bzy.cfd967dc179048248eacdd200fb3a79d(this, DataLayer.bzx.may());
+                this.Entity.Record.GetValue("Users").Value = DataLayer.bzx.may();
             }
 
             return DataLayer.bbb.c37f5b3802114986a996e627ef557499(this);
@@ -764,51 +753,48 @@ namespace DirectionForms
 
         private void OnExecuteClick(object e, System.EventArgs f)
         {
-            DirectionFieldNames item = (DirectionFieldNames) DataLayer.vv.hcx(DataLayer.byx.lyw(this));
+            DirectionFieldNames item = (DirectionFieldNames) DataLayer.byx.lyw(this).Clone();
             if (DataLayer.bzc.lzj(DataLayer.byx.lyw(this)) == null)
             {
-                DataLayer.bzz.mbb(item, (__n13bc9b7d40b3ef91dcf77f57.__nb3f0491d83bc0d8e0713eb0a) (object) DataLayer.akm.ilp(
-                            DataLayer.akl.iln(item), "RENVIFEN.RESERVE_EXECUTE_INFO",
-                            true));
-                DataLayer.caa.mbd(DataLayer.bzc.lzj(item), item);
-                DataLayer.ExportPreset.iin(DataLayer.cab.mbf(DataLayer.bzc.lzj(item)), 0);
+                item.Record.GetValue("ReserveExecuteInfo").Value = (__n13bc9b7d40b3ef91dcf77f57.__nb3f0491d83bc0d8e0713eb0a) (object) item.Partition.CreateObject("RENVIFEN.RESERVE_EXECUTE_INFO", true);
+                DataLayer.bzc.lzj(item).Record.GetValue("Direction").Value = item;
+                DataLayer.bzc.lzj(item).Record.GetValue("ExecType").Value = 0;
             }
             bool processHandled = false;
             if (DataLayer.EncodingChoice.kuq(DataLayer.bzc.lzj(item),
-                    true, DataLayer.JustifyMode.gxa(this), this, DataLayer.pv.goc(DirectionFieldNames.__n5c3505963c2741fb2e9a0aff), ref processHandled) !=
+                    true, Utility.GetMdiTopMostForm(this), this, DataLayer.pv.goc(DirectionFieldNames.__n5c3505963c2741fb2e9a0aff), ref processHandled) !=
                 null & processHandled)
             {
                 DataLayer.bih.kps(DataLayer.byx.lyw(this), item,
                     (PersistMode)2,
                     null);
-                DataLayer.DateDisplayKind.kdh(this);
+                this.RefreshState();
             }
-            DataLayer.SymbolSet.jub(this);
+            this.RefreshState();
         }
 
         private void OnServicesAdded(object sender, UserListModel e)
         {
-            if (DataLayer.amd.iph(DataLayer.byq.lyh(DataLayer.byx.lyw(this))))
+            if (DataLayer.amd.iph(new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa"))))
             {
-                DataLayer.Singleton345.ipo(DataLayer.byq.lyh(DataLayer.byx.lyw(this)), 0);
+                new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa")).Value = 0;
             }
             foreach (FormContext item in e.cb4d9326b24048a6894541042f154a59)
             {
                 RecordFields etalonKmp =
                     (RecordFields) item;
                 bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d kmpInfo =
-                    DataLayer.byq.lyh(DataLayer.byx.lyw(this));
-                DataLayer.Singleton345.ipo(kmpInfo,
-                    DataLayer.amf.ipm(kmpInfo) + (DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))) * DataLayer.bzt.mao(DataLayer.SessionToken.ihv(DataLayer.bzs.mam(etalonKmp)))));
+                    new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa"));
+                kmpInfo.Value = DataLayer.amf.ipm(kmpInfo) + (DataLayer.amf.ipm(DataLayer.bzr.mak(DataLayer.bzq.mai(etalonKmp))) * DataLayer.bzt.mao(etalonKmp.Record.GetValue("ServiceCount")?.Value));
             }
             DataLayer.HistogramBins.jyy(fa51dac0eb4e41fcbd17f5a79d1a0065);
         }
 
         private void OnPrintOrderClick(object e, System.EventArgs f)
         {
-            if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)) || DataLayer.auy.jjp(this))
+            if (DataLayer.byx.lyw(this).IsNew() || DataLayer.auy.jjp(this))
             {
-                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать распоряжения.", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
+                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать распоряжения.", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !this.SaveEntity(false))
                 {
                     return;
                 }
@@ -820,9 +806,9 @@ namespace DirectionForms
 
         private void OnPrintRvlActClick(object e, System.EventArgs f)
         {
-            if (DataLayer.wa.hdo(DataLayer.byx.lyw(this)) || DataLayer.auy.jjp(this))
+            if (DataLayer.byx.lyw(this).IsNew() || DataLayer.auy.jjp(this))
             {
-                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать акта РВЛ.", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !DataLayer.bbb.jyb(this))
+                if (MessageBox.Show("Для продолжения необходимо сохранить изменения.\n\rСохранить данные?", "Печать акта РВЛ.", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel || !this.SaveEntity(false))
                 {
                     return;
                 }
@@ -852,7 +838,7 @@ namespace DirectionForms
                 DataLayer.byy.lyy(DataLayer.byx.lyw(this));
             __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4 lpuOfReferal =
                 DataLayer.blu.kwu(DataLayer.bza.lze(DataLayer.byx.lyw(this)));
-            DictionaryItem options = DataLayer.ahh.idx();
+            DictionaryItem options = new VCLib.Client.DictionaryItem();
             ((TableBinding) options).__n98c1605a50d449206565d8bd =
                 "RENVIFEN.LPU_SERVICE";
             options.d8ebd4249f6b4243819ab59ab511627e = false;
@@ -868,160 +854,131 @@ namespace DirectionForms
                 {
                     __n6e3538cb53019e20ca78fb11.__n4025a5eea5b9e1a0c8faa1af rvl =
                         (__n6e3538cb53019e20ca78fb11.__n4025a5eea5b9e1a0c8faa1af)item;
-                    DataLayer.caf.mbn(
-                        (RecordFields)
-                        DataLayer.amp.iqg(DataLayer.cae.mbl(DataLayer.byx.lyw(this))), rvl);
-                    var kmpInfo = DataLayer.byq.lyh(DataLayer.byx.lyw(this));
-                    DataLayer.Singleton345.ipo(kmpInfo, DataLayer.amf.ipm(kmpInfo) + DataLayer.amf.ipm(DataLayer.bzr.mak(rvl)));
+                    ((RecordFields)
+                        DataLayer.amp.iqg(new KeyValuePair<VCLib.Entities.EntityData, string>(DataLayer.byx.lyw(this), "LpuServiceLinkReserves"))).Record.GetValue("LpuService").Value = rvl;
+                    var kmpInfo = new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa"));
+                    kmpInfo.Value = DataLayer.amf.ipm(kmpInfo) + DataLayer.amf.ipm(DataLayer.bzr.mak(rvl));
                 }
-                DataLayer.bzb.lzh(elc);
+                elc.RefreshItems();
                 elc.Refresh();
                 DataLayer.HistogramBins.jyy(fa51dac0eb4e41fcbd17f5a79d1a0065);
-                DataLayer.DateDisplayKind.kdh(this);
+                this.RefreshState();
             }
         }
 
         private void OnInsuredLookup(object e, System.EventArgs f)
         {
-            DataSession filter = DataLayer.rn.gsp();
-            DataLayer.rp.gst(filter,
-                DataLayer.ql.gpo(
-                    DataLayer.bcx.kce("IsActual",
-                        DataLayer.bcw.kcc(
+            DataSession filter = new GEst.Expression.DataSession();
+            filter.Add(GEst.Expression.Expression.Equal(new GEst.Expression.FunctionNode("IsActual", DataLayer.bcw.kcc(
                             new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                             {
-                                DataLayer.qk.gpm(DateTime.Now.Date)
-                            })), DataLayer.qk.gpm(true)));
-            DataLayer.NoteMarker.grd(insuredLinkBox, filter);
+                                new VCLib.Expressions.ConstantExpression(DateTime.Now.Date)
+                            })), new VCLib.Expressions.ConstantExpression(true)));
+            insuredLinkBox.Filter = filter;
         }
 
         private void OnAppealLookup(object e, System.EventArgs f)
         {
             if (DataLayer.byy.lyy(DataLayer.byx.lyw(this)) != null)
             {
-                DataSession filter = DataLayer.rn.gsp();
-                DataLayer.rp.gst(filter,
-                    DataLayer.ajv.ikd(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n0a040d64df1856c4d2421d93),
-                        DataLayer.qk.gpm(DateTime.Now.Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)4));
-                DataLayer.rp.gst(filter,
-                    DataLayer.ajv.ikd(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.f3e93c0f254f494988bb2b9f18f50e8d),
-                        DataLayer.qk.gpm(DateTime.Now.Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)2));
+                DataSession filter = new GEst.Expression.DataSession();
+                filter.Add(DataLayer.ajv.ikd(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n0a040d64df1856c4d2421d93),
+                        new VCLib.Expressions.ConstantExpression(DateTime.Now.Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)4));
+                filter.Add(DataLayer.ajv.ikd(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.f3e93c0f254f494988bb2b9f18f50e8d),
+                        new VCLib.Expressions.ConstantExpression(DateTime.Now.Date), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)2));
                 DataSession patientFilter =
-                    DataLayer.un.gzs((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1);
-                DataLayer.rp.gst(patientFilter,
-                    DataLayer.ql.gpo(DataLayer.pv.goc(
-                            __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n1952f285b5220201235c60e9),
-                        DataLayer.aim.igx("RENVIFEN.CONTRACT_SUBJECT", null, null)));
-                DataLayer.rp.gst(patientFilter,
-                    DataLayer.ql.gpo(
-                        DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n1952f285b5220201235c60e9),
-                        DataLayer.rq.gsv(DataLayer.ala.imt(DataLayer.bgn.klg(DataLayer.byy.lyy(DataLayer.byx.lyw(this)))), null)));
-                DataLayer.rp.gst(filter, patientFilter);
-                DataLayer.NoteMarker.grd(appealLinkBox, filter);
+                    new GEst.Expression.DataSession((Filters.GroupOperator)(int)((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1));
+                patientFilter.Add(GEst.Expression.Expression.Equal(DataLayer.pv.goc(
+                            __n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n1952f285b5220201235c60e9), DataLayer.aim.igx("RENVIFEN.CONTRACT_SUBJECT", null, null)));
+                patientFilter.Add(GEst.Expression.Expression.Equal(DataLayer.pv.goc(__n376949c0aef231cd6a727ba7.__n5e1307a4918ca2b4b7589bb8.__n1952f285b5220201235c60e9), DataLayer.rq.gsv(DataLayer.ala.imt(DataLayer.bgn.klg(DataLayer.byy.lyy(DataLayer.byx.lyw(this)))), null)));
+                filter.Add(patientFilter);
+                appealLinkBox.Filter = filter;
             }
         }
 
         private void OnServiceLookup(object e, System.EventArgs f)
         {
-            DataSession filter = DataLayer.rn.gsp();
+            DataSession filter = new GEst.Expression.DataSession();
             DataSession cpFilter = filter;
-            __n6d4b1d43b6e9182a2aee6d25.eabf172a7b8f465e9c5100e7f1aafa72 cpFilterString = DataLayer.aqp.jai();
-            DataLayer.GutterStyle.jam(cpFilterString, "&");
-            DataLayer.bxg.lvo(cpFilterString,
-                DataLayer.pv.goc(d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__nf1376f16a83fdaec88006926));
-            DataLayer.bxg.lvp(cpFilterString, DataLayer.qk.gpm(4));
-            DataLayer.rp.gst(cpFilter, DataLayer.aio.ihd(cpFilterString, DataLayer.qk.gpm(0), true));
+            __n6d4b1d43b6e9182a2aee6d25.eabf172a7b8f465e9c5100e7f1aafa72 cpFilterString = new __n6d4b1d43b6e9182a2aee6d25.eabf172a7b8f465e9c5100e7f1aafa72();
+            cpFilterString.Operator = "&";
+            cpFilterString.Left = DataLayer.pv.goc(d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__nf1376f16a83fdaec88006926);
+            cpFilterString.Right = new VCLib.Expressions.ConstantExpression(4);
+            cpFilter.Add(DataLayer.aio.ihd(cpFilterString, new VCLib.Expressions.ConstantExpression(0), true));
             System.DateTime onDate =
-                DataLayer.amd.iph(DataLayer.bgp.klq(DataLayer.byx.lyw(this))) ? DateTime.Now : DataLayer.alo.ioc(DataLayer.bgp.klq(DataLayer.byx.lyw(this)));
-            __neadfd55aac4a67f1285fc7bd.ef0dca4426dd47dba7d8172b0634c8cc onDateValue = DataLayer.qk.gpm(onDate);
-            __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96 periodFields = DataLayer.azh.jsy();
-            DataLayer.rs.gsz(periodFields,
-                DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+                DataLayer.amd.iph(DataLayer.byx.lyw(this).Record.GetValue("IssueDate")) ? DateTime.Now : System.Convert.ToDateTime(DataLayer.byx.lyw(this).Record.GetValue("IssueDate").Value);
+            __neadfd55aac4a67f1285fc7bd.ef0dca4426dd47dba7d8172b0634c8cc onDateValue = new VCLib.Expressions.ConstantExpression(onDate);
+            __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96 periodFields = new __n563c37d5c4eef123541c5f08.__n44d8f0f3f312b6bb28456c96();
+            periodFields.Add(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                 {
                     d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977,
                     f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n276b9df60d3d8f948563f3eb
                 }));
-            DataLayer.rs.gsz(periodFields,
-                DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+            periodFields.Add(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                 {
                     d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977,
                     f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n4745aef2aa606323f75c65e7
                 }));
-            DataLayer.rp.gst(filter,
-                DataLayer.ajv.ikd(onDateValue, periodFields, (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)7));
+            filter.Add(DataLayer.ajv.ikd(onDateValue, periodFields, (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)7));
             if (DataLayer.byy.lyy(DataLayer.byx.lyw(this)) != null)
             {
-                DataLayer.rp.gst(filter,
-                    DataLayer.ql.gpo(DataLayer.pv.goc(d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.c58ef2e4147e48a283bab1080de36174),
-                        DataLayer.rq.gsv(DataLayer.bgn.klg(DataLayer.byy.lyy(DataLayer.byx.lyw(this))), null)));
+                filter.Add(GEst.Expression.Expression.Equal(DataLayer.pv.goc(d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.c58ef2e4147e48a283bab1080de36174), DataLayer.rq.gsv(DataLayer.bgn.klg(DataLayer.byy.lyy(DataLayer.byx.lyw(this))), null)));
             }
             if (DataLayer.bzh.lzr(DataLayer.byx.lyw(this)) != null)
             {
-                DataLayer.rp.gst(filter,
-                    DataLayer.ql.gpo(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
+                filter.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                         {
                             d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977,
                             f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8
                         }), DataLayer.rq.gsv(DataLayer.bzu.maq(DataLayer.bzh.lzr(DataLayer.byx.lyw(this))), null)));
             }
-            DataLayer.NoteMarker.grd(serviceLinkBox, filter);
-            DataLayer.NoteMarker.grd(secondServiceLinkBox, filter);
-            filter = DataLayer.un.gzs((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1);
-            DataLayer.rp.gst(filter,
-                DataLayer.ql.gpo(d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.fbf44148e3474a8daa662598cadef843,
-                    DataLayer.aim.igx("RENVIFEN.SUM_REST", null, null)));
-            DataLayer.rp.gst(filter,
-                DataLayer.ajv.ikd(DataLayer.sr.guv(
+            serviceLinkBox.Filter = filter;
+            secondServiceLinkBox.Filter = filter;
+            filter = new GEst.Expression.DataSession((Filters.GroupOperator)(int)((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1));
+            filter.Add(GEst.Expression.Expression.Equal(d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.fbf44148e3474a8daa662598cadef843, DataLayer.aim.igx("RENVIFEN.SUM_REST", null, null)));
+            filter.Add(DataLayer.ajv.ikd(DataLayer.sr.guv(
                         new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                         {
                             d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.fbf44148e3474a8daa662598cadef843,
                             __naa92225d0763e0018fa584ae.__n2ef2c98db4619f84a3f01dfa.e9c014512dcf447295f9c6421c8859b6
                         }),
-                    DataLayer.qk.gpm(DataLayer.amf.ipm(DataLayer.byq.lyh(DataLayer.byx.lyw(this)))), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)
+                    new VCLib.Expressions.ConstantExpression(DataLayer.amf.ipm(new bc8dcb201193441aacd82fa47a755ca0.__n67a7a9a297e0f8beb1de9d4d(DataLayer.byx.lyw(this).Record.GetValue("Summa")))), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)
                     2));
             DataLayer.NoteMarker.b9aa26d766024de398fea9e6ad275e5d(serviceLinkBox, filter);
         }
 
         private void OnProgramLookup(object e, System.EventArgs f)
         {
-            DataSession filter = DataLayer.rn.gsp();
-            LexemBuilder freePlaceFilter = DataLayer.qx.gqs();
-            DataLayer.PreviewQuality.gqy(freePlaceFilter, true);
-            DataLayer.Singleton344.gqu(freePlaceFilter, "RENVIFEN.CONTRACT_PROGRAM");
-            DataLayer.qz.gqw(freePlaceFilter,
-                DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb));
-            DataLayer.rp.gst(filter, freePlaceFilter);
+            DataSession filter = new GEst.Expression.DataSession();
+            LexemBuilder freePlaceFilter = new VCLib.Expressions.LexemBuilder();
+            freePlaceFilter.Negate = true;
+            freePlaceFilter.Source = "RENVIFEN.CONTRACT_PROGRAM";
+            freePlaceFilter.Path = DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb);
+            filter.Add(freePlaceFilter);
             DataSession resArmsFilter =
-                DataLayer.un.gzs((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1);
-            DataLayer.rp.gst(resArmsFilter,
-                DataLayer.blr.kwo(
+                new GEst.Expression.DataSession((Filters.GroupOperator)(int)((__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261)1));
+            resArmsFilter.Add(DataLayer.blr.kwo(
                     DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                         {
                             __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n12f80c2eb032f882b07165b3,
                             ProcessContext.__n59422d5c71f3488b3406e2ef
                         }),
-                    DataLayer.qk.gpm("%резерв%"), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)
+                    new VCLib.Expressions.ConstantExpression("%резерв%"), (__nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae)
                     5, true));
-            DataLayer.rp.gst(resArmsFilter,
-                DataLayer.ql.gpo(DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n12f80c2eb032f882b07165b3),
-                    DataLayer.aim.igx("RENVIFEN.MEDICAL_SERVICE_GROUP", null, null)));
+            resArmsFilter.Add(GEst.Expression.Expression.Equal(DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n12f80c2eb032f882b07165b3), DataLayer.aim.igx("RENVIFEN.MEDICAL_SERVICE_GROUP", null, null)));
 
-            DataLayer.rp.gst(filter, resArmsFilter);
+            filter.Add(resArmsFilter);
             if (DataLayer.byy.lyy(DataLayer.byx.lyw(this)) != null)
             {
-                DataLayer.rp.gst(filter,
-                    DataLayer.ql.gpo(
-                        DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07),
-                        DataLayer.rq.gsv(DataLayer.bgn.klg(DataLayer.byy.lyy(DataLayer.byx.lyw(this))), null)));
+                filter.Add(GEst.Expression.Expression.Equal(DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07), DataLayer.rq.gsv(DataLayer.bgn.klg(DataLayer.byy.lyy(DataLayer.byx.lyw(this))), null)));
 
-                if (DataLayer.TextRun.itu(DataLayer.bgv.kmk(DataLayer.byy.lyy(DataLayer.byx.lyw(this)))) == 1)
+                if (DataLayer.TextRun.itu(DataLayer.byy.lyy(DataLayer.byx.lyw(this)).Record.GetValue("UsingSumType").Value) == 1)
                 {
-                    __nc4e6c0a4b65a1e028514a454.e046df92e3f449e5a58a400cc971c477 polisFilter = DataLayer.akv.imj();
-                    DataLayer.Singleton344.gqu(polisFilter, "RENVIFEN.POLICY");
-                    LexemBuilder PSprogramFilter = DataLayer.qx.gqs();
-                    DataLayer.Singleton344.gqu(PSprogramFilter, "RENVIFEN.PERSONAL_SUM_PROGRAM");
-                    DataLayer.qz.gqw(PSprogramFilter,
-                        DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n50824cf75042d209c9c1d4e9));
+                    __nc4e6c0a4b65a1e028514a454.e046df92e3f449e5a58a400cc971c477 polisFilter = new __nc4e6c0a4b65a1e028514a454.e046df92e3f449e5a58a400cc971c477();
+                    polisFilter.Source = "RENVIFEN.POLICY";
+                    LexemBuilder PSprogramFilter = new VCLib.Expressions.LexemBuilder();
+                    PSprogramFilter.Source = "RENVIFEN.PERSONAL_SUM_PROGRAM";
+                    PSprogramFilter.Path = DataLayer.pv.goc(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n50824cf75042d209c9c1d4e9);
                     GEst.Expression.Path joinPath = DataLayer.sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[]
                         {
                             __n0c5f611ab7095d804c435574.c034e3cac722437682b4c5fd867fd210.dd0655632b04485790b48757bae97b64,
@@ -1031,20 +988,17 @@ namespace DirectionForms
                         DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n76f6aded994694705ca74ab5);
                     DataLayer.SelectionFollow.imn(programPath, 2);
                     ((b922c69202a2413a8a7d84fe611a9dce.__n0e8c4f2d6170baddd771a4a7) PSprogramFilter).__n007135ed76e2e685d5d441b0 =
-                        DataLayer.ql.gpo(joinPath, programPath);
-                    DataSession PSsourceFilter = DataLayer.rn.gsp();
-                    DataLayer.rp.gst(PSsourceFilter,
-                        DataLayer.ql.gpo(
-                            __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.eec32b43314a440b9433157cc6c2c60e,
-                            DataLayer.qk.gpm(DataLayer.akg.ilc(DataLayer.amt.iqx(DataLayer.byy.lyy(DataLayer.byx.lyw(this)))))));
-                    DataLayer.rp.gst(PSsourceFilter, PSprogramFilter);
+                        GEst.Expression.Expression.Equal(joinPath, programPath);
+                    DataSession PSsourceFilter = new GEst.Expression.DataSession();
+                    PSsourceFilter.Add(GEst.Expression.Expression.Equal(__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.eec32b43314a440b9433157cc6c2c60e, new VCLib.Expressions.ConstantExpression(Identifiers.IdValue.ToGuid(DataLayer.byy.lyy(DataLayer.byx.lyw(this)).Key))));
+                    PSsourceFilter.Add(PSprogramFilter);
 
                     ((b922c69202a2413a8a7d84fe611a9dce.__n0e8c4f2d6170baddd771a4a7) polisFilter).__n007135ed76e2e685d5d441b0 = PSsourceFilter;
 
-                    DataLayer.rp.gst(filter, polisFilter);
+                    filter.Add(polisFilter);
                 }
             }
-            DataLayer.NoteMarker.grd(programLinkBox, filter);
+            programLinkBox.Filter = filter;
         }
 
         protected override void Dispose(bool e)

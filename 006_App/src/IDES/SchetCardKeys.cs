@@ -7,15 +7,15 @@ namespace Ides
     /// </summary>
     public partial class SchetCardKeys
     {
-        public static readonly Columns.ColumnKey DateCreate = Core.Holders.ColumnKeyProvider.GetColumn("DSCHET");
-        public static readonly Columns.ColumnKey ActNumber = Core.Holders.ColumnKeyProvider.GetColumn("NSCHET");
-        public static readonly Columns.ColumnKey StartDate = Core.Holders.ColumnKeyProvider.GetColumn("DATBEG");
-        public static readonly Columns.ColumnKey EndDate = Core.Holders.ColumnKeyProvider.GetColumn("DATEND");
-        public static readonly Columns.ColumnKey PresentedSum = Core.Holders.ColumnKeyProvider.GetColumn("SUMMAV");
-        public static readonly Columns.ColumnKey CalcSum = Core.Holders.ColumnKeyProvider.GetColumn("SUMMAP");
-        public static readonly Columns.ColumnKey ExpertActNote = Core.Holders.ColumnKeyProvider.GetColumn("COMENTS");
-        public static readonly Columns.ColumnKey SchetZap = Core.Holders.ColumnKeyProvider.GetColumn("SchetAct");
-        public static readonly Columns.ColumnKey Folder = Core.Holders.ColumnKeyProvider.GetColumn("Status");
+        public static readonly Columns.ColumnKey DateCreate = new Columns.ColumnDefinition("DSCHET");
+        public static readonly Columns.ColumnKey ActNumber = new Columns.ColumnDefinition("NSCHET");
+        public static readonly Columns.ColumnKey StartDate = new Columns.ColumnDefinition("DATBEG");
+        public static readonly Columns.ColumnKey EndDate = new Columns.ColumnDefinition("DATEND");
+        public static readonly Columns.ColumnKey PresentedSum = new Columns.ColumnDefinition("SUMMAV");
+        public static readonly Columns.ColumnKey CalcSum = new Columns.ColumnDefinition("SUMMAP");
+        public static readonly Columns.ColumnKey ExpertActNote = new Columns.ColumnDefinition("COMENTS");
+        public static readonly Columns.ColumnKey SchetZap = new Columns.ColumnDefinition("SchetAct");
+        public static readonly Columns.ColumnKey Folder = new Columns.ColumnDefinition("Status");
         public static readonly Columns.ColumnKey Executor = null;
         public static readonly Columns.ColumnKey ActDate = null;
         public static readonly Columns.ColumnKey ActTemplate = null;
@@ -24,6 +24,6 @@ namespace Ides
     /// <summary>The attributes of the schet's case (IDES.SCHET_SLUCH) under the names the record card uses.</summary>
     public partial class SchetSluchCardKeys
     {
-        public static readonly Columns.ColumnKey SchetZap = Core.Holders.ColumnKeyProvider.GetColumn("SchetZap");
+        public static readonly Columns.ColumnKey SchetZap = new Columns.ColumnDefinition("SchetZap");
     }
 }

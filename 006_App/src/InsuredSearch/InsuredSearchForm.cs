@@ -12,7 +12,6 @@ namespace InsuredSearch
 {
   using Policy = global::Policies.Policy2;
   using Conditions = DataLayer.Conditions;
-  using Queries = DataLayer.Queries;
   public partial class InsuredSearchForm : DataFormBase
   {
     protected bool PolicyLookupEnabled;
@@ -44,7 +43,7 @@ namespace InsuredSearch
 
     protected Insured GetInsured()
     {
-      return (Insured)FormData.GetEntity(this);
+      return (Insured)this.Entity;
     }
 
     protected void SetInsured(Insured value)
@@ -52,7 +51,7 @@ namespace InsuredSearch
       EntityBinder.Bind(this, value);
       _IsDirty = false;
       ControlUpdater.UpdateControls(this);
-      SymbolSet.RaiseEntityChanged(this);
+      this.RaiseEntityChanged();
     }
 
     protected System.Windows.Forms.TextBox GetQueryBox()
@@ -70,40 +69,35 @@ namespace InsuredSearch
     /// </summary>
     protected override void CustomInitControls()
     {
-      TextBoxBinding.Bind(txtFullName, Insured.FullNameField);
-      EmptyCaption.Apply(this, txtFullName);
-      DateBoxBinding.Bind(dbcBirthday, Insured.BirthDateField);
-      EmptyCaption.Apply(this, dbcBirthday);
+      txtFullName.DataMember = Insured.FullNameField;
+      this.RegisterPathControl(txtFullName);
+      dbcBirthday.DataMember = Insured.BirthDateField;
+      this.RegisterPathControl(dbcBirthday);
       if (!SkipSeriesSetup)
       {
-        ThemeMode.BindPath(SeriesBox,
-                           AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+        GEst.UI.ControlUtils.SetBindableField(SeriesBox, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
                                                                       Policy.SeriesField,
-                                                                      FormContext.ValueField }));
-        EmptyCaption.Apply(this, SeriesBox);
+                                                                      FormContext.ValueField }).Text);
+        this.RegisterPathControl(SeriesBox);
       }
 
       if (!SkipTypeSetup)
       {
-        ThemeMode.BindPath(NameBox,
-                           AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                      Policy.NameField }));
-        EmptyCaption.Apply(this, NameBox);
-        MenuIconSize.BindPath(TypeCombo,
-                              AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                         Policy.TypeField }));
-        EmptyCaption.Apply(this, TypeCombo);
+        GEst.UI.ControlUtils.SetBindableField(NameBox, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                      Policy.NameField }).Text);
+        this.RegisterPathControl(NameBox);
+        GEst.UI.ControlUtils.SetBindableField(TypeCombo, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                         Policy.TypeField }).Text);
+        this.RegisterPathControl(TypeCombo);
       }
 
-      ThemeMode.BindPath(txtPolicy,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    FormContext.ValueField }));
-      EmptyCaption.Apply(this, txtPolicy);
-      ThemeMode.BindPath(txtCompany,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+      GEst.UI.ControlUtils.SetBindableField(txtPolicy, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    FormContext.ValueField }).Text);
+      this.RegisterPathControl(txtPolicy);
+      GEst.UI.ControlUtils.SetBindableField(txtCompany, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
                                                                     Policy.CompanyField,
-                                                                    FormContext.ValueField }));
-      EmptyCaption.Apply(this, txtCompany);
+                                                                    FormContext.ValueField }).Text);
+      this.RegisterPathControl(txtCompany);
     }
 
     public override string Title
@@ -115,12 +109,12 @@ namespace InsuredSearch
     public override AttributeSet GetRequiredAttributes(AttributeContext e)
     {
       AttributeSet result = RequiredAttributes.Collect(this, e);
-      AttributeSetHelper.Add(result, Insured.InsurerField);
+      result.Add(Insured.InsurerField.Name);
       return result;
     }
     protected override void Save()
     {
-      if (BoundObject.Get(this) != null && Approval.IsApproved(this))
+      if (this.Entity != null && this.ConfirmSave(true))
       {
         SymbolSet.SaveChanges(this);
       }
@@ -128,14 +122,14 @@ namespace InsuredSearch
 
     private void __OnPersonChanged(object sender, EventArgs e)
     {
-      if (BoundObject.Get(this) == null)
+      if (this.Entity == null)
         return;
 
-      Insured selectedPerson = (Insured)OutlineStyle.ShowEditor(SearchViews.ForObject(BoundObject.Get(this)), true, null);
+      Insured selectedPerson = (Insured)OutlineStyle.ShowEditor(SearchViews.ForObject(this.Entity), true, null);
       if (selectedPerson != null)
       {
         SelectionApplier.Apply(this, selectedPerson);
-        DateDisplayKind.RefreshControls(this);
+        this.RefreshState();
       }
     }
 
@@ -144,22 +138,22 @@ namespace InsuredSearch
     /// </summary>
     private void __OnReSearchBtnClick(object sender, EventArgs e)
     {
-      Insured selectedPerson = (Insured)EntityFactory.Create("IDES.INSURED", true);
+      Insured selectedPerson = (Insured)VCLib.Entities.EntityData.Create("IDES.INSURED", true);
       if (!string.IsNullOrEmpty(_lastSearch))
       {
         string[] searchParams = _lastSearch.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (searchParams.Length > 2)
         {
-          Singleton368.Assign(InsuredMembers.Family(selectedPerson), MarginEdge.ToValue(searchParams[0]));
-          Singleton368.Assign(InsuredMembers.Name(selectedPerson), MarginEdge.ToValue(searchParams[1]));
-          Singleton368.Assign(InsuredMembers.Patronymic(selectedPerson), MarginEdge.ToValue(searchParams[2]));
+          selectedPerson.Record.GetValue("LastName").Value = MarginEdge.ToValue(searchParams[0]);
+          selectedPerson.Record.GetValue("FirstName").Value = MarginEdge.ToValue(searchParams[1]);
+          selectedPerson.Record.GetValue("Patronymic").Value = MarginEdge.ToValue(searchParams[2]);
         }
       }
       selectedPerson = (Insured)PointerDevice.ShowView(selectedPerson, true, null, this, InsuredViews.SearchView);
       if (selectedPerson != null)
       {
         SelectionApplier.Apply(this, selectedPerson);
-        DateDisplayKind.RefreshControls(this);
+        this.RefreshState();
       }
     }
 
@@ -181,14 +175,13 @@ namespace InsuredSearch
       }
       else if (e.KeyCode == Keys.F3)
       {
-        DictionaryItem searchForm = SearchDialogs.Create();
+        DictionaryItem searchForm = new VCLib.Client.DictionaryItem();
         searchForm.EntityType = "IDES.INSURED";
         searchForm.SearchHintCaption = "Поиск застрахованного";
         searchForm.ForceSearch = false;
-        DataSession searchParams = SessionFactory.Create();
+        DataSession searchParams = new GEst.Expression.DataSession();
         if (PolicyLookupEnabled)
-          ConditionList.Add(searchParams,
-                            Conditions.Exists("IDES.POLICY",
+          searchParams.Add(Conditions.Exists("IDES.POLICY",
                                               Insured.PoliciesField,
                                               EqualityCondition.Create(Policy.IsActualField, ConstantValue.Create(true))));
         searchForm.KeyFields = searchParams;
@@ -245,66 +238,57 @@ namespace InsuredSearch
         string[] searchParamsList = parsString.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (searchParamsList.Length == 0)
           return false;
-        DataSession searchParameters = SessionFactory.Create();
+        DataSession searchParameters = new GEst.Expression.DataSession();
         EntityQuery query;
         SelectedGroup found;
         Insured selectedPerson;
         if (searchParamsList.Length >= 1)
         {
-          DataSession searchPolicy = SessionFactory.Create();
+          DataSession searchPolicy = new GEst.Expression.DataSession();
           if (System.Text.RegularExpressions.Regex.IsMatch(searchParamsList[0], "^[0-9]+$"))
-            ConditionList.Add(searchPolicy,
-                              EqualityCondition.Create(Policy.NumberField, ConstantValue.Create(searchParamsList[0])));
+            searchPolicy.Add(EqualityCondition.Create(Policy.NumberField, ConstantValue.Create(searchParamsList[0])));
           else
-            ConditionList.Add(searchParameters,
-                              CompareCondition.Create(Insured.FamilyField,
+            searchParameters.Add(CompareCondition.Create(Insured.FamilyField,
                                                       ConstantValue.Create(searchParamsList[0] + "%"),
                                                       ComparisonKind.Like));
 
           if (searchParamsList.Length >= 2)
           {
             if (System.Text.RegularExpressions.Regex.IsMatch(searchParamsList[0], "^[0-9]+$"))
-              ConditionList.Add(searchPolicy,
-                                EqualityCondition.Create(AttributePath.Create(new AttributeInfo[] { Policy.BlankField,
+              searchPolicy.Add(EqualityCondition.Create(AttributePath.Create(new AttributeInfo[] { Policy.BlankField,
                                                                                                     LexemCodes.ItemField,
                                                                                                     PolicyBlank.NumberField }),
                                                          ConstantValue.Create(searchParamsList[1])));
             else
-              ConditionList.Add(searchParameters,
-                                CompareCondition.Create(Insured.NameField,
+              searchParameters.Add(CompareCondition.Create(Insured.NameField,
                                                         ConstantValue.Create(searchParamsList[1] + "%"),
                                                         ComparisonKind.Like));
             if (searchParamsList.Length >= 3)
             {
-              ConditionList.Add(searchParameters,
-                                CompareCondition.Create(Insured.PatronymicField,
+              searchParameters.Add(CompareCondition.Create(Insured.PatronymicField,
                                                         ConstantValue.Create(searchParamsList[2] + "%"),
                                                         ComparisonKind.Like));
               if (searchParamsList.Length >= 4)
               {
                 DateTime minYear = DateTime.ParseExact("01-01-" + searchParamsList[3].Trim(), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 DateTime maxYear = DateTime.ParseExact("01-01-" + (minYear.Year + 1).ToString(), "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
-                ConditionList.Add(searchParameters,
-                                  CompareCondition.Create(Insured.BirthDateField,
+                searchParameters.Add(CompareCondition.Create(Insured.BirthDateField,
                                                           ConstantValue.Create(minYear),
                                                           ComparisonKind.GreaterOrEqual));
-                ConditionList.Add(searchParameters,
-                                  CompareCondition.Create(Insured.BirthDateField,
+                searchParameters.Add(CompareCondition.Create(Insured.BirthDateField,
                                                           ConstantValue.Create(maxYear),
                                                           ComparisonKind.Less));
               }
             }
           }
-          if (ImageFrame.Count(searchPolicy) > 0)
+          if (searchPolicy.Items.Count > 0)
           {
             if (PolicyLookupEnabled)
-              ConditionList.Add(searchPolicy,
-                                EqualityCondition.Create(Policy.IsActualField, ConstantValue.Create(true)));
-            ConditionList.Add(searchParameters,
-                              Conditions.Exists("IDES.POLICY", Insured.PoliciesField, searchPolicy));
+              searchPolicy.Add(EqualityCondition.Create(Policy.IsActualField, ConstantValue.Create(true)));
+            searchParameters.Add(Conditions.Exists("IDES.POLICY", Insured.PoliciesField, searchPolicy));
           }
         }
-        query = Queries.Create("IDES.INSURED", searchParameters);
+        query = new QueryModel.EntityQuery("IDES.INSURED") { Condition = searchParameters };
         ((QueryBase)query).MaxRows = 2;
         found = QueryRunner.Run(query);
         selectedPerson = null;
@@ -314,8 +298,8 @@ namespace InsuredSearch
         }
         else if (found.Count > 1)
         {
-          DictionaryItem searchForm = SearchDialogs.Create();
-          searchForm.EntityType = RulerMarker.GetEntityName(query);
+          DictionaryItem searchForm = new VCLib.Client.DictionaryItem();
+          searchForm.EntityType = query.EntityName;
           searchForm.SearchHintCaption = "Поиск застрахованного";
           searchForm.Query = QuerySource.Get(query);
           searchForm.Filter = (Lexem)((QueryBase)query).Condition;

@@ -14,7 +14,7 @@ namespace LinkBoxForms {
         private System.Windows.Forms.Label label2;
         private GEst.UI.DbcLinkBox2 linkBox;
 
-        private fc3d8eb7b61c41b583fdaa1027ada889.RecordFields GetRecordFields() { return (fc3d8eb7b61c41b583fdaa1027ada889.RecordFields)avn.jkq(this); }
+        private fc3d8eb7b61c41b583fdaa1027ada889.RecordFields GetRecordFields() { return (fc3d8eb7b61c41b583fdaa1027ada889.RecordFields)this.Entity; }
 
         public LinkBoxControl()
         {
@@ -30,16 +30,15 @@ namespace LinkBoxForms {
         protected override void CustomInitControls()
         {
             // Bind the link box to its record field before it is registered with the form.
-            awb.f526a94c9dc44f65bd555a414e559c39(linkBox, fc3d8eb7b61c41b583fdaa1027ada889.RecordFields.cf3dbbb5577a451896f5dcc51448a121);
+            GEst.UI.ControlUtils.SetBindableField(linkBox, fc3d8eb7b61c41b583fdaa1027ada889.RecordFields.cf3dbbb5577a451896f5dcc51448a121);
             // Extra paths supplied to the link box alongside its bound field.
             ProgressBarStyle.f04f622362654d34b580fb77eeeaa715(linkBox, new GEst.Expression.Path[]{
                 pv.goc(__n88e24e69242c0a6ee16d769a.AssignPersonModel.__n69326ad0dc1a79b9f6cc75df),
                 pv.goc(__n88e24e69242c0a6ee16d769a.AssignPersonModel.__n4d295b6be06b688733d3805c)});
-            avq.jkw(this, linkBox);
+            this.RegisterControl((System.Windows.Forms.Control)linkBox);
             // The second control is bound and then registered in the same order as the link box.
-            awc.f526a94c9dc44f65bd555a414e559c39(f8028823d1de432b9b0dfaa19d8b4767,
-                fc3d8eb7b61c41b583fdaa1027ada889.RecordFields.f0cd68c057ea4ba1bda7fcf7809aa574);
-            avq.jkw(this, f8028823d1de432b9b0dfaa19d8b4767);
+            GEst.UI.ControlUtils.SetBindableField(f8028823d1de432b9b0dfaa19d8b4767, fc3d8eb7b61c41b583fdaa1027ada889.RecordFields.f0cd68c057ea4ba1bda7fcf7809aa574);
+            this.RegisterControl((System.Windows.Forms.Control)f8028823d1de432b9b0dfaa19d8b4767);
         }
 
         public override __n799251cb9052bd1c2a4a0346.AttributeSet GetRequiredAttributes(__n1a68225687350a0b83e0f256.AttributeContext e)
@@ -82,19 +81,19 @@ namespace LinkBoxForms {
         {
             // Every dependency the text is built from must be present; if the record or any of
             // these parts is null the method returns and the link box keeps its previous text.
-            if (caj.mbu(cai.mbs(this)) == null ||
-                byz.lzb(caj.mbu(cai.mbs(this))) == null ||
-                bza.lze(caj.mbu(cai.mbs(this))) == null ||
-                ala.imt(arw.jcz(bza.lze(caj.mbu(cai.mbs(this))))) == null ||
-                byy.lyy(caj.mbu(cai.mbs(this))) == null ||
-                bzj.lzu(caj.mbu(cai.mbs(this))) == null)
+            if (caj.mbu(this.Entity) == null ||
+                byz.lzb(caj.mbu(this.Entity)) == null ||
+                bza.lze(caj.mbu(this.Entity)) == null ||
+                ala.imt(arw.jcz(bza.lze(caj.mbu(this.Entity)))) == null ||
+                byy.lyy(caj.mbu(this.Entity)) == null ||
+                bzj.lzu(caj.mbu(this.Entity)) == null)
             {
                 return;
             }
 
             // Prefer the value derived from tc; only when tc is null, or the lookup from it yields
             // null, does s fall back to the value checked non-null above.
-            d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002 tc = byz.lzc(caj.mbu(cai.mbs(this)));
+            d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002 tc = byz.lzc(caj.mbu(this.Entity));
             __ne1af2be30c9db8a407863250.__n7041fad43f2a1427a15e4d8b s
                 = (tc == null) ? (__ne1af2be30c9db8a407863250.__n7041fad43f2a1427a15e4d8b)null
             : bjm.kse(bzv.mau(tc));
@@ -102,19 +101,18 @@ namespace LinkBoxForms {
             // from bzj.lzu.
             if (s == null)
             {
-                s = bzj.lzu(caj.mbu(cai.mbs(this)));
+                s = bzj.lzu(caj.mbu(this.Entity));
             }
 
-            __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 se = byy.lyy(caj.mbu(cai.mbs(this)));
-            __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4 ss = blu.kwu(bza.lze(caj.mbu(cai.mbs(this))));
+            __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 se = byy.lyy(caj.mbu(this.Entity));
+            __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4 ss = blu.kwu(bza.lze(caj.mbu(this.Entity)));
             // The last two arguments are passed as false and null; the text is written to linkBox
             // only after every guard has passed.
-            NoteMarker.grd(linkBox,
-            cad.mbj
+            linkBox.Filter = cad.mbj
             (s, se, ss,
-                     cac.mbh(bza.lze(caj.mbu(cai.mbs(this)))),
+                     cac.mbh(bza.lze(caj.mbu(this.Entity))),
                      false, null
-                     ));
+                     );
         }
 
         /// <summary>

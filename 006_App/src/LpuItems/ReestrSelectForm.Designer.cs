@@ -44,15 +44,15 @@ namespace LpuItems
         }
         protected override void CustomInitControls()
         {
-            DataLayer.CommandPriority.SetDataPath(reestrListView, DataLayer.PathExpressions.FromAttribute(ReestrSelectData.Reestrs));
+            ControlUtils.SetBindableField(reestrListView, string.Join(".", new __n311cf7ddb24ca552cab15fc6.AttributeKey(ReestrSelectData.Reestrs.Name).Names));
             DataLayer.SortHandleKind.SetSettingsKey(reestrListView, "reestrSelectForm");
-            DataLayer.FormSetup.RegisterListView(this, reestrListView);
+            this.RegisterControl(reestrListView);
         }
         public override AttributeSet GetRequiredAttributes(AttributeContext context)
         {
             AttributeSet attributes = DataLayer.BaseFormCalls.GetRequiredAttributes(this, context);
-            DataLayer.ColorBlindMode.Add(attributes, DataLayer.AttributePaths.Create(new AttributeDescriptor[] { ReestrSelectData.SourceOrganization, OrganizationEntity.Name }));
-            DataLayer.ColorBlindMode.Add(attributes, DataLayer.AttributePaths.Create(new AttributeDescriptor[] { ReestrSelectData.TargetOrganization, OrganizationEntity.Name }));
+            attributes.Add(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { ReestrSelectData.SourceOrganization, OrganizationEntity.Name }));
+            attributes.Add(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { ReestrSelectData.TargetOrganization, OrganizationEntity.Name }));
             return attributes;
         }
         public override void OnFormLoaded()
@@ -62,15 +62,15 @@ namespace LpuItems
                 isFirstLoad = false;
                 dateFromPicker.Value = DateTime.ParseExact("01.01." + DateTime.Now.Year.ToString(), "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 dateToPicker.Value = DateTime.Now;
-                EntityQuery query = DataLayer.QueryFactory.Create("IDES.LPU");
-                DataLayer.QuerySetup.SetSelection(query, DataLayer.SelectionFactory.Create(Lpu.Name));
-                DataLayer.AttributeSets.AddAttribute(DataLayer.QueryAccess.GetAttributes(query), Lpu.Code);
-                DataLayer.ColorBlindMode.Add(DataLayer.QueryAccess.GetAttributes(query), DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }));
-                DataLayer.ColorBlindMode.Add(DataLayer.QueryAccess.GetAttributes(query), DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Name }));
+                EntityQuery query = new QueryModel.EntityQuery("IDES.LPU");
+                query.Selection = new __n311cf7ddb24ca552cab15fc6.AttributeKey(Lpu.Name.Name);
+                query.Attributes.Add(new FieldRef(Lpu.Code.Name));
+                query.Attributes.Add(new FieldRef(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }).Text));
+                query.Attributes.Add(new FieldRef(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Name }).Text));
                 ((QueryBase)query).OrderBy = DataLayer.ArgumentLists.Create();
                 ((QueryBase)query).OrderBy.Add(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Name }));
                 ((QueryBase)query).OrderBy.Add(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { Lpu.Group, LpuGroup.Code }));
-                DataLayer.ListOps.Add(((QueryBase)query).OrderBy, Lpu.Name);
+                ((QueryBase)query).OrderBy.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(Lpu.Name.Name));
                 SelectedGroup lpus = DataLayer.QueryRunner.Execute(query);
                 TreeNode rootNode = new TreeNode("Все");
                 Dictionary<string, TreeNode> groupNodes = new Dictionary<string, TreeNode>();
@@ -112,14 +112,14 @@ namespace LpuItems
                 DataLayer.Singleton346.RunReport(this);
             }
             DataLayer.Singleton315.LoadReestrs(this);
-            DataLayer.JustifyMode.UpdateControls(this);
+            this.RefreshState();
             ((GEst.UI.BaseDataForm)this).caption = "Выбор счетов-реестров";
         }
         private void HandleSelectReestrsProcess(object sender, ProcessListEventArgs args)
         {
             foreach (VCLib.Common.Process process in args.Processes)
             {
-                if (string.Equals(DataLayer.ImageCompression.GetName(process), "SelectReestrs", StringComparison.Ordinal) && DataLayer.DigestAlgorithm.GetTarget(process) is SchetEntity)
+                if (string.Equals(process.Name, "SelectReestrs", StringComparison.Ordinal) && DataLayer.DigestAlgorithm.GetTarget(process) is SchetEntity)
                 {
                     bool alreadyAdded = false;
                     IEnumerator<FormContext> itemEnumerator = DataLayer.ItemEnumeration.GetEnumerator(DataLayer.FormBinding.ResolveBinding(this));
@@ -144,7 +144,7 @@ namespace LpuItems
                     if (!alreadyAdded)
                     {
                         SchetEntity schet = (SchetEntity)DataLayer.DigestAlgorithm.GetTarget(process);
-                        DataLayer.ReestrItemSetter.SetSchet((ReestrItem)DataLayer.ItemCollections.AddNew(DataLayer.FormBinding.ResolveBinding(this)), schet);
+                        EntityGraph.SetReference((ReestrItem)DataLayer.ItemCollections.AddNew(DataLayer.FormBinding.ResolveBinding(this)), "Schet", schet);
                     }
                 }
             }
@@ -156,16 +156,16 @@ namespace LpuItems
         {
             if (accountTree.SelectedNode != null)
             {
-                DataSession session = DataLayer.SessionFactory.Create();
-                LexemBuilder lexemBuilder = DataLayer.LexemFactory.Create();
-                DataLayer.LexemSetup.SetSelect(lexemBuilder, DataLayer.PathExpressions.FromAttribute(SchetEntity.Id));
-                if (DataLayer.CurrentUser.IsInsurer() || false)
+                DataSession session = new GEst.Expression.DataSession();
+                LexemBuilder lexemBuilder = new LexemBuilder();
+                lexemBuilder.LinkProperty = new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.Id.Name);
+                if ((ClientContext.GetCurrentInsuranceCompany() != null) || false)
                 {
-                    ((QueryBase)lexemBuilder).Condition = DataLayer.Conditions.Equal(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetOwner.Reestr, ReestrHeader.Sender, LexemCodes.Insurer, InsurerEntity.Organization }), DataLayer.Parameters.Create(DataLayer.CurrentInsurer.Get(), null));
+                    ((QueryBase)lexemBuilder).Condition = GEst.Expression.CompareCondition.Create(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetOwner.Reestr, ReestrHeader.Sender, LexemCodes.Insurer, InsurerEntity.Organization }), DataLayer.Parameters.Create(ClientContext.GetCurrentInsuranceCompany(), null), GEst.DataModel.ComparisonKind.Equal);
                 }
                 else
                 {
-                    ((QueryBase)lexemBuilder).Condition = DataLayer.Conditions.Equal(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetOwner.Reestr, ReestrHeader.Sender, LexemCodes.Clinic }), DataLayer.Parameters.Create(DataLayer.CurrentClinic.Get(), null));
+                    ((QueryBase)lexemBuilder).Condition = GEst.Expression.CompareCondition.Create(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetOwner.Reestr, ReestrHeader.Sender, LexemCodes.Clinic }), DataLayer.Parameters.Create(ClientContext.GetLpu(ClientContext.GetCurrentUser()), null), GEst.DataModel.ComparisonKind.Equal);
                 }
                 LpuGroup selectedGroup;
                 if (accountTree.SelectedNode.Tag != null)
@@ -173,86 +173,86 @@ namespace LpuItems
                     if (accountTree.SelectedNode.Tag is LpuGroup)
                     {
                         selectedGroup = (LpuGroup)accountTree.SelectedNode.Tag;
-                        DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetEntity.Lpu, Lpu.Group }), DataLayer.Parameters.Create(selectedGroup, null)));
+                        session.Add(GEst.Expression.CompareCondition.Create(DataLayer.AttributePaths.Create(new AttributeDescriptor[] { SchetEntity.Lpu, Lpu.Group }), DataLayer.Parameters.Create(selectedGroup, null), GEst.DataModel.ComparisonKind.Equal));
                     }
                     else if (accountTree.SelectedNode.Tag is Lpu)
                     {
-                        DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.PathExpressions.FromAttribute(SchetEntity.LpuCode), DataLayer.Constants.Create(DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetCode((Lpu)accountTree.SelectedNode.Tag)))));
+                        session.Add(GEst.Expression.CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.LpuCode.Name), new ConstantExpression(DataLayer.ThemeAccent.AsString(DataLayer.LpuFields.GetCode((Lpu)accountTree.SelectedNode.Tag))), GEst.DataModel.ComparisonKind.Equal));
                     }
                 }
                 if (!string.IsNullOrEmpty(DataLayer.FilterAccess.GetFilterText(DataLayer.FormBinding.ResolveBinding(this))))
                 {
-                    DataLayer.SessionConditions.Add(session, (AttributeDescriptor)DataLayer.ConditionParser.Parse(DataLayer.ThemeAccent.AsString(DataLayer.FilterAccess.GetFilterText(DataLayer.FormBinding.ResolveBinding(this)))));
+                    session.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(((AttributeDescriptor)DataLayer.ConditionParser.Parse(DataLayer.ThemeAccent.AsString(DataLayer.FilterAccess.GetFilterText(DataLayer.FormBinding.ResolveBinding(this))))).Name));
                 }
-                DataLayer.SessionConditions.Add(session, DataLayer.Comparisons.Compare(DataLayer.PathExpressions.FromAttribute(SchetEntity.Lpu), DataLayer.NullConstants.Create(null), true));
-                DataLayer.SessionConditions.Add(session, DataLayer.Conditions.Equal(DataLayer.PathExpressions.FromAttribute(SchetEntity.StatusColumn), DataLayer.EnumValues.Create((object)5, "IDES.SCHET", "Status")));
+                session.Add(GEst.Expression.CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.Lpu.Name), DataLayer.NullConstants.Create(null), true ? GEst.DataModel.ComparisonKind.NotEqual : GEst.DataModel.ComparisonKind.Equal));
+                session.Add(GEst.Expression.CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.StatusColumn.Name), new ConstantExpression((object)5), GEst.DataModel.ComparisonKind.Equal));
 
                 ArgumentList fromDateArgs = DataLayer.ArgumentLists.Create();
                 ArgumentList fromStringArgs = DataLayer.ArgumentLists.Create();
-                ArithmeticNode fromDayNumber = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(fromDayNumber, "+");
-                ArithmeticNode fromYearMonth = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(fromYearMonth, "+");
-                ArithmeticNode fromYearPart = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(fromYearPart, "*");
-                DataLayer.ArithmeticNodeSetter.SetLeft(fromYearPart, DataLayer.Constants.Create((object)10000));
-                DataLayer.ArithmeticNodeSetter.SetRight(fromYearPart, DataLayer.PathExpressions.FromAttribute(SchetEntity.Year));
-                DataLayer.ArithmeticNodeSetter.SetLeft(fromYearMonth, fromYearPart);
-                ArithmeticNode fromMonthPart = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(fromMonthPart, "*");
-                DataLayer.ArithmeticNodeSetter.SetLeft(fromMonthPart, DataLayer.Constants.Create((object)100));
-                DataLayer.ArithmeticNodeSetter.SetRight(fromMonthPart, DataLayer.PathExpressions.FromAttribute(SchetEntity.Month));
-                DataLayer.ArithmeticNodeSetter.SetRight(fromYearMonth, fromMonthPart);
-                DataLayer.ArithmeticNodeSetter.SetLeft(fromDayNumber, fromYearMonth);
-                DataLayer.ArithmeticNodeSetter.SetRight(fromDayNumber, DataLayer.Constants.Create((object)1));
+                ArithmeticNode fromDayNumber = new GEst.Expression.ArithmeticNode();
+                fromDayNumber.Operator = "+";
+                ArithmeticNode fromYearMonth = new GEst.Expression.ArithmeticNode();
+                fromYearMonth.Operator = "+";
+                ArithmeticNode fromYearPart = new GEst.Expression.ArithmeticNode();
+                fromYearPart.Operator = "*";
+                fromYearPart.Left = new ConstantExpression((object)10000);
+                fromYearPart.Right = new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.Year.Name);
+                fromYearMonth.Left = fromYearPart;
+                ArithmeticNode fromMonthPart = new GEst.Expression.ArithmeticNode();
+                fromMonthPart.Operator = "*";
+                fromMonthPart.Left = new ConstantExpression((object)100);
+                fromMonthPart.Right = new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.Month.Name);
+                fromYearMonth.Right = fromMonthPart;
+                fromDayNumber.Left = fromYearMonth;
+                fromDayNumber.Right = new ConstantExpression((object)1);
                 fromStringArgs.Add(fromDayNumber);
-                fromStringArgs.Add(DataLayer.Constants.Create("String"));
+                fromStringArgs.Add(new ConstantExpression("String"));
                 fromDateArgs.Add(DataLayer.FunctionNodes.Convert(fromStringArgs));
-                fromDateArgs.Add(DataLayer.Constants.Create("DateTime"));
+                fromDateArgs.Add(new ConstantExpression("DateTime"));
                 FunctionNode fromPeriodStart = DataLayer.FunctionNodes.Convert(fromDateArgs);
                 System.DateTime selectedDate = dateFromPicker.Value;
-                DataLayer.SessionConditions.Add(session, DataLayer.ComparisonFactory.Create(fromPeriodStart, DataLayer.Constants.Create((object)selectedDate.Date), ComparisonKind.GreaterOrEqual));
+                session.Add(GEst.Expression.CompareCondition.Create(fromPeriodStart, new ConstantExpression((object)selectedDate.Date), ComparisonKind.GreaterOrEqual));
 
                 ArgumentList toDateArgs = DataLayer.ArgumentLists.Create();
                 ArgumentList toStringArgs = DataLayer.ArgumentLists.Create();
-                ArithmeticNode toDayNumber = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(toDayNumber, "+");
-                ArithmeticNode toYearMonth = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(toYearMonth, "+");
-                ArithmeticNode toYearPart = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(toYearPart, "*");
-                DataLayer.ArithmeticNodeSetter.SetLeft(toYearPart, DataLayer.Constants.Create((object)10000));
-                DataLayer.ArithmeticNodeSetter.SetRight(toYearPart, DataLayer.PathExpressions.FromAttribute(SchetEntity.Year));
-                DataLayer.ArithmeticNodeSetter.SetLeft(toYearMonth, toYearPart);
-                ArithmeticNode toMonthPart = DataLayer.ArithmeticNodes.Create();
-                DataLayer.GutterStyle.SetOperator(toMonthPart, "*");
-                DataLayer.ArithmeticNodeSetter.SetLeft(toMonthPart, DataLayer.Constants.Create((object)100));
-                DataLayer.ArithmeticNodeSetter.SetRight(toMonthPart, DataLayer.PathExpressions.FromAttribute(SchetEntity.Month));
-                DataLayer.ArithmeticNodeSetter.SetRight(toYearMonth, toMonthPart);
-                DataLayer.ArithmeticNodeSetter.SetLeft(toDayNumber, toYearMonth);
-                DataLayer.ArithmeticNodeSetter.SetRight(toDayNumber, DataLayer.Constants.Create((object)1));
+                ArithmeticNode toDayNumber = new GEst.Expression.ArithmeticNode();
+                toDayNumber.Operator = "+";
+                ArithmeticNode toYearMonth = new GEst.Expression.ArithmeticNode();
+                toYearMonth.Operator = "+";
+                ArithmeticNode toYearPart = new GEst.Expression.ArithmeticNode();
+                toYearPart.Operator = "*";
+                toYearPart.Left = new ConstantExpression((object)10000);
+                toYearPart.Right = new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.Year.Name);
+                toYearMonth.Left = toYearPart;
+                ArithmeticNode toMonthPart = new GEst.Expression.ArithmeticNode();
+                toMonthPart.Operator = "*";
+                toMonthPart.Left = new ConstantExpression((object)100);
+                toMonthPart.Right = new __n311cf7ddb24ca552cab15fc6.AttributeKey(SchetEntity.Month.Name);
+                toYearMonth.Right = toMonthPart;
+                toDayNumber.Left = toYearMonth;
+                toDayNumber.Right = new ConstantExpression((object)1);
                 toStringArgs.Add(toDayNumber);
-                toStringArgs.Add(DataLayer.Constants.Create("String"));
+                toStringArgs.Add(new ConstantExpression("String"));
                 toDateArgs.Add(DataLayer.FunctionNodes.Convert(toStringArgs));
-                toDateArgs.Add(DataLayer.Constants.Create("DateTime"));
+                toDateArgs.Add(new ConstantExpression("DateTime"));
                 FunctionNode toPeriodStart = DataLayer.FunctionNodes.Convert(toDateArgs);
                 selectedDate = dateToPicker.Value;
-                DataLayer.SessionConditions.Add(session, DataLayer.ComparisonFactory.Create(toPeriodStart, DataLayer.Constants.Create((object)selectedDate.Date), ComparisonKind.LessOrEqual));
+                session.Add(GEst.Expression.CompareCondition.Create(toPeriodStart, new ConstantExpression((object)selectedDate.Date), ComparisonKind.LessOrEqual));
 
-                if (DataLayer.GridAccess.GetDictionaryItem(reestrGrid) != null)
+                if (reestrGrid.Settings != null)
                 {
                     DataLayer.ListNumbering.Refresh(reestrGrid, session);
                 }
                 else
                 {
-                    DictionaryItem dictionaryItem = DataLayer.DictionaryItems.Create();
+                    DictionaryItem dictionaryItem = new DictionaryItem();
                     ((TableBinding)dictionaryItem).EntityName = "IDES.SCHET";
                     ((TableBinding)dictionaryItem).ViewName = "reestrselect";
                     dictionaryItem.ReadOnly = true;
                     dictionaryItem.MultiSelect = true;
                     dictionaryItem.Session = session;
                     dictionaryItem.ColorColumn = "COLOR_TYPE2";
-                    DataLayer.Singleton409.SetDictionaryItem(reestrGrid, dictionaryItem);
+                    reestrGrid.Settings = dictionaryItem;
                     DataLayer.MarkerShape.Load(reestrGrid, dictionaryItem);
                 }
             }
@@ -263,7 +263,7 @@ namespace LpuItems
         }
         public override bool CanCloseForm()
         {
-            return DataLayer.CloseChecks.CanCloseForm(this);
+            return this.CanCloseFormDefault();
         }
         public override bool ApplyChanges(bool e)
         {

@@ -22,7 +22,7 @@ namespace MovementTypes
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.ColumnHeader columnHeader1;
 
-        private MovementTypeResources CurrentEntity => (MovementTypeResources)(object)DataLayer.avn.jkq(this);
+        private MovementTypeResources CurrentEntity => (MovementTypeResources)(object)this.Entity;
 
         public MovementTypeForm()
         {
@@ -31,18 +31,18 @@ namespace MovementTypes
 
         protected override void CustomInitControls()
         {
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(movementTypeEntityDbcTextBox, MovementTypeResources.fed2fff7b5d246ee80653147b703e061);
-            DataLayer.avq.jkw(this, movementTypeEntityDbcTextBox);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(nameDbcTextBox, MovementTypeResources.f0024aaf49c14f508e4b19f57db15c5e);
-            DataLayer.avq.jkw(this, nameDbcTextBox);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(movementDescriptionDbcTextBox, MovementTypeResources.__nbf4fff00260727d69b2c64ca);
-            DataLayer.avq.jkw(this, movementDescriptionDbcTextBox);
+            ControlUtils.SetBindableField(movementTypeEntityDbcTextBox, MovementTypeResources.fed2fff7b5d246ee80653147b703e061);
+            this.RegisterControl((Control)movementTypeEntityDbcTextBox);
+            ControlUtils.SetBindableField(nameDbcTextBox, MovementTypeResources.f0024aaf49c14f508e4b19f57db15c5e);
+            this.RegisterControl((Control)nameDbcTextBox);
+            ControlUtils.SetBindableField(movementDescriptionDbcTextBox, MovementTypeResources.__nbf4fff00260727d69b2c64ca);
+            this.RegisterControl((Control)movementDescriptionDbcTextBox);
             DataLayer.azf.f526a94c9dc44f65bd555a414e559c39(movementInitiationEntitysVCLibListView, MovementTypeResources.__n7e09656f31c3e3f9f5bfaf3f);
-            ((ListViewSettings)movementInitiationEntitysVCLibListView).__nb7d79eab9b0ea22442c3f665 = DataLayer.byc.lxf(ControlResources.e5d89ead4ad34cc387b59be564ae0bd5);
+            ((ListViewSettings)movementInitiationEntitysVCLibListView).__nb7d79eab9b0ea22442c3f665 = new Attributes.AttributeSet { ControlResources.e5d89ead4ad34cc387b59be564ae0bd5 };
             DataLayer.Singleton197.kvb(movementInitiationEntitysVCLibListView, null);
-            DataLayer.avq.jkw(this, movementInitiationEntitysVCLibListView);
-            DataLayer.bjh.f526a94c9dc44f65bd555a414e559c39(editTypeDbcBitCheckedListBox, MovementTypeResources.__n50145b0752dff739a4746e9e);
-            DataLayer.avq.jkw(this, editTypeDbcBitCheckedListBox);
+            this.RegisterControl((Control)movementInitiationEntitysVCLibListView);
+            ControlUtils.SetBindableField(editTypeDbcBitCheckedListBox, MovementTypeResources.__n50145b0752dff739a4746e9e);
+            this.RegisterControl((Control)editTypeDbcBitCheckedListBox);
         }
 
         protected override void Dispose(bool e)
@@ -62,7 +62,7 @@ namespace MovementTypes
             movementDescriptionLabel = new System.Windows.Forms.Label();
             nameDbcTextBox = new DbcTextBox();
             movementDescriptionDbcTextBox = new DbcTextBox();
-            movementInitiationEntitysVCLibListView = DataLayer.bae.jvf();
+            movementInitiationEntitysVCLibListView = new ListViewSettings();
             columnHeader1 = new System.Windows.Forms.ColumnHeader();
             movementTypeEntityDbcTextBox = new DbcTextBox();
             groupBox2 = new System.Windows.Forms.GroupBox();
@@ -150,8 +150,8 @@ namespace MovementTypes
             Controls.Add(nameDbcTextBox);
             Controls.Add(movementDescriptionLabel);
             Controls.Add(movementDescriptionDbcTextBox);
-            DataLayer.RulerStyle.jrn(this, default(FetchMode));
-            DataLayer.ColumnHeaderMode.jrr(this, default(SaveBehaviour));
+            this.FetchMode = default(FetchMode);
+            this.SaveBehaviour = default(SaveBehaviour);
             this.MinimumSize = new System.Drawing.Size(765, 230);
             Name = "MovementTypeForm";
             DataLayer.Singleton105.fxi(this, new System.Drawing.Size(765, 230));

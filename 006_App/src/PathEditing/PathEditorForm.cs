@@ -26,7 +26,7 @@ namespace PathEditing
         private DbcTextBox movementDescriptionDbcTextBox;
         private System.Windows.Forms.Label label4;
 
-        private ControlResources CurrentEntity => (ControlResources)(object)DataLayer.avn.jkq(this);
+        private ControlResources CurrentEntity => (ControlResources)(object)this.Entity;
 
         public PathEditorForm()
         {
@@ -35,71 +35,71 @@ namespace PathEditing
 
         protected override void CustomInitControls()
         {
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(movementInitiationEntityVCLibLinkBox, ControlResources.__n27a7716fb80859e72fcdd323);
-            DataLayer.avq.jkw(this, movementInitiationEntityVCLibLinkBox);
-            DataLayer.CommandPriority.kgi(movementInitiationEntitysVCLibListView, DataLayer.pv.goc(ControlResources.__neab329197becd59a0fdfda6e));
+            ControlUtils.SetBindableField(movementInitiationEntityVCLibLinkBox, ControlResources.__n27a7716fb80859e72fcdd323);
+            this.RegisterControl((Control)movementInitiationEntityVCLibLinkBox);
+            ControlUtils.SetBindableField(movementInitiationEntitysVCLibListView, new Path(new[] { ControlResources.__neab329197becd59a0fdfda6e.Name }).Text);
             DataLayer.Singleton197.kvb(movementInitiationEntitysVCLibListView, null);
-            DataLayer.avq.jkw(this, movementInitiationEntitysVCLibListView);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(nameDbcTextBox, ControlResources.__n0bcf86b95825307f8e9260d3);
-            DataLayer.avq.jkw(this, nameDbcTextBox);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(valueDbcTextBox, ControlResources.e5d89ead4ad34cc387b59be564ae0bd5);
-            DataLayer.avq.jkw(this, valueDbcTextBox);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(movementDescriptionDbcTextBox, ControlResources.__nca4d39e20f3450a4ebac77f7);
-            DataLayer.avq.jkw(this, movementDescriptionDbcTextBox);
+            this.RegisterControl((Control)movementInitiationEntitysVCLibListView);
+            ControlUtils.SetBindableField(nameDbcTextBox, ControlResources.__n0bcf86b95825307f8e9260d3);
+            this.RegisterControl((Control)nameDbcTextBox);
+            ControlUtils.SetBindableField(valueDbcTextBox, ControlResources.e5d89ead4ad34cc387b59be564ae0bd5);
+            this.RegisterControl((Control)valueDbcTextBox);
+            ControlUtils.SetBindableField(movementDescriptionDbcTextBox, ControlResources.__nca4d39e20f3450a4ebac77f7);
+            this.RegisterControl((Control)movementDescriptionDbcTextBox);
         }
 
         private void EditNamePath(object e, EventArgs f)
         {
-            using (ExpressionSession s = DataLayer.bxs.lwj())
+            using (ExpressionSession s = new ExpressionSession())
             {
-                DataLayer.ChartSeries.lwl(s, false);
-                Path path = DataLayer.pv.goc(__n08e5e8c877697f162e4a598d.__nf7cdabb1c3397600a259adc6.__n69129ab38bd45c665290212f);
+                s.ShowCalculated = false;
+                Path path = new Path(new[] { __n08e5e8c877697f162e4a598d.__nf7cdabb1c3397600a259adc6.__n69129ab38bd45c665290212f.Name });
                 if (!DataLayer.aqu.jaw(DataLayer.bxv.lwq(DataLayer.bxu.lwn(this))))
                 {
                     try
                     {
-                        path = DataLayer.bxw.lwt(Convert.ToString(DataLayer.bxv.lwq(DataLayer.bxu.lwn(this))));
+                        path = new Path(Convert.ToString(DataLayer.bxv.lwq(DataLayer.bxu.lwn(this))).Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries));
                     }
                     catch
                     {
                     }
                 }
-                DataLayer.GridSpacing.lwz(s, DataLayer.AngleUnit.gxy(DataLayer.aix.ihx(DataLayer.SessionToken.ihv(DataLayer.bxy.lwx(DataLayer.bxx.lwv(DataLayer.bxu.lwn(this)))))), path);
-                Path expression = DataLayer.ResizeMode.ihi(s, true) as Path;
+                s.Initialize(DataLayer.aix.ihx(DataLayer.SessionToken.ihv(DataLayer.bxy.lwx(DataLayer.bxx.lwv(DataLayer.bxu.lwn(this))))).Name, path);
+                Path expression = s.ShowDialog(true) as Path;
                 if (expression != null)
                 {
                     Path result = DataLayer.bya.lxb(DataLayer.aix.ihx(DataLayer.SessionToken.ihv(DataLayer.bxy.lwx(DataLayer.bxx.lwv(DataLayer.bxu.lwn(this))))), expression);
-                    DataLayer.Singleton368.hzl(DataLayer.bxv.lwq(DataLayer.bxu.lwn(this)), DataLayer.ImageFormat.gbj(result));
-                    DataLayer.LegendMarker.kmy(nameDbcTextBox);
-                    DataLayer.DateDisplayKind.kdh(this);
+                    DataLayer.bxv.lwq(DataLayer.bxu.lwn(this)).Value = result?.Text;
+                    nameDbcTextBox.RefreshValue();
+                    this.RefreshState();
                 }
             }
         }
 
         private void EditValuePath(object e, EventArgs f)
         {
-            using (ExpressionSession s = DataLayer.bxs.lwj())
+            using (ExpressionSession s = new ExpressionSession())
             {
-                DataLayer.ChartSeries.lwl(s, false);
-                Path path = DataLayer.pv.goc(__n08e5e8c877697f162e4a598d.__nf7cdabb1c3397600a259adc6.__n69129ab38bd45c665290212f);
+                s.ShowCalculated = false;
+                Path path = new Path(new[] { __n08e5e8c877697f162e4a598d.__nf7cdabb1c3397600a259adc6.__n69129ab38bd45c665290212f.Name });
                 if (!DataLayer.aqu.jaw(DataLayer.bxv.lwr(DataLayer.bxu.lwn(this))))
                 {
                     try
                     {
-                        path = DataLayer.bxw.lwt(Convert.ToString(DataLayer.bxv.lwr(DataLayer.bxu.lwn(this))));
+                        path = new Path(Convert.ToString(DataLayer.bxv.lwr(DataLayer.bxu.lwn(this))).Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries));
                     }
                     catch
                     {
                     }
                 }
-                DataLayer.GridSpacing.lwz(s, DataLayer.AngleUnit.gxy(DataLayer.aix.ihx(DataLayer.SessionToken.ihv(DataLayer.bxy.lwx(DataLayer.bxx.lwv(DataLayer.bxu.lwn(this)))))), path);
-                Path expression = DataLayer.ResizeMode.ihi(s, true) as Path;
+                s.Initialize(DataLayer.aix.ihx(DataLayer.SessionToken.ihv(DataLayer.bxy.lwx(DataLayer.bxx.lwv(DataLayer.bxu.lwn(this))))).Name, path);
+                Path expression = s.ShowDialog(true) as Path;
                 if (expression != null)
                 {
                     Path result = DataLayer.bya.lxb(DataLayer.aix.ihx(DataLayer.SessionToken.ihv(DataLayer.bxy.lwx(DataLayer.bxx.lwv(DataLayer.bxu.lwn(this))))), expression);
-                    DataLayer.Singleton368.hzl(DataLayer.bxv.lwr(DataLayer.bxu.lwn(this)), DataLayer.ImageFormat.gbj(result));
-                    DataLayer.LegendMarker.kmy(valueDbcTextBox);
-                    DataLayer.DateDisplayKind.kdh(this);
+                    DataLayer.bxv.lwr(DataLayer.bxu.lwn(this)).Value = result?.Text;
+                    valueDbcTextBox.RefreshValue();
+                    this.RefreshState();
                 }
             }
         }

@@ -3,8 +3,8 @@ namespace Payments
 {
     public partial class Payment
     {
-        public static readonly Columns.ColumnKey PaymentDateProperty = Core.Holders.ColumnKeyProvider.GetColumn("Date");
-        public static readonly Columns.ColumnKey AmountProperty = Core.Holders.ColumnKeyProvider.GetColumn("Amount");
+        public static readonly Columns.ColumnKey PaymentDateProperty = new Columns.ColumnDefinition("Date");
+        public static readonly Columns.ColumnKey AmountProperty = new Columns.ColumnDefinition("Amount");
     }
 }
 

@@ -83,74 +83,74 @@ namespace PolicyAccountForms
       {
           // The kind code text box is bound to KindCode and filled from the combo handler. Each
           // binding is followed by registration, so the form tracks the control.
-          TextBoxBinder.Bind(this.dbtPolisNum, LpuAccountCreationModel.KindCode);
-          FormControlList.Register(this, this.dbtPolisNum);
-          TextBoxBinder.Bind(this.dbtPhysFeature, LpuAccountCreationModel.PhysFeature);
-          FormControlList.Register(this, this.dbtPhysFeature);
-          DateBoxBinder.Bind(this.dblHospDateB, LpuAccountCreationModel.ServiceDate);
-          FormControlList.Register(this, this.dblHospDateB);
-          DateBoxBinder.Bind(this.dblHospDateE, LpuAccountCreationModel.EndDate);
-          FormControlList.Register(this, this.dblHospDateE);
-          NumberBoxBinder.Bind(this.dbtSum, LpuAccountCreationModel.Sum);
-          FormControlList.Register(this, this.dbtSum);
-          TextBoxBinder.Bind(this.dbtInitDiagnosis, LpuAccountCreationModel.InitDiagnosis);
-          FormControlList.Register(this, this.dbtInitDiagnosis);
-          ComboBoxBinder.Bind(this.cmbKind, LpuAccountCreationModel.Kind);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtPolisNum, LpuAccountCreationModel.KindCode.Text);
+          this.RegisterControl(this.dbtPolisNum);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtPhysFeature, LpuAccountCreationModel.PhysFeature.Text);
+          this.RegisterControl(this.dbtPhysFeature);
+          GEst.UI.ControlUtils.SetBindableField(this.dblHospDateB, LpuAccountCreationModel.ServiceDate.Text);
+          this.RegisterControl(this.dblHospDateB);
+          GEst.UI.ControlUtils.SetBindableField(this.dblHospDateE, LpuAccountCreationModel.EndDate.Text);
+          this.RegisterControl(this.dblHospDateE);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtSum, LpuAccountCreationModel.Sum.Text);
+          this.RegisterControl(this.dbtSum);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtInitDiagnosis, LpuAccountCreationModel.InitDiagnosis.Text);
+          this.RegisterControl(this.dbtInitDiagnosis);
+          GEst.UI.ControlUtils.SetBindableField(this.cmbKind, LpuAccountCreationModel.Kind.Text);
           this.cmbKind.DataSource = ValueLists.FromItems(KindItem.All);
-          FormControlList.Register(this, this.cmbKind);
-          TextBoxBinder.Bind(this.dbtServiceName, LpuAccountCreationModel.ServiceName);
-          FormControlList.Register(this, this.dbtServiceName);
-          TextBoxBinder.Bind(this.dbtInCommingDiagnosis, LpuAccountCreationModel.ServiceCode);
-          FormControlList.Register(this, this.dbtInCommingDiagnosis);
-          TextBoxBinder.Bind(this.dbtDoctorNumber, LpuAccountCreationModel.DoctorCode);
-          FormControlList.Register(this, this.dbtDoctorNumber);
-          TextBoxBinder.Bind(this.dbtNurseCode, LpuAccountCreationModel.NurseCode);
-          FormControlList.Register(this, this.dbtNurseCode);
-          LinkBoxBinder.Bind(this.lkbHositate, LpuAccountCreationModel.Service);
-          FormControlList.Register(this, this.lkbHositate);
-          LinkBoxBinder.Bind(this.lkbDiagnosisDoc, LpuAccountCreationModel.Doctor);
-          DataSourceSetter.SetDataSource(this.lkbDiagnosisDoc, Paths.FromField(LpuDoctorModel.Code));
-          ProgressBarStyle.SetColumns(this.lkbDiagnosisDoc, new GEst.Expression.Path[] { Paths.FromField(LpuDoctorModel.Name), Paths.FromField(LpuDoctorModel.Code) });
+          this.RegisterControl(this.cmbKind);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtServiceName, LpuAccountCreationModel.ServiceName.Text);
+          this.RegisterControl(this.dbtServiceName);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtInCommingDiagnosis, LpuAccountCreationModel.ServiceCode.Text);
+          this.RegisterControl(this.dbtInCommingDiagnosis);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtDoctorNumber, LpuAccountCreationModel.DoctorCode.Text);
+          this.RegisterControl(this.dbtDoctorNumber);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtNurseCode, LpuAccountCreationModel.NurseCode.Text);
+          this.RegisterControl(this.dbtNurseCode);
+          GEst.UI.ControlUtils.SetBindableField(this.lkbHositate, LpuAccountCreationModel.Service.Text);
+          this.RegisterControl(this.lkbHositate);
+          GEst.UI.ControlUtils.SetBindableField(this.lkbDiagnosisDoc, LpuAccountCreationModel.Doctor.Text);
+          this.lkbDiagnosisDoc.DisplayAttribute = new GEst.Expression.Path(LpuDoctorModel.Code.Names)?.Text;
+          ProgressBarStyle.SetColumns(this.lkbDiagnosisDoc, new GEst.Expression.Path[] { new GEst.Expression.Path(LpuDoctorModel.Name.Names), new GEst.Expression.Path(LpuDoctorModel.Code.Names) });
           ((TableBinding)LinkBoxInternals.GetTableBinding(this.lkbDiagnosisDoc)).ContextName = "LpuSchetCreationCtx";
-          FormControlList.Register(this, this.lkbDiagnosisDoc);
-          LinkBoxBinder.Bind(this.lkbNurse, LpuAccountCreationModel.Nurse);
-          DataSourceSetter.SetDataSource(this.lkbNurse, Paths.FromField(LpuNurseModel.Code));
-          ProgressBarStyle.SetColumns(this.lkbNurse, new GEst.Expression.Path[] { Paths.FromField(LpuNurseModel.Name), Paths.FromField(LpuNurseModel.Code) });
+          this.RegisterControl(this.lkbDiagnosisDoc);
+          GEst.UI.ControlUtils.SetBindableField(this.lkbNurse, LpuAccountCreationModel.Nurse.Text);
+          this.lkbNurse.DisplayAttribute = new GEst.Expression.Path(LpuNurseModel.Code.Names)?.Text;
+          ProgressBarStyle.SetColumns(this.lkbNurse, new GEst.Expression.Path[] { new GEst.Expression.Path(LpuNurseModel.Name.Names), new GEst.Expression.Path(LpuNurseModel.Code.Names) });
           ((TableBinding)LinkBoxInternals.GetTableBinding(this.lkbNurse)).ContextName = "LpuSchetCreationCtx";
-          FormControlList.Register(this, this.lkbNurse);
+          this.RegisterControl(this.lkbNurse);
           ThemeMode.BindPath(this.dbtDirection, PathChains.Combine(new AttributeField[] { LpuAccountCreationModel.Direction, DirectionFieldNames.Number }));
-          FormControlList.Register(this, this.dbtDirection);
-          TextBoxBinder.Bind(this.dbtDepartmentCode, LpuAccountCreationModel.DepartmentCode);
-          FormControlList.Register(this, this.dbtDepartmentCode);
-          LinkBoxBinder.Bind(this.lkbDepartment, LpuAccountCreationModel.Department);
-          DataSourceSetter.SetDataSource(this.lkbDepartment, DefaultLookups.Create());
-          ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbDepartment), Paths.FromField(DepartmentModel.Name));
+          this.RegisterControl(this.dbtDirection);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtDepartmentCode, LpuAccountCreationModel.DepartmentCode.Text);
+          this.RegisterControl(this.dbtDepartmentCode);
+          GEst.UI.ControlUtils.SetBindableField(this.lkbDepartment, LpuAccountCreationModel.Department.Text);
+          this.lkbDepartment.DisplayAttribute = DefaultLookups.Create()?.Text;
+          ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbDepartment), new GEst.Expression.Path(DepartmentModel.Name.Names));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbDepartment), PathChains.Combine(new AttributeField[] { DepartmentModel.Division, DivisionModel.Territory }));
-          FormControlList.Register(this, this.lkbDepartment);
+          this.RegisterControl(this.lkbDepartment);
           // The contract lookup shows the policy holder, the person, the program, the service
           // group, the owner and the insurer columns. Its filter is assigned in RefreshBindings.
-          RowBanding.BindPath(this.lkbContract, Paths.FromField(LpuAccountCreationModel.Contract));
-          DataSourceSetter.SetDataSource(this.lkbContract, DefaultLookups.Create());
+          RowBanding.BindPath(this.lkbContract, new GEst.Expression.Path(LpuAccountCreationModel.Contract.Names));
+          this.lkbContract.DisplayAttribute = DefaultLookups.Create()?.Text;
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Policy, PolicyLink.Holder, ExceptionFormRecord.Name }));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Policy, PolicyLink.Holder, ExceptionFormRecord.Person, PersonModel.FullName }));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Policy, PolicyLink.Holder, ExceptionFormRecord.Person, PersonModel.BirthDate }));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Program, ProgramModel.Name }));
-          ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), Paths.FromField(ContractModel.ServiceGroup));
+          ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), new GEst.Expression.Path(ContractModel.ServiceGroup.Names));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Owner, LexemCodes.Holder, InsurancePolicy.Holder, ExceptionFormRecord.Person, PersonModel.BirthDate }));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Owner, LexemCodes.Holder, InsurancePolicy.Holder, ExceptionFormRecord.Person, PersonModel.FullName }));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Parent, ContractModel.Program, ProgramModel.Name }));
           ColorBlindMode.AddPath(LinkBoxAttributes.Get(this.lkbContract), PathChains.Combine(new AttributeField[] { ContractModel.Insurer, InsurerModel.Name }));
-          FormControlList.Register(this, this.lkbContract);
-          NumberBoxBinder.Bind(this.dbtQuantity, LpuAccountCreationModel.Quantity);
-          FormControlList.Register(this, this.dbtQuantity);
-          TextBoxBinder.Bind(this.dbtPersonNumber, LpuAccountCreationModel.PersonNumber);
-          FormControlList.Register(this, this.dbtPersonNumber);
-          LinkBoxBinder.Bind(this.lkbPerson, LpuAccountCreationModel.Person);
-          FormControlList.Register(this, this.lkbPerson);
-          LinkBoxBinder.Bind(this.lkbCaseType, LpuAccountCreationModel.CaseType);
-          FormControlList.Register(this, this.lkbCaseType);
-          TextBoxBinder.Bind(this.dbtProgramCode, LpuAccountCreationModel.ProgramCode);
-          FormControlList.Register(this, this.dbtProgramCode);
+          this.RegisterControl(this.lkbContract);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtQuantity, LpuAccountCreationModel.Quantity.Text);
+          this.RegisterControl(this.dbtQuantity);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtPersonNumber, LpuAccountCreationModel.PersonNumber.Text);
+          this.RegisterControl(this.dbtPersonNumber);
+          GEst.UI.ControlUtils.SetBindableField(this.lkbPerson, LpuAccountCreationModel.Person.Text);
+          this.RegisterControl(this.lkbPerson);
+          GEst.UI.ControlUtils.SetBindableField(this.lkbCaseType, LpuAccountCreationModel.CaseType.Text);
+          this.RegisterControl(this.lkbCaseType);
+          GEst.UI.ControlUtils.SetBindableField(this.dbtProgramCode, LpuAccountCreationModel.ProgramCode.Text);
+          this.RegisterControl(this.dbtProgramCode);
       }
 
       #endregion
@@ -162,71 +162,71 @@ namespace PolicyAccountForms
           // after the first refresh keeps the earlier filters.
           if (firstTriggerExecutes)
           {
-              DataSession filter = ConditionGroups.CreateAll();
-              ConditionGroupItems.Add(filter, Comparisons.Equal(ContractModel.Owner, ConditionValues.FromValue(OrganizationAccess.GetOwner(RecordOwners.GetOrganization(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))), null)));
-              LexemBuilder programLexem = LexemBuilderFactory.Create();
+              DataSession filter = new GEst.Expression.DataSession();
+              filter.Add(Comparisons.Equal(ContractModel.Owner, ConditionValues.FromValue(OrganizationAccess.GetOwner(RecordOwners.GetOrganization(RecordAccounts.GetAccount(this.Entity))), null)));
+              LexemBuilder programLexem = new VCLib.Expressions.LexemBuilder();
               PreviewQuality.SetFlag(programLexem, true);
               Singleton344.SetCode(programLexem, "IDES.CONTRACT_PROGRAM");
-              LexemPaths.SetPath(programLexem, Paths.FromField(ContractModel.ProgramLexem));
-              ConditionGroupItems.Add(filter, programLexem);
+              LexemPaths.SetPath(programLexem, new GEst.Expression.Path(ContractModel.ProgramLexem.Names));
+              filter.Add(programLexem);
               // Service group filter: an OR of a name LIKE '%резерв%' match and equality with the
               // IDES.MEDICAL_SERVICE_GROUP lexem. It is added to the AND group as a single item.
-              DataSession serviceGroupFilter = ConditionGroupFactory.Create(GroupKind.Or);
-              ConditionGroupItems.Add(serviceGroupFilter, ComparisonFactory.Create(PathChains.Combine(new AttributeField[] { ContractModel.ServiceGroup, ProcessContext.Name }), Constants.Create("%резерв%"), CompareKind.Like, true));
-              ConditionGroupItems.Add(serviceGroupFilter, Comparisons.Equal(Paths.FromField(ContractModel.ServiceGroup), Lexems.Find("IDES.MEDICAL_SERVICE_GROUP", null, null)));
-              ConditionGroupItems.Add(filter, serviceGroupFilter);
+              DataSession serviceGroupFilter = new GEst.Expression.DataSession(GroupKind.Or);
+              serviceGroupFilter.Add(ComparisonFactory.Create(PathChains.Combine(new AttributeField[] { ContractModel.ServiceGroup, ProcessContext.Name }), new VCLib.Expressions.ConstantExpression("%резерв%"), CompareKind.Like, true));
+              serviceGroupFilter.Add(Comparisons.Equal(new GEst.Expression.Path(ContractModel.ServiceGroup.Names), Lexems.Find("IDES.MEDICAL_SERVICE_GROUP", null, null)));
+              filter.Add(serviceGroupFilter);
               // The policy existence condition is added only when the organization's sum mode
               // parses to 1. Any other value, or an unparseable one, leaves contracts unfiltered
               // by per-program sums.
-              if (TextRun.ToInt(OrganizationSettings.GetSumMode(RecordOwners.GetOrganization(RecordAccounts.GetAccount(FormRecords.GetRecord(this))))) == 1)
+              if (TextRun.ToInt(OrganizationSettings.GetSumMode(RecordOwners.GetOrganization(RecordAccounts.GetAccount(this.Entity)))) == 1)
               {
-                  ExistsCondition policyCondition = ExistsConditionFactory.Create();
-                  Singleton344.SetCode(policyCondition, "IDES.POLICY");
-                  LexemBuilder sumLexem = LexemBuilderFactory.Create();
+                  ExistsCondition policyCondition = new GEst.DataModel.ExistsCondition(null, null, null);
+                  policyCondition.EntityName = "IDES.POLICY";
+                  LexemBuilder sumLexem = new VCLib.Expressions.LexemBuilder();
                   Singleton344.SetCode(sumLexem, "IDES.PERSONAL_SUM_PROGRAM");
-                  LexemPaths.SetPath(sumLexem, Paths.FromField(LpuEntity.ProgramSum));
+                  LexemPaths.SetPath(sumLexem, new GEst.Expression.Path(LpuEntity.ProgramSum.Names));
                   GEst.Expression.Path programSum = PathChains.Combine(new AttributeField[] { ProgramSumModel.Contract, ContractModel.Sum });
-                  GEst.Expression.Path contractSum = Paths.FromField(ContractModel.Sum);
+                  GEst.Expression.Path contractSum = new GEst.Expression.Path(ContractModel.Sum.Names);
                   // A follow depth of 2 on the contract sum path lets the nested program sum
                   // compare against the outer contract's sum, not its own.
                   SelectionFollow.SetDepth(contractSum, 2);
                   ((NestedCondition)sumLexem).Condition = Comparisons.Equal(programSum, contractSum);
-                  DataSession policyFilter = ConditionGroups.CreateAll();
+                  DataSession policyFilter = new GEst.Expression.DataSession();
                   // Restricts the existence check to policies of the account's own organization,
                   // by key.
-                  ConditionGroupItems.Add(policyFilter, Comparisons.Equal(LpuEntity.Key, Constants.Create(KeyValues.GetValue(OrganizationKeys.GetKey(RecordOwners.GetOrganization(RecordAccounts.GetAccount(FormRecords.GetRecord(this))))))));
-                  ConditionGroupItems.Add(policyFilter, sumLexem);
+                  policyFilter.Add(Comparisons.Equal(LpuEntity.Key, new VCLib.Expressions.ConstantExpression(KeyValues.GetValue(OrganizationKeys.GetKey(RecordOwners.GetOrganization(RecordAccounts.GetAccount(this.Entity)))))));
+                  policyFilter.Add(sumLexem);
                   ((NestedCondition)policyCondition).Condition = policyFilter;
-                  ConditionGroupItems.Add(filter, policyCondition);
+                  filter.Add(policyCondition);
               }
-              NoteMarker.SetFilter(this.lkbContract, filter);
+              this.lkbContract.Filter = filter;
               // The doctor and nurse filters use the account source territory, and fall back to
               // the current user's territory when that is null. The lookup-opening handlers
               // replace these filters with narrower ones.
-              NoteMarker.SetFilter(this.lkbDiagnosisDoc, Comparisons.Equal(Paths.FromField(LpuDoctorModel.Territory), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))) ?? TerritoryAccess.FromUser(CurrentUsers.Get()), null)));
-              NoteMarker.SetFilter(this.lkbNurse, Comparisons.Equal(Paths.FromField(LpuNurseModel.Territory), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))) ?? TerritoryAccess.FromUser(CurrentUsers.Get()), null)));
+              this.lkbDiagnosisDoc.Filter = Comparisons.Equal(new GEst.Expression.Path(LpuDoctorModel.Territory.Names), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity))) ?? TerritoryAccess.FromUser(CurrentUsers.Get()), null));
+              this.lkbNurse.Filter = Comparisons.Equal(new GEst.Expression.Path(LpuNurseModel.Territory.Names), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity))) ?? TerritoryAccess.FromUser(CurrentUsers.Get()), null));
               // The variable is reused for the department filter. The contract filter was already
               // handed to lkbContract above, so reassigning does not affect it.
-              filter = ConditionGroups.CreateAll();
-              ConditionGroupItems.Add(filter, Comparisons.Equal(DepartmentModel.Owner, ConditionValues.FromValue(OrganizationAccess.GetOwner(RecordOwners.GetOrganization(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))), null)));
+              filter = new GEst.Expression.DataSession();
+              filter.Add(Comparisons.Equal(DepartmentModel.Owner, ConditionValues.FromValue(OrganizationAccess.GetOwner(RecordOwners.GetOrganization(RecordAccounts.GetAccount(this.Entity))), null)));
               // Flags & 2 is compared with 0 in the next condition, so only departments where bit
               // 2 is clear are offered.
-              BinaryOperation flagsMask = BinaryOperationFactory.Create();
+              BinaryOperation flagsMask = new __n6d4b1d43b6e9182a2aee6d25.eabf172a7b8f465e9c5100e7f1aafa72();
               GutterStyle.SetOperator(flagsMask, "&");
-              BinaryOperands.SetLeft(flagsMask, Paths.FromField(DepartmentModel.Flags));
-              BinaryOperands.SetRight(flagsMask, Constants.Create(2));
-              ConditionGroupItems.Add(filter, ExpressionComparisons.Create(flagsMask, Constants.Create(0), true));
+              BinaryOperands.SetLeft(flagsMask, new GEst.Expression.Path(DepartmentModel.Flags.Names));
+              BinaryOperands.SetRight(flagsMask, new VCLib.Expressions.ConstantExpression(2));
+              filter.Add(ExpressionComparisons.Create(flagsMask, new VCLib.Expressions.ConstantExpression(0), true));
               // Unlike the doctor and nurse filters, this uses the account source territory with
               // no fallback to the user's territory.
-              ConditionGroupItems.Add(filter, Comparisons.Equal(PathChains.Combine(new AttributeField[] { DepartmentModel.Division, DivisionModel.Territory }), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))), null)));
-              NoteMarker.SetFilter(this.lkbDepartment, filter);
+              filter.Add(Comparisons.Equal(PathChains.Combine(new AttributeField[] { DepartmentModel.Division, DivisionModel.Territory }), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity))), null)));
+              this.lkbDepartment.Filter = filter;
               firstTriggerExecutes = false;
           }
           // These run on every refresh, not just the first. The contract is locked once a
           // direction is attached, and the service lookup stays read-only until both the contract
           // and the department are chosen.
-          PreviewScale.SetReadOnly(this.lkbContract, RecordDirections.GetDirection(FormRecords.GetRecord(this)) != null);
-          PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(FormRecords.GetRecord(this)) == null || RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) == null);
+          PreviewScale.SetReadOnly(this.lkbContract, RecordDirections.GetDirection(this.Entity) != null);
+          PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(this.Entity) == null || RecordDepartments.GetDepartment(this.Entity) == null);
           // The base refresh runs last, so the controls rebind after the read-only flags are set.
           base.RefreshState();
       }
@@ -247,7 +247,7 @@ namespace PolicyAccountForms
           ColorBlindMode.AddPath(attributes, PathChains.Combine(new AttributeField[] { LpuAccountCreationModel.Account, InvoiceRecord.Organization, LpuEntity.Name }));
           ColorBlindMode.AddPath(attributes, PathChains.Combine(new AttributeField[] { LpuAccountCreationModel.Account, InvoiceRecord.Organization, LpuEntity.ShortName }));
           ColorBlindMode.AddPath(attributes, PathChains.Combine(new AttributeField[] { LpuAccountCreationModel.Direction, DirectionFieldNames.Record, RecordFields.Value }));
-          AttributeSetFields.Add(attributes, LpuAccountCreationModel.Tariff);
+          attributes.Add(LpuAccountCreationModel.Tariff);
           ColorBlindMode.AddPath(attributes, PathChains.Combine(new AttributeField[] { LpuAccountCreationModel.Account, InvoiceRecord.Organization, LpuEntity.Oid }));
           ColorBlindMode.AddPath(attributes, PathChains.Combine(new AttributeField[] { LpuAccountCreationModel.CaseType, MainOfficeCodes.Code }));
           return attributes;
@@ -263,21 +263,21 @@ namespace PolicyAccountForms
       {
           if (sender == this.lkbHositate)
           {
-              if (RecordServices.GetService(FormRecords.GetRecord(this)) != null)
+              if (RecordServices.GetService(this.Entity) != null)
               {
                   // A service without a code only triggers a warning. The empty code is still
                   // copied below and the sum is still computed.
-                  if (ValueChecks.IsEmpty(ServiceCodes.GetCode(RecordServices.GetService(FormRecords.GetRecord(this)))))
+                  if (ValueChecks.IsEmpty(ServiceCodes.GetCode(RecordServices.GetService(this.Entity))))
                   {
                       MessageBox.Show("Выбранная услуга не имеет кода\r\n, обратитесь в страховую компанию.", "Выбор услуги.", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                   }
-                  Singleton368.SetText(RecordColumns.ServiceCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(ServiceCodes.GetCode(RecordServices.GetService(FormRecords.GetRecord(this)))));
+                  RecordColumns.ServiceCode(this.Entity).Value = ThemeAccent.ToText(ServiceCodes.GetCode(RecordServices.GetService(this.Entity)));
                   // The sum is first set to the service price, then combined with the quantity
                   // when one is entered. An empty quantity leaves the plain price.
-                  Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(FormRecords.GetRecord(this)))));
-                  if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(FormRecords.GetRecord(this))))
+                  Singleton345.SetAmount(RecordAmounts.Sum(this.Entity), Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(this.Entity))));
+                  if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(this.Entity)))
                   {
-                      Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))) * Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this))));
+                      Singleton345.SetAmount(RecordAmounts.Sum(this.Entity), Decimals.From(RecordAmounts.Sum(this.Entity)) * Decimals.From(RecordAmounts.Quantity(this.Entity)));
                   }
                   HistogramBins.Refresh(this.dbtSum);
               }
@@ -285,112 +285,112 @@ namespace PolicyAccountForms
               {
                   // Clearing the service clears the code but leaves the last computed sum in
                   // place.
-                  Singleton405.SetNull(RecordColumns.ServiceCode(FormRecords.GetRecord(this)), true);
+                  Singleton405.SetNull(RecordColumns.ServiceCode(this.Entity), true);
               }
-              LegendMarker.Refresh(this.dbtInCommingDiagnosis);
+              this.dbtInCommingDiagnosis.RefreshValue();
           }
           else if (sender == this.dbtQuantity)
           {
               // Same price-then-quantity recomputation as for the service. It runs only when a
               // service is selected, so quantity alone never changes the sum.
-              if (RecordServices.GetService(FormRecords.GetRecord(this)) != null)
+              if (RecordServices.GetService(this.Entity) != null)
               {
-                  Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(FormRecords.GetRecord(this)))));
-                  if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(FormRecords.GetRecord(this))))
+                  Singleton345.SetAmount(RecordAmounts.Sum(this.Entity), Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(this.Entity))));
+                  if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(this.Entity)))
                   {
-                      Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))) * Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this))));
+                      Singleton345.SetAmount(RecordAmounts.Sum(this.Entity), Decimals.From(RecordAmounts.Sum(this.Entity)) * Decimals.From(RecordAmounts.Quantity(this.Entity)));
                   }
                   HistogramBins.Refresh(this.dbtSum);
               }
           }
           else if (sender == this.lkbDiagnosisDoc)
           {
-              if (RecordDoctors.GetDoctor(FormRecords.GetRecord(this)) != null)
+              if (RecordDoctors.GetDoctor(this.Entity) != null)
               {
-                  Singleton368.SetText(RecordColumns.DoctorCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(DoctorCodes.GetCode(RecordDoctors.GetDoctor(FormRecords.GetRecord(this)))));
+                  RecordColumns.DoctorCode(this.Entity).Value = ThemeAccent.ToText(DoctorCodes.GetCode(RecordDoctors.GetDoctor(this.Entity)));
               }
               else
               {
-                  Singleton405.SetNull(RecordColumns.DoctorCode(FormRecords.GetRecord(this)), true);
+                  Singleton405.SetNull(RecordColumns.DoctorCode(this.Entity), true);
               }
-              LegendMarker.Refresh(this.dbtDoctorNumber);
+              this.dbtDoctorNumber.RefreshValue();
           }
           else if (sender == this.lkbNurse)
           {
-              if (RecordNurses.GetNurse(FormRecords.GetRecord(this)) != null)
+              if (RecordNurses.GetNurse(this.Entity) != null)
               {
-                  Singleton368.SetText(RecordColumns.NurseCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(NurseCodes.GetCode(RecordNurses.GetNurse(FormRecords.GetRecord(this)))));
+                  RecordColumns.NurseCode(this.Entity).Value = ThemeAccent.ToText(NurseCodes.GetCode(RecordNurses.GetNurse(this.Entity)));
               }
               else
               {
-                  Singleton405.SetNull(RecordColumns.NurseCode(FormRecords.GetRecord(this)), true);
+                  Singleton405.SetNull(RecordColumns.NurseCode(this.Entity), true);
               }
-              LegendMarker.Refresh(this.dbtNurseCode);
+              this.dbtNurseCode.RefreshValue();
           }
           else if (sender == this.lkbPerson)
           {
-              if (RecordPersons.GetPerson(FormRecords.GetRecord(this)) != null)
+              if (RecordPersons.GetPerson(this.Entity) != null)
               {
-                  Singleton368.SetText(RecordColumns.PersonNumber(FormRecords.GetRecord(this)), SessionToken.ToNumber(PersonNumbers.GetNumber(RecordPersons.GetPerson(FormRecords.GetRecord(this)))).ToString());
+                  RecordColumns.PersonNumber(this.Entity).Value = SessionToken.ToNumber(PersonNumbers.GetNumber(RecordPersons.GetPerson(this.Entity))).ToString();
               }
               else
               {
-                  Singleton405.SetNull(RecordColumns.PersonNumber(FormRecords.GetRecord(this)), true);
+                  Singleton405.SetNull(RecordColumns.PersonNumber(this.Entity), true);
               }
-              LegendMarker.Refresh(this.dbtPersonNumber);
+              this.dbtPersonNumber.RefreshValue();
           }
           else if (sender == this.lkbContract)
           {
               // The program code comes from the parent contract's program when a parent exists,
               // otherwise from the contract's own program.
-              if (RecordContracts.GetContract(FormRecords.GetRecord(this)) != null)
+              if (RecordContracts.GetContract(this.Entity) != null)
               {
-                  if (ContractParents.GetParent(RecordContracts.GetContract(FormRecords.GetRecord(this))) != null)
+                  if (ContractParents.GetParent(RecordContracts.GetContract(this.Entity)) != null)
                   {
-                      Singleton368.SetText(RecordColumns.ProgramCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(ProgramCodes.GetCode(ContractPrograms.GetProgram(ContractParents.GetParent(RecordContracts.GetContract(FormRecords.GetRecord(this)))))));
+                      RecordColumns.ProgramCode(this.Entity).Value = ThemeAccent.ToText(ProgramCodes.GetCode(ContractPrograms.GetProgram(ContractParents.GetParent(RecordContracts.GetContract(this.Entity)))));
                   }
                   else
                   {
-                      Singleton368.SetText(RecordColumns.ProgramCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(ProgramCodes.GetCode(ContractPrograms.GetProgram(RecordContracts.GetContract(FormRecords.GetRecord(this))))));
+                      RecordColumns.ProgramCode(this.Entity).Value = ThemeAccent.ToText(ProgramCodes.GetCode(ContractPrograms.GetProgram(RecordContracts.GetContract(this.Entity))));
                   }
               }
               else
               {
-                  Singleton405.SetNull(RecordColumns.ProgramCode(FormRecords.GetRecord(this)), true);
+                  Singleton405.SetNull(RecordColumns.ProgramCode(this.Entity), true);
               }
               // Changing the contract always drops the chosen service and its code, because the
               // service list depends on the contract. The service sum is left unchanged.
-              Singleton405.SetNull(RecordColumns.ServiceCode(FormRecords.GetRecord(this)), true);
-              RecordServiceSetter.SetService(FormRecords.GetRecord(this), null);
+              Singleton405.SetNull(RecordColumns.ServiceCode(this.Entity), true);
+              RecordServiceSetter.SetService(this.Entity, null);
               // Read-only state is recomputed here as well as in RefreshBindings, so it takes
               // effect before the next refresh.
-              PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(FormRecords.GetRecord(this)) == null || RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) == null);
+              PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(this.Entity) == null || RecordDepartments.GetDepartment(this.Entity) == null);
               // The lookup is reset so its cached list is rebuilt with the new filter on the next
               // opening.
               AnchorPoint.ResetLookup(this.lkbHositate);
-              LegendMarker.Refresh(this.dbtInCommingDiagnosis);
-              LegendMarker.Refresh(this.dbtServiceName);
-              LegendMarker.Refresh(this.dbtProgramCode);
+              this.dbtInCommingDiagnosis.RefreshValue();
+              this.dbtServiceName.RefreshValue();
+              this.dbtProgramCode.RefreshValue();
           }
           else if (sender == this.lkbDepartment)
           {
-              if (RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) != null)
+              if (RecordDepartments.GetDepartment(this.Entity) != null)
               {
-                  Singleton368.SetText(RecordColumns.DepartmentCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(DepartmentCodes.GetCode(RecordDepartments.GetDepartment(FormRecords.GetRecord(this)))));
+                  RecordColumns.DepartmentCode(this.Entity).Value = ThemeAccent.ToText(DepartmentCodes.GetCode(RecordDepartments.GetDepartment(this.Entity)));
               }
               else
               {
-                  Singleton405.SetNull(RecordColumns.DepartmentCode(FormRecords.GetRecord(this)), true);
+                  Singleton405.SetNull(RecordColumns.DepartmentCode(this.Entity), true);
               }
-              LegendMarker.Refresh(this.dbtDepartmentCode);
+              this.dbtDepartmentCode.RefreshValue();
               // A department change clears the service for the same reason as a contract change:
               // the service territory can come from the department.
-              Singleton405.SetNull(RecordColumns.ServiceCode(FormRecords.GetRecord(this)), true);
-              RecordServiceSetter.SetService(FormRecords.GetRecord(this), null);
-              PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(FormRecords.GetRecord(this)) == null || RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) == null);
+              Singleton405.SetNull(RecordColumns.ServiceCode(this.Entity), true);
+              RecordServiceSetter.SetService(this.Entity, null);
+              PreviewScale.SetReadOnly(this.lkbHositate, RecordContracts.GetContract(this.Entity) == null || RecordDepartments.GetDepartment(this.Entity) == null);
               AnchorPoint.ResetLookup(this.lkbHositate);
-              LegendMarker.Refresh(this.dbtInCommingDiagnosis);
-              LegendMarker.Refresh(this.dbtServiceName);
+              this.dbtInCommingDiagnosis.RefreshValue();
+              this.dbtServiceName.RefreshValue();
           }
       }
 
@@ -404,13 +404,13 @@ namespace PolicyAccountForms
           KindItem item = this.cmbKind.SelectedItem as KindItem;
           if (item != null)
           {
-              Singleton368.SetText(RecordColumns.KindCode(FormRecords.GetRecord(this)), ThemeAccent.ToText(KindCodes.GetCode(item)));
+              RecordColumns.KindCode(this.Entity).Value = ThemeAccent.ToText(KindCodes.GetCode(item));
           }
           else
           {
-              Singleton405.SetNull(RecordColumns.KindCode(FormRecords.GetRecord(this)), true);
+              Singleton405.SetNull(RecordColumns.KindCode(this.Entity), true);
           }
-          LegendMarker.Refresh(this.dbtPolisNum);
+          this.dbtPolisNum.RefreshValue();
       }
 
       private void lkbHositate_LookupOpening(object sender, System.EventArgs e)
@@ -418,25 +418,25 @@ namespace PolicyAccountForms
           // When the record comes from a direction, the service lookup is limited to the ids
           // listed in that direction's records. The loop assumes every record value is a Guid, or
           // the cast throws.
-          if (RecordDirections.GetDirection(FormRecords.GetRecord(this)) != null && CacheScope.Count(DirectionRecords.GetRecords(RecordDirections.GetDirection(FormRecords.GetRecord(this)))) > 0)
+          if (RecordDirections.GetDirection(this.Entity) != null && CacheScope.Count(DirectionRecords.GetRecords(RecordDirections.GetDirection(this.Entity))) > 0)
           {
               // The array is sized by the same count the loop uses, so every slot is filled before
               // the In filter is added.
-              System.Guid[] ids = new System.Guid[CacheScope.Count(DirectionRecords.GetRecords(RecordDirections.GetDirection(FormRecords.GetRecord(this))))];
-              for (int i = 0; i < CacheScope.Count(DirectionRecords.GetRecords(RecordDirections.GetDirection(FormRecords.GetRecord(this)))); i++)
+              System.Guid[] ids = new System.Guid[CacheScope.Count(DirectionRecords.GetRecords(RecordDirections.GetDirection(this.Entity)))];
+              for (int i = 0; i < CacheScope.Count(DirectionRecords.GetRecords(RecordDirections.GetDirection(this.Entity))); i++)
               {
-                  ids[i] = (System.Guid)ScaleMode.GetValue(RecordFieldValues.GetValue((RecordFields)ListItems.GetAt(DirectionRecords.GetRecords(RecordDirections.GetDirection(FormRecords.GetRecord(this))), i)));
+                  ids[i] = (System.Guid)ScaleMode.GetValue(RecordFieldValues.GetValue((RecordFields)ListItems.GetAt(DirectionRecords.GetRecords(RecordDirections.GetDirection(this.Entity)), i)));
               }
               // AddFilter is followed by SetFilter further down, which runs whenever a contract is
               // set. Whether the id restriction survives that call depends on how NoteMarker
               // combines filters.
-              NoteMarker.AddFilter(this.lkbHositate, FieldComparisons.Create(AssignPersonModel.Id, Constants.Create(ids), CompareKind.In));
+              NoteMarker.AddFilter(this.lkbHositate, FieldComparisons.Create(AssignPersonModel.Id, new VCLib.Expressions.ConstantExpression(ids), CompareKind.In));
           }
           // Without a contract, the service lookup gets a 0 = 1 condition, so it opens empty
           // instead of listing every service.
-          if (RecordContracts.GetContract(FormRecords.GetRecord(this)) != null)
+          if (RecordContracts.GetContract(this.Entity) != null)
           {
-              DepartmentModel department = RecordDepartments.GetDepartment(FormRecords.GetRecord(this));
+              DepartmentModel department = RecordDepartments.GetDepartment(this.Entity);
               TerritoryModel territory;
               // The territory falls back from the department's service division to the account
               // source. The filter always gets a territory when either of them provides one.
@@ -450,19 +450,19 @@ namespace PolicyAccountForms
               }
               if (territory == null)
               {
-                  territory = AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this))));
+                  territory = AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity)));
               }
-              LpuEntity organization = RecordOwners.GetOrganization(RecordAccounts.GetAccount(FormRecords.GetRecord(this)));
-              ProgramModel program = ContractPrograms.GetProgram(RecordContracts.GetContract(FormRecords.GetRecord(this)));
-              ProcessContext process = ContractProcesses.GetProcess(RecordContracts.GetContract(FormRecords.GetRecord(this)));
+              LpuEntity organization = RecordOwners.GetOrganization(RecordAccounts.GetAccount(this.Entity));
+              ProgramModel program = ContractPrograms.GetProgram(RecordContracts.GetContract(this.Entity));
+              ProcessContext process = ContractProcesses.GetProcess(RecordContracts.GetContract(this.Entity));
               // The service date is read through the attribute as a nullable DateTime. It stays
               // null while the date box is empty, and ServiceFilters receives null.
-              System.DateTime? serviceDate = AttributeValues.Get(FormRecords.GetRecord(this), LpuAccountCreationModel.ServiceDate) as System.DateTime?;
-              NoteMarker.SetFilter(this.lkbHositate, ServiceFilters.Create(territory, organization, program, process, false, serviceDate));
+              System.DateTime? serviceDate = AttributeValues.Get(this.Entity, LpuAccountCreationModel.ServiceDate) as System.DateTime?;
+              this.lkbHositate.Filter = ServiceFilters.Create(territory, organization, program, process, false, serviceDate);
           }
           else
           {
-              NoteMarker.SetFilter(this.lkbHositate, Comparisons.Equal(Constants.Create(0), Constants.Create(1)));
+              this.lkbHositate.Filter = Comparisons.Equal(new VCLib.Expressions.ConstantExpression(0), new VCLib.Expressions.ConstantExpression(1));
           }
       }
 
@@ -471,26 +471,26 @@ namespace PolicyAccountForms
           // The doctor filter prefers the territory of the department's division. Note that the
           // service lookup uses GetServiceDivision instead. When neither a division nor an account
           // source exists, the filter set in RefreshBindings is kept.
-          if (RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) != null && DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(FormRecords.GetRecord(this))) != null)
+          if (RecordDepartments.GetDepartment(this.Entity) != null && DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(this.Entity)) != null)
           {
-              NoteMarker.SetFilter(this.lkbDiagnosisDoc, Comparisons.Equal(Paths.FromField(LpuDoctorModel.Territory), ConditionValues.FromValue(DivisionTerritories.GetTerritory(DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(FormRecords.GetRecord(this)))), null)));
+              this.lkbDiagnosisDoc.Filter = Comparisons.Equal(new GEst.Expression.Path(LpuDoctorModel.Territory.Names), ConditionValues.FromValue(DivisionTerritories.GetTerritory(DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(this.Entity))), null));
           }
-          else if (AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this))) != null)
+          else if (AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity)) != null)
           {
-              NoteMarker.SetFilter(this.lkbDiagnosisDoc, Comparisons.Equal(Paths.FromField(LpuDoctorModel.Territory), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))), null)));
+              this.lkbDiagnosisDoc.Filter = Comparisons.Equal(new GEst.Expression.Path(LpuDoctorModel.Territory.Names), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity))), null));
           }
       }
 
       private void lkbNurse_LookupOpening(object sender, System.EventArgs e)
       {
           // Same territory choice as for doctors, applied to the nurse lookup.
-          if (RecordDepartments.GetDepartment(FormRecords.GetRecord(this)) != null && DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(FormRecords.GetRecord(this))) != null)
+          if (RecordDepartments.GetDepartment(this.Entity) != null && DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(this.Entity)) != null)
           {
-              NoteMarker.SetFilter(this.lkbNurse, Comparisons.Equal(Paths.FromField(LpuNurseModel.Territory), ConditionValues.FromValue(DivisionTerritories.GetTerritory(DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(FormRecords.GetRecord(this)))), null)));
+              this.lkbNurse.Filter = Comparisons.Equal(new GEst.Expression.Path(LpuNurseModel.Territory.Names), ConditionValues.FromValue(DivisionTerritories.GetTerritory(DepartmentDivisions.GetDivision(RecordDepartments.GetDepartment(this.Entity))), null));
           }
-          else if (AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this))) != null)
+          else if (AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity)) != null)
           {
-              NoteMarker.SetFilter(this.lkbNurse, Comparisons.Equal(Paths.FromField(LpuNurseModel.Territory), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(FormRecords.GetRecord(this)))), null)));
+              this.lkbNurse.Filter = Comparisons.Equal(new GEst.Expression.Path(LpuNurseModel.Territory.Names), ConditionValues.FromValue(AccountTerritories.GetTerritory(AccountSources.GetSource(RecordAccounts.GetAccount(this.Entity))), null));
           }
       }
 
@@ -498,9 +498,9 @@ namespace PolicyAccountForms
       {
           // Copies the parsed date text into the end date whenever it is non-empty, overwriting
           // any end date entered earlier.
-          if (!ValueChecks.IsEmpty(RecordDates.GetDateText(FormRecords.GetRecord(this))))
+          if (!ValueChecks.IsEmpty(RecordDates.GetDateText(this.Entity)))
           {
-              MeasureScale.SetValue(RecordDates.GetEndDate(FormRecords.GetRecord(this)), DateParser.Parse(RecordDates.GetDateText(FormRecords.GetRecord(this))));
+              RecordDates.GetEndDate(this.Entity).Value = System.Convert.ToDateTime(RecordDates.GetDateText(this.Entity).Value);
               LegendSpacing.Refresh(this.dblHospDateE);
           }
       }
@@ -509,10 +509,10 @@ namespace PolicyAccountForms
       {
           // Case types are limited to codes owned by the account's organization and of the
           // IDES.SCHET_SLUCH kind. The filter is rebuilt on every opening.
-          DataSession filter = ConditionGroups.CreateAll();
-          ConditionGroupItems.Add(filter, Comparisons.Equal(MainOfficeCodes.Organization, ConditionValues.FromValue(RecordOwners.GetOrganization(RecordAccounts.GetAccount(FormRecords.GetRecord(this))), null)));
-          ConditionGroupItems.Add(filter, Comparisons.Equal(MainOfficeCodes.Kind, Lexems.Find("IDES.SCHET_SLUCH", null, null)));
-          NoteMarker.SetFilter(this.lkbCaseType, filter);
+          DataSession filter = new GEst.Expression.DataSession();
+          filter.Add(Comparisons.Equal(MainOfficeCodes.Organization, ConditionValues.FromValue(RecordOwners.GetOrganization(RecordAccounts.GetAccount(this.Entity)), null)));
+          filter.Add(Comparisons.Equal(MainOfficeCodes.Kind, Lexems.Find("IDES.SCHET_SLUCH", null, null)));
+          this.lkbCaseType.Filter = filter;
       }
 
       /// <summary>
@@ -522,26 +522,26 @@ namespace PolicyAccountForms
       /// </summary>
       private void TariffChanged(object sender, System.EventArgs e)
       {
-          if (RecordTariffs.GetTariff(FormRecords.GetRecord(this)) != null)
+          if (RecordTariffs.GetTariff(this.Entity) != null)
           {
               // Starts at zero. With no service selected, the comparison below matches a sum of
               // zero, so a zero sum is overwritten.
               decimal expectedSum = default(decimal);
-              if (RecordServices.GetService(FormRecords.GetRecord(this)) != null)
+              if (RecordServices.GetService(this.Entity) != null)
               {
-                  expectedSum = Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(FormRecords.GetRecord(this))));
+                  expectedSum = Decimals.From(ServicePrices.GetPrice(RecordServices.GetService(this.Entity)));
               }
               // Quantity is applied even when no service is set. The base is then zero, not a
               // price.
-              if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(FormRecords.GetRecord(this))))
+              if (!ValueChecks.IsEmpty(RecordAmounts.Quantity(this.Entity)))
               {
-                  expectedSum = expectedSum * Decimals.From(RecordAmounts.Quantity(FormRecords.GetRecord(this)));
+                  expectedSum = expectedSum * Decimals.From(RecordAmounts.Quantity(this.Entity));
               }
               // The comparison goes through DecimalComparer, not ==. An empty sum counts as
               // untouched.
-              if (ValueChecks.IsEmpty(RecordAmounts.Sum(FormRecords.GetRecord(this))) || (Decimals.From(RecordAmounts.Sum(FormRecords.GetRecord(this))) == expectedSum))
+              if (ValueChecks.IsEmpty(RecordAmounts.Sum(this.Entity)) || (Decimals.From(RecordAmounts.Sum(this.Entity)) == expectedSum))
               {
-                  Singleton345.SetAmount(RecordAmounts.Sum(FormRecords.GetRecord(this)), Decimals.From(TariffAmounts.GetAmount(RecordTariffs.GetTariff(FormRecords.GetRecord(this)))));
+                  Singleton345.SetAmount(RecordAmounts.Sum(this.Entity), Decimals.From(TariffAmounts.GetAmount(RecordTariffs.GetTariff(this.Entity))));
                   HistogramBins.Refresh(this.dbtSum);
               }
           }

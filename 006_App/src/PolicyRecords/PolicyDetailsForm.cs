@@ -48,7 +48,7 @@ namespace PolicyRecords
 
     private Insured CurrentInsured
     {
-      get { return (Insured)FormData.GetEntity(this); }
+      get { return (Insured)this.Entity; }
     }
 
     /// <summary>
@@ -56,48 +56,41 @@ namespace PolicyRecords
     /// </summary>
     protected override void CustomInitControls()
     {
-      TextBoxBinding.Bind(txtName, Insured.NameField);
-      EmptyCaption.Apply(this, txtName);
-      TextBoxBinding.Bind(txtFamily, Insured.FamilyField);
-      EmptyCaption.Apply(this, txtFamily);
-      TextBoxBinding.Bind(txtPatronymic, Insured.PatronymicField);
-      EmptyCaption.Apply(this, txtPatronymic);
-      DateBoxBinding.Bind(dbcBirthDate, Insured.BirthDateField);
-      EmptyCaption.Apply(this, dbcBirthDate);
-      ComboBoxBinding.Bind(cmbInsurer, Insured.InsurerField);
-      EmptyCaption.Apply(this, cmbInsurer);
-      ThemeMode.BindPath(txtPolicyNumber,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    Policy.FullNumberField }));
-      EmptyCaption.Apply(this, txtPolicyNumber);
-      TextBoxBinding.Bind(txtDocument, Insured.DocumentField);
-      EmptyCaption.Apply(this, txtDocument);
-      MenuIconSize.BindPath(cmbPolicyType,
-                            AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                       Policy.TypeField }));
-      EmptyCaption.Apply(this, cmbPolicyType);
-      PaneFocus.BindPath(dbcIssueDate,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    Policy.IssueDateField }));
-      EmptyCaption.Apply(this, dbcIssueDate);
-      ThemeMode.BindPath(txtIssuer,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    Policy.IssuerField }));
-      EmptyCaption.Apply(this, txtIssuer);
-      ThemeMode.BindPath(txtRegion,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    Policy.RegionField }));
-      EmptyCaption.Apply(this, txtRegion);
-      ThemeMode.BindPath(txtStatus,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    Policy.StatusField }));
-      EmptyCaption.Apply(this, txtStatus);
-      ThemeMode.BindPath(txtNote,
-                         AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
-                                                                    Policy.NoteField }));
-      EmptyCaption.Apply(this, txtNote);
-      TextBoxBinding.Bind(txtAddress, Insured.AddressField);
-      EmptyCaption.Apply(this, txtAddress);
+      txtName.DataMember = Insured.NameField;
+      this.RegisterPathControl(txtName);
+      txtFamily.DataMember = Insured.FamilyField;
+      this.RegisterPathControl(txtFamily);
+      txtPatronymic.DataMember = Insured.PatronymicField;
+      this.RegisterPathControl(txtPatronymic);
+      dbcBirthDate.DataMember = Insured.BirthDateField;
+      this.RegisterPathControl(dbcBirthDate);
+      cmbInsurer.DataMember = Insured.InsurerField;
+      this.RegisterPathControl(cmbInsurer);
+      GEst.UI.ControlUtils.SetBindableField(txtPolicyNumber, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    Policy.FullNumberField }).Text);
+      this.RegisterPathControl(txtPolicyNumber);
+      txtDocument.DataMember = Insured.DocumentField;
+      this.RegisterPathControl(txtDocument);
+      GEst.UI.ControlUtils.SetBindableField(cmbPolicyType, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                       Policy.TypeField }).Text);
+      this.RegisterPathControl(cmbPolicyType);
+      GEst.UI.ControlUtils.SetBindableField(dbcIssueDate, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    Policy.IssueDateField }).Text);
+      this.RegisterPathControl(dbcIssueDate);
+      GEst.UI.ControlUtils.SetBindableField(txtIssuer, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    Policy.IssuerField }).Text);
+      this.RegisterPathControl(txtIssuer);
+      GEst.UI.ControlUtils.SetBindableField(txtRegion, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    Policy.RegionField }).Text);
+      this.RegisterPathControl(txtRegion);
+      GEst.UI.ControlUtils.SetBindableField(txtStatus, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    Policy.StatusField }).Text);
+      this.RegisterPathControl(txtStatus);
+      GEst.UI.ControlUtils.SetBindableField(txtNote, AttributePath.Create(new AttributeInfo[] { Insured.PolicyField,
+                                                                    Policy.NoteField }).Text);
+      this.RegisterPathControl(txtNote);
+      txtAddress.DataMember = Insured.AddressField;
+      this.RegisterPathControl(txtAddress);
     }
 
     private void OnTextBoxLeave(object sender, EventArgs e)
@@ -105,10 +98,8 @@ namespace PolicyRecords
       GEst.UI.DbcTextBox textBox = sender as GEst.UI.DbcTextBox;
       if (textBox != null)
       {
-        ToastPosition.SetValue(FormData.GetSource(this),
-                               BindingMembers.GetMember(textBox),
-                               AudioChannel.Normalize(BlendMode.GetValue(FormData.GetSource(this), BindingMembers.GetMember(textBox)) as string));
-        LegendMarker.Refresh(textBox);
+        this.Entity.Record.GetValue(textBox.DataMember.Name).Value = AudioChannel.Normalize(this.Entity.Record.GetValue(textBox.DataMember.Name).Value as string);
+        textBox.RefreshValue();
         textBox.Text = textBox.Text?.Trim();
       }
     }

@@ -12,7 +12,7 @@ namespace ProgramInfo {
 
 		private ProgramInfoRecord GetRecord()
 		{
-			return ((ProgramInfoRecord)(DataLayer.avn.jkq(this)));
+			return ((ProgramInfoRecord)(this.Entity));
 		}
 
         public ProgramInfoForm()
@@ -22,15 +22,15 @@ namespace ProgramInfo {
 		
         protected override void CustomInitControls()
         {
-			DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(warrProgSearchComboBox, ProgramInfoRecord.__ne575aa7e8ef0b7f9c345096e);
-			DataLayer.bbl.dce3e799982f4d88aaa52cc2fc5152a2(warrProgSearchComboBox, DataLayer.px.gog());
-			DataLayer.pz.gok(DataLayer.qa.goo(warrProgSearchComboBox), __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4.__nb42278f4214bea705298a5d2);
-			DataLayer.pz.gok(DataLayer.qa.goo(warrProgSearchComboBox), __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4.__n8fa9e7f379cda1082b19e611);
-			DataLayer.avq.jkw(this, warrProgSearchComboBox);
-			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(dih, ProgramInfoRecord.__n0772346175a03aa879c59fc0);
-			DataLayer.avq.jkw(this, dih);
-			DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(servGroupSearchComboBox, ProgramInfoRecord.b1cac4499f4546d7b51f56a8b3b35b48);
-			DataLayer.avq.jkw(this, servGroupSearchComboBox);
+			GEst.UI.ControlUtils.SetBindableField(warrProgSearchComboBox, ProgramInfoRecord.__ne575aa7e8ef0b7f9c345096e);
+			warrProgSearchComboBox.DisplayColumns = new Attributes.AttributeSet();
+			DataLayer.pz.gok(warrProgSearchComboBox.DisplayColumns, __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4.__nb42278f4214bea705298a5d2);
+			DataLayer.pz.gok(warrProgSearchComboBox.DisplayColumns, __n7e64e1c26a1de6f43772bc8d.b1243eee7f73442181348f9dcf204ea4.__n8fa9e7f379cda1082b19e611);
+			this.RegisterControl((System.Windows.Forms.Control)warrProgSearchComboBox);
+			GEst.UI.ControlUtils.SetBindableField(dih, ProgramInfoRecord.__n0772346175a03aa879c59fc0);
+			this.RegisterControl((System.Windows.Forms.Control)dih);
+			GEst.UI.ControlUtils.SetBindableField(servGroupSearchComboBox, ProgramInfoRecord.b1cac4499f4546d7b51f56a8b3b35b48);
+			this.RegisterControl((System.Windows.Forms.Control)servGroupSearchComboBox);
         }
 
         public override void RefreshState()
@@ -58,11 +58,11 @@ namespace ProgramInfo {
 
 		private void InitializeComponent()
 		{
-			this.warrProgSearchComboBox = DataLayer.azc.jsf();
+			this.warrProgSearchComboBox = new GEst.UI.DbcLinkBox2();
 			this.warrantyProgramLabel = new System.Windows.Forms.Label();
 			this.premiumLabel = new System.Windows.Forms.Label();
-			this.dih = DataLayer.awe.jmc();
-			this.servGroupSearchComboBox = DataLayer.azc.jsf();
+			this.dih = new GEst.UI.DbcNumBox();
+			this.servGroupSearchComboBox = new GEst.UI.DbcLinkBox2();
 			this.servGroupLabel = new System.Windows.Forms.Label();
 			DataLayer.Singleton009.jli(this.errorProvider);
 			this.SuspendLayout();
@@ -85,18 +85,18 @@ namespace ProgramInfo {
 			this.premiumLabel.Size = new System.Drawing.Size(47, 13);
 			this.premiumLabel.TabIndex = 2;
 			this.premiumLabel.Text = "";
-			DataLayer.Singleton404.e6524b227a5a441080ab7dce2462e731(this.dih, true);
+			this.dih.AllowDecimal = true;
 			this.dih.Location = new System.Drawing.Point(446, 6);
-			DataLayer.LayoutGrid.jmi(this.dih, new decimal(new int[] {
+			this.dih.Maximum = new decimal(new int[] {
 				100,
 				0,
 				0,
-				0}));
-			DataLayer.LayoutGrid.ff89e093b9954762986ce110c6ac2966(this.dih, new decimal(new int[] {
+				0});
+			this.dih.Minimum = new decimal(new int[] {
 				0,
 				0,
 				0,
-				0}));
+				0});
 			this.dih.Name = "InsurancePremiumNumBox";
 			DataLayer.awi.jmk(this.dih, null);
 			this.dih.Size = new System.Drawing.Size(100, 20);
@@ -122,8 +122,8 @@ namespace ProgramInfo {
 			this.Controls.Add(this.warrantyProgramLabel);
 			this.Controls.Add(this.premiumLabel);
 			this.Controls.Add(this.dih);
-			DataLayer.RulerStyle.jrn(this, GEst.UI.FetchMode.DBFETCH);
-			DataLayer.ColumnHeaderMode.jrr(this, GEst.UI.SaveBehaviour.DefaultBehaviour);
+			this.FetchMode = GEst.UI.FetchMode.DBFETCH;
+			this.SaveBehaviour = GEst.UI.SaveBehaviour.DefaultBehaviour;
 			this.MaximumSize = new System.Drawing.Size(561, 64);
 			this.MinimumSize = new System.Drawing.Size(561, 64);
 			this.Name = "ProgramInfoForm";

@@ -21,7 +21,7 @@ namespace ReportExport {
 
 		private ReportExportRecord GetRecord()
 		{
-			return ((ReportExportRecord)(DataLayer.avn.jkq(this)));
+			return ((ReportExportRecord)(this.Entity));
 		}
 
         public ReportExportForm()
@@ -31,20 +31,20 @@ namespace ReportExport {
 		
         protected override void CustomInitControls()
         {
-			DataLayer.axy.f526a94c9dc44f65bd555a414e559c39(this.dateBox, ReportExportRecord.__nd204d03ab6b1a53a7376a19a);
-			DataLayer.avq.jkw(this, this.dateBox);
-			DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(this.linkBox1, ReportExportRecord.__n522efb97ba0cffc37da996eb);
-			DataLayer.avq.jkw(this, this.linkBox1);
-			DataLayer.awb.f526a94c9dc44f65bd555a414e559c39(linkBox2, ReportExportRecord.__n5475584a0db9c73c4bf12dcc);
-			DataLayer.avq.jkw(this, linkBox2);
-			DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(this.textBox, ReportExportRecord.b5714724a31a4082b7cff95964fa9943);
-			DataLayer.avq.jkw(this, this.textBox);
-			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dim, ReportExportRecord.b929ed6033ae4b4b9677eca1b7c87763);
-			DataLayer.avq.jkw(this, this.dim);
-			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.dit, ReportExportRecord.f11d60da78404d15bd9ce748b2d77652);
-			DataLayer.avq.jkw(this, this.dit);
-			DataLayer.awc.f526a94c9dc44f65bd555a414e559c39(this.diu, ReportExportRecord.__n20e6b69294b74dbe22c863cb);
-			DataLayer.avq.jkw(this, this.diu);
+			GEst.UI.ControlUtils.SetBindableField(this.dateBox, ReportExportRecord.__nd204d03ab6b1a53a7376a19a);
+			this.RegisterControl((System.Windows.Forms.Control)this.dateBox);
+			GEst.UI.ControlUtils.SetBindableField(this.linkBox1, ReportExportRecord.__n522efb97ba0cffc37da996eb);
+			this.RegisterControl((System.Windows.Forms.Control)this.linkBox1);
+			GEst.UI.ControlUtils.SetBindableField(linkBox2, ReportExportRecord.__n5475584a0db9c73c4bf12dcc);
+			this.RegisterControl((System.Windows.Forms.Control)linkBox2);
+			GEst.UI.ControlUtils.SetBindableField(this.textBox, ReportExportRecord.b5714724a31a4082b7cff95964fa9943);
+			this.RegisterControl((System.Windows.Forms.Control)this.textBox);
+			GEst.UI.ControlUtils.SetBindableField(this.dim, ReportExportRecord.b929ed6033ae4b4b9677eca1b7c87763);
+			this.RegisterControl((System.Windows.Forms.Control)this.dim);
+			GEst.UI.ControlUtils.SetBindableField(this.dit, ReportExportRecord.f11d60da78404d15bd9ce748b2d77652);
+			this.RegisterControl((System.Windows.Forms.Control)this.dit);
+			GEst.UI.ControlUtils.SetBindableField(this.diu, ReportExportRecord.__n20e6b69294b74dbe22c863cb);
+			this.RegisterControl((System.Windows.Forms.Control)this.diu);
         }
 
         public override AttributeSet GetRequiredAttributes(AttributeContext e)
@@ -57,15 +57,15 @@ namespace ReportExport {
 		
 		private void exportLinkLabel_LinkClicked(System.Object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs f)
 		{
-			if (!DataLayer.amd.iph(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this)))) {
-				DataLayer.ReminderKind.jzu(System.Guid.NewGuid().ToString() + ".csv", DataLayer.ReminderScope.jzr().GetBytes(System.Convert.ToString(DataLayer.bbq.jzo(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this))) ?? ""), null, true, false);
+			if (!DataLayer.amd.iph(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this).Record.GetValue("ErrorContent"))) {
+				DataLayer.ReminderKind.jzu(System.Guid.NewGuid().ToString() + ".csv", DataLayer.ReminderScope.jzr().GetBytes(System.Convert.ToString(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this).Record.GetValue("ErrorContent")) ?? ""), null, true, false);
 			}
 		}
 		
 		private void applyButton_Click(System.Object e, System.EventArgs f)
 		{
 			DataLayer.ThemeSource.jzw(DataLayer.bbp.d413bea02f0d41a98af78d8aa9623878(this), this.datePicker.Value.Date);
-			DataLayer.SymbolSet.f2615ca2ea3b42a28860d8303fb85cd6(this);
+			this.LoadValues();
 		}
 
         protected override void Dispose(bool e)

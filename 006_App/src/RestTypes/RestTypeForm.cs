@@ -16,7 +16,7 @@ namespace RestTypes
         private System.Windows.Forms.Label restDescriptionLabel;
         private DbcTextBox restTypeEntityDbcTextBox;
 
-        private RestTypeResources CurrentEntity => (RestTypeResources)(object)DataLayer.avn.jkq(this);
+        private RestTypeResources CurrentEntity => (RestTypeResources)(object)this.Entity;
 
         public RestTypeForm()
         {
@@ -25,12 +25,12 @@ namespace RestTypes
 
         protected override void CustomInitControls()
         {
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(restTypeEntityDbcTextBox, RestTypeResources.__ne4ecf23d42079ccdf4e2251f);
-            DataLayer.avq.jkw(this, restTypeEntityDbcTextBox);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(nameDbcTextBox, RestTypeResources.__ndac41745f48a56083cadaade);
-            DataLayer.avq.jkw(this, nameDbcTextBox);
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39(restDescriptionDbcTextBox, RestTypeResources.__n52a9fb98a5e8abcf82341600);
-            DataLayer.avq.jkw(this, restDescriptionDbcTextBox);
+            ControlUtils.SetBindableField(restTypeEntityDbcTextBox, RestTypeResources.__ne4ecf23d42079ccdf4e2251f);
+            this.RegisterControl((Control)restTypeEntityDbcTextBox);
+            ControlUtils.SetBindableField(nameDbcTextBox, RestTypeResources.__ndac41745f48a56083cadaade);
+            this.RegisterControl((Control)nameDbcTextBox);
+            ControlUtils.SetBindableField(restDescriptionDbcTextBox, RestTypeResources.__n52a9fb98a5e8abcf82341600);
+            this.RegisterControl((Control)restDescriptionDbcTextBox);
         }
 
         protected override void Dispose(bool e)
@@ -94,8 +94,8 @@ namespace RestTypes
             Controls.Add(nameDbcTextBox);
             Controls.Add(restDescriptionLabel);
             Controls.Add(restDescriptionDbcTextBox);
-            DataLayer.RulerStyle.jrn(this, default(FetchMode));
-            DataLayer.ColumnHeaderMode.jrr(this, default(SaveBehaviour));
+            this.FetchMode = default(FetchMode);
+            this.SaveBehaviour = default(SaveBehaviour);
             this.MinimumSize = new System.Drawing.Size(395, 84);
             Name = "RestTypeForm";
             DataLayer.Singleton105.fxi(this, new System.Drawing.Size(395, 84));

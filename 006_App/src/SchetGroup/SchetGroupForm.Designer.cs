@@ -36,8 +36,8 @@ namespace SchetGroup
             new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(typeof( SchetGroupForm ).TypeHandle));
             this.NameLabel = new System.Windows.Forms.Label();
             this.ParentIDLabel = new System.Windows.Forms.Label();
-            this.NameDbcTextBox = DataLayer.avt.jld();
-            this.ParentIDVCLibLinkBox = DataLayer.awd.jma();
+            this.NameDbcTextBox = new GEst.UI.DbcTextBox();
+            this.ParentIDVCLibLinkBox = new GEst.UI.VCLibLinkBox();
             DataLayer.Singleton009.jli( this.errorProvider );
             this.SuspendLayout();
             this.NameLabel.AutoSize = true;
@@ -58,7 +58,7 @@ namespace SchetGroup
             this.NameDbcTextBox.Size = new System.Drawing.Size(224, 20);
             this.NameDbcTextBox.TabIndex = 1;
             this.ParentIDVCLibLinkBox.AllowDrop = true;
-            DataLayer.SlideOrientation.a9ba2974099944bab67467940e1f561a( this.ParentIDVCLibLinkBox , "" );
+            this.ParentIDVCLibLinkBox.Caption = "";
             this.ParentIDVCLibLinkBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ));
             this.ParentIDVCLibLinkBox.Location = new System.Drawing.Point(240, 36);
             this.ParentIDVCLibLinkBox.Name = "ParentIDVCLibLinkBox";
@@ -69,8 +69,8 @@ namespace SchetGroup
             this.Controls.Add(this.NameDbcTextBox);
             this.Controls.Add(this.ParentIDLabel);
             this.Controls.Add(this.ParentIDVCLibLinkBox);
-            DataLayer.RulerStyle.jrn( this , default( GEst.UI.FetchMode ) );
-            DataLayer.ColumnHeaderMode.jrr( this , default( GEst.UI.SaveBehaviour ) );
+            this.FetchMode = default( GEst.UI.FetchMode );
+            this.SaveBehaviour = default( GEst.UI.SaveBehaviour );
             this.MaximumSize = new System.Drawing.Size(471, 62);
             this.MinimumSize = new System.Drawing.Size(471, 62);
             this.Name = "SchetGroupForm";
@@ -88,11 +88,11 @@ namespace SchetGroup
         private GEst.UI.VCLibLinkBox ParentIDVCLibLinkBox;
         protected override void CustomInitControls()
         {
-            DataLayer.avp.f526a94c9dc44f65bd555a414e559c39( this.NameDbcTextBox , __nfd6db3ca2958c7bbf1f78f7d.__nf2ae4ce511e3d53456748325.__n8b7cd722341c7006fa175156 );
-            DataLayer.avq.jkw( this , this.NameDbcTextBox );
-            DataLayer.awb.f526a94c9dc44f65bd555a414e559c39( this.ParentIDVCLibLinkBox , __nfd6db3ca2958c7bbf1f78f7d.__nf2ae4ce511e3d53456748325.__n13c8a63c585dccea7968a9f8 );
-            DataLayer.SlideCount.eda1164144d146829d16db5c0604236c( this.ParentIDVCLibLinkBox , DataLayer.pv.goc( __nfd6db3ca2958c7bbf1f78f7d.__nf2ae4ce511e3d53456748325.e20878a8eaa24991aab3c76475361e93 ) );
-            DataLayer.avq.jkw( this , this.ParentIDVCLibLinkBox );
+            GEst.UI.ControlUtils.SetBindableField(this.NameDbcTextBox, __nfd6db3ca2958c7bbf1f78f7d.__nf2ae4ce511e3d53456748325.__n8b7cd722341c7006fa175156);
+            this.RegisterControl((System.Windows.Forms.Control)this.NameDbcTextBox);
+            GEst.UI.ControlUtils.SetBindableField(this.ParentIDVCLibLinkBox, __nfd6db3ca2958c7bbf1f78f7d.__nf2ae4ce511e3d53456748325.__n13c8a63c585dccea7968a9f8);
+            this.ParentIDVCLibLinkBox.DisplayAttribute = new GEst.Expression.Path(new[] { __nfd6db3ca2958c7bbf1f78f7d.__nf2ae4ce511e3d53456748325.e20878a8eaa24991aab3c76475361e93.Name })?.Text;
+            this.RegisterControl((System.Windows.Forms.Control)this.ParentIDVCLibLinkBox);
         }
 	}
 }

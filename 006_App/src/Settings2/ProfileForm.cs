@@ -42,39 +42,39 @@ namespace Settings2
 
         private f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b CurrentProfile
         {
-            get { return (f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b)avn.jkq(this); }
+            get { return (f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b)this.Entity; }
         }
 
         protected override void CustomInitControls()
         {
             // linkImpl is bound and registered like the fields declared here, so it must be a
             // control of the form.
-            awc.f526a94c9dc44f65bd555a414e559c39(linkImpl, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__nedb247eb92c3b1ea4b4d0882);
-            avq.jkw(this, linkImpl);
-            awb.f526a94c9dc44f65bd555a414e559c39(lbeOwner, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8);
-            avq.jkw(this, lbeOwner);
-            bjg.f526a94c9dc44f65bd555a414e559c39(panImpl, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n7b5c4216e487b5dc8ad3e39d);
-            avq.jkw(this, panImpl);
-            bjg.f526a94c9dc44f65bd555a414e559c39(panCmdSet, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.d38f61085cdb4a9abfded97a2b9d3099);
-            avq.jkw(this, panCmdSet);
-            bjg.f526a94c9dc44f65bd555a414e559c39(lbeTables, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.e01c34ebc53148bd95823874dbdb1210);
-            avq.jkw(this, lbeTables);
-            avp.f526a94c9dc44f65bd555a414e559c39(txtExpression, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n46bbf4951b07e35deca6c0ad);
-            avq.jkw(this, txtExpression);
-            axy.f526a94c9dc44f65bd555a414e559c39(nmrValidDate, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n276b9df60d3d8f948563f3eb);
-            avq.jkw(this, nmrValidDate);
-            axy.f526a94c9dc44f65bd555a414e559c39(nmrInvalidDate, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n4745aef2aa606323f75c65e7);
-            avq.jkw(this, nmrInvalidDate);
-            axz.f526a94c9dc44f65bd555a414e559c39(chbAutoIncreased, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.b127febd2ba3443bb2192cfa82392175);
-            avq.jkw(this, chbAutoIncreased);
-            CommandPriority.kgi(dlvFields, pv.goc(f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__naf85dd3b9013026932d44355));
-            avq.jkw(this, dlvFields);
-            awb.f526a94c9dc44f65bd555a414e559c39(pulImplOwner, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.fc200a6b9a5b4f098fbb5da1bfc4567b);
-            avq.jkw(this, pulImplOwner);
-            bjh.f526a94c9dc44f65bd555a414e559c39(chkTables, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n8448d0937e19ae43523b3594);
-            avq.jkw(this, chkTables);
-            axz.f526a94c9dc44f65bd555a414e559c39(chkOnlyAutoIncreased, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n59e2981da5f4200fcc09f162);
-            avq.jkw(this, chkOnlyAutoIncreased);
+            ControlUtils.SetBindableField(linkImpl, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__nedb247eb92c3b1ea4b4d0882);
+            this.RegisterControl((Control)linkImpl);
+            ControlUtils.SetBindableField(lbeOwner, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8);
+            this.RegisterControl((Control)lbeOwner);
+            ControlUtils.SetBindableField(panImpl, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n7b5c4216e487b5dc8ad3e39d);
+            this.RegisterControl((Control)panImpl);
+            ControlUtils.SetBindableField(panCmdSet, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.d38f61085cdb4a9abfded97a2b9d3099);
+            this.RegisterControl((Control)panCmdSet);
+            ControlUtils.SetBindableField(lbeTables, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.e01c34ebc53148bd95823874dbdb1210);
+            this.RegisterControl((Control)lbeTables);
+            ControlUtils.SetBindableField(txtExpression, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n46bbf4951b07e35deca6c0ad);
+            this.RegisterControl((Control)txtExpression);
+            ControlUtils.SetBindableField(nmrValidDate, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n276b9df60d3d8f948563f3eb);
+            this.RegisterControl((Control)nmrValidDate);
+            ControlUtils.SetBindableField(nmrInvalidDate, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n4745aef2aa606323f75c65e7);
+            this.RegisterControl((Control)nmrInvalidDate);
+            ControlUtils.SetBindableField(chbAutoIncreased, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.b127febd2ba3443bb2192cfa82392175);
+            this.RegisterControl((Control)chbAutoIncreased);
+            ControlUtils.SetBindableField(dlvFields, pv.goc(f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__naf85dd3b9013026932d44355).Text);
+            this.RegisterControl((Control)dlvFields);
+            ControlUtils.SetBindableField(pulImplOwner, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.fc200a6b9a5b4f098fbb5da1bfc4567b);
+            this.RegisterControl((Control)pulImplOwner);
+            ControlUtils.SetBindableField(chkTables, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n8448d0937e19ae43523b3594);
+            this.RegisterControl((Control)chkTables);
+            ControlUtils.SetBindableField(chkOnlyAutoIncreased, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n59e2981da5f4200fcc09f162);
+            this.RegisterControl((Control)chkOnlyAutoIncreased);
         }
 
         public override __n799251cb9052bd1c2a4a0346.AttributeSet GetRequiredAttributes(__n1a68225687350a0b83e0f256.AttributeContext e)
@@ -85,9 +85,9 @@ namespace Settings2
             // owner entry so both load in one request.
             ColorBlindMode.gow(result, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8, 
                                     __ne1af2be30c9db8a407863250.__n7041fad43f2a1427a15e4d8b.__n03ffa4ed06b777d601055df7 }));
-            qb.goq(bhp.kof(result, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8), 
-                                    aut.jjb(result, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__naf85dd3b9013026932d44355, 
-                                    d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8 })));
+            qb.goq(result.GetNested(f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8.Name), 
+                                    new Attributes.AttributeSet { sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__naf85dd3b9013026932d44355, 
+                                    d49164102f9246fe8067e328f7715a42.__nef970c17fb00d8e20bda8002.__n014efaef7069f5842d745977, f116f740fde04d8f8bc8c5b2e8b91e12.__nde2c049a07082006d6b33b3b.__n6cb90dda6c2a3883dd0a7fc8 }).Text });
 
             return result;
         }
@@ -103,17 +103,17 @@ namespace Settings2
 
         private void OnFirstCommand(object sender, EventArgs e)
         {
-            bjk.kry(bji.kro(this), bjj.krs(bji.kro(this)));
+            bjk.kry(this.Entity, (VCLib.Entities.ReferenceValue)this.Entity.Record.GetValue("Exception"));
         }
 
         private void OnSecondCommand(object sender, EventArgs e)
         {
-            bjk.krz(bji.kro(this), bjj.krt(bji.kro(this)));
+            bjk.krz(this.Entity, (VCLib.Entities.ReferenceValue)this.Entity.Record.GetValue("DirectionException"));
         }
 
         private void OnThirdCommand(object sender, EventArgs e)
         {
-            bjk.ksa(bji.kro(this), bjj.kru(bji.kro(this)));
+            bjk.ksa(this.Entity, (VCLib.Entities.ReferenceValue)this.Entity.Record.GetValue("ServicePermissions"));
         }
 
         private void OnRefreshTabs(object sender, EventArgs e)
@@ -125,22 +125,22 @@ namespace Settings2
         {
             // The flag is true only when the owner record exists, its kind value is present, and
             // that value equals 2; a null owner or an empty kind gives false.
-            ArrowDirection.ivm(bjl.ksc(bji.kro(this)), bjm.kse(bji.kro(this)) != null && !amd.iph(bjn.ksg(bjm.kse(bji.kro(this)))) && TextRun.itu(bjn.ksg(bjm.kse(bji.kro(this)))) == 2);
+            this.Entity.Record.GetValue("EnableTaxes").Value = bjm.kse(this.Entity) != null && !amd.iph(bjm.kse(this.Entity).Record.GetValue("LpuType")) && TextRun.itu(bjm.kse(this.Entity).Record.GetValue("LpuType")) == 2;
             ListBulletStyle.ksi(chkOnlyAutoIncreased);
         }
 
         private void UpdateConditionPanels()
         {
             // With no profile loaded the panels are left untouched.
-            if (bji.kro(this) != null)
+            if (this.Entity != null)
             {
                 // Bits 2 and 4 of the profile flags control the two panels separately; the panel
                 // calls get true when its bit is clear. For flags 6 both get false, and for 0 both
                 // get true.
-                ColorScheme.hek(panImpl, (TextRun.itu(bjp.ksk(bji.kro(this))) & 2) == 0);
-                ColorScheme.hek(panCmdSet, (TextRun.itu(bjp.ksk(bji.kro(this))) & 4) == 0);
-                SymbolSet.jub(panImpl);
-                SymbolSet.jub(panCmdSet);
+                panImpl.SetReadOnly((TextRun.itu(bjp.ksk(this.Entity)) & 2) == 0);
+                panCmdSet.SetReadOnly((TextRun.itu(bjp.ksk(this.Entity)) & 4) == 0);
+                panImpl.RefreshState();
+                panCmdSet.RefreshState();
             }
         }
 

@@ -41,7 +41,7 @@ namespace App.Controls
                     global::ListItem item = (global::ListItem)this.Items[e.Index];
                     // Only the item whose identifier equals itemGuid takes this branch; an unset
                     // itemGuid holds Guid.Empty.
-                    if (global::DataLayer.akg.ilc(global::DataLayer.brx.ljj(global::DataLayer.bsz.llu(global::DataLayer.bsy.lls(item)))) == this.itemGuid)
+                    if (Identifiers.IdValue.ToGuid(global::DataLayer.bsz.llu(global::DataLayer.bsy.lls(item))?.Key) == this.itemGuid)
                     {
                         // The 15-pixel shift on X, with Width reduced by 15, keeps the fill and
                         // text clear of the left 15 pixels of the item bounds.

@@ -46,12 +46,12 @@ namespace Billing.Forms
             AnnotationKind.kob(gridSignedPersons, sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed, 
                                                        __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a }));
             qb.goq(result, bho.kod(gridSignedPersons, e));
-            bhe.f526a94c9dc44f65bd555a414e559c39(gridSignedPersons, __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a);
-            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhq.koh(SeriesBox, e));
-            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhq.koh(NameBox, e));
-            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhr.koj(TypeCombo, e));
-            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhq.koh(txtComment, e));
-            qb.goq(bhp.kof(result, __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed), bhs.kol(lbeFundAdr, e));
+            gridSignedPersons.DataAttribute = __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9b9a51c85ba7711f9960752a;
+            qb.goq(result.GetNested(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed.Name), bhq.koh(SeriesBox, e));
+            qb.goq(result.GetNested(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed.Name), bhq.koh(NameBox, e));
+            qb.goq(result.GetNested(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed.Name), bhr.koj(TypeCombo, e));
+            qb.goq(result.GetNested(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed.Name), bhq.koh(txtComment, e));
+            qb.goq(result.GetNested(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed.Name), bhs.kol(lbeFundAdr, e));
 
             return result;
         }
@@ -81,7 +81,7 @@ namespace Billing.Forms
                     // otherwise false lets the key reach the form's default handling.
                     if (bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons))
                     {
-                        bht.kop(gridSignedPersons);
+                        gridSignedPersons.RefreshItems();
                         gridSignedPersons.Focus();
                         return true;
                     }
@@ -93,12 +93,12 @@ namespace Billing.Forms
                 case Keys.Delete:
                     // Delete acts only when all three checks on the grid hold and its current row
                     // is not null; the row's field is set to null, not removed.
-                    if (gridSignedPersons.Focused && !bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons) && bhu.kot(gridSignedPersons) != null)
+                    if (gridSignedPersons.Focused && !bht.c3b7ef268a44466082d94778ed9f226a(gridSignedPersons) && gridSignedPersons.SelectedEntity != null)
                     {
                         // The form is then refreshed and the grid redrawn, in the same order as in
                         // OnCaseRowValidated.
-                        uh.gze(bhu.kot(gridSignedPersons), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, null);
-                        DateDisplayKind.kdh(this);
+                        uh.gze(gridSignedPersons.SelectedEntity, cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, null);
+                        this.RefreshState();
                         gridSignedPersons.Refresh();
                         return true;
                     }
@@ -121,9 +121,9 @@ namespace Billing.Forms
             // SeriesBox, so city and street notes appear together.
             StringBuilder warnings = new StringBuilder();
 
-            if (pp.gnm(bgf.kkq(this)) != null)
+            if ((bgf.kkq(this).SelectedEntity?.Key) != null)
             {
-                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 s = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(bfq.kix(this)), pp.gnm(bgf.kkq(this)));
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 s = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(this.Entity), bgf.kkq(this).SelectedEntity?.Key);
 
                 bhw.koy(gridSignedPersons, s);
                 bhx.kpa(SeriesBox, s);
@@ -134,12 +134,12 @@ namespace Billing.Forms
 
                 // A null lookup result means the city was typed freely, not picked from a
                 // reference; this is only a warning and does not block saving.
-                if (bia.kpg(bgt.kly(s)) == null)
+                if (bia.kpg(((VCLib.Entities.ReferenceValue)s.Record.GetValue("AddressReal")).Entity) == null)
                 {
                     warnings.AppendLine("Поле \"Город\" заполнено в свободной форме.");
                 }
 
-                if (bic.kpj(bgt.kly(s)) == null)
+                if (bic.kpj(((VCLib.Entities.ReferenceValue)s.Record.GetValue("AddressReal")).Entity) == null)
                 {
                     warnings.AppendLine("Поле \"Улица\" заполнено в свободной форме.");
                 }
@@ -158,10 +158,10 @@ namespace Billing.Forms
             // old warning on SeriesBox is replaced.
             errorProvider1.SetError(SeriesBox, warnings.ToString());
             FitMode.kmt(this);
-            LegendMarker.kmy(SeriesBox);
-            LegendMarker.kmy(NameBox);
+            SeriesBox.RefreshValue();
+            NameBox.RefreshValue();
             SelectionColor.kna(TypeCombo);
-            LegendMarker.kmy(txtComment);
+            txtComment.RefreshValue();
             AnchorPoint.gqq(lbeFundAdr);
         }
 
@@ -173,14 +173,14 @@ namespace Billing.Forms
 
             // The field is filled only when the row has a value and the lookup finds nothing, so a
             // value already set is never overwritten.
-            if (bie.kpn(s) != null && BlendMode.gqg(bie.kpn(s), bif.c590192dce834e8cb0523bf100a5a6b6(s)) == null)
+            if (bie.kpn(s) != null && BlendMode.gqg(bie.kpn(s), ControlUtils.GetBindableField(s as Control)) == null)
             {
                 uh.gze(bie.kpn(s), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, 
-                                                            akm.ilp(akl.iln(bie.kpn(s)), "RENVIFEN.SCHET_SLUCH_TAX", true));
+                                                            bie.kpn(s).Partition.CreateObject("RENVIFEN.SCHET_SLUCH_TAX", true));
                 ToastPosition.gqi(bie.kpn(s), sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__n9877637bc985278e6315ec4c, 
                                                        f212940c4bad4f458e0b4ba7ec962133.b1923b21a9dd4f56a29401fd0a814e14.__nba82aa9c055e71bb6b92156a }),
-                                                       rz.gtp(bie.kpn(s), cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__nc776c946fea806156e0230a1));
-                DateDisplayKind.kdh(this);
+                                                       bie.kpn(s).Record.GetValue(cd330cc86f484cfb86a499e51259b2a5.DirectionFieldNames.__nc776c946fea806156e0230a1.Name).Value);
+                this.RefreshState();
                 AutoSaveInterval.kpq(s);
                 gridSignedPersons.Refresh();
             }
@@ -192,22 +192,22 @@ namespace Billing.Forms
         /// </summary>
         private void OnEditDocument(object sender, EventArgs e)
         {
-            if (pp.gnm(bgf.kkq(this)) != null)
+            if ((bgf.kkq(this).SelectedEntity?.Key) != null)
             {
-                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 servSID = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(bfq.kix(this)), pp.gnm(bgf.kkq(this)));
-                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 s = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)vv.hcx(servSID);
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 servSID = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(this.Entity), bgf.kkq(this).SelectedEntity?.Key);
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 s = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)servSID.Clone();
                 s = PointerDevice.jtq(s, true, "EditDocument", this, pv.goc(__n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed)) as __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91;
 
                 if (s != null)
                 {
                     bih.kps(servSID, s, __n3871f74f8d2cbcede656d667.PersistMode.Replace, null);
 
-                    __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95 by = bgv.kmj(servSID);
+                    __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95 by = new __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95(servSID.Record.GetValue("ImportFlags"));
 
                     // Bit 2 is ORed into the state flags; bits already set stay set. OnEditAddress
                     // sets bit 1 the same way, so after both edits the flags include 3.
                     ExportPreset.iin(by, TextRun.itu(by) | 2);
-                    DateDisplayKind.kdh(this);
+                    this.RefreshState();
                     TooltipDelay.kpu(this, this, EventArgs.Empty);
                 }
             }
@@ -215,26 +215,26 @@ namespace Billing.Forms
 
         private void OnEditAddress(object sender, EventArgs e)
         {
-            if (pp.gnm(bgf.kkq(this)) != null)
+            if ((bgf.kkq(this).SelectedEntity?.Key) != null)
             {
-                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 servSID = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(bfq.kix(this)), pp.gnm(bgf.kkq(this)));
+                __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91 servSID = (__ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91)bgm.kle(bfv.kjg(this.Entity), bgf.kkq(this).SelectedEntity?.Key);
                 // The address sub-object is copied and edited apart from the case record, then
                 // written back into it on confirm.
-                __n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4 attr = (__n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4)vv.hcx(bgt.kly(servSID));
+                __n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4 attr = (__n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4)((VCLib.Entities.ReferenceValue)servSID.Record.GetValue("AddressReal")).Entity.Clone();
                 GEst.Expression.Path path = sr.guv(new __n7e79dd081d2c2b9d0e821fd1.__n2f2d3b7d1857dabadd6f225e[] { __n46438c949b1a7b9c1409267c.__n334a5b9e93a96d0048b8c706.__nfccc1fd962fe256c852f40ed, 
                                                        __ndf980209606391542e8d216d.__n2db7e6f16eaba77228377e91.__n9ede0cd3f49fe59df4189652 });
 
-                attr = PointerDevice.jtq(attr, true, JustifyMode.gxa(this), this, path) as __n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4;
+                attr = PointerDevice.jtq(attr, true, Utility.GetMdiTopMostForm(this), this, path) as __n8ae76f648470b539b71c8ecf.__n50940a58d3a825f8bf07dbe4;
 
                 if (attr != null)
                 {
-                    bih.kps(bgt.kly(servSID), attr, __n3871f74f8d2cbcede656d667.PersistMode.Replace, null);
+                    bih.kps(((VCLib.Entities.ReferenceValue)servSID.Record.GetValue("AddressReal")).Entity, attr, __n3871f74f8d2cbcede656d667.PersistMode.Replace, null);
 
-                    __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95 state = bgv.kmj(servSID);
+                    __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95 state = new __ndc904f7a94834b982cde7271.b309ec30c87c4b36a91162cd9ba25b95(servSID.Record.GetValue("ImportFlags"));
 
                     // Bit 1 marks an address edit, separate from the document edit's bit 2.
                     ExportPreset.iin(state, TextRun.itu(state) | 1);
-                    DateDisplayKind.kdh(this);
+                    this.RefreshState();
                     TooltipDelay.kpu(this, this, EventArgs.Empty);
                 }
             }
@@ -254,9 +254,9 @@ namespace Billing.Forms
         {
             // Both edit buttons are enabled only when a case is selected, which matches the null
             // checks in the handlers.
-            editButton.Enabled = pp.gnm(bgf.kkq(this)) != null;
-            editAddressButton.Enabled = pp.gnm(bgf.kkq(this)) != null;
-            gridSignedPersons.Enabled = !(bhu.kou(gridSignedPersons) == null);
+            editButton.Enabled = (bgf.kkq(this).SelectedEntity?.Key) != null;
+            editAddressButton.Enabled = (bgf.kkq(this).SelectedEntity?.Key) != null;
+            gridSignedPersons.Enabled = !(gridSignedPersons.BoundValue == null);
             gridSignedPersons.Invalidate();
         }
 

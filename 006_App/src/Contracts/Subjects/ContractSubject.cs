@@ -7,7 +7,7 @@ namespace Contracts.Subjects
     public partial class ContractSubject
     {
         /// <summary>The period of the contract (its start, IssueDate).</summary>
-        public static Columns.ColumnKey Period => Core.Holders.ColumnKeyProvider.GetColumn("IssueDate");
+        public static Columns.ColumnKey Period => new Columns.ColumnDefinition("IssueDate");
 
         /// <summary>The date the contract starts (IssueDate).</summary>
         public Dates.DateValue StartDate => IssueDate;

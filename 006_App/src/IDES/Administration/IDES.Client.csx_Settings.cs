@@ -12,14 +12,14 @@ namespace Ides.Administration
     {
         public static bool IsAvailable()
         {
-            return DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "AdministrationClientModule"));
+            return VCLib.Client.ModuleManager.CheckPermission(VCLib.Client.ModuleManager.GetModuleKey("IDES", "AdministrationClientModule"));
         }
 
         public override void RegisterDictionaries(ItemGroup settings, Hashtable functionParams)
         {
-            DataLayer.Singleton349.idv(DataLayer.ahe.idq(settings, ""), DataLayer.ahf.idt("Обновление регистра застрахованных в памяти", "PolicyHolderRefresh"));
+            settings.GetGroup("").AddItem(new CommandItems.CommandItem("Обновление регистра застрахованных в памяти", "PolicyHolderRefresh"), null, null);
 
-            ItemGroup replaceGroup = DataLayer.ahe.idr(settings, "Тестирование заменяемых процедур");
+            ItemGroup replaceGroup = settings.CreateMenuItem("Тестирование заменяемых процедур");
             DictionaryItem item = null;
             item = new DictionaryItem();
             item.eeca4882db474897a29e1cfb06f93830 = "Настройка замены вызываемых процедур";
@@ -28,7 +28,7 @@ namespace Ides.Administration
             ((System.Collections.ObjectModel.Collection<ab276cff4cc6487d83d685fb29947029.ItemEntry>)replaceGroup).Add((ab276cff4cc6487d83d685fb29947029.ItemEntry)DataLayer.ahi.idz(DataLayer.um.gzq(item)));
 
 
-            ItemGroup auditGroup = DataLayer.ahe.idr(settings, "Тестирование логгирования");
+            ItemGroup auditGroup = settings.CreateMenuItem("Тестирование логгирования");
             item = new DictionaryItem();
             item.eeca4882db474897a29e1cfb06f93830 = "Серверные сессии";
             ((__n490ce35acef5a6e840cd261a.TableBinding)item).__n98c1605a50d449206565d8bd = "VCLib.SERVER_SESSION_AUDIT";
@@ -47,7 +47,7 @@ namespace Ides.Administration
             item.a4b18f954180429b93e650f165fec041 = false;
             ((System.Collections.ObjectModel.Collection<ab276cff4cc6487d83d685fb29947029.ItemEntry>)auditGroup).Add((ab276cff4cc6487d83d685fb29947029.ItemEntry)DataLayer.ahi.idz(DataLayer.um.gzq(item)));
 
-            ItemGroup traceGroup = DataLayer.ahe.idr(settings, "Тестирование отладчика");
+            ItemGroup traceGroup = settings.CreateMenuItem("Тестирование отладчика");
             item = new DictionaryItem();
             item.eeca4882db474897a29e1cfb06f93830 = "Настройки";
             ((__n490ce35acef5a6e840cd261a.TableBinding)item).__n98c1605a50d449206565d8bd = "IDES.ENTITY_TRACE";
@@ -61,22 +61,22 @@ namespace Ides.Administration
             ((System.Collections.ObjectModel.Collection<ab276cff4cc6487d83d685fb29947029.ItemEntry>)traceGroup).Add((ab276cff4cc6487d83d685fb29947029.ItemEntry)DataLayer.ahi.idz(DataLayer.um.gzq(item)));
 
 #region Исполняемые команды
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "ClearContractSubject", "IDES.CONTRACT_SUBJECT", this);
+            VCLib.Client.ClientApplication.RegisterRoute("ClearContractSubject", "IDES.CONTRACT_SUBJECT", this);
             DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "FomsUnloading", null, this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.BRANCH", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.USERS", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.LPU_GROUP", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.MAIN_INSURANCE_COMPANY", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.ENTITY_TRACE", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.ENTITY_TRACE_EVENT", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.SP_REPLACE", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.BRANCH", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.USERS", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.LPU_GROUP", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.MAIN_INSURANCE_COMPANY", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.ENTITY_TRACE", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.ENTITY_TRACE_EVENT", this);
+            VCLib.Client.ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.SP_REPLACE", this);
 #endregion
         }
 
         public override void ExecuteProcess(VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
         {
-            FormContext context = (FormContext)DataLayer.DigestAlgorithm.gza(proc);
-            string command = DataLayer.ImageCompression.ied(proc);
+            FormContext context = (FormContext)proc.Value;
+            string command = proc.Name;
 
             if (command == "ClearContractSubject")
             {
@@ -88,14 +88,14 @@ namespace Ides.Administration
 
                 __n1858a24df5b34e569d16809f.d91399486114469ab4b4fe54488106e3 changes = new __n1858a24df5b34e569d16809f.d91399486114469ab4b4fe54488106e3();
                 __n9838cceea8fa77bd49981469.ed8ebe76a6a848d8aa392fcbe8b4fafe tables = new __n9838cceea8fa77bd49981469.ed8ebe76a6a848d8aa392fcbe8b4fafe();
-                __nbc5c3a7c1c5eb7184ad326b3.bf119b7de7e944aa85caac0c83ab1773 rows = DataLayer.ahp.ieq((__n0493f79fcdd5dbcd9d6ae70d.e39b06fdae974de38576bc8875fa2905)DataLayer.aho.ieo("IDES.CONTRACT_SUBJECT", DataLayer.pv.goc(__n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n6a0ea14aaabdd67a10906504)));
+                __nbc5c3a7c1c5eb7184ad326b3.bf119b7de7e944aa85caac0c83ab1773 rows = new __nbc5c3a7c1c5eb7184ad326b3.bf119b7de7e944aa85caac0c83ab1773((__n0493f79fcdd5dbcd9d6ae70d.e39b06fdae974de38576bc8875fa2905)new __n0493f79fcdd5dbcd9d6ae70d.e39b06fdae974de38576bc8875fa2905("IDES.CONTRACT_SUBJECT", new GEst.Expression.Path(new[] { __n57cf003ffe763d851693dc7b.__n43e72a2cf1f8345f8df3777c.__n6a0ea14aaabdd67a10906504.Name })));
 
-                ((List<object>)rows).Add(DataLayer.ScaleMode.ebdfe4d5e4054a18a4ef6d200d1bf411(context));
+                ((List<object>)rows).Add(context.Key);
                 ((Dictionary<string, __nbc5c3a7c1c5eb7184ad326b3.bf119b7de7e944aa85caac0c83ab1773>)tables).Add("IDES.CONTRACT_SUBJECT", rows);
 
 
                 ((Dictionary<string, __n9838cceea8fa77bd49981469.ed8ebe76a6a848d8aa392fcbe8b4fafe>)changes).Add("KERNEL_INSERT", tables);
-                DataLayer.Singleton320.ieu(output, proc, DataLayer.ahq.ies(changes));
+                DataLayer.Singleton320.ieu(output, proc, new VCLib.Common.Process("KERNEL_PROCESS", changes));
                 return;
             }
             if (command != "COMMAND_OPEN_FORM")
@@ -107,7 +107,7 @@ namespace Ides.Administration
 
             FormTemplate form = null;
 
-            string str = DataLayer.AngleUnit.gxy(DataLayer.xe.hge(context));
+            string str = context.Definition.Name;
             switch (str)
             {
                 case "IDES.SP_REPLACE":
@@ -138,8 +138,8 @@ namespace Ides.Administration
 
             if (form != null)
             {
-                DataLayer.Singleton373.ifp(form, context);
-                DataLayer.aib.ift(proc, DataLayer.aia.ifr("COMMAND_OPEN_FORM", form));
+                form.Context = context;
+                proc.AddSubprocess(new VCLib.Common.Process("COMMAND_OPEN_FORM", form));
             }
 
             DataLayer.Singleton317.ieh(proc, false);
@@ -147,10 +147,10 @@ namespace Ides.Administration
 
         public override void HandleStepResult(VCLib.Client.CommandStage templateType, VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
         {
-            if (templateType == VCLib.Client.CommandStage.Create && DataLayer.ImageCompression.ied(proc) == "COMMAND_OPEN_FORM")
+            if (templateType == VCLib.Client.CommandStage.Create && proc.Name == "COMMAND_OPEN_FORM")
             {
                 DataLayer.ButtonShape.iez(proc, "Context");
-                if (DataLayer.DigestAlgorithm.gza(proc) is FormContext)
+                if (proc.Value is FormContext)
                 {
                     DataLayer.Singleton317.ieh(proc, false);
                 }
@@ -159,9 +159,9 @@ namespace Ides.Administration
 
         public void DefineCommands(ItemGroup commands, FormContext context, string roleUId, __n0a3030a3167f0c28f010b641.FormCommandTarget target)
         {
-            if (context != null && context is a7112e9fe93545c6afd801ec7e18e754.InsurancePolicy && DataLayer.xq.hhn())
+            if (context != null && context is a7112e9fe93545c6afd801ec7e18e754.InsurancePolicy && VCLib.Client.ModuleManager.IsAdministrator(VCLib.Client.ModuleManager.CurrentUser))
             {
-                DataLayer.Singleton349.idv(commands, DataLayer.aic.ifw("Очистить договор", "ClearContractSubject"));
+                commands.AddItem(new CommandItems.CommandItem("Очистить договор", "ClearContractSubject"), null, null);
             }
         }
     }

@@ -10,13 +10,13 @@ namespace Ides.Dictionaries
 {
     class DictionariesModule : ClientModule, ICommandHandler
     {
-        public static bool IsAvailable() => DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "DictionariesClientModule")); 
+        public static bool IsAvailable() => ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "DictionariesClientModule")); 
 
         //Добавляем команды для отображения списков справочников регионального уровня
         public override void RegisterDictionaries(ItemGroup group, System.Collections.Hashtable parameters)
         {
-            var mainGroup = DataLayer.ahe.idr(group, "");
-            var addressGroup = DataLayer.ahe.idr(mainGroup, "");
+            var mainGroup = group.CreateMenuItem("");
+            var addressGroup = mainGroup.CreateMenuItem("");
             mainGroup.Add((ItemEntry)DataLayer.ahi.idz(DataLayer.um.gzq(new DictionaryItem { 
                 DisplayName = "Филиалы", 
                 ListName = "IDES.INSURANCE_COMPANY", 
@@ -91,54 +91,54 @@ namespace Ides.Dictionaries
 
             })));
             //Команда для показа формы ул
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.STREET", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.STREET", this);
             //Команда для открытия формы для справочника IDES.CITY
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.CITY", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.CITY", this);
             //Команда для открытия формы для справочника IDES.RAJON
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.RAJON", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.RAJON", this);
             //Команда для открытия формы для справочника IDES.REGION
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.REGION", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.REGION", this);
             //Команда для открытия формы для справочника IDES.COUNTRY
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.COUNTRY", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.COUNTRY", this);
             //Команда для открытия формы для справочника IDES.DISTRICT
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.DISTRICT", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.DISTRICT", this);
             //Команда для открытия формы для справочника IDES.POLITICAL_DISTRICT
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.POLITICAL_DISTRICT", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.POLITICAL_DISTRICT", this);
             //Команда для открытия формы исключения
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.EXCEPTION", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.EXCEPTION", this);
             //Команда для открытия формы условия исключения
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.EXCEPTION_CONDITION", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.EXCEPTION_CONDITION", this);
             //Команда для открытия формы контрагента
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.CONTRACTOR", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.CONTRACTOR", this);
             //Команда для открытия формы для справочника IDES.INSURANCE_COMPANY
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.INSURANCE_COMPANY", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.INSURANCE_COMPANY", this);
             //Команда для открытия формы для справочника IDES.F004_EXPERT
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.F004_EXPERT", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.F004_EXPERT", this);
             //Команда для открытия формы для справочника IDES.F014_DENY_REASON
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.F014_DENY_REASON", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.F014_DENY_REASON", this);
             //Команда для открытия формы для справочника IDES.EXPERTISE_ERROR
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.EXPERTISE_ERROR", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.EXPERTISE_ERROR", this);
             //Команда для создания новой услуги МЭСЭК
             DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "CreateMedService", null, this);
 
             //Команда для открытия формы для справочника IDES.DEPARTMENT
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.DEPARTMENT", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.DEPARTMENT", this);
 
             //Команда для установки группы услуг
             DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "SetMedServiceGroup", null, this);
 
             //Команда для открытия формы VCLib.DATAFORM_TEMPLATE
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "VCLib.DATAFORM_TEMPLATE", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "VCLib.DATAFORM_TEMPLATE", this);
 
             //Подключаем иерархическую форму списка для справочника IDES.CONTRACTOR
-            DataLayer.HyphenationMode.ijb("IDES.CONTRACTOR", typeof(HierarchyTreeForm));
+            ClientApplication.RegisterListForm("IDES.CONTRACTOR", typeof(HierarchyTreeForm));
         }
 
         //Вызываем соответствующие формы в зависимости от кода процесса
         public override void ExecuteProcess(VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
             //Код выполняемого процесса
-            string processCode = DataLayer.ImageCompression.ied(process);
+            string processCode = process.Name;
 
            switch (processCode)
             {
@@ -147,7 +147,7 @@ namespace Ides.Dictionaries
                     var groupForm = DataLayer.ato.jgm();
                 
                     //Если услуга добавилась, то сохранить ее
-                    if (DataLayer.apc.iws(groupForm) == DialogResult.OK)
+                    if (groupForm.ShowDialog(ClientApplication.MainWindow) == DialogResult.OK)
                     {
                         const string procedureName = "sp_AddMedicalService";
                        
@@ -161,10 +161,10 @@ namespace Ides.Dictionaries
                         //Конкретно
                         parameters["@Specific"] = groupForm.DescriptionTextBox.Text;
                         //Группа
-                        DataLayer.Singleton002.gtw(parameters, "@Group", (DataLayer.atp.jgp(groupForm) == null)? DBNull.Value : (object) DataLayer.ScaleMode.ebdfe4d5e4054a18a4ef6d200d1bf411(DataLayer.atp.jgp(groupForm)));
+                        DataLayer.Singleton002.gtw(parameters, "@Group", (DataLayer.atp.jgp(groupForm) == null)? DBNull.Value : (object) DataLayer.atp.jgp(groupForm).Key);
 
                         //Выполнить хранимую процедуру 
-                        DataLayer.TableStyleKind.jgr(procedureName, parameters);
+                        VCLib.Server.StoredProcedure.Execute(procedureName, parameters);
                     }
 
                     //Помещаем процесс в завершенное состояние
@@ -201,22 +201,22 @@ namespace Ides.Dictionaries
 
                     //Создаем пустой процесс для сохранения услуг
 
-                    var services = DataLayer.aqv.jay("BLANK_PROCESS");
+                    var services = new Process("BLANK_PROCESS");
 
                     //Устанавливаем выбранную группу для каждой отмеченной услуги
                     foreach (VCLib.Common.Process childProcess in rootProcess)
                     {
-                        var processInput = DataLayer.DigestAlgorithm.gza(childProcess) as ProcessItem;
+                        var processInput = childProcess.Value as ProcessItem;
                         
                         if (processInput != null)
                         {
-                            DataLayer.atr.jgt(processInput, selectedMedService);
-                            DataLayer.aib.ift(services, DataLayer.aok.ivb(processInput));
+                            processInput.Record.GetValue("MedicalServiceGroup").Value = selectedMedService?.Entity;
+                            services.AddSubprocess(new Process("SaveEntity", processInput));
                         }
                         
                     }
 
-                    DataLayer.aov.iwc(services);
+                    ClientApplication.RunSaveProcess(services);
                     
                     //Устанавливаем флаг, что данная операция выполняется
                     rootProcess[flagName] = true;
@@ -226,11 +226,11 @@ namespace Ides.Dictionaries
 
                 case "COMMAND_OPEN_FORM":
                     DataLayer.ButtonShape.iez(process, "Context");
-                    var formContext = (FormContext)DataLayer.DigestAlgorithm.gza(process);
+                    var formContext = (FormContext)process.Value;
                     FormTemplate form = null;
 
                     //Выбор формы по имени таблицы
-                    switch (DataLayer.AngleUnit.gxy(DataLayer.xe.hge(formContext)))
+                    switch (formContext.Definition.Name)
                     {
                         case "VCLib.DATAFORM_TEMPLATE":
                             form = DataLayer.ats.jgv();
@@ -286,8 +286,8 @@ namespace Ides.Dictionaries
                     //Если форму удалось идентифицировать, открываем ее
                     if (form != null)
                     {
-                        DataLayer.Singleton373.ifp(form, formContext);
-                        DataLayer.aib.ift(process, DataLayer.aia.ifr("COMMAND_OPEN_FORM", form));
+                        form.Context = formContext;
+                        process.AddSubprocess(new Process("COMMAND_OPEN_FORM", form));
                     }
 
                     //Помещаем процесс в завершенное состояние
@@ -302,7 +302,7 @@ namespace Ides.Dictionaries
             
             var isNeedMemnu = false;
 
-            switch (DataLayer.Corner.hag(context))
+            switch (context.DataName)
             {
 
                 case "IDES.STREET":
@@ -322,7 +322,7 @@ namespace Ides.Dictionaries
                 case "IDES.LPU":
                 
                     DataLayer.Singleton350.igt(commands, DataLayer.anw.itm("Установить группу услуг", "SetMedServiceGroup", default(__na37ec500340a82078b6c7825.__n60605d6aeabce34fc1588e11)), "VCLib.Client", "VCLib.Client.Resources.green_list.ico");
-                    if (DataLayer.Corner.hag(context) == "IDES.MEDICAL_SERVICE")
+                    if (context.DataName == "IDES.MEDICAL_SERVICE")
                         DataLayer.Singleton350.igt(commands, DataLayer.anw.itm("Создать услугу МЭСЭК", "CreateMedService", default(__na37ec500340a82078b6c7825.__n60605d6aeabce34fc1588e11)), "VCLib.Client", "VCLib.Client.Resources.green_list.ico");
                     isNeedMemnu = true;
                     break;
@@ -331,7 +331,7 @@ namespace Ides.Dictionaries
             }
 
             if (isNeedMemnu 
-                && DataLayer.xq.hhn()==false)
+                && ModuleManager.IsAdministrator(ModuleManager.CurrentUser)==false)
             {
                 DataLayer.amq.iqi(commands, FormContext.aee397d9b817431da907fca19220a6ce);
                 DataLayer.amq.iqi(commands, FormContext.__n274df228ed8c96fa1bcea213);

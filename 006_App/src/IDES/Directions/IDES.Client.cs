@@ -18,7 +18,7 @@ namespace Ides.Directions
     {
         public static bool IsManagerClientModuleAvailable()
         {
-            return DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "ManagerClientModule"));
+            return ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "ManagerClientModule"));
         }
 
         public override void RegisterDictionaries(ItemGroup group, Hashtable settings)
@@ -27,121 +27,106 @@ namespace Ides.Directions
             ddy = DataLayer.amx.irj(settings, "PrintOrder");
             ddz = DataLayer.amx.irj(settings, "PrintActRVL");
             deb = DataLayer.amx.irj(settings, "DirectionsEditor");
-            DataLayer.ail.igv(DataLayer.ahe.idr(group, ""), DataLayer.ahf.idt("Направить", "NewDirection"), "IDES.Client",
-                "IDES.Client.Resources.format_text_direction_ltr.ico", a6e5e7bb8d494eb8b736b036ea752025.__nf61da42f42b40f80b6c260b6.ImageAndText);
-            var items = DataLayer.ahe.idr(group, "");
+            group.CreateMenuItem("").AddCommand(new CommandItems.CommandItem("Направить", "NewDirection"), "IDES.Client", "IDES.Client.Resources.format_text_direction_ltr.ico", (ItemDisplayStyle)System.Enum.Parse(typeof(ItemDisplayStyle), a6e5e7bb8d494eb8b736b036ea752025.__nf61da42f42b40f80b6c260b6.ImageAndText.ToString()));
+            var items = group.CreateMenuItem("");
             object filterValue = null;
-            if (DataLayer.agj.icc() != null)
+            if (ClientContext.GetCurrentInsuranceCompany() != null)
             {
-                filterValue = DataLayer.ScaleMode.ebdfe4d5e4054a18a4ef6d200d1bf411(DataLayer.agj.icc());
+                filterValue = ClientContext.GetCurrentInsuranceCompany().Key;
             }
-            var elems = DataLayer.ahh.idx();
+            var elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Направления";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.DIRECTION";
             elems.a4b18f954180429b93e650f165fec041 = true;
-            var elemFilter = DataLayer.rn.gsp();
-            DataLayer.rp.gst(elemFilter, DataLayer.ql.gpo(DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
-                    __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311), DataLayer.qk.gpm(filterValue)));
-            if (!DataLayer.xq.hho())
+            var elemFilter = new GEst.Expression.DataSession();
+            elemFilter.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
+                    __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311), new VCLib.Expressions.ConstantExpression(filterValue)));
+            if (!ModuleManager.IsAdministrator(ModuleManager.CurrentUser))
             {
-                var elemSubFilter1 = DataLayer.un.gzs(__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261.Or);
-                DataLayer.rp.gst(elemSubFilter1,
-                    DataLayer.ql.gpo(
-                        DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
-                            __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311),
-                        DataLayer.qk.gpm(filterValue)));
-                DataLayer.rp.gst(elemSubFilter1,
-                    DataLayer.ql.gpo(DirectionFieldNames.__na3a199cf9d752a7b51221f44, DataLayer.rq.gsv(DataLayer.agl.icg(), null)));
-                DataLayer.rp.gst(elemFilter, elemSubFilter1);
+                var elemSubFilter1 = new GEst.Expression.DataSession((Filters.GroupOperator)(int)__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261.Or);
+                elemSubFilter1.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
+                            __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311), new VCLib.Expressions.ConstantExpression(filterValue)));
+                elemSubFilter1.Add(GEst.Expression.Expression.Equal(DirectionFieldNames.__na3a199cf9d752a7b51221f44, DataLayer.rq.gsv(ClientContext.GetCurrentUser(), null)));
+                elemFilter.Add(elemSubFilter1);
             }
 
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
             elems.__n2a85f6490906b84b8a54513c =
-                DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, DataLayer.qk.gpm(0), __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.ASC);
+                DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, new VCLib.Expressions.ConstantExpression(0), __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.ASC);
             items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
-            elems = DataLayer.ahh.idx();
+            elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Счета";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.ACCOUNT";
             elems.a4b18f954180429b93e650f165fec041 = true;
-            elemFilter = DataLayer.rn.gsp();
+            elemFilter = new GEst.Expression.DataSession();
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
             items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
-            elems = DataLayer.ahh.idx();
+            elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Случаи";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.SCHET_SLUCH";
             elems.a4b18f954180429b93e650f165fec041 = true;
-            elemFilter = DataLayer.rn.gsp();
-            DataLayer.rp.gst(elemFilter, DataLayer.ql.gpo(DataLayer.sr.guv(__nb9776b314314053fed7604eb.__n4931979aee14c1fd99c9043c.c48a638f702b41cfaf8db07f5a739512,
+            elemFilter = new GEst.Expression.DataSession();
+            elemFilter.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(__nb9776b314314053fed7604eb.__n4931979aee14c1fd99c9043c.c48a638f702b41cfaf8db07f5a739512,
                 __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07,
-                LexemCodes.__nfa38dfe776e9189ed633b311), DataLayer.qk.gpm(filterValue)));
+                LexemCodes.__nfa38dfe776e9189ed633b311), new VCLib.Expressions.ConstantExpression(filterValue)));
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
             items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
-            items = DataLayer.ahe.idr(group, "");
-            elems = DataLayer.ahh.idx();
+            items = group.CreateMenuItem("");
+            elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Открытые";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.DIRECTION";
             elems.c2e11d5d9a844e90b74ad9a1adc0c9b8 = "COLOR_TYPE";
-            elemFilter = DataLayer.rn.gsp();
-            DataLayer.rp.gst(elemFilter,
-                DataLayer.ql.gpo(
-                    DataLayer.pv.goc(DirectionFieldNames.__n5c3505963c2741fb2e9a0aff),
-                    DataLayer.aim.igx("IDES.RESERVE_EXECUTE_INFO", null, null)));
-            if (!DataLayer.xq.hho())
+            elemFilter = new GEst.Expression.DataSession();
+            elemFilter.Add(GEst.Expression.Expression.Equal(DataLayer.pv.goc(DirectionFieldNames.__n5c3505963c2741fb2e9a0aff), DataLayer.aim.igx("IDES.RESERVE_EXECUTE_INFO", null, null)));
+            if (!ModuleManager.IsAdministrator(ModuleManager.CurrentUser))
             {
-                var elemSubFilter2 = DataLayer.un.gzs(__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261.Or);
-                DataLayer.rp.gst(elemSubFilter2,
-                    DataLayer.ql.gpo(
-                        DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
-                            __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311),
-                        DataLayer.qk.gpm(filterValue)));
-                DataLayer.rp.gst(elemSubFilter2, DataLayer.ql.gpo(DirectionFieldNames.__na3a199cf9d752a7b51221f44, DataLayer.rq.gsv(DataLayer.agl.icg(), null)));
-                DataLayer.rp.gst(elemFilter, elemSubFilter2);
+                var elemSubFilter2 = new GEst.Expression.DataSession((Filters.GroupOperator)(int)__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261.Or);
+                elemSubFilter2.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
+                            __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311), new VCLib.Expressions.ConstantExpression(filterValue)));
+                elemSubFilter2.Add(GEst.Expression.Expression.Equal(DirectionFieldNames.__na3a199cf9d752a7b51221f44, DataLayer.rq.gsv(ClientContext.GetCurrentUser(), null)));
+                elemFilter.Add(elemSubFilter2);
             }
 
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
-            elems.__n2a85f6490906b84b8a54513c = DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, DataLayer.qk.gpm(0),
+            elems.__n2a85f6490906b84b8a54513c = DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, new VCLib.Expressions.ConstantExpression(0),
                 __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.ASC);
             items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
-            elems = DataLayer.ahh.idx();
+            elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Закрытые";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.DIRECTION";
             elems.c2e11d5d9a844e90b74ad9a1adc0c9b8 = "COLOR_TYPE";
-            elemFilter = DataLayer.rn.gsp();
-            DataLayer.rp.gst(elemFilter,
-                DataLayer.aio.ihd(
+            elemFilter = new GEst.Expression.DataSession();
+            elemFilter.Add(DataLayer.aio.ihd(
                     DataLayer.pv.goc(DirectionFieldNames.__n5c3505963c2741fb2e9a0aff),
                     DataLayer.aim.igx("IDES.RESERVE_EXECUTE_INFO", null, null),
                     true));
-            if (!DataLayer.xq.hho())
+            if (!ModuleManager.IsAdministrator(ModuleManager.CurrentUser))
             {
-                var elemSubFilter2 = DataLayer.un.gzs(__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261.Or);
-                DataLayer.rp.gst(elemSubFilter2,
-                    DataLayer.ql.gpo(
-                        DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
-                            __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311),
-                        DataLayer.qk.gpm(filterValue)));
-                DataLayer.rp.gst(elemSubFilter2, DataLayer.ql.gpo(DirectionFieldNames.__na3a199cf9d752a7b51221f44, DataLayer.rq.gsv(DataLayer.agl.icg(), null)));
-                DataLayer.rp.gst(elemFilter, elemSubFilter2);
+                var elemSubFilter2 = new GEst.Expression.DataSession((Filters.GroupOperator)(int)__n84c03892f8721010284b80c5.a59ac4f1111b4daf934547c41c39e261.Or);
+                elemSubFilter2.Add(GEst.Expression.Expression.Equal(DataLayer.sr.guv(DirectionFieldNames.__nfd5b210f9c332ff3969c21b0,
+                            __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, LexemCodes.__nfa38dfe776e9189ed633b311), new VCLib.Expressions.ConstantExpression(filterValue)));
+                elemSubFilter2.Add(GEst.Expression.Expression.Equal(DirectionFieldNames.__na3a199cf9d752a7b51221f44, DataLayer.rq.gsv(ClientContext.GetCurrentUser(), null)));
+                elemFilter.Add(elemSubFilter2);
             }
 
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
-            elems.__n2a85f6490906b84b8a54513c = DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, DataLayer.qk.gpm(0),
+            elems.__n2a85f6490906b84b8a54513c = DataLayer.ajv.ikd(DirectionFieldNames.__nc776c946fea806156e0230a1, new VCLib.Expressions.ConstantExpression(0),
                 __nbd2d86136c6fe34c6505ca30.d97d035dded747d3b9110cc3f63135ae.ASC);
             items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
-            elems = DataLayer.ahh.idx();
+            elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Счета";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.ACCOUNT";
             elems.a4b18f954180429b93e650f165fec041 = true;
-            elemFilter = DataLayer.rn.gsp();
+            elemFilter = new GEst.Expression.DataSession();
             elems.b75a011727694f35a31d517e0c3cb728 = elemFilter;
             items.Add((ItemEntry) DataLayer.ahi.idz(DataLayer.um.gzq(elems)));
 
-            elems = DataLayer.ahh.idx();
+            elems = new VCLib.Client.DictionaryItem();
             elems.eeca4882db474897a29e1cfb06f93830 = "Массовые направления";
             ((TableBinding)elems).__n98c1605a50d449206565d8bd = "IDES.MASS_DIRECTION";
             elems.a4b18f954180429b93e650f165fec041 = true;
@@ -149,18 +134,18 @@ namespace Ides.Directions
 
             DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "NewDirection", null, this);
             DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "ChangeSluchProgramProcess", null, this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.DIRECTION", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.RESERVE_EXECUTE_INFO", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.LPU_SERVICE_LINK_RESERVE", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.SCHET_SLUCH", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.ACCOUNT", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.MASS_DIRECTION", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.DIRECTION", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.RESERVE_EXECUTE_INFO", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.LPU_SERVICE_LINK_RESERVE", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.SCHET_SLUCH", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.ACCOUNT", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.MASS_DIRECTION", this);
         }
 
         public override void ExecuteProcess(Process process, ProcessOutput output)
         {
-            var formContext = (FormContext) DataLayer.DigestAlgorithm.gza(process);
-            string commandName = DataLayer.ImageCompression.ied(process);
+            var formContext = (FormContext) process.Value;
+            string commandName = process.Name;
             if (commandName == "NewDirection")
             {
                 DataLayer.Singleton317.ieh(process, false);
@@ -181,29 +166,26 @@ namespace Ides.Directions
                     DataLayer.tw.gyg(schetSluch, DataLayer.aif.igd(DataLayer.sr.guv(__nb9776b314314053fed7604eb.__n4931979aee14c1fd99c9043c.c48a638f702b41cfaf8db07f5a739512,
                         __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07)));
                     DataLayer.tx.gyj(schetSluch, false);
-                    if (DataLayer.arv.jcx(schetSluch) != null)
+                    if ((VCLib.Entities.EntityData.ReadPath(schetSluch, new __n311cf7ddb24ca552cab15fc6.AttributeKey("ContractProgram")) as VCLib.Entities.EntityData) != null)
                     {
-                        var programItem = DataLayer.ahh.idx();
+                        var programItem = new VCLib.Client.DictionaryItem();
                         ((TableBinding)programItem).__n98c1605a50d449206565d8bd = "IDES.CONTRACT_PROGRAM";
-                        var programFilter = DataLayer.rn.gsp();
-                        DataLayer.rp.gst(programFilter,
-                            DataLayer.aio.ihd(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n76f6aded994694705ca74ab5,
-                                DataLayer.qk.gpm(DataLayer.akg.ilc(DataLayer.amv.irc(DataLayer.arv.jcx(schetSluch)))),
+                        var programFilter = new GEst.Expression.DataSession();
+                        programFilter.Add(DataLayer.aio.ihd(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n76f6aded994694705ca74ab5,
+                                new VCLib.Expressions.ConstantExpression(Identifiers.IdValue.ToGuid((VCLib.Entities.EntityData.ReadPath(schetSluch, new __n311cf7ddb24ca552cab15fc6.AttributeKey("ContractProgram")) as VCLib.Entities.EntityData)?.Key)),
                                 true
                             ));
-                        DataLayer.rp.gst(programFilter,
-                            DataLayer.ql.gpo(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07,
-                                DataLayer.rq.gsv(DataLayer.arw.jcz(DataLayer.arv.jcx(schetSluch)), null)));
-                        var orderLexem = DataLayer.qx.gqs();
-                        DataLayer.PreviewQuality.gqy(orderLexem, true);
-                        DataLayer.Singleton344.gqu(orderLexem, "IDES.CONTRACT_PROGRAM");
-                        DataLayer.qz.gqw(orderLexem, DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb));
-                        DataLayer.rp.gst(programFilter, orderLexem);
+                        programFilter.Add(GEst.Expression.Expression.Equal(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.eb9307627f2e436683dbb3d17a86df07, DataLayer.rq.gsv(DataLayer.arw.jcz(VCLib.Entities.EntityData.ReadPath(schetSluch, new __n311cf7ddb24ca552cab15fc6.AttributeKey("ContractProgram")) as VCLib.Entities.EntityData), null)));
+                        var orderLexem = new VCLib.Expressions.LexemBuilder();
+                        orderLexem.Negate = true;
+                        orderLexem.Source = "IDES.CONTRACT_PROGRAM";
+                        orderLexem.Path = DataLayer.pv.goc(__n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b.__n39afa79d1824ba72d7a5bfcb);
+                        programFilter.Add(orderLexem);
                         programItem.b75a011727694f35a31d517e0c3cb728 = programFilter;
-                        if (DataLayer.aiu.ihr(programItem) is __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b contractProgram)
+                        if ((FormManager.SelectRecord(programItem)?.AsView()) is __n023560442122fafc227979b4.__n807d73453e0fac92c7a8ed6b contractProgram)
                         {
-                            DataLayer.arx.jdb(schetSluch, contractProgram);
-                            DataLayer.ChartTrendKind.iig(schetSluch);
+                            schetSluch.Record.GetValue("ContractProgram").Value = contractProgram;
+                            schetSluch.Save();
                         }
                     }
                 }
@@ -218,11 +200,11 @@ namespace Ides.Directions
 
             string context = process["Context"] as string;
             FormTemplate form = null;
-            string tableName = DataLayer.AngleUnit.gxy(DataLayer.xe.hge(formContext));
+            string tableName = formContext.Definition.Name;
             if (tableName == "IDES.DIRECTION")
             {
                 form = DataLayer.ary.jdd();
-                if (!(DataLayer.wa.hdo(formContext) || deb))
+                if (!(formContext.IsNew() || deb))
                 {
                     context = "ReadOnlyContext";
                     process["Context"] = context;
@@ -231,7 +213,7 @@ namespace Ides.Directions
             else if (tableName == "IDES.LPU_SERVICE_LINK_RESERVE")
             {
                 form = DataLayer.arz.jdf();
-                if (!DataLayer.wa.hdo(formContext)) DataLayer.ColorScheme.hek((LinkBoxControl)(object) form, true);
+                if (!formContext.IsNew()) ((LinkBoxControl)(object) form).SetReadOnly(true);
             }
             else if (tableName == "IDES.ACCOUNT")
             {
@@ -255,8 +237,8 @@ namespace Ides.Directions
 
             if (form != null)
             {
-                DataLayer.Singleton373.ifp(form, formContext);
-                DataLayer.aib.ift(process, DataLayer.aia.ifr("COMMAND_OPEN_FORM", form));
+                form.Context = formContext;
+                process.AddSubprocess(new Process("COMMAND_OPEN_FORM", form));
             }
 
             DataLayer.Singleton317.ieh(process, false);
@@ -268,10 +250,10 @@ namespace Ides.Directions
             var schetSluch = context as __nb9776b314314053fed7604eb.__n4931979aee14c1fd99c9043c;
             if (schetSluch != null)
             {
-                if (target == FormCommandTarget.Query || DataLayer.TextRun.itu(DataLayer.any.itr(DataLayer.art.jct(schetSluch))) == 5)
+                if (target == FormCommandTarget.Query || DataLayer.TextRun.itu((VCLib.Entities.EntityData.ReadPath(schetSluch, new __n311cf7ddb24ca552cab15fc6.AttributeKey("Schet")) as VCLib.Entities.EntityData)?.Record.GetValue("Status")) == 5)
                 {
                     var command = DataLayer.aqw.jba("Смена программы страхования",
-                        DataLayer.aia.ifr("ChangeSluchProgramProcess", schetSluch));
+                        new Process("ChangeSluchProgramProcess", schetSluch));
                     ((ItemEntry) command).__n928f54cbec51605551a8165a = true;
                     group.Add(command);
                 }

@@ -16,26 +16,26 @@ namespace Ides.Forms
         protected override void RefreshCaption()
         {
             this.SuspendLayout();
-            if (DataLayer.agj.icc() != null)
+            if (VCLib.Client.ClientContext.GetCurrentInsuranceCompany() != null)
             {
-                Text = string.Format("ДМС Эксперт™ - {0} СК «{1}» - {2}", new object[] { DataLayer.agj.icc(), DataLayer.agk.ice(), DataLayer.agl.icg() });
+                Text = string.Format("ДМС Эксперт™ - {0} СК «{1}» - {2}", new object[] { VCLib.Client.ClientContext.GetCurrentInsuranceCompany(), System.Convert.ToString(VCLib.Client.ClientContext.GetCurrentInsuranceCompany()?.Record.Get("Name")), VCLib.Client.ClientContext.GetCurrentUser() });
             }
-            else if (DataLayer.agn.icj(DataLayer.agl.icg()) != null)
+            else if (VCLib.Client.ClientContext.GetLpu(VCLib.Client.ClientContext.GetCurrentUser()) != null)
             {
-                Text = string.Format("ДМС Эксперт™ - {0} - {1}", new object[] { DataLayer.agn.icj(DataLayer.agl.icg()), DataLayer.agl.icg() });
+                Text = string.Format("ДМС Эксперт™ - {0} - {1}", new object[] { VCLib.Client.ClientContext.GetLpu(VCLib.Client.ClientContext.GetCurrentUser()), VCLib.Client.ClientContext.GetCurrentUser() });
             }
             else
             {
-                Text = string.Format("ДМС Эксперт™ - {0}", new object[] { DataLayer.agl.icg() });
+                Text = string.Format("ДМС Эксперт™ - {0}", new object[] { VCLib.Client.ClientContext.GetCurrentUser() });
             }
             this.ResumeLayout();
         }
 
         protected override void InitializeContent()
         {
-            using (ab.c04a6daa96394857a46278126d5559b8 scope = DataLayer.agp.icm())
+            using (ab.c04a6daa96394857a46278126d5559b8 scope = new ab.c04a6daa96394857a46278126d5559b8())
             {
-                DataLayer.agq.ico(scope, this);
+                this.BuildModuleMenus();
             }
         }
 

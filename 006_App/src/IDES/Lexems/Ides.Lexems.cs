@@ -9,7 +9,7 @@ namespace Ides.Lexems
 {
     public partial class ContractSubjectModule : ClientModule
     {
-        public static bool IsMainOfficeAvailable() => DataLayer.xq.hhn() || DataLayer.ahd.idn(DataLayer.ahc.idl("IDES", "MainOfficeClientModule"));
+        public static bool IsMainOfficeAvailable() => ModuleManager.IsAdministrator(ModuleManager.CurrentUser) || ModuleManager.CheckPermission(ModuleManager.GetModuleKey("IDES", "MainOfficeClientModule"));
  
     public override void RegisterDictionaries(ItemGroup group, System.Collections.Hashtable parameters)
         {
@@ -24,18 +24,16 @@ namespace Ides.Lexems
         {
             object value = null;
 
-            if (DataLayer.agj.icc() != null)
+            if (ClientContext.GetCurrentInsuranceCompany() != null)
             {
                 value = 
-                    DataLayer.ScaleMode.ebdfe4d5e4054a18a4ef6d200d1bf411(
-                        DataLayer.agj.icc()
-                    );
+                    ClientContext.GetCurrentInsuranceCompany().Key;
             }
 
-            LexemBuilder builder = DataLayer.qx.gqs();
-            DataLayer.Singleton344.gqu(builder, "IDES.CONTRACT_SUBJECT_UNIT");
-            DataLayer.qz.gqw(builder, DataLayer.pv.goc(InsurancePolicy.eddb57bb13224479be049d92b8617a9f));
-            ((b922c69202a2413a8a7d84fe611a9dce.__n0e8c4f2d6170baddd771a4a7)builder).__n007135ed76e2e685d5d441b0 = DataLayer.ql.gpo(DataLayer.pv.goc(LexemCodes.__nfa38dfe776e9189ed633b311), DataLayer.qk.gpm(value));
+            LexemBuilder builder = new VCLib.Expressions.LexemBuilder();
+            builder.Source = "IDES.CONTRACT_SUBJECT_UNIT";
+            builder.Path = new Path(new[] { InsurancePolicy.eddb57bb13224479be049d92b8617a9f.Name });
+            ((b922c69202a2413a8a7d84fe611a9dce.__n0e8c4f2d6170baddd771a4a7)builder).__n007135ed76e2e685d5d441b0 = Expression.Equal(new Path(new[] { LexemCodes.__nfa38dfe776e9189ed633b311.Name }), new VCLib.Expressions.ConstantExpression(value));
 
             return builder;
         }
@@ -44,15 +42,13 @@ namespace Ides.Lexems
         {
             object value = null;
 
-            if (DataLayer.agj.icc() != null)
+            if (ClientContext.GetCurrentInsuranceCompany() != null)
             {
                 value = 
-                    DataLayer.ScaleMode.ebdfe4d5e4054a18a4ef6d200d1bf411(
-                        DataLayer.agj.icc()
-                    );
+                    ClientContext.GetCurrentInsuranceCompany().Key;
             }
 
-            return DataLayer.ql.gpo(MainOfficeCodes.e56022cf5f50456e9c309c53fc3964a0, DataLayer.qk.gpm(value));
+            return Expression.Equal(MainOfficeCodes.e56022cf5f50456e9c309c53fc3964a0, new VCLib.Expressions.ConstantExpression(value));
         }
     }
 }

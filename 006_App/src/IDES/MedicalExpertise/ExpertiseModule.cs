@@ -9,7 +9,7 @@ namespace Ides.MedicalExpertise
     {
         public override void RegisterDictionaries(ItemGroup settings, System.Collections.Hashtable functionParams)
         {
-            ItemGroup directoryGroup = DataLayer.ahe.idr(settings, "Система отраслевых справочников");
+            ItemGroup directoryGroup = settings.CreateMenuItem("Система отраслевых справочников");
 
             DictionaryItem action = null;
 
@@ -27,23 +27,23 @@ namespace Ides.MedicalExpertise
             action.a4b18f954180429b93e650f165fec041 = false;
             ((System.Collections.ObjectModel.Collection<ab276cff4cc6487d83d685fb29947029.ItemEntry>)directoryGroup).Add((ab276cff4cc6487d83d685fb29947029.ItemEntry)DataLayer.ahi.idz(DataLayer.um.gzq(action)));
 #region Исполняемые команды
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.CRITERIA_GROUP", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.MEDICAL_EXPERTISE_FOLDER", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.CRITERIA_ITEM", this);
-            DataLayer.ahj.ieb(__nf26475860db5c2db62d69293.__nf46e40d18a0ebee91787480f.__n9e15ae2cd2e287f7c12f7e68, "COMMAND_OPEN_FORM", "IDES.EXPERTISE_ERROR", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.CRITERIA_GROUP", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.MEDICAL_EXPERTISE_FOLDER", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.CRITERIA_ITEM", this);
+            ClientApplication.RegisterRoute("COMMAND_OPEN_FORM", "IDES.EXPERTISE_ERROR", this);
 #endregion
         }
 
         public override void ExecuteProcess(VCLib.Common.Process proc, VCLib.Common.ProcessOutput output)
         {
-            FormContext context = (FormContext)DataLayer.DigestAlgorithm.gza(proc);
-            if (DataLayer.ImageCompression.ied(proc) == "COMMAND_OPEN_FORM")
+            FormContext context = (FormContext)proc.Value;
+            if (proc.Name == "COMMAND_OPEN_FORM")
             {
                 DataLayer.ButtonShape.iez(proc, "Context");
 
                 FormTemplate form = null;
 
-                string str = DataLayer.AngleUnit.gxy(DataLayer.xe.hge(context));
+                string str = context.Definition.Name;
                 switch (str)
                 {
                     case "IDES.CRITERIA_GROUP":
@@ -68,8 +68,8 @@ namespace Ides.MedicalExpertise
 
                 if (form != null)
                 {
-                    DataLayer.Singleton373.ifp(form, context);
-                    DataLayer.aib.ift(proc, DataLayer.aia.ifr("COMMAND_OPEN_FORM", form));
+                    form.Context = context;
+                    proc.AddSubprocess(new VCLib.Common.Process("COMMAND_OPEN_FORM", form));
                 }
 
                 DataLayer.Singleton317.ieh(proc, false);

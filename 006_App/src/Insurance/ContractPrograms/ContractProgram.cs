@@ -6,16 +6,16 @@ namespace Insurance.ContractPrograms
     public partial class ContractProgram
     {
         /// <summary>The contract subject unit the program belongs to.</summary>
-        public static AttributeKey CONTRACT_SUBJECT_LINK_LPU => Core.Holders.ColumnKeyProvider.GetColumn("ContractSubjectUnit");
+        public static AttributeKey CONTRACT_SUBJECT_LINK_LPU => new Columns.ColumnDefinition("ContractSubjectUnit");
 
         /// <summary>The program that the contract program belongs to (its parent program).</summary>
-        public static AttributeKey PROGRAM => Core.Holders.ColumnKeyProvider.GetColumn("ContractProgram");
+        public static AttributeKey PROGRAM => new Columns.ColumnDefinition("ContractProgram");
 
         /// <summary>The contract subject unit (the codes of the contract) the program belongs to.</summary>
-        public static AttributeKey CodesReference => Core.Holders.ColumnKeyProvider.GetColumn("ContractSubjectUnit");
+        public static AttributeKey CodesReference => new Columns.ColumnDefinition("ContractSubjectUnit");
 
         /// <summary>The program that the contract program belongs to (its parent program).</summary>
-        public static AttributeKey ParentProgram => Core.Holders.ColumnKeyProvider.GetColumn("ContractProgram");
+        public static AttributeKey ParentProgram => new Columns.ColumnDefinition("ContractProgram");
 
         /// <summary>The services (with their periods) of the program's warranty program.</summary>
         public static AttributeKey ServiceModels => new AttributeKey(new AttributeKey("WarrantyProgram"), new AttributeKey("WarrantyProgramServices"));

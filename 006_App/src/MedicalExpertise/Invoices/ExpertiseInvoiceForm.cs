@@ -75,14 +75,14 @@ namespace MedicalExpertise.Invoices
 
         protected override void CustomInitControls()
         {
-            CommandPriority.SetupControl(itemsListView, PathFactory.Create(ExpertiseInvoice.Details));
-            FormBinder.BindList(this, itemsListView);
+            GEst.UI.ControlUtils.SetBindableField(itemsListView, new Path(ExpertiseInvoice.Details.Names).Text);
+            this.RegisterControl(itemsListView);
         }
 
         public override AttributeSet GetRequiredAttributes(AttributeContext context)
         {
             AttributeSet attributes = base.GetRequiredAttributes(context);
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Contract,
                 Contract.Customer,
                 Organization.Name }));
@@ -97,13 +97,13 @@ namespace MedicalExpertise.Invoices
         {
             ModelEntityIds.Clear();
 
-            AttributeSet attributes = AttributeSets.Create();
-            GEst.Expression.Path servicePath = PathFactory.Create(ServiceEntity.Items);
+            AttributeSet attributes = new Attributes.AttributeSet();
+            GEst.Expression.Path servicePath = new Path(ServiceEntity.Items.Names);
 
-            AttributePaths.Create(new AttributeDef[] { Contract.Invoice, ExpertiseInvoice.Items });
+            new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] { Contract.Invoice, ExpertiseInvoice.Items });
 
             PathCollection columnPaths = ColumnPaths.GetPaths(ListColumns.GetColumns(itemsListView, null));
-            EntityMetadata metadata = MetadataCatalog.Find("RENVIFEN.MEDICAL_EXPERTISE_SCHET");
+            EntityMetadata metadata = new EntityMetadata(Definitions.EntityDefinition.Get("RENVIFEN.MEDICAL_EXPERTISE_SCHET"));
 
             // For each column path, every tail of the path that starts at an element named as an
             // attribute of the invoice metadata is added under the service path. Stored calculated
@@ -111,71 +111,69 @@ namespace MedicalExpertise.Invoices
             // the slice from 1 to 2 is added.
             foreach (GEst.Expression.Path columnPath in columnPaths)
             {
-                for (int i = 0; i < ScrollBarState.GetLength(columnPath); i++)
+                for (int i = 0; i < columnPath.Names.Length; i++)
                 {
                     PathElement element = (PathElement)PathElements.GetAt(columnPath, i);
-                    if (MetadataAttributes.GetAttributes(metadata).ContainsKey(SortKeyKind.GetName(element)))
+                    if (MetadataAttributes.GetAttributes(metadata).ContainsKey(element.Name))
                     {
-                        AttributeDescription description = MetadataAttributes.GetAttributes(metadata)[SortKeyKind.GetName(element)];
+                        AttributeDescription description = MetadataAttributes.GetAttributes(metadata)[element.Name];
                         if (!(description is CalculatedAttribute) || !AttributeChecks.IsStored(description))
                         {
                             ColorBlindMode.Add(attributes, PathJoiner.Join(servicePath, true, new GEst.Expression.Path[] {
-                                PathSlicer.Slice(columnPath, i, ScrollBarState.GetLength(columnPath) - 1) }));
+                                PathSlicer.Slice(columnPath, i, columnPath.Names.Length - 1) }));
                         }
                     }
                 }
             }
 
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Contract, Contract.Customer, Organization.Name }));
-            ColorBlindMode.Add(attributes, PathFactory.Create(ExpertiseInvoice.Period));
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            ColorBlindMode.Add(attributes, new Path(ExpertiseInvoice.Period.Names));
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Items, ExpertiseItem.Case }));
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Code }));
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Name }));
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Category, ItemCategory.Code }));
-            ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+            attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseInvoice.Items, ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
 
-            EntityLoader.Load(CurrentEntities.Get(this), attributes);
-            EntityRefresher.Refresh(CurrentEntities.Get(this), false, true);
+            EntityLoader.Load(this.Entity, attributes);
+            EntityRefresher.Refresh(this.Entity, false, true);
 
-            foreach (ExpertiseItem item in InvoiceItems.GetItems(CurrentEntities.Get(this)))
+            foreach (ExpertiseItem item in InvoiceItems.GetItems(this.Entity))
             {
                 // Add throws if two items of this invoice share one case, so a case must appear at
                 // most once per invoice.
                 ModelEntityIds.Add(GuidConverter.ToGuid(EntityIds.GetId(ItemCases.GetCase(item))), item);
             }
 
-            EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+            EntityQuery query = new QueryModel.EntityQuery("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
             query.IsReadOnly = true;
             ((QueryBase)query).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
 
-            AttributeSet queryAttributes = AttributeSets.Create();
-            ColorBlindMode.Add(queryAttributes, PathFactory.Create(ExpertiseItem.Case));
-            ColorBlindMode.Add(queryAttributes, PathFactory.Create(ExpertiseItem.Invoice));
-            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+            AttributeSet queryAttributes = new Attributes.AttributeSet();
+            ColorBlindMode.Add(queryAttributes, new Path(ExpertiseItem.Case.Names));
+            ColorBlindMode.Add(queryAttributes, new Path(ExpertiseItem.Invoice.Names));
+            queryAttributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseItem.Service, ListItem.Code }));
-            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+            queryAttributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseItem.Service, ListItem.Name }));
-            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+            queryAttributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseItem.Service, ListItem.Category, ItemCategory.Code }));
-            ColorBlindMode.Add(queryAttributes, AttributePaths.Create(new AttributeDef[] {
+            queryAttributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                 ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
-            QueryAttributes.Set(query, queryAttributes);
+            query.ReadAttributes = queryAttributes;
 
-            DataSession conditions = ConditionGroups.Create();
+            DataSession conditions = new GEst.Expression.DataSession();
             // The period id and the current invoice id are used as filter values, so the invoice
             // must already have a period.
-            ConditionGroupItems.Add(conditions, Conditions.Equal(
-                AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Period, SchetEntity.Id }),
-                ConditionValues.Create((object)GuidConverter.ToGuid(PeriodIds.GetId(InvoicePeriods.GetPeriod(CurrentEntities.Get(this)))))));
-            ConditionGroupItems.Add(conditions, ComparisonConditions.Create(
-                AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Id }),
-                ConditionValues.Create((object)GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this)))),
+            conditions.Add(CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Period, SchetEntity.Id }), ConditionValues.Create((object)GuidConverter.ToGuid(PeriodIds.GetId(((VCLib.Entities.ReferenceValue)this.Entity.Record.GetValue(ExpertiseInvoice.Period.Name)).Entity))), GEst.DataModel.ComparisonKind.Equal));
+            conditions.Add(ComparisonConditions.Create(
+                new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Id }),
+                ConditionValues.Create((object)GuidConverter.ToGuid(CurrentEntityIds.GetId(this.Entity))),
                 true));
             ((QueryBase)query).Condition = conditions;
 
@@ -198,14 +196,14 @@ namespace MedicalExpertise.Invoices
             if (isFirstShow)
             {
                 isFirstShow = false;
-                Singleton341.SetOwner(itemsCheckedListBox, GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this))));
+                Singleton341.SetOwner(itemsCheckedListBox, GuidConverter.ToGuid(CurrentEntityIds.GetId(this.Entity)));
 
-                DictionaryItem settings = ListSettings.Create();
+                DictionaryItem settings = new VCLib.Client.DictionaryItem();
                 ((TableBinding)settings).TableName = "RENVIFEN.SCHET_SLUCH";
                 // The "meditem" template is used only when the linked value is non-empty and
                 // converts to 1. Any other value, an empty one included, gives "ambmeditem".
-                if (!ValueChecks.IsEmpty(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) &&
-                    System.Convert.ToInt32(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(CurrentEntities.Get(this))))) == 1)
+                if (!ValueChecks.IsEmpty(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(this.Entity)))) &&
+                    System.Convert.ToInt32(AttributeValues.GetText(LinkTargets.GetTarget(EntityLinks.GetLink(this.Entity)))) == 1)
                 {
                     ((TableBinding)settings).TemplateName = "meditem";
                 }
@@ -217,20 +215,20 @@ namespace MedicalExpertise.Invoices
                 settings.FullRowSelect = true;
                 settings.ColorType = "COLOR_TYPE2";
 
-                LexemBuilder builder = LexemBuilders.Create();
-                Singleton344.SetSource(builder, "RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+                LexemBuilder builder = new LexemBuilder();
+                builder.EntityName = "RENVIFEN.MEDICAL_EXPERTISE_ITEM";
                 ((QueryBase)builder).MaxRows = -1;
                 ((QueryBase)builder).Condition = ConditionWrappers.Wrap(Conditions.Equal(
-                    PathFactory.Create(ExpertiseItem.Invoice),
-                    ContextValues.GetValue(CurrentEntities.Get(this), null)));
-                BuilderOrdering.AddOrder(builder, PathFactory.Create(ExpertiseCase.Number));
+                    new Path(ExpertiseItem.Invoice.Names),
+                    ContextValues.GetValue(this.Entity, null)));
+                builder.Ordering.Add(new Path(ExpertiseCase.Number.Names));
                 settings.Query = builder;
 
-                Singleton409.Apply(ListViews.GetModel(invoiceListView), settings);
-                Singleton406.Refresh(ListViews.GetModel(invoiceListView));
-                SortField.SetEnabled(ListViews.GetModel(invoiceListView), true);
+                invoiceListView.Model.Settings = settings;
+                Singleton406.Refresh(invoiceListView.Model);
+                SortField.SetEnabled(invoiceListView.Model, true);
                 Singleton391.Attach(invoiceListView);
-                ImageQuality.UpdateLinks(this);
+                this.RefreshState();
             }
             Singleton315.CompleteShow(this);
         }
@@ -246,35 +244,33 @@ namespace MedicalExpertise.Invoices
         /// </summary>
         private void OnSelectionChanged(object sender, EventArgs e)
         {
-            ListViewModel model = ListViews.GetModel((EntityListView)sender);
+            ListViewModel model = ((EntityListView)sender).Model;
 
             itemsCheckedListBox.Items.Clear();
             textBox1.Text = string.Empty;
             textBox1.Visible = false;
             linkLabel2.Visible = false;
 
-            if (BoxStyle.GetSelectedCount(model) == 1)
+            if (model.View.SelectedItems.Count == 1)
             {
                 SelectedGroup selection = ListSelections.GetSelected(model, true);
 
-                EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+                EntityQuery query = new QueryModel.EntityQuery("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
                 ((QueryBase)query).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
 
-                AttributeSet attributes = AttributeSets.Create();
-                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                AttributeSet attributes = new Attributes.AttributeSet();
+                attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                     ExpertiseItem.Service, ServiceEntity.Title }));
-                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                     ExpertiseItem.Service, ListItem.Name }));
-                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                     ExpertiseItem.Service, ListItem.Category, ItemCategory.Code }));
-                ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                     ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
-                AttributeSetKeys.SetKey(attributes, ExpertiseItem.Invoice);
-                QueryAttributes.Set(query, attributes);
+                attributes.Add(ExpertiseItem.Invoice);
+                query.ReadAttributes = attributes;
 
-                ((QueryBase)query).Condition = Conditions.Equal(
-                    AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }),
-                    ConditionValues.Create(ScaleMode.GetKey((ExpertiseCase)selection[0])));
+                ((QueryBase)query).Condition = CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }), ConditionValues.Create(ScaleMode.GetKey((ExpertiseCase)selection[0])), GEst.DataModel.ComparisonKind.Equal);
 
                 foreach (ExpertiseItem item in QueryExecutor.Execute(query))
                 {
@@ -312,14 +308,12 @@ namespace MedicalExpertise.Invoices
                 ListItem checkedItem = (ListItem)itemsCheckedListBox.Items[e.Index];
                 ListItem item = (ListItem)ItemResolver.Resolve(checkedItem, null);
 
-                if (GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(checkedItem)))) == GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this))))
+                if (GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(checkedItem)))) == GuidConverter.ToGuid(CurrentEntityIds.GetId(this.Entity)))
                 {
                     // The state goes to the resolved item first and is then copied back to the
                     // list entry, so both hold the same value before the entity is marked changed.
-                    ArrowDirection.SetChecked(ListItemStates.GetState(item), e.NewValue == CheckState.Checked);
-                    ArrowDirection.SetChecked(
-                        ListItemStates.GetState((ListItem)itemsCheckedListBox.Items[e.Index]),
-                        StateFlags.IsChecked(ListItemStates.GetState(item)));
+                    ListItemStates.GetState(item).Value = e.NewValue == CheckState.Checked;
+                    ListItemStates.GetState((ListItem)itemsCheckedListBox.Items[e.Index]).Value = StateFlags.IsChecked(ListItemStates.GetState(item));
                     ChangeTracker.MarkChanged(ListItemEntities.GetEntity(item));
                     return;
                 }
@@ -347,7 +341,7 @@ namespace MedicalExpertise.Invoices
             int addedItems = 0;
             foreach (VCLib.Common.Process process in e.Processes)
             {
-                if (string.Equals(ImageCompression.GetName(process), "SelectItem", StringComparison.Ordinal) &&
+                if (string.Equals(process.Name, "SelectItem", StringComparison.Ordinal) &&
                     DigestAlgorithm.GetValue(process) is ExpertiseCase)
                 {
                     ExpertiseItem item;
@@ -356,12 +350,12 @@ namespace MedicalExpertise.Invoices
                     {
                         foreach (ListItem listItem in ItemListItems.GetListItems(item))
                         {
-                            ArrowDirection.SetChecked(ListItemStates.GetState(listItem), true);
+                            ListItemStates.GetState(listItem).Value = true;
                         }
                     }
                     else
                     {
-                        InvoiceItemFactory.AddCase(CurrentEntities.Get(this),
+                        InvoiceItemFactory.AddCase(this.Entity,
                             (ExpertiseCase)DigestAlgorithm.GetValue(process),
                             ReplaceScope.GetSelection(invoiceListView));
                         addedItems++;
@@ -371,31 +365,27 @@ namespace MedicalExpertise.Invoices
                     changedItems++;
                     Singleton003.SetHandled(e, true);
                 }
-                else if (string.Equals(ImageCompression.GetName(process), "UnSelectItem", StringComparison.Ordinal) &&
+                else if (string.Equals(process.Name, "UnSelectItem", StringComparison.Ordinal) &&
                     DigestAlgorithm.GetValue(process) is ExpertiseCase)
                 {
-                    EntityQuery query = QueryFactory.Create("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
+                    EntityQuery query = new QueryModel.EntityQuery("RENVIFEN.MEDICAL_EXPERTISE_ITEM");
                     ((QueryBase)query).IsolationLevel = System.Data.IsolationLevel.ReadUncommitted;
 
-                    AttributeSet attributes = AttributeSets.Create();
-                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    AttributeSet attributes = new Attributes.AttributeSet();
+                    attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                         ExpertiseItem.Service, ServiceEntity.Title }));
-                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                         ExpertiseItem.Service, ListItem.Name }));
-                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                         ExpertiseItem.Service, ListItem.Code }));
-                    ColorBlindMode.Add(attributes, AttributePaths.Create(new AttributeDef[] {
+                    attributes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] {
                         ExpertiseItem.Service, ListItem.Category, ItemCategory.Name }));
-                    AttributeSetKeys.SetKey(attributes, ExpertiseItem.Invoice);
-                    QueryAttributes.Set(query, attributes);
+                    attributes.Add(ExpertiseItem.Invoice);
+                    query.ReadAttributes = attributes;
 
-                    DataSession conditions = ConditionGroups.Create();
-                    ConditionGroupItems.Add(conditions, Conditions.Equal(
-                        AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }),
-                        ConditionValues.Create((object)GuidConverter.ToGuid(EntityIds.GetId((ExpertiseCase)DigestAlgorithm.GetValue(process))))));
-                    ConditionGroupItems.Add(conditions, Conditions.Equal(
-                        AttributePaths.Create(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Id }),
-                        ConditionValues.Create(ScaleMode.GetKey(CurrentEntities.Get(this)))));
+                    DataSession conditions = new GEst.Expression.DataSession();
+                    conditions.Add(CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] { ExpertiseItem.Case, ExpertiseCase.Id }), ConditionValues.Create((object)GuidConverter.ToGuid(EntityIds.GetId((ExpertiseCase)DigestAlgorithm.GetValue(process)))), GEst.DataModel.ComparisonKind.Equal));
+                    conditions.Add(CompareCondition.Create(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeDef[] { ExpertiseItem.Invoice, ExpertiseInvoice.Id }), ConditionValues.Create(ScaleMode.GetKey(this.Entity)), GEst.DataModel.ComparisonKind.Equal));
                     ((QueryBase)query).Condition = conditions;
 
                     SelectedGroup found = QueryExecutor.Execute(query);
@@ -405,10 +395,10 @@ namespace MedicalExpertise.Invoices
                     {
                         foreach (ListItem listItem in ItemListItems.GetListItems((ExpertiseItem)found[0]))
                         {
-                            ArrowDirection.SetChecked(ListItemStates.GetState(listItem), false);
+                            ListItemStates.GetState(listItem).Value = false;
                         }
                         changedItems++;
-                        EntityRemoval.Delete(found[0]);
+                        found[0].Delete();
                     }
                     Singleton003.SetHandled(e, true);
                 }
@@ -423,7 +413,7 @@ namespace MedicalExpertise.Invoices
             }
             if (changedItems > 0)
             {
-                SymbolSet.Refresh(this);
+                this.LoadValues();
                 LoadItems();
                 OnSelectionChanged(invoiceListView, null);
             }
@@ -431,12 +421,12 @@ namespace MedicalExpertise.Invoices
 
         private void OnItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            ImageQuality.UpdateLinks(this);
+            this.RefreshState();
         }
 
         private void OnListChanged(object sender, System.EventArgs e)
         {
-            ImageQuality.UpdateLinks(this);
+            this.RefreshState();
         }
 
         // Выбрать все
@@ -502,10 +492,10 @@ namespace MedicalExpertise.Invoices
                 // An item with no code and error code "426" shows the error message in place of a
                 // code. The tag is set to this item before it returns.
                 if (ValueChecks.IsEmpty(ListItemValues.GetCode(item)) &&
-                    string.Equals(ThemeAccent.ToText(ErrorInfo.GetCode(ListItemErrors.GetError(item))), "426", StringComparison.Ordinal))
+                    string.Equals(ThemeAccent.ToText(new __n311cf7ddb24ca552cab15fc6.AttributeKey("Code").Evaluate(ListItemErrors.GetError(item))), "426", StringComparison.Ordinal))
                 {
                     textBox1.Tag = item;
-                    textBox1.Text = ThemeAccent.ToText(ErrorInfo.GetMessage(ListItemErrors.GetError(item)));
+                    textBox1.Text = ThemeAccent.ToText(new __n311cf7ddb24ca552cab15fc6.AttributeKey("Name").Evaluate(ListItemErrors.GetError(item)));
                     textBox1.Visible = true;
                     linkLabel2.Visible = true;
                     return;
@@ -526,7 +516,7 @@ namespace MedicalExpertise.Invoices
                 }
 
                 // The code box stays visible only for items owned by the current invoice.
-                if (GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(item)))) == GuidConverter.ToGuid(CurrentEntityIds.GetId(CurrentEntities.Get(this))))
+                if (GuidConverter.ToGuid(CurrentEntityIds.GetId(ItemInvoices.GetInvoice(ListItemOwners.GetOwner(item)))) == GuidConverter.ToGuid(CurrentEntityIds.GetId(this.Entity)))
                 {
                     textBox1.Visible = true;
                     return;
@@ -554,9 +544,7 @@ namespace MedicalExpertise.Invoices
             {
                 // The item's current code and the text typed in the box are both passed to
                 // Replace.
-                Singleton368.Replace(
-                    ListItemValues.GetCode((ListItem)textBox1.Tag),
-                    textBox1.Text);
+                ListItemValues.GetCode((ListItem)textBox1.Tag).Value = textBox1.Text;
                 linkLabel2.Visible = true;
             }
         }

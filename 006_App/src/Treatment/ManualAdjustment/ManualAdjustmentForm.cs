@@ -53,43 +53,43 @@ namespace Treatment.ManualAdjustment
         protected override void CustomInitControls()
         {
             // Инициализация шаблонных контролов `DbcNumBox`
-            DataLayer.TableOfContentsKind.BindNumBox(this.begdate, DataLayer.AttributePaths.FromAttribute(Domain.Violation.BegDate)); 
-            DataLayer.ControlRegistry.Register(this, this.begdate);
+            GEst.UI.ControlUtils.SetBindableField(this.begdate, DataLayer.AttributePaths.FromAttribute(Domain.Violation.BegDate).Text); 
+            this.RegisterControl(this.begdate);
 
-            DataLayer.TableOfContentsKind.BindNumBox(this.enddate, DataLayer.AttributePaths.FromAttribute(Domain.Violation.EndDate)); 
-            DataLayer.ControlRegistry.Register(this, this.enddate);
+            GEst.UI.ControlUtils.SetBindableField(this.enddate, DataLayer.AttributePaths.FromAttribute(Domain.Violation.EndDate).Text); 
+            this.RegisterControl(this.enddate);
 
-            DataLayer.TableOfContentsKind.BindNumBox(this.period_of_grace_begin, DataLayer.AttributePaths.FromAttribute(Domain.Violation.PeriodOfGraceBegin)); 
-            DataLayer.ControlRegistry.Register(this, this.period_of_grace_begin);
+            GEst.UI.ControlUtils.SetBindableField(this.period_of_grace_begin, DataLayer.AttributePaths.FromAttribute(Domain.Violation.PeriodOfGraceBegin).Text); 
+            this.RegisterControl(this.period_of_grace_begin);
 
-            DataLayer.TableOfContentsKind.BindNumBox(this.period_of_grace_end, DataLayer.AttributePaths.FromAttribute(Domain.Violation.PeriodOfGraceEnd)); 
-            DataLayer.ControlRegistry.Register(this, this.period_of_grace_end);          
+            GEst.UI.ControlUtils.SetBindableField(this.period_of_grace_end, DataLayer.AttributePaths.FromAttribute(Domain.Violation.PeriodOfGraceEnd).Text); 
+            this.RegisterControl(this.period_of_grace_end);          
 
             // Инициализация списка
-            DataLayer.WindowChrome.BindListView(this.gwGridArr, DataLayer.AttributePaths.FromAttribute(Domain.Violation.AdjustmentItems));
+            GEst.UI.ControlUtils.SetBindableField(this.gwGridArr, DataLayer.AttributePaths.FromAttribute(Domain.Violation.AdjustmentItems).Text);
 
-            Metadata.ColumnList columns = DataLayer.ColumnLists.Create();
-            columns.Add(DataLayer.AttributePathBuilder.Build(new Metadata.AttributeInfo[] { Domain.AdjustmentItem.Service, Domain.MedicalService.Kind, Domain.ServiceKind.Name }));
+            Metadata.ColumnList columns = new Metadata.ColumnList();
+            columns.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new Metadata.AttributeInfo[] { Domain.AdjustmentItem.Service, Domain.MedicalService.Kind, Domain.ServiceKind.Name }));
             columns.Add(DataLayer.AttributePaths.FromAttribute(Domain.AdjustmentItem.Quantity));
             columns.Add(DataLayer.AttributePaths.FromAttribute(Domain.AdjustmentItem.Amount));
             ((ListViewSettings)this.gwGridArr).Columns = columns;
             
-            DataLayer.ControlRegistry.Register(this, this.gwGridArr);
+            this.RegisterControl(this.gwGridArr);
 
             // Инициализация шаблонных контролов `DbcNumBox`
-            DataLayer.TableOfContentsKind.BindNumBox(this.enddate_age, DataLayer.AttributePaths.FromAttribute(Domain.Violation.EndDateAge));
-            DataLayer.ControlRegistry.Register(this, this.enddate_age);
+            GEst.UI.ControlUtils.SetBindableField(this.enddate_age, DataLayer.AttributePaths.FromAttribute(Domain.Violation.EndDateAge).Text);
+            this.RegisterControl(this.enddate_age);
 
-            DataLayer.TableOfContentsKind.BindNumBox(this.begdate_age, DataLayer.AttributePaths.FromAttribute(Domain.Violation.BegDateAge));
-            DataLayer.ControlRegistry.Register(this, this.begdate_age);
+            GEst.UI.ControlUtils.SetBindableField(this.begdate_age, DataLayer.AttributePaths.FromAttribute(Domain.Violation.BegDateAge).Text);
+            this.RegisterControl(this.begdate_age);
 
             // Инициализация шаблонного контрола `DbcComboBoxTbl`
-            DataLayer.MenuIconSize.BindComboBox(this.number_treshold_type, DataLayer.AttributePaths.FromAttribute(Domain.Violation.NumberTresholdType));
-            DataLayer.ControlRegistry.Register(this, this.number_treshold_type);
+            GEst.UI.ControlUtils.SetBindableField(this.number_treshold_type, DataLayer.AttributePaths.FromAttribute(Domain.Violation.NumberTresholdType).Text);
+            this.RegisterControl(this.number_treshold_type);
 
             // Инициализация шаблонного контрола `DbcTextBox`
-            DataLayer.TextBoxBinder.Bind(this.method_calcul_enddate, Domain.Violation.MethodCalculEndDate);
-            DataLayer.ControlRegistry.Register(this, this.method_calcul_enddate);
+            GEst.UI.ControlUtils.SetBindableField(this.method_calcul_enddate, Domain.Violation.MethodCalculEndDate.Text);
+            this.RegisterControl(this.method_calcul_enddate);
         }
 
         /// <summary>
@@ -99,9 +99,9 @@ namespace Treatment.ManualAdjustment
         {
             AttributeSet list = base.GetRequiredAttributes(e);
 
-            DataLayer.ColorBlindMode.AddPath(list, DataLayer.AttributePathBuilder.Build(new Metadata.AttributeInfo[]{ Domain.Violation.TreatmentCase, Domain.TreatmentCase.Cost }));
-            DataLayer.ColorBlindMode.AddPath(list, DataLayer.AttributePathBuilder.Build(new Metadata.AttributeInfo[]{ Domain.Violation.Details, Domain.ViolationDetail.Reference }));
-            DataLayer.ColorBlindMode.AddPath(list, DataLayer.AttributePathBuilder.Build(new Metadata.AttributeInfo[]{ Domain.Violation.Details, Domain.ViolationDetail.Name }));
+            list.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new Metadata.AttributeInfo[]{ Domain.Violation.TreatmentCase, Domain.TreatmentCase.Cost }));
+            list.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new Metadata.AttributeInfo[]{ Domain.Violation.Details, Domain.ViolationDetail.Reference }));
+            list.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new Metadata.AttributeInfo[]{ Domain.Violation.Details, Domain.ViolationDetail.Name }));
 
             return list;
         }
@@ -125,19 +125,19 @@ namespace Treatment.ManualAdjustment
                 // Empty amounts count as zero; stored values are converted to decimal.
                 decimal period_of_grace_end = decimal.Zero;
                 decimal period_of_grace_begin = decimal.Zero;
-                if (!DataLayer.ValueChecks.IsEmpty(DataLayer.ViolationFields.GetPeriodOfGraceEnd(oneCSetting)))
-                    period_of_grace_end = DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationFields.GetPeriodOfGraceEnd(oneCSetting));
+                if (!DataLayer.ValueChecks.IsEmpty(oneCSetting.Entity.Record.GetValue(Domain.Violation.PeriodOfGraceEnd.Name)))
+                    period_of_grace_end = DataLayer.ValueConverter.ToDecimal(oneCSetting.Entity.Record.GetValue(Domain.Violation.PeriodOfGraceEnd.Name));
 
-                if (!DataLayer.ValueChecks.IsEmpty(DataLayer.ViolationFields.GetPeriodOfGraceBegin(oneCSetting)))
-                    period_of_grace_begin = DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationFields.GetPeriodOfGraceBegin(oneCSetting));
+                if (!DataLayer.ValueChecks.IsEmpty(oneCSetting.Entity.Record.GetValue(Domain.Violation.PeriodOfGraceBegin.Name)))
+                    period_of_grace_begin = DataLayer.ValueConverter.ToDecimal(oneCSetting.Entity.Record.GetValue(Domain.Violation.PeriodOfGraceBegin.Name));
                 // A missing treatment cost counts as zero. With zero cost, any positive amount
                 // fails the upper-bound check below.
-                decimal cost = DataLayer.ValueChecks.IsEmpty(DataLayer.TreatmentCaseFields.GetCost(DataLayer.ViolationRelations.GetTreatmentCase(oneCSetting))) ? decimal.Zero : DataLayer.ValueConverter.ToDecimal(DataLayer.TreatmentCaseFields.GetCost(DataLayer.ViolationRelations.GetTreatmentCase(oneCSetting)));
+                decimal cost = DataLayer.ValueChecks.IsEmpty(DataLayer.ViolationRelations.GetTreatmentCase(oneCSetting)?.Entity.Record.GetValue(Domain.TreatmentCase.Cost.Name)) ? decimal.Zero : DataLayer.ValueConverter.ToDecimal(DataLayer.ViolationRelations.GetTreatmentCase(oneCSetting)?.Entity.Record.GetValue(Domain.TreatmentCase.Cost.Name));
 
                 // Both amounts must be at least zero. Zero itself is accepted.
                 if (period_of_grace_begin < 0 || period_of_grace_end < 0)
                 {
-                    DataLayer.Messages.ShowError(this, "Сумма удержаний не может быть меньше 0!", "Ошибка ручной корректировки");
+                    VCLib.Client.ClientApplication.ShowMessage(this, "Сумма удержаний не может быть меньше 0!", "Ошибка ручной корректировки", System.Windows.Forms.MessageBoxIcon.Error);
                     return false;
                 }
 
@@ -145,7 +145,7 @@ namespace Treatment.ManualAdjustment
                 // amounts 600 and 700 both pass.
                 if (period_of_grace_begin > cost || period_of_grace_end > cost)
                 {
-                    DataLayer.Messages.ShowError(this, "Сумма удержаний не может быть больше стоимости лечения!", "Ошибка ручной корректировки");                   
+                    VCLib.Client.ClientApplication.ShowMessage(this, "Сумма удержаний не может быть больше стоимости лечения!", "Ошибка ручной корректировки", System.Windows.Forms.MessageBoxIcon.Error);                   
                     return false;
                 }
 
@@ -157,14 +157,14 @@ namespace Treatment.ManualAdjustment
                 // later ones are appended, so they run in collection order.
                 foreach (Domain.ViolationDetail DeleteArr in DataLayer.ViolationCollections.GetDetails(oneCSetting))
                 {
-                    if (DataLayer.EntityStates.IsChanged(DeleteArr))
+                    if (DeleteArr.Entity.IsModified)
                     {
                         if (pModify == null)
                         {
-                            pModify = DataLayer.SaveProcesses.Create(DeleteArr);
+                            pModify = new VCLib.Common.Process("SaveEntity", DeleteArr.Entity);
                         } else
                         {
-                            DataLayer.ProcessChains.Append(pModify, DataLayer.SaveProcesses.Create(DeleteArr));
+                            pModify.Append(new VCLib.Common.Process("SaveEntity", DeleteArr.Entity));
                         }
                     }
                 }
@@ -173,15 +173,15 @@ namespace Treatment.ManualAdjustment
                 // first in the chain.
                 foreach (Domain.AdjustmentItem DeleteArr in DataLayer.ViolationCollections.GetAdjustmentItems(oneCSetting))
                 {
-                    if (DataLayer.EntityStates.IsChanged(DeleteArr))
+                    if (DeleteArr.Entity.IsModified)
                     {
                         if (pModify == null)
                         {
-                            pModify = DataLayer.SaveProcesses.Create(DeleteArr);
+                            pModify = new VCLib.Common.Process("SaveEntity", DeleteArr.Entity);
                         }
                         else
                         {
-                            DataLayer.ProcessChains.Append(pModify, DataLayer.SaveProcesses.Create(DeleteArr));
+                            pModify.Append(new VCLib.Common.Process("SaveEntity", DeleteArr.Entity));
                         }
                     }
                 }

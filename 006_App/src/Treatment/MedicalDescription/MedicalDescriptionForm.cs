@@ -37,11 +37,11 @@ namespace Treatment.MedicalDescription
         protected override void CustomInitControls()
         {            
             // Инициализация шаблонных контролов `DbcTextBox`
-            DataLayer.ThemeMode.BindTextBox(this.medServCount, DataLayer.AttributePaths.FromAttribute(Domain.Violation.MedServCount));
-            DataLayer.ControlRegistry.Register(this, this.medServCount);
+            GEst.UI.ControlUtils.SetBindableField(this.medServCount, DataLayer.AttributePaths.FromAttribute(Domain.Violation.MedServCount).Text);
+            this.RegisterControl(this.medServCount);
 
-            DataLayer.ThemeMode.BindTextBox(this.vacation_source, DataLayer.AttributePaths.FromAttribute(Domain.Violation.VacationSource));
-            DataLayer.ControlRegistry.Register(this, this.vacation_source);
+            GEst.UI.ControlUtils.SetBindableField(this.vacation_source, DataLayer.AttributePaths.FromAttribute(Domain.Violation.VacationSource).Text);
+            this.RegisterControl(this.vacation_source);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Treatment.MedicalDescription
 
             // The medical description is requested with the record so the button handler can test
             // it for null without another load.
-            DataLayer.AttributeSets.AddAttribute(list, Domain.Violation.MedicalDescription);
+            list.Add(Domain.Violation.MedicalDescription);
            
             return list;
         }
@@ -67,16 +67,16 @@ namespace Treatment.MedicalDescription
         {
             // A description is created only when none is attached. An existing one is opened as is
             // and never replaced.
-            if (DataLayer.ViolationDescriptions.GetMedicalDescription(DataLayer.FormRows.GetViolation(this)) == null)
+            if (DataLayer.ViolationDescriptions.GetMedicalDescription((Domain.Violation)this.Entity) == null)
             {
                 // The new description is created in the same context as the edited record so it is
                 // saved together with it.
-                Domain.MedicalProfileDescription medProfileDescription = (Domain.MedicalProfileDescription)DataLayer.EntityFactory.Create(DataLayer.EntityContexts.GetContext(DataLayer.FormRows.GetViolation(this)), "IDES.MEDICAL_DESCRIPTION", true);
-                DataLayer.ViolationDescriptionSetter.SetMedicalDescription(DataLayer.FormRows.GetViolation(this), medProfileDescription);
+                Domain.MedicalProfileDescription medProfileDescription = (Domain.MedicalProfileDescription)DataLayer.EntityFactory.Create(((Domain.Violation)this.Entity).Entity.Partition, "IDES.MEDICAL_DESCRIPTION", true);
+                DataLayer.ViolationDescriptionSetter.SetMedicalDescription((Domain.Violation)this.Entity, medProfileDescription);
             }
             // The description is read back after assignment, so the editor always gets the
             // attached object, whether new or existing.
-            DataLayer.ResizeMode.OpenEditor(DataLayer.ViolationDescriptions.GetMedicalDescription(DataLayer.FormRows.GetViolation(this)), true);
+            VCLib.Client.ClientApplication.OpenForm(DataLayer.ViolationDescriptions.GetMedicalDescription((Domain.Violation)this.Entity).Entity);
         }
 
         protected override void Dispose(bool disposing)
