@@ -19,15 +19,15 @@ namespace ContractSubjectProcesses
             // any database call.
             if (program == null)
             {
-                Core.ProcessErrors.Raise(f, "Необходимо указать программу страхования");
+                f.AddError("Необходимо указать программу страхования");
             }
 
             var param = new System.Collections.Hashtable();
-            param.Add("@ContractSubjectID", Core.InsuranceProgramMembers.GetContractSubjectId(program) ?? (object)System.DBNull.Value);
+            param.Add("@ContractSubjectID", (program?.Key) ?? (object)System.DBNull.Value);
 
             var spName = "sp_ClearContractSubject";
 
-            Core.Database.ExecuteProcedure(spName, param);
+            VCLib.Server.DataAccess.ExecuteProcedure(spName, param);
         }
     }
 

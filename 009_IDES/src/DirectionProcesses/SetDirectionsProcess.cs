@@ -13,10 +13,10 @@ namespace DirectionProcesses
 
         public override void Execute(Process f, ProcessOutput s)
         {
-            if (string.Equals(Core.ProcessNames.Get(f), "SetDirectionsProcess"))
+            if (string.Equals(f.Name, "SetDirectionsProcess"))
             {
-                Core.ProcessFlags.SetPrimaryFlag(f, true);
-                Core.ProcessFlags.SetSecondaryFlag(f, true);
+                f.IsComplete = true;
+                f.RunOnServer = true;
                 FilterField mainDirection = f["Argument"] as FilterField;
                 ProcessParams setProcessDirectionsParam = f["SetProcessDirectionsParam"] as ProcessParams;
                 ProcessParams setProcessSluchsParam = f["SetProcessSluchsParam"] as ProcessParams;
@@ -27,14 +27,14 @@ namespace DirectionProcesses
                 // stays as passed in.
                 if (setProcessDirectionsParam != null)
                 {
-                    DirectionCollection directionIds = Core.DirectionCollectionFactory.Create();
+                    DirectionCollection directionIds = new EntityCollection();
                     enumerator = Core.Enumeration.GetEnumerator(setProcessDirectionsParam);
                     try
                     {
                         while (enumerator.MoveNext())
                         {
                             FilterField direction = (FilterField)(object)enumerator.Current;
-                            directionIds.Add(Core.DirectionItemFactory.Create(Core.FilterFieldMembers.GetId(direction) ?? (object)System.DBNull.Value));
+                            directionIds.Add(VCLib.Entities.DataStore.Current.Find(Definitions.EntityDefinition.Get("IDES.DIRECTION"), direction.Key ?? (object)System.DBNull.Value));
                         }
                     }
                     finally
@@ -47,14 +47,14 @@ namespace DirectionProcesses
 
                     // Loads the referrals with their statuses, tariff and patient, because the
                     // tariff parts are read below.
-                    DirectionQuery query = Core.DirectionQueryFactory.Create("IDES.DIRECTION", Core.FilterFactory.Create(FilterField.Id, directionIds, FilterOperator.In));
-                    Core.DirectionQueryMembers.SetOptions(query, Core.QueryOptionsFactory.Create());
-                    Core.QueryIncludes.Get(query).Add(Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.TreatStatus }));
-                    Core.QueryIncludes.Get(query).Add(Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.ConsultStatus }));
-                    Core.QueryIncludes.Get(query).Add(FilterField.Tariff);
-                    Core.QueryIncludes.Get(query).Add(FilterField.Patient);
+                    DirectionQuery query = new __naebf51706cd1bceaacb53499.DataQuery("IDES.DIRECTION", Core.FilterFactory.Create(FilterField.Id, directionIds, FilterOperator.In));
+                    query.IsolationLevel = new __ne982b8201f2601eac5e82ce6.CommandOptions().IsolationLevel;
+                    query.Includes.Add(Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.TreatStatus }));
+                    query.Includes.Add(Core.Operators.Create(new Filters.Condition[] { FilterField.Details, DirectionFields.ConsultStatus }));
+                    query.Includes.Add(FilterField.Tariff);
+                    query.Includes.Add(FilterField.Patient);
 
-                    ProcessParams directions = Core.QueryExecutor.Execute(query);
+                    ProcessParams directions = query.Execute();
 
                     // Sum of both tariff parts over all non-main referrals; this is added to the
                     // main referral and its case.
@@ -75,24 +75,24 @@ namespace DirectionProcesses
                             else
                             {
                                 CaseRecord caseRecord = (CaseRecord)(object)Core.EntityLoader.Load(Core.DirectionMembers.GetCase(ides));
-                                Core.AmountWriter.SetValue(Core.CaseRecordAmounts.GetFirstAmount(caseRecord), Core.AmountReader.GetValue(Core.DirectionAmounts.GetAmount(ides)));
+                                ((Amounts.MoneyValue)caseRecord.Record.GetValue("SUMV")).Value = Core.DirectionAmounts.GetAmount(ides).Value;
 
                                 // The case's second amount loses both tariff parts of this
                                 // referral. Example: 1000 less tariff 300 + 200 gives 500.
-                                var remainder = Core.CaseRecordAmounts.GetSecondAmount(caseRecord);
-                                Core.AmountWriter.SetValue(remainder, Core.AmountReader.GetValue(remainder) - (Core.AmountReader.GetValue(Core.TariffAmounts.GetFirstPart(Core.DirectionTariffs.Get(ides))) + Core.AmountReader.GetValue(Core.TariffAmounts.GetSecondPart(Core.DirectionTariffs.Get(ides)))));
+                                var remainder = (Amounts.MoneyValue)caseRecord.Record.GetValue("SUMP");
+                                remainder.Value = remainder.Value - (((Amounts.MoneyValue)Core.DirectionTariffs.Get(ides).Record.GetValue("CommonSumReserve")).Value + ((Amounts.MoneyValue)Core.DirectionTariffs.Get(ides).Record.GetValue("PersonalSumReserve")).Value);
 
-                                Core.CaseRecordData.SetDetails(caseRecord, Core.DirectionData.GetDetails(ides));
+                                caseRecord.Record.GetValue("DirectionNumber").Value = Core.DirectionData.GetDetails(ides);
 
                                 var amount = Core.DirectionAmounts.GetAmount(ides);
                                 // The referral amount is then raised by the reduced case amount,
                                 // so the order of these steps matters.
-                                Core.AmountWriter.SetValue(amount, Core.AmountReader.GetValue(amount) + Core.AmountReader.GetValue(Core.CaseRecordAmounts.GetSecondAmount(caseRecord)));
+                                amount.Value = amount.Value + ((Amounts.MoneyValue)caseRecord.Record.GetValue("SUMP")).Value;
 
-                                price = price + (Core.AmountReader.GetValue(Core.TariffAmounts.GetFirstPart(Core.DirectionTariffs.Get(ides))) + Core.AmountReader.GetValue(Core.TariffAmounts.GetSecondPart(Core.DirectionTariffs.Get(ides))));
+                                price = price + (((Amounts.MoneyValue)Core.DirectionTariffs.Get(ides).Record.GetValue("CommonSumReserve")).Value + ((Amounts.MoneyValue)Core.DirectionTariffs.Get(ides).Record.GetValue("PersonalSumReserve")).Value);
 
-                                Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.Create(ides));
-                                Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.CreateForCase(caseRecord));
+                                parentcontract.AddSubprocess(Core.SaveProcesses.Create(ides));
+                                parentcontract.AddSubprocess(Core.SaveProcesses.CreateForCase(caseRecord));
                             }
                         }
                     }
@@ -108,20 +108,20 @@ namespace DirectionProcesses
                     // referral as it was passed.
                     CaseRecord mainCase = (CaseRecord)(object)Core.EntityLoader.Load(Core.DirectionMembers.GetCase(mainDirection));
 
-                    Core.AmountWriter.SetValue(Core.CaseRecordAmounts.GetFirstAmount(mainCase), Core.AmountReader.GetValue(Core.DirectionAmounts.GetAmount(mainDirection)));
+                    ((Amounts.MoneyValue)mainCase.Record.GetValue("SUMV")).Value = Core.DirectionAmounts.GetAmount(mainDirection).Value;
 
-                    var app = Core.CaseRecordAmounts.GetSecondAmount(mainCase);
+                    var app = (Amounts.MoneyValue)mainCase.Record.GetValue("SUMP");
                     // The main case and main referral each gain the total tariff moved off the
                     // others.
-                    Core.AmountWriter.SetValue(app, Core.AmountReader.GetValue(app) + price);
+                    app.Value = app.Value + price;
 
-                    Core.CaseRecordData.SetDetails(mainCase, Core.DirectionData.GetDetails(mainDirection));
+                    mainCase.Record.GetValue("DirectionNumber").Value = Core.DirectionData.GetDetails(mainDirection);
 
                     var cat = Core.DirectionAmounts.GetAmount(mainDirection);
-                    Core.AmountWriter.SetValue(cat, Core.AmountReader.GetValue(cat) + price);
+                    cat.Value = cat.Value + price;
 
-                    Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.Create(mainDirection));
-                    Core.ProcessChildren.Add(parentcontract, Core.SaveProcesses.CreateForCase(mainCase));
+                    parentcontract.AddSubprocess(Core.SaveProcesses.Create(mainDirection));
+                    parentcontract.AddSubprocess(Core.SaveProcesses.CreateForCase(mainCase));
                 }
 
                 // Runs whether or not a referral list was given; every treatment case is pointed
@@ -132,11 +132,11 @@ namespace DirectionProcesses
                     while (enumerator.MoveNext())
                     {
                         ProcessSource sluch = (ProcessSource)(object)enumerator.Current;
-                        Core.ProcessSourceMembers.SetDirection(sluch, mainDirection);
+                        sluch.Record.GetValue("Direction").Value = mainDirection;
                         Process t = Core.SaveProcesses.Create(sluch);
                         // Saves the case with the IgnoreMovementParam flag set.
                         t["IgnoreMovementParam"] = true;
-                        Core.ProcessChildren.Add(parentcontract, t);
+                        parentcontract.AddSubprocess(t);
                     }
                 }
                 finally

@@ -11,7 +11,7 @@ public partial class EntityTraceCache : Runtime2.RecordMap<string, TraceEntity>
 {
 public EntityTraceCache()
 {
-  _Configuration.LoadBaseConfigParameter(this, string.Empty);
+  this.Description = string.Empty;
   Instance = this;
 }
 
@@ -20,11 +20,11 @@ protected override void LoadItems(Dictionary<string, object> _context)
   _Configuration.BeginUpdate(this, _context);
   var entities = new Dictionary<string, TraceEntity>();
   Criteria filter = new Criteria();
-  filter.Add(Condition.Equal(TraceEntity.ACTIVE, Constant.Create(true)));
+  filter.Add(Condition.Equal(TraceEntity.ACTIVE, new VCLib.Expressions.ConstantExpression(true)));
   DataQuery query = DataQuery.Create("IDES.ENTITY_TRACE", filter);
   query.Context = DataContext.From(DataContext.Current());
-  query.Includes.Add(RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ATTRIBUTES }));
-  query.Includes.Add(RelationPath.Create(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ENTITIES }));
+  query.Includes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ATTRIBUTES }));
+  query.Includes.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { TraceEntity.PROCESSKey, TraceFieldSet.ENTITIES }));
   foreach (TraceEntity et in query.Execute())
   {
     TraceEntity existing;
@@ -39,17 +39,17 @@ protected override void LoadItems(Dictionary<string, object> _context)
 protected override void ClearItems()
 {
   innerHashtable.Clear();
-  _Synchronizer.Free(this);
+  this.Reload();
 }
 
 public override List<ProcessDefinition> GetSubscriptions()
 {
-  var cmds = _Port.GetCommands(this);
+  var cmds = new List<VCLib.Common.ProcessDefinition>();
   foreach(var pr in innerHashtable)
   {
     if(null == _Functions.FindByAttribute(TraceAttributes.Process, ProcessHelper.ToValue(pr.Value.PROCESS.ID)))
     {
-      cmds.Add(_CommandHelper.Create("Save", StringTextConverter.AllTrim(pr.Value.PROCESS.CAPTION)));
+      cmds.Add(new VCLib.Common.ProcessDefinition("Save", StringTextConverter.AllTrim(pr.Value.PROCESS.CAPTION)));
     }
   }
   return cmds;
@@ -66,10 +66,10 @@ public override void OnProcess(ProcessStage sender, Process process, ProcessOutp
     TraceEntity et = FindEntity(element.ProcessName);
     if(s != string.Empty && null != et)
     {
-      var ETE = (TraceEvent)_DataBinding.CreateEntity("IDES.ENTITY_TRACE_EVENT", true);
+      var ETE = (TraceEvent)VCLib.Entities.EntityData.Create("IDES.ENTITY_TRACE_EVENT", true);
       ETE.ENTITY_TRACE = (TraceEntity)_DataBinding.GetEntity(FindEntity(element.ProcessName), null);
       SchetNumberUpdater.SetValue(ETE.PROCESS_ID, s);
-      SchetNumberUpdater.SetValue(ETE.ENTITY_ID, element.EntityId);
+      ETE.ENTITY_ID.Value = element.EntityId;
       EntityStateSetter.SetValue(ETE.STATE, element.State);
       ProcessOutput2.SetResult(process, EntityConverter.ToRecord(ETE));
     }
@@ -79,7 +79,7 @@ public override void OnProcess(ProcessStage sender, Process process, ProcessOutp
 
 public TraceEntity FindEntity(string processName)
 {
-  _Synchronizer.Enter(this);
+  this.Enter();
   try
   {
     TraceEntity et;
@@ -88,7 +88,7 @@ public TraceEntity FindEntity(string processName)
   }
   finally
   {
-    _Synchronizer.Exit(this);
+    this.Exit();
   }
 }
 }

@@ -13,9 +13,9 @@ namespace IdesKernel
         /// <summary>Подписки группы</summary>
         public override System.Collections.Generic.List<ProcessDefinition> GetSubscriptions()
         {
-            System.Collections.Generic.List<ProcessDefinition> subscriptions = ServiceLocator.SubscriptionSource.GetBaseSubscriptions(this);
-            subscriptions.Add(ServiceLocator.ProcessDefinitionFactory.Create("KERNEL_INSERT", "IDES.SCHET_ZAP"));
-            subscriptions.Add(ServiceLocator.ProcessDefinitionFactory.Create("KERNEL_INSERT", "IDES.SCHET_SLUCH"));
+            System.Collections.Generic.List<ProcessDefinition> subscriptions = new System.Collections.Generic.List<VCLib.Common.ProcessDefinition>();
+            subscriptions.Add(new VCLib.Common.ProcessDefinition("KERNEL_INSERT", "IDES.SCHET_ZAP"));
+            subscriptions.Add(new VCLib.Common.ProcessDefinition("KERNEL_INSERT", "IDES.SCHET_SLUCH"));
             return subscriptions;
         }
 
@@ -23,7 +23,7 @@ namespace IdesKernel
         public override void OnProcess(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)
         {
             //Действие на типом процесса создания элемента  
-            if (string.Equals(ServiceLocator.ProcessInfo.GetProcessType(process), "KERNEL_INSERT", System.StringComparison.OrdinalIgnoreCase) 
+            if (string.Equals(process.Name, "KERNEL_INSERT", System.StringComparison.OrdinalIgnoreCase) 
                 && stage == ProcessStage.Before)
             {
                 //Отчет о госпитализации
@@ -38,8 +38,8 @@ namespace IdesKernel
                     //Выставляем признак
                     replica[generationKey] = true;
                     var schet_zap = (CaseRecord)ServiceLocator.ProcessTarget.GetTarget(process);
-                    ServiceLocator.RequestRepository.Attach(schet_zap, ServiceLocator.ModelContext.GetCurrent());
-                    ServiceLocator.LoadOptions.GetIncludes(schet_zap).Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { 
+                    schet_zap.Partition = Sessions.Partition.Default;
+                    ServiceLocator.LoadOptions.GetIncludes(schet_zap).Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { 
                         CaseRecord.SchetLink, 
                         SchetEntity.ContainersLink, 
                         ContainerEntity.CaseRecordsLink, 
@@ -59,7 +59,7 @@ namespace IdesKernel
                                 while (records.MoveNext())
                                 {
                                     var rc = (CaseRecord)(object)records.Current;
-                                    if (ServiceLocator.FieldState.IsEmpty(ServiceLocator.CaseRecordFields.GetNumberField(rc))) 
+                                    if (ServiceLocator.CaseRecordFields.GetNumberField(rc).IsNull) 
                                         recs.Add(rc);
                                     else if (ServiceLocator.FieldValue.GetInt(ServiceLocator.CaseRecordFields.GetNumberField(rc)) > max_id) 
                                         max_id = ServiceLocator.FieldValue.GetInt(ServiceLocator.CaseRecordFields.GetNumberField(rc));
@@ -75,7 +75,7 @@ namespace IdesKernel
                     {
                         if (containers != null) containers.Dispose();
                     }
-                    for (int i = 0; i < recs.Count; i++) ServiceLocator.FieldWriter.SetInt(ServiceLocator.CaseRecordFields.GetNumberField(recs[i]), (int)(max_id + i + 1));
+                    for (int i = 0; i < recs.Count; i++) ServiceLocator.CaseRecordFields.GetNumberField(recs[i]).Value = (int)(max_id + i + 1);
                 }
                 //Отчет о посещениях
                 else if (ServiceLocator.ProcessTarget.GetTarget(process) is ContainerEntity)
@@ -89,8 +89,8 @@ namespace IdesKernel
                     //Выставляем признак
                     replica[generationKey] = true;
                     var schet_zap = (ContainerEntity)ServiceLocator.ProcessTarget.GetTarget(process);
-                    ServiceLocator.RequestRepository.Attach(schet_zap, ServiceLocator.ModelContext.GetCurrent());
-                    ServiceLocator.LoadOptions.GetIncludes(schet_zap).Add(ServiceLocator.RelationPath.Create(new AttributeKey[] {
+                    schet_zap.Partition = Sessions.Partition.Default;
+                    ServiceLocator.LoadOptions.GetIncludes(schet_zap).Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] {
                         ContainerEntity.SchetLink, 
                         SchetEntity.ContainersLink, 
                         ContainerEntity.NumberLink
@@ -104,7 +104,7 @@ namespace IdesKernel
                         while (items.MoveNext())
                         {
                             var rc = (ContainerEntity)(object)items.Current;
-                            if (ServiceLocator.FieldState.IsEmpty(ServiceLocator.ContainerFields.GetNumberField(rc)))
+                            if (ServiceLocator.ContainerFields.GetNumberField(rc).IsNull)
                                 recs.Add(rc);
                             else if (ServiceLocator.FieldValue.GetInt(ServiceLocator.ContainerFields.GetNumberField(rc)) > max_id)
                                 max_id = ServiceLocator.FieldValue.GetInt(ServiceLocator.ContainerFields.GetNumberField(rc));
@@ -114,7 +114,7 @@ namespace IdesKernel
                     {
                         if (items != null) items.Dispose();
                     }
-                    for (int i = 0; i < recs.Count; i++) ServiceLocator.FieldWriter.SetInt(ServiceLocator.ContainerFields.GetNumberField(recs[i]), (int)(max_id + i + 1));
+                    for (int i = 0; i < recs.Count; i++) ServiceLocator.ContainerFields.GetNumberField(recs[i]).Value = (int)(max_id + i + 1);
                 }
             }
 
@@ -184,7 +184,7 @@ namespace Expertise
         /// <param name="error">Ошибка экспертизы</param>
         protected override string FormatColumnName(ColumnKey error)
         {
-            return ServiceLocator.TextConvert.ToText(ServiceLocator.ColumnKeyInfo.GetKey(error));
+            return ServiceLocator.TextConvert.ToText(error.Name);
         }
     }
 }
@@ -210,13 +210,13 @@ namespace Users
         /// </summary>
         protected override AttributeCollector BuildFieldSet()
         {
-            AttributeCollector kp = ServiceLocator.EntityBaseCalls.BuildFieldSet(this);
+            AttributeCollector kp = new __nd98599f87f6c9169782301b5.AttributeCollector();
 
-            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Role, ProcessFlags.Owner }));
-            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, ProcessFlags.Owner }));
-            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Region, ProcessFlags.Owner }));
-            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Parent, ProcessFlags.Owner }));
-            kp.Add(ServiceLocator.RelationPath.Create(new AttributeKey[] { UserColumns.Department, ProcessFlags.Owner }));
+            kp.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { UserColumns.Role, ProcessFlags.Owner }));
+            kp.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { UserColumns.Company, ProcessFlags.Owner }));
+            kp.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Region, ProcessFlags.Owner }));
+            kp.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { UserColumns.Company, InsuranceCompany.Parent, ProcessFlags.Owner }));
+            kp.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { UserColumns.Department, ProcessFlags.Owner }));
 
             return kp;
         }

@@ -26,60 +26,60 @@ namespace MovementProcesses
       : base()
     {
       this.aka = new Dictionary<int, Dictionary<string, List<Rule>>>();
-      ServiceLocator.ed.awj(this, "");
+      this.Description = "";
       this.__na630ab5989a06c12ae8b6ad9 = "IDES.MOVEMENT_TYPE";
       this.akb = this;
     }
 
     protected override int GetKey(MovementProcess movement)
     {
-      return ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement));
+      return ServiceLocator.iz.bik(movement.Record.GetValue("MovementTypeEntity"));
     }
 
     protected override AttributeCollector CreateRuleSet()
     {
       AttributeCollector collector = base.CreateRuleSet();
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.a74cc111a09b41aeb350de7aae7f0106
       }));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.f5f4e6e98a444ce39d674df3711305c2
       }));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.e8ac042e726042d580d426a0b988304b
       }));
-      collector.Add(ServiceLocator.fh.azb(MovementProcess.__n78b635a9ba997b1e7700315c));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(MovementProcess.__n78b635a9ba997b1e7700315c));
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__na633029e3f75daf12f529964
       }));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__naad0f9c757d10c66c2b7aae4
       }));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__n7e0b557e810771e762e961c5
       }));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
         Rule.__n9a073c41f48d8853b272e144
       }));
-      collector.Add(ServiceLocator.dj.aud(new AttributeKey[]
+      collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[]
       {
         MovementProcess.__n1235c90edba953547c92681c,
         __nadb0ab016cd0c8f1c57976a2.__nb91a22cb21ea4f463330005c,
@@ -97,7 +97,7 @@ namespace MovementProcesses
 
     public override List<ProcessDefinition> GetHandledProcesses()
     {
-      List<ProcessDefinition> processes = ServiceLocator.eu.aya(this);
+      List<ProcessDefinition> processes = new List<VCLib.Common.ProcessDefinition>();
       processes.Add(ServiceLocator.ev.ayd("SumMovementProcess", null));
       return processes;
     }
@@ -108,25 +108,25 @@ namespace MovementProcesses
       foreach (MovementProcess movement in this.innerHashtable.Values)
       {
         Dictionary<string, List<Rule>> rulesByOperation;
-        if (!this.aka.TryGetValue(ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement)), out rulesByOperation))
+        if (!this.aka.TryGetValue(ServiceLocator.iz.bik(movement.Record.GetValue("MovementTypeEntity")), out rulesByOperation))
         {
           rulesByOperation = new Dictionary<string, List<Rule>>();
-          this.aka[ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement))] = rulesByOperation;
+          this.aka[ServiceLocator.iz.bik(movement.Record.GetValue("MovementTypeEntity"))] = rulesByOperation;
         }
-        rulesByOperation["KERNEL_INSERT"] = this.GetMovementsByType(ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement)), 2);
-        rulesByOperation["KERNEL_UPDATE"] = this.GetMovementsByType(ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement)), 4);
-        rulesByOperation["KERNEL_DELETE"] = this.GetMovementsByType(ServiceLocator.iz.bik(ServiceLocator.ru.ccd(movement)), 8);
+        rulesByOperation["KERNEL_INSERT"] = this.GetMovementsByType(ServiceLocator.iz.bik(movement.Record.GetValue("MovementTypeEntity")), 2);
+        rulesByOperation["KERNEL_UPDATE"] = this.GetMovementsByType(ServiceLocator.iz.bik(movement.Record.GetValue("MovementTypeEntity")), 4);
+        rulesByOperation["KERNEL_DELETE"] = this.GetMovementsByType(ServiceLocator.iz.bik(movement.Record.GetValue("MovementTypeEntity")), 8);
       }
     }
 
     public override void OnProcess(ProcessStage stage, Process process, ProcessOutput output)
     {
-      if (stage == ProcessStage.InternalEnd && string.Equals(ServiceLocator.ca.aqy(process), "TRANSACTIONPROCESSES"))
+      if (stage == ProcessStage.InternalEnd && string.Equals(process.Name, "TRANSACTIONPROCESSES"))
       {
         List<Process> before = new List<Process>();
         List<Process> current = new List<Process>();
         List<Process> after = new List<Process>();
-        List<Process> list = (List<Process>) ServiceLocator.gt.bct((EntityRef) ServiceLocator.rx.fb669872310341ed9b47d2422837a983(process, "SubProcesses"));
+        List<Process> list = (List<Process>) ((EntityRef) new VCLib.Common.EntityRef(process["SubProcesses"])).Expression;
         foreach (Process subProcess in list)
         {
           this.ApplySumMovement(subProcess, ref before, ref after);
@@ -136,11 +136,11 @@ namespace MovementProcesses
         {
           list.Clear();
           foreach (Process process2 in before)
-            ServiceLocator.ProcessOutput2.asf(process, process2);
+            process.AddSubprocess(process2);
           foreach (Process t in current)
             list.Add(t);
           foreach (Process process3 in after)
-            ServiceLocator.ProcessOutput2.asf(process, process3);
+            process.AddSubprocess(process3);
         }
       }
       base.OnProcess(stage, process, output);
@@ -148,18 +148,18 @@ namespace MovementProcesses
 
     internal List<Rule> GetMovementsByType(int levelId, int movementType)
     {
-      ServiceLocator.ek.ce680022adb543d28ca0dc87d7db6c7b(this);
+      this.Enter();
       try
       {
-        __ne98092c2b55d4941c83c6fe5 ordering = ServiceLocator.td.cex();
-        ServiceLocator.tg.cfe(ordering, ServiceLocator.nn.bsp(new AttributeKey[]
+        __ne98092c2b55d4941c83c6fe5 ordering = new __ne98092c2b55d4941c83c6fe5();
+        ordering.Add(ServiceLocator.nn.bsp(new AttributeKey[]
         {
           ServiceLocator.te.cez(__nadb0ab016cd0c8f1c57976a2.e8ac042e726042d580d426a0b988304b, (GEst.Common.DataType) 1),
           ServiceLocator.da.atl("0"),
           ServiceLocator.da.atl((object) 10)
-        }));
-        ServiceLocator.tg.cff(ordering, ServiceLocator.te.cez(__nadb0ab016cd0c8f1c57976a2.__nb463d28d73c0f934abd4ea2e, (GEst.Common.DataType) 1));
-        SortedList<object, List<Rule>> sortedList = new SortedList<object, List<Rule>>((IComparer<object>) ServiceLocator.th.cfh(ordering, false));
+        }), false);
+        ordering.Add(ServiceLocator.te.cez(__nadb0ab016cd0c8f1c57976a2.__nb463d28d73c0f934abd4ea2e, (GEst.Common.DataType) 1), false);
+        SortedList<object, List<Rule>> sortedList = new SortedList<object, List<Rule>>((IComparer<object>) ordering.CreateComparer(false));
         using (IEnumerator<AddressElement> elements = ServiceLocator.ra.cap(this.innerHashtable[levelId]).GetEnumerator())
         {
           while (elements.MoveNext())
@@ -171,7 +171,7 @@ namespace MovementProcesses
               while (rules.MoveNext())
               {
                 Rule rule = (Rule) (object) rules.Current;
-                if (ServiceLocator.hj.bep(ServiceLocator.tj.cfl(rule)) && ServiceLocator.eq.axr(ServiceLocator.tk.cfn(rule)) == movementType)
+                if (ServiceLocator.tj.cfl(rule).Value && ServiceLocator.eq.axr(ServiceLocator.tk.cfn(rule)) == movementType)
                   sortedList[element].Add(rule);
               }
             }
@@ -184,16 +184,16 @@ namespace MovementProcesses
       }
       finally
       {
-        ServiceLocator.ek.axc(this);
+        this.Exit();
       }
     }
 
     internal AttributeCollector BuildKernelRules(int levelId, string operation)
     {
-      ServiceLocator.ek.ce680022adb543d28ca0dc87d7db6c7b(this);
+      this.Enter();
       try
       {
-        AttributeCollector collector = ServiceLocator.ModelContext.atx();
+        AttributeCollector collector = new __nd98599f87f6c9169782301b5.AttributeCollector();
         Dictionary<string, List<Rule>> rulesByOperation = new Dictionary<string, List<Rule>>();
         List<Rule> rules;
         if (this.aka.TryGetValue(levelId, out rulesByOperation) && rulesByOperation.TryGetValue(operation, out rules))
@@ -213,7 +213,7 @@ namespace MovementProcesses
       }
       finally
       {
-        ServiceLocator.ek.axc(this);
+        this.Exit();
       }
     }
 
@@ -222,7 +222,7 @@ namespace MovementProcesses
       ref List<Process> before,
       ref List<Process> after)
     {
-      ServiceLocator.ek.ce680022adb543d28ca0dc87d7db6c7b(this);
+      this.Enter();
       try
       {
         bool ignore = ((bool?) ServiceLocator.cf.arv(process, "IgnoreMovementParam")).GetValueOrDefault();
@@ -231,12 +231,12 @@ namespace MovementProcesses
         {
           Dictionary<string, List<Rule>> dictionary = new Dictionary<string, List<Rule>>();
           List<Rule> rules;
-          if (this.aka.TryGetValue(ServiceLocator.fq.bad(ServiceLocator.oq.bus(parameters)), out dictionary) && dictionary.TryGetValue(ServiceLocator.ca.aqy(process), out rules) && rules.Count > 0)
+          if (this.aka.TryGetValue(((VCLib.Entities.EntityData)parameters).Definition.Id, out dictionary) && dictionary.TryGetValue(process.Name, out rules) && rules.Count > 0)
           {
-            Process sumProcess = ServiceLocator.gd.bbh("SumMovementProcess", parameters);
+            Process sumProcess = new Process("SumMovementProcess", parameters);
             sumProcess["SumMovementRules"] = rules;
-            ServiceLocator.cl.ask(sumProcess, true);
-            if (string.Equals(ServiceLocator.ca.aqy(process), "KERNEL_DELETE"))
+            sumProcess.RunOnServer = true;
+            if (string.Equals(process.Name, "KERNEL_DELETE"))
               before.Add(sumProcess);
             else
               after.Add(sumProcess);
@@ -245,7 +245,7 @@ namespace MovementProcesses
       }
       finally
       {
-        ServiceLocator.ek.axc(this);
+        this.Exit();
       }
     }
 

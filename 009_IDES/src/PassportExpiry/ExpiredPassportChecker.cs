@@ -15,7 +15,7 @@ public partial class ExpiredPassportChecker : Runtime2.RecordMap<int, HashSet<in
 public ExpiredPassportChecker()
 {
 FileLastChange = DateTime.MinValue;
-_Configuration.LoadBaseConfigParameter(this, string.Empty);
+this.Description = string.Empty;
 _ProcessRegistry.Register(ProcessTypes.Command, "CheckPolicysForExpiredPassports", null, this);
 Instance = this;
 }
@@ -85,19 +85,19 @@ throw ErrorFactory.Create((this as IComponent).Info.Caption + " находитс
 if (State == ProcessState.NotLoaded)
 _Configuration.Load(this, this as IComponent);
 else
-_Synchronizer.Synchronize(this);
+this.Synchronize();
 
 Criteria filter = new Criteria();
-filter.Add(Condition.Equal(PassportModel.Policy2.ACTIVE, Constant.Create(true)));
-filter.Add(Condition.Equal(PassportModel.Policy2.DOC_TYPE, Constant.Create(21)));
+filter.Add(Condition.Equal(PassportModel.Policy2.ACTIVE, new VCLib.Expressions.ConstantExpression(true)));
+filter.Add(Condition.Equal(PassportModel.Policy2.DOC_TYPE, new VCLib.Expressions.ConstantExpression(21)));
 filter.Add(Condition.NotEqual(PassportModel.Policy2.DOC_SERIE, Constant.Null(null), true));
 filter.Add(Condition.NotEqual(PassportModel.Policy2.DOC_NUMBER, Constant.Null(null), true));
-filter.Add(Condition.NotEqual(Function.Replace(PassportModel.Policy2.DOC_SERIE, Constant.Create(" "), Constant.Create("")), Constant.Create(string.Empty), true));
-filter.Add(Condition.NotEqual(Function.Replace(PassportModel.Policy2.DOC_NUMBER, Constant.Create(" "), Constant.Create("")), Constant.Create(string.Empty), true));
-filter.Add(Condition.Equal(PassportModel.Policy2.PASSPORT_EXPIRED, Constant.Create(false)));
+filter.Add(Condition.NotEqual(Function.Replace(PassportModel.Policy2.DOC_SERIE, new VCLib.Expressions.ConstantExpression(" "), new VCLib.Expressions.ConstantExpression("")), new VCLib.Expressions.ConstantExpression(string.Empty), true));
+filter.Add(Condition.NotEqual(Function.Replace(PassportModel.Policy2.DOC_NUMBER, new VCLib.Expressions.ConstantExpression(" "), new VCLib.Expressions.ConstantExpression("")), new VCLib.Expressions.ConstantExpression(string.Empty), true));
+filter.Add(Condition.Equal(PassportModel.Policy2.PASSPORT_EXPIRED, new VCLib.Expressions.ConstantExpression(false)));
 Criteria dateFilter = new Criteria(ProcessScope.Or);
 dateFilter.Add(Condition.Equal(PassportModel.Policy2.DATE_END, Constant.Null(null)));
-dateFilter.Add(Condition.Compare(PassportModel.Policy2.DATE_END, Constant.Create(DateTime.Now.Date), CompareKind.Greater));
+dateFilter.Add(Condition.Compare(PassportModel.Policy2.DATE_END, new VCLib.Expressions.ConstantExpression(DateTime.Now.Date), CompareKind.Greater));
 filter.Add(dateFilter);
 
 StoredProcedureCommand commandEntities = CommandFactory.Create("IDES.POLICY", filter);
@@ -122,7 +122,7 @@ try
     		{
     			    PassportModel.Policy2 entity = (PassportModel.Policy2)EntityLoader.Load("IDES.POLICY", id);
     			    EntityStateSetter.SetValue(entity.PassportExpired, true);
-    			    EntitySaver.Save(EntityConverter.ToRecord(entity));
+    			    EntityConverter.ToRecord(entity).Save();
 		}
 	}
     }

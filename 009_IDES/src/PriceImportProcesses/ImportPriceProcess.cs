@@ -20,7 +20,7 @@ namespace PriceImportProcesses
 
         public override void Execute(Process f, ProcessOutput s)
         {
-            string processName = Core.ProcessNames.Get(f);
+            string processName = f.Name;
 
             if (string.Equals(processName, "ImportLpuPriceProcess"))
             {
@@ -41,10 +41,10 @@ namespace PriceImportProcesses
                     param["@CurrentDateTime"] = DateTime.Now;
                     param["@MedicalServiceGroup"] = medicalServiceGroup;
                     // The prepare procedure is added before the load procedure, so it runs first.
-                    Core.ProcessChildren.Add(f, Core.DbProcesses.Create("sp_PrepareLoadXLSPrice", null));
-                    Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSLpuPrice", param));
+                    f.AddSubprocess(Core.DbProcesses.Create("sp_PrepareLoadXLSPrice", null));
+                    f.AddSubprocess(StoredProcedure.CreateProcess("dbo.sp_LoadXLSLpuPrice", param));
                     // Marks the process so ConvertAndLoadFile runs to fill the staging tables.
-                    Core.ProcessFlags.SetConvertFlag(f, true);
+                    f.NeedFinally = true;
                 }
             }
             else if (string.Equals(processName, "ImportMedicalServicesProcess"))
@@ -60,46 +60,46 @@ namespace PriceImportProcesses
                     // the nullable read in the price branch.
                     var medicalServiceGroup = (Guid)f["MedicalServiceGroupID"];
                     param["@MedicalServiceGroup"] = medicalServiceGroup;
-                    Core.ProcessChildren.Add(f, Core.DbProcesses.Create("dbo.sp_LoadXLSMedicalServices", param));
-                    Core.ProcessFlags.SetConvertFlag(f, true);
+                    f.AddSubprocess(StoredProcedure.CreateProcess("dbo.sp_LoadXLSMedicalServices", param));
+                    f.NeedFinally = true;
                 }
             }
         }
 
         public override void Complete(Process f, ProcessOutput s)
         {
-            if (string.Equals(Core.ProcessNames.Get(f), "ImportLpuPriceProcess")
-            || string.Equals(Core.ProcessNames.Get(f), "ImportMedicalServicesProcess"))
+            if (string.Equals(f.Name, "ImportLpuPriceProcess")
+            || string.Equals(f.Name, "ImportMedicalServicesProcess"))
             {
                 var filePath = f["Argument"] as string;
                 if (!string.IsNullOrEmpty(filePath))
                 {
                     CancellationToken cancellationToken = default(CancellationToken);
                     IDbTransaction transaction = Core.TransactionProvider.Get(ref cancellationToken);
-                    var param = Core.XlsConverterParamFactory.Create();
+                    var param = new XLSConverterParam();
                     // Staging tables are dropped and recreated on each import, so a previous
                     // import's rows do not remain.
                     param.DropExistingTables = true;
-                    if (string.Equals(Core.ProcessNames.Get(f), "ImportLpuPriceProcess"))
+                    if (string.Equals(f.Name, "ImportLpuPriceProcess"))
                     {
                         // The table name must match what the load procedure reads.
-                        param.FilePaths = new List<FileToSQLItem> { Core.FileToSqlItemFactory.Create(filePath, "LPU_PRICE") };
+                        param.FilePaths = new List<FileToSQLItem> { new FileToSQLItem(filePath, "LPU_PRICE") };
                     }
                     else
                     {
-                        param.FilePaths = new List<FileToSQLItem> { Core.FileToSqlItemFactory.Create(filePath, "MEDICAL_SERVICES") };
+                        param.FilePaths = new List<FileToSQLItem> { new FileToSQLItem(filePath, "MEDICAL_SERVICES") };
                     }
                     param.IsBulkLoad = true;
-                    Core.ConverterSettings.Apply(param, false);
+                    param.FirstRowAsHeader = false;
                     param.SQLSchemaName = "idb";
                     // The bulk load joins the same transaction, and the database name is taken
                     // from that transaction's connection.
                     param.Transaction = transaction;
                     param.SQLDbName = transaction.Connection.Database;
-                    var converter = Core.XlsConverterFactory.Create(param);
+                    var converter = new XLSConverter(param);
                     try
                     {
-                        Core.ConverterRunner.Run(converter);
+                        converter.Convert();
                     }
                     finally
                     {

@@ -17,7 +17,7 @@ namespace Restrictions
         public ExceptionRuleCache()
         {
             this.ruleByKey = new Dictionary<Guid, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7>();
-            ed.awj(this, "Конструктор\r\n<br/>Строит карту соотнесения процесов и условий, а также проверок");
+            this.Description = "Конструктор\r\n<br/>Строит карту соотнесения процесов и условий, а также проверок";
             this.__na630ab5989a06c12ae8b6ad9 = "IDES.EXCEPTION_CONDITION";
             this.b0de1d4079674fa09ed6c7f5faa56682 = 3;
             this.ajl = this;
@@ -36,7 +36,7 @@ namespace Restrictions
                 {
                     __naa32beb4ef8878565b8d6461.CaseRecord record;
                     record = recordEnumerator.Current;
-                    this.ruleByKey[SchetImporter.aqq(ef.awn(ee.awl(record)))] = ee.awl(record);
+                    this.ruleByKey[Identifiers.IdValue.ToGuid(ee.awl(record).Key)] = ee.awl(record);
                 }
             }
             finally
@@ -51,10 +51,10 @@ namespace Restrictions
             entityName = "IDES.EXCEPTION";
             ReserveLinkNamespace.ReserveLink reserveLink;
             reserveLink = eg.awp("IDES.EXCEPTION_CONDITION", __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c, null);
-            eh.awr(reserveLink, true);
+            reserveLink.IsOptional = true;
             __naebf51706cd1bceaacb53499.DataQuery query;
             query = df.atv(entityName, reserveLink);
-            dh.atz(query, ei.awt(this.CreateRuleSet(), __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0));
+            query.Includes.AddRange(ei.awt(this.CreateRuleSet(), __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0));
             query.e4a70e8508644d6e9c7554e524760dc2 = true;
             IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> conditionEnumerator = dm.auj(query).GetEnumerator();
             try
@@ -65,7 +65,7 @@ namespace Restrictions
                     __n3d3c631b164801b4bfb9f42c.AddressElement element;
                     element = conditionEnumerator.Current;
                     condition = (__nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7) element;
-                    this.ruleByKey[SchetImporter.aqq(ef.awn(condition))] = condition;
+                    this.ruleByKey[Identifiers.IdValue.ToGuid(condition.Key)] = condition;
                 }
             }
             finally
@@ -84,7 +84,7 @@ namespace Restrictions
         /// <returns>Ключ для сопоставления в карте процессов</returns>
         protected override Guid GetKey(__naa32beb4ef8878565b8d6461.CaseRecord record)
         {
-            return SchetImporter.aqq(ej.awv(record));
+            return Identifiers.IdValue.ToGuid(record.Key);
         }
 
         /// <summary>
@@ -97,9 +97,9 @@ namespace Restrictions
             collector = base.CreateRuleSet();
             collector.Add(__naa32beb4ef8878565b8d6461.CaseRecord.__nd5491422c5f08f7e2dbab16a);
             collector.Add(__naa32beb4ef8878565b8d6461.CaseRecord.__na5447cb78e9667bff61da6c4);
-            collector.Add(dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.cfec5f4442fe4f6cafccd3ff54f78fc4 }));
-            collector.Add(dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c }));
-            collector.Add(dj.aud(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__n4e48f8f8bf025303f78041a0 }));
+            collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.cfec5f4442fe4f6cafccd3ff54f78fc4 }));
+            collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__ndac996536783fd36af916a5c }));
+            collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new __n311cf7ddb24ca552cab15fc6.AttributeKey[] { __naa32beb4ef8878565b8d6461.CaseRecord.c9328e41112440f38626736bdf3718c0, __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7.__n4e48f8f8bf025303f78041a0 }));
             return collector;
         }
 
@@ -110,18 +110,18 @@ namespace Restrictions
         /// <param name="collector">Параметры проверки</param>
         public void ApplyRules(__nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7 condition, __nd98599f87f6c9169782301b5.AttributeCollector collector)
         {
-            ek.ce680022adb543d28ca0dc87d7db6c7b(this);
+            this.Enter();
             __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7 ruleCondition;
             try
             {
-                if (!this.ruleByKey.TryGetValue(SchetImporter.aqq(ef.awn(condition)), out ruleCondition))
+                if (!this.ruleByKey.TryGetValue(Identifiers.IdValue.ToGuid(condition.Key), out ruleCondition))
                 {
                     return;
                 }
             }
             finally
             {
-                ek.axc(this);
+                this.Exit();
             }
 
             IEnumerator<__n3d3c631b164801b4bfb9f42c.AddressElement> enumerator = el.axh(ruleCondition).GetEnumerator();
@@ -129,7 +129,7 @@ namespace Restrictions
             {
                 while (dc.atp(enumerator))
                 {
-                    eo.axn(en.axl((__naa32beb4ef8878565b8d6461.CaseRecord) enumerator.Current), collector);
+                    en.axl((__naa32beb4ef8878565b8d6461.CaseRecord) enumerator.Current).CollectAttributes(collector);
                 }
             }
             finally
@@ -149,15 +149,15 @@ namespace Restrictions
         /// <param name="message">Сообщение об ошибке</param>
         public bool CanExecute<TContext>(__nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7 condition, TContext context, out System.String message) where TContext : cb35a6a6163c4a9a966ac2de01b688fb.__nccf19ddec141dc42fb683ec2
         {
-            ek.ce680022adb543d28ca0dc87d7db6c7b(this);
+            this.Enter();
             __nf5f300cc95dad94d0c48134e.__n1974ea27596bcc4b5b43bed7 ruleCondition;
             try
             {
-                this.ruleByKey.TryGetValue(SchetImporter.aqq(ef.awn(condition)), out ruleCondition);
+                this.ruleByKey.TryGetValue(Identifiers.IdValue.ToGuid(condition.Key), out ruleCondition);
             }
             finally
             {
-                ek.axc(this);
+                this.Exit();
             }
             if (ruleCondition != null)
             {

@@ -16,7 +16,7 @@ namespace SchetProcesses
         /// </summary>
         public SchetProcessRegistry()
         {
-            ServiceLocator.ed.awj(this, "");
+            this.Description = "";
             this.innerHashtable = new System.Collections.Generic.Dictionary<System.Guid, VCLib.Common.Process>();
             this.ajo = this;
         }
@@ -29,9 +29,9 @@ namespace SchetProcesses
         {
             List<ProcessDefinition> processes; 
             processes = base.GetHandledProcesses();
-            processes.Add(ev.ayd("AcceptDBFSchetProcess", "IDES.SCHET"));
-            processes.Add(ev.ayd("AcceptSchetProcess", "IDES.SCHET"));
-            processes.Add(ev.ayd("DeleteSchetProcess", "IDES.SCHET"));
+            processes.Add(new VCLib.Common.ProcessDefinition("AcceptDBFSchetProcess", "IDES.SCHET"));
+            processes.Add(new VCLib.Common.ProcessDefinition("AcceptSchetProcess", "IDES.SCHET"));
+            processes.Add(new VCLib.Common.ProcessDefinition("DeleteSchetProcess", "IDES.SCHET"));
             return processes;
         }
 
@@ -51,7 +51,7 @@ namespace SchetProcesses
         {
             Process sourceProcess;
             sourceProcess = gf.bbl(process);
-            if (stage == __n3b6f4a19a2f7adfcea97e6ce.ProcessStage.Executed && string.Equals(ca.aqy(process), "SumMovementProcess"))
+            if (stage == __n3b6f4a19a2f7adfcea97e6ce.ProcessStage.Executed && string.Equals(process.Name, "SumMovementProcess"))
             {
                 Int32 movementCount;
                 movementCount = cf.art(sourceProcess, "MovementCountParam") ?? 0;
@@ -65,11 +65,11 @@ namespace SchetProcesses
                     {
                         String comment;
                         comment = "Списание средств.";
-                        if (string.Equals(ca.aqy(sourceProcess), "DeleteSchetProcess"))
+                        if (string.Equals(sourceProcess.Name, "DeleteSchetProcess"))
                         {
                             comment = "Возврат средств.";
                         }
-                        gl.bby(sourceProcess, (double)percent, comment);
+                        ProcessProgress.Report(sourceProcess, (double)percent, comment);
                     }
                     sourceProcess["MovementCounterParam"] = ++movementCounter;
                 }

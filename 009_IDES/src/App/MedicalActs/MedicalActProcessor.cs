@@ -25,7 +25,7 @@ namespace App.MedicalActs
             IEnumerator<AddressElement> cases;
             // The process name must match and the entity must be a MedicalAct. Otherwise the
             // main-act branch is tried.
-            if (string.Equals(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MedicalAct)
+            if (string.Equals(f.Name, "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MedicalAct)
             {
                 act = (MedicalAct)ServiceLocator.ProcessEntity.Get(f);
                 mode = (string)f["IDES.MEDICAL_ACT"];
@@ -41,27 +41,27 @@ namespace App.MedicalActs
                 // recalculated.
                 if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) || string.Equals(mode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                 {
-                    collector = ServiceLocator.ModelContext.CreateCollector();
+                    collector = new __nd98599f87f6c9169782301b5.AttributeCollector();
                     collector.Add(ProcessFlags.FlagsKey);
                     collector.Add(MedicalAct.ContractKey);
                     // Every attribute path read or written below must be in this collector. A path
                     // left out here is not loaded together with the act.
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, ProcessFlags.FlagsKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, ProcessFlags.FlagsKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.ActCaseKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.StatusKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.BilledKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.PayableKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.DeductionKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.RetentionKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.ActCaseKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.BilledKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.PayableKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.DeductionKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.RetentionKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.StatusKey }));
-                    collector.Add(ServiceLocator.AttributePath.Create(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.LinkedCaseKey }));
-                    ServiceLocator.RequestRepository.Load(act, collector);
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, ProcessFlags.FlagsKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, ProcessFlags.FlagsKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.ActCaseKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.CaseRecordKey, CaseRecord.StatusKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.BilledKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.PayableKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.DeductionKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.ServicesKey, MedicalActService.DetailKey, ServiceDetail.RetentionKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.ActCaseKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.BilledKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.PayableKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.DeductionKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.RetentionKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.StatusKey }));
+                    collector.Add(new __n311cf7ddb24ca552cab15fc6.AttributeKey(new AttributeKey[] { MedicalAct.CasesKey, MedicalActCase.CaseRecordKey, CaseRecord.LinkedCaseKey }));
+                    act.ReadAgain();
                     // The lock is taken after loading but before any amount changes. All reads of
                     // billed and payable values below depend on the loaded paths listed above.
                     ServiceLocator.TransactionManager.Lock(act, true, true, System.Data.IsolationLevel.ReadUncommitted);
@@ -69,15 +69,15 @@ namespace App.MedicalActs
                     {
                         // The state and close date are set before the cases are processed. A limit
                         // failure later throws out of the method after these setters have run.
-                        ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MedicalActState.Get(act), true);
-                        ServiceLocator.CloseDateSetter.Set(ServiceLocator.MedicalActDocument.Get(act), confirmDate);
+                        ServiceLocator.MedicalActState.Get(act).Value = true;
+                        ServiceLocator.MedicalActDocument.Get(act).Record.GetValue("DateConfirm").Value = confirmDate;
                     }
                     else if (string.Equals(mode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                     {
-                        ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MedicalActState.Get(act), false);
+                        ServiceLocator.MedicalActState.Get(act).Value = false;
                         // Opening clears the closed flag and sets the open flag. The close date is
                         // not touched.
-                        ServiceLocator.OpenFlagSetter.Set(ServiceLocator.MedicalActDocument.Get(act), true);
+                        ServiceLocator.MedicalActDocument.Get(act).Record.GetValue("IsConfirm").Value = !true;
                     }
 
                     // Every case enumerator is released in a finally block, so an exception from a
@@ -97,13 +97,13 @@ namespace App.MedicalActs
                                 // Close applies the act's deduction only when it is present and
                                 // positive. A null or zero deduction on close falls through to the
                                 // reversal path, the same as on open.
-                                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) > decimal.Zero))
+                                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && (ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase).Value > decimal.Zero))
                                 {
                                     // A deduction may not exceed the amount currently payable on
                                     // the case record. Otherwise the whole process is aborted with
                                     // the case number. For example, deduction 1200 against payable
                                     // 1000 throws, while 1000 against 1000 passes.
-                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) > ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
+                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) && (ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase).Value > ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value))
                                     {
                                         throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
                                     }
@@ -113,20 +113,20 @@ namespace App.MedicalActs
                                     // example, billed 1000 and deduction 300 give payable 700.
                                     // Payable is rebuilt from billed, not from its previous value,
                                     // so repeating a close gives the same result.
-                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)));
-                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase)) ? decimal.Zero : ServiceLocator.MedicalActCaseAmounts.GetDeduction(actCase).Value);
+                                    ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = ServiceLocator.DecimalMath.Subtract(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value);
                                     // The mode is always Close inside this branch, so the record
                                     // is linked to this act's case.
                                     ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) ? actCase : null);
                                     // Status 2 is set when the deduction consumes the whole billed
                                     // sum (payable exactly zero). Any remainder gives status 3.
-                                    if (ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))) == decimal.Zero)
+                                    if (ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value == decimal.Zero)
                                     {
-                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 2);
+                                        ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 2;
                                     }
                                     else
                                     {
-                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                        ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 3;
                                     }
 
                                     services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
@@ -139,7 +139,7 @@ namespace App.MedicalActs
                                             // service detail's payable. The message reports the
                                             // number of the case record that the detail belongs
                                             // to.
-                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) > ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
+                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) && (ServiceLocator.MedicalActServiceAmounts.GetDeduction(service).Value > ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)).Value))
                                             {
                                                 throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
                                             }
@@ -147,8 +147,8 @@ namespace App.MedicalActs
                                             // Per service detail, payable is rebuilt as billed
                                             // minus the copied deduction. For example, billed 250
                                             // and deduction 50 give payable 200.
-                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)));
-                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetBilled(ServiceLocator.MedicalActServiceDetail.Get(service))), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetDeduction(service)) ? decimal.Zero : ServiceLocator.MedicalActServiceAmounts.GetDeduction(service).Value);
+                                            ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)).Value = ServiceLocator.DecimalMath.Subtract(ServiceLocator.ServiceDetailAmounts.GetBilled(ServiceLocator.MedicalActServiceDetail.Get(service)).Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)).Value);
                                         }
                                         // Ends this case's iteration, so the reversal steps below
                                         // run only when the close branch above was not taken: on
@@ -170,27 +170,27 @@ namespace App.MedicalActs
                                 // deduction 300 becomes payable 1000 with deduction 0. Null
                                 // deductions count as zero.
                                 ClaimEntity claim = ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase));
-                                ServiceLocator.AmountSetter.Set(claim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(claim), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                claim.Value = ServiceLocator.DecimalMath.Add(claim.Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value);
                                 // Clear the deduction only after it has been added back. Clearing
                                 // it first would add zero, and the deducted sum would be lost from
                                 // payable.
-                                ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)), decimal.Zero);
+                                ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = decimal.Zero;
                                 // Deduction was zeroed on the line above, so this test depends
                                 // only on the retention. A positive retention gives status 3.
                                 // Otherwise the status is 1.
-                                if (ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))) > decimal.Zero)
+                                if (ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value) > decimal.Zero)
                                 {
-                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                    ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 3;
                                 }
                                 else
                                 {
-                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 1);
+                                    ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 1;
                                 }
 
                                 // Detach the case record only when its linked case is this act's
                                 // case. A record that now points at another act's case keeps that
                                 // link.
-                                if (ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)) != null && ServiceLocator.IdCompare.AreEqual(ServiceLocator.EntityId.Get(ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.EntityId.Get(actCase)))
+                                if (ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)) != null && ServiceLocator.IdCompare.AreEqual(ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase))?.Key, actCase?.Key))
                                 {
                                     ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), null);
                                 }
@@ -202,8 +202,8 @@ namespace App.MedicalActs
                                     {
                                         MedicalActService service = (MedicalActService)(object)services.Current;
                                         ClaimEntity serviceClaim = ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service));
-                                        ServiceLocator.AmountSetter.Set(serviceClaim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(serviceClaim), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)))));
-                                        ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)), decimal.Zero);
+                                        serviceClaim.Value = ServiceLocator.DecimalMath.Add(serviceClaim.Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)).Value);
+                                        ServiceLocator.ServiceDetailAmounts.GetDeduction(ServiceLocator.MedicalActServiceDetail.Get(service)).Value = decimal.Zero;
                                     }
                                     // Skips the kind 1 block for this case. Kind 0 and kind 1 are
                                     // handled as separate, exclusive paths over the same cases.
@@ -222,25 +222,25 @@ namespace App.MedicalActs
                             {
                                 // Kind 1 acts work on retentions instead of deductions, with the
                                 // same checks, copying and status rules as kind 0.
-                                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) > decimal.Zero))
+                                if (string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && !ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && (ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase).Value > decimal.Zero))
                                 {
                                     // A retention greater than the record's current payable aborts
                                     // the process with the case number.
-                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) > ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)))))
+                                    if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) && (ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase).Value > ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value))
                                     {
                                         throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
                                     }
 
-                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)));
-                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
+                                    ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase).Value);
+                                    ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = ServiceLocator.DecimalMath.Subtract(ServiceLocator.CaseRecordAmounts.GetBilled(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActCaseAmounts.GetRetention(actCase)) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value);
                                     ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), string.Equals(mode, "CloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) ? actCase : null);
-                                    if (ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase))) == decimal.Zero)
+                                    if (ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value == decimal.Zero)
                                     {
-                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 2);
+                                        ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 2;
                                     }
                                     else
                                     {
-                                        ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                        ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 3;
                                     }
 
                                     services = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MedicalActCaseServices.Get(actCase));
@@ -253,13 +253,13 @@ namespace App.MedicalActs
                                             // payable. The check and the copy happen in the same
                                             // pass, so details handled before a failing one are
                                             // already changed when the error is thrown.
-                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) && (ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) > ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)))))
+                                            if (!ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) && (ServiceLocator.MedicalActServiceAmounts.GetRetention(service).Value > ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)).Value))
                                             {
                                                 throw ServiceLocator.ErrorFactory.Create(string.Format("Ошибка закрытия акта!В случае сумма выставленная к оплате меньше Удержания по акту.(Случай номер {0})", ServiceLocator.TextConvert.ToText(ServiceLocator.CaseRecordNumber.Get(ServiceLocator.ServiceDetailCaseRecord.Get(ServiceLocator.MedicalActServiceDetail.Get(service))))));
                                             }
 
-                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)));
-                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.DecimalMath.Subtract(ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetBilled(ServiceLocator.MedicalActServiceDetail.Get(service))), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                            ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), ServiceLocator.NullCheck.IsNull(ServiceLocator.MedicalActServiceAmounts.GetRetention(service)) ? decimal.Zero : ServiceLocator.MedicalActServiceAmounts.GetRetention(service).Value);
+                                            ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service)).Value = ServiceLocator.DecimalMath.Subtract(ServiceLocator.ServiceDetailAmounts.GetBilled(ServiceLocator.MedicalActServiceDetail.Get(service)).Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)).Value);
                                         }
                                         // Ends this case's iteration, so the retention reversal
                                         // below runs only when the close branch above was not
@@ -280,22 +280,22 @@ namespace App.MedicalActs
                                 // example, payable 800 with retention 200 becomes payable 1000
                                 // with retention 0.
                                 ClaimEntity claim = ServiceLocator.CaseRecordAmounts.GetPayable(ServiceLocator.MedicalActCaseRecord.Get(actCase));
-                                ServiceLocator.AmountSetter.Set(claim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(claim), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))));
-                                ServiceLocator.AmountSetter.Set(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)), decimal.Zero);
+                                claim.Value = ServiceLocator.DecimalMath.Add(claim.Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value);
+                                ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = decimal.Zero;
                                 // Retention was zeroed just above, so this test depends only on
                                 // the deduction left on the case record.
-                                if (ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)))) > decimal.Zero)
+                                if (ServiceLocator.DecimalMath.Add(ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetDeduction(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase))) ? decimal.Zero : ServiceLocator.CaseRecordAmounts.GetRetention(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value) > decimal.Zero)
                                 {
-                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 3);
+                                    ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 3;
                                 }
                                 else
                                 {
-                                    ServiceLocator.StatusSetter.Set(ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)), 1);
+                                    ServiceLocator.CaseRecordStatus.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)).Value = 1;
                                 }
 
                                 // Same rule as for kind 0: clear the link only when it points at
                                 // this act's case.
-                                if (ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)) != null && ServiceLocator.IdCompare.AreEqual(ServiceLocator.EntityId.Get(ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase))), ServiceLocator.EntityId.Get(actCase)))
+                                if (ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase)) != null && ServiceLocator.IdCompare.AreEqual(ServiceLocator.CaseRecordLinkedCase.Get(ServiceLocator.MedicalActCaseRecord.Get(actCase))?.Key, actCase?.Key))
                                 {
                                     ServiceLocator.CaseRecordLink.SetActCase(ServiceLocator.MedicalActCaseRecord.Get(actCase), null);
                                 }
@@ -306,9 +306,9 @@ namespace App.MedicalActs
                                     while (services.MoveNext())
                                     {
                                         MedicalActService service = (MedicalActService)(object)services.Current;
-                                        ServiceLocator.AmountSetter.Set(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)), decimal.Zero);
+                                        ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)).Value = decimal.Zero;
                                         ClaimEntity serviceClaim = ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service));
-                                        ServiceLocator.AmountSetter.Set(serviceClaim, ServiceLocator.DecimalMath.Add(ServiceLocator.AmountValue.Get(serviceClaim), ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.AmountValue.Get(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)))));
+                                        serviceClaim.Value = ServiceLocator.DecimalMath.Add(serviceClaim.Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)).Value);
                                     }
                                 }
                                 finally
@@ -331,21 +331,21 @@ namespace App.MedicalActs
 
                     // The act is registered only when something changed, including changes in
                     // related entities.
-                    if (ServiceLocator.ChangeTracker.HasChanges(act, true))
+                    if (VCLib.Entities.EntityGraph.HasChanges(act, true))
                     {
-                        ServiceLocator.CacheRegistry.Register(act);
+                        VCLib.Entities.EntityGraph.SaveChanges(act);
                     }
 
                     // The linked invoice is recalculated on every open or close of a single act,
                     // even when nothing changed. The act must have an invoice, because its id is
                     // read unconditionally.
                     parameters = new Hashtable();
-                    parameters.Add("@SchetID", ServiceLocator.EntityId.Get(ServiceLocator.MedicalActSchet.Get(act)));
-                    ServiceLocator.CommandRunner.Execute(ServiceLocator.StoredProcedures2.Create("sp_SchetRecalc", parameters));
+                    parameters.Add("@SchetID", ServiceLocator.MedicalActSchet.Get(act)?.Key);
+                    ServiceLocator.CommandRunner.Execute(VCLib.Server.StoredProcedure.Create("sp_SchetRecalc", parameters));
                     return;
                 }
             }
-            else if (string.Equals(ServiceLocator.ProcessName.Get(f), "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MainMedicalAct)
+            else if (string.Equals(f.Name, "OpenOrCloseMedicalActProcess", StringComparison.OrdinalIgnoreCase) && ServiceLocator.ProcessEntity.Get(f) is MainMedicalAct)
             {
                 // Main acts read their mode from a different parameter key than single acts. Any
                 // value other than Open is treated as Close.
@@ -359,8 +359,8 @@ namespace App.MedicalActs
                 MainMedicalAct mainAct = (MainMedicalAct)ServiceLocator.ProcessEntity.Get(f);
                 // The acts list must be added to the collector before loading, or the enumeration
                 // below sees no acts.
-                ServiceLocator.MainMedicalActCollector.Get(mainAct).Add(MainMedicalAct.ActsKey);
-                ServiceLocator.MainMedicalActLoader.Load(mainAct);
+                new __nd98599f87f6c9169782301b5.AttributeCollector().Add(MainMedicalAct.ActsKey);
+                mainAct.ReadAgain();
                 if (string.Equals(mainMode, "OpenMedicalActProcess", StringComparison.OrdinalIgnoreCase))
                 {
                     cases = ServiceLocator.EnumeratorFactory.Create(ServiceLocator.MainMedicalActActs.Get(mainAct));
@@ -382,8 +382,8 @@ namespace App.MedicalActs
                     }
                     // The main act is reopened only after every child act has been opened without
                     // an exception.
-                    ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MainMedicalActState.Get(mainAct), false);
-                    ServiceLocator.OpenFlagSetter.Set(ServiceLocator.MainMedicalActDocument.Get(mainAct), true);
+                    ServiceLocator.MainMedicalActState.Get(mainAct).Value = false;
+                    ServiceLocator.MainMedicalActDocument.Get(mainAct).Record.GetValue("IsConfirm").Value = !true;
                 }
                 else
                 {
@@ -406,15 +406,15 @@ namespace App.MedicalActs
                     }
                     // The main act is marked closed only after every child act has passed its
                     // limit checks.
-                    ServiceLocator.EntityStateSetter.SetClosed(ServiceLocator.MainMedicalActState.Get(mainAct), true);
-                    ServiceLocator.CloseDateSetter.Set(ServiceLocator.MainMedicalActDocument.Get(mainAct), pc);
+                    ServiceLocator.MainMedicalActState.Get(mainAct).Value = true;
+                    ServiceLocator.MainMedicalActDocument.Get(mainAct).Record.GetValue("DateConfirm").Value = pc;
                     // On close, Commit is called here and again after the if/else. On open, it is
                     // called once.
-                    ServiceLocator.SchetCommitter.Commit(mainAct);
+                    VCLib.Entities.EntityGraph.SaveChanges(mainAct);
                 }
 
                 // Runs for both modes after the child acts have been processed.
-                ServiceLocator.SchetCommitter.Commit(mainAct);
+                VCLib.Entities.EntityGraph.SaveChanges(mainAct);
             }
         }
     }

@@ -5,7 +5,7 @@ namespace App.SequenceNumbers
         
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
-            string processName = ServiceLocator.ProcessNames.GetName(request);
+            string processName = request.Name;
             if (!string.Equals(processName, "GenerateNumberProcess"))
             {
                 if (!string.Equals(processName, "ServerConfigurationProcess"))
@@ -15,17 +15,17 @@ namespace App.SequenceNumbers
             }
             else
             {
-                ServiceLocator.ProcessOptions.SetTransactional(request, true);
+                request.NeedFinally = true;
                 return;
             }
             string methodName = request["Argument"] as string;
             string formatStr = System.Configuration.ConfigurationManager.AppSettings[methodName];
             if (string.Equals(methodName, "GetDateTime"))
             {
-                ServiceLocator.ProcessResults.SetResult(output, request, System.DateTime.Now);
+                output.Result = System.DateTime.Now;
                 return;
             }
-            ServiceLocator.ProcessResults.SetResult(output, request, formatStr);
+            output.Result = formatStr;
         }
         
         public override void Complete(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
@@ -34,7 +34,7 @@ namespace App.SequenceNumbers
             string numberName;
             object count;
             System.Threading.CancellationToken token = default(System.Threading.CancellationToken);
-            if (string.Equals(ServiceLocator.ProcessNames.GetName(request), "GenerateNumberProcess"))
+            if (string.Equals(request.Name, "GenerateNumberProcess"))
             {
                 entityID = (int)request["EntityID"];
                 numberName = (string)request["NumberName"];
@@ -60,9 +60,9 @@ namespace App.SequenceNumbers
                     int number = (int)resultParameter.Value;
                     if ((number == -1))
                     {
-                        ServiceLocator.ProcessErrors.SetError(request, "");
+                        request.AddError("");
                     }
-                    ServiceLocator.ProcessResults.SetResult(output, request, number);
+                    output.Result = number;
                 }
                 finally
                 {

@@ -9,23 +9,23 @@ namespace App.Unite
         
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
-            if (string.Equals(ServiceLocator.ProcessNames.GetName(request), "UniteObjectsServerProcessName"))
+            if (string.Equals(request.Name, "UniteObjectsServerProcessName"))
             {
                 int objectId = (int)(request["Argument"]);
                 request["Exclusive"] = true;
                 if (!TryEnterLock(objectId, lockTimeout))
                 {
-                    ServiceLocator.ProcessResults.SetResult(output, request, false);
+                    output.Result = false;
                     return;
                 }
                 try
                 {
-                    VCLib.Common.Process process = ServiceLocator.ProcessFactory.CreateProcess("BLANK_PROCESS");
-                    ServiceLocator.ProcessOutput2.AddChild(process, ServiceLocator.ProcessChildren.GetChild(request, 0));
+                    VCLib.Common.Process process = new VCLib.Common.Process("BLANK_PROCESS");
+                    process.Append(request.SubProcesses[0]);
                     process["UniteSaveProcessParam"] = true;
-                    VCLib.Common.ProcessOutput result = ServiceLocator.ProcessRunner.Run(process);
+                    VCLib.Common.ProcessOutput result = VCLib.Common.ProcessRegistry.RunStaged(process);
                     ServiceLocator.ProcessOutputMerger.Merge(output, result);
-                    ServiceLocator.ProcessResults.SetResult(output, request, true);
+                    output.Result = true;
                 }
                 finally
                 {

@@ -5,7 +5,7 @@ namespace App.Versioning
         
         public override void Execute(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
         {
-            ServiceLocator.ProcessOptions.SetTransactional(ServiceLocator.ProcessHierarchy.GetRoot(request), true);
+            ServiceLocator.ProcessHierarchy.GetRoot(request).NeedFinally = true;
         }
         
         public override void Complete(VCLib.Common.Process request, VCLib.Common.ProcessOutput output)
@@ -26,7 +26,7 @@ namespace App.Versioning
                     {
                         version = string.Concat(version, reader.GetString(0));
                     }
-                    ServiceLocator.ProcessResults.SetResult(output, request, version);
+                    output.Result = version;
                     return;
                 }
                 finally

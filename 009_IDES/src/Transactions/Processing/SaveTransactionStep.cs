@@ -10,9 +10,9 @@ namespace Transactions.Processing {
 public class SaveTransactionStep : ProcessHandlerBase {
         public override List<ProcessDefinition> GetSubscriptions() {
             List<ProcessDefinition> definitions = base.GetSubscriptions();
-            definitions.Add(ev.ayd("Save", "IDES.DIRECTION"));
-            definitions.Add(ev.ayd("Save", "IDES.BASELINE_EXAMINATION"));
-            definitions.Add(ev.ayd("Save", "IDES.SCHET_SLUCH"));
+            definitions.Add(new VCLib.Common.ProcessDefinition("Save", "IDES.DIRECTION"));
+            definitions.Add(new VCLib.Common.ProcessDefinition("Save", "IDES.BASELINE_EXAMINATION"));
+            definitions.Add(new VCLib.Common.ProcessDefinition("Save", "IDES.SCHET_SLUCH"));
             return definitions;
         }
         public override void OnProcess(ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
@@ -21,23 +21,23 @@ public class SaveTransactionStep : ProcessHandlerBase {
             if (stage == ProcessStage.Before) {
                 AddressElement element = bs.d14f8ca0a9fb486c851e2314d947ecd0(process) as AddressElement;
                 if (element != null) {
-                    var usage = ahk.dla(ut.cig(element), fh.azb("UsedSum"));
+                    var usage = ((VCLib.Entities.EntityData)element).Definition.GetAttribute(new __n311cf7ddb24ca552cab15fc6.AttributeKey("UsedSum").Name);
                     // Skips the copy when the usage lookup gives nothing or an empty result.
                     if (ahl.dlc(usage) != null && ahl.dlc(usage).Count > 0) {
                         AttributeCollector collector = ahn.dlg(ahl.dlc(usage));
-                        collector = aho.dli(oq.bus(element), collector);
+                        collector = aho.dli(((VCLib.Entities.EntityData)element).Definition, collector);
                         RequestRepository.baj(element, collector);
                         ng.bsd(element, false);
                         // Stops at the first non-empty path whose entity reference passes the
                         // check, so the sum is written at most once.
                         foreach (GEst.Expression.Path path in ahp.dlk(collector)) {
-                            if (ahr.c015262843424b099b0f27e836654645(path) > 0) {
-                                EntityRef entityRef = so.cdv(ahs.a6d195b92a3945679d1e71f8c575225d(path, 0), element, null) as EntityRef;
-                                if (entityRef != null && ph.bwd(entityRef)) {
-                                    object usedSum = sm.cdp(element, fh.azb("UsedSum"));
+                            if (path.Names.Length > 0) {
+                                EntityRef entityRef = so.cdv(new __n311cf7ddb24ca552cab15fc6.AttributeKey(path.Names[0]), element, null) as EntityRef;
+                                if (entityRef != null && (entityRef.Expression != null)) {
+                                    object usedSum = ((VCLib.Entities.EntityData)element).GetCalculatedValue(new __n311cf7ddb24ca552cab15fc6.AttributeKey("UsedSum").Name);
                                     // Reads UsedSum from the element and writes it back under the
                                     // Direction.UsedSum name.
-                                    sp.cdx(element, fh.azb(aht.dlq(Direction.UsedSum)), usedSum);
+                                    ((VCLib.Entities.EntityData)element).Record.GetValue(new __n311cf7ddb24ca552cab15fc6.AttributeKey(Direction.UsedSum.Name).Name).Value = usedSum;
                                     break;
                                 }
                             }

@@ -119,7 +119,7 @@ namespace IDES.Server.Services.Applications
 
                 using (ConnectionLease.Acquire())
                 {
-                    Db.Query.Save(tran);
+                    tran.Save();
                 }
 
                 // Only the identifier is returned; the caller passes it back as the transaction id

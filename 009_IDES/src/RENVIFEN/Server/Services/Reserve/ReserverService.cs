@@ -358,7 +358,7 @@ namespace RENVIFEN.Server.Services.Reserve
             }
             catch (Exception ex)
             {
-                Core.log.Error(String.Format("{0}", ex), "ReserverService", VCLib.Common.Logging.LogLevel.Error);
+                VCLib.Common.Logging.Logger.Log(String.Format("{0}", ex), "ReserverService", VCLib.Common.Logging.LogLevel.Error);
                 result = Result.GetResult();
                 result.Code = 1;
                 result.Message = ex.Details();
@@ -433,7 +433,7 @@ namespace RENVIFEN.Server.Services.Reserve
             }
             catch (Exception ex)
             {
-                Core.log.Error(String.Format("{0}", ex), "ReserverService", VCLib.Common.Logging.LogLevel.Error);
+                VCLib.Common.Logging.Logger.Log(String.Format("{0}", ex), "ReserverService", VCLib.Common.Logging.LogLevel.Error);
                 result = Result.GetResult();
                 result.Code = 1;
                 result.Message = ex.Details();
