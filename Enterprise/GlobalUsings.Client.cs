@@ -199,7 +199,6 @@ global using PathElement = __n311cf7ddb24ca552cab15fc6.AttributeKey;
 global using UserListModel = GEst.UI.UserListModel;
 global using InterfaceLink = VCLib.Client.ItemEntry;
 global using ReportExportRecord = Insurance3.InsuredPolicyTran;
-global using ArrowDirection = DataLayer.ArrowDirection;
 // Names under which the schet-register selection form (LpuItems/ReestrSelectForm) reaches types.
 global using ProcessListEventArgs = GEst.UI.ProcessEventArgs;
 global using ReestrItem = Billing.Expertise.Schet.MedicalExpertiseSchet;

@@ -49,7 +49,7 @@ namespace Tests
             Assert.Equal((long)EntityDefinition.Get("IDES.SCHET_ZAP").Id, kept.Key);
             Assert.Equal("Списание лимита", kept.Record.Get("MovementDescription"));
             Assert.Equal("IDES.SCHET_ZAP", kept.MovementTypeEntity().Record.Get("Name"));
-            Assert.Equal(EntityDefinition.Get("IDES.SCHET_ZAP").Id, ServiceLocator.iz.bik(ServiceLocator.ru.ccd(kept)));
+            Assert.Equal(EntityDefinition.Get("IDES.SCHET_ZAP").Id, ServiceLocator.iz.bik(kept.Record.GetValue("MovementTypeEntity")));
         }
 
         [Fact]

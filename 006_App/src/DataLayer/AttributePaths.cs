@@ -20,7 +20,6 @@ namespace DataLayer
 {
     public static partial class AttributePaths
     {
-        public static AttributeKey Create(Metadata.AttributeDef[] path) => new AttributeKey(path);
     }
 }
 

@@ -5,7 +5,6 @@ namespace DataLayer
 {
     public static partial class BlendMode
     {
-        public static object GetValue(EntityData entity, Columns.ColumnKey field) => entity.Record.GetValue(field.Name).Value;
     }
 }
 

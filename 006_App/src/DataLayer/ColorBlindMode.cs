@@ -25,8 +25,6 @@ namespace DataLayer
 {
     public static partial class ColorBlindMode
     {
-        /// <summary>Adds the path to the attributes read.</summary>
-        public static void AddPath(Attributes.AttributeSet attributes, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => attributes.Add(path);
     }
 }
 
@@ -44,9 +42,6 @@ namespace DataLayer
 {
     public static partial class ColorBlindMode
     {
-        public static void Add(Attributes.AttributeSet attributes, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => attributes.Add(path);
-
-        public static void Add(GEst.UI.ExpressionCollection attributes, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => attributes.Add(new GEst.UI.FieldRef(path.Text));
     }
 }
 

@@ -5,8 +5,6 @@ namespace DataLayer
 {
     public static partial class Comparisons
     {
-        /// <summary>The comparison of the path with the value: equal, or (negate) not equal.</summary>
-        public static __n311cf7ddb24ca552cab15fc6.AttributeKey Compare(__n311cf7ddb24ca552cab15fc6.AttributeKey path, __n311cf7ddb24ca552cab15fc6.AttributeKey value, bool negate) => GEst.Expression.CompareCondition.Create(path, value, negate ? GEst.DataModel.ComparisonKind.NotEqual : GEst.DataModel.ComparisonKind.Equal);
     }
 }
 

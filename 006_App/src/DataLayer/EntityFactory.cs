@@ -5,7 +5,6 @@ namespace DataLayer
 {
     public static partial class EntityFactory
     {
-        public static EntityData Create(string dataName, bool initialize) => EntityData.Create(dataName, initialize);
     }
 }
 

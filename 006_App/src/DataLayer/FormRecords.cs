@@ -5,8 +5,6 @@ namespace DataLayer
 {
     public static partial class FormRecords
     {
-        /// <summary>The entity the form edits.</summary>
-        public static VCLib.Entities.EntityData GetRecord(VCLib.Client.VCLibDataForm form) => form.Entity;
 
         /// <summary>The entity the path reaches from the entity (null where a reference on the way is empty or the model has no such attribute).</summary>
         internal static VCLib.Entities.EntityData Reference(VCLib.Entities.EntityData entity, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => path.Evaluate(entity) as VCLib.Entities.EntityData;

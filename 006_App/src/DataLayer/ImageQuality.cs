@@ -11,8 +11,5 @@ namespace DataLayer
     {
         /// <summary>Builds the controls of the expertise invoice form.</summary>
         public static void InitializeComponent(MedicalExpertise.Invoices.ExpertiseInvoiceForm form) => form.InitializeComponent();
-
-        /// <summary>Brings the form's controls' states up to date.</summary>
-        public static void UpdateLinks(VCLib.Client.VCLibDataForm form) => form.RefreshState();
     }
 }

@@ -13,12 +13,6 @@ namespace DataLayer
         internal static T View<T>(EntityData entity) where T : EntityData => entity == null ? null : entity.As<T>();
     }
 
-    public static partial class cai
-    {
-        /// <summary>The record (service reserved for a direction) the form edits.</summary>
-        public static EntityData mbs(VCLib.Client.VCLibDataForm form) => form.Entity;
-    }
-
     public static partial class caj
     {
         /// <summary>The direction the reserved service belongs to.</summary>

@@ -26,8 +26,6 @@ namespace DataLayer
 {
     public static partial class ResizeMode
     {
-        /// <summary>Opens the object's form (COMMAND_OPEN_FORM of its entity).</summary>
-        public static void OpenEditor(Domain.DomainObject item, bool modal) => VCLib.Client.ClientApplication.OpenForm(item.Entity);
     }
 }
 
@@ -36,7 +34,5 @@ namespace DataLayer
 {
     public static partial class ResizeMode
     {
-        /// <summary>Shows the path chooser; the chosen path or null.</summary>
-        public static object ihi(GEst.Expression.ExpressionSession session, bool modal) => session.ShowDialog(modal);
     }
 }

@@ -20,6 +20,5 @@ namespace DataLayer
 {
     public static partial class ScrollBarState
     {
-        public static int GetLength(GEst.Expression.Path path) => path.Names.Length;
     }
 }

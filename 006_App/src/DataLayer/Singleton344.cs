@@ -20,7 +20,6 @@ namespace DataLayer
 {
     public static partial class Singleton344
     {
-        public static void SetSource(QueryModel.QueryBuilder builder, string dataName) => builder.EntityName = dataName;
     }
 }
 
@@ -30,7 +29,5 @@ namespace DataLayer
     public static partial class Singleton344
     {
         public static void SetCode(VCLib.Expressions.LexemBuilder builder, string dataName) => gqu(builder, dataName);
-
-        public static void SetCode(GEst.DataModel.ExistsCondition condition, string dataName) => condition.EntityName = dataName;
     }
 }

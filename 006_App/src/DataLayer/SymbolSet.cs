@@ -21,8 +21,6 @@ namespace DataLayer
 {
     public static partial class SymbolSet
     {
-        /// <summary>Shows the form's state again.</summary>
-        public static void jub(VCLib.Client.VCLibDataForm form) => form.RefreshState();
     }
 }
 
@@ -31,8 +29,6 @@ namespace DataLayer
 {
     public static partial class SymbolSet
     {
-        /// <summary>Shows the form's entity's values again.</summary>
-        public static void f2615ca2ea3b42a28860d8303fb85cd6(VCLib.Client.VCLibDataForm form) => form.LoadValues();
     }
 }
 
@@ -42,8 +38,6 @@ namespace DataLayer
     public static partial class SymbolSet
     {
         public static void Rebuild(VCLib.Client.VCLibDataForm form) { form.Entity?.Reload(); form.LoadValues(); }
-
-        public static void Refresh(VCLib.Client.VCLibDataForm form) => form.LoadValues();
     }
 }
 

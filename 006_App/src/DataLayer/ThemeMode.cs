@@ -5,7 +5,6 @@ namespace DataLayer
 {
     public static partial class ThemeMode
     {
-        public static void BindPath(Control control, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => GEst.UI.ControlUtils.SetBindableField(control, path.Text);
     }
 }
 
@@ -23,7 +22,6 @@ namespace DataLayer
 {
     public static partial class ThemeMode
     {
-        public static void BindTextBox(GEst.UI.DbcTextBox box, __n311cf7ddb24ca552cab15fc6.AttributeKey path) => GEst.UI.ControlUtils.SetBindableField(box, path.Text);
     }
 }
 

@@ -6,9 +6,5 @@ namespace DataLayer
     {
         /// <summary>The base form's confirmation of the save.</summary>
         public static bool c37f5b3802114986a996e627ef557499(VCLib.Client.VCLibDataForm form) => BaseCall.Invoke<VCLib.Client.VCLibDataForm, bool, bool>(form, "ConfirmSave", false);
-        /// <summary>Saves the form's entity; whether it was saved.</summary>
-        public static bool jyb(VCLib.Client.VCLibDataForm form) => form.SaveEntity(false);
-        /// <summary>Saves the form's entity.</summary>
-        public static void jyc(VCLib.Client.VCLibDataForm form) => form.SaveEntity(false);
     }
 }

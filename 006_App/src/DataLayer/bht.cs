@@ -7,8 +7,5 @@ namespace DataLayer
     {
         /// <summary>Whether a row's value is being edited (the list's editor has the focus).</summary>
         public static bool c3b7ef268a44466082d94778ed9f226a(DbcListView2 list) => list.DetailEditor != null && list.DetailEditor.ContainsFocus;
-
-        /// <summary>Drops the edit: the rows are shown again.</summary>
-        public static void kop(DbcListView2 list) => list.RefreshItems();
     }
 }

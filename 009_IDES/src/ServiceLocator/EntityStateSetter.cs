@@ -16,8 +16,5 @@ namespace ServiceLocator
 {
     public static partial class EntityStateSetter
     {
-        public static void SetClosed(DataValue flag, bool closed) => flag.Value = closed;
-        public static void Set(DataValue flag, bool value) => flag.Value = value;
-        public static void SetState(DataValue flag, bool value) => flag.Value = value;
     }
 }

@@ -14,9 +14,6 @@ namespace ServiceLocator
             process["Result"] = result;
             process.AddCommand(new IDES.Entities.Services.SaveOperation(result));
         }
-
-        /// <summary>Adds the process as a sub-process of the other.</summary>
-        public static void asf(VCLib.Common.Process process, VCLib.Common.Process next) => process.AddSubprocess(next);
     }
 }
 
@@ -24,8 +21,6 @@ namespace ServiceLocator
 {
     public static partial class ProcessOutput2
     {
-        /// <summary>Adds the process as a sub-process, run after this one.</summary>
-        public static void AddChild(VCLib.Common.Process process, VCLib.Common.Process child) => process.Append(child);
 
         /// <summary>Adds a process (run after this one) or an operation (run after the handler) to the process.</summary>
         public static void Append(VCLib.Common.Process process, object next)

@@ -22,8 +22,6 @@ namespace ServiceLocator
 {
     public static partial class RequestRepository
     {
-        /// <summary>Puts the entity into the partition.</summary>
-        public static void Attach(EntityData entity, Sessions.Partition partition) => entity.Partition = partition;
     }
 }
 
@@ -31,10 +29,5 @@ namespace ServiceLocator
 {
     public static partial class RequestRepository
     {
-        /// <summary>Loads the entity with what the collector names: a stored entity's row is read again (the store reads the rest when it is used).</summary>
-        public static void Load(EntityData entity, __nd98599f87f6c9169782301b5.AttributeCollector collector)
-        {
-            entity.ReadAgain();
-        }
     }
 }

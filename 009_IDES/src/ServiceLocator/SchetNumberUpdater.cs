@@ -16,6 +16,5 @@ namespace ServiceLocator
 {
     public static partial class SchetNumberUpdater
     {
-        public static void Update(DataValue value, object newValue) => value.Value = newValue;
     }
 }

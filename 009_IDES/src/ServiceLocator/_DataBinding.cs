@@ -15,8 +15,6 @@ namespace ServiceLocator
             return new VCLib.Common.KeyPart(entity.Definition.KeyAttribute?.Name, entity.Key);
         }
 
-        public static EntityData CreateEntity(string dataName, bool initialize) => EntityData.Create(dataName, initialize);
-
         /// <summary>The entity as the session of the running process holds it (the program has one session).</summary>
         public static EntityData GetEntity(EntityData entity, object session) => entity;
     }

@@ -8,8 +8,6 @@ namespace ServiceLocator
 {
     public static partial class _Port
     {
-        /// <summary>The processes that every holder watches: none.</summary>
-        public static List<VCLib.Common.ProcessDefinition> GetCommands(Runtime2.RecordMapBase holder) => new List<VCLib.Common.ProcessDefinition>();
 
         /// <summary>What every holder does at a stage of a watched process: nothing.</summary>
         public static void BeforeRun(Runtime2.RecordMapBase holder, __n3b6f4a19a2f7adfcea97e6ce.ProcessStage stage, VCLib.Common.Process process, VCLib.Common.ProcessOutput output)

@@ -7,7 +7,6 @@ namespace Core.Holders
 {
     public static partial class AttributeSetBuilder
     {
-        public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnKey column) => attributes.Add(column.Name);
 
         public static void Add(global::Attributes.AttributeSet attributes, global::Columns.ColumnDefinition column) => attributes.Add(column.Name);
     }

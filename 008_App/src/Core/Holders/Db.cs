@@ -90,12 +90,6 @@ namespace Core.Holders
                 return result;
             }
 
-            /// <summary>Validates the entity and writes it to the store.</summary>
-            public static void Save(global::VCLib.Entities.EntityData entity)
-            {
-                entity.Save();
-            }
-
             /// <summary>The stored entity of the data name with the key (as Db's view), or null.</summary>
             public static global::VCLib.Entities.EntityData ObjectValue(global::VCLib.Entities.Services.Factories.RecordFactory context, string dataName, object key)
             {

@@ -1,9 +1,0 @@
-// DataLayer proxy ColumnLists
-
-namespace DataLayer
-{
-    public static partial class ColumnLists
-    {
-        public static Metadata.ColumnList Create() => new Metadata.ColumnList();
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core
-{
-    public static partial class AmountReader
-    {
-        public static decimal GetValue(Amounts.MoneyValue amount) => amount.Value;
-    }
-}

@@ -1,7 +1,0 @@
-namespace Core
-{
-    public static partial class DirectionCollectionFactory
-    {
-        public static VCLib.Common.EntityCollection Create() => new VCLib.Common.EntityCollection();
-    }
-}
