@@ -173,7 +173,6 @@ namespace BatchScripting
                         if (CurrentBatch.Length != 0)
                         {
                             string line;
-                            // Lines of a batch are joined by newlines.
                             if (trimLength > 0)
                             {
                                 line = CurrentBatch.ToString(0, trimLength);
@@ -184,10 +183,7 @@ namespace BatchScripting
                             }
 
                             CurrentBatch.Clear();
-                            if ((dialect == "MSSQL2000" &&
-                                 line.Equals("go", System.StringComparison.InvariantCultureIgnoreCase)) ||
-                                (dialect == "POSTGRE" &&
-                                 line.Equals("--pgsql:go", System.StringComparison.InvariantCultureIgnoreCase)))
+                            if (IsSeparator(line))
                             {
                                 // Without noWhiteSpace the separator line itself stays at the end
                                 // of the command text.
@@ -206,11 +202,7 @@ namespace BatchScripting
                             }
                             else
                             {
-                                if (pendingBatch.Length > 0)
-                                {
-                                    pendingBatch.AppendLine();
-                                }
-                                pendingBatch.Append(line);
+                                AddLine(line);
                             }
                         }
                     }
@@ -220,6 +212,29 @@ namespace BatchScripting
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Whether the line is the dialect's separator: "go" for MSSQL2000, "--pgsql:go" for POSTGRE, any case.
+        /// </summary>
+        private bool IsSeparator(string line)
+        {
+            return (dialect == "MSSQL2000" &&
+                    line.Equals("go", System.StringComparison.InvariantCultureIgnoreCase)) ||
+                   (dialect == "POSTGRE" &&
+                    line.Equals("--pgsql:go", System.StringComparison.InvariantCultureIgnoreCase));
+        }
+
+        /// <summary>
+        /// Adds the line to the pending batch; the lines of a batch are joined by newlines.
+        /// </summary>
+        private void AddLine(string line)
+        {
+            if (pendingBatch.Length > 0)
+            {
+                pendingBatch.AppendLine();
+            }
+            pendingBatch.Append(line);
         }
 
         /// <summary>
@@ -241,18 +256,9 @@ namespace BatchScripting
                 }
 
                 CurrentBatch.Clear();
-                bool isSeparator =
-                    (dialect == "MSSQL2000" &&
-                     line.Equals("go", System.StringComparison.InvariantCultureIgnoreCase)) ||
-                    (dialect == "POSTGRE" &&
-                     line.Equals("--pgsql:go", System.StringComparison.InvariantCultureIgnoreCase));
-                if (!isSeparator || !noWhiteSpace)
+                if (!IsSeparator(line) || !noWhiteSpace)
                 {
-                    if (pendingBatch.Length > 0)
-                    {
-                        pendingBatch.AppendLine();
-                    }
-                    pendingBatch.Append(line);
+                    AddLine(line);
                 }
             }
 
