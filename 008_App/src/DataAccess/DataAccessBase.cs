@@ -58,7 +58,7 @@ namespace DataAccess
         /// <summary>
         /// Выполняет SQL запрос и возвращает DataReader.
         /// </summary>
-        public static TReader ExecuteReader(string query, TConnection connection)
+        public static TReader ExecuteReader(string query, TConnection connection, CommandBehavior behavior = CommandBehavior.Default)
         {
             using (TCommand command = new TCommand())
             {
@@ -68,7 +68,7 @@ namespace DataAccess
                 command.Connection = connection;
                 // Disposing the command after this return leaves the reader usable; the reader
                 // must be closed before its connection is.
-                return (TReader) command.ExecuteReader();
+                return (TReader) command.ExecuteReader(behavior);
             }
         }
 
@@ -86,12 +86,7 @@ namespace DataAccess
             try
             {
                 connection.Open();
-                using (TCommand command = new TCommand())
-                {
-                    command.CommandText = query.Contains(" ") ? query : "select * from " + query;
-                    command.Connection = connection;
-                    return command.ExecuteReader(CommandBehavior.CloseConnection);
-                }
+                return ExecuteReader(query, connection, CommandBehavior.CloseConnection);
             }
             catch
             {
