@@ -129,7 +129,7 @@ namespace IDES.Server.Resolver
                 {
                     rwl.ExitWriteLock();
                 }
-                rwl.EnterWriteLock();
+                rwl.EnterReadLock();
                 try
                 {
                     // The lookup needs both keys to match: the record number from Ид_Объекта14 and
@@ -146,7 +146,7 @@ namespace IDES.Server.Resolver
                 }
                 finally
                 {
-                    rwl.ExitWriteLock();
+                    rwl.ExitReadLock();
                 }
             }
             return false;
