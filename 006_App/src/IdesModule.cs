@@ -94,7 +94,7 @@ public class IdesModule : ClientModuleBase
 			PrivateFontCollection privateFontCollection = new PrivateFontCollection();
 			// The family name read here becomes the registry value name with " (TrueType)" added,
 			// and the value is the bare file name.
-			privateFontCollection.AddFontFile(fileInfo.Name);
+			privateFontCollection.AddFontFile(fileInfo.FullName);
 			string text3 = privateFontCollection.Families[0].Name;
 			Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts", string.Concat(text3, " (TrueType)"), fileInfo.Name, RegistryValueKind.String);
 			File.Delete(fileInfo.FullName);

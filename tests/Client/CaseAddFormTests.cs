@@ -21,15 +21,15 @@ namespace Tests
             return entity;
         }
 
-        /// <summary>A stored record of a schet of the status, of an LPU that has a contract for the insurer's policy 7700 (Сидоров Иван).</summary>
-        private static EntityData NewRecord(int status, bool withPolicyAndCase)
+        /// <summary>A stored record of a schet of the status, of an LPU that has a contract for the insurer's policy 7700 (Сидоров Иван, or the surname given).</summary>
+        private static EntityData NewRecord(int status, bool withPolicyAndCase, string surname = "Сидоров")
         {
             EntityData lpu = Stored("IDES.LPU", ("Name", "Поликлиника 3"));
             EntityData insurer = Stored("IDES.CONTRACTOR", ("Name", "СК Надежда"), ("Code", "77"));
             EntityData unit = Stored("IDES.CONTRACT_SUBJECT_UNIT", ("Contractor", insurer));
             EntityData lpuContract = Stored("IDES.LPU_CONTRACT", ("Lpu", lpu));
             Stored("IDES.CONTRACT_SUBJECT_LINK_LPU_CONTRACT", ("ContractSubjectUnit", unit), ("LpuContract", lpuContract), ("Number", "Д-1"));
-            EntityData insured = Stored("IDES.INSURED", ("LastName", "Сидоров"), ("FirstName", "Иван"), ("Birthday", new System.DateTime(1980, 5, 1)));
+            EntityData insured = Stored("IDES.INSURED", ("LastName", surname), ("FirstName", "Иван"), ("Birthday", new System.DateTime(1980, 5, 1)));
             EntityData policy = Stored("IDES.POLICY", ("Number", "7700"), ("Insured", insured), ("Contractor", insurer));
             EntityData schet = Stored("IDES.SCHET", ("Lpu", lpu), ("Status", status));
             EntityData record = withPolicyAndCase
@@ -84,6 +84,15 @@ namespace Tests
             Assert.Equal("Сидоров", Find<DbcTextBox>(form, "textBoxSurname").Text);
             Assert.Equal("7700", record.Record.Get("PolicyNumber"));
             Assert.Equal(new System.DateTime(1980, 5, 1), record.Record.Get("DR"));
+        }
+
+        [Fact]
+        public void SearchingASurnameThatBeginsWithALetterOfTheSearchPrefixesFindsItsInsured()
+        {
+            TestClient.StartModules();
+            Cases.CaseAddForm form = Open(NewRecord(1, false, "Петров"));
+            Search(form, "Петров");
+            Assert.Equal("7700", ((ReferenceValue)form.Entity.Record.GetValue("Policy")).Entity.Record.Get("Number"));
         }
 
         [Fact]

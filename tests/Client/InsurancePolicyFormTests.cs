@@ -54,6 +54,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewContractOfTheFormCanBeFilledIn()
+        {
+            TestClient.Start();
+            Contracts.Subjects.ContractSubject saved = SavedSubject("ДМС-6");
+            InsurancePolicyForm form = new InsurancePolicyForm(saved);
+            form.InitializeBinding();
+            var policies = (EntityListController<Contracts.Subjects.ContractSubject>)typeof(InsurancePolicyForm).GetField("policyController", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            EntityData added = EntityData.Create("IDES.CONTRACT_SUBJECT", true);
+            policies.Show(new[] { saved, added });
+            policies.SetCurrent(added);
+
+            Assert.True(form.Controls.Find("numberTextBox", true).Single().Enabled);
+            Assert.True(form.Controls.Find("beginDateBox", true).Single().Enabled);
+        }
+
+        [Fact]
         public void LoadingInsuredsWithoutAnEnterpriseAsksForOne()
         {
             TestClient.Start();

@@ -26,6 +26,8 @@ namespace Tests
 
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Entries(ItemGroup group) => group.SelectMany(e => e.Item is ItemGroup inner ? Entries(inner) : new[] { (ToolStripItem)e.Item });
+
         private static MedicalActs2.MedicalAct StoredAct()
         {
             var act = (MedicalActs2.MedicalAct)EntityData.Create("IDES.MEDICAL_ACT", true);
@@ -69,6 +71,75 @@ namespace Tests
 
             ClientApplication.RunCommand("UndoArchive", "IDES.MEDICAL_ACT", Reloaded(act));
             Assert.Equal(false, Reloaded(act).Record.Get("IsArchive"));
+
+            EntityData request = EntityData.Create("IDES.MEDICAL_REQUEST", true);
+            request.Save();
+            ClientApplication.RunCommand("DoArchive", "IDES.MEDICAL_REQUEST", Reloaded(request));
+            Assert.Equal(true, Reloaded(request).Record.Get("IsArchive"));
+        }
+
+        [Fact]
+        public void AUserWhoIsNoAdministratorSeesOnlyTheirOwnArchivedExpertise()
+        {
+            Ides.Forms.MainForm window = TestClient.Start();
+            EntityData folder = EntityData.Create("IDES.MEDICAL_EXPERTISE_FOLDER", true);
+            folder.Record.Set("Caption", "Плановая МЭЭ");
+            folder.Save();
+            var user = (Insurance5.UserRecord)EntityData.Create("IDES.USERS", true);
+            user.Save();
+            EntityData other = EntityData.Create("IDES.USERS", true);
+            other.Save();
+            foreach (EntityData owner in new[] { user, other })
+            {
+                EntityData expertise = EntityData.Create("IDES.MEDICAL_EXPERTISE", true);
+                expertise.Record.Set("IsArchive", true);
+                expertise.Record.GetValue("MedicalExpertiseFolder").Value = folder;
+                expertise.Record.GetValue("Users").Value = owner;
+                expertise.Save();
+            }
+            ItemGroup desk = new ItemGroup("MedicalExpertiseClientModule");
+            Processing.ProcessHandlerBase.CurrentUser = user;
+            ModuleManager.CurrentUser = "clerk";
+            try
+            {
+                window.Modules["MedicalExpertiseClientModule"].RegisterDictionaries(desk, new System.Collections.Hashtable());
+            }
+            finally
+            {
+                ModuleManager.CurrentUser = Environment.UserName;
+                Processing.ProcessHandlerBase.CurrentUser = null;
+            }
+            Entries(desk).Last(i => i.Text == "Плановая МЭЭ").PerformClick(); // the folder of the archive group
+
+            var rows = (System.Data.DataTable)((ListForm)ClientApplication.OpenedForms.Last()).Grid.DataSource;
+            Assert.Equal(Convert.ToString(user.Key), rows.Rows.Cast<System.Data.DataRow>().Single()["Users"]);
+        }
+
+        private static EntityData Put(string dataName, params (string Column, object Value)[] values)
+        {
+            EntityData entity = EntityData.Create(dataName, true);
+            foreach (var (column, value) in values)
+                entity.Record.Set(column, (value as EntityData)?.Key ?? value);
+            entity.Record.Store.Write(entity.Record);
+            return entity;
+        }
+
+        [Fact]
+        public void OpeningAQualityActGivesTheRetentionOfItsServicesBackToWhatIsPayable()
+        {
+            TestClient.StartWithServerModules();
+            EntityData schet = Put("IDES.SCHET", ("NSCHET", "Р-9"));
+            EntityData sluch = Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", Put("IDES.SCHET_ZAP", ("Schet", schet))), ("SUMV", 1000m), ("SUMP", 800m), ("SANK_EKMP", 200m));
+            EntityData sum = Put("IDES.SCHET_SLUCH_SUM", ("SchetSluch", sluch), ("SUMV", 1000m), ("SUMP", 800m), ("SANK_EKMP", 200m));
+            EntityData act = Put("IDES.MEDICAL_ACT", ("ActType", 1), ("Schet", schet));
+            EntityData item = Put("IDES.MEDICAL_REQUEST_ITEM", ("MedicalActEKMP", act), ("SchetSluch", sluch));
+            Put("IDES.MEDICAL_REQEST_SUBITEM", ("MedicalRequestItem", item), ("SchetSluchSum", sum));
+
+            // The act's sums are saved first; the invoice's recalculation after them is a procedure of the database.
+            Exception recalc = Xunit.Record.Exception(() => ClientApplication.RunCommand("openAct", "IDES.MEDICAL_ACT", Reloaded(act)));
+            Assert.Contains("sp_SchetRecalc", recalc?.Message);
+            EntityData payable = Reloaded(sluch), detail = Reloaded(sum);
+            Assert.Equal((1000m, 0m, 1000m, 0m), (payable.Record.Get("SUMP"), payable.Record.Get("SANK_EKMP"), detail.Record.Get("SUMP"), detail.Record.Get("SANK_EKMP")));
         }
 
         [Fact]

@@ -238,7 +238,7 @@ namespace Cases
                 Application.DoEvents();
             	try
             	{
-            		if (Regex.IsMatch(textBox1.Text, "^[ПпНн].{1}[^0-9]+$"))
+            		if (Regex.IsMatch(textBox1.Text, @"^[ПпНн]\W[^0-9]+$"))
             			done = SearchPolicy(textBox1.Text.Substring(2), textBox1.Text.StartsWith("п", StringComparison.InvariantCultureIgnoreCase));
             		else if (Regex.IsMatch(_lastWord, @"^[НнРр].[0-9]*-[0-9]{4}$"))
             		{ //считываем штрихкод направления

@@ -249,7 +249,8 @@ namespace DynamicForms
                     key = "";
                 }
                 
-                SetX = SetX + ctrlGetObject.Width;
+                if (ctrlGetObject != null)
+                    SetX = SetX + ctrlGetObject.Width;
 
                 //Определяем ширину формы
                 if (DefWidth < SetX)

@@ -104,6 +104,10 @@ namespace IdesClient
 			DataSession archiveFilter = new DataSession();
 			DataSession archiveDefaults = new DataSession();
 			archiveFilter.Add(new EqualCondition(MedicalExpertise.IsArchiveVar, new ConstantValue(true)));
+			if (!UserRights.IsAdministrator())
+			{
+				archiveFilter.Add(new EqualCondition(new FieldPath(new FieldRef[] { MedicalExpertise.OwnerVar, Organization.ParentVar }), new ConstantValue(archiveCreater)));
+			}
 			Folders archiveFolders = new Folders("IDES.MEDICAL_EXPERTISE_FOLDER");
 			archiveFolders.IsDefault = true;
 			archiveFolders.FolderType = new ObjectSelectCondition(FolderTypes.FolderTypeVar);

@@ -175,7 +175,7 @@ namespace IdesClient2
                     FormTemplate lf = null;
                     object objForceModal = ProcessUtil.GetParameter(cmd, "ForceModal");
                     object owner = ProcessUtil.GetArgument(cmd, "Owner");
-                    string entityName = Meta.GetEntityName(RequestUtil.GetParentObject(entity));
+                    string entityName = Meta.GetEntityName(entity);
                     if (StringUtil.Equals(entityName, "IDES.INSURANCE_COMPANY"))
                     {
                         InsuranceCompany insCompany = (InsuranceCompany)entity;

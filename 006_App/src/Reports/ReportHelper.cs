@@ -23,7 +23,7 @@ namespace Reports
         internal static ReportResults GetReportResults(object _this, string fieldName, bool createIfNotExist, 
             Dictionary<string, object> fieldValues = null)
         {
-            return _this.GetReports(fieldName, createIfNotExist: true, displayMessageOnError: false, displayOkMessage: createIfNotExist, 
+            return _this.GetReports(fieldName, createIfNotExist: createIfNotExist, displayMessageOnError: false, displayOkMessage: createIfNotExist, 
                 fieldValues: fieldValues);
         }
 

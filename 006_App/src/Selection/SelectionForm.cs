@@ -51,7 +51,7 @@ namespace Selection
         {
             this.Setup.Template.SetValue(null);
             this.RefreshControls();
-            this.SetModified(false);
+            this.SetModified(true);
         }
 
         /// <summary> 

@@ -403,9 +403,9 @@ namespace MedicalRequests2
           // written below is the one that gets saved.
           Initializer.OnBeforeSave(this);
           
-                    // This runs on every save, not only the first. Whatever IsArchive held before
-                    // is replaced with false when the record is saved.
-                    ValueAssigner.Assign(IsArchive, false);
+                    // A record saved without an archive flag gets false; a flag already set is kept.
+                    if (IsArchive.IsNull)
+                        ValueAssigner.Assign(IsArchive, false);
           
         }
 

@@ -234,7 +234,7 @@ namespace AddressComponents
 		private void AddDependency(AddressLevel f, Func<AddressLevel, AddressElement> s, Dictionary<long, AddressElement> addrmuns)
 		{
 			var sr = s.Invoke(f);
-			addrmuns.Add(f.ObjectId.Value, sr);
+			if (!addrmuns.ContainsKey(f.ObjectId.Value)) addrmuns.Add(f.ObjectId.Value, sr);
 		}
 
 		private AddressElement CreateRegionEntity(AddressLevel f)

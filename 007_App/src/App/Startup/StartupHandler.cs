@@ -220,13 +220,13 @@ namespace App.Startup
               if (!String.IsNullOrEmpty(s))
                 if (s == "1" || s.ToLower() == "true")
                   Application.EnableVisualStyles();
+              Application.Run(tForm);
             }
             finally
             {
               mutex.Close();
             }
           }
-          Application.Run(tForm);
         }
         catch (Exception e)
         {

@@ -298,7 +298,7 @@ namespace Ides.Trustee {
 		protected TrusteePayment(EntityDefinition definition, Partition apartment, object pkValue) : base(definition, apartment, pkValue) {}
 		protected TrusteePayment(SerializationInfo info, StreamingContext context) : base(info, context) {}
 		/// <summary>
-		/// Overrides CreateRecord rather than the LoadRecord used by the other entities.
+		/// Loads through the trustee payment's own query, as the other entities load through theirs.
 		/// </summary>
 		protected override QueryResult CreateQuery(EntityDefinition definition, Partition partition, object key) {
 			return TrusteePaymentQueries.Load(definition, partition, key);

@@ -44,11 +44,11 @@ namespace ProcessSaving.Direct
                         // The counter is chosen by the process name given in Save.
                         if (Core.Holders.oq.ebi(process) == "KERNEL_INSERT")
                         {
-                            totals.Updates++;
+                            totals.Inserts++;
                         }
                         else
                         {
-                            totals.Inserts++;
+                            totals.Updates++;
                         }
                     }
                     catch (Exception ex)

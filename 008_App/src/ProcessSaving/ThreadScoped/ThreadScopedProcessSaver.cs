@@ -28,13 +28,13 @@ namespace ProcessSaving.ThreadScoped
         protected override void QueueInsert(Process process, ImportTotals totals)
         {
             this.AddToBatch(process);
-            totals.Updates++;
+            totals.Inserts++;
         }
 
         protected override void QueueUpdate(Process process, ImportTotals totals)
         {
             this.AddToBatch(process);
-            totals.Inserts++;
+            totals.Updates++;
         }
 
         /// <summary>

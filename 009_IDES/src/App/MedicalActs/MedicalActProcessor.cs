@@ -306,9 +306,9 @@ namespace App.MedicalActs
                                     while (services.MoveNext())
                                     {
                                         MedicalActService service = (MedicalActService)(object)services.Current;
-                                        ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)).Value = decimal.Zero;
                                         ClaimEntity serviceClaim = ServiceLocator.ServiceDetailAmounts.GetPayable(ServiceLocator.MedicalActServiceDetail.Get(service));
                                         serviceClaim.Value = ServiceLocator.DecimalMath.Add(serviceClaim.Value, ServiceLocator.NullCheck.IsNull(ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service))) ? decimal.Zero : ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)).Value);
+                                        ServiceLocator.ServiceDetailAmounts.GetRetention(ServiceLocator.MedicalActServiceDetail.Get(service)).Value = decimal.Zero;
                                     }
                                 }
                                 finally

@@ -60,7 +60,7 @@ namespace App.Unite
         
         private void ExitLock(int objectId)
         {
-            locks[objectId].ExitWriteLock();
+            lock (locks) locks[objectId].ExitWriteLock();
         }
     }
 }

@@ -563,7 +563,7 @@ namespace Insurance.Contracts.Forms
         {
             PolicyEntity pe = (PolicyEntity)policyController.CurrentEntity;
             bool readOnly = pe != null
-                && (pe.IsNew || (bool)pe.IsDeleted.Value || !pe.EndDate.IsEmpty && pe.EndDate.Value < DateTime.Now.Date);
+                && !pe.IsNew && ((bool)pe.IsDeleted.Value || !pe.EndDate.IsEmpty && pe.EndDate.Value < DateTime.Now.Date);
 
             numberTextBox.Enabled = !readOnly;
             titleTextBox.Enabled = !readOnly;
