@@ -115,25 +115,16 @@ namespace Tests
             Assert.Equal(Convert.ToString(user.Key), rows.Rows.Cast<System.Data.DataRow>().Single()["Users"]);
         }
 
-        private static EntityData Put(string dataName, params (string Column, object Value)[] values)
-        {
-            EntityData entity = EntityData.Create(dataName, true);
-            foreach (var (column, value) in values)
-                entity.Record.Set(column, (value as EntityData)?.Key ?? value);
-            entity.Record.Store.Write(entity.Record);
-            return entity;
-        }
-
         [Fact]
         public void OpeningAQualityActGivesTheRetentionOfItsServicesBackToWhatIsPayable()
         {
             TestClient.StartWithServerModules();
-            EntityData schet = Put("IDES.SCHET", ("NSCHET", "Р-9"));
-            EntityData sluch = Put("IDES.SCHET_SLUCH", ("Schet", schet), ("SchetZap", Put("IDES.SCHET_ZAP", ("Schet", schet))), ("SUMV", 1000m), ("SUMP", 800m), ("SANK_EKMP", 200m));
-            EntityData sum = Put("IDES.SCHET_SLUCH_SUM", ("SchetSluch", sluch), ("SUMV", 1000m), ("SUMP", 800m), ("SANK_EKMP", 200m));
-            EntityData act = Put("IDES.MEDICAL_ACT", ("ActType", 1), ("Schet", schet));
-            EntityData item = Put("IDES.MEDICAL_REQUEST_ITEM", ("MedicalActEKMP", act), ("SchetSluch", sluch));
-            Put("IDES.MEDICAL_REQEST_SUBITEM", ("MedicalRequestItem", item), ("SchetSluchSum", sum));
+            EntityData schet = TestStore.Row("IDES.SCHET", ("NSCHET", "Р-9"));
+            EntityData sluch = TestStore.Row("IDES.SCHET_SLUCH", ("Schet", schet.Key), ("SchetZap", TestStore.Row("IDES.SCHET_ZAP", ("Schet", schet.Key)).Key), ("SUMV", 1000m), ("SUMP", 800m), ("SANK_EKMP", 200m));
+            EntityData sum = TestStore.Row("IDES.SCHET_SLUCH_SUM", ("SchetSluch", sluch.Key), ("SUMV", 1000m), ("SUMP", 800m), ("SANK_EKMP", 200m));
+            EntityData act = TestStore.Row("IDES.MEDICAL_ACT", ("ActType", 1), ("Schet", schet.Key));
+            EntityData item = TestStore.Row("IDES.MEDICAL_REQUEST_ITEM", ("MedicalActEKMP", act.Key), ("SchetSluch", sluch.Key));
+            TestStore.Row("IDES.MEDICAL_REQEST_SUBITEM", ("MedicalRequestItem", item.Key), ("SchetSluchSum", sum.Key));
 
             // The act's sums are saved first; the invoice's recalculation after them is a procedure of the database.
             Exception recalc = Xunit.Record.Exception(() => ClientApplication.RunCommand("openAct", "IDES.MEDICAL_ACT", Reloaded(act)));
