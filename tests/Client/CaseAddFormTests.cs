@@ -93,6 +93,9 @@ namespace Tests
             Cases.CaseAddForm form = Open(NewRecord(1, false, "Петров"));
             Search(form, "Петров");
             Assert.Equal("7700", ((ReferenceValue)form.Entity.Record.GetValue("Policy")).Entity.Record.Get("Number"));
+
+            Search(form, "Петров Иван Иванович 198О"); // a fourth word that is no year finds nothing
+            Assert.Equal("7700", ((ReferenceValue)form.Entity.Record.GetValue("Policy")).Entity.Record.Get("Number"));
         }
 
         [Fact]

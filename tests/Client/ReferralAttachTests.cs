@@ -18,6 +18,11 @@ namespace Tests
             return entity;
         }
 
+        // The form is not shown, so a button is clicked through its OnClick (PerformClick needs a visible button).
+        private static void Click(Form form, string button) =>
+            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form.Controls.Find(button, true)[0], new object[] { System.EventArgs.Empty });
+
         [Fact]
         public void TheFormListsTheInsuredsFreeCasesAndDirectionsAndAttachesTheGroupsPair()
         {
@@ -34,6 +39,13 @@ namespace Tests
             Saved("IDES.SLUCH_DIRECTION_GROUP", ("Schet", schet), ("Policy", policy), ("ContractProgram", program),
                 ("ContractSubjectLinkLpuContract", link), ("SchetSluch", sluch), ("Direction", direction));
 
+            using (var empty = new Referrals.ReferralAttachForm { Entity = Saved("IDES.SCHET") })
+            {
+                empty.InitializeBinding();
+                Click(empty, "selectButton"); // no case has become current: nothing is checked
+                Assert.Empty(((GEst.UI.CheckedEntityListView)empty.Controls.Find("sluchListView", true)[0]).CheckedItems);
+            }
+
             using (var form = new Referrals.ReferralAttachForm { Entity = schet })
             {
                 form.InitializeBinding();
@@ -47,9 +59,7 @@ namespace Tests
                 Assert.Equal("Отмечено услуг на сумму: 120", form.Controls.Find("uslInfoLabel", true)[0].Text);
                 Assert.Equal("Отмечено направлений на сумму: 150", form.Controls.Find("sluchInfoLabel", true)[0].Text);
 
-                // The form is not shown, so the button is clicked through its OnClick (PerformClick needs a visible button).
-                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form.Controls.Find("attachButton", true)[0], new object[] { System.EventArgs.Empty });
+                Click(form, "attachButton");
             }
 
             DataStore.Current = null;

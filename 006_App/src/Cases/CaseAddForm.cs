@@ -402,7 +402,9 @@ namespace Cases
                             ac.Add(Lexem.Compare(AttributePath.Create(PolicyEntity.PERSON, PersonEntity.PATRONYMIC), Lexem.Constant(words[2] + "%"), CompareOperator.Like));
                             if (words.Length >= 4)
                             {
-                                DateTime yearBegin = DateTime.Parse("01-01-" + words[3].Trim(), CultureInfo.CurrentCulture);
+                                DateTime yearBegin;
+                                if (!DateTime.TryParse("01-01-" + words[3].Trim(), CultureInfo.CurrentCulture, DateTimeStyles.None, out yearBegin))
+                                    return false;
                                 DateTime nextYearBegin = DateTime.Parse("01-01-" + (yearBegin.Year + 1).ToString(), CultureInfo.CurrentCulture);
                                 ac.Add(Lexem.Compare(AttributePath.Create(PolicyEntity.PERSON, PersonEntity.BIRTH_DATE), Lexem.Constant(yearBegin), CompareOperator.GreaterOrEqual));
                                 ac.Add(Lexem.Compare(AttributePath.Create(PolicyEntity.PERSON, PersonEntity.BIRTH_DATE), Lexem.Constant(nextYearBegin), CompareOperator.Less));

@@ -132,6 +132,7 @@ namespace DynamicForms
         List<Forms.Control> AddObject(string strParam)
         {
             List<Forms.Control> b = new List<Forms.Control>(); //Контейнер, в котором собираются все объекты формы
+            ListLableType.Clear();
 
             int SetX = 5;           // отступ слева для создания объекта
             int Lenght = 0;         // Максимальная длина текстового поля

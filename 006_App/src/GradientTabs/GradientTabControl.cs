@@ -32,6 +32,9 @@ namespace GradientTabs
                 Bitmap bitmap = new Bitmap(tabPage.Width, tabPage.Height);
                 Graphics g = Graphics.FromImage(bitmap);
                 g.FillRectangle(bg, new Rectangle(0, 0, tabPage.Width, tabPage.Height));
+                g.Dispose();
+                bg.Dispose();
+                tabPage.BackgroundImage?.Dispose();
                 tabPage.BackgroundImage = bitmap;
                 tabPage.BackgroundImageLayout = ImageLayout.Stretch;
             }

@@ -314,6 +314,11 @@ namespace IdesClient
 								return;
 							}
 						}
+						else if (APath == string.Empty)
+						{
+							p.SetContinue(false);
+							return;
+						}
 						if (c is SchetEntity)
 						{
 							SchetEntity schet = (SchetEntity)c;

@@ -236,6 +236,8 @@ namespace IdesClient2
                     ProcessUtil.SetFinished(cmd, false);
                 }
             }
+            else if (state == VCLib.Client.CommandStage.Executing && (StringUtil.Equals(ProcessUtil.GetCommand(cmd), "CreateSchetZap") || StringUtil.Equals(ProcessUtil.GetCommand(cmd), "DoExpertise")))
+                DoExpertise(cmd);
         }
 
         public void DefineCommands(ItemGroup commands, FormContext entity, string context, FormCommandTarget target)

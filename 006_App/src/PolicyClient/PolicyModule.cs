@@ -154,7 +154,7 @@ namespace PolicyClient
                             }
                             if (!Core.Decimals.IsNullOrEmpty(cpe.ContractFormat))
                             {
-                                StaticFunctions.SetValueFormat(pc.ContractValue, Double.Parse(cpe.ContractFormat));
+                                StaticFunctions.SetValueFormat(pc.ContractValue, cpe.ContractFormat);
                             }
                         }
                         pf = PolicyLinkContractProgramForm.CreateForm();

@@ -18,7 +18,7 @@ namespace Referrals
     public partial class ReferralAttachForm : DataFormBase
     {
         Dictionary<Guid, decimal> CountDocsSluch;
-        Dictionary<Guid, decimal> CountDocsUsl;
+        Dictionary<Guid, decimal> CountDocsUsl = new Dictionary<Guid, decimal>();
 
         private bool _isUpdateSluch;
         private bool _isUpdateDirections;

@@ -14,7 +14,10 @@ namespace ContractProcesses
 		{
 			ServiceKey key = processobj.Data as ServiceKey;
 			if(key == null)
+			{
 				processobj.AddError("");
+				return;
+			}
 				
 				System.Collections.Hashtable parameters = new System.Collections.Hashtable();
                 parameters.Add("@ContractSubjectID", DataConverter.ToDbValue(key.ID));

@@ -115,9 +115,9 @@ namespace App.Programs
             ((TableBinding)dictionary).TableName = "RENVIFEN.CONTRACTOR";
             dictionary.MultiSelect = true;
 
-            DataSession session = new DataSession(ConditionJoin.And);
-            // Both criteria compare against the same region id and are joined with And, so a
-            // record must match it as office and as head office. This throws if the contractor has
+            DataSession session = new DataSession(ConditionJoin.Or);
+            // Both criteria compare against the same region id and are joined with Or, so a
+            // record matches it as office or as head office. This throws if the contractor has
             // no organization, branch, office or region.
             session.Add(Criteria.Equal(AddressRecord.OFFICEID, Criteria.Value((object)this.ActualCustomer.Organization.Branch.Office.Region.Id)));
             session.Add(Criteria.Equal(AddressRecord.HEADOFFICEID, Criteria.Value((object)this.ActualCustomer.Organization.Branch.Office.Region.Id)));

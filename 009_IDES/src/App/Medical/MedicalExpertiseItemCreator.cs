@@ -83,7 +83,7 @@ namespace App.Medical
                     VCLib.Entities.EntityGraph.SetReference(codesMedExpChargeObj, "SchetSluch", (VCLib.Entities.EntityData)error);
                     process.Append(VCLib.Common.KernelProcesses.Save(codesMedExpChargeObj));
                 }
-                if (!errorsMedExpEmploys.TryGetValue(string.Format("{0};{1}", ((VCLib.Entities.EntityData)VCLib.Entities.EntityGraph.Reference(codesMedExpChargeObj, "SchetSluch"))?.Key, "426"), out errorMdExpEmplObj))
+                if (!errorsMedExpEmploys.TryGetValue(string.Format("{0};{1}", ((VCLib.Entities.EntityData)codesMedExpChargeObj)?.Key, "426"), out errorMdExpEmplObj))
                 {
                     errorMdExpEmplObj = ((__n489dfba82538c60d8f19dc05.ExpertiseErrorItem)((object)(new VCLib.Entities.LinkedCollection(codesMedExpChargeObj, "MedicalExpertiseErrors").AddNew())));
                     ServiceLocator.ErrorItemStates.GetState(errorMdExpEmplObj).Value = true;

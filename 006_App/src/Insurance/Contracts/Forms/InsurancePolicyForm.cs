@@ -442,8 +442,8 @@ namespace Insurance.Contracts.Forms
                     break;
                 case "NewContractSubjectMenuItem":
                     {
-                        PolicyEntity newPolicy = (PolicyEntity)CurrentContract.Policies.CreateNew();
                         PersistentEntityManager.DiscardChanges(this);
+                        PolicyEntity newPolicy = (PolicyEntity)CurrentContract.Policies.CreateNew();
                         EntitySingleton.InvalidateCurrentEntity(policyController);
                         policyController.SetCurrent(newPolicy);
                         ReloadData();
@@ -513,6 +513,8 @@ namespace Insurance.Contracts.Forms
                 #region AddCsu
                 case "AddCsu":
                     {
+                        if (policyController.CurrentEntity == null)
+                            return;
                         PolicyEntity policyCopy = (PolicyEntity)policyController.CurrentEntity.Clone();
 
                         if (EditorService.Edit((LexemCodes)policyCopy.Units.CreateNew(), true) != null)
