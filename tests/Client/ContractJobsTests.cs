@@ -567,8 +567,6 @@ namespace Tests
             finally { ClientApplication.Choosing -= see; }
             Assert.Equal(System.Convert.ToString(movement.Key), Assert.Single(listed));
         }
-            private static void Click(Control form, string name) => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .Invoke(form.Controls.Find(name, true).Single(), new object[] { System.EventArgs.Empty });
 
         private static EntityData Row(string dataName, params (string Name, object Value)[] values)
         {
@@ -589,7 +587,7 @@ namespace Tests
             Row("IDES.CONTRACTOR", ("Name", "Бухгалтерия"), ("ParentID", contractor));
             Row("IDES.CONTRACTOR", ("Name", "Чужой отдел"), ("ParentID", Row("IDES.CONTRACTOR", ("Name", "ООО Лютик")).Key));
 
-            Click(OpenFromTheContractList(window), "divisionsButton");
+            TestClient.Click(OpenFromTheContractList(window), "divisionsButton");
             var tree = Assert.IsType<TreeForms.HierarchyTreeForm>(ClientApplication.OpenedForms.Last());
             Assert.True(window.IsMdiContainer);
             Assert.Null(tree.MdiParent);
@@ -618,7 +616,7 @@ namespace Tests
                 listed = list.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ContractProgramMovementID"].Value).ToArray();
             };
             ClientApplication.Choosing += see;
-            try { Click(subContract, "btnMovements"); }
+            try { TestClient.Click(subContract, "btnMovements"); }
             finally { ClientApplication.Choosing -= see; }
             Assert.Equal(new[] { from.Key, to.Key }.Select(System.Convert.ToString), listed);
         }
@@ -644,7 +642,7 @@ namespace Tests
                 tools.Items["COMMAND_DELETE"].PerformClick();
             };
             ClientApplication.Choosing += use;
-            try { Click(subContract, "btnMovements"); }
+            try { TestClient.Click(subContract, "btnMovements"); }
             finally { ClientApplication.Choosing -= use; }
 
             DataStore.Current = null;
@@ -774,7 +772,7 @@ namespace Tests
                 VCLibDataForm card = ClientApplication.OpenForm(direction);
                 card.InitializeBinding();
                 offered = -1;
-                Click(card, "serviceLinkBox");
+                TestClient.Click(card, "serviceLinkBox");
             }
             finally { ClientApplication.Choosing -= choose; }
             Assert.Equal(1, offered);

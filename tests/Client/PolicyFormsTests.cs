@@ -19,17 +19,13 @@ namespace Tests
             return insured;
         }
 
-        /// <summary>Clicks the form's control of that name.</summary>
-        private static void Click(Control form, string name) => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-            .Invoke(form.Controls.Find(name, true)[0], new object[] { System.EventArgs.Empty });
-
         /// <summary>Clicks the form's link box of that name, the chooser it opens handed to choose.</summary>
         private static void ClickChoosing(Control form, string box, System.Action<ListForm> choose)
         {
             ClientApplication.Choosing += choose;
             try
             {
-                Click(form, box);
+                TestClient.Click(form, box);
             }
             finally
             {
@@ -102,7 +98,7 @@ namespace Tests
             VCLibDataForm form = ClientApplication.OpenForm(policy);
             form.InitializeBinding();
             foreach (string button in new[] { "fillPayer", "copyAddressButton" })
-                Click(form, button);
+                TestClient.Click(form, button);
             Assert.True(form.SaveEntity(true), form.LastError);
 
             DataStore.Current = null;
@@ -131,7 +127,7 @@ namespace Tests
 
             VCLibDataForm form = ClientApplication.OpenForm(policy);
             form.InitializeBinding();
-            Click(form, "fillPayer");
+            TestClient.Click(form, "fillPayer");
             Assert.Null(form.Entity.Record.GetValue("Payer").Value);
             string[] offered = null;
             ClickChoosing(form, "payerLinkBox", list =>

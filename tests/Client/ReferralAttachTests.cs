@@ -18,11 +18,6 @@ namespace Tests
             return entity;
         }
 
-        // The form is not shown, so a button is clicked through its OnClick (PerformClick needs a visible button).
-        private static void Click(Form form, string button) =>
-            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form.Controls.Find(button, true)[0], new object[] { System.EventArgs.Empty });
-
         [Fact]
         public void TheFormListsTheInsuredsFreeCasesAndDirectionsAndAttachesTheGroupsPair()
         {
@@ -42,7 +37,7 @@ namespace Tests
             using (var empty = new Referrals.ReferralAttachForm { Entity = Saved("IDES.SCHET") })
             {
                 empty.InitializeBinding();
-                Click(empty, "selectButton"); // no case has become current: nothing is checked
+                TestClient.Click(empty, "selectButton"); // no case has become current: nothing is checked
                 Assert.Empty(((GEst.UI.CheckedEntityListView)empty.Controls.Find("sluchListView", true)[0]).CheckedItems);
             }
 
@@ -59,7 +54,7 @@ namespace Tests
                 Assert.Equal("Отмечено услуг на сумму: 120", form.Controls.Find("uslInfoLabel", true)[0].Text);
                 Assert.Equal("Отмечено направлений на сумму: 150", form.Controls.Find("sluchInfoLabel", true)[0].Text);
 
-                Click(form, "attachButton");
+                TestClient.Click(form, "attachButton");
             }
 
             DataStore.Current = null;

@@ -21,6 +21,10 @@ namespace Tests
             return starter;
         }
 
+        /// <summary>Clicks the form's control of that name through its OnClick (the form is not shown, and PerformClick needs a visible control).</summary>
+        public static void Click(System.Windows.Forms.Control form, string name) => typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .Invoke(System.Linq.Enumerable.Single(form.Controls.Find(name, true)), new object[] { System.EventArgs.Empty });
+
         /// <summary>Starts the client module and builds the main window's module menus.</summary>
         public static Ides.Forms.MainForm Start()
         {
